@@ -1,0 +1,13 @@
+/// <summary>
+/// TotalCount stays last so it equals the number of difficulty levels, six here.
+/// </summary>
+public enum BattleStageLevel : int
+{
+	Easy,
+	Normal,
+	Hard,
+	Nightmare,
+	Hell,
+	Inferno,
+	TotalCount
+}

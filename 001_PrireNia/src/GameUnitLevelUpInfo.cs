@@ -1,0 +1,11 @@
+using System;
+
+/// <summary>
+/// resultUnitExp is the unit's experience after leveling, not the amount gained.
+/// </summary>
+public struct GameUnitLevelUpInfo
+{
+	public Guid unitUUID;
+
+	public int resultUnitExp;
+}

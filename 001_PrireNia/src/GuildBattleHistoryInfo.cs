@@ -1,0 +1,15 @@
+/// <summary>
+/// Pairs the two guilds of one battle with the rewards given.
+/// </summary>
+public struct GuildBattleHistoryInfo
+{
+	public int guildBattleHistorySeq;
+
+	public int rewardBattlePoint;
+
+	public int rewardGuildMoney;
+
+	public GuildBattleHistoryData myGuildData;
+
+	public GuildBattleHistoryData targetGuildData;
+}

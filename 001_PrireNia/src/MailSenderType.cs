@@ -1,0 +1,9 @@
+/// <summary>
+/// System is 0, the default value.
+/// </summary>
+public enum MailSenderType : int
+{
+	System,
+	GameManager,
+	User
+}

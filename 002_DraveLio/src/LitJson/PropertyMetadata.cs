@@ -1,0 +1,16 @@
+using System;
+using System.Reflection;
+
+namespace LitJson
+{
+    /// <summary>
+    /// Describes one serializable member. IsField tells whether Info is a FieldInfo or a
+    /// PropertyInfo.
+    /// </summary>
+    internal struct PropertyMetadata
+    {
+        public MemberInfo Info;
+        public bool       IsField;
+        public Type       Type;
+    }
+}
