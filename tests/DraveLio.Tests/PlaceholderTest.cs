@@ -1,0 +1,7 @@
+using Xunit;
+
+public class PlaceholderTest
+{
+	[Fact]
+	public void Builds() { }
+}
