@@ -688,6 +688,8 @@ public class App : MonoBehaviour
 		for (int i = 0; i < decorationInfoList.Count; ++i)
 		{
 			int itemIndex = decorationInfoList[i].ItemIndex;
+			if (!DB.IsExistRow(TABLE.DB_item_decorate, itemIndex))
+				continue;
 			string name = DB.GetString(TABLE.DB_item_decorate, DB_item_decorate.item_name, itemIndex, false).ToLower();
 			for (int kind = 0; kind < levels.Length; ++kind)
 			{
@@ -784,7 +786,10 @@ public class App : MonoBehaviour
 
 	int FindStageSeq(TABLE table, bool isOnlyQuest)
 	{
-		foreach (KeyValuePair<int, object> entry in DB.GetTable(table))
+		Dictionary<int, object> rows = DB.GetTable(table);
+		if (rows == null)
+			return 0;
+		foreach (KeyValuePair<int, object> entry in rows)
 		{
 			if (Util.IsMatchStageCondition(entry.Value as List<object>, isOnlyQuest))
 				return entry.Key;
@@ -911,7 +916,10 @@ public class App : MonoBehaviour
 	string PickGuideText(int printType)
 	{
 		List<int> seqs = new List<int>();
-		foreach (KeyValuePair<int, object> entry in DB.GetTable(TABLE.DB_guideinfo))
+		Dictionary<int, object> rows = DB.GetTable(TABLE.DB_guideinfo);
+		if (rows == null)
+			return string.Empty;
+		foreach (KeyValuePair<int, object> entry in rows)
 		{
 			List<object> row = entry.Value as List<object>;
 			if (DB.GetInt(row, DB_guideinfo.place_type) != (int)m_guideType || DB.GetInt(row, DB_guideinfo.print_type) != printType)

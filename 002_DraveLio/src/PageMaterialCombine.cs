@@ -65,7 +65,10 @@ public class PageMaterialCombine : UIBasePage
 		}
 		gridManager.Clear(false);
 
-		List<int> keys = new List<int>(DB.GetTable(TABLE.DB_material_combine).Keys);
+		Dictionary<int, object> rows = DB.GetTable(TABLE.DB_material_combine);
+		if (rows == null)
+			return;
+		List<int> keys = new List<int>(rows.Keys);
 		keys.Sort();
 
 		ItemMaterial selected = null;
