@@ -79,6 +79,19 @@ namespace EvvaTec
             msg.Write((int)p.Kind);
         }
 
+        public static void Read(Message msg, out System.DateTime p)
+        {
+            int year, month, day, hour, minute, second, kind;
+            msg.Read(out year);
+            msg.Read(out month);
+            msg.Read(out day);
+            msg.Read(out hour);
+            msg.Read(out minute);
+            msg.Read(out second);
+            msg.Read(out kind);
+            p = new System.DateTime(year, month, day, hour, minute, second, (System.DateTimeKind)kind);
+        }
+
         // Container Type 을 추가하려면 이곳에 명시하세요(상속을 허용하는 옵션을 켜주어야 합니다)
         public static void Write(Message msg, List<System.SByte> valueList)
         {

@@ -1,8 +1,5 @@
 using EvvaTec;
-using AGNetGMEvent;
 using PrireNia;
-using AGNetGameGlobal;
-using AGNetGameData;
 using UnityEngine;
 using System.Collections.Generic;
 using System;

@@ -258,7 +258,7 @@ public partial class Proxy : RmiProxy
     /// normal and arena shops. The AGNet marshaler overload chosen, and so the bytes written,
     /// depend on that type.
     /// </summary>
-    public bool CG_RequestSecretShopListOK( HostID remote,RmiContext rmiContext,EvvaTec.SecretShopInfo shopInfo)
+    public bool CG_RequestSecretShopListOK( HostID remote,RmiContext rmiContext,SecretShopInfo shopInfo)
     {
         Message __msg = new Message();
         __msg.SimplePacketMode = this.core.IsSimplePacketMode();
@@ -268,7 +268,7 @@ public partial class Proxy : RmiProxy
         __remotes[0] = remote;
         return RmiSend(__remotes,rmiContext,__msg,RmiName_CG_RequestSecretShopListOK,(RmiID)17243);
     }
-    public bool CG_RequestSecretShopListOK( HostID[] remotes,RmiContext rmiContext,EvvaTec.SecretShopInfo shopInfo)
+    public bool CG_RequestSecretShopListOK( HostID[] remotes,RmiContext rmiContext,SecretShopInfo shopInfo)
     {
         Message __msg = new Message();
         __msg.SimplePacketMode = this.core.IsSimplePacketMode();
@@ -298,7 +298,7 @@ public partial class Proxy : RmiProxy
     /// Same layout as the normal shop jewel refresh except for the shop info type. The two messages
     /// are told apart only by their RmiID, 17245 versus 17237.
     /// </summary>
-    public bool CG_RequestSecretShopRefreshByJewelOK( HostID remote,RmiContext rmiContext,EvvaTec.SecretShopInfo shopInfo,int ownJewel)
+    public bool CG_RequestSecretShopRefreshByJewelOK( HostID remote,RmiContext rmiContext,SecretShopInfo shopInfo,int ownJewel)
     {
         Message __msg = new Message();
         __msg.SimplePacketMode = this.core.IsSimplePacketMode();
@@ -309,7 +309,7 @@ public partial class Proxy : RmiProxy
         __remotes[0] = remote;
         return RmiSend(__remotes,rmiContext,__msg,RmiName_CG_RequestSecretShopRefreshByJewelOK,(RmiID)17245);
     }
-    public bool CG_RequestSecretShopRefreshByJewelOK( HostID[] remotes,RmiContext rmiContext,EvvaTec.SecretShopInfo shopInfo,int ownJewel)
+    public bool CG_RequestSecretShopRefreshByJewelOK( HostID[] remotes,RmiContext rmiContext,SecretShopInfo shopInfo,int ownJewel)
     {
         Message __msg = new Message();
         __msg.SimplePacketMode = this.core.IsSimplePacketMode();

@@ -1,7 +1,6 @@
 using System;
 using System.Net.Sockets;
 using Nettention.Proud;
-using AG_StructLibrary;
 using EvvaTec;
 
 namespace PrireNia

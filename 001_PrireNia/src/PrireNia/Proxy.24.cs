@@ -5,7 +5,7 @@ namespace PrireNia
 public partial class Proxy:RmiProxy
 {
 	// 식당 만들기 실패시.
-	public bool CG_RequestRestaurantMakeCancel(HostID[] remotes,RmiContext rmiContext ,global::EvvaTec.PacketError error)
+	public bool CG_RequestRestaurantMakeCancel(HostID[] remotes,RmiContext rmiContext ,global::PacketError error)
 	{
 		Message __msg = new Message();
 		// Each reply copies the core's packet mode onto its new message, so the bytes match the
@@ -25,7 +25,7 @@ public partial class Proxy:RmiProxy
 	}//end of method
 	
 	// 식당에서 보상정보요청.
-	public bool CG_RequestRestaurantRewardOK(HostID remote, RmiContext rmiContext ,global::EvvaTec.ItemResultInfo itemResultInfo)
+	public bool CG_RequestRestaurantRewardOK(HostID remote, RmiContext rmiContext ,global::ItemResultInfo itemResultInfo)
 	{
 		Message __msg = new Message();
 		__msg.SimplePacketMode = this.core.IsSimplePacketMode();
@@ -46,7 +46,7 @@ public partial class Proxy:RmiProxy
 	/// This overload can send the same reward result to several clients at once. It builds a fresh
 	/// Message for each call, so nothing carries over between sends.
 	/// </summary>
-	public bool CG_RequestRestaurantRewardOK(HostID[] remotes, RmiContext rmiContext ,global::EvvaTec.ItemResultInfo itemResultInfo)
+	public bool CG_RequestRestaurantRewardOK(HostID[] remotes, RmiContext rmiContext ,global::ItemResultInfo itemResultInfo)
 	{
 		Message __msg = new Message();
 		__msg.SimplePacketMode = this.core.IsSimplePacketMode();
@@ -57,7 +57,7 @@ public partial class Proxy:RmiProxy
 	}//end of method
 	
 	// 식당에서 보상요청 실패시.
-	public bool CG_RequestRestaurantRewardCancel(HostID remote, RmiContext rmiContext ,global::EvvaTec.PacketError error)
+	public bool CG_RequestRestaurantRewardCancel(HostID remote, RmiContext rmiContext ,global::PacketError error)
 	{
 		Message __msg = new Message();
 		__msg.SimplePacketMode = this.core.IsSimplePacketMode();
@@ -68,7 +68,7 @@ public partial class Proxy:RmiProxy
 		__remote[0] = remote;
 		return this.RmiSend(__remote, rmiContext, __msg, RmiName_CG_RequestRestaurantRewardCancel, __msgid);	
 	}//end of method 
-	public bool CG_RequestRestaurantRewardCancel(HostID[] remotes, RmiContext rmiContext ,global::EvvaTec.PacketError error)
+	public bool CG_RequestRestaurantRewardCancel(HostID[] remotes, RmiContext rmiContext ,global::PacketError error)
 	{
 		Message __msg = new Message();
 		__msg.SimplePacketMode = this.core.IsSimplePacketMode();
@@ -79,7 +79,7 @@ public partial class Proxy:RmiProxy
 	}//end of method
 	
 	// 식당 즉시 보상받기 성공시.
-	public bool CG_RequestRestaurantImmediatelyRewardOK(HostID remote, RmiContext rmiContext ,global::EvvaTec.ItemResultInfo itemResultInfo,System.Int32 ownJewel)
+	public bool CG_RequestRestaurantImmediatelyRewardOK(HostID remote, RmiContext rmiContext ,global::ItemResultInfo itemResultInfo,System.Int32 ownJewel)
 	{
 		Message __msg = new Message();
 		__msg.SimplePacketMode = this.core.IsSimplePacketMode();
@@ -96,7 +96,7 @@ public partial class Proxy:RmiProxy
 		// The method returns RmiSend's result unchanged. Nothing is retried or logged here.
 		return this.RmiSend(__remote, rmiContext, __msg, RmiName_CG_RequestRestaurantImmediatelyRewardOK, __msgid);	
 	}//end of method 
-	public bool CG_RequestRestaurantImmediatelyRewardOK(HostID[] remotes, RmiContext rmiContext ,global::EvvaTec.ItemResultInfo itemResultInfo,System.Int32 ownJewel)
+	public bool CG_RequestRestaurantImmediatelyRewardOK(HostID[] remotes, RmiContext rmiContext ,global::ItemResultInfo itemResultInfo,System.Int32 ownJewel)
 	{
 		Message __msg = new Message();
 		__msg.SimplePacketMode = this.core.IsSimplePacketMode();
@@ -108,7 +108,7 @@ public partial class Proxy:RmiProxy
 	}//end of method
 	
 	// 식당 즉시 보상받기 실패시.
-	public bool CG_RequestRestaurantImmediatelyRewardCancel(HostID remote, RmiContext rmiContext ,global::EvvaTec.PacketError error)
+	public bool CG_RequestRestaurantImmediatelyRewardCancel(HostID remote, RmiContext rmiContext ,global::PacketError error)
 	{
 		Message __msg = new Message();
 		__msg.SimplePacketMode = this.core.IsSimplePacketMode();
@@ -119,7 +119,7 @@ public partial class Proxy:RmiProxy
 		__remote[0] = remote;
 		return this.RmiSend(__remote, rmiContext, __msg, RmiName_CG_RequestRestaurantImmediatelyRewardCancel, __msgid);	
 	}//end of method 
-	public bool CG_RequestRestaurantImmediatelyRewardCancel(HostID[] remotes, RmiContext rmiContext ,global::EvvaTec.PacketError error)
+	public bool CG_RequestRestaurantImmediatelyRewardCancel(HostID[] remotes, RmiContext rmiContext ,global::PacketError error)
 	{
 		Message __msg = new Message();
 		__msg.SimplePacketMode = this.core.IsSimplePacketMode();
@@ -156,7 +156,7 @@ public partial class Proxy:RmiProxy
 	}//end of method
 	
 	// 용병 제출완료 실패시.
-	public bool CG_RequestMercenarySubmitCancel(HostID remote, RmiContext rmiContext ,global::EvvaTec.PacketError error)
+	public bool CG_RequestMercenarySubmitCancel(HostID remote, RmiContext rmiContext ,global::PacketError error)
 	{
 		Message __msg = new Message();
 		__msg.SimplePacketMode = this.core.IsSimplePacketMode();
@@ -167,7 +167,7 @@ public partial class Proxy:RmiProxy
 		__remote[0] = remote;
 		return this.RmiSend(__remote, rmiContext, __msg, RmiName_CG_RequestMercenarySubmitCancel, __msgid);	
 	}//end of method 
-	public bool CG_RequestMercenarySubmitCancel(HostID[] remotes, RmiContext rmiContext ,global::EvvaTec.PacketError error)
+	public bool CG_RequestMercenarySubmitCancel(HostID[] remotes, RmiContext rmiContext ,global::PacketError error)
 	{
 		Message __msg = new Message();
 		__msg.SimplePacketMode = this.core.IsSimplePacketMode();
@@ -202,7 +202,7 @@ public partial class Proxy:RmiProxy
 	}//end of method
 	
 	// 용병 고용완료 실패시.
-	public bool CG_RequestMercenaryUseCancel(HostID remote, RmiContext rmiContext ,global::EvvaTec.PacketError error)
+	public bool CG_RequestMercenaryUseCancel(HostID remote, RmiContext rmiContext ,global::PacketError error)
 	{
 		Message __msg = new Message();
 		__msg.SimplePacketMode = this.core.IsSimplePacketMode();
@@ -213,7 +213,7 @@ public partial class Proxy:RmiProxy
 		__remote[0] = remote;
 		return this.RmiSend(__remote, rmiContext, __msg, RmiName_CG_RequestMercenaryUseCancel, __msgid);	
 	}//end of method 
-	public bool CG_RequestMercenaryUseCancel(HostID[] remotes, RmiContext rmiContext ,global::EvvaTec.PacketError error)
+	public bool CG_RequestMercenaryUseCancel(HostID[] remotes, RmiContext rmiContext ,global::PacketError error)
 	{
 		Message __msg = new Message();
 		__msg.SimplePacketMode = this.core.IsSimplePacketMode();
@@ -224,7 +224,7 @@ public partial class Proxy:RmiProxy
 	}//end of method
 	
 	// 용병 상세정보 응답
-	public bool CG_RequestMercenaryInfoOK(HostID remote, RmiContext rmiContext ,global::EvvaTec.MercenaryInfo info)
+	public bool CG_RequestMercenaryInfoOK(HostID remote, RmiContext rmiContext ,global::MercenaryInfo info)
 	{
 		Message __msg = new Message();
 		__msg.SimplePacketMode = this.core.IsSimplePacketMode();
@@ -237,7 +237,7 @@ public partial class Proxy:RmiProxy
 		__remote[0] = remote;
 		return this.RmiSend(__remote, rmiContext, __msg, RmiName_CG_RequestMercenaryInfoOK, __msgid);	
 	}//end of method 
-	public bool CG_RequestMercenaryInfoOK(HostID[] remotes, RmiContext rmiContext ,global::EvvaTec.MercenaryInfo info)
+	public bool CG_RequestMercenaryInfoOK(HostID[] remotes, RmiContext rmiContext ,global::MercenaryInfo info)
 	{
 		Message __msg = new Message();
 		__msg.SimplePacketMode = this.core.IsSimplePacketMode();
@@ -248,7 +248,7 @@ public partial class Proxy:RmiProxy
 	}//end of method
 	
 	// 용병 상세정보 실패시.
-	public bool CG_RequestMercenaryInfoCancel(HostID remote, RmiContext rmiContext ,global::EvvaTec.PacketError error)
+	public bool CG_RequestMercenaryInfoCancel(HostID remote, RmiContext rmiContext ,global::PacketError error)
 	{
 		Message __msg = new Message();
 		__msg.SimplePacketMode = this.core.IsSimplePacketMode();
@@ -259,7 +259,7 @@ public partial class Proxy:RmiProxy
 		__remote[0] = remote;
 		return this.RmiSend(__remote, rmiContext, __msg, RmiName_CG_RequestMercenaryInfoCancel, __msgid);	
 	}//end of method 
-	public bool CG_RequestMercenaryInfoCancel(HostID[] remotes, RmiContext rmiContext ,global::EvvaTec.PacketError error)
+	public bool CG_RequestMercenaryInfoCancel(HostID[] remotes, RmiContext rmiContext ,global::PacketError error)
 	{
 		Message __msg = new Message();
 		__msg.SimplePacketMode = this.core.IsSimplePacketMode();
@@ -294,7 +294,7 @@ public partial class Proxy:RmiProxy
 	}//end of method
 	
 	// 용병 대기실 취소 실패시 .
-	public bool CG_RequestMercenaryReleaseCancel(HostID remote, RmiContext rmiContext ,global::EvvaTec.PacketError error)
+	public bool CG_RequestMercenaryReleaseCancel(HostID remote, RmiContext rmiContext ,global::PacketError error)
 	{
 		Message __msg = new Message();
 		__msg.SimplePacketMode = this.core.IsSimplePacketMode();
@@ -305,7 +305,7 @@ public partial class Proxy:RmiProxy
 		__remote[0] = remote;
 		return this.RmiSend(__remote, rmiContext, __msg, RmiName_CG_RequestMercenaryReleaseCancel, __msgid);	
 	}//end of method 
-	public bool CG_RequestMercenaryReleaseCancel(HostID[] remotes, RmiContext rmiContext ,global::EvvaTec.PacketError error)
+	public bool CG_RequestMercenaryReleaseCancel(HostID[] remotes, RmiContext rmiContext ,global::PacketError error)
 	{
 		Message __msg = new Message();
 		__msg.SimplePacketMode = this.core.IsSimplePacketMode();
@@ -316,7 +316,7 @@ public partial class Proxy:RmiProxy
 	}//end of method
 	
 	// 데코 정보조회 완료응답
-	public bool CG_RequestDecorationInfoOK(HostID remote, RmiContext rmiContext ,System.Collections.Generic.List<global::EvvaTec.DecorationInfo> decoration)
+	public bool CG_RequestDecorationInfoOK(HostID remote, RmiContext rmiContext ,System.Collections.Generic.List<global::DecorationInfo> decoration)
 	{
 		Message __msg = new Message();
 		__msg.SimplePacketMode = this.core.IsSimplePacketMode();
@@ -329,7 +329,7 @@ public partial class Proxy:RmiProxy
 		__remote[0] = remote;
 		return this.RmiSend(__remote, rmiContext, __msg, RmiName_CG_RequestDecorationInfoOK, __msgid);	
 	}//end of method 
-	public bool CG_RequestDecorationInfoOK(HostID[] remotes, RmiContext rmiContext ,System.Collections.Generic.List<global::EvvaTec.DecorationInfo> decoration)
+	public bool CG_RequestDecorationInfoOK(HostID[] remotes, RmiContext rmiContext ,System.Collections.Generic.List<global::DecorationInfo> decoration)
 	{
 		Message __msg = new Message();
 		__msg.SimplePacketMode = this.core.IsSimplePacketMode();
@@ -340,7 +340,7 @@ public partial class Proxy:RmiProxy
 	}//end of method
 	
 	// 데코 정보조회 실패시.
-	public bool CG_RequestDecorationInfoCancel(HostID remote, RmiContext rmiContext ,global::EvvaTec.PacketError error)
+	public bool CG_RequestDecorationInfoCancel(HostID remote, RmiContext rmiContext ,global::PacketError error)
 	{
 		Message __msg = new Message();
 		__msg.SimplePacketMode = this.core.IsSimplePacketMode();
@@ -351,7 +351,7 @@ public partial class Proxy:RmiProxy
 		__remote[0] = remote;
 		return this.RmiSend(__remote, rmiContext, __msg, RmiName_CG_RequestDecorationInfoCancel, __msgid);	
 	}//end of method 
-	public bool CG_RequestDecorationInfoCancel(HostID[] remotes, RmiContext rmiContext ,global::EvvaTec.PacketError error)
+	public bool CG_RequestDecorationInfoCancel(HostID[] remotes, RmiContext rmiContext ,global::PacketError error)
 	{
 		Message __msg = new Message();
 		__msg.SimplePacketMode = this.core.IsSimplePacketMode();
@@ -362,7 +362,7 @@ public partial class Proxy:RmiProxy
 	}//end of method
 	
 	// 잡화 조합응답
-	public bool CG_RequestMaterialCombineOK(HostID remote, RmiContext rmiContext ,System.Int32 combineItem,System.Int32 combineItem_Count,System.Int32 rewardItem,System.Int32 rewardItem_Count,global::EvvaTec.ItemType type,System.Int32 ownMoney)
+	public bool CG_RequestMaterialCombineOK(HostID remote, RmiContext rmiContext ,System.Int32 combineItem,System.Int32 combineItem_Count,System.Int32 rewardItem,System.Int32 rewardItem_Count,global::ItemType type,System.Int32 ownMoney)
 	{
 		// This is the widest payload in the class: six fields in a fixed order. They are
 		// combineItem, its count, rewardItem, its count, the item type and then ownMoney.
@@ -384,7 +384,7 @@ public partial class Proxy:RmiProxy
 		__remote[0] = remote;
 		return this.RmiSend(__remote, rmiContext, __msg, RmiName_CG_RequestMaterialCombineOK, __msgid);	
 	}//end of method 
-	public bool CG_RequestMaterialCombineOK(HostID[] remotes, RmiContext rmiContext ,System.Int32 combineItem,System.Int32 combineItem_Count,System.Int32 rewardItem,System.Int32 rewardItem_Count,global::EvvaTec.ItemType type,System.Int32 ownMoney)
+	public bool CG_RequestMaterialCombineOK(HostID[] remotes, RmiContext rmiContext ,System.Int32 combineItem,System.Int32 combineItem_Count,System.Int32 rewardItem,System.Int32 rewardItem_Count,global::ItemType type,System.Int32 ownMoney)
 	{
 		Message __msg = new Message();
 		__msg.SimplePacketMode = this.core.IsSimplePacketMode();
@@ -400,7 +400,7 @@ public partial class Proxy:RmiProxy
 	}//end of method
 	
 	// 잡화 조합요청 실패시.
-	public bool CG_RequestMaterialCombineCancel(HostID remote, RmiContext rmiContext ,global::EvvaTec.PacketError error)
+	public bool CG_RequestMaterialCombineCancel(HostID remote, RmiContext rmiContext ,global::PacketError error)
 	{
 		Message __msg = new Message();
 		__msg.SimplePacketMode = this.core.IsSimplePacketMode();
@@ -411,7 +411,7 @@ public partial class Proxy:RmiProxy
 		__remote[0] = remote;
 		return this.RmiSend(__remote, rmiContext, __msg, RmiName_CG_RequestMaterialCombineCancel, __msgid);	
 	}//end of method 
-	public bool CG_RequestMaterialCombineCancel(HostID[] remotes, RmiContext rmiContext ,global::EvvaTec.PacketError error)
+	public bool CG_RequestMaterialCombineCancel(HostID[] remotes, RmiContext rmiContext ,global::PacketError error)
 	{
 		Message __msg = new Message();
 		__msg.SimplePacketMode = this.core.IsSimplePacketMode();
@@ -422,7 +422,7 @@ public partial class Proxy:RmiProxy
 	}//end of method
 	
 	// 로비정보 확인 응답
-	public bool CG_RequestVisitLobbyInfoOK(HostID remote, RmiContext rmiContext ,global::EvvaTec.VisitLobbyInfo lobbyInfo)
+	public bool CG_RequestVisitLobbyInfoOK(HostID remote, RmiContext rmiContext ,global::VisitLobbyInfo lobbyInfo)
 	{
 		Message __msg = new Message();
 		__msg.SimplePacketMode = this.core.IsSimplePacketMode();
@@ -435,7 +435,7 @@ public partial class Proxy:RmiProxy
 		__remote[0] = remote;
 		return this.RmiSend(__remote, rmiContext, __msg, RmiName_CG_RequestVisitLobbyInfoOK, __msgid);	
 	}//end of method 
-	public bool CG_RequestVisitLobbyInfoOK(HostID[] remotes, RmiContext rmiContext ,global::EvvaTec.VisitLobbyInfo lobbyInfo)
+	public bool CG_RequestVisitLobbyInfoOK(HostID[] remotes, RmiContext rmiContext ,global::VisitLobbyInfo lobbyInfo)
 	{
 		Message __msg = new Message();
 		__msg.SimplePacketMode = this.core.IsSimplePacketMode();
@@ -446,7 +446,7 @@ public partial class Proxy:RmiProxy
 	}//end of method
 	
 	// 로비정보 확인 실패시.
-	public bool CG_RequestVisitLobbyInfoCancel(HostID remote, RmiContext rmiContext ,global::EvvaTec.PacketError error)
+	public bool CG_RequestVisitLobbyInfoCancel(HostID remote, RmiContext rmiContext ,global::PacketError error)
 	{
 		Message __msg = new Message();
 		__msg.SimplePacketMode = this.core.IsSimplePacketMode();
@@ -457,7 +457,7 @@ public partial class Proxy:RmiProxy
 		__remote[0] = remote;
 		return this.RmiSend(__remote, rmiContext, __msg, RmiName_CG_RequestVisitLobbyInfoCancel, __msgid);	
 	}//end of method 
-	public bool CG_RequestVisitLobbyInfoCancel(HostID[] remotes, RmiContext rmiContext ,global::EvvaTec.PacketError error)
+	public bool CG_RequestVisitLobbyInfoCancel(HostID[] remotes, RmiContext rmiContext ,global::PacketError error)
 	{
 		Message __msg = new Message();
 		__msg.SimplePacketMode = this.core.IsSimplePacketMode();
@@ -492,7 +492,7 @@ public partial class Proxy:RmiProxy
 	}//end of method
 	
 	// 튜토리얼에서 사용 영혼 리스트 업데이트 요청 실패시.
-	public bool CG_RequestTutorialSoulListSequcenceCancel(HostID remote, RmiContext rmiContext ,global::EvvaTec.PacketError error)
+	public bool CG_RequestTutorialSoulListSequcenceCancel(HostID remote, RmiContext rmiContext ,global::PacketError error)
 	{
 		Message __msg = new Message();
 		__msg.SimplePacketMode = this.core.IsSimplePacketMode();
@@ -503,7 +503,7 @@ public partial class Proxy:RmiProxy
 		__remote[0] = remote;
 		return this.RmiSend(__remote, rmiContext, __msg, RmiName_CG_RequestTutorialSoulListSequcenceCancel, __msgid);	
 	}//end of method 
-	public bool CG_RequestTutorialSoulListSequcenceCancel(HostID[] remotes, RmiContext rmiContext ,global::EvvaTec.PacketError error)
+	public bool CG_RequestTutorialSoulListSequcenceCancel(HostID[] remotes, RmiContext rmiContext ,global::PacketError error)
 	{
 		Message __msg = new Message();
 		__msg.SimplePacketMode = this.core.IsSimplePacketMode();
@@ -539,7 +539,7 @@ public partial class Proxy:RmiProxy
 	}//end of method
 	
 	// 튜토리얼에서 사용 영혼 리스트 업데이트 실패시.
-	public bool CG_RequestTutorialSoulListSequcenceUpdateCancel(HostID remote, RmiContext rmiContext ,global::EvvaTec.PacketError error)
+	public bool CG_RequestTutorialSoulListSequcenceUpdateCancel(HostID remote, RmiContext rmiContext ,global::PacketError error)
 	{
 		Message __msg = new Message();
 		__msg.SimplePacketMode = this.core.IsSimplePacketMode();
@@ -552,7 +552,7 @@ public partial class Proxy:RmiProxy
 		__remote[0] = remote;
 		return this.RmiSend(__remote, rmiContext, __msg, RmiName_CG_RequestTutorialSoulListSequcenceUpdateCancel, __msgid);	
 	}//end of method 
-	public bool CG_RequestTutorialSoulListSequcenceUpdateCancel(HostID[] remotes, RmiContext rmiContext ,global::EvvaTec.PacketError error)
+	public bool CG_RequestTutorialSoulListSequcenceUpdateCancel(HostID[] remotes, RmiContext rmiContext ,global::PacketError error)
 	{
 		Message __msg = new Message();
 		__msg.SimplePacketMode = this.core.IsSimplePacketMode();

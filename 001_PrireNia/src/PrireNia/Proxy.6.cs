@@ -16,7 +16,7 @@ namespace PrireNia
 			// This matches the mode set in the single-remote overload, so the message format
 			// depends only on the core's state at the time of the call.
 			__msg.SimplePacketMode = this.core.IsSimplePacketMode(); 
-			Nettention.Proud.RmiID __rmiID = PrireNia.RmiID.CG_BuyJewelCancel; 
+			Nettention.Proud.RmiID __rmiID = Common.CG_BuyJewelCancel; 
 			// The RMI ID goes first so the receiver can pick the handler before reading any
 			// arguments. Every field after it must be written in the order and type the receiver
 			// reads them.
@@ -45,7 +45,7 @@ namespace PrireNia
 			// The multi-remote overloads copy the same packet mode, so fan-out sends use the same
 			// format as single sends.
 			__msg.SimplePacketMode = this.core.IsSimplePacketMode(); 
-			Nettention.Proud.RmiID __rmiID = PrireNia.RmiID.CG_BuyJewelCancel; 
+			Nettention.Proud.RmiID __rmiID = Common.CG_BuyJewelCancel; 
 			// The ID is written once for the whole fan-out. Each recipient decodes it exactly as
 			// in the single-remote case.
 			__msg.Write(__rmiID);
@@ -64,7 +64,7 @@ namespace PrireNia
 			// a buffer within this method.
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = this.core.IsSimplePacketMode(); 
-			Nettention.Proud.RmiID __rmiID = PrireNia.RmiID.CG_BuyGoldOK; 
+			Nettention.Proud.RmiID __rmiID = Common.CG_BuyGoldOK; 
 			__msg.Write(__rmiID);
 			// ownGold is a long and ownJewel an int. Changing either width shifts every later byte
 			// on the wire, so the receiver must change with it.
@@ -84,7 +84,7 @@ namespace PrireNia
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = this.core.IsSimplePacketMode(); 
-			Nettention.Proud.RmiID __rmiID = PrireNia.RmiID.CG_BuyGoldOK; 
+			Nettention.Proud.RmiID __rmiID = Common.CG_BuyGoldOK; 
 			__msg.Write(__rmiID);
 			Nettention.Proud.Marshaler.Write(__msg,ownGold);
 			Nettention.Proud.Marshaler.Write(__msg,ownJewel);
@@ -98,7 +98,7 @@ namespace PrireNia
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = this.core.IsSimplePacketMode(); 
-			Nettention.Proud.RmiID __rmiID = PrireNia.RmiID.CG_BuyGoldCancel; 
+			Nettention.Proud.RmiID __rmiID = Common.CG_BuyGoldCancel; 
 			__msg.Write(__rmiID);
 			EvvaTec.Marshaler.Write(__msg,error);
 			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
@@ -111,7 +111,7 @@ namespace PrireNia
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = this.core.IsSimplePacketMode(); 
-			Nettention.Proud.RmiID __rmiID = PrireNia.RmiID.CG_BuyGoldCancel; 
+			Nettention.Proud.RmiID __rmiID = Common.CG_BuyGoldCancel; 
 			__msg.Write(__rmiID);
 			EvvaTec.Marshaler.Write(__msg,error);
 			return RmiSend(remotes, rmiContext, __msg,RmiName_CG_BuyGoldCancel, __rmiID);
@@ -127,7 +127,7 @@ namespace PrireNia
 			// is the main contract with the receiver.
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = this.core.IsSimplePacketMode(); 
-			Nettention.Proud.RmiID __rmiID = PrireNia.RmiID.CG_BuyRandomUnitOK; 
+			Nettention.Proud.RmiID __rmiID = Common.CG_BuyRandomUnitOK; 
 			__msg.Write(__rmiID);
 			// The unit list goes first and through AGNet.Marshaler, which decides how the list and
 			// its length are laid out. The scalar fields after it are read only once the whole
@@ -161,7 +161,7 @@ namespace PrireNia
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = this.core.IsSimplePacketMode(); 
-			Nettention.Proud.RmiID __rmiID = PrireNia.RmiID.CG_BuyRandomUnitOK; 
+			Nettention.Proud.RmiID __rmiID = Common.CG_BuyRandomUnitOK; 
 			__msg.Write(__rmiID);
 			EvvaTec.Marshaler.Write(__msg,unitInfoList);
 			Nettention.Proud.Marshaler.Write(__msg,ownGold);
@@ -181,7 +181,7 @@ namespace PrireNia
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = this.core.IsSimplePacketMode(); 
-			Nettention.Proud.RmiID __rmiID = PrireNia.RmiID.CG_BuyRandomUnitCancel; 
+			Nettention.Proud.RmiID __rmiID = Common.CG_BuyRandomUnitCancel; 
 			__msg.Write(__rmiID);
 			// Every Cancel message carries only a PacketError. The receiver can tell which
 			// purchase failed only from the RMI ID.
@@ -196,7 +196,7 @@ namespace PrireNia
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = this.core.IsSimplePacketMode(); 
-			Nettention.Proud.RmiID __rmiID = PrireNia.RmiID.CG_BuyRandomUnitCancel; 
+			Nettention.Proud.RmiID __rmiID = Common.CG_BuyRandomUnitCancel; 
 			__msg.Write(__rmiID);
 			EvvaTec.Marshaler.Write(__msg,error);
 			return RmiSend(remotes, rmiContext, __msg,RmiName_CG_BuyRandomUnitCancel, __rmiID);
@@ -211,7 +211,7 @@ namespace PrireNia
 			// update both at once.
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = this.core.IsSimplePacketMode(); 
-			Nettention.Proud.RmiID __rmiID = PrireNia.RmiID.CG_BuyStaminaOK; 
+			Nettention.Proud.RmiID __rmiID = Common.CG_BuyStaminaOK; 
 			__msg.Write(__rmiID);
 			// StaminaInfo is written by AGNet.Marshaler as one block ahead of ownJewel. Its
 			// internal layout is fixed there, not here.
@@ -227,7 +227,7 @@ namespace PrireNia
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = this.core.IsSimplePacketMode(); 
-			Nettention.Proud.RmiID __rmiID = PrireNia.RmiID.CG_BuyStaminaOK; 
+			Nettention.Proud.RmiID __rmiID = Common.CG_BuyStaminaOK; 
 			__msg.Write(__rmiID);
 			EvvaTec.Marshaler.Write(__msg,staminaInfo);
 			Nettention.Proud.Marshaler.Write(__msg,ownJewel);
@@ -241,7 +241,7 @@ namespace PrireNia
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = this.core.IsSimplePacketMode(); 
-			Nettention.Proud.RmiID __rmiID = PrireNia.RmiID.CG_BuyStaminaCancel; 
+			Nettention.Proud.RmiID __rmiID = Common.CG_BuyStaminaCancel; 
 			__msg.Write(__rmiID);
 			EvvaTec.Marshaler.Write(__msg,error);
 			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
@@ -254,7 +254,7 @@ namespace PrireNia
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = this.core.IsSimplePacketMode(); 
-			Nettention.Proud.RmiID __rmiID = PrireNia.RmiID.CG_BuyStaminaCancel; 
+			Nettention.Proud.RmiID __rmiID = Common.CG_BuyStaminaCancel; 
 			__msg.Write(__rmiID);
 			EvvaTec.Marshaler.Write(__msg,error);
 			return RmiSend(remotes, rmiContext, __msg,RmiName_CG_BuyStaminaCancel, __rmiID);
@@ -267,7 +267,7 @@ namespace PrireNia
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = this.core.IsSimplePacketMode(); 
-			Nettention.Proud.RmiID __rmiID = PrireNia.RmiID.CG_BuyRandomEquipmentOK; 
+			Nettention.Proud.RmiID __rmiID = Common.CG_BuyRandomEquipmentOK; 
 			__msg.Write(__rmiID);
 			// Only the new equipment is sent on success. No currency balance is included, unlike
 			// most other OK messages in this class.
@@ -282,7 +282,7 @@ namespace PrireNia
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = this.core.IsSimplePacketMode(); 
-			Nettention.Proud.RmiID __rmiID = PrireNia.RmiID.CG_BuyRandomEquipmentOK; 
+			Nettention.Proud.RmiID __rmiID = Common.CG_BuyRandomEquipmentOK; 
 			__msg.Write(__rmiID);
 			EvvaTec.Marshaler.Write(__msg,newEquipment);
 			return RmiSend(remotes, rmiContext, __msg,RmiName_CG_BuyRandomEquipmentOK, __rmiID);
@@ -295,7 +295,7 @@ namespace PrireNia
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = this.core.IsSimplePacketMode(); 
-			Nettention.Proud.RmiID __rmiID = PrireNia.RmiID.CG_BuyRandomEquipmentCancel; 
+			Nettention.Proud.RmiID __rmiID = Common.CG_BuyRandomEquipmentCancel; 
 			__msg.Write(__rmiID);
 			EvvaTec.Marshaler.Write(__msg,error);
 			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
@@ -308,7 +308,7 @@ namespace PrireNia
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = this.core.IsSimplePacketMode(); 
-			Nettention.Proud.RmiID __rmiID = PrireNia.RmiID.CG_BuyRandomEquipmentCancel; 
+			Nettention.Proud.RmiID __rmiID = Common.CG_BuyRandomEquipmentCancel; 
 			__msg.Write(__rmiID);
 			EvvaTec.Marshaler.Write(__msg,error);
 			return RmiSend(remotes, rmiContext, __msg,RmiName_CG_BuyRandomEquipmentCancel, __rmiID);
@@ -323,7 +323,7 @@ namespace PrireNia
 			// 32767.
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = this.core.IsSimplePacketMode(); 
-			Nettention.Proud.RmiID __rmiID = PrireNia.RmiID.CG_BuyGameUnitSlotOK; 
+			Nettention.Proud.RmiID __rmiID = Common.CG_BuyGameUnitSlotOK; 
 			__msg.Write(__rmiID);
 			// Both the previous and current slot counts are sent as shorts, so the receiver can
 			// show the change, for example 40 to 45, without keeping its own copy. The order prev,
@@ -341,7 +341,7 @@ namespace PrireNia
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = this.core.IsSimplePacketMode(); 
-			Nettention.Proud.RmiID __rmiID = PrireNia.RmiID.CG_BuyGameUnitSlotOK; 
+			Nettention.Proud.RmiID __rmiID = Common.CG_BuyGameUnitSlotOK; 
 			__msg.Write(__rmiID);
 			Nettention.Proud.Marshaler.Write(__msg,prevSlotCount);
 			Nettention.Proud.Marshaler.Write(__msg,currentSlotCount);
@@ -356,7 +356,7 @@ namespace PrireNia
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = this.core.IsSimplePacketMode(); 
-			Nettention.Proud.RmiID __rmiID = PrireNia.RmiID.CG_BuyGameUnitSlotCancel; 
+			Nettention.Proud.RmiID __rmiID = Common.CG_BuyGameUnitSlotCancel; 
 			__msg.Write(__rmiID);
 			EvvaTec.Marshaler.Write(__msg,error);
 			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
@@ -369,7 +369,7 @@ namespace PrireNia
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = this.core.IsSimplePacketMode(); 
-			Nettention.Proud.RmiID __rmiID = PrireNia.RmiID.CG_BuyGameUnitSlotCancel; 
+			Nettention.Proud.RmiID __rmiID = Common.CG_BuyGameUnitSlotCancel; 
 			__msg.Write(__rmiID);
 			EvvaTec.Marshaler.Write(__msg,error);
 			return RmiSend(remotes, rmiContext, __msg,RmiName_CG_BuyGameUnitSlotCancel, __rmiID);
@@ -382,7 +382,7 @@ namespace PrireNia
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = this.core.IsSimplePacketMode(); 
-			Nettention.Proud.RmiID __rmiID = PrireNia.RmiID.CG_BuyEquipmentSlotOK; 
+			Nettention.Proud.RmiID __rmiID = Common.CG_BuyEquipmentSlotOK; 
 			__msg.Write(__rmiID);
 			// This uses the same field layout as the unit-slot OK message, but it has its own RMI
 			// ID. The receiver tells the two apart by that ID alone.
@@ -399,7 +399,7 @@ namespace PrireNia
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = this.core.IsSimplePacketMode(); 
-			Nettention.Proud.RmiID __rmiID = PrireNia.RmiID.CG_BuyEquipmentSlotOK; 
+			Nettention.Proud.RmiID __rmiID = Common.CG_BuyEquipmentSlotOK; 
 			__msg.Write(__rmiID);
 			Nettention.Proud.Marshaler.Write(__msg,prevSlotCount);
 			Nettention.Proud.Marshaler.Write(__msg,currentSlotCount);
@@ -414,7 +414,7 @@ namespace PrireNia
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = this.core.IsSimplePacketMode(); 
-			Nettention.Proud.RmiID __rmiID = PrireNia.RmiID.CG_BuyEquipmentSlotCancel; 
+			Nettention.Proud.RmiID __rmiID = Common.CG_BuyEquipmentSlotCancel; 
 			__msg.Write(__rmiID);
 			EvvaTec.Marshaler.Write(__msg,error);
 			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
@@ -427,7 +427,7 @@ namespace PrireNia
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = this.core.IsSimplePacketMode(); 
-			Nettention.Proud.RmiID __rmiID = PrireNia.RmiID.CG_BuyEquipmentSlotCancel; 
+			Nettention.Proud.RmiID __rmiID = Common.CG_BuyEquipmentSlotCancel; 
 			__msg.Write(__rmiID);
 			EvvaTec.Marshaler.Write(__msg,error);
 			return RmiSend(remotes, rmiContext, __msg,RmiName_CG_BuyEquipmentSlotCancel, __rmiID);
@@ -440,7 +440,7 @@ namespace PrireNia
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = this.core.IsSimplePacketMode(); 
-			Nettention.Proud.RmiID __rmiID = PrireNia.RmiID.CG_BuyNormalProductOK; 
+			Nettention.Proud.RmiID __rmiID = Common.CG_BuyNormalProductOK; 
 			__msg.Write(__rmiID);
 			// Only the product ID is sent. Any balance change from the purchase is not carried in
 			// this message.
@@ -455,7 +455,7 @@ namespace PrireNia
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = this.core.IsSimplePacketMode(); 
-			Nettention.Proud.RmiID __rmiID = PrireNia.RmiID.CG_BuyNormalProductOK; 
+			Nettention.Proud.RmiID __rmiID = Common.CG_BuyNormalProductOK; 
 			__msg.Write(__rmiID);
 			Nettention.Proud.Marshaler.Write(__msg,boughtProductID);
 			return RmiSend(remotes, rmiContext, __msg,RmiName_CG_BuyNormalProductOK, __rmiID);
@@ -468,7 +468,7 @@ namespace PrireNia
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = this.core.IsSimplePacketMode(); 
-			Nettention.Proud.RmiID __rmiID = PrireNia.RmiID.CG_BuyNormalProductCancel; 
+			Nettention.Proud.RmiID __rmiID = Common.CG_BuyNormalProductCancel; 
 			__msg.Write(__rmiID);
 			EvvaTec.Marshaler.Write(__msg,error);
 			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
@@ -481,7 +481,7 @@ namespace PrireNia
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = this.core.IsSimplePacketMode(); 
-			Nettention.Proud.RmiID __rmiID = PrireNia.RmiID.CG_BuyNormalProductCancel; 
+			Nettention.Proud.RmiID __rmiID = Common.CG_BuyNormalProductCancel; 
 			__msg.Write(__rmiID);
 			EvvaTec.Marshaler.Write(__msg,error);
 			return RmiSend(remotes, rmiContext, __msg,RmiName_CG_BuyNormalProductCancel, __rmiID);
@@ -494,7 +494,7 @@ namespace PrireNia
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = this.core.IsSimplePacketMode(); 
-			Nettention.Proud.RmiID __rmiID = PrireNia.RmiID.CG_BuyUnitSkillPointOK; 
+			Nettention.Proud.RmiID __rmiID = Common.CG_BuyUnitSkillPointOK; 
 			__msg.Write(__rmiID);
 			// skillPoint is a short, sent ahead of the jewel balance.
 			Nettention.Proud.Marshaler.Write(__msg,skillPoint);
@@ -509,7 +509,7 @@ namespace PrireNia
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = this.core.IsSimplePacketMode(); 
-			Nettention.Proud.RmiID __rmiID = PrireNia.RmiID.CG_BuyUnitSkillPointOK; 
+			Nettention.Proud.RmiID __rmiID = Common.CG_BuyUnitSkillPointOK; 
 			__msg.Write(__rmiID);
 			Nettention.Proud.Marshaler.Write(__msg,skillPoint);
 			Nettention.Proud.Marshaler.Write(__msg,ownJewel);
@@ -523,7 +523,7 @@ namespace PrireNia
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = this.core.IsSimplePacketMode(); 
-			Nettention.Proud.RmiID __rmiID = PrireNia.RmiID.CG_BuyUnitSkillPointCancel; 
+			Nettention.Proud.RmiID __rmiID = Common.CG_BuyUnitSkillPointCancel; 
 			__msg.Write(__rmiID);
 			EvvaTec.Marshaler.Write(__msg,error);
 			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
@@ -536,7 +536,7 @@ namespace PrireNia
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = this.core.IsSimplePacketMode(); 
-			Nettention.Proud.RmiID __rmiID = PrireNia.RmiID.CG_BuyUnitSkillPointCancel; 
+			Nettention.Proud.RmiID __rmiID = Common.CG_BuyUnitSkillPointCancel; 
 			__msg.Write(__rmiID);
 			EvvaTec.Marshaler.Write(__msg,error);
 			return RmiSend(remotes, rmiContext, __msg,RmiName_CG_BuyUnitSkillPointCancel, __rmiID);
@@ -549,7 +549,7 @@ namespace PrireNia
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = this.core.IsSimplePacketMode(); 
-			Nettention.Proud.RmiID __rmiID = PrireNia.RmiID.CG_BuyPremiumServiceOK; 
+			Nettention.Proud.RmiID __rmiID = Common.CG_BuyPremiumServiceOK; 
 			__msg.Write(__rmiID);
 			// remainDays is a short, so it holds at most 32767 days. The remaining premium time is
 			// sent as whole days, not seconds.
@@ -565,7 +565,7 @@ namespace PrireNia
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = this.core.IsSimplePacketMode(); 
-			Nettention.Proud.RmiID __rmiID = PrireNia.RmiID.CG_BuyPremiumServiceOK; 
+			Nettention.Proud.RmiID __rmiID = Common.CG_BuyPremiumServiceOK; 
 			__msg.Write(__rmiID);
 			Nettention.Proud.Marshaler.Write(__msg,remainDays);
 			Nettention.Proud.Marshaler.Write(__msg,ownJewel);
@@ -579,7 +579,7 @@ namespace PrireNia
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = this.core.IsSimplePacketMode(); 
-			Nettention.Proud.RmiID __rmiID = PrireNia.RmiID.CG_BuyPremiumServiceCancel; 
+			Nettention.Proud.RmiID __rmiID = Common.CG_BuyPremiumServiceCancel; 
 			__msg.Write(__rmiID);
 			EvvaTec.Marshaler.Write(__msg,error);
 			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
@@ -592,7 +592,7 @@ namespace PrireNia
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = this.core.IsSimplePacketMode(); 
-			Nettention.Proud.RmiID __rmiID = PrireNia.RmiID.CG_BuyPremiumServiceCancel; 
+			Nettention.Proud.RmiID __rmiID = Common.CG_BuyPremiumServiceCancel; 
 			__msg.Write(__rmiID);
 			EvvaTec.Marshaler.Write(__msg,error);
 			return RmiSend(remotes, rmiContext, __msg,RmiName_CG_BuyPremiumServiceCancel, __rmiID);
@@ -607,7 +607,7 @@ namespace PrireNia
 			// that order.
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = this.core.IsSimplePacketMode(); 
-			Nettention.Proud.RmiID __rmiID = PrireNia.RmiID.CG_SellUnitOK; 
+			Nettention.Proud.RmiID __rmiID = Common.CG_SellUnitOK; 
 			__msg.Write(__rmiID);
 			// The unit is named by its Guid, so the receiver can remove exactly that unit even
 			// when several share a type.
@@ -629,7 +629,7 @@ namespace PrireNia
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = this.core.IsSimplePacketMode(); 
-			Nettention.Proud.RmiID __rmiID = PrireNia.RmiID.CG_SellUnitOK; 
+			Nettention.Proud.RmiID __rmiID = Common.CG_SellUnitOK; 
 			__msg.Write(__rmiID);
 			Nettention.Proud.Marshaler.Write(__msg,unitUUID);
 			Nettention.Proud.Marshaler.Write(__msg,soldGold);
@@ -645,7 +645,7 @@ namespace PrireNia
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = this.core.IsSimplePacketMode(); 
-			Nettention.Proud.RmiID __rmiID = PrireNia.RmiID.CG_SellUnitCancel; 
+			Nettention.Proud.RmiID __rmiID = Common.CG_SellUnitCancel; 
 			__msg.Write(__rmiID);
 			// A sell failure uses the same single-field PacketError layout as the buy failures.
 			EvvaTec.Marshaler.Write(__msg,error);
@@ -659,7 +659,7 @@ namespace PrireNia
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = this.core.IsSimplePacketMode(); 
-			Nettention.Proud.RmiID __rmiID = PrireNia.RmiID.CG_SellUnitCancel; 
+			Nettention.Proud.RmiID __rmiID = Common.CG_SellUnitCancel; 
 			__msg.Write(__rmiID);
 			EvvaTec.Marshaler.Write(__msg,error);
 			return RmiSend(remotes, rmiContext, __msg,RmiName_CG_SellUnitCancel, __rmiID);
@@ -674,7 +674,7 @@ namespace PrireNia
 			// new gold balance, in that order.
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = this.core.IsSimplePacketMode(); 
-			Nettention.Proud.RmiID __rmiID = PrireNia.RmiID.CG_SellEquipmentOK; 
+			Nettention.Proud.RmiID __rmiID = Common.CG_SellEquipmentOK; 
 			__msg.Write(__rmiID);
 			// The sold equipment is a list of Guids written by AGNet.Marshaler, so a single
 			// message can report several pieces sold at once. An empty list is written as it

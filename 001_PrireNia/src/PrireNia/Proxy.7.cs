@@ -219,7 +219,7 @@ namespace PrireNia
 		/// Sends the whole MainQuestInfo as one AGNet-marshaled value. Its layout is set by
 		/// AGNet.Marshaler, not by this method.
 		/// </summary>
-		public bool CG_RequestMainQuestInfoOK(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext , EvvaTec.MainQuestInfo mainQuestInfo)
+		public bool CG_RequestMainQuestInfoOK(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext , MainQuestInfo mainQuestInfo)
 		{
 			// Serializing.
 			Nettention.Proud.Message __pkt = new Nettention.Proud.Message();
@@ -231,7 +231,7 @@ namespace PrireNia
 			return RmiSend(__remotes, rmiContext, __pkt, RmiName_CG_RequestMainQuestInfoOK, __msgID);
 		}
 
-		public bool CG_RequestMainQuestInfoOK(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext , EvvaTec.MainQuestInfo mainQuestInfo)
+		public bool CG_RequestMainQuestInfoOK(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext , MainQuestInfo mainQuestInfo)
 		{
 			// Serializing.
 			Nettention.Proud.Message __pkt = new Nettention.Proud.Message();
@@ -378,7 +378,7 @@ namespace PrireNia
 		/// Two ItemResultInfo values follow nextQuestIndex, and they are written in argument order.
 		/// Passing them in the other order would swap them at the receiver with no error.
 		/// </summary>
-		public bool CG_RequestMainQuestRewardOK(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext , System.Int32 nextQuestIndex,EvvaTec.ItemResultInfo resultInfo,EvvaTec.ItemResultInfo resultInfo2)
+		public bool CG_RequestMainQuestRewardOK(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext , System.Int32 nextQuestIndex,ItemResultInfo resultInfo,ItemResultInfo resultInfo2)
 		{
 			// Serializing.
 			Nettention.Proud.Message __pkt = new Nettention.Proud.Message();
@@ -392,7 +392,7 @@ namespace PrireNia
 			return RmiSend(__remotes, rmiContext, __pkt, RmiName_CG_RequestMainQuestRewardOK, __msgID);
 		}
 
-		public bool CG_RequestMainQuestRewardOK(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext , System.Int32 nextQuestIndex,EvvaTec.ItemResultInfo resultInfo,EvvaTec.ItemResultInfo resultInfo2)
+		public bool CG_RequestMainQuestRewardOK(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext , System.Int32 nextQuestIndex,ItemResultInfo resultInfo,ItemResultInfo resultInfo2)
 		{
 			// Serializing.
 			Nettention.Proud.Message __pkt = new Nettention.Proud.Message();
@@ -432,7 +432,7 @@ namespace PrireNia
 		/// Carries the same payload type as CG_RequestMainQuestInfoOK but under its own ID. The
 		/// receiver tells the two apart only by the ID.
 		/// </summary>
-		public bool CG_ForceMainQuestResetForTestUseOK(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext , EvvaTec.MainQuestInfo mainQuestInfo)
+		public bool CG_ForceMainQuestResetForTestUseOK(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext , MainQuestInfo mainQuestInfo)
 		{
 			// Serializing.
 			Nettention.Proud.Message __pkt = new Nettention.Proud.Message();
@@ -444,7 +444,7 @@ namespace PrireNia
 			return RmiSend(__remotes, rmiContext, __pkt, RmiName_CG_ForceMainQuestResetForTestUseOK, __msgID);
 		}
 
-		public bool CG_ForceMainQuestResetForTestUseOK(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext , EvvaTec.MainQuestInfo mainQuestInfo)
+		public bool CG_ForceMainQuestResetForTestUseOK(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext , MainQuestInfo mainQuestInfo)
 		{
 			// Serializing.
 			Nettention.Proud.Message __pkt = new Nettention.Proud.Message();
@@ -482,7 +482,7 @@ namespace PrireNia
 		/// The list is written before itemTotalCount. itemTotalCount is sent as its own value, and
 		/// nothing here ties it to the list's length.
 		/// </summary>
-		public bool CG_RequestUnitGuideBookInfoOK(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext , System.Collections.Generic.List<EvvaTec.UnitGuideItemInfo> guideItemList,System.Int32 itemTotalCount)
+		public bool CG_RequestUnitGuideBookInfoOK(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext , System.Collections.Generic.List<UnitGuideItemInfo> guideItemList,System.Int32 itemTotalCount)
 		{
 			// Serializing.
 			Nettention.Proud.Message __pkt = new Nettention.Proud.Message();
@@ -495,7 +495,7 @@ namespace PrireNia
 			return RmiSend(__remotes, rmiContext, __pkt, RmiName_CG_RequestUnitGuideBookInfoOK, __msgID);
 		}
 
-		public bool CG_RequestUnitGuideBookInfoOK(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext , System.Collections.Generic.List<EvvaTec.UnitGuideItemInfo> guideItemList,System.Int32 itemTotalCount)
+		public bool CG_RequestUnitGuideBookInfoOK(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext , System.Collections.Generic.List<UnitGuideItemInfo> guideItemList,System.Int32 itemTotalCount)
 		{
 			// Serializing.
 			Nettention.Proud.Message __pkt = new Nettention.Proud.Message();
@@ -534,7 +534,7 @@ namespace PrireNia
 		/// The whole mail list goes out in one packet through AGNet.Marshaler. How an empty or null
 		/// list is encoded depends on that marshaler.
 		/// </summary>
-		public bool CG_RequestMailListOK(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext , System.Collections.Generic.List<EvvaTec.UserMailInfo> mailList)
+		public bool CG_RequestMailListOK(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext , System.Collections.Generic.List<UserMailInfo> mailList)
 		{
 			// Serializing.
 			Nettention.Proud.Message __pkt = new Nettention.Proud.Message();
@@ -546,7 +546,7 @@ namespace PrireNia
 			return RmiSend(__remotes, rmiContext, __pkt, RmiName_CG_RequestMailListOK, __msgID);
 		}
 
-		public bool CG_RequestMailListOK(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext , System.Collections.Generic.List<EvvaTec.UserMailInfo> mailList)
+		public bool CG_RequestMailListOK(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext , System.Collections.Generic.List<UserMailInfo> mailList)
 		{
 			// Serializing.
 			Nettention.Proud.Message __pkt = new Nettention.Proud.Message();
@@ -584,7 +584,7 @@ namespace PrireNia
 		/// The confirmed mail's Guid is written with the Nettention.Proud marshaler, and the
 		/// ItemResultInfo after it with the AGNet one.
 		/// </summary>
-		public bool CG_RequestMailConfirmOK(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext , System.Guid confirmedMailUUID,EvvaTec.ItemResultInfo resultInfo)
+		public bool CG_RequestMailConfirmOK(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext , System.Guid confirmedMailUUID,ItemResultInfo resultInfo)
 		{
 			// Serializing.
 			Nettention.Proud.Message __pkt = new Nettention.Proud.Message();
@@ -597,7 +597,7 @@ namespace PrireNia
 			return RmiSend(__remotes, rmiContext, __pkt, RmiName_CG_RequestMailConfirmOK, __msgID);
 		}
 
-		public bool CG_RequestMailConfirmOK(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext , System.Guid confirmedMailUUID,EvvaTec.ItemResultInfo resultInfo)
+		public bool CG_RequestMailConfirmOK(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext , System.Guid confirmedMailUUID,ItemResultInfo resultInfo)
 		{
 			// Serializing.
 			Nettention.Proud.Message __pkt = new Nettention.Proud.Message();

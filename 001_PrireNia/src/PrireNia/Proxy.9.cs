@@ -70,7 +70,7 @@ namespace PrireNia
 	/// &lt;param name="rmiContext">RMI 전송시 설정할 RmiContext 값이다.&lt;/param>
 	/// &lt;param name="error">에러 종류&lt;/param>
 	/// </summary> 
-		public bool CG_RequestOwnSoulPieceInfoCancel(Nettention.Proud.HostID remote, Nettention.Proud.RmiContext rmiContext, PrireNia.PacketError/*::SPE_*/ error)
+		public bool CG_RequestOwnSoulPieceInfoCancel(Nettention.Proud.HostID remote, Nettention.Proud.RmiContext rmiContext, PacketError/*::SPE_*/ error)
 		{
       		Nettention.Proud.Message __msgToSend;
 			__msgToSend = new Nettention.Proud.Message();
@@ -94,7 +94,7 @@ namespace PrireNia
 		/// This overload differs from the one above only in how the targets are given; the payload
 		/// and ID 17148 are the same.
 		/// </summary>
-		public bool CG_RequestOwnSoulPieceInfoCancel(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, PrireNia.PacketError/*::SPE_*/ error)
+		public bool CG_RequestOwnSoulPieceInfoCancel(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, PacketError/*::SPE_*/ error)
 		{
       		Nettention.Proud.Message __msgToSend;
 			__msgToSend = new Nettention.Proud.Message();
@@ -114,7 +114,7 @@ namespace PrireNia
 	/// &lt;param name="rmiContext">RMI 전송시 설정할 RmiContext 값이다.&lt;/param>
 	/// &lt;param name="currentPieceInfo">현재 재료의 솔 조각 ID&lt;/param>
 	/// </summary> 
-		public bool CG_RequestBuildSoulWithPieceOK(Nettention.Proud.HostID remote, Nettention.Proud.RmiContext rmiContext, PrireNia.SoulPieceInfo/*::DBGlobal::SoulPieceInfo*/ currentPieceInfo)
+		public bool CG_RequestBuildSoulWithPieceOK(Nettention.Proud.HostID remote, Nettention.Proud.RmiContext rmiContext, SoulPieceInfo/*::DBGlobal::SoulPieceInfo*/ currentPieceInfo)
 		{
       		Nettention.Proud.Message __msgToSend;
 			__msgToSend = new Nettention.Proud.Message();
@@ -139,7 +139,7 @@ namespace PrireNia
 		/// <summary>
 		/// This must write exactly what the single-target version writes, under ID 17149.
 		/// </summary>
-		public bool CG_RequestBuildSoulWithPieceOK(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, PrireNia.SoulPieceInfo/*::DBGlobal::SoulPieceInfo*/ currentPieceInfo)
+		public bool CG_RequestBuildSoulWithPieceOK(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, SoulPieceInfo/*::DBGlobal::SoulPieceInfo*/ currentPieceInfo)
 		{
       		Nettention.Proud.Message __msgToSend;
 			__msgToSend = new Nettention.Proud.Message();
@@ -159,7 +159,7 @@ namespace PrireNia
 	/// &lt;param name="rmiContext">RMI 전송시 설정할 RmiContext 값이다.&lt;/param>
 	/// &lt;param name="error">에러 종류&lt;/param>
 	/// </summary> 
-		public bool CG_RequestBuildSoulWithPieceCancel(Nettention.Proud.HostID remote, Nettention.Proud.RmiContext rmiContext, PrireNia.PacketError/*::SPE_*/ error)
+		public bool CG_RequestBuildSoulWithPieceCancel(Nettention.Proud.HostID remote, Nettention.Proud.RmiContext rmiContext, PacketError/*::SPE_*/ error)
 		{
       		Nettention.Proud.Message __msgToSend;
 			__msgToSend = new Nettention.Proud.Message();
@@ -178,7 +178,7 @@ namespace PrireNia
 			return RmiSend(__sendTo__, rmiContext, __msgToSend, RmiName_CG_RequestBuildSoulWithPieceCancel, methodId);
 		}
 
-		public bool CG_RequestBuildSoulWithPieceCancel(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, PrireNia.PacketError/*::SPE_*/ error)
+		public bool CG_RequestBuildSoulWithPieceCancel(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, PacketError/*::SPE_*/ error)
 		{
       		Nettention.Proud.Message __msgToSend;
 			__msgToSend = new Nettention.Proud.Message();
@@ -199,7 +199,7 @@ namespace PrireNia
 	/// &lt;param name="currentPieceInfo">현재 재료의 솔 조각 ID&lt;/param>
 	/// &lt;param name="newGameUnit">건설된 솔의 정보&lt;/param>
 	/// </summary> 
-		public bool CG_RequestBuildSoulConditionOK(Nettention.Proud.HostID remote, Nettention.Proud.RmiContext rmiContext, PrireNia.SoulPieceInfo/*::DBGlobal::SoulPieceInfo*/ currentPieceInfo, PrireNia.GameUnitInfo/*::AGNetGlobal::GameUnitInfo*/ newGameUnit)
+		public bool CG_RequestBuildSoulConditionOK(Nettention.Proud.HostID remote, Nettention.Proud.RmiContext rmiContext, SoulPieceInfo/*::DBGlobal::SoulPieceInfo*/ currentPieceInfo, GameUnitInfo/*::AGNetGlobal::GameUnitInfo*/ newGameUnit)
 		{
       		Nettention.Proud.Message __msgToSend;
 			__msgToSend = new Nettention.Proud.Message();
@@ -223,7 +223,7 @@ namespace PrireNia
 		/// This is kept in step with the single-target version: ID 17151, piece info followed by
 		/// unit info.
 		/// </summary>
-		public bool CG_RequestBuildSoulConditionOK(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, PrireNia.SoulPieceInfo/*::DBGlobal::SoulPieceInfo*/ currentPieceInfo, PrireNia.GameUnitInfo/*::AGNetGlobal::GameUnitInfo*/ newGameUnit)
+		public bool CG_RequestBuildSoulConditionOK(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, SoulPieceInfo/*::DBGlobal::SoulPieceInfo*/ currentPieceInfo, GameUnitInfo/*::AGNetGlobal::GameUnitInfo*/ newGameUnit)
 		{
       		Nettention.Proud.Message __msgToSend;
 			__msgToSend = new Nettention.Proud.Message();
@@ -244,7 +244,7 @@ namespace PrireNia
 	/// &lt;param name="rmiContext">RMI 전송시 설정할 RmiContext 값이다.&lt;/param>
 	/// &lt;param name="error">에러 종류&lt;/param>
 	/// </summary> 
-		public bool CG_RequestBuildSoulConditionCancel(Nettention.Proud.HostID remote, Nettention.Proud.RmiContext rmiContext, PrireNia.PacketError/*::SPE_*/ error)
+		public bool CG_RequestBuildSoulConditionCancel(Nettention.Proud.HostID remote, Nettention.Proud.RmiContext rmiContext, PacketError/*::SPE_*/ error)
 		{
       		Nettention.Proud.Message __msgToSend;
 			__msgToSend = new Nettention.Proud.Message();
@@ -262,7 +262,7 @@ namespace PrireNia
 			return RmiSend(__sendTo__, rmiContext, __msgToSend, RmiName_CG_RequestBuildSoulConditionCancel, methodId);
 		}
 
-		public bool CG_RequestBuildSoulConditionCancel(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, PrireNia.PacketError/*::SPE_*/ error)
+		public bool CG_RequestBuildSoulConditionCancel(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, PacketError/*::SPE_*/ error)
 		{
       		Nettention.Proud.Message __msgToSend;
 			__msgToSend = new Nettention.Proud.Message();
@@ -284,7 +284,7 @@ namespace PrireNia
 	/// &lt;param name="newGameUnit">건설된 솔의 정보&lt;/param>
 	/// &lt;param name="ownArcaneStone">소각 후 자신이 보유한 아케인 스톤&lt;/param>
 	/// </summary> 
-		public bool CG_RequestBuildSoulCompleteWithArcaneStoneOK(Nettention.Proud.HostID remote, Nettention.Proud.RmiContext rmiContext, PrireNia.SoulPieceInfo/*::DBGlobal::SoulPieceInfo*/ currentPieceInfo, PrireNia.GameUnitInfo/*::AGNetGlobal::GameUnitInfo*/ newGameUnit, int ownArcaneStone)
+		public bool CG_RequestBuildSoulCompleteWithArcaneStoneOK(Nettention.Proud.HostID remote, Nettention.Proud.RmiContext rmiContext, SoulPieceInfo/*::DBGlobal::SoulPieceInfo*/ currentPieceInfo, GameUnitInfo/*::AGNetGlobal::GameUnitInfo*/ newGameUnit, int ownArcaneStone)
 		{
       		Nettention.Proud.Message __msgToSend;
 			__msgToSend = new Nettention.Proud.Message();
@@ -311,7 +311,7 @@ namespace PrireNia
 		/// <summary>
 		/// Same three fields in the same order as the single-target overload, under ID 17153.
 		/// </summary>
-		public bool CG_RequestBuildSoulCompleteWithArcaneStoneOK(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, PrireNia.SoulPieceInfo/*::DBGlobal::SoulPieceInfo*/ currentPieceInfo, PrireNia.GameUnitInfo/*::AGNetGlobal::GameUnitInfo*/ newGameUnit, int ownArcaneStone)
+		public bool CG_RequestBuildSoulCompleteWithArcaneStoneOK(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, SoulPieceInfo/*::DBGlobal::SoulPieceInfo*/ currentPieceInfo, GameUnitInfo/*::AGNetGlobal::GameUnitInfo*/ newGameUnit, int ownArcaneStone)
 		{
       		Nettention.Proud.Message __msgToSend;
 			__msgToSend = new Nettention.Proud.Message();
@@ -333,7 +333,7 @@ namespace PrireNia
 	/// &lt;param name="rmiContext">RMI 전송시 설정할 RmiContext 값이다.&lt;/param>
 	/// &lt;param name="error">에러 종류&lt;/param>
 	/// </summary> 
-		public bool CG_RequestBuildSoulCompleteWithArcaneStoneCancel(Nettention.Proud.HostID remote, Nettention.Proud.RmiContext rmiContext, PrireNia.PacketError/*::SPE_*/ error)
+		public bool CG_RequestBuildSoulCompleteWithArcaneStoneCancel(Nettention.Proud.HostID remote, Nettention.Proud.RmiContext rmiContext, PacketError/*::SPE_*/ error)
 		{
       		Nettention.Proud.Message __msgToSend;
 			__msgToSend = new Nettention.Proud.Message();
@@ -351,7 +351,7 @@ namespace PrireNia
 			return RmiSend(__sendTo__, rmiContext, __msgToSend, RmiName_CG_RequestBuildSoulCompleteWithArcaneStoneCancel, methodId);
 		}
 
-		public bool CG_RequestBuildSoulCompleteWithArcaneStoneCancel(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, PrireNia.PacketError/*::SPE_*/ error)
+		public bool CG_RequestBuildSoulCompleteWithArcaneStoneCancel(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, PacketError/*::SPE_*/ error)
 		{
       		Nettention.Proud.Message __msgToSend;
 			__msgToSend = new Nettention.Proud.Message();
@@ -374,7 +374,7 @@ namespace PrireNia
 	/// &lt;param name="staminaInfo">스태미너 정보&lt;/param>
 	/// &lt;param name="remainSecToLeague">리그 일정이 종료되기까지 남은 시간&lt;/param>
 	/// </summary> 
-		public bool CG_RequestArenaInfoOK(Nettention.Proud.HostID remote, Nettention.Proud.RmiContext rmiContext, PrireNia.ArenaUserSimpleInfo/*::DBGlobal::ArenaUserSimpleInfo*/ ownArenaUserInfo, int lastWeekRank, PrireNia.StaminaInfo/*::AGNetGlobal::StaminaInfo*/ staminaInfo, int remainSecToLeague)
+		public bool CG_RequestArenaInfoOK(Nettention.Proud.HostID remote, Nettention.Proud.RmiContext rmiContext, ArenaUserSimpleInfo/*::DBGlobal::ArenaUserSimpleInfo*/ ownArenaUserInfo, int lastWeekRank, StaminaInfo/*::AGNetGlobal::StaminaInfo*/ staminaInfo, int remainSecToLeague)
 		{
       		Nettention.Proud.Message __msgToSend;
 			__msgToSend = new Nettention.Proud.Message();
@@ -401,7 +401,7 @@ namespace PrireNia
 		/// <summary>
 		/// This must mirror the single-target version's four fields, under ID 17155.
 		/// </summary>
-		public bool CG_RequestArenaInfoOK(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, PrireNia.ArenaUserSimpleInfo/*::DBGlobal::ArenaUserSimpleInfo*/ ownArenaUserInfo, int lastWeekRank, PrireNia.StaminaInfo/*::AGNetGlobal::StaminaInfo*/ staminaInfo, int remainSecToLeague)
+		public bool CG_RequestArenaInfoOK(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, ArenaUserSimpleInfo/*::DBGlobal::ArenaUserSimpleInfo*/ ownArenaUserInfo, int lastWeekRank, StaminaInfo/*::AGNetGlobal::StaminaInfo*/ staminaInfo, int remainSecToLeague)
 		{
       		Nettention.Proud.Message __msgToSend;
 			__msgToSend = new Nettention.Proud.Message();
@@ -424,7 +424,7 @@ namespace PrireNia
 	/// &lt;param name="rmiContext">RMI 전송시 설정할 RmiContext 값이다.&lt;/param>
 	/// &lt;param name="error">에러 종류&lt;/param>
 	/// </summary> 
-		public bool CG_RequestArenaInfoCancel(Nettention.Proud.HostID remote, Nettention.Proud.RmiContext rmiContext, PrireNia.PacketError/*::SPE_*/ error)
+		public bool CG_RequestArenaInfoCancel(Nettention.Proud.HostID remote, Nettention.Proud.RmiContext rmiContext, PacketError/*::SPE_*/ error)
 		{
       		Nettention.Proud.Message __msgToSend;
 			__msgToSend = new Nettention.Proud.Message();
@@ -442,7 +442,7 @@ namespace PrireNia
 			return RmiSend(__sendTo__, rmiContext, __msgToSend, RmiName_CG_RequestArenaInfoCancel, methodId);
 		}
 
-		public bool CG_RequestArenaInfoCancel(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, PrireNia.PacketError/*::SPE_*/ error)
+		public bool CG_RequestArenaInfoCancel(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, PacketError/*::SPE_*/ error)
 		{
       		Nettention.Proud.Message __msgToSend;
 			__msgToSend = new Nettention.Proud.Message();
@@ -463,7 +463,7 @@ namespace PrireNia
 	/// &lt;param name="ownRank">자신의 순위&lt;/param>
 	/// &lt;param name="oppUserInfoList">상대의 정보 목록(최대 5명)&lt;/param>
 	/// </summary> 
-		public bool CG_RequestArenaRandomOpponentListOK(Nettention.Proud.HostID remote, Nettention.Proud.RmiContext rmiContext, int ownRank, System.Collections.Generic.List<PrireNia.ArenaUserSimpleInfo>/*<DBGlobal::ArenaUserSimpleInfo>*/ oppUserInfoList)
+		public bool CG_RequestArenaRandomOpponentListOK(Nettention.Proud.HostID remote, Nettention.Proud.RmiContext rmiContext, int ownRank, System.Collections.Generic.List<ArenaUserSimpleInfo>/*<DBGlobal::ArenaUserSimpleInfo>*/ oppUserInfoList)
 		{
       		Nettention.Proud.Message __msgToSend;
 			__msgToSend = new Nettention.Proud.Message();
@@ -486,7 +486,7 @@ namespace PrireNia
 		/// <summary>
 		/// Same rank-then-list payload under ID 17157.
 		/// </summary>
-		public bool CG_RequestArenaRandomOpponentListOK(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, int ownRank, System.Collections.Generic.List<PrireNia.ArenaUserSimpleInfo>/*<DBGlobal::ArenaUserSimpleInfo>*/ oppUserInfoList)
+		public bool CG_RequestArenaRandomOpponentListOK(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, int ownRank, System.Collections.Generic.List<ArenaUserSimpleInfo>/*<DBGlobal::ArenaUserSimpleInfo>*/ oppUserInfoList)
 		{
       		Nettention.Proud.Message __msgToSend;
 			__msgToSend = new Nettention.Proud.Message();
@@ -507,7 +507,7 @@ namespace PrireNia
 	/// &lt;param name="rmiContext">RMI 전송시 설정할 RmiContext 값이다.&lt;/param>
 	/// &lt;param name="error">에러 종류&lt;/param>
 	/// </summary> 
-		public bool CG_RequestArenaRandomOpponentListCancel(Nettention.Proud.HostID remote, Nettention.Proud.RmiContext rmiContext, PrireNia.PacketError/*::SPE_*/ error)
+		public bool CG_RequestArenaRandomOpponentListCancel(Nettention.Proud.HostID remote, Nettention.Proud.RmiContext rmiContext, PacketError/*::SPE_*/ error)
 		{
       		Nettention.Proud.Message __msgToSend;
 			__msgToSend = new Nettention.Proud.Message();
@@ -525,7 +525,7 @@ namespace PrireNia
 			return RmiSend(__sendTo__, rmiContext, __msgToSend, RmiName_CG_RequestArenaRandomOpponentListCancel, methodId);
 		}
 
-		public bool CG_RequestArenaRandomOpponentListCancel(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, PrireNia.PacketError/*::SPE_*/ error)
+		public bool CG_RequestArenaRandomOpponentListCancel(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, PacketError/*::SPE_*/ error)
 		{
       		Nettention.Proud.Message __msgToSend;
 			__msgToSend = new Nettention.Proud.Message();
@@ -545,7 +545,7 @@ namespace PrireNia
 	/// &lt;param name="rmiContext">RMI 전송시 설정할 RmiContext 값이다.&lt;/param>
 	/// &lt;param name="oppInfo">상대방 정보&lt;/param>
 	/// </summary> 
-		public bool CG_RequestArenaOpponentInfoOK(Nettention.Proud.HostID remote, Nettention.Proud.RmiContext rmiContext, PrireNia.OpponentInfo/*::AGNetGlobal::OpponentInfo*/ oppInfo)
+		public bool CG_RequestArenaOpponentInfoOK(Nettention.Proud.HostID remote, Nettention.Proud.RmiContext rmiContext, OpponentInfo/*::AGNetGlobal::OpponentInfo*/ oppInfo)
 		{
       		Nettention.Proud.Message __msgToSend;
 			__msgToSend = new Nettention.Proud.Message();
@@ -566,7 +566,7 @@ namespace PrireNia
 		/// <summary>
 		/// Same single-field payload under ID 17159.
 		/// </summary>
-		public bool CG_RequestArenaOpponentInfoOK(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, PrireNia.OpponentInfo/*::AGNetGlobal::OpponentInfo*/ oppInfo)
+		public bool CG_RequestArenaOpponentInfoOK(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, OpponentInfo/*::AGNetGlobal::OpponentInfo*/ oppInfo)
 		{
       		Nettention.Proud.Message __msgToSend;
 			__msgToSend = new Nettention.Proud.Message();
@@ -586,7 +586,7 @@ namespace PrireNia
 	/// &lt;param name="rmiContext">RMI 전송시 설정할 RmiContext 값이다.&lt;/param>
 	/// &lt;param name="error">에러 종류&lt;/param>
 	/// </summary> 
-		public bool CG_RequestArenaOpponentInfoCancel(Nettention.Proud.HostID remote, Nettention.Proud.RmiContext rmiContext, PrireNia.PacketError/*::SPE_*/ error)
+		public bool CG_RequestArenaOpponentInfoCancel(Nettention.Proud.HostID remote, Nettention.Proud.RmiContext rmiContext, PacketError/*::SPE_*/ error)
 		{
       		Nettention.Proud.Message __msgToSend;
 			__msgToSend = new Nettention.Proud.Message();
@@ -604,7 +604,7 @@ namespace PrireNia
 			return RmiSend(__sendTo__, rmiContext, __msgToSend, RmiName_CG_RequestArenaOpponentInfoCancel, methodId);
 		}
 
-		public bool CG_RequestArenaOpponentInfoCancel(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, PrireNia.PacketError/*::SPE_*/ error)
+		public bool CG_RequestArenaOpponentInfoCancel(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, PacketError/*::SPE_*/ error)
 		{
       		Nettention.Proud.Message __msgToSend;
 			__msgToSend = new Nettention.Proud.Message();
@@ -625,7 +625,7 @@ namespace PrireNia
 	/// &lt;param name="ingameMoney">자신이 보유한 인게임 머니&lt;/param>
 	/// &lt;param name="staminaInfo">스태미너 정보&lt;/param>
 	/// </summary> 
-		public bool CG_RequestArenaMatchStartOK(Nettention.Proud.HostID remote, Nettention.Proud.RmiContext rmiContext, int ingameMoney, PrireNia.StaminaInfo/*::AGNetGlobal::StaminaInfo*/ staminaInfo)
+		public bool CG_RequestArenaMatchStartOK(Nettention.Proud.HostID remote, Nettention.Proud.RmiContext rmiContext, int ingameMoney, StaminaInfo/*::AGNetGlobal::StaminaInfo*/ staminaInfo)
 		{
       		Nettention.Proud.Message __msgToSend;
 			__msgToSend = new Nettention.Proud.Message();
@@ -648,7 +648,7 @@ namespace PrireNia
 		/// <summary>
 		/// Same money-then-stamina payload under ID 17161.
 		/// </summary>
-		public bool CG_RequestArenaMatchStartOK(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, int ingameMoney, PrireNia.StaminaInfo/*::AGNetGlobal::StaminaInfo*/ staminaInfo)
+		public bool CG_RequestArenaMatchStartOK(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, int ingameMoney, StaminaInfo/*::AGNetGlobal::StaminaInfo*/ staminaInfo)
 		{
       		Nettention.Proud.Message __msgToSend;
 			__msgToSend = new Nettention.Proud.Message();
@@ -669,7 +669,7 @@ namespace PrireNia
 	/// &lt;param name="rmiContext">RMI 전송시 설정할 RmiContext 값이다.&lt;/param>
 	/// &lt;param name="error">에러 종류&lt;/param>
 	/// </summary> 
-		public bool CG_RequestArenaMatchStartCancel(Nettention.Proud.HostID remote, Nettention.Proud.RmiContext rmiContext, PrireNia.PacketError/*::SPE_*/ error)
+		public bool CG_RequestArenaMatchStartCancel(Nettention.Proud.HostID remote, Nettention.Proud.RmiContext rmiContext, PacketError/*::SPE_*/ error)
 		{
       		Nettention.Proud.Message __msgToSend;
 			__msgToSend = new Nettention.Proud.Message();
@@ -687,7 +687,7 @@ namespace PrireNia
 			return RmiSend(__sendTo__, rmiContext, __msgToSend, RmiName_CG_RequestArenaMatchStartCancel, methodId);
 		}
 
-		public bool CG_RequestArenaMatchStartCancel(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, PrireNia.PacketError/*::SPE_*/ error)
+		public bool CG_RequestArenaMatchStartCancel(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, PacketError/*::SPE_*/ error)
 		{
       		Nettention.Proud.Message __msgToSend;
 			__msgToSend = new Nettention.Proud.Message();
@@ -758,7 +758,7 @@ namespace PrireNia
 	/// &lt;param name="rmiContext">RMI 전송시 설정할 RmiContext 값이다.&lt;/param>
 	/// &lt;param name="error">에러 종류&lt;/param>
 	/// </summary> 
-		public bool CG_RequestArenaMatchClearCancel(Nettention.Proud.HostID remote, Nettention.Proud.RmiContext rmiContext, PrireNia.PacketError/*::SPE_*/ error)
+		public bool CG_RequestArenaMatchClearCancel(Nettention.Proud.HostID remote, Nettention.Proud.RmiContext rmiContext, PacketError/*::SPE_*/ error)
 		{
       		Nettention.Proud.Message __msgToSend;
 			__msgToSend = new Nettention.Proud.Message();
@@ -776,7 +776,7 @@ namespace PrireNia
 			return RmiSend(__sendTo__, rmiContext, __msgToSend, RmiName_CG_RequestArenaMatchClearCancel, methodId);
 		}
 
-		public bool CG_RequestArenaMatchClearCancel(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, PrireNia.PacketError/*::SPE_*/ error)
+		public bool CG_RequestArenaMatchClearCancel(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, PacketError/*::SPE_*/ error)
 		{
       		Nettention.Proud.Message __msgToSend;
 			__msgToSend = new Nettention.Proud.Message();
@@ -796,7 +796,7 @@ namespace PrireNia
 	/// &lt;param name="rmiContext">RMI 전송시 설정할 RmiContext 값이다.&lt;/param>
 	/// &lt;param name="topRankerList">랭킹 Top 10 유저 정보&lt;/param>
 	/// </summary> 
-		public bool CG_RequestArenaTopRankerListOK(Nettention.Proud.HostID remote, Nettention.Proud.RmiContext rmiContext, System.Collections.Generic.List<PrireNia.ArenaUserSimpleInfo>/*<DBGlobal::ArenaUserSimpleInfo>*/ topRankerList)
+		public bool CG_RequestArenaTopRankerListOK(Nettention.Proud.HostID remote, Nettention.Proud.RmiContext rmiContext, System.Collections.Generic.List<ArenaUserSimpleInfo>/*<DBGlobal::ArenaUserSimpleInfo>*/ topRankerList)
 		{
       		Nettention.Proud.Message __msgToSend;
 			__msgToSend = new Nettention.Proud.Message();
@@ -818,7 +818,7 @@ namespace PrireNia
 		/// <summary>
 		/// Same list payload under ID 17165.
 		/// </summary>
-		public bool CG_RequestArenaTopRankerListOK(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, System.Collections.Generic.List<PrireNia.ArenaUserSimpleInfo>/*<DBGlobal::ArenaUserSimpleInfo>*/ topRankerList)
+		public bool CG_RequestArenaTopRankerListOK(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, System.Collections.Generic.List<ArenaUserSimpleInfo>/*<DBGlobal::ArenaUserSimpleInfo>*/ topRankerList)
 		{
       		Nettention.Proud.Message __msgToSend;
 			__msgToSend = new Nettention.Proud.Message();
@@ -838,7 +838,7 @@ namespace PrireNia
 	/// &lt;param name="rmiContext">RMI 전송시 설정할 RmiContext 값이다.&lt;/param>
 	/// &lt;param name="error">에러 종류&lt;/param>
 	/// </summary> 
-		public bool CG_RequestArenaTopRankerListCancel(Nettention.Proud.HostID remote, Nettention.Proud.RmiContext rmiContext, PrireNia.PacketError/*::SPE_*/ error)
+		public bool CG_RequestArenaTopRankerListCancel(Nettention.Proud.HostID remote, Nettention.Proud.RmiContext rmiContext, PacketError/*::SPE_*/ error)
 		{
       		Nettention.Proud.Message __msgToSend;
 			__msgToSend = new Nettention.Proud.Message();
@@ -856,7 +856,7 @@ namespace PrireNia
 			return RmiSend(__sendTo__, rmiContext, __msgToSend, RmiName_CG_RequestArenaTopRankerListCancel, methodId);
 		}
 
-		public bool CG_RequestArenaTopRankerListCancel(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, PrireNia.PacketError/*::SPE_*/ error)
+		public bool CG_RequestArenaTopRankerListCancel(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, PacketError/*::SPE_*/ error)
 		{
       		Nettention.Proud.Message __msgToSend;
 			__msgToSend = new Nettention.Proud.Message();
@@ -876,7 +876,7 @@ namespace PrireNia
 	/// &lt;param name="rmiContext">RMI 전송시 설정할 RmiContext 값이다.&lt;/param>
 	/// &lt;param name="recordList">목록&lt;/param>
 	/// </summary> 
-		public bool CG_RequestArenaMatchRecordListOK(Nettention.Proud.HostID remote, Nettention.Proud.RmiContext rmiContext, System.Collections.Generic.List<PrireNia.ArenaMatchRecord>/*<AGNetGlobal::ArenaMatchRecord>*/ recordList)
+		public bool CG_RequestArenaMatchRecordListOK(Nettention.Proud.HostID remote, Nettention.Proud.RmiContext rmiContext, System.Collections.Generic.List<ArenaMatchRecord>/*<AGNetGlobal::ArenaMatchRecord>*/ recordList)
 		{
       		Nettention.Proud.Message __msgToSend;
 			__msgToSend = new Nettention.Proud.Message();
@@ -898,7 +898,7 @@ namespace PrireNia
 		/// <summary>
 		/// Same list payload under ID 17167.
 		/// </summary>
-		public bool CG_RequestArenaMatchRecordListOK(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, System.Collections.Generic.List<PrireNia.ArenaMatchRecord>/*<AGNetGlobal::ArenaMatchRecord>*/ recordList)
+		public bool CG_RequestArenaMatchRecordListOK(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, System.Collections.Generic.List<ArenaMatchRecord>/*<AGNetGlobal::ArenaMatchRecord>*/ recordList)
 		{
       		Nettention.Proud.Message __msgToSend;
 			__msgToSend = new Nettention.Proud.Message();
@@ -918,7 +918,7 @@ namespace PrireNia
 	/// &lt;param name="rmiContext">RMI 전송시 설정할 RmiContext 값이다.&lt;/param>
 	/// &lt;param name="error">에러 종류&lt;/param>
 	/// </summary> 
-		public bool CG_RequestArenaMatchRecordListCancel(Nettention.Proud.HostID remote, Nettention.Proud.RmiContext rmiContext, PrireNia.PacketError/*::SPE_*/ error)
+		public bool CG_RequestArenaMatchRecordListCancel(Nettention.Proud.HostID remote, Nettention.Proud.RmiContext rmiContext, PacketError/*::SPE_*/ error)
 		{
       		Nettention.Proud.Message __msgToSend;
 			__msgToSend = new Nettention.Proud.Message();

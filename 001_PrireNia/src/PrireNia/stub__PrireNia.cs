@@ -42,7 +42,7 @@ namespace PrireNia
 		/// Login succeeded. The openContentValue is a long, so a handler that stores it in an int
 		/// will truncate values above int.MaxValue.
 		/// </summary>
-		public delegate bool CG_LoginOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.GameLoginInfo loginInfo,PrireNia.LoginUserType userType,long openContentValue);	
+		public delegate bool CG_LoginOKDelegate(HostID remote,RmiContext rmiContext,GameLoginInfo loginInfo,LoginUserType userType,long openContentValue);	
 
 		/// <summary>
 		/// Like every default in this class, this ignores all arguments and returns false. Until
@@ -69,7 +69,7 @@ namespace PrireNia
 		/// Same payload as CG_LoginOK except that openContentValue is not sent. A handler shared
 		/// between the two must not expect that value here.
 		/// </summary>
-		public delegate bool CG_LoginInstantlyOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.GameLoginInfo loginInfo,PrireNia.LoginUserType userType);	
+		public delegate bool CG_LoginInstantlyOKDelegate(HostID remote,RmiContext rmiContext,GameLoginInfo loginInfo,LoginUserType userType);	
 
 		public CG_LoginInstantlyOKDelegate CG_LoginInstantlyOK = (remote, rmiContext, loginInfo, userType) =>
 		{
@@ -98,7 +98,7 @@ namespace PrireNia
 		/// Heartbeat replies carry the current StaminaInfo, so a handler can refresh stamina on
 		/// each beat without a separate request.
 		/// </summary>
-		public delegate bool CG_HeartbeatOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.StaminaInfo staminaInfo);	
+		public delegate bool CG_HeartbeatOKDelegate(HostID remote,RmiContext rmiContext,StaminaInfo staminaInfo);	
 
 		public CG_HeartbeatOKDelegate CG_HeartbeatOK = (remote, rmiContext, staminaInfo) =>
 		{
@@ -116,7 +116,7 @@ namespace PrireNia
 		/// Successful registration returns an AuthUserInfo, the same type as
 		/// CG_RequestFenretoAuthOK, so both can feed one account-setup path.
 		/// </summary>
-		public delegate bool CG_RegisterUserOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.AuthUserInfo user);	
+		public delegate bool CG_RegisterUserOKDelegate(HostID remote,RmiContext rmiContext,AuthUserInfo user);	
 
 		public CG_RegisterUserOKDelegate CG_RegisterUserOK = (remote, rmiContext, user) =>
 		{
@@ -181,7 +181,7 @@ namespace PrireNia
 		/// Level-up notices also carry StaminaInfo, because stamina may change on level-up. A
 		/// handler that ignores the second argument leaves the stamina display stale.
 		/// </summary>
-		public delegate bool GC_NotifyUserLevelUpDelegate(HostID remote,RmiContext rmiContext,PrireNia.UserLevelUpInfo levelUpInfo,PrireNia.StaminaInfo staminaInfo);	
+		public delegate bool GC_NotifyUserLevelUpDelegate(HostID remote,RmiContext rmiContext,UserLevelUpInfo levelUpInfo,StaminaInfo staminaInfo);	
 
 		public GC_NotifyUserLevelUpDelegate GC_NotifyUserLevelUp = (remote, rmiContext, levelUpInfo, staminaInfo) =>
 		{
@@ -192,7 +192,7 @@ namespace PrireNia
 		/// vipExp is absolute. levelUp marks whether the VIP level changed on this update, and
 		/// StaminaInfo comes along as with the normal level-up.
 		/// </summary>
-		public delegate bool GC_NotifyUserVIPExpUpdateDelegate(HostID remote,RmiContext rmiContext,int vipExp,bool levelUp,PrireNia.StaminaInfo staminaInfo);	
+		public delegate bool GC_NotifyUserVIPExpUpdateDelegate(HostID remote,RmiContext rmiContext,int vipExp,bool levelUp,StaminaInfo staminaInfo);	
 
 		public GC_NotifyUserVIPExpUpdateDelegate GC_NotifyUserVIPExpUpdate = (remote, rmiContext, vipExp, levelUp, staminaInfo) =>
 		{
@@ -221,7 +221,7 @@ namespace PrireNia
 		/// Story, week and unity starts send area and stage as int, but the explorer start sends
 		/// them as short. One shared handler needs a conversion.
 		/// </summary>
-		public delegate bool CG_RequestStoryStageStartOKDelegate(HostID remote,RmiContext rmiContext,int area,int stage,PrireNia.BattleStageLevel stageLevel,int ingameMoney,PrireNia.StaminaInfo staminaInfo);	
+		public delegate bool CG_RequestStoryStageStartOKDelegate(HostID remote,RmiContext rmiContext,int area,int stage,BattleStageLevel stageLevel,int ingameMoney,StaminaInfo staminaInfo);	
 
 		public CG_RequestStoryStageStartOKDelegate CG_RequestStoryStageStartOK = (remote, rmiContext, area, stage, stageLevel, ingameMoney, staminaInfo) =>
 		{
@@ -239,7 +239,7 @@ namespace PrireNia
 		/// Clear results arrive with the StaminaInfo after the clear is applied, so stamina should
 		/// be taken from here rather than computed on the client.
 		/// </summary>
-		public delegate bool CG_RequestStoryStageClearOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.StoryStageClearInfo clearInfo,PrireNia.StaminaInfo staminaInfo);	
+		public delegate bool CG_RequestStoryStageClearOKDelegate(HostID remote,RmiContext rmiContext,StoryStageClearInfo clearInfo,StaminaInfo staminaInfo);	
 
 		public CG_RequestStoryStageClearOKDelegate CG_RequestStoryStageClearOK = (remote, rmiContext, clearInfo, staminaInfo) =>
 		{
@@ -257,7 +257,7 @@ namespace PrireNia
 		/// Besides the list, this sends the current BattleStageLevel for the whole explorer mode,
 		/// not per stage.
 		/// </summary>
-		public delegate bool CG_RequestOwnExplorerStageListOKDelegate(HostID remote,RmiContext rmiContext,List<ExplorerStageInfo> stageInfoList,PrireNia.BattleStageLevel currentStageLevel);	
+		public delegate bool CG_RequestOwnExplorerStageListOKDelegate(HostID remote,RmiContext rmiContext,List<ExplorerStageInfo> stageInfoList,BattleStageLevel currentStageLevel);	
 
 		public CG_RequestOwnExplorerStageListOKDelegate CG_RequestOwnExplorerStageListOK = (remote, rmiContext, stageInfoList, currentStageLevel) =>
 		{
@@ -275,7 +275,7 @@ namespace PrireNia
 		/// Here area and stage are short, unlike the int fields in the other stage-start replies.
 		/// For example, area 3 and stage 12 arrive as shorts and widen to int without loss.
 		/// </summary>
-		public delegate bool CG_RequestExplorerStageStartOKDelegate(HostID remote,RmiContext rmiContext,short area,short stage,PrireNia.BattleStageLevel stageLevel,int ingameMoney,PrireNia.StaminaInfo staminaInfo);	
+		public delegate bool CG_RequestExplorerStageStartOKDelegate(HostID remote,RmiContext rmiContext,short area,short stage,BattleStageLevel stageLevel,int ingameMoney,StaminaInfo staminaInfo);	
 
 		public CG_RequestExplorerStageStartOKDelegate CG_RequestExplorerStageStartOK = (remote, rmiContext, area, stage, stageLevel, ingameMoney, staminaInfo) =>
 		{
@@ -289,7 +289,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestExplorerStageClearOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.ExplorerStageClearInfo clearInfo,PrireNia.StaminaInfo staminaInfo);	
+		public delegate bool CG_RequestExplorerStageClearOKDelegate(HostID remote,RmiContext rmiContext,ExplorerStageClearInfo clearInfo,StaminaInfo staminaInfo);	
 
 		public CG_RequestExplorerStageClearOKDelegate CG_RequestExplorerStageClearOK = (remote, rmiContext, clearInfo, staminaInfo) =>
 		{
@@ -306,7 +306,7 @@ namespace PrireNia
 		/// <summary>
 		/// totalPlayCount is a short that covers all week stages together, not one stage.
 		/// </summary>
-		public delegate bool CG_RequestOwnWeekStageListOKDelegate(HostID remote,RmiContext rmiContext,List<StageInfo> stageInfoList,PrireNia.BattleStageLevel currentStageLevel,short totalPlayCount);	
+		public delegate bool CG_RequestOwnWeekStageListOKDelegate(HostID remote,RmiContext rmiContext,List<StageInfo> stageInfoList,BattleStageLevel currentStageLevel,short totalPlayCount);	
 
 		public CG_RequestOwnWeekStageListOKDelegate CG_RequestOwnWeekStageListOK = (remote, rmiContext, stageInfoList, currentStageLevel, totalPlayCount) =>
 		{
@@ -324,7 +324,7 @@ namespace PrireNia
 		/// Same argument layout as the story-stage start, so one handler body can serve story, week
 		/// and unity starts.
 		/// </summary>
-		public delegate bool CG_RequestWeekStageStartOKDelegate(HostID remote,RmiContext rmiContext,int area,int stage,PrireNia.BattleStageLevel stageLevel,int ingameMoney,PrireNia.StaminaInfo staminaInfo);	
+		public delegate bool CG_RequestWeekStageStartOKDelegate(HostID remote,RmiContext rmiContext,int area,int stage,BattleStageLevel stageLevel,int ingameMoney,StaminaInfo staminaInfo);	
 
 		public CG_RequestWeekStageStartOKDelegate CG_RequestWeekStageStartOK = (remote, rmiContext, area, stage, stageLevel, ingameMoney, staminaInfo) =>
 		{
@@ -338,7 +338,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestWeekStageClearOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.WeekStageClearInfo clearInfo,PrireNia.StaminaInfo staminaInfo);	
+		public delegate bool CG_RequestWeekStageClearOKDelegate(HostID remote,RmiContext rmiContext,WeekStageClearInfo clearInfo,StaminaInfo staminaInfo);	
 
 		public CG_RequestWeekStageClearOKDelegate CG_RequestWeekStageClearOK = (remote, rmiContext, clearInfo, staminaInfo) =>
 		{
@@ -356,7 +356,7 @@ namespace PrireNia
 		/// Unity stage lists share their shape with week stage lists: List&lt;StageInfo&gt;, a
 		/// level and a short play count.
 		/// </summary>
-		public delegate bool CG_RequestOwnUnityStageListOKDelegate(HostID remote,RmiContext rmiContext,List<StageInfo> stageInfoList,PrireNia.BattleStageLevel currentStageLevel,short totalPlayCount);	
+		public delegate bool CG_RequestOwnUnityStageListOKDelegate(HostID remote,RmiContext rmiContext,List<StageInfo> stageInfoList,BattleStageLevel currentStageLevel,short totalPlayCount);	
 
 		public CG_RequestOwnUnityStageListOKDelegate CG_RequestOwnUnityStageListOK = (remote, rmiContext, stageInfoList, currentStageLevel, totalPlayCount) =>
 		{
@@ -370,7 +370,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestUnityStageStartOKDelegate(HostID remote,RmiContext rmiContext,int area,int stage,PrireNia.BattleStageLevel stageLevel,int ingameMoney,PrireNia.StaminaInfo staminaInfo);	
+		public delegate bool CG_RequestUnityStageStartOKDelegate(HostID remote,RmiContext rmiContext,int area,int stage,BattleStageLevel stageLevel,int ingameMoney,StaminaInfo staminaInfo);	
 
 		public CG_RequestUnityStageStartOKDelegate CG_RequestUnityStageStartOK = (remote, rmiContext, area, stage, stageLevel, ingameMoney, staminaInfo) =>
 		{
@@ -384,7 +384,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestUnityStageClearOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.UnityStageClearInfo clearInfo,PrireNia.StaminaInfo staminaInfo);	
+		public delegate bool CG_RequestUnityStageClearOKDelegate(HostID remote,RmiContext rmiContext,UnityStageClearInfo clearInfo,StaminaInfo staminaInfo);	
 
 		public CG_RequestUnityStageClearOKDelegate CG_RequestUnityStageClearOK = (remote, rmiContext, clearInfo, staminaInfo) =>
 		{
@@ -402,7 +402,7 @@ namespace PrireNia
 		/// Returns both the new unit and an ItemResultInfo. The handler should apply both, or the
 		/// inventory and the unit list fall out of step.
 		/// </summary>
-		public delegate bool CG_RequestInsertTestGameUnitOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.GameUnitInfo newGameUnit,PrireNia.ItemResultInfo itemResultInfo);	
+		public delegate bool CG_RequestInsertTestGameUnitOKDelegate(HostID remote,RmiContext rmiContext,GameUnitInfo newGameUnit,ItemResultInfo itemResultInfo);	
 
 		public CG_RequestInsertTestGameUnitOKDelegate CG_RequestInsertTestGameUnitOK = (remote, rmiContext, newGameUnit, itemResultInfo) =>
 		{
@@ -468,7 +468,7 @@ namespace PrireNia
 		/// from the client's unit list. ownGold is the balance after the cost, not the cost.
 		/// bonusMultiplyValue is a short multiplier whose meaning is defined on the server.
 		/// </summary>
-		public delegate bool CG_RequestGameUnitEnhanceOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.GameUnitLevelUpInfo unitLevelUpInfo,List<System.Guid> materialList,long ownGold,int currentFirstSkillLevel,int currentSecondSkillLevel,short bonusMultiplyValue);	
+		public delegate bool CG_RequestGameUnitEnhanceOKDelegate(HostID remote,RmiContext rmiContext,GameUnitLevelUpInfo unitLevelUpInfo,List<System.Guid> materialList,long ownGold,int currentFirstSkillLevel,int currentSecondSkillLevel,short bonusMultiplyValue);	
 
 		public CG_RequestGameUnitEnhanceOKDelegate CG_RequestGameUnitEnhanceOK = (remote, rmiContext, unitLevelUpInfo, materialList, ownGold, currentFirstSkillLevel, currentSecondSkillLevel, bonusMultiplyValue) =>
 		{
@@ -486,7 +486,7 @@ namespace PrireNia
 		/// The parameter name here is ownerGold, while most replies use ownGold. It is still the
 		/// balance after the operation.
 		/// </summary>
-		public delegate bool CG_RequestGameUnitEvolveOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.GameUnitInfo evolvedUnit,List<System.Guid> materialList,long ownerGold);	
+		public delegate bool CG_RequestGameUnitEvolveOKDelegate(HostID remote,RmiContext rmiContext,GameUnitInfo evolvedUnit,List<System.Guid> materialList,long ownerGold);	
 
 		public CG_RequestGameUnitEvolveOKDelegate CG_RequestGameUnitEvolveOK = (remote, rmiContext, evolvedUnit, materialList, ownerGold) =>
 		{
@@ -504,7 +504,7 @@ namespace PrireNia
 		/// Promotion reports both the gold and the arcane stone balances after the cost, plus a
 		/// result object.
 		/// </summary>
-		public delegate bool CG_RequestGameUnitPromoteOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.GameUnitInfo promotedUnit,long ownGold,int ownArcaneStone,PrireNia.SoulPromotionResultData resultData);	
+		public delegate bool CG_RequestGameUnitPromoteOKDelegate(HostID remote,RmiContext rmiContext,GameUnitInfo promotedUnit,long ownGold,int ownArcaneStone,SoulPromotionResultData resultData);	
 
 		public CG_RequestGameUnitPromoteOKDelegate CG_RequestGameUnitPromoteOK = (remote, rmiContext, promotedUnit, ownGold, ownArcaneStone, resultData) =>
 		{
@@ -522,7 +522,7 @@ namespace PrireNia
 		/// Combining consumes exactly two material units, given by their two GUIDs, and returns the
 		/// one new unit.
 		/// </summary>
-		public delegate bool CG_RequestGameUnitCombineOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.GameUnitInfo newGameUnit,System.Guid materialUUID1,System.Guid materialUUID2,long ownGold);	
+		public delegate bool CG_RequestGameUnitCombineOKDelegate(HostID remote,RmiContext rmiContext,GameUnitInfo newGameUnit,System.Guid materialUUID1,System.Guid materialUUID2,long ownGold);	
 
 		public CG_RequestGameUnitCombineOKDelegate CG_RequestGameUnitCombineOK = (remote, rmiContext, newGameUnit, materialUUID1, materialUUID2, ownGold) =>
 		{
@@ -576,7 +576,7 @@ namespace PrireNia
 		/// unitSkillPoint is the point balance after spending. leftTimeUnitSkillPoint is another
 		/// short; its unit of time is not given here.
 		/// </summary>
-		public delegate bool CG_RequestGameUnitActiveSkillEnhanceOKDelegate(HostID remote,RmiContext rmiContext,System.Guid unitUUID,PrireNia.Soul_ActiveSkill_Pos unitSkillPosition,short unitSkillLevel,long ownGold,short unitSkillPoint,short leftTimeUnitSkillPoint);	
+		public delegate bool CG_RequestGameUnitActiveSkillEnhanceOKDelegate(HostID remote,RmiContext rmiContext,System.Guid unitUUID,Soul_ActiveSkill_Pos unitSkillPosition,short unitSkillLevel,long ownGold,short unitSkillPoint,short leftTimeUnitSkillPoint);	
 
 		public CG_RequestGameUnitActiveSkillEnhanceOKDelegate CG_RequestGameUnitActiveSkillEnhanceOK = (remote, rmiContext, unitUUID, unitSkillPosition, unitSkillLevel, ownGold, unitSkillPoint, leftTimeUnitSkillPoint) =>
 		{
@@ -594,7 +594,7 @@ namespace PrireNia
 		/// The max-enhance reply sends ownJewel as a long, while most replies send jewel as an int.
 		/// Handlers storing jewel as an int must narrow it.
 		/// </summary>
-		public delegate bool CG_RequestGameUnitActiveSkillEnhanceMaxOKDelegate(HostID remote,RmiContext rmiContext,System.Guid unitUUID,PrireNia.Soul_ActiveSkill_Pos unitSkillPosition,short unitSkillLevel,long ownJewel);	
+		public delegate bool CG_RequestGameUnitActiveSkillEnhanceMaxOKDelegate(HostID remote,RmiContext rmiContext,System.Guid unitUUID,Soul_ActiveSkill_Pos unitSkillPosition,short unitSkillLevel,long ownJewel);	
 
 		public CG_RequestGameUnitActiveSkillEnhanceMaxOKDelegate CG_RequestGameUnitActiveSkillEnhanceMaxOK = (remote, rmiContext, unitUUID, unitSkillPosition, unitSkillLevel, ownJewel) =>
 		{
@@ -647,7 +647,7 @@ namespace PrireNia
 		/// Uninstalling may cost gold, so the reply includes ownGold along with the full
 		/// EquipmentInfo of the removed item.
 		/// </summary>
-		public delegate bool CG_RequestUninstallEquipmentOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.EquipmentInfo uninstalledEquipment,System.Guid uninstalledUnitUUID,short equipmentCount,long ownGold);	
+		public delegate bool CG_RequestUninstallEquipmentOKDelegate(HostID remote,RmiContext rmiContext,EquipmentInfo uninstalledEquipment,System.Guid uninstalledUnitUUID,short equipmentCount,long ownGold);	
 
 		public CG_RequestUninstallEquipmentOKDelegate CG_RequestUninstallEquipmentOK = (remote, rmiContext, uninstalledEquipment, uninstalledUnitUUID, equipmentCount, ownGold) =>
 		{
@@ -702,7 +702,7 @@ namespace PrireNia
 		/// bPremium tells which price path was used. Both ownerGold and ownerJewel are sent, so
 		/// update both whichever path was used.
 		/// </summary>
-		public delegate bool CG_RequestPromotionEquipmentOKDelegate(HostID remote,RmiContext rmiContext,System.Guid equipmentUUID,PrireNia.EquipmentInfo equipInfo,bool bPremium,long ownerGold,int ownerJewel);	
+		public delegate bool CG_RequestPromotionEquipmentOKDelegate(HostID remote,RmiContext rmiContext,System.Guid equipmentUUID,EquipmentInfo equipInfo,bool bPremium,long ownerGold,int ownerJewel);	
 
 		public CG_RequestPromotionEquipmentOKDelegate CG_RequestPromotionEquipmentOK = (remote, rmiContext, equipmentUUID, equipInfo, bPremium, ownerGold, ownerJewel) =>
 		{
@@ -721,7 +721,7 @@ namespace PrireNia
 		/// attempts, alongside the final EquipmentInfo. For example, 5 tries at 1,000 gold each
 		/// give useGold 5,000, and ownGold has already dropped by that amount.
 		/// </summary>
-		public delegate bool CG_RequestAutoEnhancEquipmentOKDelegate(HostID remote,RmiContext rmiContext,System.Guid enhancedEquipUUID,PrireNia.EquipmentInfo equipInfo,long ownGold,long useGold,int enchanceCount,int itemIdx,int itemCount);	
+		public delegate bool CG_RequestAutoEnhancEquipmentOKDelegate(HostID remote,RmiContext rmiContext,System.Guid enhancedEquipUUID,EquipmentInfo equipInfo,long ownGold,long useGold,int enchanceCount,int itemIdx,int itemCount);	
 
 		public CG_RequestAutoEnhancEquipmentOKDelegate CG_RequestAutoEnhancEquipmentOK = (remote, rmiContext, enhancedEquipUUID, equipInfo, ownGold, useGold, enchanceCount, itemIdx, itemCount) =>
 		{
@@ -810,7 +810,7 @@ namespace PrireNia
 		/// <summary>
 		/// Stamina bought with jewel; the jewel balance is after the cost.
 		/// </summary>
-		public delegate bool CG_BuyStaminaOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.StaminaInfo staminaInfo,int ownJewel);	
+		public delegate bool CG_BuyStaminaOKDelegate(HostID remote,RmiContext rmiContext,StaminaInfo staminaInfo,int ownJewel);	
 
 		public CG_BuyStaminaOKDelegate CG_BuyStaminaOK = (remote, rmiContext, staminaInfo, ownJewel) =>
 		{
@@ -828,7 +828,7 @@ namespace PrireNia
 		/// Returns only the new equipment. The currency spent is not in this reply, so the balance
 		/// needs another source.
 		/// </summary>
-		public delegate bool CG_BuyRandomEquipmentOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.EquipmentInfo newEquipment);	
+		public delegate bool CG_BuyRandomEquipmentOKDelegate(HostID remote,RmiContext rmiContext,EquipmentInfo newEquipment);	
 
 		public CG_BuyRandomEquipmentOKDelegate CG_BuyRandomEquipmentOK = (remote, rmiContext, newEquipment) =>
 		{
@@ -996,7 +996,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestMainQuestInfoOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.MainQuestInfo mainQuestInfo);	
+		public delegate bool CG_RequestMainQuestInfoOKDelegate(HostID remote,RmiContext rmiContext,MainQuestInfo mainQuestInfo);	
 
 		public CG_RequestMainQuestInfoOKDelegate CG_RequestMainQuestInfoOK = (remote, rmiContext, mainQuestInfo) =>
 		{
@@ -1049,7 +1049,7 @@ namespace PrireNia
 		/// Reward replies give the next quest index and up to two ItemResultInfo grants. Both
 		/// should be applied.
 		/// </summary>
-		public delegate bool CG_RequestMainQuestRewardOKDelegate(HostID remote,RmiContext rmiContext,int nextQuestIndex,PrireNia.ItemResultInfo resultInfo,PrireNia.ItemResultInfo resultInfo2);	
+		public delegate bool CG_RequestMainQuestRewardOKDelegate(HostID remote,RmiContext rmiContext,int nextQuestIndex,ItemResultInfo resultInfo,ItemResultInfo resultInfo2);	
 
 		public CG_RequestMainQuestRewardOKDelegate CG_RequestMainQuestRewardOK = (remote, rmiContext, nextQuestIndex, resultInfo, resultInfo2) =>
 		{
@@ -1067,7 +1067,7 @@ namespace PrireNia
 		/// Test reset that returns the full MainQuestInfo after the reset, so cached quest state
 		/// can be replaced wholesale.
 		/// </summary>
-		public delegate bool CG_ForceMainQuestResetForTestUseOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.MainQuestInfo mainQuestInfo);	
+		public delegate bool CG_ForceMainQuestResetForTestUseOKDelegate(HostID remote,RmiContext rmiContext,MainQuestInfo mainQuestInfo);	
 
 		public CG_ForceMainQuestResetForTestUseOKDelegate CG_ForceMainQuestResetForTestUseOK = (remote, rmiContext, mainQuestInfo) =>
 		{
@@ -1117,7 +1117,7 @@ namespace PrireNia
 		/// Confirming mail returns its GUID so the client can remove that mail, plus the
 		/// ItemResultInfo of any attachment.
 		/// </summary>
-		public delegate bool CG_RequestMailConfirmOKDelegate(HostID remote,RmiContext rmiContext,System.Guid confirmedMailUUID,PrireNia.ItemResultInfo resultInfo);	
+		public delegate bool CG_RequestMailConfirmOKDelegate(HostID remote,RmiContext rmiContext,System.Guid confirmedMailUUID,ItemResultInfo resultInfo);	
 
 		public CG_RequestMailConfirmOKDelegate CG_RequestMailConfirmOK = (remote, rmiContext, confirmedMailUUID, resultInfo) =>
 		{
@@ -1152,7 +1152,7 @@ namespace PrireNia
 		/// deleteUUIDList names every mail removed by the bulk confirm. allData carries the
 		/// combined result.
 		/// </summary>
-		public delegate bool CG_RequestMailConfirmAllOKDelegate(HostID remote,RmiContext rmiContext,List<System.Guid> deleteUUIDList,PrireNia.MailConfirmAllData allData);	
+		public delegate bool CG_RequestMailConfirmAllOKDelegate(HostID remote,RmiContext rmiContext,List<System.Guid> deleteUUIDList,MailConfirmAllData allData);	
 
 		public CG_RequestMailConfirmAllOKDelegate CG_RequestMailConfirmAllOK = (remote, rmiContext, deleteUUIDList, allData) =>
 		{
@@ -1197,7 +1197,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestCurrentEquippedHeroOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.HeroInfo currentHeroInfo);	
+		public delegate bool CG_RequestCurrentEquippedHeroOKDelegate(HostID remote,RmiContext rmiContext,HeroInfo currentHeroInfo);	
 
 		public CG_RequestCurrentEquippedHeroOKDelegate CG_RequestCurrentEquippedHeroOK = (remote, rmiContext, currentHeroInfo) =>
 		{
@@ -1211,7 +1211,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestCurrentHeroQuestInfoOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.HeroQuestInfo heroQuestInfo);	
+		public delegate bool CG_RequestCurrentHeroQuestInfoOKDelegate(HostID remote,RmiContext rmiContext,HeroQuestInfo heroQuestInfo);	
 
 		public CG_RequestCurrentHeroQuestInfoOKDelegate CG_RequestCurrentHeroQuestInfoOK = (remote, rmiContext, heroQuestInfo) =>
 		{
@@ -1257,7 +1257,7 @@ namespace PrireNia
 		/// isRewarded and isAwaken are separate. The awakening slots come as sbytes and may be
 		/// empty when isAwaken is false.
 		/// </summary>
-		public delegate bool CG_RequestCurrentHeroQuestRewardOKDelegate(HostID remote,RmiContext rmiContext,bool isRewarded,bool isAwaken,List<sbyte> awakenSlotList,PrireNia.ItemResultInfo iteminfo1,PrireNia.ItemResultInfo iteminfo2);	
+		public delegate bool CG_RequestCurrentHeroQuestRewardOKDelegate(HostID remote,RmiContext rmiContext,bool isRewarded,bool isAwaken,List<sbyte> awakenSlotList,ItemResultInfo iteminfo1,ItemResultInfo iteminfo2);	
 
 		public CG_RequestCurrentHeroQuestRewardOKDelegate CG_RequestCurrentHeroQuestRewardOK = (remote, rmiContext, isRewarded, isAwaken, awakenSlotList, iteminfo1, iteminfo2) =>
 		{
@@ -1271,7 +1271,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestHeroStageStartOKDelegate(HostID remote,RmiContext rmiContext,int area,int stage,PrireNia.StaminaInfo staminaInfo);	
+		public delegate bool CG_RequestHeroStageStartOKDelegate(HostID remote,RmiContext rmiContext,int area,int stage,StaminaInfo staminaInfo);	
 
 		public CG_RequestHeroStageStartOKDelegate CG_RequestHeroStageStartOK = (remote, rmiContext, area, stage, staminaInfo) =>
 		{
@@ -1316,7 +1316,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestBuildSoulWithPieceOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.SoulPieceInfo currentPieceInfo);	
+		public delegate bool CG_RequestBuildSoulWithPieceOKDelegate(HostID remote,RmiContext rmiContext,SoulPieceInfo currentPieceInfo);	
 
 		public CG_RequestBuildSoulWithPieceOKDelegate CG_RequestBuildSoulWithPieceOK = (remote, rmiContext, currentPieceInfo) =>
 		{
@@ -1334,7 +1334,7 @@ namespace PrireNia
 		/// Returns the piece state and a new unit together, so the new unit should be added while
 		/// the piece counts are updated.
 		/// </summary>
-		public delegate bool CG_RequestBuildSoulConditionOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.SoulPieceInfo currentPieceInfo,PrireNia.GameUnitInfo newGameUnit);	
+		public delegate bool CG_RequestBuildSoulConditionOKDelegate(HostID remote,RmiContext rmiContext,SoulPieceInfo currentPieceInfo,GameUnitInfo newGameUnit);	
 
 		public CG_RequestBuildSoulConditionOKDelegate CG_RequestBuildSoulConditionOK = (remote, rmiContext, currentPieceInfo, newGameUnit) =>
 		{
@@ -1348,7 +1348,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestBuildSoulCompleteWithArcaneStoneOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.SoulPieceInfo currentPieceInfo,PrireNia.GameUnitInfo newGameUnit,int ownArcaneStone);	
+		public delegate bool CG_RequestBuildSoulCompleteWithArcaneStoneOKDelegate(HostID remote,RmiContext rmiContext,SoulPieceInfo currentPieceInfo,GameUnitInfo newGameUnit,int ownArcaneStone);	
 
 		public CG_RequestBuildSoulCompleteWithArcaneStoneOKDelegate CG_RequestBuildSoulCompleteWithArcaneStoneOK = (remote, rmiContext, currentPieceInfo, newGameUnit, ownArcaneStone) =>
 		{
@@ -1365,7 +1365,7 @@ namespace PrireNia
 		/// <summary>
 		/// remainSecToLeague is a count of seconds, for example 3600 for one hour left.
 		/// </summary>
-		public delegate bool CG_RequestArenaInfoOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.ArenaUserSimpleInfo ownArenaUserInfo,int lastWeekRank,PrireNia.StaminaInfo staminaInfo,int remainSecToLeague);	
+		public delegate bool CG_RequestArenaInfoOKDelegate(HostID remote,RmiContext rmiContext,ArenaUserSimpleInfo ownArenaUserInfo,int lastWeekRank,StaminaInfo staminaInfo,int remainSecToLeague);	
 
 		public CG_RequestArenaInfoOKDelegate CG_RequestArenaInfoOK = (remote, rmiContext, ownArenaUserInfo, lastWeekRank, staminaInfo, remainSecToLeague) =>
 		{
@@ -1393,7 +1393,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestArenaOpponentInfoOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.OpponentInfo oppInfo);	
+		public delegate bool CG_RequestArenaOpponentInfoOKDelegate(HostID remote,RmiContext rmiContext,OpponentInfo oppInfo);	
 
 		public CG_RequestArenaOpponentInfoOKDelegate CG_RequestArenaOpponentInfoOK = (remote, rmiContext, oppInfo) =>
 		{
@@ -1407,7 +1407,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestArenaMatchStartOKDelegate(HostID remote,RmiContext rmiContext,int ingameMoney,PrireNia.StaminaInfo staminaInfo);	
+		public delegate bool CG_RequestArenaMatchStartOKDelegate(HostID remote,RmiContext rmiContext,int ingameMoney,StaminaInfo staminaInfo);	
 
 		public CG_RequestArenaMatchStartOKDelegate CG_RequestArenaMatchStartOK = (remote, rmiContext, ingameMoney, staminaInfo) =>
 		{
@@ -1497,7 +1497,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestArenaOpponentDetailInfoOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.OpponentInfo oppInfo);	
+		public delegate bool CG_RequestArenaOpponentDetailInfoOKDelegate(HostID remote,RmiContext rmiContext,OpponentInfo oppInfo);	
 
 		public CG_RequestArenaOpponentDetailInfoOKDelegate CG_RequestArenaOpponentDetailInfoOK = (remote, rmiContext, oppInfo) =>
 		{
@@ -1514,7 +1514,7 @@ namespace PrireNia
 		/// <summary>
 		/// resettime is an int, and its unit is not declared here.
 		/// </summary>
-		public delegate bool CG_RequestOwnRankOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.LeagueType currentLeague,PrireNia.LeagueRating currentLeagueRating,int rankingPoint,int resettime);	
+		public delegate bool CG_RequestOwnRankOKDelegate(HostID remote,RmiContext rmiContext,LeagueType currentLeague,LeagueRating currentLeagueRating,int rankingPoint,int resettime);	
 
 		public CG_RequestOwnRankOKDelegate CG_RequestOwnRankOK = (remote, rmiContext, currentLeague, currentLeagueRating, rankingPoint, resettime) =>
 		{
@@ -1545,7 +1545,7 @@ namespace PrireNia
 		/// <summary>
 		/// The random-opponent reply also carries the gold balance as a long.
 		/// </summary>
-		public delegate bool CG_RequestRandomOpponentOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.OpponentInfo oppInfo,long gold);	
+		public delegate bool CG_RequestRandomOpponentOKDelegate(HostID remote,RmiContext rmiContext,OpponentInfo oppInfo,long gold);	
 
 		public CG_RequestRandomOpponentOKDelegate CG_RequestRandomOpponentOK = (remote, rmiContext, oppInfo, gold) =>
 		{
@@ -1701,7 +1701,7 @@ namespace PrireNia
 		/// Evolution replaces prevTowerUUID with a new unit. Remove the old entry, or it will
 		/// appear twice.
 		/// </summary>
-		public delegate bool CG_RequestTowerEvolveOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.GameUnitInfo evolutionTowerInfo,System.Guid prevTowerUUID);	
+		public delegate bool CG_RequestTowerEvolveOKDelegate(HostID remote,RmiContext rmiContext,GameUnitInfo evolutionTowerInfo,System.Guid prevTowerUUID);	
 
 		public CG_RequestTowerEvolveOKDelegate CG_RequestTowerEvolveOK = (remote, rmiContext, evolutionTowerInfo, prevTowerUUID) =>
 		{
@@ -1715,7 +1715,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestCurrentRandomMatchStartOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.StaminaInfo staminaInfo);	
+		public delegate bool CG_RequestCurrentRandomMatchStartOKDelegate(HostID remote,RmiContext rmiContext,StaminaInfo staminaInfo);	
 
 		public CG_RequestCurrentRandomMatchStartOKDelegate CG_RequestCurrentRandomMatchStartOK = (remote, rmiContext, staminaInfo) =>
 		{
@@ -1729,7 +1729,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestCurrentRandomMatchClearOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.PVPStageClearResult clearResult);	
+		public delegate bool CG_RequestCurrentRandomMatchClearOKDelegate(HostID remote,RmiContext rmiContext,PVPStageClearResult clearResult);	
 
 		public CG_RequestCurrentRandomMatchClearOKDelegate CG_RequestCurrentRandomMatchClearOK = (remote, rmiContext, clearResult) =>
 		{
@@ -1775,7 +1775,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestDailyMissionInfoOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.MissionStatus status,List<PrireNia.MissionData> missionDataList);	
+		public delegate bool CG_RequestDailyMissionInfoOKDelegate(HostID remote,RmiContext rmiContext,MissionStatus status,List<MissionData> missionDataList);	
 
 		public CG_RequestDailyMissionInfoOKDelegate CG_RequestDailyMissionInfoOK = (remote, rmiContext, status, missionDataList) =>
 		{
@@ -1793,7 +1793,7 @@ namespace PrireNia
 		/// The three period flags and changeAllClearMissionStatus report which badges change after
 		/// this reward.
 		/// </summary>
-		public delegate bool CG_RequestDailyMissionRewardOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.MissionReward reward,bool bDailyMission,bool bWeeklyMission,bool bMonthlyMission,bool changeAllClearMissionStatus);	
+		public delegate bool CG_RequestDailyMissionRewardOKDelegate(HostID remote,RmiContext rmiContext,MissionReward reward,bool bDailyMission,bool bWeeklyMission,bool bMonthlyMission,bool changeAllClearMissionStatus);	
 
 		public CG_RequestDailyMissionRewardOKDelegate CG_RequestDailyMissionRewardOK = (remote, rmiContext, reward, bDailyMission, bWeeklyMission, bMonthlyMission, changeAllClearMissionStatus) =>
 		{
@@ -1807,7 +1807,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestAchievementInfoOKDelegate(HostID remote,RmiContext rmiContext,List<PrireNia.AchievementData> infos);	
+		public delegate bool CG_RequestAchievementInfoOKDelegate(HostID remote,RmiContext rmiContext,List<AchievementData> infos);	
 
 		public CG_RequestAchievementInfoOKDelegate CG_RequestAchievementInfoOK = (remote, rmiContext, infos) =>
 		{
@@ -1825,7 +1825,7 @@ namespace PrireNia
 		/// perfectClearAchievement is an int sent with the achievement reward; its meaning is
 		/// defined on the server.
 		/// </summary>
-		public delegate bool CG_RequestAchievementRewardOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.ItemResultInfo itemResultInfo,PrireNia.AchievementData data,bool bAchievement,int perfectClearAchievement);	
+		public delegate bool CG_RequestAchievementRewardOKDelegate(HostID remote,RmiContext rmiContext,ItemResultInfo itemResultInfo,AchievementData data,bool bAchievement,int perfectClearAchievement);	
 
 		public CG_RequestAchievementRewardOKDelegate CG_RequestAchievementRewardOK = (remote, rmiContext, itemResultInfo, data, bAchievement, perfectClearAchievement) =>
 		{
@@ -1853,7 +1853,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestEquipmentMissionRewardOKDelegate(HostID remote,RmiContext rmiContext,int equipmentMissionID,PrireNia.LobbyRedDot_EquipmentMissionInfo equipmentMissionInfo,PrireNia.ItemResultInfo itemResultInfo);	
+		public delegate bool CG_RequestEquipmentMissionRewardOKDelegate(HostID remote,RmiContext rmiContext,int equipmentMissionID,LobbyRedDot_EquipmentMissionInfo equipmentMissionInfo,ItemResultInfo itemResultInfo);	
 
 		public CG_RequestEquipmentMissionRewardOKDelegate CG_RequestEquipmentMissionRewardOK = (remote, rmiContext, equipmentMissionID, equipmentMissionInfo, itemResultInfo) =>
 		{
@@ -1867,7 +1867,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestEquipmentMissionNotifiyOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.LobbyRedDot_EquipmentMissionInfo equipmentMissionInfo);	
+		public delegate bool CG_RequestEquipmentMissionNotifiyOKDelegate(HostID remote,RmiContext rmiContext,LobbyRedDot_EquipmentMissionInfo equipmentMissionInfo);	
 
 		public CG_RequestEquipmentMissionNotifiyOKDelegate CG_RequestEquipmentMissionNotifiyOK = (remote, rmiContext, equipmentMissionInfo) =>
 		{
@@ -1885,7 +1885,7 @@ namespace PrireNia
 		/// Ticket clears return one result per cleared run in clearInfoList, plus the resulting
 		/// ticket, jewel and stamina balances.
 		/// </summary>
-		public delegate bool CG_RequestStoryStageClearByClearTicketOKDelegate(HostID remote,RmiContext rmiContext,List<StoryStageClearByTicketInfo> clearInfoList,PrireNia.StoryStageInfo currentStageInfo,int ownClearTicketCount,int ownJewelCount,PrireNia.StaminaInfo staminaInfo);	
+		public delegate bool CG_RequestStoryStageClearByClearTicketOKDelegate(HostID remote,RmiContext rmiContext,List<StoryStageClearByTicketInfo> clearInfoList,StoryStageInfo currentStageInfo,int ownClearTicketCount,int ownJewelCount,StaminaInfo staminaInfo);	
 
 		public CG_RequestStoryStageClearByClearTicketOKDelegate CG_RequestStoryStageClearByClearTicketOK = (remote, rmiContext, clearInfoList, currentStageInfo, ownClearTicketCount, ownJewelCount, staminaInfo) =>
 		{
@@ -1913,7 +1913,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestPvpOpponentVisitOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.OpponentInfo oppInfo);	
+		public delegate bool CG_RequestPvpOpponentVisitOKDelegate(HostID remote,RmiContext rmiContext,OpponentInfo oppInfo);	
 
 		public CG_RequestPvpOpponentVisitOKDelegate CG_RequestPvpOpponentVisitOK = (remote, rmiContext, oppInfo) =>
 		{
@@ -1931,7 +1931,7 @@ namespace PrireNia
 		/// Reward amounts and the resulting balances arrive together. Gold totals are long and the
 		/// reward is int.
 		/// </summary>
-		public delegate bool CG_RequestPvpHistoryRewardOKDelegate(HostID remote,RmiContext rmiContext,int rewardGold,long ownedGold,int rewardJewel,int ownedJewel,PrireNia.PvpHistoryInfo PvpHistoryInfo);	
+		public delegate bool CG_RequestPvpHistoryRewardOKDelegate(HostID remote,RmiContext rmiContext,int rewardGold,long ownedGold,int rewardJewel,int ownedJewel,PvpHistoryInfo PvpHistoryInfo);	
 
 		public CG_RequestPvpHistoryRewardOKDelegate CG_RequestPvpHistoryRewardOK = (remote, rmiContext, rewardGold, ownedGold, rewardJewel, ownedJewel, PvpHistoryInfo) =>
 		{
@@ -1945,7 +1945,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestPvpRevengeMatchStartOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.OpponentInfo oppInfo);	
+		public delegate bool CG_RequestPvpRevengeMatchStartOKDelegate(HostID remote,RmiContext rmiContext,OpponentInfo oppInfo);	
 
 		public CG_RequestPvpRevengeMatchStartOKDelegate CG_RequestPvpRevengeMatchStartOK = (remote, rmiContext, oppInfo) =>
 		{
@@ -1959,7 +1959,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestPvpRevengeMatchClearOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.PVPStageClearResult clearResult);	
+		public delegate bool CG_RequestPvpRevengeMatchClearOKDelegate(HostID remote,RmiContext rmiContext,PVPStageClearResult clearResult);	
 
 		public CG_RequestPvpRevengeMatchClearOKDelegate CG_RequestPvpRevengeMatchClearOK = (remote, rmiContext, clearResult) =>
 		{
@@ -1973,7 +1973,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestNormalShopListOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.ShopInfo shopInfo);	
+		public delegate bool CG_RequestNormalShopListOKDelegate(HostID remote,RmiContext rmiContext,ShopInfo shopInfo);	
 
 		public CG_RequestNormalShopListOKDelegate CG_RequestNormalShopListOK = (remote, rmiContext, shopInfo) =>
 		{
@@ -1987,7 +1987,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestNormalShopRefreshByJewelOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.ShopInfo shopInfo,int ownJewel);	
+		public delegate bool CG_RequestNormalShopRefreshByJewelOKDelegate(HostID remote,RmiContext rmiContext,ShopInfo shopInfo,int ownJewel);	
 
 		public CG_RequestNormalShopRefreshByJewelOKDelegate CG_RequestNormalShopRefreshByJewelOK = (remote, rmiContext, shopInfo, ownJewel) =>
 		{
@@ -2018,7 +2018,7 @@ namespace PrireNia
 		/// <summary>
 		/// slotIdx is the shop slot bought. Both currency balances come after the cost.
 		/// </summary>
-		public delegate bool CG_BuyNormalShopProductOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.ItemResultInfo itemResultInfo,int slotIdx,int ownJewel,long ownGold);	
+		public delegate bool CG_BuyNormalShopProductOKDelegate(HostID remote,RmiContext rmiContext,ItemResultInfo itemResultInfo,int slotIdx,int ownJewel,long ownGold);	
 
 		public CG_BuyNormalShopProductOKDelegate CG_BuyNormalShopProductOK = (remote, rmiContext, itemResultInfo, slotIdx, ownJewel, ownGold) =>
 		{
@@ -2032,7 +2032,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestSecretShopListOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.SecretShopInfo shopInfo);	
+		public delegate bool CG_RequestSecretShopListOKDelegate(HostID remote,RmiContext rmiContext,SecretShopInfo shopInfo);	
 
 		public CG_RequestSecretShopListOKDelegate CG_RequestSecretShopListOK = (remote, rmiContext, shopInfo) =>
 		{
@@ -2046,7 +2046,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestSecretShopRefreshByJewelOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.SecretShopInfo shopInfo,int ownJewel);	
+		public delegate bool CG_RequestSecretShopRefreshByJewelOKDelegate(HostID remote,RmiContext rmiContext,SecretShopInfo shopInfo,int ownJewel);	
 
 		public CG_RequestSecretShopRefreshByJewelOKDelegate CG_RequestSecretShopRefreshByJewelOK = (remote, rmiContext, shopInfo, ownJewel) =>
 		{
@@ -2074,7 +2074,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_BuySecretShopProductOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.ItemResultInfo itemResultInfo,int slotIdx,int ownJewel,long ownGold);	
+		public delegate bool CG_BuySecretShopProductOKDelegate(HostID remote,RmiContext rmiContext,ItemResultInfo itemResultInfo,int slotIdx,int ownJewel,long ownGold);	
 
 		public CG_BuySecretShopProductOKDelegate CG_BuySecretShopProductOK = (remote, rmiContext, itemResultInfo, slotIdx, ownJewel, ownGold) =>
 		{
@@ -2099,7 +2099,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestArenaShopListOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.ShopInfo shopInfo);	
+		public delegate bool CG_RequestArenaShopListOKDelegate(HostID remote,RmiContext rmiContext,ShopInfo shopInfo);	
 
 		public CG_RequestArenaShopListOKDelegate CG_RequestArenaShopListOK = (remote, rmiContext, shopInfo) =>
 		{
@@ -2116,7 +2116,7 @@ namespace PrireNia
 		/// <summary>
 		/// Arena shop refreshes are paid in topaz, while its slot unlock is paid in jewel.
 		/// </summary>
-		public delegate bool CG_RequestArenaShopRefreshByTopazOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.ShopInfo shopInfo,int ownTopaz);	
+		public delegate bool CG_RequestArenaShopRefreshByTopazOKDelegate(HostID remote,RmiContext rmiContext,ShopInfo shopInfo,int ownTopaz);	
 
 		public CG_RequestArenaShopRefreshByTopazOKDelegate CG_RequestArenaShopRefreshByTopazOK = (remote, rmiContext, shopInfo, ownTopaz) =>
 		{
@@ -2144,7 +2144,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_BuyArenaShopProductOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.ItemResultInfo itemResultInfo,int slotIdx,int ownTopaz);	
+		public delegate bool CG_BuyArenaShopProductOKDelegate(HostID remote,RmiContext rmiContext,ItemResultInfo itemResultInfo,int slotIdx,int ownTopaz);	
 
 		public CG_BuyArenaShopProductOKDelegate CG_BuyArenaShopProductOK = (remote, rmiContext, itemResultInfo, slotIdx, ownTopaz) =>
 		{
@@ -2158,7 +2158,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestRubyShopListOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.ShopInfo shopInfo);	
+		public delegate bool CG_RequestRubyShopListOKDelegate(HostID remote,RmiContext rmiContext,ShopInfo shopInfo);	
 
 		public CG_RequestRubyShopListOKDelegate CG_RequestRubyShopListOK = (remote, rmiContext, shopInfo) =>
 		{
@@ -2172,7 +2172,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestRubyShopRefreshByRubyOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.ShopInfo shopInfo,int ownRuby);	
+		public delegate bool CG_RequestRubyShopRefreshByRubyOKDelegate(HostID remote,RmiContext rmiContext,ShopInfo shopInfo,int ownRuby);	
 
 		public CG_RequestRubyShopRefreshByRubyOKDelegate CG_RequestRubyShopRefreshByRubyOK = (remote, rmiContext, shopInfo, ownRuby) =>
 		{
@@ -2200,7 +2200,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_BuyRubyShopProductOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.ItemResultInfo itemResultInfo,int slotIdx,int ownRuby);	
+		public delegate bool CG_BuyRubyShopProductOKDelegate(HostID remote,RmiContext rmiContext,ItemResultInfo itemResultInfo,int slotIdx,int ownRuby);	
 
 		public CG_BuyRubyShopProductOKDelegate CG_BuyRubyShopProductOK = (remote, rmiContext, itemResultInfo, slotIdx, ownRuby) =>
 		{
@@ -2246,7 +2246,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestOpponentVisitOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.OpponentInfo oppInfo);	
+		public delegate bool CG_RequestOpponentVisitOKDelegate(HostID remote,RmiContext rmiContext,OpponentInfo oppInfo);	
 
 		public CG_RequestOpponentVisitOKDelegate CG_RequestOpponentVisitOK = (remote, rmiContext, oppInfo) =>
 		{
@@ -2264,14 +2264,14 @@ namespace PrireNia
 		/// One notice can complete achievements, missions and other missions together. Each list
 		/// may be empty.
 		/// </summary>
-		public delegate bool GC_NotifyAchievementCompleteDelegate(HostID remote,RmiContext rmiContext,List<PrireNia.AchievementData> completeAchievementList,List<PrireNia.MissionData> completeMissionList,List<PrireNia.EtcMissionData> completeEtcMissionList);	
+		public delegate bool GC_NotifyAchievementCompleteDelegate(HostID remote,RmiContext rmiContext,List<AchievementData> completeAchievementList,List<MissionData> completeMissionList,List<EtcMissionData> completeEtcMissionList);	
 
 		public GC_NotifyAchievementCompleteDelegate GC_NotifyAchievementComplete = (remote, rmiContext, completeAchievementList, completeMissionList, completeEtcMissionList) =>
 		{
 			return false;
 		};
 
-		public delegate bool CG_RequestTutorialSequenceOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.BattleTutorialStatus battleTutorialStatus,short tutorialSeq);	
+		public delegate bool CG_RequestTutorialSequenceOKDelegate(HostID remote,RmiContext rmiContext,BattleTutorialStatus battleTutorialStatus,short tutorialSeq);	
 
 		public CG_RequestTutorialSequenceOKDelegate CG_RequestTutorialSequenceOK = (remote, rmiContext, battleTutorialStatus, tutorialSeq) =>
 		{
@@ -2299,7 +2299,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestBattleTutorialSkipOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.BattleTutorialStatus battleTutorialStatus);	
+		public delegate bool CG_RequestBattleTutorialSkipOKDelegate(HostID remote,RmiContext rmiContext,BattleTutorialStatus battleTutorialStatus);	
 
 		public CG_RequestBattleTutorialSkipOKDelegate CG_RequestBattleTutorialSkipOK = (remote, rmiContext, battleTutorialStatus) =>
 		{
@@ -2313,7 +2313,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestBattleTutorialCompleteOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.BattleTutorialStatus battleTutorialStatus,int rewardJewelCount);	
+		public delegate bool CG_RequestBattleTutorialCompleteOKDelegate(HostID remote,RmiContext rmiContext,BattleTutorialStatus battleTutorialStatus,int rewardJewelCount);	
 
 		public CG_RequestBattleTutorialCompleteOKDelegate CG_RequestBattleTutorialCompleteOK = (remote, rmiContext, battleTutorialStatus, rewardJewelCount) =>
 		{
@@ -2327,7 +2327,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestBattleTutorialRewindOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.BattleTutorialStatus battleTutorialStatus);	
+		public delegate bool CG_RequestBattleTutorialRewindOKDelegate(HostID remote,RmiContext rmiContext,BattleTutorialStatus battleTutorialStatus);	
 
 		public CG_RequestBattleTutorialRewindOKDelegate CG_RequestBattleTutorialRewindOK = (remote, rmiContext, battleTutorialStatus) =>
 		{
@@ -2341,7 +2341,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestSoulCombineStartOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.GameUnitInfo newUnitInfo,List<System.Guid> materialList,long ownGold);	
+		public delegate bool CG_RequestSoulCombineStartOKDelegate(HostID remote,RmiContext rmiContext,GameUnitInfo newUnitInfo,List<System.Guid> materialList,long ownGold);	
 
 		public CG_RequestSoulCombineStartOKDelegate CG_RequestSoulCombineStartOK = (remote, rmiContext, newUnitInfo, materialList, ownGold) =>
 		{
@@ -2355,7 +2355,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestCurrentGameTeamInfoOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.GameTeamDBType gameTeamType,System.Guid leaderUnit,List<System.Guid> teamUnitList);	
+		public delegate bool CG_RequestCurrentGameTeamInfoOKDelegate(HostID remote,RmiContext rmiContext,GameTeamDBType gameTeamType,System.Guid leaderUnit,List<System.Guid> teamUnitList);	
 
 		public CG_RequestCurrentGameTeamInfoOKDelegate CG_RequestCurrentGameTeamInfoOK = (remote, rmiContext, gameTeamType, leaderUnit, teamUnitList) =>
 		{
@@ -2373,7 +2373,7 @@ namespace PrireNia
 		/// An OK reply that still carries a PacketError result. A handler must check it rather than
 		/// treat the reply as a plain success.
 		/// </summary>
-		public delegate bool CG_RequestCurrentGameTeamUpdateOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.GameTeamDBType gameTeamType,PrireNia.PacketError result);	
+		public delegate bool CG_RequestCurrentGameTeamUpdateOKDelegate(HostID remote,RmiContext rmiContext,GameTeamDBType gameTeamType,PacketError result);	
 
 		public CG_RequestCurrentGameTeamUpdateOKDelegate CG_RequestCurrentGameTeamUpdateOK = (remote, rmiContext, gameTeamType, result) =>
 		{
@@ -2387,7 +2387,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestFenretoAuthOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.AuthUserInfo user);	
+		public delegate bool CG_RequestFenretoAuthOKDelegate(HostID remote,RmiContext rmiContext,AuthUserInfo user);	
 
 		public CG_RequestFenretoAuthOKDelegate CG_RequestFenretoAuthOK = (remote, rmiContext, user) =>
 		{
@@ -2411,7 +2411,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestBillingInitializeOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.BillingInitializeResult result);	
+		public delegate bool CG_RequestBillingInitializeOKDelegate(HostID remote,RmiContext rmiContext,BillingInitializeResult result);	
 
 		public CG_RequestBillingInitializeOKDelegate CG_RequestBillingInitializeOK = (remote, rmiContext, result) =>
 		{
@@ -2425,7 +2425,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestBillingVerifyOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.BillingVerifyResult result);	
+		public delegate bool CG_RequestBillingVerifyOKDelegate(HostID remote,RmiContext rmiContext,BillingVerifyResult result);	
 
 		public CG_RequestBillingVerifyOKDelegate CG_RequestBillingVerifyOK = (remote, rmiContext, result) =>
 		{
@@ -2439,7 +2439,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestCouponVerifyOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.CouponVerifyResult result);	
+		public delegate bool CG_RequestCouponVerifyOKDelegate(HostID remote,RmiContext rmiContext,CouponVerifyResult result);	
 
 		public CG_RequestCouponVerifyOKDelegate CG_RequestCouponVerifyOK = (remote, rmiContext, result) =>
 		{
@@ -2481,7 +2481,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestGatherInfoOKDelegate(HostID remote,RmiContext rmiContext,List<PrireNia.UserGatherData> gatherList);	
+		public delegate bool CG_RequestGatherInfoOKDelegate(HostID remote,RmiContext rmiContext,List<UserGatherData> gatherList);	
 
 		public CG_RequestGatherInfoOKDelegate CG_RequestGatherInfoOK = (remote, rmiContext, gatherList) =>
 		{
@@ -2495,7 +2495,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestGatherStartOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.ItemType type,int nAddValue);	
+		public delegate bool CG_RequestGatherStartOKDelegate(HostID remote,RmiContext rmiContext,ItemType type,int nAddValue);	
 
 		public CG_RequestGatherStartOKDelegate CG_RequestGatherStartOK = (remote, rmiContext, type, nAddValue) =>
 		{
@@ -2513,7 +2513,7 @@ namespace PrireNia
 		/// bRecovery, level, gold and jewel report the state after the level-up. Gold is long and
 		/// jewel is int.
 		/// </summary>
-		public delegate bool CG_RequestGatherLevelUpOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.ItemType type,bool bRecovery,short level,long gold,int jewel);	
+		public delegate bool CG_RequestGatherLevelUpOKDelegate(HostID remote,RmiContext rmiContext,ItemType type,bool bRecovery,short level,long gold,int jewel);	
 
 		public CG_RequestGatherLevelUpOKDelegate CG_RequestGatherLevelUpOK = (remote, rmiContext, type, bRecovery, level, gold, jewel) =>
 		{
@@ -2541,7 +2541,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestEventListOKDelegate(HostID remote,RmiContext rmiContext,List<PrireNia.EventData> eventDataList);	
+		public delegate bool CG_RequestEventListOKDelegate(HostID remote,RmiContext rmiContext,List<EventData> eventDataList);	
 
 		public CG_RequestEventListOKDelegate CG_RequestEventListOK = (remote, rmiContext, eventDataList) =>
 		{
@@ -2555,7 +2555,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestExpansionEventListOKDelegate(HostID remote,RmiContext rmiContext,List<PrireNia.CommonExpansionEventData> promotionDataList,List<PrireNia.LevelArrivalEventData> levelArrivalList);	
+		public delegate bool CG_RequestExpansionEventListOKDelegate(HostID remote,RmiContext rmiContext,List<CommonExpansionEventData> promotionDataList,List<LevelArrivalEventData> levelArrivalList);	
 
 		public CG_RequestExpansionEventListOKDelegate CG_RequestExpansionEventListOK = (remote, rmiContext, promotionDataList, levelArrivalList) =>
 		{
@@ -2572,7 +2572,7 @@ namespace PrireNia
 		/// <summary>
 		/// A reward can grant several items at once, one ItemResultInfo per entry.
 		/// </summary>
-		public delegate bool CG_RequestExpansionEventRewardOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.ExpansionEventType eventType,short rewardIndex,List<PrireNia.ItemResultInfo> rewardList);	
+		public delegate bool CG_RequestExpansionEventRewardOKDelegate(HostID remote,RmiContext rmiContext,ExpansionEventType eventType,short rewardIndex,List<ItemResultInfo> rewardList);	
 
 		public CG_RequestExpansionEventRewardOKDelegate CG_RequestExpansionEventRewardOK = (remote, rmiContext, eventType, rewardIndex, rewardList) =>
 		{
@@ -2586,7 +2586,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestNoticeListOKDelegate(HostID remote,RmiContext rmiContext,List<PrireNia.NoticeInfo> NoticeInfoList);	
+		public delegate bool CG_RequestNoticeListOKDelegate(HostID remote,RmiContext rmiContext,List<NoticeInfo> NoticeInfoList);	
 
 		public CG_RequestNoticeListOKDelegate CG_RequestNoticeListOK = (remote, rmiContext, NoticeInfoList) =>
 		{
@@ -2628,7 +2628,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestSpecialSummonSoulInfoOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.SpecialSummonInfo info);	
+		public delegate bool CG_RequestSpecialSummonSoulInfoOKDelegate(HostID remote,RmiContext rmiContext,SpecialSummonInfo info);	
 
 		public CG_RequestSpecialSummonSoulInfoOKDelegate CG_RequestSpecialSummonSoulInfoOK = (remote, rmiContext, info) =>
 		{
@@ -2642,7 +2642,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestSpecialSummonSoulResetOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.SpecialSummonInfo info,int ownArcaneStone);	
+		public delegate bool CG_RequestSpecialSummonSoulResetOKDelegate(HostID remote,RmiContext rmiContext,SpecialSummonInfo info,int ownArcaneStone);	
 
 		public CG_RequestSpecialSummonSoulResetOKDelegate CG_RequestSpecialSummonSoulResetOK = (remote, rmiContext, info, ownArcaneStone) =>
 		{
@@ -2656,7 +2656,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_BuySpecialSummonSoulOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.ItemResultInfo itemResultInfo,PrireNia.SpecialSummonInfo info,int ownArcaneStone,short pickIndex);	
+		public delegate bool CG_BuySpecialSummonSoulOKDelegate(HostID remote,RmiContext rmiContext,ItemResultInfo itemResultInfo,SpecialSummonInfo info,int ownArcaneStone,short pickIndex);	
 
 		public CG_BuySpecialSummonSoulOKDelegate CG_BuySpecialSummonSoulOK = (remote, rmiContext, itemResultInfo, info, ownArcaneStone, pickIndex) =>
 		{
@@ -2670,7 +2670,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_BuyPackageOKDelegate(HostID remote,RmiContext rmiContext,List<PrireNia.ItemResultInfo> itemResultInfoList);	
+		public delegate bool CG_BuyPackageOKDelegate(HostID remote,RmiContext rmiContext,List<ItemResultInfo> itemResultInfoList);	
 
 		public CG_BuyPackageOKDelegate CG_BuyPackageOK = (remote, rmiContext, itemResultInfoList) =>
 		{
@@ -2694,7 +2694,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestNewbieInfoOKDelegate(HostID remote,RmiContext rmiContext,short newbieDayCount,short newbieClearCount,List<PrireNia.EtcMissionData> missionDatas,int newbieProgressDay);	
+		public delegate bool CG_RequestNewbieInfoOKDelegate(HostID remote,RmiContext rmiContext,short newbieDayCount,short newbieClearCount,List<EtcMissionData> missionDatas,int newbieProgressDay);	
 
 		public CG_RequestNewbieInfoOKDelegate CG_RequestNewbieInfoOK = (remote, rmiContext, newbieDayCount, newbieClearCount, missionDatas, newbieProgressDay) =>
 		{
@@ -2708,7 +2708,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestComebackInfoOKDelegate(HostID remote,RmiContext rmiContext,short comebackDayCount,short comebackClearCount,List<PrireNia.EtcMissionData> missionDatas,int comebackProgressDay);	
+		public delegate bool CG_RequestComebackInfoOKDelegate(HostID remote,RmiContext rmiContext,short comebackDayCount,short comebackClearCount,List<EtcMissionData> missionDatas,int comebackProgressDay);	
 
 		public CG_RequestComebackInfoOKDelegate CG_RequestComebackInfoOK = (remote, rmiContext, comebackDayCount, comebackClearCount, missionDatas, comebackProgressDay) =>
 		{
@@ -2722,7 +2722,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestFacebookPostingInfoOKDelegate(HostID remote,RmiContext rmiContext,List<PrireNia.EtcMissionData> missionDatas);	
+		public delegate bool CG_RequestFacebookPostingInfoOKDelegate(HostID remote,RmiContext rmiContext,List<EtcMissionData> missionDatas);	
 
 		public CG_RequestFacebookPostingInfoOKDelegate CG_RequestFacebookPostingInfoOK = (remote, rmiContext, missionDatas) =>
 		{
@@ -2736,7 +2736,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestNewbieRewardOKDelegate(HostID remote,RmiContext rmiContext,int missionID,short newbieDayCount,short newbieClearCount,List<PrireNia.EtcMissionData> missionDatas);	
+		public delegate bool CG_RequestNewbieRewardOKDelegate(HostID remote,RmiContext rmiContext,int missionID,short newbieDayCount,short newbieClearCount,List<EtcMissionData> missionDatas);	
 
 		public CG_RequestNewbieRewardOKDelegate CG_RequestNewbieRewardOK = (remote, rmiContext, missionID, newbieDayCount, newbieClearCount, missionDatas) =>
 		{
@@ -2750,7 +2750,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestComebackRewardOKDelegate(HostID remote,RmiContext rmiContext,int missionID,short comebackDayCount,short comebackClearCount,List<PrireNia.EtcMissionData> missionDatas);	
+		public delegate bool CG_RequestComebackRewardOKDelegate(HostID remote,RmiContext rmiContext,int missionID,short comebackDayCount,short comebackClearCount,List<EtcMissionData> missionDatas);	
 
 		public CG_RequestComebackRewardOKDelegate CG_RequestComebackRewardOK = (remote, rmiContext, missionID, comebackDayCount, comebackClearCount, missionDatas) =>
 		{
@@ -2764,7 +2764,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestFacebookPostingRewardOKDelegate(HostID remote,RmiContext rmiContext,int missionID,PrireNia.ItemResultInfo itemResultInfo);	
+		public delegate bool CG_RequestFacebookPostingRewardOKDelegate(HostID remote,RmiContext rmiContext,int missionID,ItemResultInfo itemResultInfo);	
 
 		public CG_RequestFacebookPostingRewardOKDelegate CG_RequestFacebookPostingRewardOK = (remote, rmiContext, missionID, itemResultInfo) =>
 		{
@@ -2778,7 +2778,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestGuildOwnUserInfoOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.GuildMemberInfo ownGuildMemberInfo);	
+		public delegate bool CG_RequestGuildOwnUserInfoOKDelegate(HostID remote,RmiContext rmiContext,GuildMemberInfo ownGuildMemberInfo);	
 
 		public CG_RequestGuildOwnUserInfoOKDelegate CG_RequestGuildOwnUserInfoOK = (remote, rmiContext, ownGuildMemberInfo) =>
 		{
@@ -2792,7 +2792,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestGuildInfoOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.GuildInfo guildInfo);	
+		public delegate bool CG_RequestGuildInfoOKDelegate(HostID remote,RmiContext rmiContext,GuildInfo guildInfo);	
 
 		public CG_RequestGuildInfoOKDelegate CG_RequestGuildInfoOK = (remote, rmiContext, guildInfo) =>
 		{
@@ -2806,7 +2806,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestGuildPreviewOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.GuildInfo guildInfo);	
+		public delegate bool CG_RequestGuildPreviewOKDelegate(HostID remote,RmiContext rmiContext,GuildInfo guildInfo);	
 
 		public CG_RequestGuildPreviewOKDelegate CG_RequestGuildPreviewOK = (remote, rmiContext, guildInfo) =>
 		{
@@ -2862,7 +2862,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestGuildSearchByNameOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.GuildInfo guildInfo);	
+		public delegate bool CG_RequestGuildSearchByNameOKDelegate(HostID remote,RmiContext rmiContext,GuildInfo guildInfo);	
 
 		public CG_RequestGuildSearchByNameOKDelegate CG_RequestGuildSearchByNameOK = (remote, rmiContext, guildInfo) =>
 		{
@@ -2876,7 +2876,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestGuildCreateOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.GuildInfo guildInfo,PrireNia.GuildMemberInfo memberInfo,long ownGold);	
+		public delegate bool CG_RequestGuildCreateOKDelegate(HostID remote,RmiContext rmiContext,GuildInfo guildInfo,GuildMemberInfo memberInfo,long ownGold);	
 
 		public CG_RequestGuildCreateOKDelegate CG_RequestGuildCreateOK = (remote, rmiContext, guildInfo, memberInfo, ownGold) =>
 		{
@@ -2890,7 +2890,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestGuildDisbandOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.GuildMemberInfo memberInfo);	
+		public delegate bool CG_RequestGuildDisbandOKDelegate(HostID remote,RmiContext rmiContext,GuildMemberInfo memberInfo);	
 
 		public CG_RequestGuildDisbandOKDelegate CG_RequestGuildDisbandOK = (remote, rmiContext, memberInfo) =>
 		{
@@ -2904,7 +2904,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestGuildJoinOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.GuildMemberInfo memberInfo);	
+		public delegate bool CG_RequestGuildJoinOKDelegate(HostID remote,RmiContext rmiContext,GuildMemberInfo memberInfo);	
 
 		public CG_RequestGuildJoinOKDelegate CG_RequestGuildJoinOK = (remote, rmiContext, memberInfo) =>
 		{
@@ -2918,7 +2918,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestGuildMemberManageOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.GuildMemberManageAction action,PrireNia.GuildMemberInfo ownMemberInfo,PrireNia.GuildMemberInfo destMemberInfo);	
+		public delegate bool CG_RequestGuildMemberManageOKDelegate(HostID remote,RmiContext rmiContext,GuildMemberManageAction action,GuildMemberInfo ownMemberInfo,GuildMemberInfo destMemberInfo);	
 
 		public CG_RequestGuildMemberManageOKDelegate CG_RequestGuildMemberManageOK = (remote, rmiContext, action, ownMemberInfo, destMemberInfo) =>
 		{
@@ -2932,7 +2932,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestGuildChangeSetupInfoOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.GuildInfo guildInfo);	
+		public delegate bool CG_RequestGuildChangeSetupInfoOKDelegate(HostID remote,RmiContext rmiContext,GuildInfo guildInfo);	
 
 		public CG_RequestGuildChangeSetupInfoOKDelegate CG_RequestGuildChangeSetupInfoOK = (remote, rmiContext, guildInfo) =>
 		{
@@ -2946,7 +2946,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestGuildContributeOKDelegate(HostID remote,RmiContext rmiContext,long ownGold,int ownJewel,PrireNia.GuildInfo guildInfo,PrireNia.GuildMemberInfo memberInfo);	
+		public delegate bool CG_RequestGuildContributeOKDelegate(HostID remote,RmiContext rmiContext,long ownGold,int ownJewel,GuildInfo guildInfo,GuildMemberInfo memberInfo);	
 
 		public CG_RequestGuildContributeOKDelegate CG_RequestGuildContributeOK = (remote, rmiContext, ownGold, ownJewel, guildInfo, memberInfo) =>
 		{
@@ -3002,7 +3002,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestGuildChatEnterOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.GuildChat chat);	
+		public delegate bool CG_RequestGuildChatEnterOKDelegate(HostID remote,RmiContext rmiContext,GuildChat chat);	
 
 		public CG_RequestGuildChatEnterOKDelegate CG_RequestGuildChatEnterOK = (remote, rmiContext, chat) =>
 		{
@@ -3030,7 +3030,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestGuildShopBuyOKDelegate(HostID remote,RmiContext rmiContext,int productId,PrireNia.ItemResultInfo itemResultInfo,long ownGold);	
+		public delegate bool CG_RequestGuildShopBuyOKDelegate(HostID remote,RmiContext rmiContext,int productId,ItemResultInfo itemResultInfo,long ownGold);	
 
 		public CG_RequestGuildShopBuyOKDelegate CG_RequestGuildShopBuyOK = (remote, rmiContext, productId, itemResultInfo, ownGold) =>
 		{
@@ -3044,7 +3044,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestGuideBoardWriteOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.GuideBoardData boardData);	
+		public delegate bool CG_RequestGuideBoardWriteOKDelegate(HostID remote,RmiContext rmiContext,GuideBoardData boardData);	
 
 		public CG_RequestGuideBoardWriteOKDelegate CG_RequestGuideBoardWriteOK = (remote, rmiContext, boardData) =>
 		{
@@ -3100,7 +3100,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestLobbyRedDotOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.LobbyRedDotData lobbyRedDotData);	
+		public delegate bool CG_RequestLobbyRedDotOKDelegate(HostID remote,RmiContext rmiContext,LobbyRedDotData lobbyRedDotData);	
 
 		public CG_RequestLobbyRedDotOKDelegate CG_RequestLobbyRedDotOK = (remote, rmiContext, lobbyRedDotData) =>
 		{
@@ -3160,7 +3160,7 @@ namespace PrireNia
 		/// Combines the week, unity and explorer stage lists in one reply. Each level and play
 		/// count belongs to the list just before it.
 		/// </summary>
-		public delegate bool CG_RequestOwnSpecialStageInfosOKDelegate(HostID remote,RmiContext rmiContext,List<StageInfo> weekStageList,PrireNia.BattleStageLevel weekStageLevel,short weektotalPlayCount,List<StageInfo> unityStageList,PrireNia.BattleStageLevel unityStageLevel,short unitytotalPlayCount,List<ExplorerStageInfo> explorerStageList,PrireNia.BattleStageLevel explorerStageLevel,short explorertotalPlayCount);	
+		public delegate bool CG_RequestOwnSpecialStageInfosOKDelegate(HostID remote,RmiContext rmiContext,List<StageInfo> weekStageList,BattleStageLevel weekStageLevel,short weektotalPlayCount,List<StageInfo> unityStageList,BattleStageLevel unityStageLevel,short unitytotalPlayCount,List<ExplorerStageInfo> explorerStageList,BattleStageLevel explorerStageLevel,short explorertotalPlayCount);	
 
 		public CG_RequestOwnSpecialStageInfosOKDelegate CG_RequestOwnSpecialStageInfosOK = (remote, rmiContext, weekStageList, weekStageLevel, weektotalPlayCount, unityStageList, unityStageLevel, unitytotalPlayCount, explorerStageList, explorerStageLevel, explorertotalPlayCount) =>
 		{
@@ -3174,7 +3174,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestTutorialBattleStageCompleteOKDelegate(HostID remote,RmiContext rmiContext,List<PrireNia.ItemResultInfo> itemResultInfoList);	
+		public delegate bool CG_RequestTutorialBattleStageCompleteOKDelegate(HostID remote,RmiContext rmiContext,List<ItemResultInfo> itemResultInfoList);	
 
 		public CG_RequestTutorialBattleStageCompleteOKDelegate CG_RequestTutorialBattleStageCompleteOK = (remote, rmiContext, itemResultInfoList) =>
 		{
@@ -3219,7 +3219,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestGuildBattleLobbyInfoOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.GuildBattleLobbyInfo lobbyInfo);	
+		public delegate bool CG_RequestGuildBattleLobbyInfoOKDelegate(HostID remote,RmiContext rmiContext,GuildBattleLobbyInfo lobbyInfo);	
 
 		public CG_RequestGuildBattleLobbyInfoOKDelegate CG_RequestGuildBattleLobbyInfoOK = (remote, rmiContext, lobbyInfo) =>
 		{
@@ -3247,7 +3247,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestGuildBattleTopRankerListOKDelegate(HostID remote,RmiContext rmiContext,bool isTop,List<PrireNia.GuildBattleRankInfo> rankerList);	
+		public delegate bool CG_RequestGuildBattleTopRankerListOKDelegate(HostID remote,RmiContext rmiContext,bool isTop,List<GuildBattleRankInfo> rankerList);	
 
 		public CG_RequestGuildBattleTopRankerListOKDelegate CG_RequestGuildBattleTopRankerListOK = (remote, rmiContext, isTop, rankerList) =>
 		{
@@ -3261,7 +3261,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestGuildBattleReadyInfoOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.GuildBattleReadyInfo readyInfo);	
+		public delegate bool CG_RequestGuildBattleReadyInfoOKDelegate(HostID remote,RmiContext rmiContext,GuildBattleReadyInfo readyInfo);	
 
 		public CG_RequestGuildBattleReadyInfoOKDelegate CG_RequestGuildBattleReadyInfoOK = (remote, rmiContext, readyInfo) =>
 		{
@@ -3303,7 +3303,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestGuildBattleMemberUnitInfoOKDelegate(HostID remote,RmiContext rmiContext,System.Guid memberUUID,PrireNia.GuildBattleMemberDefenceTeamInfo teamInfo);	
+		public delegate bool CG_RequestGuildBattleMemberUnitInfoOKDelegate(HostID remote,RmiContext rmiContext,System.Guid memberUUID,GuildBattleMemberDefenceTeamInfo teamInfo);	
 
 		public CG_RequestGuildBattleMemberUnitInfoOKDelegate CG_RequestGuildBattleMemberUnitInfoOK = (remote, rmiContext, memberUUID, teamInfo) =>
 		{
@@ -3317,7 +3317,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestGuildBattleJoinOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.GuildBattleMatchStatus joinStatus,PrireNia.GuildBattleLobbyInfo lobbyInfo);	
+		public delegate bool CG_RequestGuildBattleJoinOKDelegate(HostID remote,RmiContext rmiContext,GuildBattleMatchStatus joinStatus,GuildBattleLobbyInfo lobbyInfo);	
 
 		public CG_RequestGuildBattleJoinOKDelegate CG_RequestGuildBattleJoinOK = (remote, rmiContext, joinStatus, lobbyInfo) =>
 		{
@@ -3331,7 +3331,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestGuildBattleDefenseInfoOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.GuildBattleDefenseInfo defenseInfo);	
+		public delegate bool CG_RequestGuildBattleDefenseInfoOKDelegate(HostID remote,RmiContext rmiContext,GuildBattleDefenseInfo defenseInfo);	
 
 		public CG_RequestGuildBattleDefenseInfoOKDelegate CG_RequestGuildBattleDefenseInfoOK = (remote, rmiContext, defenseInfo) =>
 		{
@@ -3345,7 +3345,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestGuildBattleDefenseRoughInfoOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.GuildBattleRoughStatusInfo defenseInfo);	
+		public delegate bool CG_RequestGuildBattleDefenseRoughInfoOKDelegate(HostID remote,RmiContext rmiContext,GuildBattleRoughStatusInfo defenseInfo);	
 
 		public CG_RequestGuildBattleDefenseRoughInfoOKDelegate CG_RequestGuildBattleDefenseRoughInfoOK = (remote, rmiContext, defenseInfo) =>
 		{
@@ -3447,7 +3447,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestOwnInfiniteTowerInfoOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.InfiniteTowerStageInfo info,PrireNia.StaminaInfo staminaInfo);	
+		public delegate bool CG_RequestOwnInfiniteTowerInfoOKDelegate(HostID remote,RmiContext rmiContext,InfiniteTowerStageInfo info,StaminaInfo staminaInfo);	
 
 		public CG_RequestOwnInfiniteTowerInfoOKDelegate CG_RequestOwnInfiniteTowerInfoOK = (remote, rmiContext, info, staminaInfo) =>
 		{
@@ -3461,7 +3461,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestInfiniteTowerStartOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.InfiniteTowerProperty prop,short stage,PrireNia.StaminaInfo staminaInfo);	
+		public delegate bool CG_RequestInfiniteTowerStartOKDelegate(HostID remote,RmiContext rmiContext,InfiniteTowerProperty prop,short stage,StaminaInfo staminaInfo);	
 
 		public CG_RequestInfiniteTowerStartOKDelegate CG_RequestInfiniteTowerStartOK = (remote, rmiContext, prop, stage, staminaInfo) =>
 		{
@@ -3475,7 +3475,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestInfiniteTowerClearOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.InfiniteTowerStageClearInfo clearInfo);	
+		public delegate bool CG_RequestInfiniteTowerClearOKDelegate(HostID remote,RmiContext rmiContext,InfiniteTowerStageClearInfo clearInfo);	
 
 		public CG_RequestInfiniteTowerClearOKDelegate CG_RequestInfiniteTowerClearOK = (remote, rmiContext, clearInfo) =>
 		{
@@ -3489,7 +3489,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestRouletteInfoOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.RouletteInfo rouletteInfo);	
+		public delegate bool CG_RequestRouletteInfoOKDelegate(HostID remote,RmiContext rmiContext,RouletteInfo rouletteInfo);	
 
 		public CG_RequestRouletteInfoOKDelegate CG_RequestRouletteInfoOK = (remote, rmiContext, rouletteInfo) =>
 		{
@@ -3503,7 +3503,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestRoulettePlayOKDelegate(HostID remote,RmiContext rmiContext,short rouletteSeq,PrireNia.RouletteInfo rouletteInfo,long ownGold);	
+		public delegate bool CG_RequestRoulettePlayOKDelegate(HostID remote,RmiContext rmiContext,short rouletteSeq,RouletteInfo rouletteInfo,long ownGold);	
 
 		public CG_RequestRoulettePlayOKDelegate CG_RequestRoulettePlayOK = (remote, rmiContext, rouletteSeq, rouletteInfo, ownGold) =>
 		{
@@ -3548,7 +3548,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_BuyShopItemOKDelegate(HostID remote,RmiContext rmiContext,int buyId,PrireNia.ItemResultInfo resultInfo,short bonusMultiplyValue,int ownJewel,int ownFriendPoint);	
+		public delegate bool CG_BuyShopItemOKDelegate(HostID remote,RmiContext rmiContext,int buyId,ItemResultInfo resultInfo,short bonusMultiplyValue,int ownJewel,int ownFriendPoint);	
 
 		public CG_BuyShopItemOKDelegate CG_BuyShopItemOK = (remote, rmiContext, buyId, resultInfo, bonusMultiplyValue, ownJewel, ownFriendPoint) =>
 		{
@@ -3562,7 +3562,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestExplorerStageClearByClearTicketOKDelegate(HostID remote,RmiContext rmiContext,List<ExplorerStageClearByTicketInfo> clearInfoList,PrireNia.StaminaInfo staminaInfo,int ownClearTicketCount,int ownJewel);	
+		public delegate bool CG_RequestExplorerStageClearByClearTicketOKDelegate(HostID remote,RmiContext rmiContext,List<ExplorerStageClearByTicketInfo> clearInfoList,StaminaInfo staminaInfo,int ownClearTicketCount,int ownJewel);	
 
 		public CG_RequestExplorerStageClearByClearTicketOKDelegate CG_RequestExplorerStageClearByClearTicketOK = (remote, rmiContext, clearInfoList, staminaInfo, ownClearTicketCount, ownJewel) =>
 		{
@@ -3576,7 +3576,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestFoodEatingOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.GameUnitLevelUpInfo unitLevelUpInfo,List<PrireNia.GameItemInfo> useItemList);	
+		public delegate bool CG_RequestFoodEatingOKDelegate(HostID remote,RmiContext rmiContext,GameUnitLevelUpInfo unitLevelUpInfo,List<GameItemInfo> useItemList);	
 
 		public CG_RequestFoodEatingOKDelegate CG_RequestFoodEatingOK = (remote, rmiContext, unitLevelUpInfo, useItemList) =>
 		{
@@ -3590,7 +3590,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestAllGameTeamInfoOKDelegate(HostID remote,RmiContext rmiContext,List<PrireNia.GameTeamInfoData> allGameTeamInfoList);	
+		public delegate bool CG_RequestAllGameTeamInfoOKDelegate(HostID remote,RmiContext rmiContext,List<GameTeamInfoData> allGameTeamInfoList);	
 
 		public CG_RequestAllGameTeamInfoOKDelegate CG_RequestAllGameTeamInfoOK = (remote, rmiContext, allGameTeamInfoList) =>
 		{
@@ -3688,7 +3688,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestRestaurantRewardOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.ItemResultInfo itemResultInfo);	
+		public delegate bool CG_RequestRestaurantRewardOKDelegate(HostID remote,RmiContext rmiContext,ItemResultInfo itemResultInfo);	
 
 		public CG_RequestRestaurantRewardOKDelegate CG_RequestRestaurantRewardOK = (remote, rmiContext, itemResultInfo) =>
 		{
@@ -3702,7 +3702,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestRestaurantImmediatelyRewardOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.ItemResultInfo itemResultInfo,int ownJewel);	
+		public delegate bool CG_RequestRestaurantImmediatelyRewardOKDelegate(HostID remote,RmiContext rmiContext,ItemResultInfo itemResultInfo,int ownJewel);	
 
 		public CG_RequestRestaurantImmediatelyRewardOKDelegate CG_RequestRestaurantImmediatelyRewardOK = (remote, rmiContext, itemResultInfo, ownJewel) =>
 		{
@@ -3744,7 +3744,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestMercenaryInfoOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.MercenaryInfo info);	
+		public delegate bool CG_RequestMercenaryInfoOKDelegate(HostID remote,RmiContext rmiContext,MercenaryInfo info);	
 
 		public CG_RequestMercenaryInfoOKDelegate CG_RequestMercenaryInfoOK = (remote, rmiContext, info) =>
 		{
@@ -3790,7 +3790,7 @@ namespace PrireNia
 		/// ownMoney is an int whose currency depends on type. Route it by the ItemType value rather
 		/// than assuming gold.
 		/// </summary>
-		public delegate bool CG_RequestMaterialCombineOKDelegate(HostID remote,RmiContext rmiContext,int combineItem,int combineItem_Count,int rewardItem,int rewardItem_Count,PrireNia.ItemType type,int ownMoney);	
+		public delegate bool CG_RequestMaterialCombineOKDelegate(HostID remote,RmiContext rmiContext,int combineItem,int combineItem_Count,int rewardItem,int rewardItem_Count,ItemType type,int ownMoney);	
 
 		public CG_RequestMaterialCombineOKDelegate CG_RequestMaterialCombineOK = (remote, rmiContext, combineItem, combineItem_Count, rewardItem, rewardItem_Count, type, ownMoney) =>
 		{
@@ -3804,7 +3804,7 @@ namespace PrireNia
 			return false;
 		};
 
-		public delegate bool CG_RequestVisitLobbyInfoOKDelegate(HostID remote,RmiContext rmiContext,PrireNia.VisitLobbyInfo lobbyInfo);	
+		public delegate bool CG_RequestVisitLobbyInfoOKDelegate(HostID remote,RmiContext rmiContext,VisitLobbyInfo lobbyInfo);	
 
 		public CG_RequestVisitLobbyInfoOKDelegate CG_RequestVisitLobbyInfoOK = (remote, rmiContext, lobbyInfo) =>
 		{

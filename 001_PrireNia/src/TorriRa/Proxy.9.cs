@@ -19,7 +19,7 @@ namespace TorriRa
 			// That way the message follows the core's current setting instead of the Message
 			// default.
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			RmiID __msgid = RmiID_CG_RequestGuildApplicantList;
+			RmiID __msgid = Common.CG_RequestGuildApplicantList;
 			// The RmiID is always written first. The receiver reads it to choose a handler before
 			// it reads any argument, so nothing may be written ahead of it.
 			__msg.Write(__msgid);
@@ -29,7 +29,7 @@ namespace TorriRa
 			// The caller gets RmiSend's bool unchanged, and this method adds no checks of its own.
 			// The name and ID passed here must be the pair for the same message whose ID was
 			// written at the top.
-			return RmiSend(remotes,rmiContext,__msg, RmiName_CG_RequestGuildApplicantList, RmiID_CG_RequestGuildApplicantList);
+			return RmiSend(remotes,rmiContext,__msg, RmiName_CG_RequestGuildApplicantList, Common.CG_RequestGuildApplicantList);
 		}
 
 		//----------------------------------------------
@@ -39,7 +39,7 @@ namespace TorriRa
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			RmiID __msgid = RmiID_CG_RequestGuildSearchByName;
+			RmiID __msgid = Common.CG_RequestGuildSearchByName;
 			__msg.Write(__msgid);
 			// The name goes as a single string with no trimming or length check on this side.
 			Nettention.Proud.Marshaler.Write(__msg, guildName);
@@ -49,7 +49,7 @@ namespace TorriRa
 			// wire.
 			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
 			__sendTo[0] = remote;
-			return RmiSend(__sendTo,rmiContext,__msg, RmiName_CG_RequestGuildSearchByName, RmiID_CG_RequestGuildSearchByName);
+			return RmiSend(__sendTo,rmiContext,__msg, RmiName_CG_RequestGuildSearchByName, Common.CG_RequestGuildSearchByName);
 		}
 
 		/// <summary>
@@ -60,11 +60,11 @@ namespace TorriRa
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			RmiID __msgid = RmiID_CG_RequestGuildSearchByName;
+			RmiID __msgid = Common.CG_RequestGuildSearchByName;
 			__msg.Write(__msgid);
 			Nettention.Proud.Marshaler.Write(__msg, guildName);
 	
-			return RmiSend(remotes,rmiContext,__msg, RmiName_CG_RequestGuildSearchByName, RmiID_CG_RequestGuildSearchByName);
+			return RmiSend(remotes,rmiContext,__msg, RmiName_CG_RequestGuildSearchByName, Common.CG_RequestGuildSearchByName);
 		}
 
 		//----------------------------------------------
@@ -74,7 +74,7 @@ namespace TorriRa
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			RmiID __msgid = RmiID_CG_RequestGuildCreate;
+			RmiID __msgid = Common.CG_RequestGuildCreate;
 			__msg.Write(__msgid);
 			// Create and ChangeSetupInfo both write GuildSetupInfo through EvvaTec.Marshaler. A
 			// change to that writer therefore affects both messages.
@@ -82,18 +82,18 @@ namespace TorriRa
 	
 			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
 			__sendTo[0] = remote;
-			return RmiSend(__sendTo,rmiContext,__msg, RmiName_CG_RequestGuildCreate, RmiID_CG_RequestGuildCreate);
+			return RmiSend(__sendTo,rmiContext,__msg, RmiName_CG_RequestGuildCreate, Common.CG_RequestGuildCreate);
 		}
 
 		public bool CG_RequestGuildCreate(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, GuildSetupInfo setupInfo)
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			RmiID __msgid = RmiID_CG_RequestGuildCreate;
+			RmiID __msgid = Common.CG_RequestGuildCreate;
 			__msg.Write(__msgid);
 			EvvaTec.Marshaler.Write(__msg, setupInfo);
 	
-			return RmiSend(remotes,rmiContext,__msg, RmiName_CG_RequestGuildCreate, RmiID_CG_RequestGuildCreate);
+			return RmiSend(remotes,rmiContext,__msg, RmiName_CG_RequestGuildCreate, Common.CG_RequestGuildCreate);
 		}
 
 		//----------------------------------------------
@@ -103,23 +103,23 @@ namespace TorriRa
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			RmiID __msgid = RmiID_CG_RequestGuildDisband;
+			RmiID __msgid = Common.CG_RequestGuildDisband;
 			// Disband carries only the ID. No guild identifier is written into the message.
 			__msg.Write(__msgid);
 	
 			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
 			__sendTo[0] = remote;
-			return RmiSend(__sendTo,rmiContext,__msg, RmiName_CG_RequestGuildDisband, RmiID_CG_RequestGuildDisband);
+			return RmiSend(__sendTo,rmiContext,__msg, RmiName_CG_RequestGuildDisband, Common.CG_RequestGuildDisband);
 		}
 
 		public bool CG_RequestGuildDisband(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext)
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			RmiID __msgid = RmiID_CG_RequestGuildDisband;
+			RmiID __msgid = Common.CG_RequestGuildDisband;
 			__msg.Write(__msgid);
 	
-			return RmiSend(remotes,rmiContext,__msg, RmiName_CG_RequestGuildDisband, RmiID_CG_RequestGuildDisband);
+			return RmiSend(remotes,rmiContext,__msg, RmiName_CG_RequestGuildDisband, Common.CG_RequestGuildDisband);
 		}
 
 		//----------------------------------------------
@@ -129,25 +129,25 @@ namespace TorriRa
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			RmiID __msgid = RmiID_CG_RequestGuildJoin;
+			RmiID __msgid = Common.CG_RequestGuildJoin;
 			__msg.Write(__msgid);
 			// The guild is named only by its Guid. Join sends no other field.
 			Nettention.Proud.Marshaler.Write(__msg, guildUUID);
 	
 			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
 			__sendTo[0] = remote;
-			return RmiSend(__sendTo,rmiContext,__msg, RmiName_CG_RequestGuildJoin, RmiID_CG_RequestGuildJoin);
+			return RmiSend(__sendTo,rmiContext,__msg, RmiName_CG_RequestGuildJoin, Common.CG_RequestGuildJoin);
 		}
 
 		public bool CG_RequestGuildJoin(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, System.Guid guildUUID)
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			RmiID __msgid = RmiID_CG_RequestGuildJoin;
+			RmiID __msgid = Common.CG_RequestGuildJoin;
 			__msg.Write(__msgid);
 			Nettention.Proud.Marshaler.Write(__msg, guildUUID);
 	
-			return RmiSend(remotes,rmiContext,__msg, RmiName_CG_RequestGuildJoin, RmiID_CG_RequestGuildJoin);
+			return RmiSend(remotes,rmiContext,__msg, RmiName_CG_RequestGuildJoin, Common.CG_RequestGuildJoin);
 		}
 
 		//----------------------------------------------
@@ -157,7 +157,7 @@ namespace TorriRa
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			RmiID __msgid = RmiID_CG_RequestGuildMemberManage;
+			RmiID __msgid = Common.CG_RequestGuildMemberManage;
 			__msg.Write(__msgid);
 			// The action comes first and uses EvvaTec.Marshaler, which is where the writer for
 			// GuildMemberManageAction lives. The member UUID follows through the ProudNet
@@ -167,21 +167,21 @@ namespace TorriRa
 	
 			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
 			__sendTo[0] = remote;
-			return RmiSend(__sendTo,rmiContext,__msg, RmiName_CG_RequestGuildMemberManage, RmiID_CG_RequestGuildMemberManage);
+			return RmiSend(__sendTo,rmiContext,__msg, RmiName_CG_RequestGuildMemberManage, Common.CG_RequestGuildMemberManage);
 		}
 
 		public bool CG_RequestGuildMemberManage(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, GuildMemberManageAction action, System.Guid destMemberUUID)
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			RmiID __msgid = RmiID_CG_RequestGuildMemberManage;
+			RmiID __msgid = Common.CG_RequestGuildMemberManage;
 			__msg.Write(__msgid);
 			// The array overload uses the same action-then-UUID order. One message type covers
 			// accept, reject, leave, kick and appoint, chosen by the action value alone.
 			EvvaTec.Marshaler.Write(__msg, action);
 			Nettention.Proud.Marshaler.Write(__msg, destMemberUUID);
 	
-			return RmiSend(remotes,rmiContext,__msg, RmiName_CG_RequestGuildMemberManage, RmiID_CG_RequestGuildMemberManage);
+			return RmiSend(remotes,rmiContext,__msg, RmiName_CG_RequestGuildMemberManage, Common.CG_RequestGuildMemberManage);
 		}
 
 		//----------------------------------------------
@@ -191,7 +191,7 @@ namespace TorriRa
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			RmiID __msgid = RmiID_CG_RequestGuildChangeSetupInfo;
+			RmiID __msgid = Common.CG_RequestGuildChangeSetupInfo;
 			__msg.Write(__msgid);
 			// The whole GuildSetupInfo is sent, not just the fields that changed, using the same
 			// writer as Create.
@@ -199,18 +199,18 @@ namespace TorriRa
 	
 			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
 			__sendTo[0] = remote;
-			return RmiSend(__sendTo,rmiContext,__msg, RmiName_CG_RequestGuildChangeSetupInfo, RmiID_CG_RequestGuildChangeSetupInfo);
+			return RmiSend(__sendTo,rmiContext,__msg, RmiName_CG_RequestGuildChangeSetupInfo, Common.CG_RequestGuildChangeSetupInfo);
 		}
 
 		public bool CG_RequestGuildChangeSetupInfo(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, GuildSetupInfo setupInfo)
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			RmiID __msgid = RmiID_CG_RequestGuildChangeSetupInfo;
+			RmiID __msgid = Common.CG_RequestGuildChangeSetupInfo;
 			__msg.Write(__msgid);
 			EvvaTec.Marshaler.Write(__msg, setupInfo);
 	
-			return RmiSend(remotes,rmiContext,__msg, RmiName_CG_RequestGuildChangeSetupInfo, RmiID_CG_RequestGuildChangeSetupInfo);
+			return RmiSend(remotes,rmiContext,__msg, RmiName_CG_RequestGuildChangeSetupInfo, Common.CG_RequestGuildChangeSetupInfo);
 		}
 
 		//----------------------------------------------
@@ -220,7 +220,7 @@ namespace TorriRa
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			RmiID __msgid = RmiID_CG_RequestGuildContribute;
+			RmiID __msgid = Common.CG_RequestGuildContribute;
 			__msg.Write(__msgid);
 			// Gold is written before jewel. Both are ints, so swapping the writes or the
 			// parameters still compiles, but the receiver would then credit each amount to the
@@ -230,20 +230,20 @@ namespace TorriRa
 	
 			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
 			__sendTo[0] = remote;
-			return RmiSend(__sendTo,rmiContext,__msg, RmiName_CG_RequestGuildContribute, RmiID_CG_RequestGuildContribute);
+			return RmiSend(__sendTo,rmiContext,__msg, RmiName_CG_RequestGuildContribute, Common.CG_RequestGuildContribute);
 		}
 
 		public bool CG_RequestGuildContribute(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, int contribGold, int contribJewel)
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			RmiID __msgid = RmiID_CG_RequestGuildContribute;
+			RmiID __msgid = Common.CG_RequestGuildContribute;
 			__msg.Write(__msgid);
 			// Keep the same gold-then-jewel order as the single-host overload above.
 			Nettention.Proud.Marshaler.Write(__msg, contribGold);
 			Nettention.Proud.Marshaler.Write(__msg, contribJewel);
 	
-			return RmiSend(remotes,rmiContext,__msg, RmiName_CG_RequestGuildContribute, RmiID_CG_RequestGuildContribute);
+			return RmiSend(remotes,rmiContext,__msg, RmiName_CG_RequestGuildContribute, Common.CG_RequestGuildContribute);
 		}
 
 		//----------------------------------------------
@@ -253,23 +253,23 @@ namespace TorriRa
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			RmiID __msgid = RmiID_CG_RequestGuildAttendance;
+			RmiID __msgid = Common.CG_RequestGuildAttendance;
 			// Attendance carries only the ID, so repeated calls send identical messages.
 			__msg.Write(__msgid);
 	
 			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
 			__sendTo[0] = remote;
-			return RmiSend(__sendTo,rmiContext,__msg, RmiName_CG_RequestGuildAttendance, RmiID_CG_RequestGuildAttendance);
+			return RmiSend(__sendTo,rmiContext,__msg, RmiName_CG_RequestGuildAttendance, Common.CG_RequestGuildAttendance);
 		}
 
 		public bool CG_RequestGuildAttendance(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext)
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			RmiID __msgid = RmiID_CG_RequestGuildAttendance;
+			RmiID __msgid = Common.CG_RequestGuildAttendance;
 			__msg.Write(__msgid);
 	
-			return RmiSend(remotes,rmiContext,__msg, RmiName_CG_RequestGuildAttendance, RmiID_CG_RequestGuildAttendance);
+			return RmiSend(remotes,rmiContext,__msg, RmiName_CG_RequestGuildAttendance, Common.CG_RequestGuildAttendance);
 		}
 
 		//----------------------------------------------
@@ -279,25 +279,25 @@ namespace TorriRa
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			RmiID __msgid = RmiID_CG_RequestGuildCheerUp;
+			RmiID __msgid = Common.CG_RequestGuildCheerUp;
 			__msg.Write(__msgid);
 			// The one bool says whether the cheer uses the free option. It is the only field.
 			Nettention.Proud.Marshaler.Write(__msg, useFree);
 	
 			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
 			__sendTo[0] = remote;
-			return RmiSend(__sendTo,rmiContext,__msg, RmiName_CG_RequestGuildCheerUp, RmiID_CG_RequestGuildCheerUp);
+			return RmiSend(__sendTo,rmiContext,__msg, RmiName_CG_RequestGuildCheerUp, Common.CG_RequestGuildCheerUp);
 		}
 
 		public bool CG_RequestGuildCheerUp(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, bool useFree)
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			RmiID __msgid = RmiID_CG_RequestGuildCheerUp;
+			RmiID __msgid = Common.CG_RequestGuildCheerUp;
 			__msg.Write(__msgid);
 			Nettention.Proud.Marshaler.Write(__msg, useFree);
 	
-			return RmiSend(remotes,rmiContext,__msg, RmiName_CG_RequestGuildCheerUp, RmiID_CG_RequestGuildCheerUp);
+			return RmiSend(remotes,rmiContext,__msg, RmiName_CG_RequestGuildCheerUp, Common.CG_RequestGuildCheerUp);
 		}
 
 		//----------------------------------------------
@@ -307,23 +307,23 @@ namespace TorriRa
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			RmiID __msgid = RmiID_CG_RequestGuildCheerUpReset;
+			RmiID __msgid = Common.CG_RequestGuildCheerUpReset;
 			// The reset carries only the ID. Its counterpart CheerUp carries one bool.
 			__msg.Write(__msgid);
 	
 			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
 			__sendTo[0] = remote;
-			return RmiSend(__sendTo,rmiContext,__msg, RmiName_CG_RequestGuildCheerUpReset, RmiID_CG_RequestGuildCheerUpReset);
+			return RmiSend(__sendTo,rmiContext,__msg, RmiName_CG_RequestGuildCheerUpReset, Common.CG_RequestGuildCheerUpReset);
 		}
 
 		public bool CG_RequestGuildCheerUpReset(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext)
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			RmiID __msgid = RmiID_CG_RequestGuildCheerUpReset;
+			RmiID __msgid = Common.CG_RequestGuildCheerUpReset;
 			__msg.Write(__msgid);
 	
-			return RmiSend(remotes,rmiContext,__msg, RmiName_CG_RequestGuildCheerUpReset, RmiID_CG_RequestGuildCheerUpReset);
+			return RmiSend(remotes,rmiContext,__msg, RmiName_CG_RequestGuildCheerUpReset, Common.CG_RequestGuildCheerUpReset);
 		}
 
 		//----------------------------------------------
@@ -333,7 +333,7 @@ namespace TorriRa
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			RmiID __msgid = RmiID_CG_RequestGuildChatEnter;
+			RmiID __msgid = Common.CG_RequestGuildChatEnter;
 			__msg.Write(__msgid);
 			// The chat text is written as given. No length or content check happens before
 			// sending.
@@ -341,18 +341,18 @@ namespace TorriRa
 	
 			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
 			__sendTo[0] = remote;
-			return RmiSend(__sendTo,rmiContext,__msg, RmiName_CG_RequestGuildChatEnter, RmiID_CG_RequestGuildChatEnter);
+			return RmiSend(__sendTo,rmiContext,__msg, RmiName_CG_RequestGuildChatEnter, Common.CG_RequestGuildChatEnter);
 		}
 
 		public bool CG_RequestGuildChatEnter(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, string message)
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			RmiID __msgid = RmiID_CG_RequestGuildChatEnter;
+			RmiID __msgid = Common.CG_RequestGuildChatEnter;
 			__msg.Write(__msgid);
 			Nettention.Proud.Marshaler.Write(__msg, message);
 	
-			return RmiSend(remotes,rmiContext,__msg, RmiName_CG_RequestGuildChatEnter, RmiID_CG_RequestGuildChatEnter);
+			return RmiSend(remotes,rmiContext,__msg, RmiName_CG_RequestGuildChatEnter, Common.CG_RequestGuildChatEnter);
 		}
 
 		//----------------------------------------------
@@ -362,7 +362,7 @@ namespace TorriRa
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			RmiID __msgid = RmiID_CG_RequestGuildChatList;
+			RmiID __msgid = Common.CG_RequestGuildChatList;
 			__msg.Write(__msgid);
 			// lastSeq is a long. Narrowing it to int would change the field width and break the
 			// receiver's read.
@@ -370,18 +370,18 @@ namespace TorriRa
 	
 			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
 			__sendTo[0] = remote;
-			return RmiSend(__sendTo,rmiContext,__msg, RmiName_CG_RequestGuildChatList, RmiID_CG_RequestGuildChatList);
+			return RmiSend(__sendTo,rmiContext,__msg, RmiName_CG_RequestGuildChatList, Common.CG_RequestGuildChatList);
 		}
 
 		public bool CG_RequestGuildChatList(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, long lastSeq)
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			RmiID __msgid = RmiID_CG_RequestGuildChatList;
+			RmiID __msgid = Common.CG_RequestGuildChatList;
 			__msg.Write(__msgid);
 			Nettention.Proud.Marshaler.Write(__msg, lastSeq);
 	
-			return RmiSend(remotes,rmiContext,__msg, RmiName_CG_RequestGuildChatList, RmiID_CG_RequestGuildChatList);
+			return RmiSend(remotes,rmiContext,__msg, RmiName_CG_RequestGuildChatList, Common.CG_RequestGuildChatList);
 		}
 
 		//----------------------------------------------
@@ -391,25 +391,25 @@ namespace TorriRa
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			RmiID __msgid = RmiID_CG_RequestGuildShopBuy;
+			RmiID __msgid = Common.CG_RequestGuildShopBuy;
 			__msg.Write(__msgid);
 			// Only the product id is sent. No price or quantity travels with the request.
 			Nettention.Proud.Marshaler.Write(__msg, productId);
 	
 			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
 			__sendTo[0] = remote;
-			return RmiSend(__sendTo,rmiContext,__msg, RmiName_CG_RequestGuildShopBuy, RmiID_CG_RequestGuildShopBuy);
+			return RmiSend(__sendTo,rmiContext,__msg, RmiName_CG_RequestGuildShopBuy, Common.CG_RequestGuildShopBuy);
 		}
 
 		public bool CG_RequestGuildShopBuy(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, int productId)
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			RmiID __msgid = RmiID_CG_RequestGuildShopBuy;
+			RmiID __msgid = Common.CG_RequestGuildShopBuy;
 			__msg.Write(__msgid);
 			Nettention.Proud.Marshaler.Write(__msg, productId);
 	
-			return RmiSend(remotes,rmiContext,__msg, RmiName_CG_RequestGuildShopBuy, RmiID_CG_RequestGuildShopBuy);
+			return RmiSend(remotes,rmiContext,__msg, RmiName_CG_RequestGuildShopBuy, Common.CG_RequestGuildShopBuy);
 		}
 
 		//----------------------------------------------
@@ -419,7 +419,7 @@ namespace TorriRa
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			RmiID __msgid = RmiID_CG_RequestGuideBoardWrite;
+			RmiID __msgid = Common.CG_RequestGuideBoardWrite;
 			__msg.Write(__msgid);
 			// referenceIndex is written before boardText. Keep this order matched on the receiving
 			// side.
@@ -428,19 +428,19 @@ namespace TorriRa
 	
 			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
 			__sendTo[0] = remote;
-			return RmiSend(__sendTo,rmiContext,__msg, RmiName_CG_RequestGuideBoardWrite, RmiID_CG_RequestGuideBoardWrite);
+			return RmiSend(__sendTo,rmiContext,__msg, RmiName_CG_RequestGuideBoardWrite, Common.CG_RequestGuideBoardWrite);
 		}
 
 		public bool CG_RequestGuideBoardWrite(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, int referenceIndex, System.String boardText)
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			RmiID __msgid = RmiID_CG_RequestGuideBoardWrite;
+			RmiID __msgid = Common.CG_RequestGuideBoardWrite;
 			__msg.Write(__msgid);
 			Nettention.Proud.Marshaler.Write(__msg, referenceIndex);
 			Nettention.Proud.Marshaler.Write(__msg, boardText);
 	
-			return RmiSend(remotes,rmiContext,__msg, RmiName_CG_RequestGuideBoardWrite, RmiID_CG_RequestGuideBoardWrite);
+			return RmiSend(remotes,rmiContext,__msg, RmiName_CG_RequestGuideBoardWrite, Common.CG_RequestGuideBoardWrite);
 		}
 
 		//----------------------------------------------
@@ -450,7 +450,7 @@ namespace TorriRa
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			RmiID __msgid = RmiID_CG_RequestGuideBoardGood;
+			RmiID __msgid = Common.CG_RequestGuideBoardGood;
 			__msg.Write(__msgid);
 			// Here boardIndex (a long) comes before referenceIndex (an int). Swapping these writes
 			// changes the field widths the receiver sees at each offset, and every value after
@@ -460,19 +460,19 @@ namespace TorriRa
 	
 			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
 			__sendTo[0] = remote;
-			return RmiSend(__sendTo,rmiContext,__msg, RmiName_CG_RequestGuideBoardGood, RmiID_CG_RequestGuideBoardGood);
+			return RmiSend(__sendTo,rmiContext,__msg, RmiName_CG_RequestGuideBoardGood, Common.CG_RequestGuideBoardGood);
 		}
 
 		public bool CG_RequestGuideBoardGood(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, long boardIndex, int referenceIndex)
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			RmiID __msgid = RmiID_CG_RequestGuideBoardGood;
+			RmiID __msgid = Common.CG_RequestGuideBoardGood;
 			__msg.Write(__msgid);
 			Nettention.Proud.Marshaler.Write(__msg, boardIndex);
 			Nettention.Proud.Marshaler.Write(__msg, referenceIndex);
 	
-			return RmiSend(remotes,rmiContext,__msg, RmiName_CG_RequestGuideBoardGood, RmiID_CG_RequestGuideBoardGood);
+			return RmiSend(remotes,rmiContext,__msg, RmiName_CG_RequestGuideBoardGood, Common.CG_RequestGuideBoardGood);
 		}
 
 		//----------------------------------------------
@@ -482,7 +482,7 @@ namespace TorriRa
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			RmiID __msgid = RmiID_CG_RequestGuideBoardDelete;
+			RmiID __msgid = Common.CG_RequestGuideBoardDelete;
 			__msg.Write(__msgid);
 			// Delete uses the same order as Good, boardIndex then referenceIndex. A shared reader
 			// for these two messages would rely on that match.
@@ -491,19 +491,19 @@ namespace TorriRa
 	
 			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
 			__sendTo[0] = remote;
-			return RmiSend(__sendTo,rmiContext,__msg, RmiName_CG_RequestGuideBoardDelete, RmiID_CG_RequestGuideBoardDelete);
+			return RmiSend(__sendTo,rmiContext,__msg, RmiName_CG_RequestGuideBoardDelete, Common.CG_RequestGuideBoardDelete);
 		}
 
 		public bool CG_RequestGuideBoardDelete(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, long boardIndex, int referenceIndex)
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			RmiID __msgid = RmiID_CG_RequestGuideBoardDelete;
+			RmiID __msgid = Common.CG_RequestGuideBoardDelete;
 			__msg.Write(__msgid);
 			Nettention.Proud.Marshaler.Write(__msg, boardIndex);
 			Nettention.Proud.Marshaler.Write(__msg, referenceIndex);
 	
-			return RmiSend(remotes,rmiContext,__msg, RmiName_CG_RequestGuideBoardDelete, RmiID_CG_RequestGuideBoardDelete);
+			return RmiSend(remotes,rmiContext,__msg, RmiName_CG_RequestGuideBoardDelete, Common.CG_RequestGuideBoardDelete);
 		}
 
 		//----------------------------------------------
@@ -513,7 +513,7 @@ namespace TorriRa
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			RmiID __msgid = RmiID_CG_RequestGuideBoardList;
+			RmiID __msgid = Common.CG_RequestGuideBoardList;
 			// List writes referenceIndex before boardIndex, which is the reverse of Good and
 			// Delete. The receiver reads fields in the order they were written, so keep this order
 			// even though the sibling messages differ.
@@ -523,14 +523,14 @@ namespace TorriRa
 	
 			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
 			__sendTo[0] = remote;
-			return RmiSend(__sendTo,rmiContext,__msg, RmiName_CG_RequestGuideBoardList, RmiID_CG_RequestGuideBoardList);
+			return RmiSend(__sendTo,rmiContext,__msg, RmiName_CG_RequestGuideBoardList, Common.CG_RequestGuideBoardList);
 		}
 
 		public bool CG_RequestGuideBoardList(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, int referenceIndex, long boardIndex)
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			RmiID __msgid = RmiID_CG_RequestGuideBoardList;
+			RmiID __msgid = Common.CG_RequestGuideBoardList;
 			// This is the same reversed order as the single-host overload: the int referenceIndex
 			// comes first, then the long boardIndex. Both overloads must stay identical or one of
 			// them breaks.
@@ -538,7 +538,7 @@ namespace TorriRa
 			Nettention.Proud.Marshaler.Write(__msg, referenceIndex);
 			Nettention.Proud.Marshaler.Write(__msg, boardIndex);
 	
-			return RmiSend(remotes,rmiContext,__msg, RmiName_CG_RequestGuideBoardList, RmiID_CG_RequestGuideBoardList);
+			return RmiSend(remotes,rmiContext,__msg, RmiName_CG_RequestGuideBoardList, Common.CG_RequestGuideBoardList);
 		}
 
 		//----------------------------------------------
@@ -548,23 +548,23 @@ namespace TorriRa
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			RmiID __msgid = RmiID_CG_RequestLobbyRedDot;
+			RmiID __msgid = Common.CG_RequestLobbyRedDot;
 			// The red-dot request carries only the ID.
 			__msg.Write(__msgid);
 	
 			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
 			__sendTo[0] = remote;
-			return RmiSend(__sendTo,rmiContext,__msg, RmiName_CG_RequestLobbyRedDot, RmiID_CG_RequestLobbyRedDot);
+			return RmiSend(__sendTo,rmiContext,__msg, RmiName_CG_RequestLobbyRedDot, Common.CG_RequestLobbyRedDot);
 		}
 
 		public bool CG_RequestLobbyRedDot(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext)
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			RmiID __msgid = RmiID_CG_RequestLobbyRedDot;
+			RmiID __msgid = Common.CG_RequestLobbyRedDot;
 			__msg.Write(__msgid);
 	
-			return RmiSend(remotes,rmiContext,__msg, RmiName_CG_RequestLobbyRedDot, RmiID_CG_RequestLobbyRedDot);
+			return RmiSend(remotes,rmiContext,__msg, RmiName_CG_RequestLobbyRedDot, Common.CG_RequestLobbyRedDot);
 		}
 
 		//----------------------------------------------
@@ -574,24 +574,24 @@ namespace TorriRa
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			RmiID __msgid = RmiID_CG_RequestWeekStagePlayCountRefillByJewel;
+			RmiID __msgid = Common.CG_RequestWeekStagePlayCountRefillByJewel;
 			// The refill messages carry no count or price, only the ID. Each stage kind has its
 			// own ID: Week here, Unity and Explorer below.
 			__msg.Write(__msgid);
 	
 			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
 			__sendTo[0] = remote;
-			return RmiSend(__sendTo,rmiContext,__msg, RmiName_CG_RequestWeekStagePlayCountRefillByJewel, RmiID_CG_RequestWeekStagePlayCountRefillByJewel);
+			return RmiSend(__sendTo,rmiContext,__msg, RmiName_CG_RequestWeekStagePlayCountRefillByJewel, Common.CG_RequestWeekStagePlayCountRefillByJewel);
 		}
 
 		public bool CG_RequestWeekStagePlayCountRefillByJewel(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext)
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			RmiID __msgid = RmiID_CG_RequestWeekStagePlayCountRefillByJewel;
+			RmiID __msgid = Common.CG_RequestWeekStagePlayCountRefillByJewel;
 			__msg.Write(__msgid);
 	
-			return RmiSend(remotes,rmiContext,__msg, RmiName_CG_RequestWeekStagePlayCountRefillByJewel, RmiID_CG_RequestWeekStagePlayCountRefillByJewel);
+			return RmiSend(remotes,rmiContext,__msg, RmiName_CG_RequestWeekStagePlayCountRefillByJewel, Common.CG_RequestWeekStagePlayCountRefillByJewel);
 		}
 
 		//----------------------------------------------
@@ -601,24 +601,24 @@ namespace TorriRa
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			RmiID __msgid = RmiID_CG_RequestUnityStagePlayCountRefillByJewel;
+			RmiID __msgid = Common.CG_RequestUnityStagePlayCountRefillByJewel;
 			// This is the Unity-stage refill. It has the same empty payload as the Week and
 			// Explorer refills and differs only in its ID.
 			__msg.Write(__msgid);
 	
 			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
 			__sendTo[0] = remote;
-			return RmiSend(__sendTo,rmiContext,__msg, RmiName_CG_RequestUnityStagePlayCountRefillByJewel, RmiID_CG_RequestUnityStagePlayCountRefillByJewel);
+			return RmiSend(__sendTo,rmiContext,__msg, RmiName_CG_RequestUnityStagePlayCountRefillByJewel, Common.CG_RequestUnityStagePlayCountRefillByJewel);
 		}
 
 		public bool CG_RequestUnityStagePlayCountRefillByJewel(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext)
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			RmiID __msgid = RmiID_CG_RequestUnityStagePlayCountRefillByJewel;
+			RmiID __msgid = Common.CG_RequestUnityStagePlayCountRefillByJewel;
 			__msg.Write(__msgid);
 	
-			return RmiSend(remotes,rmiContext,__msg, RmiName_CG_RequestUnityStagePlayCountRefillByJewel, RmiID_CG_RequestUnityStagePlayCountRefillByJewel);
+			return RmiSend(remotes,rmiContext,__msg, RmiName_CG_RequestUnityStagePlayCountRefillByJewel, Common.CG_RequestUnityStagePlayCountRefillByJewel);
 		}
 
 		//----------------------------------------------
@@ -628,24 +628,24 @@ namespace TorriRa
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			RmiID __msgid = RmiID_CG_RequestExplorerStagePlayCountRefillByJewel;
+			RmiID __msgid = Common.CG_RequestExplorerStagePlayCountRefillByJewel;
 			// This is the Explorer-stage refill. It has the same empty payload as the other two
 			// refills and differs only in its ID.
 			__msg.Write(__msgid);
 	
 			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
 			__sendTo[0] = remote;
-			return RmiSend(__sendTo,rmiContext,__msg, RmiName_CG_RequestExplorerStagePlayCountRefillByJewel, RmiID_CG_RequestExplorerStagePlayCountRefillByJewel);
+			return RmiSend(__sendTo,rmiContext,__msg, RmiName_CG_RequestExplorerStagePlayCountRefillByJewel, Common.CG_RequestExplorerStagePlayCountRefillByJewel);
 		}
 
 		public bool CG_RequestExplorerStagePlayCountRefillByJewel(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext)
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			RmiID __msgid = RmiID_CG_RequestExplorerStagePlayCountRefillByJewel;
+			RmiID __msgid = Common.CG_RequestExplorerStagePlayCountRefillByJewel;
 			__msg.Write(__msgid);
 	
-			return RmiSend(remotes,rmiContext,__msg, RmiName_CG_RequestExplorerStagePlayCountRefillByJewel, RmiID_CG_RequestExplorerStagePlayCountRefillByJewel);
+			return RmiSend(remotes,rmiContext,__msg, RmiName_CG_RequestExplorerStagePlayCountRefillByJewel, Common.CG_RequestExplorerStagePlayCountRefillByJewel);
 		}
 
 		//----------------------------------------------
@@ -655,23 +655,23 @@ namespace TorriRa
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			RmiID __msgid = RmiID_CG_RequestOwnSpecialStageInfos;
+			RmiID __msgid = Common.CG_RequestOwnSpecialStageInfos;
 			// The request for the player's special stage infos carries only the ID.
 			__msg.Write(__msgid);
 	
 			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
 			__sendTo[0] = remote;
-			return RmiSend(__sendTo,rmiContext,__msg, RmiName_CG_RequestOwnSpecialStageInfos, RmiID_CG_RequestOwnSpecialStageInfos);
+			return RmiSend(__sendTo,rmiContext,__msg, RmiName_CG_RequestOwnSpecialStageInfos, Common.CG_RequestOwnSpecialStageInfos);
 		}
 
 		public bool CG_RequestOwnSpecialStageInfos(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext)
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			RmiID __msgid = RmiID_CG_RequestOwnSpecialStageInfos;
+			RmiID __msgid = Common.CG_RequestOwnSpecialStageInfos;
 			__msg.Write(__msgid);
 	
-			return RmiSend(remotes,rmiContext,__msg, RmiName_CG_RequestOwnSpecialStageInfos, RmiID_CG_RequestOwnSpecialStageInfos);
+			return RmiSend(remotes,rmiContext,__msg, RmiName_CG_RequestOwnSpecialStageInfos, Common.CG_RequestOwnSpecialStageInfos);
 		}
 
 		//----------------------------------------------
@@ -681,7 +681,7 @@ namespace TorriRa
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			RmiID __msgid = RmiID_CG_RequestTutorialBattleStageComplete;
+			RmiID __msgid = Common.CG_RequestTutorialBattleStageComplete;
 			__msg.Write(__msgid);
 			// The fields go in this order: stage index, specialty type, specialty value. Only the
 			// type goes through EvvaTec.Marshaler, because its Write overload is defined there.
@@ -692,14 +692,14 @@ namespace TorriRa
 	
 			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
 			__sendTo[0] = remote;
-			return RmiSend(__sendTo,rmiContext,__msg, RmiName_CG_RequestTutorialBattleStageComplete, RmiID_CG_RequestTutorialBattleStageComplete);
+			return RmiSend(__sendTo,rmiContext,__msg, RmiName_CG_RequestTutorialBattleStageComplete, Common.CG_RequestTutorialBattleStageComplete);
 		}
 
 		public bool CG_RequestTutorialBattleStageComplete(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, int stageIndex, PacketSpecialtyType specialtyType, int specialtyValue)
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
 			__msg.SimplePacketMode = core.IsSimplePacketMode();
-			RmiID __msgid = RmiID_CG_RequestTutorialBattleStageComplete;
+			RmiID __msgid = Common.CG_RequestTutorialBattleStageComplete;
 			__msg.Write(__msgid);
 			// This is the same three-field order as the single-host overload. Completion and
 			// failure share this one message ID.
@@ -707,7 +707,7 @@ namespace TorriRa
 			EvvaTec.Marshaler.Write(__msg, specialtyType);
 			Nettention.Proud.Marshaler.Write(__msg, specialtyValue);
 	
-			return RmiSend(remotes,rmiContext,__msg, RmiName_CG_RequestTutorialBattleStageComplete, RmiID_CG_RequestTutorialBattleStageComplete);
+			return RmiSend(remotes,rmiContext,__msg, RmiName_CG_RequestTutorialBattleStageComplete, Common.CG_RequestTutorialBattleStageComplete);
 		}
 
 	}

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Net.Sockets;
 using Nettention.Proud;
-using Nettention.Proud.NetworkSim;
 
 namespace TorriRa
 {

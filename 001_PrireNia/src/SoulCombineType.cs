@@ -1,0 +1,7 @@
+/// <summary>
+/// Kind of soul combination.
+/// </summary>
+public enum SoulCombineType
+{
+	First,
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Kind of damage a soul deals.
+/// </summary>
+public enum SoulDamageType
+{
+	None,
+}

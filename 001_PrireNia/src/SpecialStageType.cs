@@ -1,0 +1,7 @@
+/// <summary>
+/// Kind of special stage.
+/// </summary>
+public enum SpecialStageType
+{
+	Explorer,
+}
