@@ -11,18 +11,15 @@ namespace Nettention.Proud
 
 	public class RmiContext
 	{
-		public bool reliable = true;
-		public bool encrypted;
+		// Everything goes over one TCP connection, so every context is reliable and in order.
 		public static readonly RmiContext ReliableSend = new RmiContext();
-		public static readonly RmiContext FastEncryptedReliableSend = new RmiContext { encrypted = true };
-		public static readonly RmiContext UnreliableSend = new RmiContext { reliable = false };
+		public static readonly RmiContext FastEncryptedReliableSend = new RmiContext();
 	}
 
 	public class ByteArray
 	{
 		public byte[] data;
 		public ByteArray(byte[] data = null) { this.data = data ?? new byte[0]; }
-		public int Count { get { return data.Length; } }
 	}
 
 	/// <summary>A growable byte buffer written at its end and read from a cursor (little-endian).</summary>
@@ -63,9 +60,6 @@ namespace Nettention.Proud
 		public void Write(int v) { Put(LE(BitConverter.GetBytes(v))); }
 		public void Write(uint v) { Put(LE(BitConverter.GetBytes(v))); }
 		public void Write(long v) { Put(LE(BitConverter.GetBytes(v))); }
-		public void Write(ulong v) { Put(LE(BitConverter.GetBytes(v))); }
-		public void Write(float v) { Put(LE(BitConverter.GetBytes(v))); }
-		public void Write(double v) { Put(LE(BitConverter.GetBytes(v))); }
 		public void Write(Guid v) { Put(v.ToByteArray()); }
 		public void Write(RmiID v) { Write((ushort)v); }
 		public void Write(HostID v) { Write((int)v); }
@@ -76,7 +70,6 @@ namespace Nettention.Proud
 			WriteScalar(b.Length);
 			Put(b);
 		}
-		public void Write(ByteArray v) { WriteScalar(v.Count); Put(v.data); }
 
 		public bool Read(out bool v) { v = Take(1)[0] != 0; return true; }
 		public bool Read(out byte v) { v = Take(1)[0]; return true; }
@@ -86,9 +79,6 @@ namespace Nettention.Proud
 		public bool Read(out int v) { v = BitConverter.ToInt32(TakeLE(4), 0); return true; }
 		public bool Read(out uint v) { v = BitConverter.ToUInt32(TakeLE(4), 0); return true; }
 		public bool Read(out long v) { v = BitConverter.ToInt64(TakeLE(8), 0); return true; }
-		public bool Read(out ulong v) { v = BitConverter.ToUInt64(TakeLE(8), 0); return true; }
-		public bool Read(out float v) { v = BitConverter.ToSingle(TakeLE(4), 0); return true; }
-		public bool Read(out double v) { v = BitConverter.ToDouble(TakeLE(8), 0); return true; }
 		public bool Read(out Guid v) { v = new Guid(Take(16)); return true; }
 		public bool Read(out RmiID v) { ushort u; Read(out u); v = (RmiID)u; return true; }
 		public bool Read(out HostID v) { int i; Read(out i); v = (HostID)i; return true; }
@@ -99,7 +89,6 @@ namespace Nettention.Proud
 			v = n < 0 ? null : Encoding.UTF8.GetString(Take(n));
 			return true;
 		}
-		public bool Read(out ByteArray v) { int n = 0; ReadScalar(ref n); v = new ByteArray(Take(n).ToArray()); return true; }
 
 		/// <summary>Variable-length (zig-zag, 7 bits a byte) count or size.</summary>
 		public void WriteScalar(long v)
@@ -135,13 +124,9 @@ namespace Nettention.Proud
 		public static void Write(Message msg, int v) { msg.Write(v); }
 		public static void Write(Message msg, uint v) { msg.Write(v); }
 		public static void Write(Message msg, long v) { msg.Write(v); }
-		public static void Write(Message msg, ulong v) { msg.Write(v); }
-		public static void Write(Message msg, float v) { msg.Write(v); }
-		public static void Write(Message msg, double v) { msg.Write(v); }
 		public static void Write(Message msg, string v) { msg.Write(v); }
 		public static void Write(Message msg, Guid v) { msg.Write(v); }
 		public static void Write(Message msg, HostID v) { msg.Write(v); }
-		public static void Write(Message msg, ByteArray v) { msg.Write(v); }
 
 		public static void Read(Message msg, out bool v) { msg.Read(out v); }
 		public static void Read(Message msg, out byte v) { msg.Read(out v); }
@@ -151,12 +136,8 @@ namespace Nettention.Proud
 		public static void Read(Message msg, out int v) { msg.Read(out v); }
 		public static void Read(Message msg, out uint v) { msg.Read(out v); }
 		public static void Read(Message msg, out long v) { msg.Read(out v); }
-		public static void Read(Message msg, out ulong v) { msg.Read(out v); }
-		public static void Read(Message msg, out float v) { msg.Read(out v); }
-		public static void Read(Message msg, out double v) { msg.Read(out v); }
 		public static void Read(Message msg, out string v) { msg.Read(out v); }
 		public static void Read(Message msg, out Guid v) { msg.Read(out v); }
 		public static void Read(Message msg, out HostID v) { msg.Read(out v); }
-		public static void Read(Message msg, out ByteArray v) { msg.Read(out v); }
 	}
 }

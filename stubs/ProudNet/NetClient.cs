@@ -63,7 +63,7 @@ namespace Nettention.Proud
 
 		public bool Connect(NetConnectionParam param)
 		{
-			if (m_session != null || param == null || string.IsNullOrEmpty(param.serverIP))
+			if ((m_session != null && !m_session.closed) || param == null || string.IsNullOrEmpty(param.serverIP))
 				return false;
 			Session s = new Session { param = param };
 			m_session = s;
@@ -107,7 +107,7 @@ namespace Nettention.Proud
 				else if (kind == FrameLink.Rmi && s.joined)
 				{
 					byte[] data = payload;
-					s.events.Enqueue(() => Deliver(data));
+					s.events.Enqueue(() => Deliver(s, data));
 				}
 			}
 			s.link.Close();
@@ -118,7 +118,7 @@ namespace Nettention.Proud
 				s.events.Enqueue(() => LeaveServerHandler?.Invoke(new ErrorInfo(ErrorType.ErrorType_DisconnectFromRemote, HostID.HostID_Server)));
 		}
 
-		void Deliver(byte[] data)
+		void Deliver(Session s, byte[] data)
 		{
 			try
 			{
@@ -127,7 +127,7 @@ namespace Nettention.Proud
 			}
 			catch (Exception e)
 			{
-				if (m_session != null && m_session.param.allowOnExceptionCallback && ExceptionHandler != null) ExceptionHandler(HostID.HostID_Server, e);
+				if (s.param.allowOnExceptionCallback && ExceptionHandler != null) ExceptionHandler(HostID.HostID_Server, e);
 				else throw;
 			}
 		}
