@@ -1,0 +1,115 @@
+// Stands in for the Unity engine: the host side that the player program (stubs/UnityPlayer) and the tests drive.
+//
+// EngineHost (static):
+//   Folders   ResourcesPath (Resources.Load root; default "<folder of UnityEngine.dll>/Resources"),
+//             PersistentDataPath / TemporaryCachePath (default "<that folder>/PlayerData/persistent|cache"; PlayerPrefs.txt
+//             lives in PersistentDataPath), DataPath (default that folder). Setting a path creates the folder.
+//   Scenes    RegisterScene(name, rootComponentTypes...): a scene is a name plus the root components its objects carry; loading it
+//             destroys every object not marked DontDestroyOnLoad, then makes one GameObject per type (named after the type) with
+//             that component, then runs Awake/OnEnable on all of them (Start comes with the next frame).
+//             LoadScene(name) loads now; Application.LoadLevel/LoadLevelAsync load at the end of the current (or next) frame.
+//             SceneLoaded event and a log line "[Engine] scene loaded: <name>" for each load. LoadedScene = Application.loadedLevelName.
+//   Frames    RunFrame() / RunFrames(n) / RunFrames(n, untilQuit) advance the frame clock by TimeStep (default 1/30 s) per frame:
+//             Start, FixedUpdate, Update, Invoke timers, coroutines, LateUpdate, end-of-frame coroutines, due Destroys, scene load.
+//             RunUntil(predicate, maxFrames) runs frames until predicate() is true.
+//   Quit      QuitRequested: set by Application.Quit (OnApplicationQuit is sent to the scripts).
+//   App msgs  SendApplicationPause(bool), SendApplicationFocus(bool), SendApplicationQuit().
+//   Input     KeyDown/KeyUp(KeyCode), MouseButton(int, bool), MousePosition, AddTouch(Touch): they take effect at the next frame.
+//   Logs      every Debug.Log* and engine line goes through Log(): LogLine event, Lines (last 2000), console echo when Echo (default true).
+//   Errors    Exceptions: what scripts threw inside engine calls (logged and swallowed, as Unity does).
+//   Hosts     MapHost(host, "127.0.0.1:port") adds to the DRAVELIO_HOSTS / DRAVELIO_HOSTS_FILE mapping that WWW uses.
+//   Reset()   drops every object, coroutine, scene registration, time, input, cached asset and the quit flag (folders stay).
+// Settings the engine reports: ScreenWidth/ScreenHeight (1280x720), SystemLanguage (Korean), InternetReachability
+// (ReachableViaLocalAreaNetwork), IsDebugBuild (false), Version, BundleIdentifier.
+using System;
+using System.Collections.Generic;
+using System.IO;
+
+namespace UnityEngine
+{
+    public static class EngineHost
+    {
+        static readonly string s_base = Path.GetDirectoryName(typeof(EngineHost).Assembly.Location) ?? AppContext.BaseDirectory;
+        static string s_resources = Path.Combine(s_base, "Resources");
+        static string s_persistent = Path.Combine(s_base, "PlayerData", "persistent");
+        static string s_cache = Path.Combine(s_base, "PlayerData", "cache");
+        static string s_data = s_base;
+        static string Dir(string p) { if (!string.IsNullOrEmpty(p)) Directory.CreateDirectory(p); return p; }
+
+        public static string ResourcesPath { get { return s_resources; } set { s_resources = value; } }
+        public static string PersistentDataPath { get { return Dir(s_persistent); } set { s_persistent = Dir(value); } }
+        public static string TemporaryCachePath { get { return Dir(s_cache); } set { s_cache = Dir(value); } }
+        public static string DataPath { get { return s_data; } set { s_data = value; } }
+
+        public static int ScreenWidth { get; set; } = 1280;
+        public static int ScreenHeight { get; set; } = 720;
+        public static SystemLanguage SystemLanguage { get; set; } = SystemLanguage.Korean;
+        public static NetworkReachability InternetReachability { get; set; } = NetworkReachability.ReachableViaLocalAreaNetwork;
+        public static bool IsDebugBuild { get; set; }
+        public static string Version { get; set; } = "1.0";
+        public static string BundleIdentifier { get; set; } = "";
+
+        public static void RegisterScene(string name, params Type[] rootComponents)
+        {
+            if (!Engine.S.scenes.ContainsKey(name)) Engine.S.sceneOrder.Add(name);
+            Engine.S.scenes[name] = rootComponents ?? new Type[0];
+        }
+        public static IList<string> Scenes { get { return Engine.S.sceneOrder.AsReadOnly(); } }
+        public static bool LoadScene(string name) { return Engine.LoadScene(name); }
+        public static string LoadedScene { get { return Engine.S.loadedLevelName; } }
+        public static event Action<string> SceneLoaded;
+        internal static void OnSceneLoaded(string name) { SceneLoaded?.Invoke(name); }
+
+        public static float TimeStep { get { return Engine.S.step; } set { Engine.S.step = value; } }
+        public static void RunFrame() { Engine.Frame(Engine.S.step); }
+        public static void RunFrames(int n) { RunFrames(n, false); }
+        public static int RunFrames(int n, bool untilQuit)
+        {
+            int i = 0;
+            for (; i < n && !(untilQuit && QuitRequested); i++) RunFrame();
+            return i;
+        }
+        public static bool RunUntil(Func<bool> done, int maxFrames)
+        {
+            for (int i = 0; i < maxFrames; i++) { if (done()) return true; RunFrame(); }
+            return done();
+        }
+        public static int FrameCount { get { return Engine.S.frameCount; } }
+
+        public static bool QuitRequested { get { return Engine.S.quit; } }
+        public static void SendApplicationPause(bool paused) { Engine.Broadcast("OnApplicationPause", paused, true); }
+        public static void SendApplicationFocus(bool focused) { Engine.Broadcast("OnApplicationFocus", focused, true); }
+        public static void SendApplicationQuit() { Application.Quit(); }
+
+        public static void KeyDown(KeyCode k) { Engine.S.input.queued.Add(new KeyValuePair<KeyCode, bool>(k, true)); }
+        public static void KeyUp(KeyCode k) { Engine.S.input.queued.Add(new KeyValuePair<KeyCode, bool>(k, false)); }
+        public static void MouseButton(int button, bool down) { if (down) KeyDown(KeyCode.Mouse0 + button); else KeyUp(KeyCode.Mouse0 + button); }
+        public static Vector3 MousePosition { get { return Engine.S.input.mouse; } set { Engine.S.input.mouse = value; } }
+        public static void AddTouch(Touch t) { Engine.S.input.queuedTouches.Add(t); }
+
+        static readonly object s_logLock = new object();
+        static readonly List<string> s_lines = new List<string>();
+        public static bool Echo { get; set; } = true;
+        public static event Action<string> LogLine;
+        public static IList<string> Lines { get { lock (s_logLock) return s_lines.ToArray(); } }
+        public static void Log(string line)
+        {
+            lock (s_logLock)
+            {
+                s_lines.Add(line);
+                if (s_lines.Count > 2000) s_lines.RemoveRange(0, s_lines.Count - 2000);
+            }
+            if (Echo) Console.WriteLine(line);
+            LogLine?.Invoke(line);
+        }
+        public static IList<Exception> Exceptions { get { return Engine.S.exceptions.AsReadOnly(); } }
+
+        public static void MapHost(string host, string loopbackTarget) { HostMap.Set(host, loopbackTarget); }
+
+        public static void Reset()
+        {
+            Engine.Reset();
+            lock (s_logLock) s_lines.Clear();
+        }
+    }
+}
