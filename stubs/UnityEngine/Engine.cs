@@ -277,7 +277,7 @@ namespace UnityEngine
                         {
                             Type ct = ft == typeof(GameObject) || ft == typeof(Transform) ? ft : Concrete(ft);
                             if (ct == null) continue;
-                            var child = new GameObject(f.Name);
+                            var child = new GameObject(f.Name, mb.m_go.m_asset);
                             child.transform.SetParent(mb.transform, false);
                             object v = ft == typeof(GameObject) ? child : ft == typeof(Transform) ? child.transform : (object)AddComponent(child, ct, true);
                             f.SetValue(mb, v);
@@ -560,6 +560,7 @@ namespace UnityEngine
         internal static void Frame(float dt)
         {
             if (S.inFrame) throw new InvalidOperationException("Frame is already running");
+            WWW.AwaitNetwork(dt);
             S.inFrame = true;
             try
             {
@@ -623,7 +624,8 @@ namespace UnityEngine
             {
                 foreach (var t in types)
                 {
-                    var go = new GameObject(t.Name);
+                    var go = new GameObject(t == typeof(Camera) ? "Main Camera" : t.Name);
+                    if (t == typeof(Camera)) go.tag = "MainCamera";
                     AddComponent(go, t, false);
                     roots.Add(go);
                 }

@@ -6,7 +6,8 @@
 //             lives in PersistentDataPath), DataPath (default that folder). Setting a path creates the folder.
 //   Scenes    RegisterScene(name, rootComponentTypes...): a scene is a name plus the root components its objects carry; loading it
 //             destroys every object not marked DontDestroyOnLoad, then makes one GameObject per type (named after the type) with
-//             that component, then runs Awake/OnEnable on all of them (Start comes with the next frame).
+//             that component (typeof(Camera) gives "Main Camera" tagged MainCamera), then runs Awake/OnEnable on all of them
+//             (Start comes with the next frame).
 //             LoadScene(name) loads now; Application.LoadLevel/LoadLevelAsync load at the end of the current (or next) frame.
 //             SceneLoaded event and a log line "[Engine] scene loaded: <name>" for each load. LoadedScene = Application.loadedLevelName.
 //   Frames    RunFrame() / RunFrames(n) / RunFrames(n, untilQuit) advance the frame clock by TimeStep (default 1/30 s) per frame:

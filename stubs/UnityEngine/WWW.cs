@@ -12,6 +12,13 @@ namespace UnityEngine
     public class WWW : IDisposable
     {
         static readonly HttpClient s_http = new HttpClient(new SocketsHttpHandler { UseCookies = false, AllowAutoRedirect = true }) { Timeout = TimeSpan.FromSeconds(30) };
+        static int s_inFlight;
+        static readonly System.Threading.AutoResetEvent s_finished = new System.Threading.AutoResetEvent(false);
+        // While requests are in flight a frame waits up to its time step of real time for one to finish, so frames don't outrun the network.
+        internal static void AwaitNetwork(float seconds)
+        {
+            if (System.Threading.Volatile.Read(ref s_inFlight) > 0) s_finished.WaitOne(TimeSpan.FromSeconds(Math.Max(0.001f, seconds)));
+        }
         volatile bool m_done;
         byte[] m_bytes = new byte[0];
         string m_error;
@@ -72,6 +79,7 @@ namespace UnityEngine
         {
             this.url = url;
             var h = headers != null ? new Dictionary<string, string>(headers) : new Dictionary<string, string>();
+            System.Threading.Interlocked.Increment(ref s_inFlight);
             Task.Run(() => Fetch(url, postData, h));
         }
         public static WWW LoadFromCacheOrDownload(string url, int version) { return new WWW(url); }
@@ -92,7 +100,7 @@ namespace UnityEngine
                 Uri target = HostMap.Map(uri);
                 if (target == null) { m_error = "Cannot resolve destination host"; EngineHost.Log("[Engine] WWW: host not mapped to 127.0.0.1: " + uri.Host); return; }
                 var req = new HttpRequestMessage(post != null ? HttpMethod.Post : HttpMethod.Get, target);
-                req.Headers.Host = originalHost;
+                req.Headers.TryAddWithoutValidation("X-Forwarded-Host", originalHost);
                 if (post != null)
                 {
                     req.Content = new ByteArrayContent(post);
@@ -120,7 +128,7 @@ namespace UnityEngine
             {
                 m_error = e is TaskCanceledException ? "Request timeout" : e.InnerException?.Message ?? e.Message;
             }
-            finally { m_done = true; }
+            finally { m_done = true; System.Threading.Interlocked.Decrement(ref s_inFlight); s_finished.Set(); }
         }
 
         public void Dispose() { }
@@ -132,6 +140,7 @@ namespace UnityEngine
 
     // DRAVELIO_HOSTS="patch.example=127.0.0.1:8080,cdn.example=127.0.0.1:8081" and/or the file named by DRAVELIO_HOSTS_FILE
     // (the same entries, one or more a line, '#' starts a comment) map the host names the code names to loopback ports.
+    // The request goes to the mapped address; the name the code used travels in the X-Forwarded-Host header. Unmapped outside hosts fail.
     internal static class HostMap
     {
         static Dictionary<string, string> s_map;
