@@ -13,32 +13,23 @@ public class EventDelegate
 		public UnityEngine.Object obj;
 		public Type expectedType = typeof(void);
 
-		public Parameter() { }
-		public Parameter(UnityEngine.Object obj) { this.obj = obj; }
-
 		public object value { get { return obj; } }
 	}
 
 	MonoBehaviour mTarget;
-	string mMethodName;
 	MethodInfo mMethod;
 	Parameter[] mParameters;
 	Callback mCallback;
 
-	public EventDelegate() { }
 	public EventDelegate(Callback call) { mCallback = call; }
 
 	// Calls a method of the target by name, as a scene's wiring does; its arguments come from parameters.
 	public EventDelegate(MonoBehaviour target, string methodName)
 	{
 		mTarget = target;
-		mMethodName = methodName;
 		if (target != null && !string.IsNullOrEmpty(methodName))
 			mMethod = target.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 	}
-
-	public MonoBehaviour target { get { return mTarget; } }
-	public string methodName { get { return mMethodName; } }
 
 	public Parameter[] parameters
 	{
