@@ -186,7 +186,9 @@ public class App : MonoBehaviour
 		_instance = this;
 		DontDestroyOnLoad(gameObject);
 
+		// checked on demand (reconnection popups) by fetching the CDN's check file
 		m_connectionChecker = gameObject.AddComponent<ConnectionCheckWrapper>();
+		m_connectionChecker.useWWWForCheckConnection = true;
 
 		SCENE_STATE scene;
 		if (Enum.TryParse(Application.loadedLevelName, out scene))
@@ -847,7 +849,8 @@ public class App : MonoBehaviour
 			return;
 
 		m_openContentsValue |= (1L << (int)tutorialIndex);
-		PacketManager.Instance.gameClient.RequestOpenContentSave(m_openContentsValue);
+		if (PacketManager.Instance.gameClient != null)
+			PacketManager.Instance.gameClient.RequestOpenContentSave(m_openContentsValue);
 	}
 
 	/// <summary>

@@ -51,6 +51,7 @@ public class IngameResult : MonoBehaviour
 	void Awake()
 	{
 		_i = this;
+		m_actions = gameObject.AddComponent<IngameResultActions>();
 	}
 
 	void OnDestroy()
@@ -72,7 +73,6 @@ public class IngameResult : MonoBehaviour
 
 		IsCleared = isSuccess;
 		App.Instance.m_last_battle_result_at_lobby = isSuccess ? LAST_BATTLE_RESULT_AT_LOBBY.WIN : LAST_BATTLE_RESULT_AT_LOBBY.LOSE;
-		App.Instance.m_isBlockedEscapeKey = true;
 
 		if (!isSuccess)
 		{
@@ -80,7 +80,6 @@ public class IngameResult : MonoBehaviour
 			App.Instance.m_reserveScreenType = FailGuides[UnityEngine.Random.Range(0, FailGuides.Length)];
 		}
 
-		m_actions = gameObject.AddComponent<IngameResultActions>();
 		if (isSuccess)
 		{
 			m_actions.m_uiClearLinks = CreateClearLinks();
