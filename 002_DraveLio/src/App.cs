@@ -125,9 +125,6 @@ public class App : MonoBehaviour
 	// opponents
 	public OpponentData m_pvpEnemyInfo = null;
 	public OpponentData m_arenaEnemyInfo = null;
-	// the opponent user the next random PvP / arena match is against (set with the two above)
-	public Guid m_pvpEnemyUUID = Guid.Empty;
-	public Guid m_arenaEnemyUUID = Guid.Empty;
 	public Guid m_pvpRevengeLogUUID = Guid.Empty;
 	public int m_prevColosseumRank = 0;
 	public int m_colosseumHonorPoint = 0;
@@ -382,10 +379,10 @@ public class App : MonoBehaviour
 			client.RequestInfiniteTowerStart((InfiniteTowerProperty)m_selected_area, (sbyte)m_selected_stage, teamUnits);
 			return true;
 		case GAME_MODE.ARENA:
-			client.RequestArenaMatchStart(m_arenaEnemyUUID);
+			client.RequestArenaMatchStart(m_arenaEnemyInfo != null ? m_arenaEnemyInfo.m_rankerInfo.loginID : Guid.Empty);
 			return true;
 		case GAME_MODE.PVP:
-			client.RequestCurrentRandomMatchStart(m_pvpEnemyUUID);
+			client.RequestCurrentRandomMatchStart(m_pvpEnemyInfo != null ? m_pvpEnemyInfo.m_rankerInfo.loginID : Guid.Empty);
 			return true;
 		case GAME_MODE.PVP_REVENGE:
 			client.RequestPvpRevengeMatchStart(m_pvpRevengeLogUUID);
