@@ -167,6 +167,7 @@ public class App : MonoBehaviour
 	Action m_gameStartOK = null;
 	Action m_gameStartCancel = null;
 
+	string m_lastLoadedLevelName = string.Empty;
 	string m_speechBubbleStr = string.Empty;
 	string m_toolTipStr = string.Empty;
 	Dictionary<int, DateTime> m_guideShownDay = new Dictionary<int, DateTime>();
@@ -187,8 +188,9 @@ public class App : MonoBehaviour
 		m_connectionChecker = gameObject.AddComponent<ConnectionCheckWrapper>();
 		m_connectionChecker.useWWWForCheckConnection = true;
 
+		m_lastLoadedLevelName = Application.loadedLevelName;
 		SCENE_STATE scene;
-		if (Enum.TryParse(Application.loadedLevelName, out scene))
+		if (Enum.TryParse(m_lastLoadedLevelName, out scene))
 		{
 			SCENE = scene;
 		}
@@ -204,6 +206,20 @@ public class App : MonoBehaviour
 
 	void Update()
 	{
+		// Scenes loaded straight through Application.LoadLevel (Patch to Login, the test
+		// launchers) are picked up once loaded, so SCENE names the scene being played.
+		string loadedLevelName = Application.loadedLevelName;
+		if (loadedLevelName != m_lastLoadedLevelName)
+		{
+			m_lastLoadedLevelName = loadedLevelName;
+			SCENE_STATE loaded;
+			if (Enum.TryParse(loadedLevelName, out loaded) && loaded != SCENE)
+			{
+				SCENE_LAST = SCENE;
+				SCENE = loaded;
+			}
+		}
+
 		// The back key goes to the page on top in the lobby; battle and cut scenes read it
 		// themselves.
 		if (Input.GetKeyUp(KeyCode.Escape) && SCENE == SCENE_STATE.Lobby && !IsBlockedEscapeKey())
