@@ -231,6 +231,7 @@ public class IngameResult : MonoBehaviour
 	public void AckClearOKStory(StoryStageClearInfo clearInfo)
 	{
 		m_clearInfoStory = clearInfo;
+		App.Instance.m_userData.Gold += clearInfo.getStageGold;
 		if (clearInfo.stageInfoList != null)
 		{
 			// the reply carries the stages whose records changed (the cleared one and any opened)
@@ -267,6 +268,7 @@ public class IngameResult : MonoBehaviour
 	public void AckClearOKWeek(WeekStageClearInfo clearInfo)
 	{
 		m_clearInfoWeek = clearInfo;
+		App.Instance.m_userData.Gold += clearInfo.getStageGold;
 		AddRewards(clearInfo.resultCard);
 		RunActions();
 	}
@@ -274,6 +276,7 @@ public class IngameResult : MonoBehaviour
 	public void AckClearOKUnity(UnityStageClearInfo clearInfo)
 	{
 		m_clearInfoUnityStage = clearInfo;
+		App.Instance.m_userData.Ruby += clearInfo.getStageRuby;
 		AddRewards(clearInfo.resultCard);
 		RunActions();
 	}
