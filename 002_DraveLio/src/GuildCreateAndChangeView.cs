@@ -183,7 +183,7 @@ public class GuildCreateAndChangeView : MonoBehaviour
 
 	public void OnClickChangeMark()
 	{
-		pelsara_PanelManager.ShowScreen("GuildMark", "GuildMark", true, false, false, false, false);
+		sgs_PanelManager.ShowScreen("GuildMark", "GuildMark", true, false, false, false, false);
 		PageGuildMark panelComponent = Util.GetPanelComponent<PageGuildMark>("GuildMark");
 		if (panelComponent != null)
 		{

@@ -177,7 +177,7 @@ public class PageEquipmentEnhance : UIBasePage
 
 	public void EnhanceLimitClose()
 	{
-		pelsara_PanelManager.HideLastScreen();
+		sgs_PanelManager.HideLastScreen();
 	}
 
 	/// <summary>
@@ -570,7 +570,7 @@ public class PageEquipmentEnhance : UIBasePage
 
 	void ShowAutoEnhanceResult()
 	{
-		pelsara_PanelManager.ShowScreen("EquipmentAutoEnhanceResult", "EquipmentAutoEnhanceResult", true, false, false, false, false);
+		sgs_PanelManager.ShowScreen("EquipmentAutoEnhanceResult", "EquipmentAutoEnhanceResult", true, false, false, false, false);
 
 		PageEquipmentAutoEnhanceResult	enhanceResultPage		= Util.GetPanelComponent<PageEquipmentAutoEnhanceResult>("EquipmentAutoEnhanceResult");
 		if(enhanceResultPage)

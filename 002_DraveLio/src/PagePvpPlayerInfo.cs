@@ -243,7 +243,7 @@ public class PagePvpPlayerInfo : UIBasePage
         }
         else
         {
-            pelsara_PanelManager.ShowScreen("TeamSetting", "TeamSetting", true, false, false, false, false);
+            sgs_PanelManager.ShowScreen("TeamSetting", "TeamSetting", true, false, false, false, false);
         }
     }
 

@@ -15,7 +15,7 @@ public class PagePvpReceiveReward : UIBasePage
     {
         base.OnShow();
 
-        pelsara_PanelManager.HideScreen("PVPLeagueInfo", "PVPLeagueInfo", false, false, false);
+        sgs_PanelManager.HideScreen("PVPLeagueInfo", "PVPLeagueInfo", false, false, false);
 
         PagePvp.Instance.DeactiveAllAni();
     }

@@ -408,7 +408,7 @@ public class PageShopMoney : UIBasePage
 		m_selectedItemCount = 0;
 		
 		//페이지 매니저로부터 페이지를 로드
-		pelsara_PanelManager.ShowScreen("Buy", "Buy", true, false, false, false, false);
+		sgs_PanelManager.ShowScreen("Buy", "Buy", true, false, false, false, false);
 		PageShopBuy pageBuy = Util.GetPanelComponent<PageShopBuy>("Buy");
 		if(pageBuy != null)
 		{
@@ -514,7 +514,7 @@ public class PageShopMoney : UIBasePage
 
 	public void SuccessMonthJewel(int getJewel)
 	{
-			pelsara_PanelManager.ShowScreen("MissionComplete", "MissionComplete", true, false, false, false, false);
+			sgs_PanelManager.ShowScreen("MissionComplete", "MissionComplete", true, false, false, false, false);
 			PageMissionComplete page = Util.GetPanelComponent<PageMissionComplete>("MissionComplete");
 
 			
@@ -587,7 +587,7 @@ public class PageShopMoney : UIBasePage
 		{
 			if(buyId == dbData[i].Key)
 			{
-				pelsara_PanelManager.ShowScreen("BuyConfirmation", "all", true, false, false, false, false);
+				sgs_PanelManager.ShowScreen("BuyConfirmation", "all", true, false, false, false, false);
 				PageShopBuyConfirmation page = Util.GetPanelComponent<PageShopBuyConfirmation>("BuyConfirmation");
 				if(page != null)
 				{
@@ -699,13 +699,13 @@ public class PageShopMoney : UIBasePage
 	public void CloseBuyPage()
 	{
 		m_isBuying = false;
-		pelsara_PanelManager.HideScreen("Buy", "Buy", false, false, false);
+		sgs_PanelManager.HideScreen("Buy", "Buy", false, false, false);
 	}
 
 	public void SuccessBuyEquipment(EquipmentData equip)
 	{
 		//페이지 매니저로부터 페이지를 로드
-				pelsara_PanelManager.ShowScreen("EquipmentConfirm", "EquipmentConfirm", true, true, false, false, false);
+				sgs_PanelManager.ShowScreen("EquipmentConfirm", "EquipmentConfirm", true, true, false, false, false);
 				PageEquipmentConfirm pageEquipmentConfirm = Util.GetPanelComponent<PageEquipmentConfirm>("EquipmentConfirm");
 				pageEquipmentConfirm.Set(equip, OnConfirmBuyEquipment, OnClickBuyItem);
 	}
@@ -713,8 +713,8 @@ public class PageShopMoney : UIBasePage
 	// 상품 확인
 	public void OnConfirmBuyEquipment()
 	{
-		pelsara_PanelManager.HideScreen("EquipmentConfirm", "EquipmentConfirm", false, false, false);
-		pelsara_PanelManager.HideScreen("Buy", "Buy", false, false, false);
+		sgs_PanelManager.HideScreen("EquipmentConfirm", "EquipmentConfirm", false, false, false);
+		sgs_PanelManager.HideScreen("Buy", "Buy", false, false, false);
 	}
 
 	public void UpdateVIPLevel()

@@ -76,7 +76,7 @@ public class PageStoryClearTicketReward : UIBasePage
 		// Reset the scroll position and clip after the rows are cleared.
 		MoveScrollView(m_gridPanelDefaultPos);
 		
-		if (pelsara_PanelManager.IsShowedPanel("StoryStage", "StoryStage"))
+		if (sgs_PanelManager.IsShowedPanel("StoryStage", "StoryStage"))
 		{
 			AutoShowScreen.Instance.CheckAutoOpenScreens();
 		}
@@ -256,7 +256,7 @@ public class PageStoryClearTicketReward : UIBasePage
 		if (m_isAnimationEnd)
 		{
 			m_isAnimationEnd = false;
-			pelsara_PanelManager.ShowParentScreen();
+			sgs_PanelManager.ShowParentScreen();
 		}
 	}
 }

@@ -435,7 +435,7 @@ public class PageStoryStage : UIBasePage
     public void StartClick()
     {
         // Start is ignored while the ticket result panel is open.
-        if (pelsara_PanelManager.IsShowedPanel("StoryStageClearTicket", "StoryStageClearTicket") == true)
+        if (sgs_PanelManager.IsShowedPanel("StoryStageClearTicket", "StoryStageClearTicket") == true)
         {
             return;
         }
@@ -464,8 +464,8 @@ public class PageStoryStage : UIBasePage
                         {
                             isShowTeamSettingScreen = false;
 
-                            pelsara_PanelManager.DeactiveAllScreens(false);
-                            pelsara_PanelManager.ShowScreen("Dialogue", "Dialogue", true, false, false, false, false);
+                            sgs_PanelManager.DeactiveAllScreens(false);
+                            sgs_PanelManager.ShowScreen("Dialogue", "Dialogue", true, false, false, false, false);
 
                             PageDialogue tmpPageDialogue = Util.GetPanelComponent<PageDialogue>("Dialogue");
                             if (tmpPageDialogue != null)
@@ -487,7 +487,7 @@ public class PageStoryStage : UIBasePage
 
                     if (isShowTeamSettingScreen)
                     {
-                        pelsara_PanelManager.ShowScreen("TeamSetting", "TeamSetting", true, true, false, false, false);
+                        sgs_PanelManager.ShowScreen("TeamSetting", "TeamSetting", true, true, false, false, false);
 
                         if (App.Instance.m_userData.m_tutorialSeqPlay == TUTORIAL_SEQ_PLAY.InStage)
                         {
@@ -507,7 +507,7 @@ public class PageStoryStage : UIBasePage
                         Util.ShowOkCancelDialog("SYS_message_limitall_04", OpenShopStaminaTab);
                         return;
                     }
-                    pelsara_PanelManager.ShowScreen("TeamSetting", "TeamSetting", true, true, false, false, false);
+                    sgs_PanelManager.ShowScreen("TeamSetting", "TeamSetting", true, true, false, false, false);
                 }
                 break;
         }
@@ -524,7 +524,7 @@ public class PageStoryStage : UIBasePage
         {
             return;
         }
-        if (pelsara_PanelManager.IsShowedPanel("UserLevelUP", "UserLevelUP"))
+        if (sgs_PanelManager.IsShowedPanel("UserLevelUP", "UserLevelUP"))
         {
             return;
         }
@@ -612,7 +612,7 @@ public class PageStoryStage : UIBasePage
             return;
         }
 
-        if (pelsara_PanelManager.IsShowedPanel("UserLevelUP", "UserLevelUP"))
+        if (sgs_PanelManager.IsShowedPanel("UserLevelUP", "UserLevelUP"))
         {
             return;
         }
@@ -731,14 +731,14 @@ public class PageStoryStage : UIBasePage
         m_isMoveAnotherPage = true;
         // The page is hidden before the shop opens. The flag keeps OnHide from reactivating the
         // map animations.
-        pelsara_PanelManager.HideScreen("StoryStage", "StoryStage", false, false, false);
+        sgs_PanelManager.HideScreen("StoryStage", "StoryStage", false, false, false);
         Util.OpenShopPage(SHOP_MENU.GEM);
     }
 
     public void OpenShopStaminaTab()
     {
         m_isMoveAnotherPage = true;
-        pelsara_PanelManager.HideScreen("StoryStage", "StoryStage", false, false, false);
+        sgs_PanelManager.HideScreen("StoryStage", "StoryStage", false, false, false);
         Util.OpenShopPage(SHOP_MENU.PRODUCT);
     }
 
@@ -746,9 +746,9 @@ public class PageStoryStage : UIBasePage
     {
         // Closing is blocked while the ticket result panel is open, so the result is not left over
         // a parent screen.
-        if (pelsara_PanelManager.IsShowedPanel("StoryStageClearTicket", "StoryStageClearTicket") == false)
+        if (sgs_PanelManager.IsShowedPanel("StoryStageClearTicket", "StoryStageClearTicket") == false)
         {
-            pelsara_PanelManager.ShowParentScreen();
+            sgs_PanelManager.ShowParentScreen();
         }
     }
 

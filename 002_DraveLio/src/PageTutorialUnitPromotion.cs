@@ -119,7 +119,7 @@ public class PageTutorialUnitPromotion : UIBasePage
         m_tutorialUnitPromotion_3.SetActive(false);
         // Page 3 is closed before the promotion screen is hidden, and the parent screen is shown
         // again afterwards.
-        pelsara_PanelManager.HideScreen("UX09_Promotion", "UX09_Promotion", false, false, false);
-        pelsara_PanelManager.ShowParentScreen();
+        sgs_PanelManager.HideScreen("UX09_Promotion", "UX09_Promotion", false, false, false);
+        sgs_PanelManager.ShowParentScreen();
     }
 }

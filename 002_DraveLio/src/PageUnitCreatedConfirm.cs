@@ -159,11 +159,11 @@ public class PageUnitCreatedConfirm : UIBasePage
         if (!m_isPlayingAni)
         {
             // 자동 오픈창 규칙으로 새로 그린경우를 예외 처리
-            if (pelsara_PanelManager.Instance.IsAllDeactive && PageUnitScreen.Instance == null)
+            if (sgs_PanelManager.Instance.IsAllDeactive && PageUnitScreen.Instance == null)
             {
                 // Brings every screen back only if all were deactivated and no unit screen is
                 // open, which covers the case where this page was opened by the auto-open rule.
-                pelsara_PanelManager.ActiveAllScreens(pelsara_PanelManager.Instance.IsActivedLobbyMainScreen());
+                sgs_PanelManager.ActiveAllScreens(sgs_PanelManager.Instance.IsActivedLobbyMainScreen());
             }
 
             if (PageSoulGamble.Instance != null)
@@ -190,7 +190,7 @@ public class PageUnitCreatedConfirm : UIBasePage
             m_onAgainDraw = null;
 
             // 자동 확인 체크해서 화면 자동 오픈
-            if (m_isCheckAutoScreen && pelsara_PanelManager.Instance.IsActivedLobbyMainScreen())
+            if (m_isCheckAutoScreen && sgs_PanelManager.Instance.IsActivedLobbyMainScreen())
             {
                 AutoShowScreen.Instance.CheckAutoOpenScreens();
             }
@@ -442,7 +442,7 @@ public class PageUnitCreatedConfirm : UIBasePage
         else
         {
             m_isCheckAutoScreen = true;
-            pelsara_PanelManager.HideLastScreen();
+            sgs_PanelManager.HideLastScreen();
         }
     }
 

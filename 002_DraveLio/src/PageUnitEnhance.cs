@@ -358,7 +358,7 @@ public class PageUnitEnhance : UIBasePage
         }
 
         // 레벨업 확인창 활성화하기
-        pelsara_PanelManager.ShowScreen("UnitEnhanceCheck", "UnitEnhanceCheck", true, false, false, false, false);
+        sgs_PanelManager.ShowScreen("UnitEnhanceCheck", "UnitEnhanceCheck", true, false, false, false, false);
         
         // Looked up once and kept after the first check screen is shown.
         if (m_pageUnitEnhanceCheck == null)
@@ -405,9 +405,9 @@ public class PageUnitEnhance : UIBasePage
         // The slot shows the upgraded card before the result popup opens.
         m_target.Set(resultTarget, false);
 
-        pelsara_PanelManager.HideScreen("UnitEnhanceCheck", "UnitEnhanceCheck", false, false, false);
+        sgs_PanelManager.HideScreen("UnitEnhanceCheck", "UnitEnhanceCheck", false, false, false);
 
-        pelsara_PanelManager.ShowScreen("UnitEnhanceConfirm", "UnitEnhanceConfirm", true, false, false, false, false);
+        sgs_PanelManager.ShowScreen("UnitEnhanceConfirm", "UnitEnhanceConfirm", true, false, false, false, false);
         if (m_pageUnitEnhanceConfirm == null)
         {
             m_pageUnitEnhanceConfirm = Util.GetPanelComponent<PageUnitEnhanceConfirm>("UnitEnhanceConfirm");
@@ -421,7 +421,7 @@ public class PageUnitEnhance : UIBasePage
     /// </summary>
     public void UpdateEnhanceInfo()
     {
-        pelsara_PanelManager.HideScreen("UnitEnhanceConfirm", "UnitEnhanceConfirm", false, false, false); 
+        sgs_PanelManager.HideScreen("UnitEnhanceConfirm", "UnitEnhanceConfirm", false, false, false); 
 
         // 강화 관련 정보 초기화
         for (int i = 0, iCount = m_materials.Length; i < iCount; ++i)
@@ -445,7 +445,7 @@ public class PageUnitEnhance : UIBasePage
         else
         {
             // 강화창 닫기
-            pelsara_PanelManager.HideScreen("UnitEnhance", "UnitEnhance", false, false, false);
+            sgs_PanelManager.HideScreen("UnitEnhance", "UnitEnhance", false, false, false);
         }
     }
 
@@ -570,7 +570,7 @@ public class PageUnitEnhance : UIBasePage
     public void CloseEnhanceMode()
     {
 
-        pelsara_PanelManager.HideScreen("UnitEnhanceCheck", "UnitEnhanceCheck", false, false, false);
+        sgs_PanelManager.HideScreen("UnitEnhanceCheck", "UnitEnhanceCheck", false, false, false);
     }
 
     /// <summary>

@@ -313,7 +313,7 @@ public class PageUnitEnhanceFood : UIBasePage
 		m_target.Set(resultTarget);
 
         // 강화 이펙트 2차 팝업 OPEN
-		pelsara_PanelManager.ShowScreen("UnitEnhanceConfirm", "UnitEnhanceConfirm");
+		sgs_PanelManager.ShowScreen("UnitEnhanceConfirm", "UnitEnhanceConfirm");
 
         PageUnitEnhanceConfirm unitEnhanceConfirm = Util.GetPanelComponent<PageUnitEnhanceConfirm>("UnitEnhanceConfirm");
         unitEnhanceConfirm.Set(prevCardData, resultTarget, bonusMultiplyValue, UpdateEnhanceInfo);
@@ -321,7 +321,7 @@ public class PageUnitEnhanceFood : UIBasePage
 
 	public void UpdateEnhanceInfo()
 	{
-		pelsara_PanelManager.HideScreen("UnitEnhanceConfirm", "UnitEnhanceConfirm");
+		sgs_PanelManager.HideScreen("UnitEnhanceConfirm", "UnitEnhanceConfirm");
 		PageUnitScreen.Instance.m_unitInfoView.UpdateEnhanceValue(m_target.CardData.Exp, m_target.CardData.Level, m_target.CardData.GetActiveSkillLevel(0), m_target.CardData.GetActiveSkillLevel(1));
 
 		PageUnitScreen.Instance.UpdateUnitData(m_target.CardData, m_isDeployDefenceTeam);
@@ -334,7 +334,7 @@ public class PageUnitEnhanceFood : UIBasePage
 		}
 		else
 		{
-			pelsara_PanelManager.HideScreen("UnitEnhanceFood", "UnitEnhanceFood");
+			sgs_PanelManager.HideScreen("UnitEnhanceFood", "UnitEnhanceFood");
 		}
 	}
 

@@ -39,7 +39,7 @@ public class PageUnitEvolution : UIBasePage
 		}
 		else
 		{
-			pelsara_PanelManager.ShowParentScreen();
+			sgs_PanelManager.ShowParentScreen();
 		}
 	}
 
@@ -159,7 +159,7 @@ public class PageUnitEvolution : UIBasePage
 			return;
 		}
 
-		pelsara_PanelManager.ShowScreen("UnitEvolutionCheck", "UnitEvolutionCheck");
+		sgs_PanelManager.ShowScreen("UnitEvolutionCheck", "UnitEvolutionCheck");
 
 		if(m_pageUnitEvolutionCheck == null)
 		{
@@ -191,9 +191,9 @@ public class PageUnitEvolution : UIBasePage
     {	
 		// Re-enables closing on the check dialog before it is hidden.
 		m_pageUnitEvolutionCheck.SetCloseButtonEnable(true);
-		pelsara_PanelManager.HideScreen("UnitEvolutionCheck", "UnitEvolutionCheck");
+		sgs_PanelManager.HideScreen("UnitEvolutionCheck", "UnitEvolutionCheck");
 
-		pelsara_PanelManager.ShowScreen("UnitCreatedConfirm", "UnitCreatedConfirm");
+		sgs_PanelManager.ShowScreen("UnitCreatedConfirm", "UnitCreatedConfirm");
 
 		if(m_pageUnitEvolutionConfirm == null)
 		{
@@ -205,9 +205,9 @@ public class PageUnitEvolution : UIBasePage
 
     public void UpdateEvolutionInfo()
     {
-		pelsara_PanelManager.HideScreen("UnitCreatedConfirm", "UnitCreatedConfirm");
+		sgs_PanelManager.HideScreen("UnitCreatedConfirm", "UnitCreatedConfirm");
 		PageUnitScreen.Instance.SetSelectedUnit(m_target.CardData);
-		pelsara_PanelManager.HideScreen("UnitEvolution", "UnitEvolution");
+		sgs_PanelManager.HideScreen("UnitEvolution", "UnitEvolution");
     }
 
     public bool IsMaterial(CardData cardData)
@@ -254,6 +254,6 @@ public class PageUnitEvolution : UIBasePage
 
 	public void CloseEvolutionMode()
 	{
-		pelsara_PanelManager.HideScreen("UnitEvolutionCheck", "UnitEvolutionCheck");
+		sgs_PanelManager.HideScreen("UnitEvolutionCheck", "UnitEvolutionCheck");
 	}
 }

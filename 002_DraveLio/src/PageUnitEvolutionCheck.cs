@@ -31,7 +31,7 @@ public class PageUnitEvolutionCheck : UIBasePage
 
 	public UIButton m_startButton;
 	public UIButton m_closeButton;
-	public pelsara_ScreenSwitcher m_screenSwitcher;
+	public sgs_ScreenSwitcher m_screenSwitcher;
 
 	/// <summary>
 	/// Shows stats for the current rank and the next rank side by side with their differences.

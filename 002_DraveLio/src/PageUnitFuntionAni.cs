@@ -36,7 +36,7 @@ public class PageUnitFuntionAni : UIBasePage
 	{
 		// Returns to the parent screen before the callback, so the callback runs with the parent
 		// showing.
-		pelsara_PanelManager.ShowParentScreen();
+		sgs_PanelManager.ShowParentScreen();
 
 		if(m_onEndAnimation != null)
 		{

@@ -79,7 +79,7 @@ public class PageUnitFuntionCheck : UIBasePage
 		// path.
 		if(m_closeButton != null && m_closeButton.gameObject.activeInHierarchy == true)
 		{
-			pelsara_PanelManager.ShowParentScreen();
+			sgs_PanelManager.ShowParentScreen();
 		}
 	}
 }
