@@ -36,19 +36,19 @@ public class EquipmentData : ICloneable
 
 	//--------------------------------------------------------------------------------------
 	public string UUID { get { return m_uuid; } }
-	public int ReferenceIndex { get { return m_referenceIndex.Get(); } private set { m_referenceIndex.Set(value); } }
-	public int Enhance { get { return m_enhance.Get(); } set { m_enhance.Set(value); } }
-	public int Exp { get { return m_exp.Get(); } set { m_exp.Set(value); } }
-	public float DefaultOptionValue { get { return m_defaultOptionValue.Get(); } set { m_defaultOptionValue.Set(value); } }
+	public int ReferenceIndex { get { return m_referenceIndex.get(); } private set { m_referenceIndex.set(value); } }
+	public int Enhance { get { return m_enhance.get(); } set { m_enhance.set(value); } }
+	public int Exp { get { return m_exp.get(); } set { m_exp.set(value); } }
+	public float DefaultOptionValue { get { return m_defaultOptionValue.get(); } set { m_defaultOptionValue.set(value); } }
 
 	//--------------------------------------------------------------------------------------
 	public object Clone()
 	{
 		EquipmentData clone = new EquipmentData();
-		clone.m_referenceIndex.Set(m_referenceIndex.Get());
-		clone.m_enhance.Set(m_enhance.Get());
-		clone.m_exp.Set(m_exp.Get());
-		clone.m_defaultOptionValue.Set(m_defaultOptionValue.Get());
+		clone.m_referenceIndex.set(m_referenceIndex.get());
+		clone.m_enhance.set(m_enhance.get());
+		clone.m_exp.set(m_exp.get());
+		clone.m_defaultOptionValue.set(m_defaultOptionValue.get());
 		clone.m_uuid = m_uuid;
 		clone.m_prevEnhance = m_prevEnhance;
 		clone.m_isNewArrival = m_isNewArrival;
@@ -259,14 +259,14 @@ public class EquipmentData : ICloneable
 
 		public int PassiveID
 		{
-			get { return m_passiveID.Get(); }
-			set { m_passiveID.Set(value); }
+			get { return m_passiveID.get(); }
+			set { m_passiveID.set(value); }
 		}
 
 		public float OptionValue
 		{
-			get { return m_optionValue.Get(); }
-			set { m_optionValue.Set(value); }
+			get { return m_optionValue.get(); }
+			set { m_optionValue.set(value); }
 		}
 		
 		/// <summary>

@@ -31,15 +31,15 @@ public class HeroData
 			foreach( bool isOpen in info.slotStatusList )
 			{
 				TORRALOR.TorraLorByte nmssByte = new TORRALOR.TorraLorByte();
-				nmssByte.Set( Convert.ToByte( isOpen ) );
+				nmssByte.set( Convert.ToByte( isOpen ) );
 				m_slotStatusList.Add( nmssByte );
 			}
 		}
 	}
 
 	//--------------------------------------------------------------------------------------
-	public int HeroBaseID { get { return m_heroRepIndex.Get(); } set { m_heroRepIndex.Set( value ); } }
-	public int HighestSoulPromotion { get { return m_highestSoulPromotion.Get(); } set { m_highestSoulPromotion.Set( value ); } }
+	public int HeroBaseID { get { return m_heroRepIndex.get(); } set { m_heroRepIndex.set( value ); } }
+	public int HighestSoulPromotion { get { return m_highestSoulPromotion.get(); } set { m_highestSoulPromotion.set( value ); } }
 	public int GetSlotStatusCount() { return (null != m_slotStatusList) ? m_slotStatusList.Count : 0; }
 
 	//--------------------------------------------------------------------------------------
@@ -49,6 +49,6 @@ public class HeroData
 		// Out-of-range indexes read as closed rather than throwing.
 		if( index < 0 || index >= m_slotStatusList.Count ) { return false; }
 
-		return Convert.ToBoolean( m_slotStatusList[index].Get() );
+		return Convert.ToBoolean( m_slotStatusList[index].get() );
 	}
 }

@@ -32,10 +32,10 @@ public class ItemData
 
 	//--------------------------------------------------------------------------------------
 	public string UUID { get { return m_uuid; } }
-	public int ItemID { get { return m_itemID.Get(); } private set { m_itemID.Set(value); } }
+	public int ItemID { get { return m_itemID.get(); } private set { m_itemID.set(value); } }
 	/// <summary>
 	/// The enum is stored as its int value.
 	/// </summary>
-	public ItemType ItemType { get { return (ItemType)m_itemType.Get(); } private set { m_itemType.Set((int)value); } }
-	public int ItemCount { get { return m_itemCount.Get(); } set { m_itemCount.Set(value); } }
+	public ItemType ItemType { get { return (ItemType)m_itemType.get(); } private set { m_itemType.set((int)value); } }
+	public int ItemCount { get { return m_itemCount.get(); } set { m_itemCount.set(value); } }
 }

@@ -38,7 +38,7 @@ public class OpponentData {
 			foreach( bool isOpen in info.currentHeroSlotStatus )
 			{
 				TORRALOR.TorraLorByte nmssByte = new TORRALOR.TorraLorByte();
-				nmssByte.Set( Convert.ToByte( isOpen ) );
+				nmssByte.set( Convert.ToByte( isOpen ) );
 				m_currentHeroSlotStatus.Add( nmssByte );
 			}
 		}
@@ -53,7 +53,7 @@ public class OpponentData {
 	{
 		if( index < 0 || index >= m_currentHeroSlotStatus.Count ) { return false; }
 
-		return Convert.ToBoolean( m_currentHeroSlotStatus[index].Get() );
+		return Convert.ToBoolean( m_currentHeroSlotStatus[index].get() );
 	}
 
 	//--------------------------------------------------------------------------------------
@@ -64,7 +64,7 @@ public class OpponentData {
 			return;
 		}
 
-		m_currentHeroSlotStatus[index].Set( Convert.ToByte( value ) );
+		m_currentHeroSlotStatus[index].set( Convert.ToByte( value ) );
 	}
 }
 
@@ -85,11 +85,11 @@ public class GameTeamSlotDeepData {
 
 	//--------------------------------------------------------------------------------------
 	public short SlotPosition {
-		get { return m_slotPosition.Get();  }
-		set { m_slotPosition.Set( value ); }
+		get { return m_slotPosition.get();  }
+		set { m_slotPosition.set( value ); }
 	}
 	public bool IsDeploy {
-		get  { return Convert.ToBoolean( m_isDeploy.Get() ); }
-		set  { m_isDeploy.Set( Convert.ToByte( value ) ); }
+		get  { return Convert.ToBoolean( m_isDeploy.get() ); }
+		set  { m_isDeploy.set( Convert.ToByte( value ) ); }
 	}
 }
