@@ -6,7 +6,6 @@ using UnityEngine;
 using System;
 using DF;
 using HelperExtensions;
-using ObscuredObject;
 
 public class ActiveSkillObject : UnitAction
 {

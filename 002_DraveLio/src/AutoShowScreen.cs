@@ -2,8 +2,6 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using DF;
-using TABLE;
-using ManagerInfo;
 
 /// <summary>
 /// 자동출력 화면.

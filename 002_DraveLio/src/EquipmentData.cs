@@ -2,8 +2,6 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 
-using PROTOCOL;
-using PROTOCOL.GAME;
 
 /// <summary>
 /// Equipment instance whose stats live in protected containers; option values are accumulated by

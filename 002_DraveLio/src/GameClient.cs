@@ -1,7 +1,6 @@
 using UnityEngine;
 using Nettention.Proud;
 using PrireNia;
-using AGNetComplementS2C;
 using System;
 using System.Collections.Generic;
 using HelperExtensions;

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 
-using PROTOCOL;
 
 /// <summary>
 /// Friend entry built from a server record, including the mercenary unit the friend lends.

@@ -3,8 +3,6 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using Defines;
-using DataTable;
 using System.Linq;
 
 /// <summary>

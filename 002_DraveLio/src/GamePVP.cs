@@ -1,8 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using DataTable;
-using Defines;
 
 /// <summary>
 /// Single-round battle: the player's team fights an opponent's team, limited by the PVP time from

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Proud;
 
 
 public partial class GamePacketHandler

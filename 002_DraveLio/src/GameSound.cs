@@ -1,6 +1,4 @@
 using UnityEngine;
-using DataTable;
-using SoundSystem;
 public class GameSound : MonoBehaviour {
     
 	 UIButton[] button; 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using PROTOCOL.GAME;
 
 /// <summary>
 /// Hero summary whose slot open flags are stored as protected bytes of 0 or 1.

@@ -4,9 +4,7 @@ using System.Collections.Generic;
 
 using UnityEngine;
 
-using STORY;
 
-using GameDB;
 using DF;
 using HelperExtensions;
 

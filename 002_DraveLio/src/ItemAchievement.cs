@@ -1,5 +1,4 @@
 using UnityEngine;
-using DSPacket;
 
 /// <summary>
 /// One row of the achievement list: title, description, progress bar, and reward with its claim

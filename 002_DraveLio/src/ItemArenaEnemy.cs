@@ -1,4 +1,3 @@
-using Immortal.Protocol.Game;
 using UnityEngine;
 
 /// <summary>

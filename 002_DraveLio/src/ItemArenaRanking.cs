@@ -1,4 +1,3 @@
-using DSPacket;
 using UnityEngine;
 
 /// <summary>

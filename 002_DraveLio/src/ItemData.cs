@@ -1,7 +1,5 @@
 using UnityEngine;
 
-using PROTOCOL;
-using PROTOCOL.GAME;
 
 /// <summary>
 /// Inventory item with its ID, type and count held in protected containers.

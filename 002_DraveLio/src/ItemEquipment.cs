@@ -1,4 +1,3 @@
-using Immortal.Protocol.Game;
 using UnityEngine;
 using System.Collections.Generic;
 using LinqTools;

@@ -1,7 +1,6 @@
 using UnityEngine;
 using LitJson;
 using DF;
-using GameEvent;
 
 public class ItemMaterialCombinePreview : MonoBehaviour
 {

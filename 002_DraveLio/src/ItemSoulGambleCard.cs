@@ -1,12 +1,8 @@
 #define ENABLE_DEBUG_LOG
 using System.Text;
 using UnityEngine;
-using sgs;
-using app;
 using LitJson;
-using IFacebook;
 using HelperExtensions;
-using ChartboostSDK;
 
 /// <summary>
 /// 소울 뽑기 시 카드 한장에 대한 아이템 클래스.

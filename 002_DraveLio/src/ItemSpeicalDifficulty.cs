@@ -1,11 +1,7 @@
 #define ENABLE_DEBUG_LOG
 using System.Text;
 using UnityEngine;
-using sgs;
-using app;
 using LitJson;
-using IFacebook;
-using ChartboostSDK;
 
 /// <summary>
 /// Panel for one special-stage difficulty: title, explanation, up to three first-clear rewards, a

@@ -1,7 +1,6 @@
 #define ENABLE_DEBUG_LOG
 using System.Collections.Generic;
 using UnityEngine;
-using app;
 using LinqTools;
 
 /// <summary>

@@ -1,7 +1,6 @@
 #define ENABLE_DEBUG_LOG
 using System.Text;
 using UnityEngine;
-using app;
 
 /// <summary>
 /// 스토리 모드 지역 아이템 클래스.

@@ -1,7 +1,6 @@
 #define ENABLE_DEBUG_LOG
 using UnityEngine;
 using LitJson;
-using app;
 
 /// <summary>
 /// 팀 유닛 리스트 (징표 주기) 아이템 클래스.

@@ -2,8 +2,6 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 
-using PROTOCOL;
-using PROTOCOL.GAME;
 
 /// <summary>
 /// Opponent snapshot; its units are built as enemy-player cards.

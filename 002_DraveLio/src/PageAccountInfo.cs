@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using ClientCommon;
 using System.Text;
 
 public class PageAccountInfo : UIBasePage

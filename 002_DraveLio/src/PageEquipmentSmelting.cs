@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using Shared;
 
 /// <summary>
 /// Screen for strengthening one target equipment by consuming up to 10 other items. Exp and gold

@@ -1,7 +1,6 @@
 using System.Collections;
 using UnityEngine;
 
-using ServerFormat;
 using System;
 
 public class PagePushNotification : UIBasePage

@@ -1,10 +1,7 @@
 #define ENABLE_DEBUG_LOG
 
 using System.Collections.Generic;
-using Lorrorio;
-using Beltelio;
 using HelperExtensions;
-using ProudNetSrc;
 using UnityEngine;
 
 // 용병 등록(??-2)

@@ -1,5 +1,3 @@
-using ES2Types;
-using Beltelio;
 using UnityEngine;
 using UnityEngine.Events;
 

@@ -1,8 +1,5 @@
 using System.Collections.Generic;
-using Lorrorio;
-using Beltelio;
 using LinqTools;
-using ProudNetSrc;
 using UnityEngine;
 
 /// <summary>

@@ -1,4 +1,3 @@
-using Beltelio;
 using UnityEngine;
 using UnityEngine.Events;
 

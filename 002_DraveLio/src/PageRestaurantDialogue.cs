@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.Events;
-using Beltelio;
 
 /// <summary>
 /// 식당 설명창 (??-8-2)

@@ -1,7 +1,6 @@
 using System.Collections;
 using UnityEngine;
 using System.Collections.Generic;
-using SBGameScene;
 
 /// <summary>
 /// Nickname page, which also hosts the opening cut scene; one live instance is exposed through

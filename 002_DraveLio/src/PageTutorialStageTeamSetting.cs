@@ -1,4 +1,3 @@
-using SBGameScene;
 using UnityEngine;
 
 /// <summary>

@@ -1,4 +1,3 @@
-using SBGameScene;
 using UnityEngine;
 
 public class PageTutorialStartDialogue : UIBasePage {

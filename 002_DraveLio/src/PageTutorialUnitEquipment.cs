@@ -1,6 +1,3 @@
-using SBGameScene;
-using SBGameLogic;
-using SBGameListTable;
 using UnityEngine;
 
 /// <summary>

@@ -1,5 +1,4 @@
 using UnityEngine;
-using elvotia.Network;
 
 /// <summary>
 /// Preview page shown before an upgrade: current values beside predicted ones, with the prediction

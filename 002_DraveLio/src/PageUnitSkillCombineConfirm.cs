@@ -1,5 +1,4 @@
 using UnityEngine;
-using GameEnums;
 using System;
 using DF;
 
