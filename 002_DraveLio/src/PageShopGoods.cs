@@ -765,7 +765,7 @@ public class PageShopGoods : UIBasePage
 	{
 		// Below the required level, a message shows and the toggles are reset to the current shop,
 		// so the clicked tab does not stay selected.
-		int contentsOpenLevel = Util.GetNeedUserLevel(DF.CONTENTS_OPEN.ARENA);
+		int contentsOpenLevel = Util.GetNeedUserLevel(CONTENTS_OPEN.ARENA);
 		if (App.Instance.m_userData.Level < contentsOpenLevel)
 		{
 			PopupManager.Instance.InstSimpleMessagePopup(contentsOpenLevel);
@@ -787,7 +787,7 @@ public class PageShopGoods : UIBasePage
 	public void OnClickTapRubyShop()
 	{
 		// The ruby tab is gated by the SPECIAL_UNITY_1 contents level.
-		int contentsOpenLevel = Util.GetNeedUserLevel(DF.CONTENTS_OPEN.SPECIAL_UNITY_1);
+		int contentsOpenLevel = Util.GetNeedUserLevel(CONTENTS_OPEN.SPECIAL_UNITY_1);
 		if (App.Instance.m_userData.Level < contentsOpenLevel)
 		{
 			PopupManager.Instance.InstSimpleMessagePopup(contentsOpenLevel);

@@ -137,14 +137,14 @@ public class PageUnitEnhance : UIBasePage
 
         // Switches the shared unit list into enhance mode while this page is open; OnHide switches
         // it back to the default mode.
-        PageUnitScreen.Instance.UpdateScreenModeUnitList(UNIT_LIST_MODE.ENHANCE_MODE, SoulJob.TOTAL_COUNT, DF.UNIT_ALIGNMENT_OPTION.TotalCount);
+        PageUnitScreen.Instance.UpdateScreenModeUnitList(UNIT_LIST_MODE.ENHANCE_MODE, SoulJob.TOTAL_COUNT, UNIT_ALIGNMENT_OPTION.TotalCount);
     }
 
     public override void OnHide()
     {
         base.OnHide();
 
-        PageUnitScreen.Instance.UpdateScreenModeUnitList(UNIT_LIST_MODE.DEFAULT, SoulJob.TOTAL_COUNT, DF.UNIT_ALIGNMENT_OPTION.TotalCount);
+        PageUnitScreen.Instance.UpdateScreenModeUnitList(UNIT_LIST_MODE.DEFAULT, SoulJob.TOTAL_COUNT, UNIT_ALIGNMENT_OPTION.TotalCount);
     }
 
     public void SetEnhanceTarget(CardData target, bool isDeployDefenceTeam)
