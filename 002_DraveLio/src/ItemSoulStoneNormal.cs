@@ -138,8 +138,8 @@ public class ItemSoulStoneNormal : MonoBehaviour
 
 			// 영혼석 만들기 필요한 조각 개수 세팅
 			m_needSoulPieceValue = DB.GetInt(DF.TABLE.DB_soul_piece, DF.DB_soul_piece.soul_counter, m_soulPieceIndex);
-			m_currentSoulPieceCount.text = m_soulPieceInfo.soulPieceCount.GetNumberCommaString();
-			m_needSoulPieceCount.text = m_needSoulPieceValue.GetNumberCommaString();
+			m_currentSoulPieceCount.text = Util.GetNumberCommaString(m_soulPieceInfo.soulPieceCount);
+			m_needSoulPieceCount.text = Util.GetNumberCommaString(m_needSoulPieceValue);
 
 			// 시간 세팅			
 			System.TimeSpan createTime = System.TimeSpan.FromSeconds(DB.GetInt(DF.TABLE.DB_soul_piece, DF.DB_soul_piece.complete_time, m_soulPieceIndex));
@@ -238,7 +238,7 @@ public class ItemSoulStoneNormal : MonoBehaviour
 		// 영혼석 만들기 필요한 조각 개수 세팅
 		m_needSoulPieceValue = DB.GetInt(DF.TABLE.DB_soul_piece, DF.DB_soul_piece.soul_counter, m_soulPieceIndex);
 		m_currentSoulPieceCount.text = "0";
-		m_needSoulPieceCount.text = m_needSoulPieceValue.GetNumberCommaString();
+		m_needSoulPieceCount.text = Util.GetNumberCommaString(m_needSoulPieceValue);
 	}
 
 

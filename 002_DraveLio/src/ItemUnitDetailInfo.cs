@@ -37,7 +37,7 @@ public class ItemUnitDetailInfo : MonoBehaviour
 		case CardData.Status.MaxHealth:
 		case CardData.Status.Heal:
 			{
-				m_infoValue.text = color + Mathf.RoundToInt(value).GetNumberCommaString();
+				m_infoValue.text = color + Util.GetNumberCommaString(Mathf.RoundToInt(value));
 			}
 			break;
 		default:
@@ -62,7 +62,7 @@ public class ItemUnitDetailInfo : MonoBehaviour
 			case CardData.Status.MaxHealth:
 			case CardData.Status.Heal:
 				{
-					m_infoAddValue.text = string.Format("(+{0})", Mathf.RoundToInt(addValue).GetNumberCommaString());
+					m_infoAddValue.text = string.Format("(+{0})", Util.GetNumberCommaString(Mathf.RoundToInt(addValue)));
 				}
 				break;
 			default:

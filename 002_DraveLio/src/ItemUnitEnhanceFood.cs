@@ -64,12 +64,12 @@ public class ItemUnitEnhanceFood : MonoBehaviour
 		// 아이콘
 		m_icon.mainTexture = Util.LoadItemInfoIcon(m_itemInfoID);
 		// 개수
-		m_itemCount.text = m_itemCountValue.GetNumberCommaString();
+		m_itemCount.text = Util.GetNumberCommaString(m_itemCountValue);
 		// 이름
 		m_itemName.text = DF.TABLE.DB_item_info.GetString(DF.DB_item_info.item_name, m_itemInfoID, true);
 		// 경험치
 		m_perExpValue = DF.TABLE.DB_item_base.GetInt(DF.DB_item_base.result_val, m_itemInfoID);
-		m_perExp.text = m_perExpValue.GetNumberCommaString() + "EXP";
+		m_perExp.text = Util.GetNumberCommaString(m_perExpValue) + "EXP";
 
 		UpdateUseCount();
 	}
@@ -235,7 +235,7 @@ public class ItemUnitEnhanceFood : MonoBehaviour
 	/// </summary>
 	private void UpdateUseCount()
 	{
-		m_curUseCount.text = m_itemUseCount.GetNumberCommaString();
+		m_curUseCount.text = Util.GetNumberCommaString(m_itemUseCount);
 	}
 
 	/// <summary>

@@ -754,7 +754,7 @@ public static class Util
     #endregion
 
     #region GetEnhanceString(int enhance)
-    public static string GetEnhanceString(int enhance)
+    public static string GetEnhanceString(this int enhance)
 	{
 		// Zero and negative enhance levels give null, so no "+0" label is shown.
 		return (enhance > 0 ? "+" + enhance : null);
@@ -783,7 +783,7 @@ public static class Util
     #region static T GetEnumType<T>(enumStr, isUpper = true)
     //!!return type이 T일 경우 null 리턴이 불가능합니다
     //코드 밖에서 테이블에서 꺼낸 문자열을 통해 Enum값을 까야하는 경우때문에 static 으로 뚫어놓습니다
-    public static T GetEnumType<T>(string enumStr, bool isUpper = true)
+    public static T GetEnumType<T>(this string enumStr, bool isUpper = true)
 	{
         // An empty or null string, and any name not in the enum, gives default(T), which is the
         // enum's zero value, so callers cannot tell these apart from a real zero member.
