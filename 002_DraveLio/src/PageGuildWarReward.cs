@@ -71,7 +71,7 @@ public class PageGuildWarReward : UIBasePage
         // Only builds the grid the first time; later visits just reset the scroll position.
         if (gridManager.IsGridEmpty())
         {
-            DB.TableDB dbGrade_contribution  = DB.GetTable(DF.TABLE.DB_reward_guild_battle_contribution);
+            System.Collections.Generic.Dictionary<int, object> dbGrade_contribution = DB.GetTable(DF.TABLE.DB_reward_guild_battle_contribution);
             int count = dbGrade_contribution.Count;
             
             int index = 0;
@@ -107,7 +107,7 @@ public class PageGuildWarReward : UIBasePage
 
         if (gridManager.IsGridEmpty())
         {
-            DB.TableDB dbGuild_victory = DB.GetTable(DF.TABLE.DB_reward_guild_battle_victory);
+            System.Collections.Generic.Dictionary<int, object> dbGuild_victory = DB.GetTable(DF.TABLE.DB_reward_guild_battle_victory);
             int count = dbGuild_victory.Count;
             
             int index = 0;

@@ -85,7 +85,7 @@ public class PageUnitEvolution : UIBasePage
         }
 
 		// The job column is one-based while SoulJob is zero-based, hence the minus one.
-		SoulJob dnaDonorJob = (SoulJob)(DF.TABLE.DB_soul_base.GetInt(DF.DB_soul_base.job, material.BaseID) - 1);
+		SoulJob dnaDonorJob = (SoulJob)(DB.GetInt(DF.TABLE.DB_soul_base, DF.DB_soul_base.job, material.BaseID) - 1);
 
 		if((int)dnaDonorJob == (int)SoulJob.LEGENDARY)
 		{

@@ -421,7 +421,7 @@ public class UnitTargetFinder : MonoBehaviour
             }
         }
 
-        int standardPriority = Database.i.soul_base.GetInt(standardTarget.BASE_ID, DB_soul_base.unit_priority);
+        int standardPriority = DB.GetInt(DF.TABLE.DB_soul_base, DB_soul_base.unit_priority, standardTarget.BASE_ID);
         float standardDistance = GetDistance(m_unit.m_unitTransform.position, standardTarget.m_unitTransform.position);
         Unit result = standardTarget;
         List<Unit> units = UnitManager.i.GetListFromTag(standardTarget.tag);
@@ -434,7 +434,7 @@ public class UnitTargetFinder : MonoBehaviour
             if (unit == this.m_unit)
                 continue;
 
-            int nPriority = Database.i.soul_base.GetInt(unit.BASE_ID, DB_soul_base.unit_priority);
+            int nPriority = DB.GetInt(DF.TABLE.DB_soul_base, DB_soul_base.unit_priority, unit.BASE_ID);
             float nDistance = GetDistance(m_unit.m_unitTransform.position, unit.m_unitTransform.position);
             // The window is exclusive: with a standard distance of 2, only distances strictly
             // between 1.7 and 2.3 can replace it.
