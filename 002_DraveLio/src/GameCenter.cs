@@ -101,9 +101,9 @@ public class GameCenter
 			var row = data.Value as List<object>;
 			var gData = new GameCenterAchievementData();
 			gData.id = data.Key;
-			gData.type = (GameCenterAchievementType)DB.GetDecryptionValue<int>(row[(int)DF.DB_gamecenter_achievement.DB_GAMECENTER_ACHIEVEMENT_TYPE]);
-			gData.googlePlayGameServiceId = DB.GetDecryptionValue<string>(row[(int)DF.DB_gamecenter_achievement.DB_GAMECENTER_ACHIEVEMENT_GOOGLE_PLAY_GAME_SERVICE_ID]);
-			gData.appleGameCenterId = DB.GetDecryptionValue<string>(row[(int)DF.DB_gamecenter_achievement.DB_GAMECENTER_ACHIEVEMENT_APPLE_GAME_CENTER_ID]);
+			gData.type = (GameCenterAchievementType)DB.GetDecryptionValue<int>(row[(int)DF.DB_gamecenter_achievement.mission_type]);
+			gData.googlePlayGameServiceId = DB.GetDecryptionValue<string>(row[(int)DF.DB_gamecenter_achievement.google_id]);
+			gData.appleGameCenterId = DB.GetDecryptionValue<string>(row[(int)DF.DB_gamecenter_achievement.apple_id]);
 			m_achievementDatas.Add(gData);
 		}
 

@@ -94,7 +94,7 @@ public class ItemEventRewardComeback : MonoBehaviour
                 m_sptRatingStar[i].spriteName = Util.GetIconStarSpriteName((int)grade);
             }
 
-            int itemCnt = DB.GetInt(DF.TABLE.DB_mission, (DF.DB_mission)((int)DF.DB_mission.item_cnt + (i * 2)), m_missionData.missionID);
+            int itemCnt = DB.GetInt(DF.TABLE.DB_mission, (DF.DB_mission)((int)DF.DB_mission.item_count + (i * 2)), m_missionData.missionID);
 
             // A count of 1 shows no count label.
             if (itemCnt > 1)

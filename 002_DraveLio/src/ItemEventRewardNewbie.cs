@@ -119,7 +119,7 @@ public class ItemEventRewardNewbie : MonoBehaviour
                 m_sptRatingStar[i].spriteName = Util.GetIconStarSpriteName((int)grade);
             }
 
-            int itemCnt = DB.GetInt(DF.TABLE.DB_mission, (DF.DB_mission)((int)DF.DB_mission.item_cnt + (i * 2)), m_missionData.missionID);
+            int itemCnt = DB.GetInt(DF.TABLE.DB_mission, (DF.DB_mission)((int)DF.DB_mission.item_count + (i * 2)), m_missionData.missionID);
 
             // The count label appears only for counts above 1.
             if (itemCnt > 1)

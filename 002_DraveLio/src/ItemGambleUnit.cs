@@ -35,10 +35,10 @@ public class ItemGambleUnit : MonoBehaviour {
 		{
 			List<object> row = itemInfoTable[i].Value as List<object>;
 
-			ITEM_INFO_TYPE type = Util.GetEnumType<ITEM_INFO_TYPE>(DB.GetDecryptionValue<string>(row[(int)DF.DB_item_info.type]), true);
+			ITEM_INFO_TYPE type = Util.GetEnumType<ITEM_INFO_TYPE>(DB.GetDecryptionValue<string>(row[(int)DF.DB_item_info.item_type]), true);
 			if(type == ITEM_INFO_TYPE.SOUL)	// 소울
 			{
-				int baseID = DB.GetDecryptionValue<int>(row[(int)DF.DB_item_info.type_id]);	// CardBaseID
+				int baseID = DB.GetDecryptionValue<int>(row[(int)DF.DB_item_info.content]);	// CardBaseID
 				// The soul item's type_id is the base ID plus the start rating, and the scan keeps
 				// the first match. If nothing matches, itemInfoIdx stays 0 and no popup opens.
 				if(baseID == m_baseID + initRating)

@@ -365,7 +365,7 @@ public class PageInfiniteTower : UIBasePage
                     {
                         // The six unit slots sit in every second column from unit1, so slot j is
                         // unit1 + 2j. This needs the alternating column layout of the wave table.
-                        DF.DB_stage_columns_wave column = DF.DB_stage_columns_wave.unit1 + (j * 2);
+                        DF.DB_stage_columns_wave column = DF.DB_stage_columns_wave.promotion_pos1 + (j * 2);
                         int unit = DB.GetInt(DB_stage, column, i);
 
                         // 카드가 있으면

@@ -167,8 +167,8 @@ public class PageMapSpecialExplorer : UIBasePage {
 
             List< object > values = list[ i ].Value as List< object >;
 
-            int area = DB.GetDecryptionValue<int>( values[ (int)DF.DB_stage_special_explorer_1_result.column_1_area ] );
-            int stage = DB.GetDecryptionValue<int>( values[ (int)DF.DB_stage_special_explorer_1_result.column_2_stage ] );
+            int area = DB.GetDecryptionValue<int>( values[ (int)DF.DB_stage_columns_result.area ] );
+            int stage = DB.GetDecryptionValue<int>( values[ (int)DF.DB_stage_columns_result.stage ] );
 
             m_explorerStageList[ slotNumber ].Set( resultID, area, stage, App.Instance.m_selectedStageLevel );
 

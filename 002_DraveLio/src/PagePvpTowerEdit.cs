@@ -572,7 +572,7 @@ public class PagePvpTowerEdit : UIBasePage
 
                 foreach( KeyValuePair<int, object> pair in DB.GetTable(DF.TABLE.DB_tower_evolution) ) {
                     List<object> evolInfo = pair.Value as List<object>;
-                    int id = DB.GetDecryptionValue<int>(evolInfo[(int)DF.DB_tower_evolution.tower_base_seq]);
+                    int id = DB.GetDecryptionValue<int>(evolInfo[(int)DF.DB_tower_evolution.tower_id]);
 
                     int avail = DB.GetInt(DF.TABLE.DB_tower_base, DF.DB_tower_base.avail, id);
                     int rating = DB.GetDecryptionValue<int>(evolInfo[(int)DF.DB_tower_evolution.rating]);

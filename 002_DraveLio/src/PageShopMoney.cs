@@ -209,11 +209,11 @@ public class PageShopMoney : UIBasePage
 		{
 			int key = decorationData[i].Key;
 			List<object> rowValue = decorationData[i].Value as List<object>;
-			SHOP_MENU shopType = Util.GetEnumType<SHOP_MENU>(DB.GetDecryptionValue<string>(rowValue[(int)DF.DB_shop_money.tab]));
+			SHOP_MENU shopType = Util.GetEnumType<SHOP_MENU>(DB.GetDecryptionValue<string>(rowValue[(int)DF.DB_shop_money.choice]));
 			
 			// An empty level cell counts as level 0, so the row is shown to every player.
-			int vipLevel = null == rowValue[(int)DF.DB_shop_money.needVipLevel] ? 0 : DB.GetDecryptionValue<int>(rowValue[(int)DF.DB_shop_money.needVipLevel]);
-			int userLevel = null == rowValue[(int)DF.DB_shop_money.needLv] ? 0 : DB.GetDecryptionValue<int>(rowValue[(int)DF.DB_shop_money.needLv]);
+			int vipLevel = null == rowValue[(int)DF.DB_shop_money.need_vip_level] ? 0 : DB.GetDecryptionValue<int>(rowValue[(int)DF.DB_shop_money.need_vip_level]);
+			int userLevel = null == rowValue[(int)DF.DB_shop_money.need_lv] ? 0 : DB.GetDecryptionValue<int>(rowValue[(int)DF.DB_shop_money.need_lv]);
 			
 			//젬 판매 목록에 추가로 채널 프로덕트 추가보여지기 때문에
 			if(type == SHOP_MENU.GEM && shopType == SHOP_MENU.PREMIUM)
@@ -592,7 +592,7 @@ public class PageShopMoney : UIBasePage
 				if(page != null)
 				{
 					List<object> rowValue = dbData[i].Value as List<object>;
-					string goodsName = DB.GetDecryptionValue<string>(rowValue[(int)DF.DB_shop_money.iconName]);
+					string goodsName = DB.GetDecryptionValue<string>(rowValue[(int)DF.DB_shop_money.iconname]);
 					string explain = LocalizationManager.Instance.GetString(
 						DB.GetDecryptionValue<string>(rowValue[(int)DF.DB_shop_money.explain]));
 					

@@ -248,7 +248,7 @@ public class PageSpeicalStage : UIBasePage
 			
 			for (int monsterNum = 0; monsterNum < 6; ++monsterNum)
 			{
-				DF.DB_stage_columns_wave stageWaveMonsterId = (DF.DB_stage_columns_wave)(((int)DF.DB_stage_columns_wave.unit_id1) + (monsterNum * 2));
+				DF.DB_stage_columns_wave stageWaveMonsterId = (DF.DB_stage_columns_wave)(((int)DF.DB_stage_columns_wave.promotion_pos1) + (monsterNum * 2));
 				
 				int npcID = DB.GetInt(stageWaveTable, stageWaveMonsterId, waveId);
 				

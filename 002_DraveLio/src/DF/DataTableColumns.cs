@@ -815,6 +815,7 @@ namespace DF
 		product_server_id1 = 12,
 		product_server_id2 = 13,
 		show_exp = 14,
+		need_lv = 15,
 	}
 
 	/// <summary>
