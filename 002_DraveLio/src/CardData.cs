@@ -104,7 +104,7 @@ public class CardData : ICloneable
 			m_evolutionRating.set (value);
 			// Setting the evolution rating also resets LimitLevel from the rating table, so set
 			// EvolutionRating before reading LimitLevel.
-			LimitLevel = DB.GetInt (TABLE.DB_soul_rating_info, (int)DB_soul_rating_info.soul_maxlevel, m_evolutionRating.get ());
+			LimitLevel = DB.GetInt (TABLE.DB_soul_rating_info, DB_soul_rating_info.soul_maxlevel, m_evolutionRating.get ());
 		} 
 	}
 
@@ -243,7 +243,7 @@ public class CardData : ICloneable
 		//본인 사용자에게는 exp의 값에 따라서 level을 세팅하여 사용자의 실수를 최대한 보정한다.
 		
 
-		int level_max = DB.GetInt (DF.TABLE.DB_soul_rating_info, (int) DF.DB_soul_rating_info.soul_maxlevel, evolutionRating);
+		int level_max = DB.GetInt (DF.TABLE.DB_soul_rating_info, DF.DB_soul_rating_info.soul_maxlevel, evolutionRating);
         // Experience cap is one more than the experience total of the level below max.
         int expLimit = Util.GetUnitLevelExp(level_max - 1) + 1;
 
@@ -313,7 +313,7 @@ public class CardData : ICloneable
 	public static int CalculateLevel(int currentExp, int rating)
 	{
 		//소울레이팅에 따른 최대 레벨
-		int level_max = DB.GetInt (DF.TABLE.DB_soul_rating_info, (int)DF.DB_soul_rating_info.soul_maxlevel, rating);
+		int level_max = DB.GetInt (DF.TABLE.DB_soul_rating_info, DF.DB_soul_rating_info.soul_maxlevel, rating);
 		int level = 0;
 		int currExp = 0;
 
@@ -521,7 +521,7 @@ public class CardData : ICloneable
 
         // attack_type must be set before any attack stat is read, since CalculatePassiveStat picks
         // physical or magical bonuses from it.
-        m_attackType = (SOUL_DAMAGE_TYPE)DB.GetInt(TABLE.DB_soul_base, (int)DB_soul_base.attack_type, BaseID);
+        m_attackType = (SOUL_DAMAGE_TYPE)DB.GetInt(TABLE.DB_soul_base, DB_soul_base.attack_type, BaseID);
 
         float baseAtk = DB.GetSoulEvolution<int>(DB_soul_evolution.attack, EvolutionID);
         float baseDef = DB.GetSoulEvolution<int>(DB_soul_evolution.physical_defence, EvolutionID);
@@ -538,21 +538,21 @@ public class CardData : ICloneable
 		m_status.MagicalDefence = mDefAdd * level + baseMDef;
 		m_status.Health = hpAdd * level + baseHp;
 
-		m_status.AttackSpeed = DB.GetFloat(TABLE.DB_soul_base, (int)DB_soul_base.passive_cooltime, BaseID);
-		m_status.AttackRange = DB.GetFloat(TABLE.DB_soul_base, (int)DB_soul_base.attack_range, BaseID);
-		m_status.MoveSpeed = DB.GetFloat(TABLE.DB_soul_base, (int)DB_soul_base.f_speed_per_move_unit, BaseID);
+		m_status.AttackSpeed = DB.GetFloat(TABLE.DB_soul_base, DB_soul_base.passive_cooltime, BaseID);
+		m_status.AttackRange = DB.GetFloat(TABLE.DB_soul_base, DB_soul_base.attack_range, BaseID);
+		m_status.MoveSpeed = DB.GetFloat(TABLE.DB_soul_base, DB_soul_base.f_speed_per_move_unit, BaseID);
 
-		m_status.ChargePowerPerSec = DB.GetFloat(TABLE.DB_soul_base, (int)DB_soul_base.f_power_charge_second, BaseID);
-		m_status.ChargeManaPerSec = DB.GetFloat(TABLE.DB_soul_base, (int)DB_soul_base.f_mana_charge_second, BaseID);
+		m_status.ChargePowerPerSec = DB.GetFloat(TABLE.DB_soul_base, DB_soul_base.f_power_charge_second, BaseID);
+		m_status.ChargeManaPerSec = DB.GetFloat(TABLE.DB_soul_base, DB_soul_base.f_mana_charge_second, BaseID);
 
-		m_status.CriticalAttack = DB.GetFloat(TABLE.DB_soul_base, (int)DB_soul_base.critical_value_percent, BaseID); ;
-		m_status.CriticalRate = DB.GetFloat(TABLE.DB_soul_base, (int)DB_soul_base.f_critical_hit_percent, BaseID); ;
+		m_status.CriticalAttack = DB.GetFloat(TABLE.DB_soul_base, DB_soul_base.critical_value_percent, BaseID); ;
+		m_status.CriticalRate = DB.GetFloat(TABLE.DB_soul_base, DB_soul_base.f_critical_hit_percent, BaseID); ;
 
-		m_status.Heal = DB.GetFloat(TABLE.DB_soul_base, (int)DB_soul_base.heal, BaseID); ;
-		m_status.Recover = DB.GetFloat(TABLE.DB_soul_base, (int)DB_soul_base.recover, BaseID); ;
-		m_status.IgnoreDefence = DB.GetFloat(TABLE.DB_soul_base, (int)DB_soul_base.ignore_defence, BaseID); ;
-		m_status.GuardChance = DB.GetFloat(TABLE.DB_soul_base, (int)DB_soul_base.guard_chance, BaseID); ;
-		m_status.BloodSucking = DB.GetFloat(TABLE.DB_soul_base, (int)DB_soul_base.bloodsucking, BaseID); ;
+		m_status.Heal = DB.GetFloat(TABLE.DB_soul_base, DB_soul_base.heal, BaseID); ;
+		m_status.Recover = DB.GetFloat(TABLE.DB_soul_base, DB_soul_base.recover, BaseID); ;
+		m_status.IgnoreDefence = DB.GetFloat(TABLE.DB_soul_base, DB_soul_base.ignore_defence, BaseID); ;
+		m_status.GuardChance = DB.GetFloat(TABLE.DB_soul_base, DB_soul_base.guard_chance, BaseID); ;
+		m_status.BloodSucking = DB.GetFloat(TABLE.DB_soul_base, DB_soul_base.bloodsucking, BaseID); ;
 	}
 
 	public float GetDefaultStat(Status type)
@@ -598,7 +598,7 @@ public class CardData : ICloneable
 			{
 				EquipmentData cData = m_equipments[i];
 				
-				equipValue += CalculatePassiveStat(type, DB.GetInt(TABLE.DB_equipment, (int)DB_equipment.option1, cData.ReferenceIndex), cData.DefaultOptionValue);
+				equipValue += CalculatePassiveStat(type, DB.GetInt(TABLE.DB_equipment, DB_equipment.option1, cData.ReferenceIndex), cData.DefaultOptionValue);
 
 				Dictionary<int, float> randomOptionList = cData.GetRandomOptionList();
 				foreach(KeyValuePair<int, float> kv in randomOptionList)
@@ -613,7 +613,7 @@ public class CardData : ICloneable
 		{
 			if(m_activedSetIDList[i] > 0)
 			{
-				equipValue += CalculatePassiveStat(type, DB.GetInt(TABLE.DB_equipment_set, (int)DB_equipment_set.passive_id, m_activedSetIDList[i]), DB.GetFloat(TABLE.DB_equipment_set, (int)DB_equipment_set.passive_val, m_activedSetIDList[i]));
+				equipValue += CalculatePassiveStat(type, DB.GetInt(TABLE.DB_equipment_set, DB_equipment_set.passive_id, m_activedSetIDList[i]), DB.GetFloat(TABLE.DB_equipment_set, DB_equipment_set.passive_val, m_activedSetIDList[i]));
 			}
 		}
 		
@@ -664,7 +664,7 @@ public class CardData : ICloneable
 
         // The passive's keyword string from the table is turned into an enum; the same lookup
         // decides which stat it touches.
-        PASSIVE_EFFECT_TYPE passiveType = Util.GetEnumType<PASSIVE_EFFECT_TYPE>(DB.GetString(TABLE.DB_skill_passive, (int)DB_skill_passive.keyword, passiveID));
+        PASSIVE_EFFECT_TYPE passiveType = Util.GetEnumType<PASSIVE_EFFECT_TYPE>(DB.GetString(TABLE.DB_skill_passive, DB_skill_passive.keyword, passiveID));
 		
 		float returnValue = 0.0f;
 		
@@ -948,10 +948,10 @@ public class CardData : ICloneable
 		{
 			if(m_activedSetIDList[i] > 0)
 			{
-				passiveID = DB.GetInt(TABLE.DB_equipment_set, (int)DB_equipment_set.passive_id, m_activedSetIDList[i]);
+				passiveID = DB.GetInt(TABLE.DB_equipment_set, DB_equipment_set.passive_id, m_activedSetIDList[i]);
 				if(passiveID > 0 && IsAdditionalPassive(passiveID))
 				{
-					passiveValue = DB.GetFloat(TABLE.DB_equipment_set, (int)DB_equipment_set.passive_val, m_activedSetIDList[i]);
+					passiveValue = DB.GetFloat(TABLE.DB_equipment_set, DB_equipment_set.passive_val, m_activedSetIDList[i]);
 
 					if(returnDic.ContainsKey(passiveID))
 						returnDic[passiveID] += passiveValue;
@@ -1012,7 +1012,7 @@ public class CardData : ICloneable
 				continue;
 			}
 
-			int currSetID = DB.GetInt(TABLE.DB_equipment, (int)DB_equipment.set_id, m_equipments[i].ReferenceIndex);
+			int currSetID = DB.GetInt(TABLE.DB_equipment, DB_equipment.set_id, m_equipments[i].ReferenceIndex);
 
 			int equipCount = 0;
 			for (int j = 0; j < length; ++j)
@@ -1022,7 +1022,7 @@ public class CardData : ICloneable
 					continue;
 				}
 
-                int setID = DB.GetInt(TABLE.DB_equipment, (int)DB_equipment.set_id, m_equipments[j].ReferenceIndex);
+                int setID = DB.GetInt(TABLE.DB_equipment, DB_equipment.set_id, m_equipments[j].ReferenceIndex);
 				if (currSetID == setID)
 				{
 					checked_index.Add(j);
@@ -1034,7 +1034,7 @@ public class CardData : ICloneable
 			// pieces of a set needing 2 gives 5 / 2 = 2 entries, so duplicates in
 			// m_activedSetIDList are intended and stack later. An enable_count of 0 from the table
 			// throws here.
-			int activeCount = equipCount / DB.GetInt(TABLE.DB_equipment_set, (int)DB_equipment_set.enable_count, currSetID);
+			int activeCount = equipCount / DB.GetInt(TABLE.DB_equipment_set, DB_equipment_set.enable_count, currSetID);
 			for(int j = 0 ; j < activeCount ; ++j)
 				m_activedSetIDList.Add(currSetID);
 		}
@@ -1077,7 +1077,7 @@ public class CardData : ICloneable
 			int passiveID = kv.Key;
 			float passiveLevel = kv.Value;
 
-            passivePower += passiveLevel * DB.GetFloat(TABLE.DB_skill_passive, (int)DB_skill_passive.passive_default_val, passiveID);
+            passivePower += passiveLevel * DB.GetFloat(TABLE.DB_skill_passive, DB_skill_passive.passive_default_val, passiveID);
 		}
 
 		float skillPower = 0.0f;
@@ -1098,7 +1098,7 @@ public class CardData : ICloneable
     {
         if (passiveID == 0) return false;
 
-        PASSIVE_EFFECT_TYPE type = Util.GetEnumType<PASSIVE_EFFECT_TYPE>(DB.GetString(TABLE.DB_skill_passive, (int)DB_skill_passive.keyword, passiveID));
+        PASSIVE_EFFECT_TYPE type = Util.GetEnumType<PASSIVE_EFFECT_TYPE>(DB.GetString(TABLE.DB_skill_passive, DB_skill_passive.keyword, passiveID));
 
         return IsAdditionalPassive(type);
     }

@@ -148,7 +148,7 @@ public static class DB
     }
 
     //int 타입 반환
-    public static int GetInt(TABLE table, Enum e, int seq)
+    public static int GetInt(TABLE table, Enum e, int seq = 1)
     {
         List<object> row = GetRow(table, seq);
         int index = e.ToInt32();

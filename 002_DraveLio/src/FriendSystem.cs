@@ -208,7 +208,7 @@ public class FriendSystem
     /// <param name="userUUID">방문 대상 UUID</param>
     /// <param name="name">닉네임</param>
     /// <param name="index">Gird Index</param>
-    public void RequestVisitFriendLobby(Guid userUUID, bool isGuildMember, string name = "", int index = 0)
+    public void RequestVisitFriendLobby(Guid userUUID, bool isGuildMember = true, string name = "", int index = 0)
     {
         TargetFriendIndex = index;
         TargetFriendName  = name;

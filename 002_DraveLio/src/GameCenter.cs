@@ -85,7 +85,7 @@ public class GameCenter
 	#endregion
 	
 	#region Interface
-	public void Initialize(Action initCallBack)
+	public void Initialize(Action initCallBack = null)
 	{
 		if(Application.isMobilePlatform == false)
 		{

@@ -363,7 +363,7 @@ public class IngameBase : MonoBehaviour
         }
     }
 
-    public void StartFinishAction(bool is_success)
+    public void StartFinishAction(bool is_success = false)
     {
         StartCoroutine(FinishAction(is_success));
     }
@@ -868,7 +868,7 @@ public class IngameBase : MonoBehaviour
         CardData newCard = CardData.CreateIngame((CardData.PLAYER_TYPE)playerType, new Guid().ToString(),
             baseID, 0, evolutionRating, promotionRating, level, new short[] { 1, 1, 1 }, 0, 0);
 
-        unitInst = UnitManager.i.CreateUnit(newCard, isZombie: false, teamTag: (isAlly == true ? UnitData.TAG_GUARDIAN : UnitData.TAG_MONSTER));
+        unitInst = UnitManager.i.CreateUnit(newCard, isLeader: false, unit_tag: (isAlly == true ? UnitData.TAG_GUARDIAN : UnitData.TAG_MONSTER));
 
         if (unitInst == null)
             yield break;

@@ -650,11 +650,11 @@ public class IngameUIMain : MonoBehaviour
 				switch(t.name)
 				{
 				case "texture_player_title":
-                    t.mainTexture = Util.LoadNonUnitIcon("Title", DB.GetString(TABLE.DB_honor, App.Instance.m_userData.ArenaHonorLevel, DB_honor.honor_icon));
+                    t.mainTexture = Util.LoadNonUnitIcon("Title", DB.GetString(TABLE.DB_honor, DB_honor.honor_icon, App.Instance.m_userData.ArenaHonorLevel));
 					break;
 				case "texture_enemy_title":
                     int honorLevel = Util.GetArenaHonorLevel(App.Instance.m_arenaEnemyInfo.m_rankerInfo.arenaExp);
-                    t.mainTexture = Util.LoadNonUnitIcon("Title", DB.GetString(TABLE.DB_honor, honorLevel, DB_honor.honor_icon));
+                    t.mainTexture = Util.LoadNonUnitIcon("Title", DB.GetString(TABLE.DB_honor, DB_honor.honor_icon, honorLevel));
 					break;
 				}
 			}

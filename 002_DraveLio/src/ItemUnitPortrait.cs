@@ -131,7 +131,7 @@ public class ItemUnitPortrait : MonoBehaviour
         }
     }
 
-    public void SetStar(int evolutionRating, int promotionRating)
+    public void SetStar(int evolutionRating, int promotionRating = 0)
     {
         if (m_star != null)  m_star.spriteName = Util.GetIconStarSpriteName(evolutionRating, promotionRating);
     }

@@ -78,7 +78,7 @@ public class PageEquipmentConfirm : UIBasePage
 		}
 	}
 
-	public void Set(EquipmentData equipData, EventDelegate.Callback confirmCallBack, EventDelegate.Callback againDrawCallBack)
+	public void Set(EquipmentData equipData, EventDelegate.Callback confirmCallBack, EventDelegate.Callback againDrawCallBack = null)
 	{
 		if(confirmCallBack != null) {
 			m_onConfirm = new EventDelegate(confirmCallBack);

@@ -112,7 +112,7 @@ public class PageRoulette : UIBasePage
 					continue;
 
 				groupNum = spin + 1;
-                content = m_board[spin].AddContent(itemCount);
+                content = m_board[spin].AddContent(itemCount).GetComponent<SpinContent>();
 				item = content.GetComponent<ItemRouletteContent>();
 				
 				if (item != null)

@@ -192,7 +192,7 @@ public class PageUnitScreen : UIBasePage
         OnClickClose();
     }
 
-    public void SetSelectedUnit(CardData cardData, bool isDeployDefenceTeam)
+    public void SetSelectedUnit(CardData cardData, bool isDeployDefenceTeam = false)
     {
         m_selectedCardData = cardData;
         m_isSelectedUnitDeployDefenceTeam = isDeployDefenceTeam;

@@ -481,7 +481,7 @@ public class ParticlePlayer : MonoBehaviour
         }
     }
 
-    public void SpawnBuffText(string buffText, Vector3 targetPosition, bool isBottomPosition)
+    public void SpawnBuffText(string buffText, Vector3 targetPosition, bool isBottomPosition = false)
     {
         GamePoolManager gp = GamePoolManager.Instance;
         Transform tr_dam_text = gp.SpawnStatResultText(DAMAGE_TEXT_TYPE.BuffText.ToString());

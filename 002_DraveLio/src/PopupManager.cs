@@ -137,7 +137,7 @@ public class PopupManager {
 			popupComponent.ShowLabelMessage(level);
 		}
 	}
-	public void InstSimpleMessagePopup(string text, bool isLocaliztion){
+	public void InstSimpleMessagePopup(string text, bool isLocaliztion = true){
 		SimpleMessagePopup popupComponent = InstancePopupPrefab<SimpleMessagePopup>(Camera.main.transform, ref m_simpleMessagePrefab);
 		if(false == object.Equals(popupComponent, null)){
 			popupComponent.ShowLabelMessage(text, isLocaliztion);

@@ -1338,7 +1338,7 @@ private bool m_isChangeOldVersionFile;
 	/// Saves the slot at once. The hero key list is rewritten only when a new hero is added,
 	/// because existing keys are already in it.
 	/// </summary>
-	public void SaveHeroAwakening(int heroSeq, int slotIndex, bool isFirstAwakening)
+	public void SaveHeroAwakening(int heroSeq, int slotIndex, bool isFirstAwakening = false)
 	{
 		if (m_heroAwakenings.ContainsKey(heroSeq))
 		{

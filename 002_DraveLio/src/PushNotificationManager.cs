@@ -331,7 +331,7 @@ public class PushNotificationManager : MonoBehaviour
     /// <summary>
     ///  서버에서 푸쉬 수신 동의 값 가져옴
     /// </summary>
-    public IEnumerator GetPushNotificationStatus(System.Action<bool> callback)
+    public IEnumerator GetPushNotificationStatus(System.Action<bool> callback = null)
     {
         // Off mobile the method ends without invoking the callback.
         bool isSuccess = true;

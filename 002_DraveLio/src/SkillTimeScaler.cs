@@ -131,7 +131,7 @@ public class SkillTimeScaler : MonoBehaviour {
 	}
 
 	// 켜둘 것 : 유닛, 유닛 스킬 오브젝트, 스킬 오브젝트
-	public void Resume(Unit unit_ignore, bool is_new_action=true) 
+	public void Resume(Unit unit_ignore = null, bool is_new_action=true) 
 	{
 		// 배틀이 강제로 정지되어있으면 리턴
 		if(m_isForcePause)

@@ -436,7 +436,7 @@ public class SoulChangeButton : MonoBehaviour
 
         if (IngameUIMain.Instance != null && m_toggle != null)
         {
-            IngameUIMain.Instance.SetAutoPlayState(m_toggle.value, useSfx: true, isPlayUserAction: false);
+            IngameUIMain.Instance.SetAutoPlayState(m_toggle.value, useCollider: true, isUserMsg: false);
         }
     }
 

@@ -19,7 +19,7 @@ public class UnitAnimation : MonoBehaviour
     }
 
 
-    public void FadeOut(float late, string callback)
+    public void FadeOut(float late, string callback = null)
     {
         Hashtable args = new Hashtable();
         args.Add("from", 1f);

@@ -140,7 +140,7 @@ public class UnitController : MonoBehaviour
         args.Add("oncompleteparams", "jump");
         iTween.MoveTo(base.gameObject, args);
     }
-    public void StartKnockBack(Unit from_enemy, CC_TYPE knockback_type, float amount, float ccTime)
+    public void StartKnockBack(Unit from_enemy, CC_TYPE knockback_type, float amount, float ccTime = 1)
     {
         // Knockback, push and both pulls are ignored while any tween is running, so they never
         // interrupt a dash, jump or another crowd-control move.

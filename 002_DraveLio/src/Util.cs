@@ -270,7 +270,7 @@ public static class Util
 	#endregion
 
     #region static Texture2D LoadNonUnitIcon(category, filename) - Arcane, Event, Item, SoulPiece, Type
-    public static Texture2D LoadNonUnitIcon(string category, string filename, bool isNullEmptyMark)
+    public static Texture2D LoadNonUnitIcon(string category, string filename, bool isNullEmptyMark = false)
     {
         StringBuilder path = new StringBuilder();
         path.Append("ui/image/icon/");
@@ -3570,7 +3570,7 @@ public static class Util
     }
     #endregion
 
-    public static int GetTargetFrameRate(bool isInGame)
+    public static int GetTargetFrameRate(bool isInGame = true)
     {
         int level = PrivateDBManager.Instance.m_gameSetting.m_frameRateLevel;
         // Out-of-range setting levels fall back to 0. The framerate arrays are indexed 0 to 2.

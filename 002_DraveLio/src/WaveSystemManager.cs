@@ -226,7 +226,7 @@ public class WaveSystemManager : MonoBehaviour
     {
       foreach (CardData card_data in pair.Value.m_cards)
       {
-        Util.AddPoolBoneAnimation(card_data.BaseID, card_data.PromotionID, isReady: false, isLoad: false);
+        Util.AddPoolBoneAnimation(card_data.BaseID, card_data.PromotionID, isTower: false, isLock: false);
       }
     }
   }

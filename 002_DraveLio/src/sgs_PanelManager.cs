@@ -121,8 +121,8 @@ public class sgs_PanelManager : MonoBehaviour
         Instance.ShowMainScreenInst();
     }
 
-    public static bool ShowScreen(string screenName, string panelName,
-                                  bool isAdditional, bool isHideParent,
+    public static bool ShowScreen(string screenName, string panelName = "all",
+                                  bool isAdditional = true, bool isHideParent = false,
                                   bool isQueued = false, bool isAllQueued = false, bool isToggle = false)
     {
         return Instance.ShowScreenInst(screenName, panelName, isAdditional, isHideParent, isQueued, isAllQueued, isToggle);
