@@ -59,9 +59,9 @@ public class ArenaEnemyInfoPopup : MonoBehaviour
 				{
 					m_unitList[ i ].Set(
 					    gameUnitInfo.referenceIndex,
-					    CardData.CalculateLevel( gameUnitInfo.unitExp, gameUnitInfo.unitRating ),
-						gameUnitInfo.unitPromotion,
-						gameUnitInfo.unitRating,
+					    CardData.CalculateLevel( gameUnitInfo.unitExp, (int)gameUnitInfo.unitRating ),
+						(int)gameUnitInfo.unitPromotion,
+						(int)gameUnitInfo.unitRating,
 						( enemyOppInfo.leaderUnitUUID == gameUnitInfo.uuid ) 
 					);
 				}

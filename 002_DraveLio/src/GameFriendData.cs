@@ -127,8 +127,8 @@ public class GameFriendData
                                             , friendInfo.mercenary.uuid.ToString()
                                             , friendInfo.mercenary.index
                                             , friendInfo.mercenary.exp
-                                            , friendInfo.mercenary.rating
-                                            , friendInfo.mercenary.promoation
+                                            , (int)friendInfo.mercenary.rating
+                                            , (int)friendInfo.mercenary.promoation
                                             , false
                                             , null
                                             , 0

@@ -352,7 +352,7 @@ public partial class GamePacketHandler
 		m_s2cStub.CG_RequestBuildSoulConditionOK = CG_RequestBuildSoulConditionOK;
 		m_s2cStub.CG_RequestBuildSoulConditionCancel = CG_RequestBuildSoulConditionCancel;
 		m_s2cStub.CG_RequestBuildSoulCompleteWithArcaneStoneOK = CG_RequestBuildSoulCompleteWithArcaneStoneOK;
-		m_s2cStub.CG_RequestBuildSoulCompleteWithArcaneStoneCancel = CG_RequestBuildSoulCompleteWithJewelCancel;
+		m_s2cStub.CG_RequestBuildSoulCompleteWithArcaneStoneCancel = CG_RequestBuildSoulCompleteWithArcaneStoneCancel;
 
 		// Rank, league and random match replies. The GC_ league reward notice is pushed by the
 		// server, not requested.
@@ -516,7 +516,7 @@ public partial class GamePacketHandler
 
 		// Gather replies: info, start and level up.
 		Debug.Log("Initialize GamePacketHandler.33");
-		m_s2cStub.CG_RequestGatherInfoOK = CG_ReuqestGatherInfoOK;
+		m_s2cStub.CG_RequestGatherInfoOK = CG_RequestGatherInfoOK;
 		m_s2cStub.CG_RequestGatherInfoCancel = CG_RequestGatherInfoCancel;
 		m_s2cStub.CG_RequestGatherStartOK = CG_RequestGatherStartOK;
 		m_s2cStub.CG_RequestGatherStartCancel = CG_RequestGatherStartCancel;

@@ -7,7 +7,7 @@ using UnityEngine;
 /// </summary>
 public class GuildInfoView : MonoBehaviour
 {
-	public GuildInfo m_guildInfo = null;
+	public GuildInfo m_guildInfo;
 	public UITexture m_markBackground = null;
 	public UITexture m_markPattern = null;
 	public UILabel m_guildName = null;

@@ -19,7 +19,7 @@ public class HeroData
 		m_isNewHero = true;
 		
 		HeroBaseID = info.heroRepIndex;
-		HighestSoulPromotion = info.highestSoulPromotion;
+		HighestSoulPromotion = (int)info.highestSoulPromotion;
 
 		// A missing list leaves m_slotStatusList null, which the getters below treat as having no
 		// slots.

@@ -287,10 +287,9 @@ public class PacketManager : MonoBehaviour
                         // A copy is kept so RemoveSendPacketData can clear it without changing the
                         // queued entry.
                         m_lastSentMessage = (SendMessage)sendMessage.ShallowCopy();
-                        // The queue itself is passed as the argument, but SendMessageMonitor takes
-                        // no parameters; the monitor only watches m_lastSentMessage, and this loop
-                        // waits for it to finish before touching the queue again.
-                        yield return StartCoroutine("SendMessageMonitor", m_sendMessageQueue);
+                        // The monitor only watches m_lastSentMessage, and this loop waits for it to
+                        // finish before touching the queue again.
+                        yield return StartCoroutine("SendMessageMonitor");
                     }
                     else
                     {

@@ -437,9 +437,9 @@ public class PageGuildWarBattleMap : UIBasePage
 			for (int i = 0; i < infoCount; i++)
 			{
 				m_unitList[i].Set((int)defenceTeamInfo.unitTeamInfos[i].unitRefIndex,
-									CardData.CalculateLevel(defenceTeamInfo.unitTeamInfos[i].unitExp, defenceTeamInfo.unitTeamInfos[i].unitRating),
-									defenceTeamInfo.unitTeamInfos[i].unitPromotion,
-									defenceTeamInfo.unitTeamInfos[i].unitRating,
+									CardData.CalculateLevel(defenceTeamInfo.unitTeamInfos[i].unitExp, (int)defenceTeamInfo.unitTeamInfos[i].unitRating),
+									(int)defenceTeamInfo.unitTeamInfos[i].unitPromotion,
+									(int)defenceTeamInfo.unitTeamInfos[i].unitRating,
 									(int)defenceTeamInfo.unitTeamInfos[i].unitHealthPercent,
  									defenceTeamInfo.unitTeamInfos[i].isLeader);
 			}

@@ -482,7 +482,7 @@ public class PageGuildWarMemberSetting : UIBasePage
         {
 			//리스트 만큼, 각 유닛 정보를 설정해주면 된다.
             m_unitList[i].Set(defenceTeamInfo.unitTeamInfos[i].unitRefIndex,
-                              CardData.CalculateLevel(defenceTeamInfo.unitTeamInfos[i].unitExp, defenceTeamInfo.unitTeamInfos[i].unitRating),
+                              CardData.CalculateLevel(defenceTeamInfo.unitTeamInfos[i].unitExp, (int)defenceTeamInfo.unitTeamInfos[i].unitRating),
                               (int)defenceTeamInfo.unitTeamInfos[i].unitPromotion,
                               (int)defenceTeamInfo.unitTeamInfos[i].unitRating,
                               false);
