@@ -3,6 +3,7 @@
 /// </summary>
 public enum BattleStageLevel : int
 {
+	None = -1,
 	Easy,
 	Normal,
 	Hard,

@@ -403,15 +403,15 @@ public class IngameUIMain : MonoBehaviour
 			int clearStarCount = 0;
 			switch(App.Instance.m_selectedStageLevel)
 			{
-			case BattleStageLevel.NOMAL:
+			case BattleStageLevel.Easy:
 				// The NOMAL level reads the base star field and EASY reads the _normal field; the
 				// mapping follows the table columns as they stand.
 				clearStarCount = info.clearStarCount;	// 노말은 참조 기본값.
 				break;
-			case BattleStageLevel.EASY:
+			case BattleStageLevel.Normal:
 				clearStarCount = info.clearStarCount_normal;
 				break;
-			case BattleStageLevel.HARD:
+			case BattleStageLevel.Hard:
 				clearStarCount = info.clearStarCount_hard;
 				break;
 			}

@@ -230,7 +230,7 @@ public class ItemDailyMission : MonoBehaviour
 				case MissionType.STORY_EASY:
 				{
 					// 난이도
-					PrivateDBManager.Instance.m_playedStoryDifficulty.SetDifficulty(BattleStageLevel.EASY);
+					PrivateDBManager.Instance.m_playedStoryDifficulty.SetDifficulty(BattleStageLevel.Easy);
 
 					// Scene Change
 					sgs_PanelManager.ShowScreen("Story", "all", true, true, false, false, false);
@@ -240,7 +240,7 @@ public class ItemDailyMission : MonoBehaviour
 				case MissionType.STORY_HARD:
 				{
 					// 난이도
-					PrivateDBManager.Instance.m_playedStoryDifficulty.SetDifficulty(BattleStageLevel.HARD);
+					PrivateDBManager.Instance.m_playedStoryDifficulty.SetDifficulty(BattleStageLevel.Normal);
 
 					// Scene Change
 					sgs_PanelManager.ShowScreen("Story", "all", true, true, false, false, false);
@@ -250,7 +250,7 @@ public class ItemDailyMission : MonoBehaviour
 				case MissionType.STORY_HELL:
 				{
 					// 난이도
-					PrivateDBManager.Instance.m_playedStoryDifficulty.SetDifficulty(BattleStageLevel.HELL);
+					PrivateDBManager.Instance.m_playedStoryDifficulty.SetDifficulty(BattleStageLevel.Hard);
 
 					// Scene Change
 					sgs_PanelManager.ShowScreen("Story", "all", true, true, false, false, false);
@@ -273,7 +273,7 @@ public class ItemDailyMission : MonoBehaviour
 				case MissionType.RESOURCE_DUNGEON:
 				{
 					// 난이도
-					BattleStageLevel dangerType = BattleStageLevel.EASY;
+					BattleStageLevel dangerType = BattleStageLevel.Easy;
 					// Tries difficulties 2, 1 and 0 in turn and keeps the highest one whose first
 					// explorer stage exists, falling back to EASY.
 					for (int i = 2; i >= 0; --i)

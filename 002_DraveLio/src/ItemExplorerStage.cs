@@ -64,13 +64,13 @@ public class ItemExplorerStage : MonoBehaviour
         string spriteName = null;
         switch (difficulty)
         {
-            case BattleStageLevel.STAGE_LEVEL_EASY:
+            case BattleStageLevel.Easy:
                 spriteName = "stage_frame1";
                 break;
-            case BattleStageLevel.STAGE_LEVEL_NORMAL:
+            case BattleStageLevel.Normal:
                 spriteName = "stage_frame2";
                 break;
-            case BattleStageLevel.STAGE_LEVEL_HARD:
+            case BattleStageLevel.Hard:
                 spriteName = "stage_frame3";
                 break;
         }

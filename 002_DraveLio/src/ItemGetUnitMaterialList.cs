@@ -29,8 +29,8 @@ public class ItemGetUnitMaterialList : MonoBehaviour {
 
 		// The loop walks from BOSS down to STORY and picks the first level whose max area is at
 		// least m_area. If none fits, the level stays STORY.
-		m_stageLevel = BattleStageLevel.STORY;
-		for (int i = ((int)BattleStageLevel.BOSS); i >= ((int)BattleStageLevel.STORY); --i)
+		m_stageLevel = BattleStageLevel.Easy;
+		for (int i = ((int)BattleStageLevel.Hard); i >= ((int)BattleStageLevel.Easy); --i)
 		{
 			int maxArea = App.Instance.GetMaxAreaIndex((BattleStageLevel)i);
 			if (m_area <= maxArea)
@@ -62,13 +62,13 @@ public class ItemGetUnitMaterialList : MonoBehaviour {
 
 		switch (m_stageLevel)
 		{ 
-			case BattleStageLevel.STORY:
+			case BattleStageLevel.Easy:
 				m_iconTex.mainTexture = Util.LoadNonUnitIcon("Mission", "Mission_Story_01");
 				break;
-			case BattleStageLevel.ADVANCED:
+			case BattleStageLevel.Normal:
 				m_iconTex.mainTexture = Util.LoadNonUnitIcon("Mission", "Mission_Story_02");
 				break;
-			case BattleStageLevel.BOSS:
+			case BattleStageLevel.Hard:
 				m_iconTex.mainTexture = Util.LoadNonUnitIcon("Mission", "Mission_Story_03");
 				break;
 		}

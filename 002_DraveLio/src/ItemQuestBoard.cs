@@ -91,7 +91,7 @@ public class ItemQuestBoard : UnityEngine.MonoBehaviour
 		if (this.m_isMainQuestItem)
 		{
 			this.m_questStageID = HelperExtensions.TableExtensions.GetInt(DF.TABLE.DB_quest, DF.DB_quest.limit_stage_start, this.m_questID);
-			StoryStageInfo storyStageInfo = App.Instance.GetStoryStageInfo(this.m_questAreaID, this.m_questStageID, BattleStageLevel.BSL_NORMAL);
+			StoryStageInfo storyStageInfo = App.Instance.GetStoryStageInfo(this.m_questAreaID, this.m_questStageID, BattleStageLevel.Easy);
 			// Startable only when the start stage resolves to a positive area and stage index and
 			// this quest is the player's current, unfinished main quest.
 			this.m_isEnabledQuest = (storyStageInfo.area_index > 0 && storyStageInfo.stage_index > 0 && App.Instance.m_mainQuestData != null && App.Instance.m_mainQuestData.QuestIndex == this.m_questID && !App.Instance.m_mainQuestData.m_isComplete);
@@ -170,7 +170,7 @@ public class ItemQuestBoard : UnityEngine.MonoBehaviour
 				// this area and stage in normal difficulty.
 				App.Instance.m_selected_area = this.m_questAreaID;
 				App.Instance.m_selected_stage = this.m_questStageID;
-				PrivateDBManager.Instance.m_playedStoryDifficulty.SetDifficulty(BattleStageLevel.BSL_NORMAL);
+				PrivateDBManager.Instance.m_playedStoryDifficulty.SetDifficulty(BattleStageLevel.Easy);
 				sgs_PanelManager.ShowScreen("StoryStage", "StoryStage", true, false, false, false, false);
 			}
 			else if (App.Instance.m_heroQuestData.IsTalkEnd)

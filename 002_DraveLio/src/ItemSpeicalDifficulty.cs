@@ -62,23 +62,23 @@ public class ItemSpeicalDifficulty : MonoBehaviour
             case GAME_MODE.WEEK:
                 {
                     // 난이도에 맞는 result테이블을 셋팅합니다. ( Enum순서대로 할당 )
-                    if (m_difficulty == BattleStageLevel.easy) { resultTable = DF.TABLE.DB_stage_special_week_1_result; }
-                    else if (m_difficulty == BattleStageLevel.normal) { resultTable = DF.TABLE.DB_stage_special_week_2_result; }
-                    else if (m_difficulty == BattleStageLevel.hard) { resultTable = DF.TABLE.DB_stage_special_week_3_result; }
-                    else if (m_difficulty == BattleStageLevel.veryhard) { resultTable = DF.TABLE.DB_stage_special_week_4_result; }
-                    else if (m_difficulty == BattleStageLevel.extreme) { resultTable = DF.TABLE.DB_stage_special_week_5_result; }
-                    else if (m_difficulty == BattleStageLevel.chain) { resultTable = DF.TABLE.DB_stage_special_week_6_result; }
+                    if (m_difficulty == BattleStageLevel.Easy) { resultTable = DF.TABLE.DB_stage_special_week_1_result; }
+                    else if (m_difficulty == BattleStageLevel.Normal) { resultTable = DF.TABLE.DB_stage_special_week_2_result; }
+                    else if (m_difficulty == BattleStageLevel.Hard) { resultTable = DF.TABLE.DB_stage_special_week_3_result; }
+                    else if (m_difficulty == BattleStageLevel.Nightmare) { resultTable = DF.TABLE.DB_stage_special_week_4_result; }
+                    else if (m_difficulty == BattleStageLevel.Hell) { resultTable = DF.TABLE.DB_stage_special_week_5_result; }
+                    else if (m_difficulty == BattleStageLevel.Inferno) { resultTable = DF.TABLE.DB_stage_special_week_6_result; }
                 }
                 break;
             case GAME_MODE.UNITY_STONE:
                 {
                     // 난이도에 맞는 result테이블을 셋팅합니다. ( Enum순서대로 할당 )
-                    if (m_difficulty == BattleStageLevel.easy) { resultTable = DF.TABLE.DB_stage_special_unity_1_result; }
-                    else if (m_difficulty == BattleStageLevel.normal) { resultTable = DF.TABLE.DB_stage_special_unity_2_result; }
-                    else if (m_difficulty == BattleStageLevel.hard) { resultTable = DF.TABLE.DB_stage_special_unity_3_result; }
-                    else if (m_difficulty == BattleStageLevel.veryhard) { resultTable = DF.TABLE.DB_stage_special_unity_4_result; }
-                    else if (m_difficulty == BattleStageLevel.extreme) { resultTable = DF.TABLE.DB_stage_special_unity_5_result; }
-                    else if (m_difficulty == BattleStageLevel.chain) { resultTable = DF.TABLE.DB_stage_special_unity_6_result; }
+                    if (m_difficulty == BattleStageLevel.Easy) { resultTable = DF.TABLE.DB_stage_special_unity_1_result; }
+                    else if (m_difficulty == BattleStageLevel.Normal) { resultTable = DF.TABLE.DB_stage_special_unity_2_result; }
+                    else if (m_difficulty == BattleStageLevel.Hard) { resultTable = DF.TABLE.DB_stage_special_unity_3_result; }
+                    else if (m_difficulty == BattleStageLevel.Nightmare) { resultTable = DF.TABLE.DB_stage_special_unity_4_result; }
+                    else if (m_difficulty == BattleStageLevel.Hell) { resultTable = DF.TABLE.DB_stage_special_unity_5_result; }
+                    else if (m_difficulty == BattleStageLevel.Inferno) { resultTable = DF.TABLE.DB_stage_special_unity_6_result; }
                 }
                 break;
         }

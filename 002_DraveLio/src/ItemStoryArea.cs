@@ -150,9 +150,9 @@ public class ItemStoryArea : MonoBehaviour
             // Difficulties other than easy, normal and hard leave the star count at zero.
             switch(App.Instance.m_selectedStageLevel)
             {
-                case BattleStageLevel.easy: { starCount = info.clearStarCount;} break;
-                case BattleStageLevel.normal: { starCount = info.clearStarCount_normal;} break;
-                case BattleStageLevel.hard: { starCount = info.clearStarCount_hard;} break;
+                case BattleStageLevel.Easy: { starCount = info.clearStarCount;} break;
+                case BattleStageLevel.Normal: { starCount = info.clearStarCount_normal;} break;
+                case BattleStageLevel.Hard: { starCount = info.clearStarCount_hard;} break;
             }
             // 모든 stage result 테이블 검색.
 
@@ -206,17 +206,17 @@ public class ItemStoryArea : MonoBehaviour
             // Any difficulty other than these three sets null sprite names on the boss button.
             switch ((BattleStageLevel)difficulty)
             {
-                case BattleStageLevel.easy:
+                case BattleStageLevel.Easy:
                     spriteName = "stageIconBoss_Easy";
                     lockSpriteName = "stageIconLock2_Easy";
                     break;
 
-                case BattleStageLevel.normal:
+                case BattleStageLevel.Normal:
                     spriteName = "stageIconBoss_Normal";
                     lockSpriteName = "stageIconLock2_Normal";
                     break;
 
-                case BattleStageLevel.hard:
+                case BattleStageLevel.Hard:
                     spriteName = "stageIconBoss_Hard";
                     lockSpriteName = "stageIconLock2_Hard";
                     break;

@@ -251,19 +251,19 @@ public class ItemStoryStage : MonoBehaviour
             string lockSpriteName = null;
             switch (difficulty)
             {
-                case BattleStageLevel.easy:
+                case BattleStageLevel.Easy:
                     // SetDifficulty reads m_isExistBoss, so it must run after SetStageData for
                     // boss stages to get boss sprites.
                     spriteName = m_isExistBoss ? "stageIconBoss_Easy" : "stageIcon_Easy";
                     lockSpriteName = m_isExistBoss ? "stageIconLock2_Easy" : "stageIconLock1_Easy";
                     break;
 
-                case BattleStageLevel.normal:
+                case BattleStageLevel.Normal:
                     spriteName = m_isExistBoss ? "stageIconBoss_Normal" : "stageIcon_Normal";
                     lockSpriteName = m_isExistBoss ? "stageIconLock2_Normal" : "stageIconLock1_Normal";
                     break;
 
-                case BattleStageLevel.hard:
+                case BattleStageLevel.Hard:
                     spriteName = m_isExistBoss ? "stageIconBoss_Hard" : "stageIcon_Hard";
                     lockSpriteName = m_isExistBoss ? "stageIconLock2_Hard" : "stageIconLock1_Hard";
                     break;
@@ -306,7 +306,7 @@ public class ItemStoryStage : MonoBehaviour
 
             BattleStageLevel currentDifficulty = App.Instance.m_selectedStageLevel;
             // Easy stages open directly; normal and hard need stars on the previous difficulty.
-            if (currentDifficulty == BattleStageLevel.easy)
+            if (currentDifficulty == BattleStageLevel.Easy)
             {
                 // 쉬움 난이도의 스토리는 모두 spriteOn으로 되어 있으므로 이미 클리어한 스테이지는 맵에 표시 되고 있지 않음.(= 곧바로 스테이지 선택할 수 있음)
                 PageMapStory.Instance.SelectStoryStage(m_areaID, m_stageID);
@@ -317,17 +317,17 @@ public class ItemStoryStage : MonoBehaviour
                 int clearCount = 0;
 
                 // 쉬움 난이도 스토리의 정보를 얻는다. 
-                StoryStageInfo storyInfo = App.Instance.GetStoryStageInfo(m_areaID, m_stageID, BattleStageLevel.MAX);
+                StoryStageInfo storyInfo = App.Instance.GetStoryStageInfo(m_areaID, m_stageID, BattleStageLevel.Easy);
 
                 // 보통
-                if (currentDifficulty == BattleStageLevel.normal)
+                if (currentDifficulty == BattleStageLevel.Normal)
                 {
                     // Normal requires a star on easy and hard requires a star on normal.
                     clearCount = storyInfo.clearStarCount;
 
                 }
                 // 어려움
-                else if (currentDifficulty == BattleStageLevel.hard)
+                else if (currentDifficulty == BattleStageLevel.Hard)
                 {
                     clearCount = storyInfo.clearStarCount_normal;
                 }
@@ -364,7 +364,7 @@ public class ItemStoryStage : MonoBehaviour
             SoundManager.PlaySFX(Util.LoadAudioClip("page01", "Sounds/UISound"));
 
             // 이 스테이지가 스토리 에리어의 첫번째 스테이지인지 체크
-            StoryStageInfo info = App.Instance.GetStoryStageInfo(m_areaID, m_stageID, BattleStageLevel.MAX);
+            StoryStageInfo info = App.Instance.GetStoryStageInfo(m_areaID, m_stageID, BattleStageLevel.Easy);
 
             // Names the stage to clear first: stage 1 of area 3 points to "2-10", stage 4 of area
             // 3 to "3-3".
@@ -376,19 +376,19 @@ public class ItemStoryStage : MonoBehaviour
             if (info.area_index == 0)
             {
                 levelName = LocalizationManager.Instance.GetString("SYS_stage_mode_01");
-                if (currentDifficulty >= BattleStageLevel.normal)
+                if (currentDifficulty >= BattleStageLevel.Normal)
                 {
                     levelName = levelName + ", " + LocalizationManager.Instance.GetString("SYS_stage_mode_02");
                 }
-                if (currentDifficulty == BattleStageLevel.hard)
+                if (currentDifficulty == BattleStageLevel.Hard)
                 {
                     levelName = levelName + ", " + LocalizationManager.Instance.GetString("SYS_stage_mode_03");
                 }
             }
-            else if (info.stageLevel == (int)BattleStageLevel.easy)
+            else if (info.stageLevel == (int)BattleStageLevel.Easy)
             {
                 levelName = LocalizationManager.Instance.GetString("SYS_stage_mode_02");
-                if (currentDifficulty == BattleStageLevel.hard)
+                if (currentDifficulty == BattleStageLevel.Hard)
                 {
                     levelName = levelName + ", " + LocalizationManager.Instance.GetString("SYS_stage_mode_03");
                 }

@@ -77,14 +77,14 @@ public class PageMapSpecialExplorer : UIBasePage {
 
         // Only the toggle for the saved level is turned on; any other level leaves all three
         // toggles as they were.
-        if (App.Instance.m_selectedStageLevel == BattleStageLevel.Normal) {
+        if (App.Instance.m_selectedStageLevel == BattleStageLevel.Easy) {
             m_difficultyNormal.value = true;
         }
-        else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Challengable)
+        else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Normal)
         {
             m_difficultyChallenge.value = true;
         }
-        else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Legendary)
+        else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Hard)
         {
             m_difficultyLegend.value = true;
         }
@@ -267,15 +267,15 @@ public class PageMapSpecialExplorer : UIBasePage {
     }
 
 	public void OnClickDifficultyNormal() {
-		ChangeDifficulty( BattleStageLevel.Normal );
+		ChangeDifficulty( BattleStageLevel.Easy );
 	}
     public void OnClickDifficultyChallenge()
     {
-        ChangeDifficulty(BattleStageLevel.Challengable);
+        ChangeDifficulty(BattleStageLevel.Normal);
     }
     public void OnClickDifficultyLegend()
     {
-        ChangeDifficulty(BattleStageLevel.Legendary);
+        ChangeDifficulty(BattleStageLevel.Hard);
     }
     void ChangeDifficulty(BattleStageLevel difficulty)
     {
@@ -286,21 +286,21 @@ public class PageMapSpecialExplorer : UIBasePage {
         string changeString = null;
         bool isOpened= true;
 
-        if (BattleStageLevel.Normal == difficulty)
+        if (BattleStageLevel.Easy == difficulty)
         {
             changeString = LocalizationManager.Instance.GetString("SYS_stage_mode_01");
         }
-        else if (BattleStageLevel.Challengable == difficulty)
+        else if (BattleStageLevel.Normal == difficulty)
         {
             // Whether a difficulty is unlocked is judged only by area 1, stage 1 of that
             // difficulty.
-            isOpened = App.Instance.IsExistExplorerStage(1, 1, BattleStageLevel.Challengable);
+            isOpened = App.Instance.IsExistExplorerStage(1, 1, BattleStageLevel.Normal);
             originString = LocalizationManager.Instance.GetString("SYS_stage_mode_01");
             changeString = LocalizationManager.Instance.GetString("SYS_stage_mode_02");
         }
-        else if (BattleStageLevel.Legendary == difficulty)
+        else if (BattleStageLevel.Hard == difficulty)
         {
-            isOpened = App.Instance.IsExistExplorerStage(1, 1, BattleStageLevel.Legendary);
+            isOpened = App.Instance.IsExistExplorerStage(1, 1, BattleStageLevel.Hard);
             originString = LocalizationManager.Instance.GetString("SYS_stage_mode_02");
             changeString = LocalizationManager.Instance.GetString("SYS_stage_mode_03");
         }
@@ -321,15 +321,15 @@ public class PageMapSpecialExplorer : UIBasePage {
         {
             // When the level is locked, the toggle for the current level is set back on, so the
             // locked one does not stay ticked.
-            if (App.Instance.m_selectedStageLevel == BattleStageLevel.Normal)
+            if (App.Instance.m_selectedStageLevel == BattleStageLevel.Easy)
             {
                 m_difficultyNormal.value = true;
             }
-            else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Challengable)
+            else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Normal)
             {
                 m_difficultyChallenge.value = true;
             }
-            else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Legendary)
+            else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Hard)
             {
                 m_difficultyLegend.value = true;
             }

@@ -20,7 +20,7 @@ public class PageMapStory : UIBasePage
     private CharacterAnimation m_unitAniObject = null;
     private CharacterAnimation m_lastBossAniObject = null;
 
-    private BattleStageLevel m_prevDifficulty = BattleStageLevel.NONE;
+    private BattleStageLevel m_prevDifficulty = BattleStageLevel.None;
 
     ItemStoryArea m_currentArea = null;
     ItemStoryStage m_lastPlayedStage = null;
@@ -109,15 +109,15 @@ public class PageMapStory : UIBasePage
         // The selected difficulty is restored from the saved one, and the matching toggle is set
         // before the map is built, so the map uses that difficulty.
         App.Instance.m_selectedStageLevel = PrivateDBManager.Instance.m_playedStoryDifficulty.Difficulty;
-        if (App.Instance.m_selectedStageLevel == BattleStageLevel.NORMAL)
+        if (App.Instance.m_selectedStageLevel == BattleStageLevel.Easy)
         {
             m_difficultyNormal.value = true;
         }
-        else if (App.Instance.m_selectedStageLevel == BattleStageLevel.CHALLENGE)
+        else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Normal)
         {
             m_difficultyChallenge.value = true;
         }
-        else if (App.Instance.m_selectedStageLevel == BattleStageLevel.LEGEND)
+        else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Hard)
         {
             m_difficultyLegend.value = true;
         }
@@ -196,15 +196,15 @@ public class PageMapStory : UIBasePage
         // 진행했던 스테이지가 남아 있을 경우
         if (m_prevAreaIndex == 0)
         {
-            if (App.Instance.m_selectedStageLevel == BattleStageLevel.NORMAL)
+            if (App.Instance.m_selectedStageLevel == BattleStageLevel.Easy)
             {
                 areaIndex = PrivateDBManager.Instance.m_playedEasyStoryStage.m_areaSeq;
             }
-            else if (App.Instance.m_selectedStageLevel == BattleStageLevel.CHALLENGE)
+            else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Normal)
             {
                 areaIndex = PrivateDBManager.Instance.m_playedNormalStoryStage.m_areaSeq;
             }
-            else if (App.Instance.m_selectedStageLevel == BattleStageLevel.LEGEND)
+            else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Hard)
             {
                 areaIndex = PrivateDBManager.Instance.m_playedHardStoryStage.m_areaSeq;
             }
@@ -412,17 +412,17 @@ public class PageMapStory : UIBasePage
 
     public void OnClickDifficultyNormal()
     {
-        ChangeDifficulty(BattleStageLevel.NORMAL);
+        ChangeDifficulty(BattleStageLevel.Easy);
     }
 
     public void OnClickDifficultyChallenge()
     {
-        ChangeDifficulty(BattleStageLevel.CHALLENGE);
+        ChangeDifficulty(BattleStageLevel.Normal);
     }
 
     public void OnClickDifficultyLegend()
     {
-        ChangeDifficulty(BattleStageLevel.LEGEND);
+        ChangeDifficulty(BattleStageLevel.Hard);
     }
 
     public void OnClickDropInfo()
@@ -466,16 +466,16 @@ public class PageMapStory : UIBasePage
         string modeName = null;
         string difficultyName = Util.GetDifficultyString(difficulty);
         bool isOpened = true;
-        if (difficulty == BattleStageLevel.CHALLENGE)
+        if (difficulty == BattleStageLevel.Normal)
         {
             // 챌린지 모드 체크
-            isOpened = App.Instance.IsExistStoryStage(1, 1, BattleStageLevel.CHALLENGE);
+            isOpened = App.Instance.IsExistStoryStage(1, 1, BattleStageLevel.Normal);
             modeName = LocalizationManager.Instance.GetString("SYS_stage_mode_01");
         }
-        else if (difficulty == BattleStageLevel.LEGEND)
+        else if (difficulty == BattleStageLevel.Hard)
         {
             // 레전드 모드 체크
-            isOpened = App.Instance.IsExistStoryStage(1, 1, BattleStageLevel.LEGEND);
+            isOpened = App.Instance.IsExistStoryStage(1, 1, BattleStageLevel.Hard);
             modeName = LocalizationManager.Instance.GetString("SYS_stage_mode_02");
         }
 
@@ -497,15 +497,15 @@ public class PageMapStory : UIBasePage
         {
             // On a locked difficulty, the toggle is put back on the current difficulty, since the
             // tapped toggle has already switched itself on.
-            if (App.Instance.m_selectedStageLevel == BattleStageLevel.NORMAL)
+            if (App.Instance.m_selectedStageLevel == BattleStageLevel.Easy)
             {
                 m_difficultyNormal.value = true;
             }
-            else if (App.Instance.m_selectedStageLevel == BattleStageLevel.CHALLENGE)
+            else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Normal)
             {
                 m_difficultyChallenge.value = true;
             }
-            else if (App.Instance.m_selectedStageLevel == BattleStageLevel.LEGEND)
+            else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Hard)
             {
                 m_difficultyLegend.value = true;
             }
@@ -683,17 +683,17 @@ public class PageMapStory : UIBasePage
         int areaNum = 0;
         int stageNum = 0;
 
-        if (App.Instance.m_selectedStageLevel == BattleStageLevel.NORMAL)
+        if (App.Instance.m_selectedStageLevel == BattleStageLevel.Easy)
         {
             areaNum = PrivateDBManager.Instance.m_playedEasyStoryStage.m_areaSeq;
             stageNum = PrivateDBManager.Instance.m_playedEasyStoryStage.m_stageSeq;
         }
-        else if (App.Instance.m_selectedStageLevel == BattleStageLevel.CHALLENGE)
+        else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Normal)
         {
             areaNum = PrivateDBManager.Instance.m_playedNormalStoryStage.m_areaSeq;
             stageNum = PrivateDBManager.Instance.m_playedNormalStoryStage.m_stageSeq;
         }
-        else if (App.Instance.m_selectedStageLevel == BattleStageLevel.LEGEND)
+        else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Hard)
         {
             areaNum = PrivateDBManager.Instance.m_playedHardStoryStage.m_areaSeq;
             stageNum = PrivateDBManager.Instance.m_playedHardStoryStage.m_stageSeq;
@@ -869,8 +869,8 @@ public class PageMapStory : UIBasePage
 
         // A main-quest shortcut always goes to normal difficulty. The toggle, the label and the
         // saved difficulty are all set before the area is built.
-        PrivateDBManager.Instance.m_playedStoryDifficulty.SetDifficulty(BattleStageLevel.NORMAL);
-        m_difficultyText.text = Util.GetDifficultyString(BattleStageLevel.NORMAL);
+        PrivateDBManager.Instance.m_playedStoryDifficulty.SetDifficulty(BattleStageLevel.Easy);
+        m_difficultyText.text = Util.GetDifficultyString(BattleStageLevel.Easy);
         m_difficultyNormal.value = true;
 
         CreateArea(areaID);
@@ -917,13 +917,13 @@ public class PageMapStory : UIBasePage
 
         switch (App.Instance.m_selectedStageLevel)
         {
-            case BattleStageLevel.NORMAL:
+            case BattleStageLevel.Easy:
                 {
                     progress = App.Instance.m_userData.m_equipmentMissionAchievement.progressStageLevel1;
                     reward = App.Instance.m_userData.m_equipmentMissionAchievement.rewardStageLevel1;
                     break;
                 }
-            case BattleStageLevel.CHALLENGE:
+            case BattleStageLevel.Normal:
                 {
                     // Challenge and legend offset the area by 10 and 20, so area 2 becomes 12 on
                     // challenge and 22 on legend. The icon above is already loaded from the
@@ -933,7 +933,7 @@ public class PageMapStory : UIBasePage
                     reward = App.Instance.m_userData.m_equipmentMissionAchievement.rewardStageLevel2;
                     break;
                 }
-            case BattleStageLevel.LEGEND:
+            case BattleStageLevel.Hard:
                 {
                     areaIndex += 20;
                     progress = App.Instance.m_userData.m_equipmentMissionAchievement.progressStageLevel3;
@@ -979,7 +979,7 @@ public class PageMapStory : UIBasePage
             int areaIndex = TableExtensions.GetInt(DF.TABLE.DB_quest, DF.DB_quest.limit_area, App.Instance.m_mainQuestData.QuestIndex);
             int stageIndex = TableExtensions.GetInt(DF.TABLE.DB_quest, DF.DB_quest.limit_stage_start, App.Instance.m_mainQuestData.QuestIndex);
 
-            StoryStageInfo info = App.Instance.GetStoryStageInfo(areaIndex, stageIndex, BattleStageLevel.NORMAL);
+            StoryStageInfo info = App.Instance.GetStoryStageInfo(areaIndex, stageIndex, BattleStageLevel.Easy);
 
             // The start marker shows only when the quest's first stage exists on normal difficulty
             // and the quest is not complete.

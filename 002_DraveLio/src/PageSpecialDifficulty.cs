@@ -135,7 +135,7 @@ public class PageSpecialDifficulty : UIBasePage
 		{
 			// 아케인은 1,2,3은 트루
 			
-			if (difficulty <= BattleStageLevel.UNITY_EASY || difficulty <= BattleStageLevel.UNITY_NORMAL || difficulty <= BattleStageLevel.UNITY_HARD)
+			if (difficulty <= BattleStageLevel.Easy || difficulty <= BattleStageLevel.Normal || difficulty <= BattleStageLevel.Hard)
 			{
 				isOpen = true;
 			}
@@ -174,12 +174,12 @@ public class PageSpecialDifficulty : UIBasePage
 
 		switch (difficulty)
 		{
-		case BattleStageLevel.WEEK_EASY:
-		case BattleStageLevel.WEEK_NORMAL:
-		case BattleStageLevel.WEEK_HARD:
-		case BattleStageLevel.WEEK_NE0:
-		case BattleStageLevel.WEEK_NE1:
-		case BattleStageLevel.WEEK_NE2:
+		case BattleStageLevel.Easy:
+		case BattleStageLevel.Normal:
+		case BattleStageLevel.Hard:
+		case BattleStageLevel.Nightmare:
+		case BattleStageLevel.Hell:
+		case BattleStageLevel.Inferno:
 			if (App.Instance.GameMode == GAME_MODE.WEEK)
 			{
 				contentsOpen = CONTENTS_OPEN.SPECIAL_WEEK_1;

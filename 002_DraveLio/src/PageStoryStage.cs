@@ -72,23 +72,23 @@ public class PageStoryStage : UIBasePage
                     m_curStoryStage = App.Instance.GetStoryStageInfo(App.Instance.m_selected_area, App.Instance.m_selected_stage, App.Instance.m_selectedStageLevel);
                     switch (App.Instance.m_selectedStageLevel)
                     {
-                        case BattleStageLevel.NORMAL:
+                        case BattleStageLevel.Easy:
                             {
                                 starCount = m_curStoryStage.clearStarCount;
                             }
-                            break;  // BattleStageLevel.NORMAL
+                            break;  // BattleStageLevel.Easy
 
-                        case BattleStageLevel.NORMAL_HARD:
+                        case BattleStageLevel.Normal:
                             {
                                 starCount = m_curStoryStage.clearStarCount_normal;
                             }
-                            break;  // BattleStageLevel.NORMAL_HARD
+                            break;  // BattleStageLevel.Normal
 
-                        case BattleStageLevel.HARD:
+                        case BattleStageLevel.Hard:
                             {
                                 starCount = m_curStoryStage.clearStarCount_hard;
                             }
-                            break;  // BattleStageLevel.HARD
+                            break;  // BattleStageLevel.Hard
                     }
 
                     isOpenUseClearTicket = Util.IsOpenVIPContents(DF.DB_VIP_Service.clear_ticket_1_usable);
@@ -457,7 +457,7 @@ public class PageStoryStage : UIBasePage
                         int limitStageEnd = DB.GetInt(DF.TABLE.DB_quest, DF.DB_quest.limit_stage_end, App.Instance.m_mainQuestData.QuestIndex);
 
                         // NORMAL 레벨일때만 퀘스트 체크
-                        if (App.Instance.m_selectedStageLevel == BattleStageLevel.NORMAL &&
+                        if (App.Instance.m_selectedStageLevel == BattleStageLevel.Easy &&
                             App.Instance.m_selected_area == limitArea &&
                             App.Instance.m_selected_stage >= limitStageStart &&
                             App.Instance.m_selected_stage <= limitStageEnd)
@@ -775,18 +775,18 @@ public class PageStoryStage : UIBasePage
         int count = 0;
         switch (App.Instance.m_selectedStageLevel)
         {
-            case BattleStageLevel.NORMAL:
+            case BattleStageLevel.Easy:
                 {
                     count = 1;
                 }break;
 
-            case BattleStageLevel.NORMAL_HARD:
+            case BattleStageLevel.Normal:
                 {
                     count = 2;
                 }
                 break;
 
-            case BattleStageLevel.HARD:
+            case BattleStageLevel.Hard:
                 {
                     count = 3;
                 }

@@ -1094,9 +1094,9 @@ private bool m_isChangeOldVersionFile;
 	public PDBPlayedDifficulty m_playedStoryDifficulty = new PDBPlayedDifficulty(GAME_MODE.STORY_EP1);
 	public PDBPlayedDifficulty m_playedExplorerDifficulty = new PDBPlayedDifficulty(GAME_MODE.EXPLORER);
 
-	public PDBPlayedStage m_playedEasyStoryStage = new PDBPlayedStage(BattleStageLevel.EASY);
-	public PDBPlayedStage m_playedNormalStoryStage = new PDBPlayedStage(BattleStageLevel.NORMAL);
-	public PDBPlayedStage m_playedHardStoryStage = new PDBPlayedStage(BattleStageLevel.HARD);
+	public PDBPlayedStage m_playedEasyStoryStage = new PDBPlayedStage(BattleStageLevel.Easy);
+	public PDBPlayedStage m_playedNormalStoryStage = new PDBPlayedStage(BattleStageLevel.Normal);
+	public PDBPlayedStage m_playedHardStoryStage = new PDBPlayedStage(BattleStageLevel.Hard);
 
 	private Dictionary<int, PDBHeroAwakening> m_heroAwakenings = new Dictionary<int, PDBHeroAwakening>();
 
@@ -1252,13 +1252,13 @@ private bool m_isChangeOldVersionFile;
 		m_playedExplorerDifficulty = new PDBPlayedDifficulty(GAME_MODE.EXPLORER);
 		m_playedExplorerDifficulty.Load();
 
-		m_playedEasyStoryStage = new PDBPlayedStage(BattleStageLevel.EASY);
+		m_playedEasyStoryStage = new PDBPlayedStage(BattleStageLevel.Easy);
 		m_playedEasyStoryStage.Load();
 
-		m_playedNormalStoryStage = new PDBPlayedStage(BattleStageLevel.NORMAL);
+		m_playedNormalStoryStage = new PDBPlayedStage(BattleStageLevel.Normal);
 		m_playedNormalStoryStage.Load();
 		
-		m_playedHardStoryStage = new PDBPlayedStage(BattleStageLevel.HARD);
+		m_playedHardStoryStage = new PDBPlayedStage(BattleStageLevel.Hard);
 		m_playedHardStoryStage.Load();
 
 		m_gameGuideUIData.Load();
@@ -1312,9 +1312,9 @@ private bool m_isChangeOldVersionFile;
 		m_playedStoryDifficulty = new PDBPlayedDifficulty(GAME_MODE.STORY_EP1);
 		m_playedExplorerDifficulty = new PDBPlayedDifficulty(GAME_MODE.EXPLORER);
 
-		m_playedEasyStoryStage = new PDBPlayedStage(BattleStageLevel.EASY);
-		m_playedNormalStoryStage = new PDBPlayedStage(BattleStageLevel.NORMAL);
-		m_playedHardStoryStage = new PDBPlayedStage(BattleStageLevel.HARD);
+		m_playedEasyStoryStage = new PDBPlayedStage(BattleStageLevel.Easy);
+		m_playedNormalStoryStage = new PDBPlayedStage(BattleStageLevel.Normal);
+		m_playedHardStoryStage = new PDBPlayedStage(BattleStageLevel.Hard);
 
 		m_mainQuestTalk = new PDBQuestTalk();
 		m_heroQuestTalk = new PDBQuestTalk();

@@ -60,8 +60,8 @@ public class StoryDropInfo : MonoBehaviour {
 			// on Level3 gives 23.
 			m_equipmentMissionIndex = areaID;
 			switch (App.Instance.m_selectedStageLevel) {
-				case BattleStageLevel.Level2: m_equipmentMissionIndex += 10; break;
-				case BattleStageLevel.Level3: m_equipmentMissionIndex += 20; break;
+				case BattleStageLevel.Normal: m_equipmentMissionIndex += 10; break;
+				case BattleStageLevel.Hard: m_equipmentMissionIndex += 20; break;
 			}
 
 			List<KeyValuePair<int, object>> equipmentMissionTable = DB.GetTable(DF.TABLE.DB_equipment_mission).ToList();
@@ -115,15 +115,15 @@ public class StoryDropInfo : MonoBehaviour {
 		int progressData = 0;
 		int recieveData = 0;
 		switch (App.Instance.m_selectedStageLevel) {
-			case BattleStageLevel.Level1:
+			case BattleStageLevel.Easy:
 				progressData = App.Instance.m_userData.m_equipmentMissionAchievement.progressStageLevel1;
 				recieveData = App.Instance.m_userData.m_equipmentMissionAchievement.rewardStageLevel1;
 				break;
-			case BattleStageLevel.Level2:
+			case BattleStageLevel.Normal:
 				progressData = App.Instance.m_userData.m_equipmentMissionAchievement.progressStageLevel2;
 				recieveData = App.Instance.m_userData.m_equipmentMissionAchievement.rewardStageLevel2;
 				break;
-			case BattleStageLevel.Level3:
+			case BattleStageLevel.Hard:
 				progressData = App.Instance.m_userData.m_equipmentMissionAchievement.progressStageLevel3;
 				recieveData = App.Instance.m_userData.m_equipmentMissionAchievement.rewardStageLevel3;
 				break;

@@ -95,12 +95,12 @@ public class StoryPerfectClearInfo : MonoBehaviour
 		// 현재 지역 Achievement Type 검색 오프셋
 		switch (App.Instance.m_selectedStageLevel)
 		{
-		case BattleStageLevel.easy:	
+		case BattleStageLevel.Easy:	
 			startIndex = 30;
 			m_areaAchievementTypeOffset += 10;
 			break;
 
-		case BattleStageLevel.normal:
+		case BattleStageLevel.Normal:
 			startIndex = 60;
 			m_areaAchievementTypeOffset += 20;
 			break;

@@ -690,13 +690,13 @@ public class UnitEquipmentView : MonoBehaviour
 			{
 				case "story":
 				{
-					BattleStageLevel curStageLevel = BattleStageLevel.BSL_NONE;
+					BattleStageLevel curStageLevel = BattleStageLevel.None;
 					int stageAreaIndex = DF.TABLE.DB_equipment_set.GetInt ( DF.DB_equipment_set.set_area_id, m_curEquipmentSetID );
 
 					// Searches from the hardest difficulty down to normal for the first one whose
 					// reached area covers the set's drop area, so the shortcut opens the highest
 					// unlocked difficulty.
-					for ( int i = (int)BattleStageLevel.BSL_HARD3; i >= (int)BattleStageLevel.BSL_NORMAL; i-- )
+					for ( int i = (int)BattleStageLevel.Hard; i >= (int)BattleStageLevel.Easy; i-- )
 					{
 						int maxAreaIndex = App.Instance.GetMaxAreaIndex ( (BattleStageLevel)i );
 
@@ -708,7 +708,7 @@ public class UnitEquipmentView : MonoBehaviour
 						}
 					}
 
-					if(curStageLevel == BattleStageLevel.BSL_NONE)
+					if(curStageLevel == BattleStageLevel.None)
 					{
 						int clearedStageAreaIndex = stageAreaIndex;
 						

@@ -1181,9 +1181,9 @@ public static class Util
         string key = null;
         switch (difficulty)
         {
-            case BattleStageLevel.NORMAL:  key = "SYS_stage_mode_01"; break;
-            case BattleStageLevel.HARD:    key = "SYS_stage_mode_02"; break;
-            case BattleStageLevel.LUNATIC: key = "SYS_stage_mode_03"; break;
+            case BattleStageLevel.Easy:  key = "SYS_stage_mode_01"; break;
+            case BattleStageLevel.Normal:    key = "SYS_stage_mode_02"; break;
+            case BattleStageLevel.Hard: key = "SYS_stage_mode_03"; break;
         }
         return LocalizationManager.Instance.GetString(key);
     }
@@ -2044,7 +2044,7 @@ public static class Util
         {
             int area = table.GetInt(DB_stage_columns_result.area, stageTableID);
             int stage = table.GetInt(DB_stage_columns_result.stage, stageTableID);
-            StoryStageInfo stageInfo = App.Instance.GetStoryStageInfo(area, stage, BattleStageLevel.NORMAL);
+            StoryStageInfo stageInfo = App.Instance.GetStoryStageInfo(area, stage, BattleStageLevel.Easy);
             // A stage counts as cleared when the returned info has positive area and stage
             // indexes.
             bool isClear = stageInfo.area_index > 0 && stageInfo.stage_index > 0;
@@ -2181,15 +2181,15 @@ public static class Util
         {
         case GAME_MODE.STORY_EP1:
             {
-                if (App.Instance.m_selectedStageLevel == BattleStageLevel.NORMAL)
+                if (App.Instance.m_selectedStageLevel == BattleStageLevel.Easy)
                 {
                     table = DF.TABLE.DB_stage_story_ep1_1;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.HARD)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Normal)
                 {
                     table = DF.TABLE.DB_stage_story_ep1_2;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.LUNATIC)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Hard)
                 {
                     table = DF.TABLE.DB_stage_story_ep1_3;
                 }
@@ -2202,27 +2202,27 @@ public static class Util
             }
         case GAME_MODE.WEEK:
             {
-                if (App.Instance.m_selectedStageLevel == BattleStageLevel.NORMAL)
+                if (App.Instance.m_selectedStageLevel == BattleStageLevel.Easy)
                 {
                     table = DF.TABLE.DB_stage_special_week_1;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.HARD)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Normal)
                 {
                     table = DF.TABLE.DB_stage_special_week_2;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.LUNATIC)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Hard)
                 {
                     table = DF.TABLE.DB_stage_special_week_3;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.HEROIC)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Nightmare)
                 {
                     table = DF.TABLE.DB_stage_special_week_4;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.NIGHTMARE)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Hell)
                 {
                     table = DF.TABLE.DB_stage_special_week_5;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.ULTRANIGHTMARE)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Inferno)
                 {
                     table = DF.TABLE.DB_stage_special_week_6;
                 }
@@ -2230,27 +2230,27 @@ public static class Util
             }
         case GAME_MODE.UNITY_STONE:
             {
-                if (App.Instance.m_selectedStageLevel == BattleStageLevel.NORMAL)
+                if (App.Instance.m_selectedStageLevel == BattleStageLevel.Easy)
                 {
                     table = DF.TABLE.DB_stage_special_unity_1;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.HARD)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Normal)
                 {
                     table = DF.TABLE.DB_stage_special_unity_2;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.LUNATIC)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Hard)
                 {
                     table = DF.TABLE.DB_stage_special_unity_3;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.HEROIC)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Nightmare)
                 {
                     table = DF.TABLE.DB_stage_special_unity_4;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.NIGHTMARE)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Hell)
                 {
                     table = DF.TABLE.DB_stage_special_unity_5;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.ULTRANIGHTMARE)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Inferno)
                 {
                     table = DF.TABLE.DB_stage_special_unity_6;
                 }
@@ -2258,27 +2258,27 @@ public static class Util
             }
         case GAME_MODE.EXPLORER:
             {
-                if (App.Instance.m_selectedStageLevel == BattleStageLevel.NORMAL)
+                if (App.Instance.m_selectedStageLevel == BattleStageLevel.Easy)
                 {
                     table = DF.TABLE.DB_stage_special_explorer_1;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.HARD)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Normal)
                 {
                     table = DF.TABLE.DB_stage_special_explorer_2;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.LUNATIC)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Hard)
                 {
                     table = DF.TABLE.DB_stage_special_explorer_3;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.HEROIC)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Nightmare)
                 {
                     table = DF.TABLE.DB_stage_special_explorer_4;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.NIGHTMARE)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Hell)
                 {
                     table = DF.TABLE.DB_stage_special_explorer_5;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.ULTRANIGHTMARE)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Inferno)
                 {
                     table = DF.TABLE.DB_stage_special_explorer_6;
                 }
@@ -2328,15 +2328,15 @@ public static class Util
         {
         case GAME_MODE.STORY_EP1:
             {
-                if (App.Instance.m_selectedStageLevel == BattleStageLevel.NORMAL)
+                if (App.Instance.m_selectedStageLevel == BattleStageLevel.Easy)
                 {
                     table = DF.TABLE.DB_stage_story_ep1_1_result;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.HARD)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Normal)
                 {
                     table = DF.TABLE.DB_stage_story_ep1_2_result;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.LUNATIC)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Hard)
                 {
                     table = DF.TABLE.DB_stage_story_ep1_3_result;
                 }
@@ -2349,27 +2349,27 @@ public static class Util
             }
         case GAME_MODE.WEEK:
             {
-                if (App.Instance.m_selectedStageLevel == BattleStageLevel.NORMAL)
+                if (App.Instance.m_selectedStageLevel == BattleStageLevel.Easy)
                 {
                     table = DF.TABLE.DB_stage_special_week_1_result;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.HARD)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Normal)
                 {
                     table = DF.TABLE.DB_stage_special_week_2_result;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.LUNATIC)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Hard)
                 {
                     table = DF.TABLE.DB_stage_special_week_3_result;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.HEROIC)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Nightmare)
                 {
                     table = DF.TABLE.DB_stage_special_week_4_result;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.NIGHTMARE)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Hell)
                 {
                     table = DF.TABLE.DB_stage_special_week_5_result;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.ULTRANIGHTMARE)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Inferno)
                 {
                     table = DF.TABLE.DB_stage_special_week_6_result;
                 }
@@ -2377,27 +2377,27 @@ public static class Util
             }
         case GAME_MODE.UNITY_STONE:
             {
-                if (App.Instance.m_selectedStageLevel == BattleStageLevel.NORMAL)
+                if (App.Instance.m_selectedStageLevel == BattleStageLevel.Easy)
                 {
                     table = DF.TABLE.DB_stage_special_unity_1_result;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.HARD)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Normal)
                 {
                     table = DF.TABLE.DB_stage_special_unity_2_result;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.LUNATIC)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Hard)
                 {
                     table = DF.TABLE.DB_stage_special_unity_3_result;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.HEROIC)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Nightmare)
                 {
                     table = DF.TABLE.DB_stage_special_unity_4_result;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.NIGHTMARE)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Hell)
                 {
                     table = DF.TABLE.DB_stage_special_unity_5_result;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.ULTRANIGHTMARE)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Inferno)
                 {
                     table = DF.TABLE.DB_stage_special_unity_6_result;
                 }
@@ -2405,27 +2405,27 @@ public static class Util
             }
         case GAME_MODE.EXPLORER:
             {
-                if (App.Instance.m_selectedStageLevel == BattleStageLevel.NORMAL)
+                if (App.Instance.m_selectedStageLevel == BattleStageLevel.Easy)
                 {
                     table = DF.TABLE.DB_stage_special_explorer_1_result;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.HARD)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Normal)
                 {
                     table = DF.TABLE.DB_stage_special_explorer_2_result;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.LUNATIC)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Hard)
                 {
                     table = DF.TABLE.DB_stage_special_explorer_3_result;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.HEROIC)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Nightmare)
                 {
                     table = DF.TABLE.DB_stage_special_explorer_4_result;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.NIGHTMARE)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Hell)
                 {
                     table = DF.TABLE.DB_stage_special_explorer_5_result;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.ULTRANIGHTMARE)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Inferno)
                 {
                     table = DF.TABLE.DB_stage_special_explorer_6_result;
                 }
@@ -2981,15 +2981,15 @@ public static class Util
             {
                 // Explorer cost grows with difficulty: 5, 10 or 15. Difficulties above LUNATIC
                 // fall through to 0.
-                if (App.Instance.m_selectedStageLevel == BattleStageLevel.NORMAL)
+                if (App.Instance.m_selectedStageLevel == BattleStageLevel.Easy)
                 {
                     requireStamina = 5;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.HARD)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Normal)
                 {
                     requireStamina = 10;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.LUNATIC)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Hard)
                 {
                     requireStamina = 15;
                 }
