@@ -22,5 +22,16 @@ public enum ItemType
 	Stamina_Key,
 	Stamina_Sword,
 	Friend,
-	Decorate
+	Decorate,
+	UNKNOWN_EVENT_ITEM,
+	EQUIPMENT_PIECE,
+	TOWER_PIECE,
+	SCROLL,
+	POTION_COLOR,
+	POTION_SLEEP,
+	MOVE_FREE,
+	MOVE_PAY,
+	MATERIAL,
+	FreeGold,
+	EventPopMore,
 }

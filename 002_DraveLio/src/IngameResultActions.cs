@@ -562,22 +562,22 @@ public class IngameResultActions : MonoBehaviour
 			{
 				case ItemType.Gold:
 				case ItemType.Ruby:
-				case ItemType.Chest:
-				case ItemType.Stamina:
+				case ItemType.Item:
+				case ItemType.PlayPoint:
 				case ItemType.EventPopMore:
-				case ItemType.SoulSummon:
+				case ItemType.Gamble_Soul:
 				case ItemType.FreeGold:
-				case ItemType.TopazChest:
+				case ItemType.Topaz:
 					item.ShowText(card.itemCount.ToString("#,##0"));
 					item.m_star.gameObject.SetActive(false);
 					break;
 				// 유닛은 별 크기만큼 해준다.
-				case ItemType.Unit:
+				case ItemType.Soul:
 					item.ShowStar((int)card.ratingLevel);
 					break;
 				
 				// 장비 뽑기해서 나오는것.
-				case ItemType.CardPopEquip:
+				case ItemType.Equipment:
 				
 					// Equipment rewards carry seven random option slots. The option arrays on the
 					// result info must hold at least seven entries.
@@ -1089,7 +1089,7 @@ public class IngameResultActions : MonoBehaviour
 	{
 		App.Instance.ProcessItemResultInfo(info);
 
-		if (info.type != ItemType.Unknown)
+		if (info.type != ItemType.None)
 		{
 			m_rewardInfoItems.Add(info);
 		}

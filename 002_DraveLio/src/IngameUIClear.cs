@@ -192,7 +192,7 @@ public class IngameUIClear : MonoBehaviour
         // list.
         App.Instance.ProcessItemResultInfo(resultItem);
 
-        if (resultItem.type != ItemType.NONE)
+        if (resultItem.type != ItemType.None)
         {
             m_items.Add(resultItem);
         }
@@ -257,14 +257,14 @@ public class IngameUIClear : MonoBehaviour
                     break;
                 case ItemType.MOVE_FREE:
                 case ItemType.MOVE_PAY:
-                case ItemType.MONEY:
+                case ItemType.Gold:
                     item.ShowText(card.itemCount.ToString());
                     item.m_star.gameObject.SetActive(false);
                     break;
-                case ItemType.HERO_SOUL:
+                case ItemType.Soul:
                     item.ShowStar((int)card.ratingLevel);
                     break;
-                case ItemType.ITEM_EQUIPMENT:
+                case ItemType.Equipment:
                     // Assumes both option arrays hold at least seven entries; shorter arrays throw
                     // here.
                     item.m_equipData = new EquipmentData(card.uuid.ToString(), card.content, 0, 0, card.defaultEquipmentOption,
@@ -281,7 +281,7 @@ public class IngameUIClear : MonoBehaviour
                     item.ShowStar(rating);
                     item.ShowRatingFrame(rating);
                     break;
-                case ItemType.MAGIC_STONE:
+                case ItemType.ArcaneStone:
                     item.ShowText(card.itemCount.ToString());
                     item.m_star.gameObject.SetActive(false);
                     break;

@@ -79,7 +79,7 @@ public class ItemClearTicketReward : MonoBehaviour
             {
                 switch (rewardList[i].type)
                 {
-                    case ItemType.UNIT:
+                    case ItemType.Soul:
                         // The unit icon loader takes a one-based index, and the content value is
                         // zero-based.
                         m_reward[i].mainTexture = Util.LoadUnitIcon(rewardList[i].content + 1);
@@ -87,7 +87,7 @@ public class ItemClearTicketReward : MonoBehaviour
                         m_star[i].spriteName = Util.GetIconStarSpriteName((int)rewardList[i].ratingLevel);
 						m_ratingFrame[i].gameObject.SetActive(false);
                         break;
-                    case ItemType.EQUIPMENT:
+                    case ItemType.Equipment:
                         m_reward[i].mainTexture = Util.LoadEquipmentIcon(rewardList[i].content);
                         // Equipment sets the star sprite without activating it, so it shows only
                         // if an earlier state left it active.
@@ -96,7 +96,7 @@ public class ItemClearTicketReward : MonoBehaviour
 						m_ratingFrame[i].gameObject.SetActive(true);
 						m_ratingFrame[i].spriteName = Util.GetEquipmentRatingFrameName((int)rewardList[i].ratingLevel);
                         break;
-                    case ItemType.SOUL:
+                    case ItemType.SoulPiece:
                         string icon = DB.GetString( DF.TABLE.DB_item_info, DF.DB_item_info.item_icon, rewardList[i].itemId, true);
 						// 소울 조각 등급 프레임
                         m_reward[i].mainTexture = Util.LoadNonUnitIcon("SoulPiece", icon, true);
@@ -104,9 +104,9 @@ public class ItemClearTicketReward : MonoBehaviour
                         m_star[i].gameObject.SetActive(false);
 						m_ratingFrame[i].gameObject.SetActive(false);
                         break;
-                    case ItemType.ITEM:
+                    case ItemType.Item:
                     case ItemType.MATERIAL:
-                    case ItemType.CARD_SUMMON:
+                    case ItemType.Gamble_Soul:
                         m_reward[i].mainTexture = Util.LoadItemInfoIcon(rewardList[i].itemId);
                         m_amountLabel[i].text = Util.GetNumberCommaString(rewardList[i].itemCount);
                         m_star[i].gameObject.SetActive(false);

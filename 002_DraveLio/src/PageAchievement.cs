@@ -605,7 +605,7 @@ public class PageAchievement : UIBasePage
 		switch( itemInfo.type )
 		{
 
-		case ItemType.GAMEUNIT:
+		case ItemType.Soul:
 		{
 			string uuid									= itemInfo.uuid.ToString();
 			if(!App.Instance.m_gameUnitList.ContainsKey(uuid))
@@ -630,7 +630,7 @@ public class PageAchievement : UIBasePage
 			break;
 		}
 
-		case ItemType.EQUIPMENT:
+		case ItemType.Equipment:
 		{
 			string uuid									= itemInfo.uuid.ToString();
 			if(!App.Instance.m_equipmentList.ContainsKey(uuid))

@@ -239,7 +239,7 @@ public class PageContentsOpenLobby : UIBasePage {
 		sgs_PanelManager.HideScreen("ContentsOpenLobby", "all");
 		
 		App.Instance.SaveOpenContentsList(CONTENTS_OPEN.SOULSPRING);		
-		PacketManager.Instance.gameClient.RequestGatherStart(ItemType.SOUL);
+		PacketManager.Instance.gameClient.RequestGatherStart(ItemType.Jewel);
 		App.Instance.RemoveClientContentsList(CONTENTS_OPEN.SOULSPRING);
 		Lobby.Instance.UpdateLobbyButtons();
 
@@ -261,7 +261,7 @@ public class PageContentsOpenLobby : UIBasePage {
 		sgs_PanelManager.HideScreen("ContentsOpenLobby", "all");
 		
 		App.Instance.SaveOpenContentsList(CONTENTS_OPEN.GOLDMINE);		
-		PacketManager.Instance.gameClient.RequestGatherStart(ItemType.GOLD);
+		PacketManager.Instance.gameClient.RequestGatherStart(ItemType.Gold);
 		App.Instance.RemoveClientContentsList(CONTENTS_OPEN.GOLDMINE);
 		Lobby.Instance.UpdateLobbyButtons();
 		

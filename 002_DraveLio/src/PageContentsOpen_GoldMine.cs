@@ -52,7 +52,7 @@ public class PageContentsOpen_GoldMine : UIBasePage
 	public void OnClickGather()
 	{
 		m_contentOpen_1.SetActive(false);
-		Lobby.Instance.OpenGatherPanel(ItemType.GOLD, 0);
+		Lobby.Instance.OpenGatherPanel(ItemType.Gold, 0);
 		// Escape is allowed again only after the gather panel opens from this step.
 		App.Instance.m_isBlockedEscapeKey = false;
 	}

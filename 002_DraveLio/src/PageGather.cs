@@ -83,12 +83,12 @@ public class PageGather : UIBasePage
         // before the page is shown.
         switch (m_itemType)
         {
-            case ItemType.GOLD_CONTAINER:            
+            case ItemType.Gold:            
                 Util.SetGuide(GUIDE_TYPE.GOLDMINE);
                 m_npcName.text = LocalizationManager.Instance.GetString("SYS_npc_goldgathername_01");
                 m_npcJob.text = LocalizationManager.Instance.GetString("SYS_npc_goldgatherjob_01");
                 break;
-            case ItemType.JEWEL_CONTAINER:
+            case ItemType.Jewel:
                 Util.SetGuide(GUIDE_TYPE.SOULSPRING);
                 m_npcName.text = LocalizationManager.Instance.GetString("SYS_npc_jewelgathername_01");
                 m_npcJob.text = LocalizationManager.Instance.GetString("SYS_npc_jewelgatherjob_01");
@@ -119,7 +119,7 @@ public class PageGather : UIBasePage
 
         switch (type)
         {
-            case ItemType.GOLD_CONTAINER:
+            case ItemType.Gold:
                 m_title.text = LocalizationManager.Instance.GetString("UI_lobby_goldmine_01");
                 m_story.text = LocalizationManager.Instance.GetString("SYS_gather_goldime_02");
                 diffLevelValue = 100;
@@ -129,7 +129,7 @@ public class PageGather : UIBasePage
                 // the decoration table.
                 m_recoveryDecorationValue = (App.Instance.m_decorationLevel[0] != 0) ? DB.GetInt(DF.TABLE.DB_item_decorate, DF.DB_item_decorate.value, App.Instance.m_decorationLevel[0]) : 0;
                 break;
-            case ItemType.JEWEL_CONTAINER:
+            case ItemType.Jewel:
                 m_title.text = LocalizationManager.Instance.GetString("UI_lobby_spiritwell_01");
                 m_story.text = LocalizationManager.Instance.GetString("SYS_gather_spiritwell_02");
                 diffLevelValue = 200;

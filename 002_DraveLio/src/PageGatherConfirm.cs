@@ -59,11 +59,11 @@ public class PageGatherConfirm : UIBasePage
 
         switch(itemType)
         {
-            case ItemType.GOLD_CONTAINER:
+            case ItemType.Gold:
                 // ID mod 100 gives the level shown, e.g. 105 becomes LV5.
                 m_title.text = LocalizationManager.Instance.GetString("UI_lobby_goldmine_01") + " LV" + (ID % 100).ToString();
                 break;
-            case ItemType.JEWEL_CONTAINER:
+            case ItemType.Jewel:
                 m_title.text = LocalizationManager.Instance.GetString("UI_lobby_spiritwell_01") + " LV" + (ID % 100).ToString();
                 break;
         }

@@ -82,7 +82,7 @@ public class PageMainQuestClear : UIBasePage
 
             // A CHARACTER reward goes to the first soul list dialogue; a UNIT reward goes to the
             // unit created screen.
-            if ((m_rewardInfo1.type == ItemType.CHARACTER) || (m_rewardInfo2.type == ItemType.CHARACTER))
+            if ((m_rewardInfo1.type == ItemType.Gamble_Soul) || (m_rewardInfo2.type == ItemType.Gamble_Soul))
 			{
 				Util.ShowFirstSoullistDialogue(cardData.EvolutionID);
 			}
@@ -161,16 +161,16 @@ public class PageMainQuestClear : UIBasePage
 
 		// A hero reward in either slot wins over equipment, and slot 1 is checked before slot 2
 		// for each kind.
-		if ((reward1.type == ItemType.CHARACTER) || (reward1.type == ItemType.UNIT)) {
+		if ((reward1.type == ItemType.Gamble_Soul) || (reward1.type == ItemType.Soul)) {
 			m_getSoulUUID = reward1.uuid.ToString();
 		}
-		else if ((reward2.type == ItemType.CHARACTER) || (reward2.type == ItemType.UNIT)) {
+		else if ((reward2.type == ItemType.Gamble_Soul) || (reward2.type == ItemType.Soul)) {
 			m_getSoulUUID = reward2.uuid.ToString();
 		}
-		else if (reward1.type == ItemType.EQUIP) {
+		else if (reward1.type == ItemType.Equipment) {
 			m_getEquipUUID = reward1.uuid.ToString();
 		}
-		else if (reward2.type == ItemType.EQUIP) {
+		else if (reward2.type == ItemType.Equipment) {
 			m_getEquipUUID = reward2.uuid.ToString();
 		}
 

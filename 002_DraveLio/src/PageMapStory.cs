@@ -818,12 +818,12 @@ public class PageMapStory : UIBasePage
 
         switch (info.type)
         {
-            case ItemType.GAMBLE:
+            case ItemType.Gamble_Soul:
             {
                 SuccessReceiveHero(info.gambleResContent, (int)info.ratingLevel);
                 break;
             }
-            case ItemType.EQUIPMENT:
+            case ItemType.Equipment:
             {
                 // Equipment rewards come with no enhance and no experience, plus seven random
                 // option slots filled from the result's parallel arrays.

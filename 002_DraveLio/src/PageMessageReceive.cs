@@ -12,7 +12,7 @@ public class PageMessageReceive : UIBasePage
 	public override void OnHide()
 	{
 		base.OnHide();
-		if (m_itemInfo.type == ItemType.SOULLIST)
+		if (m_itemInfo.type == ItemType.Soul)
 		{
 			Util.ShowFirstSoullistDialogue(m_itemInfo.content, null, null, true);
 		}

@@ -470,7 +470,7 @@ public class PageContentsOpen_SoulSpring : UIBasePage
 	{
 		m_contentOpen_1.SetActive(false);
 		
-		Lobby.Instance.OpenGatherPanel( ItemType.SOUL, 0);
+		Lobby.Instance.OpenGatherPanel( ItemType.Jewel, 0);
 		
 		App.Instance.m_isBlockedEscapeKey = false;
 	}

@@ -471,10 +471,10 @@ public class PageShopGoods : UIBasePage
 
 		switch(itemResultInfo.type)
 		{
-			case ItemType.ITEM_HERO_CARD_BOX:
+			case ItemType.Gamble_Soul:
 				SuccessReceiveHero(itemResultInfo.gambleResContent, (int)itemResultInfo.ratingLevel);
 				break;
-			case ItemType.ITEM_EQUIPMENT_BOX:
+			case ItemType.Gamble_Equipment:
 				// Seven random option slots are read, so both option arrays in the result are
 				// expected to hold at least seven entries.
 				SuccessReceiveEquipment(itemResultInfo.gambleResContent, 0, 0, itemResultInfo.defaultEquipmentOption, new EquipmentData.RandomOptionInfo[]

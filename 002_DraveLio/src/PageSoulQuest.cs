@@ -495,11 +495,11 @@ public class PageSoulQuest : UIBasePage
 			string heroUUID = null;
 			string equipUUID = null;
 
-			if (iteminfo1.type == ItemType.Character || iteminfo1.type == ItemType.CharacterCard)
+			if (iteminfo1.type == ItemType.Soul || iteminfo1.type == ItemType.Gamble_Soul)
 			{
 				heroUUID = iteminfo1.uuid.ToString();
 			}
-			else if (iteminfo2.type == ItemType.Character || iteminfo2.type == ItemType.CharacterCard)
+			else if (iteminfo2.type == ItemType.Soul || iteminfo2.type == ItemType.Gamble_Soul)
 			{
 				heroUUID = iteminfo2.uuid.ToString();
 			}
@@ -528,7 +528,7 @@ public class PageSoulQuest : UIBasePage
 
 					// 기존에는 캠프 아이템 수령이 따로 있어서 칼로 이 조건식을 줬는데 캠프지급 아이템을 DB에서 처리하므로 캠프 아이템을 따로 보고 판단하는것이 불가능해서
 					// 예외로 캠프지급에서 시작도감 문구를 출력하기로 했다.
-				if (iteminfo1.type == ItemType.CharacterCard || iteminfo2.type == ItemType.CharacterCard)
+				if (iteminfo1.type == ItemType.Gamble_Soul || iteminfo2.type == ItemType.Gamble_Soul)
 				{
 					Util.ShowFirstSoullistDialogue(unit.EvolutionID, null, Instance.SuccessReceiveReward);
 				}

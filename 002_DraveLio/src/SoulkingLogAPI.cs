@@ -87,30 +87,30 @@ public class SoulkingLogAPI : MonoBehaviour
 				// case here to appear in the summary.
 				switch (item.type)
 				{
-					case ItemType.GOLD: result.gold += item.itemCount; break;
+					case ItemType.Gold: result.gold += item.itemCount; break;
 					// CASH is counted in the jewel field.
-					case ItemType.CASH: result.jewel += item.itemCount; break;
-					case ItemType.STAMINA: result.stamina += item.itemCount; break;
-					case ItemType.STAMINA_KEY: result.staminaKey += item.itemCount; break;
-					case ItemType.STAMINA_SWORD: result.staminaSword += item.itemCount; break;
-					case ItemType.CLEAR_TICKET: result.clearTicket += item.itemCount; break;
-					case ItemType.TOPAZ: result.topaz += item.itemCount; break;
-					case ItemType.ARCANESTONE: result.arcaneStone += item.itemCount; break;
+					case ItemType.Jewel: result.jewel += item.itemCount; break;
+					case ItemType.PlayPoint: result.stamina += item.itemCount; break;
+					case ItemType.Stamina_Key: result.staminaKey += item.itemCount; break;
+					case ItemType.Stamina_Sword: result.staminaSword += item.itemCount; break;
+					case ItemType.ClearTicket: result.clearTicket += item.itemCount; break;
+					case ItemType.Topaz: result.topaz += item.itemCount; break;
+					case ItemType.ArcaneStone: result.arcaneStone += item.itemCount; break;
 					// RUBY and GUILD_POINT are matched but not counted. The ruby field is never
 					// filled by this method and stays 0.
-					case ItemType.RUBY: break;
-					case ItemType.GUILD_POINT: break;
+					case ItemType.Ruby: break;
+					case ItemType.guildmoney: break;
 					// For CHAR, EQUIP and CHAR_SOULSTONE the id comes from item.content. GOODSBOX
 					// and GOODS_FURNITURE use item.itemId.
-					case ItemType.CHAR: result.souls.Add(item.content); break;
+					case ItemType.Soul: result.souls.Add(item.content); break;
 					// Gamble results record gambleResContent, the rolled outcome, rather than
 					// content.
-					case ItemType.CHAR_GAMBLE: result.souls.Add(item.gambleResContent); break;
-					case ItemType.EQUIP: result.equipments.Add(item.content); break;
-					case ItemType.EQUIP_GAMBLE: result.equipments.Add(item.gambleResContent); break;
-					case ItemType.GOODSBOX: result.items.Add(item.itemId); break;
-					case ItemType.CHAR_SOULSTONE: result.soulpieces.Add(item.content); break;
-					case ItemType.GOODS_FURNITURE: result.decorations.Add(item.itemId); break;
+					case ItemType.Gamble_Soul: result.souls.Add(item.gambleResContent); break;
+					case ItemType.Equipment: result.equipments.Add(item.content); break;
+					case ItemType.Gamble_Equipment: result.equipments.Add(item.gambleResContent); break;
+					case ItemType.Item: result.items.Add(item.itemId); break;
+					case ItemType.SoulPiece: result.soulpieces.Add(item.content); break;
+					case ItemType.Decorate: result.decorations.Add(item.itemId); break;
 				}
 			}
 		}

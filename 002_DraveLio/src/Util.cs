@@ -3043,29 +3043,29 @@ public static class Util
     {
         switch (type)
         {
-        case ItemType.COIN:
+        case ItemType.Gold:
             SoundManager.PlaySFX(Util.LoadAudioClip("buy_gold01", "Sounds/UISound")); break;
-        case ItemType.JEWEL:
+        case ItemType.Jewel:
             SoundManager.PlaySFX(Util.LoadAudioClip("buy_diamond01", "Sounds/UISound")); break;
-        case ItemType.STAMINA:
-        case ItemType.FRIEND_POINT:
+        case ItemType.PlayPoint:
+        case ItemType.Friend:
             SoundManager.PlaySFX(Util.LoadAudioClip("buy_shoes01", "Sounds/UISound")); break;
-        case ItemType.STAMINA_KEY:
+        case ItemType.Stamina_Key:
             SoundManager.PlaySFX(Util.LoadAudioClip("buy_key_01", "Sounds/UISound")); break;
 
-        case ItemType.RUBY:
+        case ItemType.Ruby:
             SoundManager.PlaySFX(Util.LoadAudioClip("buy_ruby_01", "Sounds/UISound")); break;
-        case ItemType.CLEAR_TICKET:
+        case ItemType.ClearTicket:
         case ItemType.EQUIPMENT_PIECE:
-        case ItemType.SOUL_PIECE:
+        case ItemType.SoulPiece:
         case ItemType.TOWER_PIECE:
         case ItemType.SCROLL:
-        case ItemType.ITEM_BOX:
-        case ItemType.STAMINA_SWORD:
+        case ItemType.Item:
+        case ItemType.Stamina_Sword:
             SoundManager.PlaySFX(Util.LoadAudioClip("buy_scroll_01", "Sounds/UISound")); break;
-        case ItemType.ARCANE_STONE:
+        case ItemType.ArcaneStone:
             SoundManager.PlaySFX(Util.LoadAudioClip("buy_arcanestone_01", "Sounds/UISound")); break;
-        case ItemType.TOPAZ:
+        case ItemType.Topaz:
             SoundManager.PlaySFX(Util.LoadAudioClip("buy_topaz_01", "Sounds/UISound")); break;
         }
     }
