@@ -13,5 +13,7 @@ public enum GameEventType : int
 	MonthlyPackagesRoot,
 	ConditionPackages,
 	FirstPurchasePackages,
-	TotalCount
+	TotalCount,
+	DEVELOP_ADVENTURE_SPECIAL,
+	COMEBACK_SPECIAL,
 }

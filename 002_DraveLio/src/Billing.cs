@@ -408,7 +408,7 @@ public class Billing
 					for (int i = 0; i < count; i++)
 					{
 						EventData eventData = GameEvent.Instance.PackageEvents[i];
-						if (eventData.event_idx == m_packageId && eventData.type == GameEventType.PACKAGE)
+						if (eventData.event_idx == m_packageId && eventData.type == GameEventType.SpecialPackages)
 						{
 							flag = true;
 							break;

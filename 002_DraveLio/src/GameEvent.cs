@@ -26,7 +26,7 @@ public class GameEvent
   
   private int m_loginEventPopupShowCnt;
 
-  public static readonly ExpansionEventType[] VIPDailyEventTypes = new ExpansionEventType[] { ExpansionEventType.VipDailyFirst, ExpansionEventType.VipDailySecond };
+  public static readonly ExpansionEventType[] VIPDailyEventTypes = new ExpansionEventType[] { ExpansionEventType.ClearTicketDaily, ExpansionEventType.CheeseCountDaily };
 
   public static readonly int StaminaRewardCountPerDay = 3;
 
@@ -260,7 +260,7 @@ public class GameEvent
       EventData eventData = events[i];
       switch (eventData.type)
       {
-        case GameEventType.Buff:
+        case GameEventType.HotTime:
           // Buff events marked cross_promotion go to their own list for RequestCrossPromotion and
           // never appear among the buffs.
           if (eventData.event_attr.Equals("cross_promotion"))
@@ -272,7 +272,7 @@ public class GameEvent
             m_buffEvents.Add(eventData);
           }
           break;
-        case GameEventType.Seasonal:
+        case GameEventType.SeasonPackages:
           m_seasonalEvents.Add(eventData);
           break;
         // Every type that is not Buff or Seasonal lands here, including FirstPurchase and
@@ -310,9 +310,9 @@ public class GameEvent
     m_expasnsionEvents = events;
     // The server's payback count is copied only while the payback event is valid. Otherwise the
     // previous count stays.
-    if (IsExpansionEventValid(ExpansionEventType.Payback))
+    if (IsExpansionEventValid(ExpansionEventType.PayBack))
     {
-      CommonExpansionEventData paybackEvent = GetExpansionEvent(ExpansionEventType.Payback);
+      CommonExpansionEventData paybackEvent = GetExpansionEvent(ExpansionEventType.PayBack);
       m_paybackCurrentCount = paybackEvent.currentValue;
     }
   }
@@ -347,7 +347,7 @@ public class GameEvent
     DateTime now = DateTime.Now;
     // Only Payback and GoldenTime are checked. They need at least one item and a time within 7
     // days of beginTime. Every other type is reported as valid.
-    if (type == ExpansionEventType.Payback || type == ExpansionEventType.GoldenTime)
+    if (type == ExpansionEventType.PayBack || type == ExpansionEventType.GoldenTime)
     {
       CommonExpansionEventData expansionEvent = GetExpansionEvent(type);
       return expansionEvent.itemList != null && expansionEvent.itemList.Count > 0 && expansionEvent.beginTime <= now && now < expansionEvent.beginTime.AddDays(7.0);
@@ -360,7 +360,7 @@ public class GameEvent
     switch (type)
     {
       case ExpansionEventType.GoldenTime:
-      case ExpansionEventType.Payback:
+      case ExpansionEventType.PayBack:
       {
         CommonExpansionEventData expansionEvent = GetExpansionEvent(type);
         if (itemIndex < expansionEvent.itemList.Count)
@@ -372,14 +372,14 @@ public class GameEvent
         }
         break;
       }
-      case ExpansionEventType.UserLevel:
-      case ExpansionEventType.VipLevel:
-      case ExpansionEventType.VipShop:
-      case ExpansionEventType.DailyStamina:
-      case ExpansionEventType.VipDailyFirst:
-      case ExpansionEventType.VipDailySecond:
-      case ExpansionEventType.LevelArrivalNinth:
-      case ExpansionEventType.LevelArrivalTenth:
+      case ExpansionEventType.LevelArrival:
+      case ExpansionEventType.VIPArrival:
+      case ExpansionEventType.VIPDiscount:
+      case ExpansionEventType.SteminaDaily:
+      case ExpansionEventType.ClearTicketDaily:
+      case ExpansionEventType.CheeseCountDaily:
+      case ExpansionEventType.KeyCountDaily:
+      case ExpansionEventType.SwordCountDaily:
       {
         LevelArrivalEventData levelArrivalEvent = GetLevelArrivalEvent(type);
         // Each reward is one bit of accept. For example, itemIndex 2 sets the bit with value 4.
@@ -417,7 +417,7 @@ public class GameEvent
       for (int i = 0; i < count; i++)
       {
         EventData eventData = m_packageEvents[i];
-        if (eventData.type == GameEventType.Monthly || eventData.type == GameEventType.Package || eventData.type == GameEventType.LimitedPackage)
+        if (eventData.type == GameEventType.MonthlyPackagesRoot || eventData.type == GameEventType.SpecialPackages || eventData.type == GameEventType.LimitedPackages)
         {
           // An event is offered once per session because its idx is recorded in
           // m_openedPackageEvents. It must also be inside its time window and have purchases left.
@@ -426,7 +426,7 @@ public class GameEvent
             m_openedPackageEvents.Add(eventData.event_idx);
             switch (eventData.type)
             {
-              case GameEventType.Monthly:
+              case GameEventType.MonthlyPackagesRoot:
               {
                 sgs_PanelManager.ShowScreen("Event_Monthly", "all", true, false, false, false, false);
                 PageEventMonthly monthlyPage = Util.GetPanelComponent<PageEventMonthly>("Event_Monthly");
@@ -434,8 +434,8 @@ public class GameEvent
                 shown = true;
                 break;
               }
-              case GameEventType.Package:
-              case GameEventType.LimitedPackage:
+              case GameEventType.SpecialPackages:
+              case GameEventType.LimitedPackages:
               {
                 sgs_PanelManager.ShowScreen("Event_Special", "all", true, false, false, false, false);
                 PageEventSpecial specialPage = Util.GetPanelComponent<PageEventSpecial>("Event_Special");
@@ -464,7 +464,7 @@ public class GameEvent
   public EventData GetCurrecntFirstPurchaseEvent()
   {
     EventData result = new EventData();
-    List<EventData> firstPurchaseEvents = m_packageEvents.FindAll((EventData e) => e.type == GameEventType.FirstPurchase);
+    List<EventData> firstPurchaseEvents = m_packageEvents.FindAll((EventData e) => e.type == GameEventType.FirstPurchasePackages);
     // A first-purchase offer is returned only if none of them has been bought yet. Once any has
     // been bought, the empty result is returned.
     if (firstPurchaseEvents.FindAll((EventData e) => e.current != 0).Count == 0)
@@ -580,7 +580,7 @@ public class GameEvent
     }
     if (eventIdx != 0)
     {
-      EventData eventData = m_packageEvents.Find((EventData e) => e.type == GameEventType.Condition && e.event_idx == eventIdx);
+      EventData eventData = m_packageEvents.Find((EventData e) => e.type == GameEventType.ConditionPackages && e.event_idx == eventIdx);
       if (eventData.event_idx != 0)
       {
         bool showPopup = true;
@@ -639,7 +639,7 @@ public class GameEvent
     DateTime now = DateTime.Now;
     DateTime today = DateTime.Today;
     // The row key serves as both the bit in accept and the row in StaminaRewardHours.
-    int accepted = Instance.GetLevelArrivalEvent(ExpansionEventType.DailyStamina).accept;
+    int accepted = Instance.GetLevelArrivalEvent(ExpansionEventType.SteminaDaily).accept;
     int count = rows.Count;
     for (int i = 0; i < count; i++)
     {
@@ -660,7 +660,7 @@ public class GameEvent
   {
     List<KeyValuePair<int, object>> rows = LinqTools.Enumerable.ToList<KeyValuePair<int, object>>(DB.GetTable(DF.TABLE.DB_level_event));
     rows.Sort((KeyValuePair<int, object> cmp1, KeyValuePair<int, object> cmp2) => cmp1.Key.CompareTo(cmp2.Key));
-    int accepted = Instance.GetLevelArrivalEvent(ExpansionEventType.UserLevel).accept;
+    int accepted = Instance.GetLevelArrivalEvent(ExpansionEventType.LevelArrival).accept;
     int count = rows.Count;
     for (int i = 0; i < count; i++)
     {
@@ -680,7 +680,7 @@ public class GameEvent
   {
     List<KeyValuePair<int, object>> rows = LinqTools.Enumerable.ToList<KeyValuePair<int, object>>(DB.GetTable(DF.TABLE.DB_level_vipevent));
     rows.Sort((KeyValuePair<int, object> cmp1, KeyValuePair<int, object> cmp2) => cmp1.Key.CompareTo(cmp2.Key));
-    int accepted = Instance.GetLevelArrivalEvent(ExpansionEventType.VipLevel).accept;
+    int accepted = Instance.GetLevelArrivalEvent(ExpansionEventType.VIPArrival).accept;
     int count = rows.Count;
     for (int i = 0; i < count; i++)
     {
@@ -768,11 +768,11 @@ public class GameEvent
 
   public bool CheckPaybackEvent()
   {
-    if (!Instance.IsExpansionEventValid(ExpansionEventType.Payback))
+    if (!Instance.IsExpansionEventValid(ExpansionEventType.PayBack))
     {
       return false;
     }
-    CommonExpansionEventData paybackEvent = Instance.GetExpansionEvent(ExpansionEventType.Payback);
+    CommonExpansionEventData paybackEvent = Instance.GetExpansionEvent(ExpansionEventType.PayBack);
     List<EventItemInfo> items = paybackEvent.itemList;
     int count = items.Count;
     for (int i = 0; i < count; i++)
@@ -793,7 +793,7 @@ public class GameEvent
   {
     List<KeyValuePair<int, object>> rows = LinqTools.Enumerable.ToList<KeyValuePair<int, object>>(DB.GetTable(DF.TABLE.DB_VIP_discount));
     rows.Sort((KeyValuePair<int, object> cmp1, KeyValuePair<int, object> cmp2) => cmp1.Key.CompareTo(cmp2.Key));
-    int accepted = Instance.GetLevelArrivalEvent(ExpansionEventType.VipShop).accept;
+    int accepted = Instance.GetLevelArrivalEvent(ExpansionEventType.VIPDiscount).accept;
     int count = rows.Count;
     for (int i = 0; i < count; i++)
     {

@@ -30,22 +30,22 @@ public class ItemEvent : MonoBehaviour
 			
 		// LIMITED_TIME takes the "special" string and sprite, and SPECIAL_REWARD takes the
 		// "limited" ones. The pairing is kept as written.
-		case GameEventType.LIMITED_TIME:
+		case GameEventType.LimitedPackages:
 			m_eventName.text = LocalizationManager.Instance.GetString("SYS_event_special_01");
 			m_eventIcon.spriteName = "event_special";
 			break;
 			
-		case GameEventType.SPECIAL_REWARD:
+		case GameEventType.SpecialPackages:
 			m_eventName.text = LocalizationManager.Instance.GetString("SYS_event_limited_01");
 			m_eventIcon.spriteName = "event_limited";
 			break;
 						
-		case GameEventType.MONTHLY:
+		case GameEventType.MonthlyPackagesRoot:
 			m_eventName.text = LocalizationManager.Instance.GetString("SYS_event_monthly_01");
 			m_eventIcon.spriteName = "event_monthly";
 			break;
 			
-		case GameEventType.FIRST_BUY:
+		case GameEventType.FirstPurchasePackages:
 			m_eventName.text = LocalizationManager.Instance.GetString("SYS_event_firstbuy_01");
 			m_eventIcon.spriteName = "event_start";
 			break;
@@ -58,8 +58,8 @@ public class ItemEvent : MonoBehaviour
 		// Set must run before a click, because m_eventData is only assigned there.
 		switch (m_eventData.type)
 		{
-		case GameEventType.LIMITED_TIME:
-		case GameEventType.SPECIAL_REWARD:
+		case GameEventType.LimitedPackages:
+		case GameEventType.SpecialPackages:
 			{
 				sgs_PanelManager.ShowScreen("Event_Special");
 				PageEventSpecial pageEventSpecial = Util.GetPanelComponent<PageEventSpecial>("Event_Special");
@@ -68,7 +68,7 @@ public class ItemEvent : MonoBehaviour
 				break;
 			}
 		
-		case GameEventType.MONTHLY:
+		case GameEventType.MonthlyPackagesRoot:
 			{
 				sgs_PanelManager.ShowScreen("Event_Monthly");
 				PageEventMonthly pageEventMonthly = Util.GetPanelComponent<PageEventMonthly>("Event_Monthly");
@@ -76,7 +76,7 @@ public class ItemEvent : MonoBehaviour
 				break;
 			}
 			
-		case GameEventType.FIRST_BUY:
+		case GameEventType.FirstPurchasePackages:
 			{
 				// FIRST_BUY ignores this row's data and asks for the current first-purchase event.
 				// An event_idx of 0 means there is none, so no page opens.

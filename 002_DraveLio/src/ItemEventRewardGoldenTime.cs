@@ -101,13 +101,13 @@ public class ItemEventRewardGoldenTime : MonoBehaviour
     {
         // The server also rejects nothing here that the client can skip: the click is ignored
         // while the event is invalid or another expansion request is pending.
-        if (GameEvent.Instance.IsExpansionEventValid(ExpansionEventType.GOLDEN_TIME))
+        if (GameEvent.Instance.IsExpansionEventValid(ExpansionEventType.GoldenTime))
         {
             if (GameEvent.Instance.IsProgressExpansionEventReward == false)
             {
                 // m_itemIndex is sent as a short, so indexes above 32767 would wrap.
                 PacketManager.Instance.gameClient.RequestExpansionEventReward(1/*server idx*/, (int)LocalizationManager.Instance.Language,
-                                                                              ExpansionEventType.GOLDEN_TIME, (short)m_itemIndex);
+                                                                              ExpansionEventType.GoldenTime, (short)m_itemIndex);
 
                 GameEvent.Instance.IsProgressExpansionEventReward = true;
             }

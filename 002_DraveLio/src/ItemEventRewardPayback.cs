@@ -99,14 +99,14 @@ public class ItemEventRewardPayback : MonoBehaviour
     /// </summary>
 	public void OnClickReward()
     {
-        if (GameEvent.Instance.IsExpansionEventValid(ExpansionEventType.PAYBACK))
+        if (GameEvent.Instance.IsExpansionEventValid(ExpansionEventType.PayBack))
         {
             if (GameEvent.Instance.IsProgressExpansionEventReward == false)
             {
                 // Sent as a short level index. The pending flag blocks repeat requests until a
                 // reply clears it.
                 PacketManager.Instance.gameClient.RequestExpansionEventReward(1/*server idx*/, (int)LocalizationManager.Instance.Language,
-                                                                                ExpansionEventType.PAYBACK, (short)m_itemIndex);
+                                                                                ExpansionEventType.PayBack, (short)m_itemIndex);
 
                 GameEvent.Instance.IsProgressExpansionEventReward = true;
             }

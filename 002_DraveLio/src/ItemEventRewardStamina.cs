@@ -63,7 +63,7 @@ public class ItemEventRewardStamina : MonoBehaviour
 		
 		m_lblItemCount.text = "x " + Util.GetNumberCommaString( DB.GetInt(DF.TABLE.DB_daily_Stamina, DF.DB_daily_Stamina.item_count1, m_rewardId));
 		
-		int accept = GameEvent.Instance.GetLevelArrivalEvent(ExpansionEventType.DAILY_STAMINA).accept;
+		int accept = GameEvent.Instance.GetLevelArrivalEvent(ExpansionEventType.SteminaDaily).accept;
 		// The accept field is a bitmask of rewards already claimed; bit rewardId set means
 		// claimed, so rewardId 2 tests 0x04.
 		if( (accept & (0x01 << m_rewardId)) != 0 )
@@ -90,7 +90,7 @@ public class ItemEventRewardStamina : MonoBehaviour
 		// elsewhere.
 		if( GameEvent.Instance.IsProgressExpansionEventReward == false )
 		{
-			PacketManager.Instance.gameClient.RequestExpansionEventReward((int)PacketCategory.COMMON, (int)LocalizationManager.Instance.Language, ExpansionEventType.DAILY_STAMINA, (short)m_rewardId);
+			PacketManager.Instance.gameClient.RequestExpansionEventReward((int)PacketCategory.COMMON, (int)LocalizationManager.Instance.Language, ExpansionEventType.SteminaDaily, (short)m_rewardId);
 			
 			GameEvent.Instance.IsProgressExpansionEventReward = true;
 		}

@@ -207,7 +207,7 @@ public class ItemEventRewardUserLevel : MonoBehaviour
 			m_texItemIcon4.gameObject.SetActive(false);
 		}
 		
-		int accept = GameEvent.Instance.GetLevelArrivalEvent(ExpansionEventType.USER_LEVEL).accept;
+		int accept = GameEvent.Instance.GetLevelArrivalEvent(ExpansionEventType.LevelArrival).accept;
 		// Bit rewardId of the claimed mask means this level reward was already taken, e.g.
 		// rewardId 3 tests 0x08.
 		if( (accept & (0x01 << m_rewardId)) != 0 )
@@ -229,7 +229,7 @@ public class ItemEventRewardUserLevel : MonoBehaviour
 		{
 			// The row id is sent as a short, so ids stay within both the 32 bit mask and the short
 			// range.
-			PacketManager.Instance.gameClient.RequestExpansionEventReward((int)PacketCategory.COMMON, (int)LocalizationManager.Instance.Language, ExpansionEventType.USER_LEVEL, (short)m_rewardId);
+			PacketManager.Instance.gameClient.RequestExpansionEventReward((int)PacketCategory.COMMON, (int)LocalizationManager.Instance.Language, ExpansionEventType.LevelArrival, (short)m_rewardId);
 			
 			// The flag is set only after the request is sent; until it is cleared, every event row
 			// ignores claim taps.

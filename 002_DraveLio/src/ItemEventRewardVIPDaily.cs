@@ -29,27 +29,27 @@ public class ItemEventRewardVIPDaily : MonoBehaviour
 		// the button ends up enabled.
 		switch(m_eventType)
 		{
-		case ExpansionEventType.VIP_DAILY_SUB_TICKET:
+		case ExpansionEventType.ClearTicketDaily:
 			m_itemId = GameEvent.VipDailyEventRewardId[0];
 			// Counts come from the VIP service table row for the current VIP level, so they change
 			// as the player's VIP level rises.
 			itemCount = DB.GetInt(DF.TABLE.DB_VIP_Service, DF.DB_VIP_Service.free_clear_ticket, App.Instance.m_userData.m_vipData.VipLevel);
-			accept = GameEvent.Instance.GetLevelArrivalEvent(ExpansionEventType.VIP_DAILY_SUB_TICKET).accept;
+			accept = GameEvent.Instance.GetLevelArrivalEvent(ExpansionEventType.ClearTicketDaily).accept;
 			break;
-		case ExpansionEventType.VIP_DAILY_CHEESE:
+		case ExpansionEventType.CheeseCountDaily:
 			m_itemId = GameEvent.VipDailyEventRewardId[1];
 			itemCount = DB.GetInt(DF.TABLE.DB_VIP_Service, DF.DB_VIP_Service.free_cheese, App.Instance.m_userData.m_vipData.VipLevel);
-			accept = GameEvent.Instance.GetLevelArrivalEvent(ExpansionEventType.VIP_DAILY_CHEESE).accept;
+			accept = GameEvent.Instance.GetLevelArrivalEvent(ExpansionEventType.CheeseCountDaily).accept;
 			break;
-		case ExpansionEventType.VIP_DAILY_PLATINUM:
+		case ExpansionEventType.KeyCountDaily:
 			m_itemId = GameEvent.VipDailyEventRewardId[2];
 			itemCount = DB.GetInt(DF.TABLE.DB_VIP_Service, DF.DB_VIP_Service.free_key, App.Instance.m_userData.m_vipData.VipLevel);
-			accept = GameEvent.Instance.GetLevelArrivalEvent(ExpansionEventType.VIP_DAILY_PLATINUM).accept;
+			accept = GameEvent.Instance.GetLevelArrivalEvent(ExpansionEventType.KeyCountDaily).accept;
 			break;
-		case ExpansionEventType.VIP_DAILY_KLASS:
+		case ExpansionEventType.SwordCountDaily:
 			m_itemId = GameEvent.VipDailyEventRewardId[3];
 			itemCount = DB.GetInt(DF.TABLE.DB_VIP_Service, DF.DB_VIP_Service.free_sword, App.Instance.m_userData.m_vipData.VipLevel);
-			accept = GameEvent.Instance.GetLevelArrivalEvent(ExpansionEventType.VIP_DAILY_KLASS).accept;
+			accept = GameEvent.Instance.GetLevelArrivalEvent(ExpansionEventType.SwordCountDaily).accept;
 			break;
 		}
 		

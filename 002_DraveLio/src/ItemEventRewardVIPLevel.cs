@@ -206,7 +206,7 @@ public class ItemEventRewardVIPLevel : MonoBehaviour
 			m_texItemIcon4.gameObject.SetActive(false);
 		}
 		
-		int accept = GameEvent.Instance.GetLevelArrivalEvent(ExpansionEventType.VIP_LEVEL).accept;
+		int accept = GameEvent.Instance.GetLevelArrivalEvent(ExpansionEventType.VIPArrival).accept;
 		// Bit rewardId of the VIP level claimed mask means already claimed, e.g. rewardId 0 tests
 		// 0x01.
 		if( (accept & (0x01 << m_rewardId)) != 0 )
@@ -228,7 +228,7 @@ public class ItemEventRewardVIPLevel : MonoBehaviour
 		{
 			// The claim carries the row id as a short, so it must match the bit index used in the
 			// accept mask.
-			PacketManager.Instance.gameClient.RequestExpansionEventReward((int)PacketCategory.COMMON, (int)LocalizationManager.Instance.Language, ExpansionEventType.VIP_LEVEL, (short)m_rewardId);
+			PacketManager.Instance.gameClient.RequestExpansionEventReward((int)PacketCategory.COMMON, (int)LocalizationManager.Instance.Language, ExpansionEventType.VIPArrival, (short)m_rewardId);
 			
 			// The flag is shared across all event rows, so one claim in progress blocks claims
 			// from every row.

@@ -273,7 +273,7 @@ DB.GetString(DF.TABLE.DB_item_info, DF.DB_item_info.item_type, itemId, false), t
         // The accept value is a bitmask with one bit per shop id; for shop id 2 the bundle counts
         // as bought when bit value 4 is set.
         int expansionEventRewardAcceptCount = GameEvent.Instance.GetLevelArrivalEvent(
-            ExpansionEventType.LIMITED_VIP_EVENT1).accept;
+            ExpansionEventType.VIPDiscount).accept;
         // A bought bundle shows the complete mark and keeps the button disabled regardless of VIP
         // level.
         if (0 != (expansionEventRewardAcceptCount & (1 << m_shopId)))
@@ -305,7 +305,7 @@ DB.GetString(DF.TABLE.DB_item_info, DF.DB_item_info.item_type, itemId, false), t
                 PacketManager.Instance.gameClient.RequestExpansionEventReward(
                     1,
                     (int)LocalizationManager.Instance.Language,
-                    ExpansionEventType.LIMITED_VIP_EVENT1,
+                    ExpansionEventType.VIPDiscount,
                     (short)m_shopId);
                 GameEvent.Instance.IsProgressExpansionEventReward = true;
             }

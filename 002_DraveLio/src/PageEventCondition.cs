@@ -88,7 +88,7 @@ public class PageEventCondition : UIBasePage
 
 		// The screen is filled in only for this event type and only while the event is live.
 		// Otherwise the labels keep their previous content.
-		if (m_eventData.type == GameEventType.GET_GOLD_COUNT_PACKAGE)
+		if (m_eventData.type == GameEventType.ConditionPackages)
 		{
 			System.DateTime curDateTime = System.DateTime.Now;
 			if (m_eventData.beginTime <= curDateTime && m_eventData.endTime > curDateTime)

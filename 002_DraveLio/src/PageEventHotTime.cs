@@ -58,7 +58,7 @@ public class PageEventHotTime : UIBasePage
 			EventData eventData = GameEvent.Instance.BuffEvents[i];
 			// Only PLUS_EVENT entries are shown, and the end time is exclusive. The grid keys and
 			// object names use the index in BuffEvents.
-			if (eventData.type == GameEventType.PLUS_EVENT)
+			if (eventData.type == GameEventType.HotTime)
 			{
 				if (eventData.beginTime <= curDateTime && eventData.endTime > curDateTime)
 				{

@@ -80,7 +80,7 @@ public class PageEventLimited : UIBasePage
 		// in the list is shown.
 		for (int i = 0; i < count; i++)
 		{
-			if (GameEvent.Instance.PackageEvents[i].type == GameEventType.TIMELIMITED_PACKAGE_EVENT)
+			if (GameEvent.Instance.PackageEvents[i].type == GameEventType.LimitedPackages)
 			{
 				EventData eventData = GameEvent.Instance.PackageEvents[i];
 				if (eventData.beginTime <= curDateTime && eventData.endTime > curDateTime)

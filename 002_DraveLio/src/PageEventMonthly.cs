@@ -55,7 +55,7 @@ public class PageEventMonthly : UIBasePage
 
 		// The header is filled in only for a live daily package. In every other case it keeps
 		// whatever it showed before.
-		if (m_eventData.type == GameEventType.DAILY_PACKAGE_EVENT)
+		if (m_eventData.type == GameEventType.MonthlyPackagesRoot)
 		{
 			if (m_eventData.beginTime <= curDateTime && m_eventData.endTime > curDateTime)
 			{
@@ -76,7 +76,7 @@ public class PageEventMonthly : UIBasePage
 		// the end time is exclusive.
 		for (int i = 0; i < count; i++)
 		{			
-			if (GameEvent.Instance.PackageEvents[i].type == GameEventType.MONTHLY_PACKAGE_EVENT)
+			if (GameEvent.Instance.PackageEvents[i].type == GameEventType.MonthlyPackages)
 			{
 				if (GameEvent.Instance.PackageEvents[i].beginTime <= curDateTime)
 				{

@@ -142,8 +142,8 @@ public class PageEventRewardAll : UIBasePage
 		m_btnNewbie.gameObject.SetActive( App.Instance.m_userData.m_userType == LoginUserType.NEWBIE ? true : false );
 		m_btnComeback.gameObject.SetActive( App.Instance.m_userData.m_userType == LoginUserType.COMEBACK ? true : false );
 		
-		m_btnGoldenTime.gameObject.SetActive( GameEvent.Instance.IsExpansionEventValid(ExpansionEventType.GOLDEN_TIME) );
-		m_btnPayback.gameObject.SetActive( GameEvent.Instance.IsExpansionEventValid(ExpansionEventType.PAYBACK) );
+		m_btnGoldenTime.gameObject.SetActive( GameEvent.Instance.IsExpansionEventValid(ExpansionEventType.GoldenTime) );
+		m_btnPayback.gameObject.SetActive( GameEvent.Instance.IsExpansionEventValid(ExpansionEventType.PayBack) );
 
 		// The coupon button is only hidden on iOS; on other platforms it keeps whatever state the
 		// scene gave it.
@@ -170,9 +170,9 @@ public class PageEventRewardAll : UIBasePage
 		// The VIP daily marker also lights when an unlocked free key or free sword reward is still
 		// unaccepted (accept == 0), checked only if the daily check alone did not light it.
 		if(!m_objVIPDailyMenuNew.activeSelf && Util.IsOpenVIPContents(DF.DB_VIP_Service.free_key) )
-			m_objVIPDailyMenuNew.SetActive( GameEvent.Instance.GetLevelArrivalEvent(ExpansionEventType.RSWORD_EVENT).accept == 0 );
+			m_objVIPDailyMenuNew.SetActive( GameEvent.Instance.GetLevelArrivalEvent(ExpansionEventType.KeyCountDaily).accept == 0 );
 		if(!m_objVIPDailyMenuNew.activeSelf && Util.IsOpenVIPContents(DF.DB_VIP_Service.free_sword) )
-			m_objVIPDailyMenuNew.SetActive( GameEvent.Instance.GetLevelArrivalEvent(ExpansionEventType.BSWORD_EVENT).accept == 0 );
+			m_objVIPDailyMenuNew.SetActive( GameEvent.Instance.GetLevelArrivalEvent(ExpansionEventType.SwordCountDaily).accept == 0 );
 	}
 
 
@@ -218,7 +218,7 @@ public class PageEventRewardAll : UIBasePage
 		StartCoroutine("UpdateGoldenTimeCurrentTime");
 
 
-		TimeSpan ts = (DateTime.Now - GameEvent.Instance.GetExpansionEvent(ExpansionEventType.GOLDEN_TIME).beginTime);
+		TimeSpan ts = (DateTime.Now - GameEvent.Instance.GetExpansionEvent(ExpansionEventType.GoldenTime).beginTime);
 		// Only days 0 to 6 map to a day toggle; from day 7 on, no tab is selected and the grid is
 		// not refreshed, leaving the previous day index in place.
 		if( ts.TotalDays < 7 )
@@ -413,7 +413,7 @@ public class PageEventRewardAll : UIBasePage
 	void RefreshGoldenTime()
 	{
 		// m_selectedDayIndex 를 이용해 데이터 갯수에 맞게 보여준다.
-		CommonExpansionEventData expansionEvent = GameEvent.Instance.GetExpansionEvent(ExpansionEventType.GOLDEN_TIME);
+		CommonExpansionEventData expansionEvent = GameEvent.Instance.GetExpansionEvent(ExpansionEventType.GoldenTime);
 		m_lblGoldenTimeSelectedDate.text = expansionEvent.beginTime.AddDays(m_selectedDayIndex).ToString("yyyy-MM-dd");
 
 		m_gridGoldenTime.Clear(false);
@@ -502,7 +502,7 @@ public class PageEventRewardAll : UIBasePage
 
 	void RefreshPayback()
 	{
-		CommonExpansionEventData expansionEvent = GameEvent.Instance.GetExpansionEvent(ExpansionEventType.PAYBACK);
+		CommonExpansionEventData expansionEvent = GameEvent.Instance.GetExpansionEvent(ExpansionEventType.PayBack);
 
 
 		// The event and reward end labels both show seven days after the start.
@@ -580,13 +580,13 @@ public class PageEventRewardAll : UIBasePage
 		// their grid index and name sequential.
 		if(Util.IsOpenVIPContents(DF.DB_VIP_Service.free_key)) {
 			var eventReward = m_gridVIPDaily.Add(count).GetComponent<ItemEventRewardVIPDaily>();
-			eventReward.Set( ExpansionEventType.RSWORD_EVENT );
+			eventReward.Set( ExpansionEventType.KeyCountDaily );
 			eventReward.name = count.ToString();
 			++count;
 		}
 		if(Util.IsOpenVIPContents(DF.DB_VIP_Service.free_sword)) {
 			var eventReward = m_gridVIPDaily.Add(count).GetComponent<ItemEventRewardVIPDaily>();
-			eventReward.Set( ExpansionEventType.BSWORD_EVENT );
+			eventReward.Set( ExpansionEventType.SwordCountDaily );
 			eventReward.name = count.ToString();
 			++count;
 		}

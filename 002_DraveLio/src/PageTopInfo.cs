@@ -413,7 +413,7 @@ public class PageTopInfo : UIBasePage
         for( int i = 0; i < packageCount; ++i )
         {
             EventData pakageEvent = GameEvent.Instance.PackageEvents[i];
-            if( pakageEvent.type == GameEventType.PACKAGE || pakageEvent.type == GameEventType.PACKAGE_SERVER )
+            if( pakageEvent.type == GameEventType.SpecialPackages || pakageEvent.type == GameEventType.LimitedPackages )
 			{
                 // The set records types already shown, so only the first usable event of each
                 // type, in list order, gets an entry.
