@@ -24,5 +24,8 @@ public enum GameTeamType : int
 	Arena_Defensive,
 	Guild_Offensive,
 	Guild_Defensive,
-	TotalCount
+	TotalCount,
+	PVP_Revenge_End,
+	Arena_Defensive_End,
+	Guild_War_Defensive_End,
 }

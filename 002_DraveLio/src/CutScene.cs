@@ -132,7 +132,7 @@ public class CutScene : CutSceneBase
 
 
 		if (m_isTeamSet == true) {
-			GameTeamManager gtm = App.Instance.GetTeam (GameTeamType.PLAYER);
+			GameTeamManager gtm = App.Instance.GetTeam (GameTeamType.Story1);
 
 			if (gtm != null) {
 				for (int i = 0; i < 4; ++i) {
@@ -500,7 +500,7 @@ public class CutScene : CutSceneBase
 		m_allyCharacters [3].Play ("pain_move3", true);
 
 		if (m_isTeamSet == true) {
-			GameTeamManager gtm = App.Instance.GetTeam (GameTeamType.PLAYER);
+			GameTeamManager gtm = App.Instance.GetTeam (GameTeamType.Story1);
 
 			if (gtm != null) {
 				// Extra units continue after the existing allies on the m_zone_ally points. With 6
@@ -538,7 +538,7 @@ public class CutScene : CutSceneBase
 		m_materialObject.Add ("action",action);
 
 		if (m_isTeamSet == true) {
-			GameTeamManager gtm = App.Instance.GetTeam (GameTeamType.PLAYER);
+			GameTeamManager gtm = App.Instance.GetTeam (GameTeamType.Story1);
 
 			if (gtm != null) {
 				for (int i = 0; i < 4; ++i) {

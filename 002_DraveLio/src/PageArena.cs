@@ -150,7 +150,7 @@ public class PageArena : UIBasePage
 		
 		App.Instance.GameMode		= GAME_MODE.ARENA;
 		
-		PacketManager.Instance.gameClient.RequestCurrentGameTeamInfo(GameTeamDBType.ARENA);
+		PacketManager.Instance.gameClient.RequestCurrentGameTeamInfo(GameTeamDBType.Arena_Defensive);
 	}
 
 	public override void OnHide()
@@ -265,7 +265,7 @@ public class PageArena : UIBasePage
 	 */
 	public void UpdateDefensiveTeamUnit()
 	{
-		GameTeamManager team		= App.Instance.GetTeam(GameTeamType.ARENA_DEFENSIVE);
+		GameTeamManager team		= App.Instance.GetTeam(GameTeamType.Arena_Defensive);
 		
 		// 팀이 있을 경우만 유닛 추가.
 		if (team != null)
@@ -309,7 +309,7 @@ public class PageArena : UIBasePage
 	 */
 	public void OnClickDefensiveTeamSetting()
 	{		
-		App.Instance.m_currentTeamType	= GameTeamType.ARENA_DEFENSIVE;
+		App.Instance.m_currentTeamType	= GameTeamType.Arena_Defensive;
 		sgs_PanelManager.ShowScreen("TeamSetting", "TeamSetting", true, false, false, false, false);
 		if (m_pageTeamSetting == null)
 		{

@@ -127,7 +127,7 @@ public class PageGuildWarLobby : UIBasePage
     public void RequestLobbyInfo()
     {
         PacketManager.Instance.gameClient.RequestGuildBattleLobbyInfo(App.Instance.m_ownGuildInfo.guildUUID);
-        PacketManager.Instance.gameClient.RequestCurrentGameTeamInfo(GameTeamDBType.GuildWarDefence);
+        PacketManager.Instance.gameClient.RequestCurrentGameTeamInfo(GameTeamDBType.Guild_Defensive);
     }
 
     /// <summary>
@@ -285,7 +285,7 @@ public class PageGuildWarLobby : UIBasePage
         }
         else
         {
-            App.Instance.m_currentTeamType = GameTeamType.GuildWarDefence;
+            App.Instance.m_currentTeamType = GameTeamType.Guild_Defensive;
             sgs_PanelManager.ShowScreen("TeamSetting", "TeamSetting", true, false, false, false, false);
         }        
 	}

@@ -68,7 +68,7 @@ public class PagePvp : UIBasePage
         PacketManager.Instance.gameClient.RequestOwnRank();
 
         UpdatePvpTower();
-        PacketManager.Instance.gameClient.RequestCurrentGameTeamInfo(GameTeamDBType.PVP_DEF);
+        PacketManager.Instance.gameClient.RequestCurrentGameTeamInfo(GameTeamDBType.PVP_Defensive);
     }
 
     public override void AfterShow()
@@ -241,7 +241,7 @@ public class PagePvp : UIBasePage
         UIOverModel overModel = GetComponent<UIOverModel>();
         if (overModel != null)
         {
-            GameTeamManager gameTeam = App.Instance.GetTeam(GameTeamType.PVP_DEF);
+            GameTeamManager gameTeam = App.Instance.GetTeam(GameTeamType.PVP_Defensive);
             if (gameTeam == null)
             {
                 Debug.Log("팀 정보가 null입니다.");

@@ -613,7 +613,7 @@ public class PagePvpTowerEdit : UIBasePage
 
     public void OnClickPvpDefensiveTeamSetting()
     {
-        App.Instance.m_currentTeamType = GameTeamType.PVP_DEFENSIVE_SQUAD;
+        App.Instance.m_currentTeamType = GameTeamType.PVP_Defensive;
         sgs_PanelManager.ShowScreen("TeamSetting", "TeamSetting");
     }
 

@@ -273,7 +273,7 @@ public class PageTeamSetting : UIBasePage
 		{
 			m_teamManager.SetTeamUnitList(App.Instance.m_currentTeamType, m_prevTeamUUIDList);
 
-			if (App.Instance.m_currentTeamType == GameTeamType.PVP)
+			if (App.Instance.m_currentTeamType == GameTeamType.PVP_Defensive)
 			{
 				PagePvp.Instance.DeactiveAllAni();
 			}
@@ -283,7 +283,7 @@ public class PageTeamSetting : UIBasePage
 		// closes.
 		if (App.Instance.m_currentTeamType ==  GameTeamType.PVP_Revenge_End)
 		{
-			App.Instance.m_currentTeamType  = GameTeamType.PVP;
+			App.Instance.m_currentTeamType  = GameTeamType.PVP_Defensive;
 		}
 		else if (App.Instance.m_currentTeamType == GameTeamType.Arena_Defensive_End)
 		{
@@ -291,7 +291,7 @@ public class PageTeamSetting : UIBasePage
 		}
 		else if (App.Instance.m_currentTeamType == GameTeamType.Guild_War_Defensive_End)
 		{
-			App.Instance.m_currentTeamType =  GameTeamType.Guild_War_Defensive;
+			App.Instance.m_currentTeamType =  GameTeamType.Guild_Defensive;
 		}
 
 		if (PagePvp.Instance != null)
@@ -624,7 +624,7 @@ public class PageTeamSetting : UIBasePage
 					break;
             }
 
-			bool			isGuildLeader	= App.Instance.m_currentTeamType == GameTeamType.Guild_War_Defensive &&
+			bool			isGuildLeader	= App.Instance.m_currentTeamType == GameTeamType.Guild_Defensive &&
 												App.Instance.GameMode == GAME_MODE.GUILDWAR && App.Instance.IsGuildDefensiveTeamUnit(cd.UUID);
 
 			GameObject		item			= unitListGridManager.Add(index++);
@@ -1041,7 +1041,7 @@ public class PageTeamSetting : UIBasePage
 			return;
 		}
 
-		if (App.Instance.m_currentTeamType == GameTeamType.Guild_War_Defensive && 
+		if (App.Instance.m_currentTeamType == GameTeamType.Guild_Defensive && 
 			App.Instance.GameMode == GAME_MODE.GUILDWAR && App.Instance.IsGuildDefensiveTeamUnit(cardData.UUID) == true)
 		{
 			PopupManager.Instance.InstSimpleMessagePopup("GuildWar_Cant_Deploy", true);
@@ -1116,7 +1116,7 @@ public class PageTeamSetting : UIBasePage
 			return;
 		}
 
-		if (App.Instance.m_currentTeamType == GameTeamType.Guild_War_Defensive &&
+		if (App.Instance.m_currentTeamType == GameTeamType.Guild_Defensive &&
 			App.Instance.GameMode == GAME_MODE.GUILDWAR && App.Instance.IsGuildDefensiveTeamUnit(cardData.UUID) == true)
 		{
 			PopupManager.Instance.InstSimpleMessagePopup("GuildWar_Cant_Deploy", true);
@@ -1221,9 +1221,9 @@ public class PageTeamSetting : UIBasePage
 
 			// Team index wraps from Story_02 back to Story_00. The current team is saved before
 			// switching so its edits are kept.
-			if (App.Instance.m_currentTeamType == GameTeamType.Story_02)
+			if (App.Instance.m_currentTeamType == GameTeamType.Story3)
 			{
-				App.Instance.m_currentTeamType = GameTeamType.Story_00;
+				App.Instance.m_currentTeamType = GameTeamType.Story1;
 			}
 			else
 			{
@@ -1241,9 +1241,9 @@ public class PageTeamSetting : UIBasePage
 			App.Instance.SaveNewTeamData(App.Instance.m_currentTeamType, m_teamManager);
 
 			// Team index wraps from Story_00 round to Story_02, after saving the current team.
-			if (App.Instance.m_currentTeamType == GameTeamType.Story_00)
+			if (App.Instance.m_currentTeamType == GameTeamType.Story1)
 			{
-				App.Instance.m_currentTeamType = GameTeamType.Story_02;
+				App.Instance.m_currentTeamType = GameTeamType.Story3;
 			}
 			else
 			{
@@ -1291,17 +1291,17 @@ public class PageTeamSetting : UIBasePage
 
         if (App.Instance.m_currentTeamType == GameTeamType.Arena_Defensive_End)
 		{
-            PacketManager.Instance.gameClient.RequestCurrentGameTeamUpdate(GameTeamDBType.Arena_Defensive_End, m_teamManager.GetLeaderUUID(), m_teamManager.GetOnlyMemberUUIDList());
+            PacketManager.Instance.gameClient.RequestCurrentGameTeamUpdate(GameTeamDBType.Arena_Defensive, m_teamManager.GetLeaderUUID(), m_teamManager.GetOnlyMemberUUIDList());
 			PageArena.Instance.UpdateDefensiveTeamUnit();		// 아레나 방어팀 갱신
 		}
 		else if (App.Instance.m_currentTeamType == GameTeamType.PVP_Revenge_End)
 		{
-			PacketManager.Instance.gameClient.RequestCurrentGameTeamUpdate(GameTeamDBType.PVP_Revenge_End, m_teamManager.GetLeaderUUID(), m_teamManager.GetOnlyMemberUUIDList());
+			PacketManager.Instance.gameClient.RequestCurrentGameTeamUpdate(GameTeamDBType.PVP_Defensive, m_teamManager.GetLeaderUUID(), m_teamManager.GetOnlyMemberUUIDList());
 			PagePvp.Instance.UpdatePvpUnits();
 		}
 		else if (App.Instance.m_currentTeamType == GameTeamType.Guild_War_Defensive_End)
 		{
-			PacketManager.Instance.gameClient.RequestCurrentGameTeamUpdate(GameTeamDBType.Guild_War_Defensive_End, m_teamManager.GetLeaderUUID(), m_teamManager.GetOnlyMemberUUIDList());
+			PacketManager.Instance.gameClient.RequestCurrentGameTeamUpdate(GameTeamDBType.Guild_Defensive, m_teamManager.GetLeaderUUID(), m_teamManager.GetOnlyMemberUUIDList());
 		}
 
 		sgs_PanelManager.ShowParentScreen();

@@ -1497,7 +1497,7 @@ private bool m_isChangeOldVersionFile;
 	{
 		// Team types above STORY_TYPE_3 are rejected. Game modes other than story and explorer are
 		// ignored without any log.
-		if (teamType > GameTeamType.STORY_TYPE_3)
+		if (teamType > GameTeamType.Story3)
 		{
 			Debug.Log("팀 저장은 Story1,2,3, 밖에 안됩니다");
 			return; 
