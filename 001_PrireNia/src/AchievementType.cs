@@ -69,5 +69,6 @@ public enum AchievementType : int
 	/// Max equals the count of entries, 61 from None through Infinite_5, so arrays sized by it
 	/// cover every value.
 	/// </summary>
-	Max = 61
+	Max = 61,
+	PROMOTION,
 }

@@ -160,7 +160,7 @@ public class GameCenter
 		}
 		
 		// Only achievement types from UserGetGold through UserLevelUp have platform counterparts.
-		if((int)achievementData.type < (int)AchievementType.UserGetGold || (int)achievementData.type > (int)AchievementType.UserLevelUp)
+		if((int)achievementData.type < (int)AchievementType.GameCenter_1 || (int)achievementData.type > (int)AchievementType.GameCenter_9)
 		{
 			return;
 		}
@@ -175,55 +175,55 @@ public class GameCenter
 		GameCenterAchievementType achievementType = GameCenterAchievementType.None;
 		switch(achievementData.type)
 		{
-			case AchievementType.UserGetGold:
+			case AchievementType.GameCenter_1:
 			{
 				achievementType = GameCenterAchievementType.GetGold_Lv1;
 			}
 				break;
 				
-			case AchievementType.MonsterClear:
+			case AchievementType.GameCenter_2:
 			{
 				achievementType = GameCenterAchievementType.MonsterClear_Lv1;
 			}
 				break;
 				
-			case AchievementType.NormalUnitGet:
+			case AchievementType.GameCenter_3:
 			{
 				achievementType = GameCenterAchievementType.GetNormalUnit_Lv1;
 			}
 				break;
 				
-			case AchievementType.PromoteUnitFirstGet:
+			case AchievementType.GameCenter_4:
 			{
 				achievementType = GameCenterAchievementType.GetPromoteUnit_First_Lv1;
 			}
 				break;
 				
-			case AchievementType.PromoteUnitSecondGet:
+			case AchievementType.GameCenter_5:
 			{
 				achievementType = GameCenterAchievementType.GetPromoteUnit_Second_Lv1;
 			}
 				break;
 				
-			case AchievementType.ActiveSkillLevelUp:
+			case AchievementType.GameCenter_6:
 			{
 				achievementType = GameCenterAchievementType.EnchaceSkill_Lv1;
 			}
 				break;
 				
-			case AchievementType.EquipmentEnchance:
+			case AchievementType.GameCenter_7:
 			{
 				achievementType = GameCenterAchievementType.EnchaceEqipment_Lv1;
 			}
 				break;
 				
-			case AchievementType.ArenaWinCount:
+			case AchievementType.GameCenter_8:
 			{
 				achievementType = GameCenterAchievementType.ArenaWinCount_Lv1;
 			}
 				break;
 				
-			case AchievementType.UserLevelUp:
+			case AchievementType.GameCenter_9:
 			{
 				achievementType = GameCenterAchievementType.UserLevel_Lv1;
 			}

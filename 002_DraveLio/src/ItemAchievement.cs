@@ -31,8 +31,8 @@ public class ItemAchievement : MonoBehaviour
 
 		// Types in this range, and DrawCard, show their text as stored. All other types fill in
 		// the level and the comma-formatted condition.
-		if(AchievementType.BattleGaugeGet <= m_missType && m_missType <= AchievementType.SoulTotalPowerMax ||
-			m_missType == AchievementType.DrawCard)
+		if(AchievementType.PerfectClear_1 <= m_missType && m_missType <= AchievementType.PerfectClear_30 ||
+			m_missType == AchievementType.PROMOTION)
 		{
 			m_missionName.text = DB.GetString(DF.TABLE.DB_achievement_mission, DF.DB_achievement_mission.mission_title, id);
 			m_missionInfo.text = DB.GetString(DF.TABLE.DB_achievement_mission, DF.DB_achievement_mission.mission_text, id);

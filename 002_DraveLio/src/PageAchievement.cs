@@ -413,7 +413,7 @@ public class PageAchievement : UIBasePage
 		{
 			// 완료 상태이면서 마지막 달성 업적이 아니면
 			if (infos[i].completeStatus == AchievementCompleteStatus.COMPLETE &&
-				(infos[i].type < AchievementType.CLOWN1 || infos[i].type > AchievementType.CLOWN9))
+				(infos[i].type < AchievementType.GameCenter_1 || infos[i].type > AchievementType.GameCenter_9))
 			{
 				// Sort order is completed, then incomplete, then finished. Types from CLOWN1 to
 				// CLOWN9, inclusive, are always left out.
@@ -423,7 +423,7 @@ public class PageAchievement : UIBasePage
 		for (int i = 0; i < length; i++)
 		{
 			if (infos[i].completeStatus == AchievementCompleteStatus.INCOMPLETE &&
-				(infos[i].type < AchievementType.CLOWN1 || infos[i].type > AchievementType.CLOWN9))
+				(infos[i].type < AchievementType.GameCenter_1 || infos[i].type > AchievementType.GameCenter_9))
 			{
 				m_ItemList.Add(infos[i]);
 			}
@@ -431,7 +431,7 @@ public class PageAchievement : UIBasePage
 		for (int i = 0; i < length; i++)
 		{
 			if (infos[i].completeStatus == AchievementCompleteStatus.FINISH &&
-				(infos[i].type < AchievementType.CLOWN1 || infos[i].type > AchievementType.CLOWN9))
+				(infos[i].type < AchievementType.GameCenter_1 || infos[i].type > AchievementType.GameCenter_9))
 			{
 				m_ItemList.Add(infos[i]);
 			}

@@ -68,7 +68,7 @@ public class StoryPerfectClearInfo : MonoBehaviour
 			List<object> mission_info = db_table[i].Value as List<object>;
 			// Column 1 of a mission row holds the AchievementType name.
 			string achievement_type = DB.GetDecryptionValue<string>(mission_info[1]);
-			if (achievement_type == AchievementType.PerfectClearReward1.ToString()) 
+			if (achievement_type == AchievementType.PerfectClear_1.ToString()) 
 			{
 				PerectClearStartDBIndex = db_table[i].Key;
 				break;
@@ -239,7 +239,7 @@ public class StoryPerfectClearInfo : MonoBehaviour
 		{
 			// The type is picked by adding the area offset to the first perfect-clear enum value,
 			// so enum order must match the table layout.
-			AchievementType achievementType = AchievementType.PerfectClearReward1 + m_areaAchievementTypeOffset;
+			AchievementType achievementType = AchievementType.PerfectClear_1 + m_areaAchievementTypeOffset;
 			PacketManager.Instance.gameClient.RequestAchievementReward(achievementType);
 		}
 	}
