@@ -12,5 +12,7 @@ public enum GuildSystemLog : int
 	GuildMasterAppoint,
 	CheerUpReset,
 	GuildBattle,
-	CheerUp
+	CheerUp,
+	ChangeNotice,
+	LevelUp,
 }

@@ -262,7 +262,7 @@ public class GuildCreateAndChangeView : MonoBehaviour
 	public void OnClickCreateGuild()
 	{
 		// Someone who is already a guild master cannot found another guild.
-		if (App.Instance.m_ownGuildMemberInfo.userGrade == GuildMemberGrade.MASTER)
+		if (App.Instance.m_ownGuildMemberInfo.userGrade == GuildMemberGrade.Master)
 		{
 			PopupManager.Instance.InstSimpleMessagePopup("SYS_guild_applyerror_01", true);
 			return;

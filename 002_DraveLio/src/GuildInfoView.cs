@@ -73,11 +73,11 @@ public class GuildInfoView : MonoBehaviour
 		string approvalText = null;
 		// Approval types other than Partial and Approval leave the label null, which blanks the
 		// text.
-		if (guildInfo.joiningApprovalType == GuildJoiningApprovalType.Partial)
+		if (guildInfo.joiningApprovalType == GuildJoiningApprovalType.Free)
 		{
 			approvalText = LocalizationManager.Instance.GetString("SYS_guild_apply_02"); // 부분 승인
 		}
-		else if (guildInfo.joiningApprovalType == GuildJoiningApprovalType.Approval)
+		else if (guildInfo.joiningApprovalType == GuildJoiningApprovalType.Request)
 		{
 			approvalText = LocalizationManager.Instance.GetString("SYS_guild_apply_03"); // 승인
 		}
@@ -92,7 +92,7 @@ public class GuildInfoView : MonoBehaviour
 
 		// 출석 버튼 활성 여부
 		if (App.Instance.m_ownGuildMemberInfo.userGrade == GuildMemberGrade.None ||
-			App.Instance.m_ownGuildMemberInfo.userGrade == GuildMemberGrade.Associate)
+			App.Instance.m_ownGuildMemberInfo.userGrade == GuildMemberGrade.Applicant)
 		{
 			// Players with no guild and pending applicants (Associate) cannot attend, so the
 			// button is hidden for them.
@@ -124,7 +124,7 @@ public class GuildInfoView : MonoBehaviour
 
 			// 가입신청을 보낸 경우
 			if (App.Instance.m_ownGuildMemberInfo.guildUUID == m_guildInfo.guildUUID &&
-				App.Instance.m_ownGuildMemberInfo.userGrade == GuildMemberGrade.Associate)
+				App.Instance.m_ownGuildMemberInfo.userGrade == GuildMemberGrade.Applicant)
 			{
 				// A pending application to this same guild is shown as a cancel button instead of
 				// join. An application to a different guild still shows join, and OnClickGuildJoin
@@ -219,7 +219,7 @@ public class GuildInfoView : MonoBehaviour
 	public void OnClickGuildJoinCancel()
 	{
 		if (App.Instance.m_ownGuildMemberInfo.guildUUID == System.Guid.Empty ||
-			App.Instance.m_ownGuildMemberInfo.userGrade != GuildMemberGrade.Associate)
+			App.Instance.m_ownGuildMemberInfo.userGrade != GuildMemberGrade.Applicant)
 		{
 			return;
 		}
@@ -236,7 +236,7 @@ public class GuildInfoView : MonoBehaviour
 	public void OnClickDonation()
 	{
 		if (App.Instance.m_ownGuildMemberInfo.guildUUID != m_guildInfo.guildUUID ||
-			App.Instance.m_ownGuildMemberInfo.userGrade == GuildMemberGrade.Associate)
+			App.Instance.m_ownGuildMemberInfo.userGrade == GuildMemberGrade.Applicant)
 		{
 			return;
 		}
@@ -246,7 +246,7 @@ public class GuildInfoView : MonoBehaviour
 	public void OnClickCheerUp()
 	{
 		if (App.Instance.m_ownGuildMemberInfo.guildUUID != m_guildInfo.guildUUID ||
-			App.Instance.m_ownGuildMemberInfo.userGrade == GuildMemberGrade.Associate)
+			App.Instance.m_ownGuildMemberInfo.userGrade == GuildMemberGrade.Applicant)
 		{
 			return;
 		}
@@ -343,13 +343,13 @@ public class GuildInfoView : MonoBehaviour
 
 	public void RequestGuildOut()
 	{
-		PacketManager.Instance.gameClient.RequestGuildMemberManage(GuildMemberManageAction.ExitGuild, App.Instance.m_userData.m_uuid);
+		PacketManager.Instance.gameClient.RequestGuildMemberManage(GuildMemberManageAction.Leave, App.Instance.m_userData.m_uuid);
 	}
 
 	public void OnClickGuildPet()
 	{
 		if (App.Instance.m_ownGuildMemberInfo.guildUUID != m_guildInfo.guildUUID ||
-			App.Instance.m_ownGuildMemberInfo.userGrade == GuildMemberGrade.Associate)
+			App.Instance.m_ownGuildMemberInfo.userGrade == GuildMemberGrade.Applicant)
 		{
 			return;
 		}

@@ -167,7 +167,7 @@ public class GuildMemberListView : MonoBehaviour
 				m_gradeLabel.text = LocalizationManager.Instance.GetString("SYS_guild_rule_14");
 			}
 			// 선택한게 일반길드원일 경우
-			else if(memberGrade == GuildMemberGrade.Regular)
+			else if(memberGrade == GuildMemberGrade.NormalMember)
 			{
 				m_gradeLabel.text = LocalizationManager.Instance.GetString("SYS_guild_rule_13");
 			}
@@ -181,7 +181,7 @@ public class GuildMemberListView : MonoBehaviour
 			m_visitMember.gameObject.SetActive(true);
 		}
 		// 내가 일반길드원일 경우
-		else if(App.Instance.m_ownGuildMemberInfo.userGrade == GuildMemberGrade.Regular)
+		else if(App.Instance.m_ownGuildMemberInfo.userGrade == GuildMemberGrade.NormalMember)
 		{
 			m_gradeUp.gameObject.SetActive(false);
 			m_gradeDown.gameObject.SetActive(false);
@@ -206,7 +206,7 @@ public class GuildMemberListView : MonoBehaviour
 			// 부길드장으로 임명시에는 길드장 임명 요청인 GradeUpSubMaster 로 바꿔줌
 			if(m_clickedMemberGrade == GuildMemberGrade.SubMaster)
 			{
-				PacketManager.Instance.gameClient.RequestGuildMemberManage(GuildMemberManageAction.GradeUpSubMaster, m_clickedMemberUUID);
+				PacketManager.Instance.gameClient.RequestGuildMemberManage(GuildMemberManageAction.GuildMasterAppoint, m_clickedMemberUUID);
 			}
 			else
 			{
@@ -223,7 +223,7 @@ public class GuildMemberListView : MonoBehaviour
 		if (App.Instance.m_ownGuildMemberInfo.userGrade == GuildMemberGrade.Master)
 		{
 			// 타겟이 일반 길드원일시 등급을 내릴수 없음
-			if (m_clickedMemberGrade == GuildMemberGrade.Regular)
+			if (m_clickedMemberGrade == GuildMemberGrade.NormalMember)
 			{
 				PopupManager.Instance.InstSimpleMessagePopup("SYS_guild_rule_17", true);
 			}

@@ -34,7 +34,7 @@ public class GuildSearchView : MonoBehaviour
 		int count = guildInfoList.Count;
 
 		// 내가 가입 신청한 길드가 있을 경우 그것이 상단으로 오게끔 한다.
-		if (App.Instance.m_ownGuildMemberInfo.userGrade == GuildMemberGrade.Associate)
+		if (App.Instance.m_ownGuildMemberInfo.userGrade == GuildMemberGrade.Applicant)
 		{
 			for (int i = 0; i < count; i++)
 			{

@@ -21,7 +21,7 @@ public class ItemChat : MonoBehaviour
 	{
 		m_chat = chat;
 
-		if (chat.chatType == GuildChatType.MESSAGE)
+		if (chat.chatType == GuildChatType.Chat)
 		{
 			// MESSAGE rows carry a JSON object with lv, name, grade and msg; a missing key throws
 			// a KeyNotFoundException.
@@ -31,7 +31,7 @@ public class ItemChat : MonoBehaviour
 			m_userGrade.text = Util.GetGuildMemberGradeText((GuildMemberGrade)Convert.ToInt32(serverData["grade"]));
 			m_message.text = Util.ReplaceBanword(BANWORD_CHECK_TYPE.Chat, Convert.ToString(serverData["msg"]));
 		}
-		else if (chat.chatType == GuildChatType.LOG)
+		else if (chat.chatType == GuildChatType.System)
 		{
 			Dictionary<string, object> serverData = (Dictionary<string, object>)MiniJSON.Json.Deserialize(chat.message);
 			string dest = Convert.ToString(serverData["dest"]);
@@ -40,7 +40,7 @@ public class ItemChat : MonoBehaviour
 
 			// Only battle logs carry a status, and their format string takes it as a second
 			// argument.
-			if (gameLogType == GuildSystemLog.GUILDBATTLE_MESSAGE)
+			if (gameLogType == GuildSystemLog.GuildBattle)
 			{
 				GuildBattleMatchStatus status = (GuildBattleMatchStatus)Convert.ToInt32(serverData["status"]);
 				m_message.text = string.Format(logMessage, dest, Util.GetGuildWarBattleStatusText(status));

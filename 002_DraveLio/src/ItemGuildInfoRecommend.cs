@@ -29,11 +29,11 @@ public class ItemGuildInfoRecommend : MonoBehaviour {
 		m_guildMasterName.text = guildInfo.guildMasterName;
 		// Any approval type other than OPEN or PERMIT leaves the label text null.
 		string approvalText = null;
-		if (guildInfo.joiningApprovalType == GuildJoiningApprovalType.OPEN)
+		if (guildInfo.joiningApprovalType == GuildJoiningApprovalType.Free)
 		{
 			approvalText = LocalizationManager.Instance.GetString("SYS_guild_apply_02");
 		}
-		else if (guildInfo.joiningApprovalType == GuildJoiningApprovalType.PERMIT)
+		else if (guildInfo.joiningApprovalType == GuildJoiningApprovalType.Request)
 		{
 			approvalText = LocalizationManager.Instance.GetString("SYS_guild_apply_03");
 		}

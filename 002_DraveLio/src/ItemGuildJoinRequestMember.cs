@@ -32,11 +32,11 @@ public class ItemGuildJoinRequestMember : MonoBehaviour
 	public void OnClickJoinAccept()
 	{
 		// Accept and deny only send the request; the row itself does not change here.
-		PacketManager.Instance.gameClient.RequestGuildMemberManage(GuildMemberManageAction.ACCEPT, m_uuid);
+		PacketManager.Instance.gameClient.RequestGuildMemberManage(GuildMemberManageAction.JoinRequestApprove, m_uuid);
 	}
 
 	public void OnClickJoinDeny()
 	{
-		PacketManager.Instance.gameClient.RequestGuildMemberManage(GuildMemberManageAction.DENY, m_uuid);
+		PacketManager.Instance.gameClient.RequestGuildMemberManage(GuildMemberManageAction.JoinRequestRefuse, m_uuid);
 	}
 }

@@ -65,8 +65,8 @@ public class ItemGuildMemberInfo : MonoBehaviour
 		// The member menu opens only for a user in a guild whose grade is neither MASTER nor
 		// VICEMASTER.
 		if (App.Instance.m_ownGuildMemberInfo.guildUUID != System.Guid.Empty &&
-			App.Instance.m_ownGuildMemberInfo.userGrade != GuildMemberGrade.MASTER &&
-			App.Instance.m_ownGuildMemberInfo.userGrade != GuildMemberGrade.VICEMASTER)
+			App.Instance.m_ownGuildMemberInfo.userGrade != GuildMemberGrade.Master &&
+			App.Instance.m_ownGuildMemberInfo.userGrade != GuildMemberGrade.SubMaster)
 		{
 			PageGuild.Instance.m_guildMemberList.OnClickMember(m_memberUUID, m_memberGrade, m_memberNickName);
 		}

@@ -202,27 +202,27 @@ public class PageGuild : UIBasePage
     {
         switch (action)
         {
-            case GuildMemberManageAction.Join:
+            case GuildMemberManageAction.JoinRequestApprove:
                 SuccessGuildJoinRequest(memberInfo);
                 break;
-            case GuildMemberManageAction.Change:
+            case GuildMemberManageAction.GuildMasterAppoint:
                 App.Instance.m_ownGuildMemberInfo = memberInfo;   // Join Step에 의해서 reload를 하므로 굳이 추가적인 정보는 갱신 안함.
                 PacketManager.Instance.gameClient.RequestGuildRecommendedList();
                 break;
-            case GuildMemberManageAction.LeaveGuild:                
+            case GuildMemberManageAction.Leave:                
                 // After leaving, the member list is requested again for the guild in
                 // m_ownGuildInfo.
                 PacketManager.Instance.gameClient.RequestGuildMemberList(App.Instance.m_ownGuildInfo.guildUUID);
                 break;
-            case GuildMemberManageAction.CancelApplicant:
-            case GuildMemberManageAction.RejectApplicant:
+            case GuildMemberManageAction.JoinRequestCancel:
+            case GuildMemberManageAction.JoinRequestRefuse:
                 m_guildJoinRequestListView.DeleteJoinRequestInfo(memberInfo.userUUID);                
                 break;
-            case GuildMemberManageAction.PromoteUser:
-            case GuildMemberManageAction.ExpelUser:                
+            case GuildMemberManageAction.GradeUp:
+            case GuildMemberManageAction.GradeDown:                
                 m_guildMemberList.UpdateMemberInfo(memberInfo);
                 break;
-            case GuildMemberManageAction.DeportUser:
+            case GuildMemberManageAction.KickOut:
                 m_guildMemberList.DeleteMemberInfo(memberInfo.userUUID);                
                 break;
         }
@@ -240,7 +240,7 @@ public class PageGuild : UIBasePage
             PopupManager.Instance.InstSimpleMessagePopup("SYS_guild_apply_06", true);
             PacketManager.Instance.gameClient.RequestGuildInfo(ownGuildMemberInfo.guildUUID);
         }
-        else if (ownGuildMemberInfo.userGrade == GuildMemberGrade.Guest)
+        else if (ownGuildMemberInfo.userGrade == GuildMemberGrade.NormalMember)
         {
             PopupManager.Instance.InstSimpleMessagePopup("SYS_guild_apply_07", true);
             m_guildInfo.UpdateInfoViewButtonState(true);
@@ -346,8 +346,8 @@ public class PageGuild : UIBasePage
 
         // Guild masters and deputies get the join-request button, and every mode switch requests
         // the applicant list to refresh its "new" marker.
-        if (App.Instance.m_ownGuildMemberInfo.userGrade == GuildMemberGrade.GuildMaster
-            || App.Instance.m_ownGuildMemberInfo.userGrade == GuildMemberGrade.Deputy)
+        if (App.Instance.m_ownGuildMemberInfo.userGrade == GuildMemberGrade.Master
+            || App.Instance.m_ownGuildMemberInfo.userGrade == GuildMemberGrade.SubMaster)
         {
             m_joinRequestListButton.gameObject.SetActive(true);
             PacketManager.Instance.gameClient.RequestGuildApplicantList(App.Instance.m_ownGuildMemberInfo.guildUUID);
@@ -421,8 +421,8 @@ public class PageGuild : UIBasePage
             // settings; everyone else opens it to create a guild.
             if (App.Instance.m_ownGuildMemberInfo.guildUUID != Guid.Empty)
             {
-                if (App.Instance.m_ownGuildMemberInfo.userGrade == GuildMemberGrade.GuildMaster
-                    || App.Instance.m_ownGuildMemberInfo.userGrade == GuildMemberGrade.Deputy)
+                if (App.Instance.m_ownGuildMemberInfo.userGrade == GuildMemberGrade.Master
+                    || App.Instance.m_ownGuildMemberInfo.userGrade == GuildMemberGrade.SubMaster)
                 {
                     // Without loaded guild info the change mode has nothing to fill in, so the
                     // view stays open without being set up.
@@ -489,8 +489,8 @@ public class PageGuild : UIBasePage
     {
         if (m_guildJoinRequestListView.gameObject.activeInHierarchy == false)
         {
-            if (App.Instance.m_ownGuildMemberInfo.userGrade == GuildMemberGrade.GuildMaster
-               || App.Instance.m_ownGuildMemberInfo.userGrade == GuildMemberGrade.Deputy)
+            if (App.Instance.m_ownGuildMemberInfo.userGrade == GuildMemberGrade.Master
+               || App.Instance.m_ownGuildMemberInfo.userGrade == GuildMemberGrade.SubMaster)
             {
                 m_isGuildManageMode = false;
                 m_isJoinRequestListMode = true;

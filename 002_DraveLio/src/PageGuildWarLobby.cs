@@ -177,7 +177,7 @@ public class PageGuildWarLobby : UIBasePage
         m_myGuildWinRate.text = Mathf.RoundToInt(winRate).ToString() + "%";
         
         //Targeet Guild Info
-        if (lobbyInfo.battleStatus >= GuildBattleMatchStatus.status_battle_progress)
+        if (lobbyInfo.battleStatus >= GuildBattleMatchStatus.Battle)
         {
             m_enemyGuildName.text = lobbyInfo.targetGuildBaseinfo.guildName;
 
@@ -212,7 +212,7 @@ public class PageGuildWarLobby : UIBasePage
         }
 
         // The flag prevents a second countdown loop if lobby info arrives again during the battle.
-        if (lobbyInfo.battleStatus == GuildBattleMatchStatus.status_battle_progress && !m_isAlreadyLoopTime)
+        if (lobbyInfo.battleStatus == GuildBattleMatchStatus.Battle && !m_isAlreadyLoopTime)
         {
             StartCoroutine("UpdateRemainTime");
         }
@@ -230,7 +230,7 @@ public class PageGuildWarLobby : UIBasePage
     /// </summary>
     public void SetJoinStatus()
     {
-        m_guildWarLobbyInfo.battleStatus = GuildBattleMatchStatus.status_contest_wait;
+        m_guildWarLobbyInfo.battleStatus = GuildBattleMatchStatus.Join;
 
         UpdateLobbyState();
     }
@@ -241,23 +241,23 @@ public class PageGuildWarLobby : UIBasePage
     /// </summary>
     public void UpdateLobbyState()
     {
-        m_readyMode.SetActive(m_guildWarLobbyInfo.battleStatus == GuildBattleMatchStatus.status_none);
-        m_findEnemyMode.SetActive(m_guildWarLobbyInfo.battleStatus == GuildBattleMatchStatus.status_contest_wait);
-        m_guildWarMode.SetActive(m_guildWarLobbyInfo.battleStatus >= GuildBattleMatchStatus.status_battle_progress);
+        m_readyMode.SetActive(m_guildWarLobbyInfo.battleStatus == GuildBattleMatchStatus.None);
+        m_findEnemyMode.SetActive(m_guildWarLobbyInfo.battleStatus == GuildBattleMatchStatus.Join);
+        m_guildWarMode.SetActive(m_guildWarLobbyInfo.battleStatus >= GuildBattleMatchStatus.Battle);
 
         //GuildWarMode
-        m_remainTimeObject.SetActive(m_guildWarLobbyInfo.battleStatus == GuildBattleMatchStatus.status_battle_progress);
-        m_battleMap.gameObject.SetActive(m_guildWarLobbyInfo.battleStatus == GuildBattleMatchStatus.status_battle_progress);
+        m_remainTimeObject.SetActive(m_guildWarLobbyInfo.battleStatus == GuildBattleMatchStatus.Battle);
+        m_battleMap.gameObject.SetActive(m_guildWarLobbyInfo.battleStatus == GuildBattleMatchStatus.Battle);
 
-        m_win.SetActive(m_guildWarLobbyInfo.battleStatus == GuildBattleMatchStatus.status_battle_win);
-        m_draw.SetActive(m_guildWarLobbyInfo.battleStatus == GuildBattleMatchStatus.status_battle_draw);
-        m_lose.SetActive(m_guildWarLobbyInfo.battleStatus == GuildBattleMatchStatus.status_battle_lose);
+        m_win.SetActive(m_guildWarLobbyInfo.battleStatus == GuildBattleMatchStatus.Win);
+        m_draw.SetActive(m_guildWarLobbyInfo.battleStatus == GuildBattleMatchStatus.Draw);
+        m_lose.SetActive(m_guildWarLobbyInfo.battleStatus == GuildBattleMatchStatus.Lose);
 
         //Matching Button
-        m_matchingButton.gameObject.SetActive((m_guildWarLobbyInfo.battleStatus == GuildBattleMatchStatus.status_none ||
-                                              m_guildWarLobbyInfo.battleStatus >= GuildBattleMatchStatus.status_battle_win) &&
-                                              (App.Instance.m_ownGuildMemberInfo.userGrade == GuildMemberGrade.Leader ||
-                                              App.Instance.m_ownGuildMemberInfo.userGrade == GuildMemberGrade.SubLeader));
+        m_matchingButton.gameObject.SetActive((m_guildWarLobbyInfo.battleStatus == GuildBattleMatchStatus.None ||
+                                              m_guildWarLobbyInfo.battleStatus >= GuildBattleMatchStatus.Win) &&
+                                              (App.Instance.m_ownGuildMemberInfo.userGrade == GuildMemberGrade.Master ||
+                                              App.Instance.m_ownGuildMemberInfo.userGrade == GuildMemberGrade.SubMaster));
     }
 
     #region ButtonCommand
@@ -279,7 +279,7 @@ public class PageGuildWarLobby : UIBasePage
 	public void OnClickDefenceTeamSetting()
 	{
         // Changing the defence team is blocked while matching or fighting.
-        if (m_guildWarLobbyInfo.battleStatus == GuildBattleMatchStatus.status_battle_progress || m_guildWarLobbyInfo.battleStatus == GuildBattleMatchStatus.status_contest_wait)
+        if (m_guildWarLobbyInfo.battleStatus == GuildBattleMatchStatus.Battle || m_guildWarLobbyInfo.battleStatus == GuildBattleMatchStatus.Join)
         {
             PopupManager.Instance.InstSimpleMessagePopup("GuildWar_Cant_Change_Team");
         }
@@ -293,13 +293,13 @@ public class PageGuildWarLobby : UIBasePage
     public void OnClickMatching()
     {
         //매칭버튼은 조건에 따라서 생긴다.
-        //GuildBattleMatchStatus.none -> 시작전
+        //GuildBattleMatchStatus.None -> 시작전
         //status_battle_win, status_battle_lose, status_battle_draw -> 현재 전쟁 결과
-        if (m_guildWarLobbyInfo.battleStatus == GuildBattleMatchStatus.status_none ||
-            m_guildWarLobbyInfo.battleStatus >= GuildBattleMatchStatus.status_battle_win)
+        if (m_guildWarLobbyInfo.battleStatus == GuildBattleMatchStatus.None ||
+            m_guildWarLobbyInfo.battleStatus >= GuildBattleMatchStatus.Win)
         {
-            if (App.Instance.m_ownGuildMemberInfo.userGrade == GuildMemberGrade.Leader ||
-                App.Instance.m_ownGuildMemberInfo.userGrade == GuildMemberGrade.SubLeader)
+            if (App.Instance.m_ownGuildMemberInfo.userGrade == GuildMemberGrade.Master ||
+                App.Instance.m_ownGuildMemberInfo.userGrade == GuildMemberGrade.SubMaster)
             {
                 sgs_PanelManager.ShowScreen("Guildwars_MemberSetting", "Guildwars_MemberSetting", true, false, false, false, false);
             }
@@ -308,7 +308,7 @@ public class PageGuildWarLobby : UIBasePage
 
     public void OnClickBattleTerritory()
     {
-        if (m_guildWarLobbyInfo.battleStatus == GuildBattleMatchStatus.status_battle_progress)
+        if (m_guildWarLobbyInfo.battleStatus == GuildBattleMatchStatus.Battle)
         {       
             sgs_PanelManager.ShowScreen("Guildwars_Territory", "Guildwars_Territory", true, false, false, false, false);
         }

@@ -1106,9 +1106,9 @@ public static class Util
         string key = null;
         switch (grade)
         {
-            case GuildMemberGrade.Member:    key = "UI_guild_member_02"; break;
-            case GuildMemberGrade.SubLeader: key = "UI_guild_leader_04"; break;
-            case GuildMemberGrade.Leader:    key = "UI_guild_leader_03"; break;
+            case GuildMemberGrade.NormalMember:    key = "UI_guild_member_02"; break;
+            case GuildMemberGrade.SubMaster: key = "UI_guild_leader_04"; break;
+            case GuildMemberGrade.Master:    key = "UI_guild_leader_03"; break;
         }
         return LocalizationManager.Instance.GetString(key);
     }
@@ -1118,14 +1118,14 @@ public static class Util
         string key = null;
         switch (logType)
         {
-            case GuildSystemLog.JoinMember:     key = "SYS_guild_chatnotice_01"; break;
-            case GuildSystemLog.LeaveMember:    key = "SYS_guild_chatnotice_02"; break;
-            case GuildSystemLog.KickMember:     key = "SYS_guild_chatnotice_03"; break;
-            case GuildSystemLog.PromoteMember:  key = "SYS_guild_chatnotice_04"; break;
-            case GuildSystemLog.DemoteMember:   key = "SYS_guild_chatnotice_05"; break;
-            case GuildSystemLog.DelegateLeader: key = "SYS_guild_chatnotice_06"; break;
+            case GuildSystemLog.Join:     key = "SYS_guild_chatnotice_01"; break;
+            case GuildSystemLog.Leave:    key = "SYS_guild_chatnotice_02"; break;
+            case GuildSystemLog.KickOut:     key = "SYS_guild_chatnotice_03"; break;
+            case GuildSystemLog.GradeUp:  key = "SYS_guild_chatnotice_04"; break;
+            case GuildSystemLog.GradeDown:   key = "SYS_guild_chatnotice_05"; break;
+            case GuildSystemLog.GuildMasterAppoint: key = "SYS_guild_chatnotice_06"; break;
             case GuildSystemLog.ChangeNotice:   key = "SYS_guild_chatnotice_07"; break;
-            case GuildSystemLog.Donation:       key = "SYS_guild_chatnotice_08"; break;
+            case GuildSystemLog.Contrib:       key = "SYS_guild_chatnotice_08"; break;
             case GuildSystemLog.LevelUp:
                 // An empty guild ID means the player has no guild, so the level-up key stays null.
                 if (App.Instance.m_ownGuildInfo.guildUUID != Guid.Empty)
