@@ -10,5 +10,6 @@ public enum EquipmentSlot : int
 	Boots,
 	Accessory,
 	TotalCount,
-	All
+	All,
+	None,
 }

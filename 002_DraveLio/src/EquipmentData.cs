@@ -113,7 +113,7 @@ public class EquipmentData : ICloneable
 				return Util.GetEnumType<EquipmentSlot>(enumType);
 			}
 		}
-		return EquipmentSlot.none;
+		return EquipmentSlot.None;
 	}
 
 	public static SOUL_DAMAGE_TYPE GetEquipTypeByItemId(int itemId)

@@ -1166,9 +1166,9 @@ public class GameClient : ClientBase
     /// <summary>
     /// 일일임무
     /// </summary>
-    public void RequestDailyMissionInfo(MissionStatus status = MissionStatus.NotComplete)
+    public void RequestDailyMissionInfo(MissionStatus status = MissionStatus.Daily)
     {
-        // Without an argument, this asks for missions with status NotComplete.
+        // Without an argument, this asks for the daily missions.
         sendProxy.CG_RequestDailyMissionInfo(HostID.HostID_Server, RELIABLESEND, status);
     }
 

@@ -748,7 +748,7 @@ public class GameEvent
       EtcMissionData mission = missions[i];
       if (mission.completeStatus != AchievementCompleteStatus.Rewarded)
       {
-        if (userType == LoginUserType.Newbie)
+        if (userType == LoginUserType.Newbi)
         {
           // Mission i is for day i + 1. A newbie has a pending reward for any unrewarded mission
           // up to the current day count.

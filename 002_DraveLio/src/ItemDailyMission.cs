@@ -54,7 +54,7 @@ public class ItemDailyMission : MonoBehaviour
 
 		// A claimed mission hides the progress and the shortcut and shows the finished label, then
 		// returns without touching the reward button.
-		if(accumulateValue.completeStatus == MissionCompleteStatus.COMPLETE_REWARD)
+		if(accumulateValue.completeStatus == MissionCompleteStatus.Complete)
 		{
 			m_missionMove.SetActive(false);
 			m_missionProgress.gameObject.SetActive(false);
@@ -136,7 +136,7 @@ public class ItemDailyMission : MonoBehaviour
 		
 		// A claimed mission returns early and leaves the reward button in whatever state it held
 		// before.
-		if(accumulateValue.completeStatus == MissionCompleteStatus.COMPLETE_REWARD)
+		if(accumulateValue.completeStatus == MissionCompleteStatus.Complete)
 		{
 			return;
 		}
@@ -178,7 +178,7 @@ public class ItemDailyMission : MonoBehaviour
 		m_itemCount = DB.GetInt(DF.TABLE.DB_mission, DF.DB_mission.item_count, id);
 		m_missionRewardItemCount.text = " x" + m_itemCount.ToString();
 
-		if (accumulateValue.completeStatus != MissionCompleteStatus.COMPLETE)
+		if (accumulateValue.completeStatus != MissionCompleteStatus.Reward)
 		{
 			m_missionGetReward.gameObject.SetActive(false);
 		}
@@ -227,7 +227,7 @@ public class ItemDailyMission : MonoBehaviour
 			// Scene Change
 			switch (m_missType)
 			{
-				case MissionType.STORY_EASY:
+				case MissionType.Normal:
 				{
 					// 난이도
 					PrivateDBManager.Instance.m_playedStoryDifficulty.SetDifficulty(BattleStageLevel.Easy);
@@ -237,7 +237,7 @@ public class ItemDailyMission : MonoBehaviour
 					break;
 				}
 
-				case MissionType.STORY_HARD:
+				case MissionType.Challenge:
 				{
 					// 난이도
 					PrivateDBManager.Instance.m_playedStoryDifficulty.SetDifficulty(BattleStageLevel.Normal);
@@ -247,7 +247,7 @@ public class ItemDailyMission : MonoBehaviour
 					break;
 				}
 
-				case MissionType.STORY_HELL:
+				case MissionType.Legend:
 				{
 					// 난이도
 					PrivateDBManager.Instance.m_playedStoryDifficulty.SetDifficulty(BattleStageLevel.Hard);
@@ -257,20 +257,20 @@ public class ItemDailyMission : MonoBehaviour
 					break;
 				}
 
-				case MissionType.CARD_ENCHANT:
+				case MissionType.Equipment:
 				{
 					App.Instance.m_dailyMissionSceneType = SCENECHANGE_ADDTYPE.EQUIPMENT;
 					sgs_PanelManager.ShowScreen("UnitScreen", "all", true, true, false, false, false);
 					break;
 				}
 
-				case MissionType.SOUL_GAMBLE:
+				case MissionType.Hero:
 				{
 					sgs_PanelManager.ShowScreen("SoulGamble", "all", true, true, false, false, false);
 					break;
 				}
 
-				case MissionType.RESOURCE_DUNGEON:
+				case MissionType.Explorer:
 				{
 					// 난이도
 					BattleStageLevel dangerType = BattleStageLevel.Easy;
@@ -293,27 +293,27 @@ public class ItemDailyMission : MonoBehaviour
 					sgs_PanelManager.ShowScreen("Special_explore", "all", true, true, false, false, false);
 					break;
 				}
-				case MissionType.GOBLIN_FORREST:
+				case MissionType.Week:
 				{
 					// Scene Change
 					sgs_PanelManager.ShowScreen("Special_Week", "all", true, true, false, false, false);
 					break;
 				}
-				case MissionType.UNITY_STONE:
+				case MissionType.Unity:
 				{
 					// Scene Change
 					sgs_PanelManager.ShowScreen("Special_UnityStone", "all", true, true, false, false, false);
 					break;
 				}
 
-				case MissionType.ARENA:
+				case MissionType.Arena:
 				{
 					// Scene Change
 					sgs_PanelManager.ShowScreen("Arena", "all", true, true, false, false, false);
 					break;
 				}
 
-				case MissionType.INFINITE_TOWER:
+				case MissionType.InfiniteTower:
 				{
 					sgs_PanelManager.ShowScreen("InfinityTower", "all", true, true, false, false, false);
 					break;

@@ -185,21 +185,21 @@ public class ItemEquipment : MonoBehaviour
         switch (this.m_attackType)
         {
             case SOUL_DAMAGE_TYPE.PHYSICAL:
-                if (this.m_slotType == EquipmentSlot.WEAPON)
+                if (this.m_slotType == EquipmentSlot.Weapon)
                 {
                     this.m_background.spriteName = "slot_sword";
                 }
-                else if (this.m_slotType == EquipmentSlot.SUBWEAPON)
+                else if (this.m_slotType == EquipmentSlot.Secondary)
                 {
                     this.m_background.spriteName = "slot_subweapon";
                 }
                 break;
             case SOUL_DAMAGE_TYPE.MAGICAL:
-                if (this.m_slotType == EquipmentSlot.WEAPON)
+                if (this.m_slotType == EquipmentSlot.Weapon)
                 {
                     this.m_background.spriteName = "slot_stick";
                 }
-                else if (this.m_slotType == EquipmentSlot.SUBWEAPON)
+                else if (this.m_slotType == EquipmentSlot.Secondary)
                 {
                     this.m_background.spriteName = "slot_subweapon2";
                 }
@@ -211,22 +211,22 @@ public class ItemEquipment : MonoBehaviour
     {
         switch (this.m_slotType)
         {
-            case EquipmentSlot.WEAPON:
+            case EquipmentSlot.Weapon:
                 PageUnitScreen.Instance.m_unitEquipmentView.OnClickWeaponList();
                 break;
-            case EquipmentSlot.SUBWEAPON:
+            case EquipmentSlot.Secondary:
                 PageUnitScreen.Instance.m_unitEquipmentView.OnClickSecondaryList();
                 break;
-            case EquipmentSlot.HELMET:
+            case EquipmentSlot.Helmet:
                 PageUnitScreen.Instance.m_unitEquipmentView.OnClickHelmetList();
                 break;
-            case EquipmentSlot.ARMOR:
+            case EquipmentSlot.Armor:
                 PageUnitScreen.Instance.m_unitEquipmentView.OnClickArmorList();
                 break;
-            case EquipmentSlot.BOOTS:
+            case EquipmentSlot.Boots:
                 PageUnitScreen.Instance.m_unitEquipmentView.OnClickBootsList();
                 break;
-            case EquipmentSlot.ACCESSORY:
+            case EquipmentSlot.Accessory:
                 PageUnitScreen.Instance.m_unitEquipmentView.OnClickAccessoryList();
                 break;
         }

@@ -9,7 +9,7 @@ public class ItemInfiniteTower : MonoBehaviour
     public bool IsAnimationPlaying { get { return m_isAniPlaying; } private set { m_isAniPlaying = value; } }
 
     // 무한의 탑 종류(기본키 : m_towerId)
-    private InfiniteTowerProperty m_towerID = InfiniteTowerProperty.HOLY_LIGHT;
+    private InfiniteTowerProperty m_towerID = InfiniteTowerProperty.Light;
     // 무한의 탑에서 배경을 1개 출력에 포함하는 층수
     public int m_floorCountInBg = 10;
 

@@ -257,16 +257,16 @@ public class PageAchievement : UIBasePage
 		bool[] bAdd					= new bool[length];
 
 		// 일일 미션인 경우
-		if (status == MissionStatus.DAILY)
+		if (status == MissionStatus.Daily)
 		{
 			// 완료된 전체 클리어 미션을 먼저 갖고 온다.
 			for (int i = 0; i < length; i++)
 			{
 				// Only on the daily tab, a completed all-clear mission goes to the very top, above
 				// the other completed missions.
-				if ( infos[i].type == MissionType.ALLCLEAR )
+				if ( infos[i].type == MissionType.AllClear )
 				{
-					if (infos[i].completeStatus == MissionCompleteStatus.COMPLETE)
+					if (infos[i].completeStatus == MissionCompleteStatus.Reward)
 					{
 						bAdd[i]					= true;
 
@@ -284,7 +284,7 @@ public class PageAchievement : UIBasePage
 		{
 			// Second pass: every other completed mission comes next. bAdd stops any entry from
 			// being added twice.
-			if (infos[i].completeStatus == MissionCompleteStatus.COMPLETE &&
+			if (infos[i].completeStatus == MissionCompleteStatus.Reward &&
 			    bAdd[i] == false)
 			{
 				bAdd[i]					= true;
@@ -299,7 +299,7 @@ public class PageAchievement : UIBasePage
 		for (int i = 0; i < length; i++)
 		{
 			// 클리어
-			if (infos[i].type == MissionType.ALLCLEAR  &&
+			if (infos[i].type == MissionType.AllClear  &&
 			    bAdd[i] == false)
 			{
 				bAdd[i]					= true;
@@ -309,7 +309,7 @@ public class PageAchievement : UIBasePage
 				item.name				= infos[i].missionID.ToString();
 			}
 			// 기타
-			else if (infos[i].completeStatus == MissionCompleteStatus.INCOMPLETE &&
+			else if (infos[i].completeStatus == MissionCompleteStatus.Playing &&
 			         bAdd[i] == false)
 			{
 				bAdd[i]					= true;
@@ -358,7 +358,7 @@ public class PageAchievement : UIBasePage
 		{
 			// A reward for an all-clear mission reloads the whole daily list. Any other reward
 			// just removes that one cell.
-			PacketManager.Instance.gameClient.RequestDailyMissionInfo(MissionStatus.DAILY);
+			PacketManager.Instance.gameClient.RequestDailyMissionInfo(MissionStatus.Daily);
 		}
 
 		// Grid에 있는 것을 제거한다.
@@ -542,7 +542,7 @@ public class PageAchievement : UIBasePage
 		m_monthlyToggle.value	= false;
 		m_achievementToggle.value	= false;
 		
-		PacketManager.Instance.gameClient.RequestDailyMissionInfo(MissionStatus.DAILY);
+		PacketManager.Instance.gameClient.RequestDailyMissionInfo(MissionStatus.Daily);
 	}
 	
 	/**
@@ -561,7 +561,7 @@ public class PageAchievement : UIBasePage
 		m_monthlyToggle.value	= false;
 		m_achievementToggle.value	= false;
 		
-		PacketManager.Instance.gameClient.RequestDailyMissionInfo(MissionStatus.WEEKLY);
+		PacketManager.Instance.gameClient.RequestDailyMissionInfo(MissionStatus.Weekly);
 	}
 	
 	/**
@@ -579,7 +579,7 @@ public class PageAchievement : UIBasePage
 		m_monthlyToggle.value	= true;
 		m_achievementToggle.value	= false;
 		
-		PacketManager.Instance.gameClient.RequestDailyMissionInfo(MissionStatus.MONTHLY);
+		PacketManager.Instance.gameClient.RequestDailyMissionInfo(MissionStatus.Monthly);
 	}
 	
 	/**

@@ -55,12 +55,12 @@ public class PageCalendarNewReturn : UIBasePage
 
 		switch (App.Instance.m_userData.m_userType)
 		{
-			case LoginUserType.New_Normal:
+			case LoginUserType.Newbi:
 				m_title.text = LocalizationManager.Instance.GetString("SYS_calendarndar_new_01");
 				m_titleInfo.text = LocalizationManager.Instance.GetString("SYS_calendarndar_new_02");
 				PacketManager.Instance.gameClient.RequestNewbieInfo();
 				break;
-			case LoginUserType.Return_User:
+			case LoginUserType.Comeback:
 				m_title.text = LocalizationManager.Instance.GetString("SYS_calendarndar_return_01");
 				m_titleInfo.text = LocalizationManager.Instance.GetString("SYS_calendarndar_return_02");
 				PacketManager.Instance.gameClient.RequestComebackInfo();
@@ -81,11 +81,11 @@ public class PageCalendarNewReturn : UIBasePage
 		{
 			switch (App.Instance.m_userData.m_userType)
 			{
-				case LoginUserType.New_Normal:
+				case LoginUserType.Newbi:
 				default:
 					PacketManager.Instance.gameClient.RequestNewbieReward(m_missID);
 					break;
-				case LoginUserType.Return_User:
+				case LoginUserType.Comeback:
 					PacketManager.Instance.gameClient.RequestComebackReward(m_missID);
 					break;
 			}
@@ -107,11 +107,11 @@ public class PageCalendarNewReturn : UIBasePage
 		string userType = string.Empty;
 		switch (App.Instance.m_userData.m_userType)
 		{
-			case LoginUserType.New_Normal:
+			case LoginUserType.Newbi:
 				default:
 					userType = "newbie";
 					break;
-				case LoginUserType.Return_User:
+				case LoginUserType.Comeback:
 					userType = "oldbie";
 					break;
 		}
@@ -153,11 +153,11 @@ public class PageCalendarNewReturn : UIBasePage
 				m_rewardOK[index].SetActive(true);
 				switch (App.Instance.m_userData.m_userType)
 				{
-					case LoginUserType.New_Normal:
+					case LoginUserType.Newbi:
 					default:
 						m_rewardOKLabel[index].text = LocalizationManager.Instance.GetString("SYS_message_rewarded_01");
 						break;
-					case LoginUserType.Return_User:
+					case LoginUserType.Comeback:
 						m_rewardOKLabel[index].text = LocalizationManager.Instance.GetString("UI_event_missioncomplete_01");
 						break;
 				}
@@ -244,11 +244,11 @@ public class PageCalendarNewReturn : UIBasePage
 			m_rewardOK[index].SetActive(true);
 			switch (App.Instance.m_userData.m_userType)
 			{
-				case LoginUserType.New_Normal:
+				case LoginUserType.Newbi:
 				default:
 					m_rewardOKLabel[index].text = LocalizationManager.Instance.GetString("SYS_message_rewarded_01");
 					break;
-				case LoginUserType.Return_User:
+				case LoginUserType.Comeback:
 					m_rewardOKLabel[index].text = LocalizationManager.Instance.GetString("UI_event_missioncomplete_01");
 					break;
 			}

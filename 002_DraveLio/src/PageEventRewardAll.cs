@@ -139,8 +139,8 @@ public class PageEventRewardAll : UIBasePage
 
 	void CheckEventValidation()
 	{
-		m_btnNewbie.gameObject.SetActive( App.Instance.m_userData.m_userType == LoginUserType.NEWBIE ? true : false );
-		m_btnComeback.gameObject.SetActive( App.Instance.m_userData.m_userType == LoginUserType.COMEBACK ? true : false );
+		m_btnNewbie.gameObject.SetActive( App.Instance.m_userData.m_userType == LoginUserType.Newbi ? true : false );
+		m_btnComeback.gameObject.SetActive( App.Instance.m_userData.m_userType == LoginUserType.Comeback ? true : false );
 		
 		m_btnGoldenTime.gameObject.SetActive( GameEvent.Instance.IsExpansionEventValid(ExpansionEventType.GoldenTime) );
 		m_btnPayback.gameObject.SetActive( GameEvent.Instance.IsExpansionEventValid(ExpansionEventType.PayBack) );
@@ -237,7 +237,7 @@ public class PageEventRewardAll : UIBasePage
 		// The grid is emptied now and filled later by RefreshNewbie, through Refresh, once the
 		// requested info arrives.
 		m_gridNewbie.Clear(false);
-		if( App.Instance.m_userData.m_userType == LoginUserType.NEWBIE )
+		if( App.Instance.m_userData.m_userType == LoginUserType.Newbi )
 			PacketManager.Instance.gameClient.RequestNewbieInfo();
 	}
 
@@ -246,7 +246,7 @@ public class PageEventRewardAll : UIBasePage
 		HideAll();
 		m_objComeback.SetActive(true);
 		m_gridComeback.Clear(false);
-		if( App.Instance.m_userData.m_userType == LoginUserType.COMEBACK )
+		if( App.Instance.m_userData.m_userType == LoginUserType.Comeback )
 			PacketManager.Instance.gameClient.RequestComebackInfo();
 	}
 

@@ -775,25 +775,25 @@ public class PageInfiniteTower : UIBasePage
         string prefabName = string.Empty;
         switch ((InfiniteTowerProperty)SelectedTowerID)
         {
-            case InfiniteTowerProperty.WHITE:
+            case InfiniteTowerProperty.Light:
                 prefabName = "Tower_White";
                 break;
-            case InfiniteTowerProperty.DARK:
+            case InfiniteTowerProperty.Dark:
                 prefabName = "Tower_Dark";
                 break;
-            case InfiniteTowerProperty.GREEN:
+            case InfiniteTowerProperty.Natural:
                 prefabName = "Tower_Green";
                 break;
-            case InfiniteTowerProperty.BLUE:
+            case InfiniteTowerProperty.Creative:
                 prefabName = "Tower_Blue";
                 break;
-            case InfiniteTowerProperty.RED:
+            case InfiniteTowerProperty.Destructive:
                 prefabName = "Tower_Red";
                 break;
             // An unknown ID falls back to the white tower and resets the selection to match.
             default:
                 prefabName = "Tower_White";
-                SelectedTowerID = (int)InfiniteTowerProperty.WHITE;
+                SelectedTowerID = (int)InfiniteTowerProperty.Light;
                 break;
         }
 

@@ -8,7 +8,7 @@ public class UnitEquipmentView : MonoBehaviour
 {
 	// data
 	private CardData m_cardData=null;
-	private EquipmentSlot m_curEquipListType=EquipmentSlot.Count;
+	private EquipmentSlot m_curEquipListType=EquipmentSlot.TotalCount;
 	private int m_curEquipmentSetID=0;
 	private int m_curlimitRating=0;
 	private EquipmentData m_selectedEquipment=null;    // 강화장착화면에 표시되는 장비
@@ -881,7 +881,7 @@ public class UnitEquipmentView : MonoBehaviour
 
 	public void OnClickAllList ()
 	{
-		UpdateList ( EquipmentSlot.Count, m_curEquipmentSetID, true, false, m_curlimitRating );
+		UpdateList ( EquipmentSlot.TotalCount, m_curEquipmentSetID, true, false, m_curlimitRating );
 	}
 
 	public void OnClickWeaponList ()
@@ -959,7 +959,7 @@ public class UnitEquipmentView : MonoBehaviour
 		int gridIndex = 0;
 		List<EquipmentData> listTemp = new List<EquipmentData> ( App.Instance.m_equipmentList.Values );
 
-		if ( m_curEquipListType == EquipmentSlot.Count )
+		if ( m_curEquipListType == EquipmentSlot.TotalCount )
 		{
 			// 공격타입, 등급, 기본옵션 순으로 정렬
 			listTemp.Sort ( ( EquipmentData cmp1, EquipmentData cmp2 ) =>
@@ -1023,7 +1023,7 @@ public class UnitEquipmentView : MonoBehaviour
 
 			// Second pass of the same slot and attack type filter; sell mode bypasses it as the
 			// FindAll above does.
-			if ( m_curEquipListType != EquipmentSlot.Count && ( m_curEquipListType != equipData.GetEquipSlot () || isPossibleEquip == false ) && m_isSellMode == false )
+			if ( m_curEquipListType != EquipmentSlot.TotalCount && ( m_curEquipListType != equipData.GetEquipSlot () || isPossibleEquip == false ) && m_isSellMode == false )
 				continue;
 
 			int equipSetID = DF.TABLE.DB_equipment.GetInt ( DF.DB_equipment.set_id, equipData.ReferenceIndex );
@@ -1097,9 +1097,9 @@ public class UnitEquipmentView : MonoBehaviour
 
 		UpdateAttackTypeSprite ();
 
-		// Tab index 6 is the "all" tab that stands for EquipmentSlot.Count; the other tabs line up
+		// Tab index 6 is the "all" tab that stands for EquipmentSlot.TotalCount; the other tabs line up
 		// with the slot enum values.
-		if ( listType == EquipmentSlot.Count )
+		if ( listType == EquipmentSlot.TotalCount )
 			m_equipmentTabs[6].value = true;
 		else
 			m_equipmentTabs[(int)listType].value = true;
@@ -1128,7 +1128,7 @@ public class UnitEquipmentView : MonoBehaviour
 			return;
 		}
 
-		if ( m_isDiffAttackType && m_curEquipListType != EquipmentSlot.Count )
+		if ( m_isDiffAttackType && m_curEquipListType != EquipmentSlot.TotalCount )
 		{
 			UpdateList ( m_curEquipListType, m_curEquipmentSetID, false, true, 0 );
 		}

@@ -1056,7 +1056,7 @@ public static class Util
             case EquipmentSlot.Weapon:    key = "SYS_hero_equipment_01"; break;
             case EquipmentSlot.Helmet:    key = "SYS_hero_equipment_02"; break;
             case EquipmentSlot.Armor:     key = "SYS_hero_equipment_03"; break;
-            case EquipmentSlot.Gloves:    key = "SYS_hero_equipment_04"; break;
+            case EquipmentSlot.Secondary:    key = "SYS_hero_equipment_04"; break;
             case EquipmentSlot.Boots:     key = "SYS_hero_equipment_05"; break;
             case EquipmentSlot.Accessory: key = "SYS_hero_equipment_06"; break;
         }
