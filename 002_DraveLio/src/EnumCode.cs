@@ -183,7 +183,9 @@ public enum GAME_MODE
 	GUILDWAR,
 	INFINITE_TOWER,
 	ROULETTE,
-	FRIEND_BATTLE
+	FRIEND_BATTLE,
+	TOWER,
+	CUSTOM,
 }
 
 public enum REQUIRE_STAMINA
@@ -263,7 +265,9 @@ public enum GAME_STATE
 	RUN = 0,
 	BATTLE_FIELD,
 	BATTLE_BOSS,
-	EVENT
+	EVENT,
+	READY,
+	TIMEOVER,
 };
 
 public enum SCENE_STATE
@@ -283,7 +287,8 @@ public enum SCENE_STATE
 	CutScene_Ending,
 	Game_Tutorial,
 	Game_TrainingGround,
-	Game_GuildWar
+	Game_GuildWar,
+	Intro_Prologue,
 };
 
 public enum SCENECHANGE_ADDTYPE

@@ -31,6 +31,8 @@ public enum TUTORIAL_SEQ_PLAY
 	/// </summary>
 	EndUnitSkill = 400,
 	EndUnitPromotion = 410,
+	InStage_Success,
+	InStage_Fail,
 }
 
 /// <summary>
@@ -69,6 +71,7 @@ public enum TYPE_ANI_ACTION
 	appeal = 23,
 	fury = 24,
 	groggy = 25,
+	hit,
 }
 
 /// <summary>

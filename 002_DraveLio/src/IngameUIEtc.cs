@@ -405,7 +405,7 @@ public class IngameUIStop : MonoBehaviour
 	{
 		// Once cleared, hero awaken stays disabled for this panel's lifetime; nothing here sets it
 		// back to true. In the training ground the rest of the refresh is skipped.
-		if (App.Instance.GameMode == GAME_MODE.TRAINING_GROUND || App.Instance.m_userData.m_tutorialSeqPlay == USER_DATA.TUTORIAL_SEQ_PLAY.DONE )
+		if (App.Instance.GameMode == GAME_MODE.TRAINING_GROUND || App.Instance.m_userData.m_tutorialSeqPlay == TUTORIAL_SEQ_PLAY.DevelopmentFullSkip )
 			m_enable_heroAwaken = false;
 		if (App.Instance.GameMode == GAME_MODE.TRAINING_GROUND)
 			return;

@@ -87,9 +87,9 @@ public class ItemEventMonthly : MonoBehaviour
 
 				else if (itemType == ITEM_INFO_TYPE.TOPAZ ||
                         itemType == ITEM_INFO_TYPE.RUBY ||
-                        itemType == ITEM_INFO_TYPE.BATTERY ||
-                        itemType == ITEM_INFO_TYPE.BATTERY_SMALL ||
-                        itemType == ITEM_INFO_TYPE.BATTERY_BIG)
+                        itemType == ITEM_INFO_TYPE.STAMINA ||
+                        itemType == ITEM_INFO_TYPE.STAMINA_KEY ||
+                        itemType == ITEM_INFO_TYPE.STAMINA_SWORD)
 				{
 					m_itemIcon[i].mainTexture = Util.LoadItemInfoIcon(m_eventData.itemList[i].referenceIndex);
 					// Currency-type items show only the count, with no name.

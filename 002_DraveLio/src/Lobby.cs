@@ -395,7 +395,7 @@ public class Lobby : UIBasePage
         }
 
         if (App.Instance.SCENE_LAST == SCENE_STATE.Game_Adventure &&
-            App.Instance.GameMode == GAME_MODE.STORY)
+            App.Instance.GameMode == GAME_MODE.STORY_EP1)
         {
             App.Instance.ResetUnitListCursed();
         }

@@ -346,10 +346,10 @@ public class UserData
 
         // && binds tighter than ||, so each pair of bounds forms its own half-open range of
         // sequence steps that counts as tutorial play.
-        if (m_tutorialSeqPlay < TUTORIAL_SEQ_PLAY._3_6_LEVEL_UP ||
-           m_tutorialSeqPlay >= TUTORIAL_SEQ_PLAY._4_2_END_UPGRADE && m_tutorialSeqPlay < TUTORIAL_SEQ_PLAY._4_3_GET_NEW_FRIENDS ||
-           m_tutorialSeqPlay >= TUTORIAL_SEQ_PLAY._5_0_EQUIPMENT_MISSION && m_tutorialSeqPlay < TUTORIAL_SEQ_PLAY._5_1_EQUIP_EQUIPMENT ||
-           m_tutorialSeqPlay >= TUTORIAL_SEQ_PLAY._5_2_ENHANCEMENT && m_tutorialSeqPlay < TUTORIAL_SEQ_PLAY._5_3_SELL_EQUIPMENT)
+        if (m_tutorialSeqPlay < TUTORIAL_SEQ_PLAY.StartUnitEquipment ||
+           m_tutorialSeqPlay >= TUTORIAL_SEQ_PLAY.StartUnitEquipment && m_tutorialSeqPlay < TUTORIAL_SEQ_PLAY.EndUnitEquipmentSecond ||
+           m_tutorialSeqPlay >= TUTORIAL_SEQ_PLAY.StartUnitEnhance && m_tutorialSeqPlay < TUTORIAL_SEQ_PLAY.EndUnitEnhance ||
+           m_tutorialSeqPlay >= TUTORIAL_SEQ_PLAY.StartTrainingGroundStep2 && m_tutorialSeqPlay < TUTORIAL_SEQ_PLAY.EndTrainingGroundStep3)
             return true;
 
 

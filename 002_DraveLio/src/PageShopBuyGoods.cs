@@ -134,7 +134,7 @@ public class PageShopBuyGoods : UIBasePage
             // star
             m_itemStar.gameObject.SetActive(false);
         }
-        else if (itemType == ITEM_INFO_TYPE.NONE)
+        else if (itemType == ITEM_INFO_TYPE.GOLD)
         {
             // icon
             m_buyWindowIcon.mainTexture = Util.LoadNonUnitIcon("Reward", "reward_gold");

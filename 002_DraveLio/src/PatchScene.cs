@@ -318,14 +318,14 @@ public class PatchScene : MonoBehaviour
 
                 while (m_patchSystem.HasPatchError && m_patchSystem.GetPatchError(out errorCode, out errorBundleName))
                 {
-                    if (((int)PatchSystem.ERROR_CODE.NEED_EXCEPTION <= (int)errorCode) && ((int)errorCode <= (int)PatchSystem.ERROR_CODE.INSPECTION_TIME))
+                    if (((int)PatchSystem.ERROR_CODE.NET_INVALID <= (int)errorCode) && ((int)errorCode <= (int)PatchSystem.ERROR_CODE.NET_NOT_OPEN_FILE))
                     {
                         Debug.Log("[PatchScene-Update] Has Patch Error -> Not Reachable Network.");
                         CDNNetDisconnection();
 
                         break;
                     }
-                    else if ((int)PatchSystem.ERROR_CODE.READ_LOCAL_VERSION_FAILED <= (int)errorCode && (int)errorCode <= (int)PatchSystem.ERROR_CODE.NOT_NEED_EXCEPTION)
+                    else if ((int)PatchSystem.ERROR_CODE.IO_INVALID <= (int)errorCode && (int)errorCode <= (int)PatchSystem.ERROR_CODE.IO_DISK_FULL)
                     {
                         Debug.Log("[PatchScene-Update] Has Patch Error -> Not enough on disk.");
                         StopProcess();
