@@ -150,7 +150,7 @@ public class ActiveSkillObject : UnitAction
 			ubm.RemoveDisMoveByUseSkill();
 		}
 
-		if (m_unit.CompareTag(UNIT_TAG.GUARDIAN))
+		if (m_unit.CompareTag(UnitData.TAG_GUARDIAN))
 		{
 			// Versus modes skip the pause, so time is never slowed during a player-versus-player
 			// match.
@@ -181,7 +181,7 @@ public class ActiveSkillObject : UnitAction
 	{
 		// Shots are dropped during ready and event states only in normal waves; other wave types
 		// still fire.
-		if (WaveSystemManager.i.m_waveType == WAVE_TYPE.NORMAL)
+		if (WaveSystemManager.i.m_waveType == INGAME_WAVE_TYPE.STEP_BY_STEP)
 		{
 			if (IngameBase.i.STATE == GAME_STATE.READY ||
 				IngameBase.i.STATE == GAME_STATE.EVENT)
@@ -299,7 +299,7 @@ public class ActiveSkillObject : UnitAction
 							}
 						}
 					}
-					m_list = UnitManager.i.GetListFromTag(m_unit.CompareTag("Guardian") ? UNIT_TAG.MONSTER : UNIT_TAG.GUARDIAN);
+					m_list = UnitManager.i.GetListFromTag(m_unit.CompareTag("Guardian") ? UnitData.TAG_MONSTER : UnitData.TAG_GUARDIAN);
 					break;
 				case UNIT_TARGET_TEAM.ALL:
 					m_list = UnitManager.i.GetListAllInOne();
@@ -374,7 +374,7 @@ public class ActiveSkillObject : UnitAction
 						m_list = UnitManager.i.GetListFromTag(m_unit.tag);
 						break;
 					case UNIT_TARGET_TEAM.ENEMY:
-						m_list = UnitManager.i.GetListFromTag(m_unit.CompareTag("Guardian") ? UNIT_TAG.MONSTER : UNIT_TAG.GUARDIAN);
+						m_list = UnitManager.i.GetListFromTag(m_unit.CompareTag("Guardian") ? UnitData.TAG_MONSTER : UnitData.TAG_GUARDIAN);
 						break;
 					case UNIT_TARGET_TEAM.ALL:
 						m_list = UnitManager.i.GetListAllInOne();
@@ -901,7 +901,7 @@ public class ActiveSkillObject : UnitAction
 		string tag = m_unit.tag;
 		// opKind compares the tag with == while other places use CompareTag. Units tagged other
 		// than Guardian count as the monster side.
-		string opKind = (m_unit.tag == UNIT_TAG.GUARDIAN) ? UNIT_TAG.MONSTER : UNIT_TAG.GUARDIAN;
+		string opKind = (m_unit.tag == UnitData.TAG_GUARDIAN) ? UnitData.TAG_MONSTER : UnitData.TAG_GUARDIAN;
 
 
 		if (m_optionManager.IsExist(ACTIVE_SKILL_OPTION_TYPE.SKILL_REMOVE_BUFF))

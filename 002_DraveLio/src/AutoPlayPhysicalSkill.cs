@@ -436,7 +436,7 @@ public class AutoPlayPhysicalSkill : IAutoPlaySkillObject
 					// The sub-state always flips to UnAttack here, because this branch is reached
 					// only in Attack. The next toggle round therefore uses the other sub-state.
 					mToggleState = ((mToggleState == AutoPlaySkillCommon.SkillStateToggleType.SkillStateToggle_Attack) ? 
-									AutoPlaySkillCommon.SkillStateToggleType.SkillStateToggle_UnAttack : 
+									AutoPlaySkillCommon.SkillStateToggleType.SkillStateToggle_Defence : 
 									AutoPlaySkillCommon.SkillStateToggleType.SkillStateToggle_Attack);
 					iHoldingType = 2;			
 				}	

@@ -1342,7 +1342,7 @@ public class AutoPlaySkillCommon
                     // A Multiple-type unit is added once for every skill whose cost type matches.
                     // The list can therefore hold the same unit more than once.
                     ATTACK_TYPE skillAttackType = (ATTACK_TYPE)((skillCostType == SKILL_COST_TYPE.POWER) ? 
-                        (int)ATTACK_TYPE.Physical : (int)ATTACK_TYPE.Magic);
+                        (int)ATTACK_TYPE.Physical : (int)ATTACK_TYPE.Magical);
                     if (skillAttackType == compareType) {
                         list.Add(new UnitWeakRef(unit));
                     }
@@ -1394,7 +1394,7 @@ public class AutoPlaySkillCommon
                 foreach (ActiveSkillObject skill in listSkills) {
                     SKILL_COST_TYPE skillCostType = unit.GetSkillCostType(skill.ACTIVE_SKILL_KEY);
                     ATTACK_TYPE skillAttackType = (ATTACK_TYPE)((skillCostType == SKILL_COST_TYPE.POWER) ? 
-                        (int)ATTACK_TYPE.Physical : (int)ATTACK_TYPE.Magic);
+                        (int)ATTACK_TYPE.Physical : (int)ATTACK_TYPE.Magical);
                     if (skillAttackType == compareType) {
                         list.Add(new UnitWeakRef(unit));
                     }

@@ -266,7 +266,7 @@ public class AutoShowScreen : MonoBehaviour
             }
             
             // 소탕 진행중인 데일리 미션.
-            if (App.Instance.m_missionState != MissionManager.MISSION_COLLECT_STATE.None)
+            if (App.Instance.m_missionState != MISSION_STATE.None)
             {
                 // Reset before the alarm so that a true value seen at the achievement check comes
                 // from this alarm or anything after it.

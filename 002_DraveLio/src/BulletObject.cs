@@ -364,7 +364,7 @@ public class BulletObject : MonoBehaviour
 		else
 		{
 			// miss 체크
-			if (m_fight.m_hit_type == SKILL_HIT_TYPE.NORMAL_ATTACK)
+			if (m_fight.m_hit_type == HIT_TYPE.BASIC_ATTACK)
 			{
 				switch (m_fight.m_shooting_type)
 				{

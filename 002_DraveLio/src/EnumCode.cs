@@ -159,6 +159,7 @@ public enum DROP_ITEM_ID_TYPE
 	SOUL_BALL_MANA, // 파랑공
 	SOUL_BALL_MANA_x100, // 파랑공 100피스
 	SOUL_BALL_MANA_CRITICAL, // 파랑 크리티컬
+	UNDEFIND,
 }
 
 public enum GAME_MODE
@@ -329,7 +330,8 @@ public enum SKILL_SHOOTING_TYPE
 	THROUGH,			//통과형
 	LAZER,				//레이저형
 	SPLASH,				//광역형
-	CRITICAL_SPLASH	//범위형
+	CRITICAL_SPLASH,	//범위형
+	NONE,
 };
 
 public enum SKILL_LAZER_TYPE

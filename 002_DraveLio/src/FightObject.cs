@@ -47,14 +47,14 @@ public class FightObject
     public HIT_TYPE m_hit_type = HIT_TYPE.SKILL;
     public BUFF_EFFECT_TYPE m_buffType = BUFF_EFFECT_TYPE.NONE;
     public ATTACK_OR_HEAL m_attack_or_heal = ATTACK_OR_HEAL.NOTHING;
-    public SKILL_HIT_TIME_TYPE m_hit_time_type = SKILL_HIT_TIME_TYPE.NONE;
+    public SKILL_HIT_TIME_TYPE m_hit_time_type = SKILL_HIT_TIME_TYPE.RIGHT_NOW;
     public SKILL_SHOOTING_TYPE m_shooting_type = SKILL_SHOOTING_TYPE.NONE;
     public List<FightObject> m_fightBuffList = new List<FightObject>();
 
     public UNIT_TARGET_TEAM m_target_team = UNIT_TARGET_TEAM.ALLY;
     public bool m_super_on_active = false;
-    public UNIT_TARGET_CONDITION m_userscript_target_condition = UNIT_TARGET_CONDITION.ALIVE;
-    public UNIT_TARGET_CONDITION m_target_condition = UNIT_TARGET_CONDITION.ALIVE;
+    public UNIT_TARGET_CONDITION m_userscript_target_condition = UNIT_TARGET_CONDITION.NONE;
+    public UNIT_TARGET_CONDITION m_target_condition = UNIT_TARGET_CONDITION.NONE;
 
     public string m_buff_skill_name_lang = string.Empty;
     public bool m_is_effect_callback = false;
@@ -240,7 +240,7 @@ public class FightObject
                 // BUFF hits never heal through this path even when set to HEAL.
                 if (m_hit_type == HIT_TYPE.BASIC_ATTACK || m_hit_type == HIT_TYPE.SKILL)
                 {
-                    HEAL_TYPE heaL_type = (m_hit_type == HIT_TYPE.BASIC_ATTACK) ? HEAL_TYPE.BASIC_ATTACK : HEAL_TYPE.ACTIVE_SKILL;
+                    HEAL_TYPE heaL_type = (m_hit_type == HIT_TYPE.BASIC_ATTACK) ? HEAL_TYPE.BASIC_ATTACK : HEAL_TYPE.SKILL;
                     target.Heal(final_damage, m_unit, heaL_type, m_activeSkillObject);
                 }
                 break;

@@ -542,7 +542,7 @@ public class GameField : IngameBase{
 			
 			foreach(Unit u in UnitManager.i.GetListAllInOne())
 			{
-				if(Util.IsAlive( u ) && u.m_state_manager.STATE != E_PLAY_STATE.IDLE)
+				if(Util.IsAlive( u ) && u.m_state_manager.STATE != UNIT_AI_STATE.NONE)
 				{
 					wait_arrive = true;
 					break;

@@ -78,7 +78,7 @@ public class GameFriendData
     public void SendFriendshipPoint()
     {
         // Times are stored in UTC, so callers must compare them against a UTC clock.
-        m_friendshipPointResendDate = DateTime.Now.AddSeconds(ConstValue.SECONDS_DAY).ToUniversalTime();
+        m_friendshipPointResendDate = DateTime.Now.AddSeconds(LobbyValues.FRIEND_SEND_FRIENDSHIP_POINT_SEC).ToUniversalTime();
     }
 
 	//--------------------------------------------------------------------------------------
@@ -95,7 +95,7 @@ public class GameFriendData
     public void UseMercenaryUnit()
     {
         // Marks the mercenary as used now, with reuse allowed after half a day.
-        m_mercenaryReuseDate = DateTime.Now.AddSeconds(ConstValue.SECONDS_DAY_HALF).ToUniversalTime();
+        m_mercenaryReuseDate = DateTime.Now.AddSeconds(LobbyValues.FRIEND_REUSE_MERCENARY_SEC).ToUniversalTime();
     }
 
     //--------------------------------------------------------------------------------------
@@ -117,7 +117,7 @@ public class GameFriendData
         // An empty GUID means the friend has no mercenary registered.
         m_hasRegistedMercenary = (friendInfo.mercenary.uuid.Equals(Guid.Empty)) ? false : true;
         // Reuse time is the last use plus half a day.
-        m_mercenaryReuseDate = friendInfo.mercenary.lastUseTime.AddSeconds(ConstValue.SECONDS_DAY_HALF).ToUniversalTime();
+        m_mercenaryReuseDate = friendInfo.mercenary.lastUseTime.AddSeconds(LobbyValues.FRIEND_REUSE_MERCENARY_SEC).ToUniversalTime();
 
         // m_mercenaryUnit stays null without a mercenary, so MercenaryUnitUUID throws unless
         // HasRegistedMercenary is checked first.

@@ -374,7 +374,7 @@ public class GameGuildWar : IngameBase
             foreach (Unit unit in UnitManager.i.GetListAllInOne())
             {
                 if( Util.IsAlive(unit) ) {
-                    if (unit.m_state_manager.STATE != ACTION_STATE.STANDING)
+                    if (unit.m_state_manager.STATE != UNIT_AI_STATE.NONE)
                     {
                         wait_arrive = true;
                         break;

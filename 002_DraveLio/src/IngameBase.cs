@@ -859,7 +859,7 @@ public class IngameBase : MonoBehaviour
 
     public IEnumerator CreateEventUnit(int baseID, int promotionRating, int evolutionRating, int level, int zoneNumber, bool isAlly, int enableSkill)
     {
-        int playerType = (int)CardData.PLAYER_TYPE.OPPONENT;
+        int playerType = (int)CardData.PLAYER_TYPE.ENEMY_PLAYER;
 
         Unit unitInst;
 

@@ -32,12 +32,12 @@ public class IngameSkillBtns : MonoBehaviour
 		m_hpBarDamage.fillAmount = 1.0f;
 		m_labelDeath.enabled = false;
 
-		if (unit.m_skill_mgr.Get(STATIC_DATA.UNIT_SKILL_PATTERN.SKILL_BASIC))
+		if (unit.m_skill_mgr.Get(1))
 		{
 			m_skills[0].UNIT_SKILL_NUMBER = 1;
 			m_skills[0].Reset(unit, this);
 		}
-		if (unit.m_skill_mgr.Get(STATIC_DATA.UNIT_SKILL_PATTERN.SKILL_EXPERT))
+		if (unit.m_skill_mgr.Get(2))
 		{
 			m_skills[1].UNIT_SKILL_NUMBER = 2;
 			m_skills[1].Reset(unit, this);

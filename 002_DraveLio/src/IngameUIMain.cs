@@ -248,7 +248,7 @@ public class IngameUIMain : MonoBehaviour
 			{
 				if(m_wave_slider != null)
 				{
-					if(WaveSystemManager.i.m_waveType == WaveSystemManager.WaveType.TIME)
+					if(WaveSystemManager.i.m_waveType == INGAME_WAVE_TYPE.HORDE)
 					{
 						int wave_count = WaveSystemManager.i.m_waveGroups.Count;
 						// A single time-based wave shows no divider; with N waves the slider gets
@@ -1232,7 +1232,7 @@ public class IngameUIMain : MonoBehaviour
 	{
 		// System messages are hidden during the initial tutorial step, in training ground and
 		// after the game ends.
-		if(App.Instance.m_userData.m_tutorialSeqPlay == TUTORIAL_STEP.INIT)
+		if(App.Instance.m_userData.m_tutorialSeqPlay == TUTORIAL_SEQ_PLAY.START)
 		{
 			return;
 		}

@@ -90,7 +90,7 @@ public class ItemEventRewardStamina : MonoBehaviour
 		// elsewhere.
 		if( GameEvent.Instance.IsProgressExpansionEventReward == false )
 		{
-			PacketManager.Instance.gameClient.RequestExpansionEventReward((int)PacketCategory.COMMON, (int)LocalizationManager.Instance.Language, ExpansionEventType.SteminaDaily, (short)m_rewardId);
+			PacketManager.Instance.gameClient.RequestExpansionEventReward(1/*server idx*/, (int)LocalizationManager.Instance.Language, ExpansionEventType.SteminaDaily, (short)m_rewardId);
 			
 			GameEvent.Instance.IsProgressExpansionEventReward = true;
 		}

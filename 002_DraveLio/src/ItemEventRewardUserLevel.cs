@@ -229,7 +229,7 @@ public class ItemEventRewardUserLevel : MonoBehaviour
 		{
 			// The row id is sent as a short, so ids stay within both the 32 bit mask and the short
 			// range.
-			PacketManager.Instance.gameClient.RequestExpansionEventReward((int)PacketCategory.COMMON, (int)LocalizationManager.Instance.Language, ExpansionEventType.LevelArrival, (short)m_rewardId);
+			PacketManager.Instance.gameClient.RequestExpansionEventReward(1/*server idx*/, (int)LocalizationManager.Instance.Language, ExpansionEventType.LevelArrival, (short)m_rewardId);
 			
 			// The flag is set only after the request is sent; until it is cleared, every event row
 			// ignores claim taps.

@@ -102,7 +102,7 @@ public class ItemEventRewardVIPDaily : MonoBehaviour
 		{
 			// Every VIP daily claim sends reward id 1; the perk itself is told apart by the event
 			// type.
-			PacketManager.Instance.gameClient.RequestExpansionEventReward((int)PacketCategory.COMMON, (int)LocalizationManager.Instance.Language, m_eventType, 1);
+			PacketManager.Instance.gameClient.RequestExpansionEventReward(1/*server idx*/, (int)LocalizationManager.Instance.Language, m_eventType, 1);
 			
 			GameEvent.Instance.IsProgressExpansionEventReward = true;
 		}

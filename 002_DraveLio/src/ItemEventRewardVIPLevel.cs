@@ -228,7 +228,7 @@ public class ItemEventRewardVIPLevel : MonoBehaviour
 		{
 			// The claim carries the row id as a short, so it must match the bit index used in the
 			// accept mask.
-			PacketManager.Instance.gameClient.RequestExpansionEventReward((int)PacketCategory.COMMON, (int)LocalizationManager.Instance.Language, ExpansionEventType.VIPArrival, (short)m_rewardId);
+			PacketManager.Instance.gameClient.RequestExpansionEventReward(1/*server idx*/, (int)LocalizationManager.Instance.Language, ExpansionEventType.VIPArrival, (short)m_rewardId);
 			
 			// The flag is shared across all event rows, so one claim in progress blocks claims
 			// from every row.

@@ -42,7 +42,7 @@ public class ItemGuildWarBuyBuff : MonoBehaviour {
 	{
 		// Checks are done in this order: already bought, then the side has 3 buffs, then not
 		// enough guild money. Only after all three pass does the confirm dialog open.
-		if (PageGuildWarMemberSetting.Instance.IsExistGuildWarBuff((m_isAttack == true) ? PageGuildWarMemberSetting.GuildWarBuffType.ATTACK : PageGuildWarMemberSetting.GuildWarBuffType.DEFENCE, m_buffID) == true)
+		if (PageGuildWarMemberSetting.Instance.IsExistGuildWarBuff((m_isAttack == true) ? PageGuildWarMemberSetting.GuildWarBuffType.Attack : PageGuildWarMemberSetting.GuildWarBuffType.Defence, m_buffID) == true)
 		{
 			PopupManager.Instance.InstSimpleMessagePopup("GuildWar_Buff_AlreadyBuy", true);
 			return;

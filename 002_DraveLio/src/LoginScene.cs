@@ -625,7 +625,7 @@ public class LoginScene : MonoBehaviour
             {
                 NMChannelConnectOption channelConnectOption = NMStatus.Instance.m_channelConnectOptionList[i];
 
-                if (channelConnectOption.Type == NMChannelConnectOptionType.CancelChannelConnection)
+                if (channelConnectOption.Type == NMChannelConnectOptionType.Cancel)
                 {
                     NMSession.GetInstance().SelectChannelConnectOption(channelConnectOption, OnSelectChannelConnectOption_CancelChannelConnection);
                     return;

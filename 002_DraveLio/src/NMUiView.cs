@@ -20,6 +20,15 @@ public class NMUiView
 	public const int LOC_PROMOTION_EVENT = 2;
 	public const int LOC_PROMOTION_ETC = 3;
 
+	// Terms and privacy views go through ShowPromotionView as further locations.
+	public static class PROMOTION_TYPE
+	{
+		public const int AgreeAccessNMember = 4;
+		public const int AgreeAccessGlobalNMember = 5;
+		public const int AgreeAccessPrivacy = 6;
+		public const int AgreeAccessGlobalPrivacy = 7;
+	}
+
 	public delegate void ShowViewDelegate(NMUiViewState uiViewState);
 	public delegate void RequestRewardViewDataDelegate(NMResult result, List<NMRewardViewData> rewardViewDataList);
 	public delegate void ShowExitViewDelegate();

@@ -677,7 +677,7 @@ public class PageAccountInfo : UIBasePage
             {
                 foreach (NMChannelConnectOption channelConnectOption in NMStatus.Instance.m_channelConnectOptionList)
                 {
-                    if (channelConnectOption.Type == NMChannelConnectOptionType.CancelChannelConnection)
+                    if (channelConnectOption.Type == NMChannelConnectOptionType.Cancel)
                     {
                         NMSession.GetInstance().SelectChannelConnectOption(channelConnectOption, OnSelectChannelConnectOption_CancelChannelConnection);
                         break;
@@ -715,7 +715,7 @@ public class PageAccountInfo : UIBasePage
             {
                 foreach (NMChannelConnectOption channelConnectOption in NMStatus.Instance.m_channelConnectOptionList)
                 {
-                    if (channelConnectOption.Type == NMChannelConnectOptionType.CancelChannelConnection)
+                    if (channelConnectOption.Type == NMChannelConnectOptionType.Cancel)
                     {
                         NMSession.GetInstance().SelectChannelConnectOption(channelConnectOption, OnSelectChannelConnectOption_CancelChannelConnection);
                         return;

@@ -87,7 +87,7 @@ public class PageSoulBook : UIBasePage
 			List<object> listRow = list[i].Value as List<object>;
 
 			int avail = CardData.CalculateAvail(DB.GetDecryptionValue<int>(listRow[(int)DB_soul_base.avail]));
-			if ((avail & (int)CARD_AVAIL.SOULBOOK) > 0)
+			if ((avail & LobbyValues.SOUL_AVAIL_GUIDE_BOOK_UNIT) > 0)
 			{
 				++curTotalSoulCount;
 			}
@@ -250,7 +250,7 @@ public class PageSoulBook : UIBasePage
 			}
 
 			int avail = CardData.CalculateAvail(DB.GetInt(TABLE.DB_soul_base, DB_soul_base.avail, soul_base_index));
-			if ((avail & (int)CARD_AVAIL.SOULBOOK) > 0)
+			if ((avail & LobbyValues.SOUL_AVAIL_GUIDE_BOOK_UNIT) > 0)
 			{
 				int grid_index = 0;
 				// start_rating picks the grid, so a hero with rating 3 goes into

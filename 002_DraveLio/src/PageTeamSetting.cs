@@ -1580,7 +1580,7 @@ public class PageTeamSetting : UIBasePage
 			// 처음 깨는 스테이지의 경우 (즉 별개수가 0인) 첫클리어 체크를 함.
 			if (App.Instance.m_selectedStageLevel == BattleStageLevel.Easy)
 			{
-				APIStageResult stageResult = App.Instance.GetStoryStageInfo(App.Instance.m_selected_area,
+				StoryStageInfo stageResult = App.Instance.GetStoryStageInfo(App.Instance.m_selected_area,
 					App.Instance.m_selected_stage, App.Instance.m_selectedStageLevel);
 				// A star count of zero means the easy stage has never been cleared, so first-clear
 				// handling is switched on.

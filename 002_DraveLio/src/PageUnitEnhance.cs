@@ -713,7 +713,7 @@ public class PageUnitEnhance : UIBasePage
         // multipliers after this change only the exp.
         int fodderExp = DB.GetInt(DF.TABLE.DB_soul_rating_info, DB_soul_rating_info.soul_enhance_gold_exp, material.EvolutionRating);
         resultGold = fodderExp;
-        if ((CardData.CalculateAvail(DB.GetInt(DF.TABLE.DB_soul_base, DB_soul_base.avail, material.BaseID)) & (int)SoulAvailType.LIMITED_ENHANCE) > 0)
+        if ((CardData.CalculateAvail(DB.GetInt(DF.TABLE.DB_soul_base, DB_soul_base.avail, material.BaseID)) & LobbyValues.SOUL_AVAIL_MULTIPLE_EXP) > 0)
         {
             // LIMITED_ENHANCE material gives five times the base exp, e.g. 200 becomes 1000.
             fodderExp *= 5;

@@ -375,7 +375,7 @@ public class PageUnitScreen : UIBasePage
     private IEnumerator DailyMissionCheck()
     {
         // Only waits until the daily mission scene type returns to NONE.
-        while (App.Instance.m_dailyMissionSceneType != DAILY_MISSION_SCENE_TYPE.NONE)
+        while (App.Instance.m_dailyMissionSceneType != SCENECHANGE_ADDTYPE.NONE)
         {
             yield return new WaitForSeconds(0.1f);
         }

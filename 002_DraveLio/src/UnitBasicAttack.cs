@@ -296,7 +296,7 @@ public class UnitBasicAttack : MonoBehaviour
 	/// </summary>
 	public void Shoot()
 	{
-		if (WaveSystemManager.i.m_waveType == WaveSystemManager.WAVE_TYPE.STORY)
+		if (WaveSystemManager.i.m_waveType == INGAME_WAVE_TYPE.STEP_BY_STEP)
 		{
 			if (IngameBase.i.STATE == GAME_STATE.READY || IngameBase.i.STATE == GAME_STATE.EVENT)
 			{	

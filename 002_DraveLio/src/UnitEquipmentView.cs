@@ -237,8 +237,8 @@ public class UnitEquipmentView : MonoBehaviour
 			Util.SetEquipRandomOptionExplain ( m_selectedItemRandomOptionExp, equipData );
 			Util.SetEquipSetExplain ( m_selectedItemSetExp, DB.GetInt ( DF.TABLE.DB_equipment, DF.DB_equipment.set_id, referenceIndex ) );
 
-			// Items at RATING.NORMAL5 or higher show no exp bar and can't be smelted or promoted.
-			if ( equipRating >= (int)RATING.NORMAL5 )
+			// Items at LobbyValues.EQUIPMENT_RATING_MAX or higher show no exp bar and can't be smelted or promoted.
+			if ( equipRating >= LobbyValues.EQUIPMENT_RATING_MAX )
 			{
 				m_selectedItemExpBar.gameObject.SetActive ( false );
 			}
@@ -312,14 +312,14 @@ public class UnitEquipmentView : MonoBehaviour
 				if(equipData.Exp < requireExp)
 				{
 					m_selectedSmeltingButton.gameObject.SetActive(true);
-					m_selectedSmeltingButton.isEnabled = (equipRating >= (int)RATING.NORMAL5) ? false : true;
+					m_selectedSmeltingButton.isEnabled = (equipRating >= LobbyValues.EQUIPMENT_RATING_MAX) ? false : true;
 					m_selectedPromotionButton.gameObject.SetActive(false);
 				}
 				else
 				{
 					m_selectedSmeltingButton.gameObject.SetActive(false);
 					m_selectedPromotionButton.gameObject.SetActive(true);
-					m_selectedPromotionButton.isEnabled = (equipRating >= (int)RATING.NORMAL5) ? false : true;
+					m_selectedPromotionButton.isEnabled = (equipRating >= LobbyValues.EQUIPMENT_RATING_MAX) ? false : true;
 				}
 			}
 		}
@@ -359,7 +359,7 @@ public class UnitEquipmentView : MonoBehaviour
 			Util.SetEquipRandomOptionExplain ( m_equipedItemRandomOptionExp, equipData );
 			Util.SetEquipSetExplain ( m_equipedItemSetExp, DB.GetInt ( DF.TABLE.DB_equipment, DF.DB_equipment.set_id, referenceIndex ) );
 
-			if ( equipRating >= (int)RATING.NORMAL5 )
+			if ( equipRating >= LobbyValues.EQUIPMENT_RATING_MAX )
 			{
 				m_equipedItemExpBar.gameObject.SetActive ( false );
 			}
@@ -389,14 +389,14 @@ public class UnitEquipmentView : MonoBehaviour
 			if(equipData.Exp < requiredExp)
 			{
 				m_equipedSmeltingButton.gameObject.SetActive(true);
-				m_equipedSmeltingButton.isEnabled = (equipRating >= (int)RATING.NORMAL5) ? false : true;
+				m_equipedSmeltingButton.isEnabled = (equipRating >= LobbyValues.EQUIPMENT_RATING_MAX) ? false : true;
 				m_equipedPromotionButton.gameObject.SetActive(false);
 			}
 			else
 			{
 				m_equipedSmeltingButton.gameObject.SetActive(false);
 				m_equipedPromotionButton.gameObject.SetActive(true);
-				m_equipedPromotionButton.isEnabled = (equipRating >= (int)RATING.NORMAL5) ? false : true;
+				m_equipedPromotionButton.isEnabled = (equipRating >= LobbyValues.EQUIPMENT_RATING_MAX) ? false : true;
 			}
 		}
 		else
@@ -1631,7 +1631,7 @@ public class UnitEquipmentView : MonoBehaviour
 			{
 				m_selectedSmeltingButton.gameObject.SetActive(false);
 				m_selectedPromotionButton.gameObject.SetActive(true);
-				m_selectedPromotionButton.isEnabled = (equipRating >= (int)RATING.NORMAL5) ? false : true;
+				m_selectedPromotionButton.isEnabled = (equipRating >= LobbyValues.EQUIPMENT_RATING_MAX) ? false : true;
 			}
 		}
 

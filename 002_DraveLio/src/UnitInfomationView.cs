@@ -406,7 +406,7 @@ public class UnitInfomationView : MonoBehaviour
 	{
 		if (m_cardData == null)	return false;
 
-		return (App.Instance.GetTeamIndex(m_cardData.UUID) > TeamType.None);
+		return (App.Instance.GetTeamIndex(m_cardData.UUID) >= 0);
 	}
 
 	/// <summary>

@@ -17,7 +17,7 @@ public class UnitTargetFinder : MonoBehaviour
     {
         // In challenge waves, searches during READY or EVENT game states are dropped and are not
         // retried.
-        if (WaveSystemManager.i.m_waveType == WAVE_MASTER_TYPE.CHALLENGE)
+        if (WaveSystemManager.i.m_waveType == INGAME_WAVE_TYPE.STEP_BY_STEP)
         {
             if (IngameBase.i.STATE == GAME_STATE.READY || IngameBase.i.STATE == GAME_STATE.EVENT)
             {

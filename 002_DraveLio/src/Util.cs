@@ -1392,7 +1392,7 @@ public static class Util
 
         if (flip_component != null)
         {
-            flip_component.m_characterDirection = (unit.IsLookLeft() ? fx_select_flip.m_characterDirectionEnum.LEFT : fx_select_flip.m_characterDirectionEnum.RIGHT);
+            flip_component.m_characterDirection = (unit.IsLookLeft() ? fx_select_flip.m_characterDirectionEnum.Left : fx_select_flip.m_characterDirectionEnum.Right);
 
             // Rotation-type flips turn the effect 180° about Y. Scale-type flips set the sign of
             // the local X scale and keep its size.
