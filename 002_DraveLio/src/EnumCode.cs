@@ -159,6 +159,7 @@ public enum DROP_ITEM_ID_TYPE
 	SOUL_BALL_MANA, // 파랑공
 	SOUL_BALL_MANA_x100, // 파랑공 100피스
 	SOUL_BALL_MANA_CRITICAL, // 파랑 크리티컬
+	UNDEFIND,
 }
 
 public enum GAME_MODE
@@ -183,7 +184,9 @@ public enum GAME_MODE
 	GUILDWAR,
 	INFINITE_TOWER,
 	ROULETTE,
-	FRIEND_BATTLE
+	FRIEND_BATTLE,
+	TOWER,
+	CUSTOM,
 }
 
 public enum REQUIRE_STAMINA
@@ -263,7 +266,9 @@ public enum GAME_STATE
 	RUN = 0,
 	BATTLE_FIELD,
 	BATTLE_BOSS,
-	EVENT
+	EVENT,
+	READY,
+	TIMEOVER,
 };
 
 public enum SCENE_STATE
@@ -283,7 +288,8 @@ public enum SCENE_STATE
 	CutScene_Ending,
 	Game_Tutorial,
 	Game_TrainingGround,
-	Game_GuildWar
+	Game_GuildWar,
+	Intro_Prologue,
 };
 
 public enum SCENECHANGE_ADDTYPE
@@ -324,7 +330,8 @@ public enum SKILL_SHOOTING_TYPE
 	THROUGH,			//통과형
 	LAZER,				//레이저형
 	SPLASH,				//광역형
-	CRITICAL_SPLASH	//범위형
+	CRITICAL_SPLASH,	//범위형
+	NONE,
 };
 
 public enum SKILL_LAZER_TYPE

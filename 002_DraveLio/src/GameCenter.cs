@@ -85,7 +85,7 @@ public class GameCenter
 	#endregion
 	
 	#region Interface
-	public void Initialize(Action initCallBack)
+	public void Initialize(Action initCallBack = null)
 	{
 		if(Application.isMobilePlatform == false)
 		{
@@ -101,9 +101,9 @@ public class GameCenter
 			var row = data.Value as List<object>;
 			var gData = new GameCenterAchievementData();
 			gData.id = data.Key;
-			gData.type = (GameCenterAchievementType)DB.GetDecryptionValue<int>(row[(int)DF.DB_gamecenter_achievement.DB_GAMECENTER_ACHIEVEMENT_TYPE]);
-			gData.googlePlayGameServiceId = DB.GetDecryptionValue<string>(row[(int)DF.DB_gamecenter_achievement.DB_GAMECENTER_ACHIEVEMENT_GOOGLE_PLAY_GAME_SERVICE_ID]);
-			gData.appleGameCenterId = DB.GetDecryptionValue<string>(row[(int)DF.DB_gamecenter_achievement.DB_GAMECENTER_ACHIEVEMENT_APPLE_GAME_CENTER_ID]);
+			gData.type = (GameCenterAchievementType)DB.GetDecryptionValue<int>(row[(int)DF.DB_gamecenter_achievement.mission_type]);
+			gData.googlePlayGameServiceId = DB.GetDecryptionValue<string>(row[(int)DF.DB_gamecenter_achievement.google_id]);
+			gData.appleGameCenterId = DB.GetDecryptionValue<string>(row[(int)DF.DB_gamecenter_achievement.apple_id]);
 			m_achievementDatas.Add(gData);
 		}
 
@@ -160,7 +160,7 @@ public class GameCenter
 		}
 		
 		// Only achievement types from UserGetGold through UserLevelUp have platform counterparts.
-		if((int)achievementData.type < (int)AchievementType.UserGetGold || (int)achievementData.type > (int)AchievementType.UserLevelUp)
+		if((int)achievementData.type < (int)AchievementType.GameCenter_1 || (int)achievementData.type > (int)AchievementType.GameCenter_9)
 		{
 			return;
 		}
@@ -175,55 +175,55 @@ public class GameCenter
 		GameCenterAchievementType achievementType = GameCenterAchievementType.None;
 		switch(achievementData.type)
 		{
-			case AchievementType.UserGetGold:
+			case AchievementType.GameCenter_1:
 			{
 				achievementType = GameCenterAchievementType.GetGold_Lv1;
 			}
 				break;
 				
-			case AchievementType.MonsterClear:
+			case AchievementType.GameCenter_2:
 			{
 				achievementType = GameCenterAchievementType.MonsterClear_Lv1;
 			}
 				break;
 				
-			case AchievementType.NormalUnitGet:
+			case AchievementType.GameCenter_3:
 			{
 				achievementType = GameCenterAchievementType.GetNormalUnit_Lv1;
 			}
 				break;
 				
-			case AchievementType.PromoteUnitFirstGet:
+			case AchievementType.GameCenter_4:
 			{
 				achievementType = GameCenterAchievementType.GetPromoteUnit_First_Lv1;
 			}
 				break;
 				
-			case AchievementType.PromoteUnitSecondGet:
+			case AchievementType.GameCenter_5:
 			{
 				achievementType = GameCenterAchievementType.GetPromoteUnit_Second_Lv1;
 			}
 				break;
 				
-			case AchievementType.ActiveSkillLevelUp:
+			case AchievementType.GameCenter_6:
 			{
 				achievementType = GameCenterAchievementType.EnchaceSkill_Lv1;
 			}
 				break;
 				
-			case AchievementType.EquipmentEnchance:
+			case AchievementType.GameCenter_7:
 			{
 				achievementType = GameCenterAchievementType.EnchaceEqipment_Lv1;
 			}
 				break;
 				
-			case AchievementType.ArenaWinCount:
+			case AchievementType.GameCenter_8:
 			{
 				achievementType = GameCenterAchievementType.ArenaWinCount_Lv1;
 			}
 				break;
 				
-			case AchievementType.UserLevelUp:
+			case AchievementType.GameCenter_9:
 			{
 				achievementType = GameCenterAchievementType.UserLevel_Lv1;
 			}

@@ -3,8 +3,6 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using Defines;
-using DataTable;
 using System.Linq;
 
 /// <summary>
@@ -376,7 +374,7 @@ public class GameGuildWar : IngameBase
             foreach (Unit unit in UnitManager.i.GetListAllInOne())
             {
                 if( Util.IsAlive(unit) ) {
-                    if (unit.m_state_manager.STATE != ACTION_STATE.STANDING)
+                    if (unit.m_state_manager.STATE != UNIT_AI_STATE.NONE)
                     {
                         wait_arrive = true;
                         break;

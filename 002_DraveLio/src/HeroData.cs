@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using PROTOCOL.GAME;
 
 /// <summary>
 /// Hero summary whose slot open flags are stored as protected bytes of 0 or 1.
@@ -20,7 +19,7 @@ public class HeroData
 		m_isNewHero = true;
 		
 		HeroBaseID = info.heroRepIndex;
-		HighestSoulPromotion = info.highestSoulPromotion;
+		HighestSoulPromotion = (int)info.highestSoulPromotion;
 
 		// A missing list leaves m_slotStatusList null, which the getters below treat as having no
 		// slots.
@@ -31,15 +30,15 @@ public class HeroData
 			foreach( bool isOpen in info.slotStatusList )
 			{
 				TORRALOR.TorraLorByte nmssByte = new TORRALOR.TorraLorByte();
-				nmssByte.Set( Convert.ToByte( isOpen ) );
+				nmssByte.set( Convert.ToByte( isOpen ) );
 				m_slotStatusList.Add( nmssByte );
 			}
 		}
 	}
 
 	//--------------------------------------------------------------------------------------
-	public int HeroBaseID { get { return m_heroRepIndex.Get(); } set { m_heroRepIndex.Set( value ); } }
-	public int HighestSoulPromotion { get { return m_highestSoulPromotion.Get(); } set { m_highestSoulPromotion.Set( value ); } }
+	public int HeroBaseID { get { return m_heroRepIndex.get(); } set { m_heroRepIndex.set( value ); } }
+	public int HighestSoulPromotion { get { return m_highestSoulPromotion.get(); } set { m_highestSoulPromotion.set( value ); } }
 	public int GetSlotStatusCount() { return (null != m_slotStatusList) ? m_slotStatusList.Count : 0; }
 
 	//--------------------------------------------------------------------------------------
@@ -49,6 +48,6 @@ public class HeroData
 		// Out-of-range indexes read as closed rather than throwing.
 		if( index < 0 || index >= m_slotStatusList.Count ) { return false; }
 
-		return Convert.ToBoolean( m_slotStatusList[index].Get() );
+		return Convert.ToBoolean( m_slotStatusList[index].get() );
 	}
 }

@@ -257,16 +257,16 @@ public class PageAchievement : UIBasePage
 		bool[] bAdd					= new bool[length];
 
 		// 일일 미션인 경우
-		if (status == MissionStatus.DAILY)
+		if (status == MissionStatus.Daily)
 		{
 			// 완료된 전체 클리어 미션을 먼저 갖고 온다.
 			for (int i = 0; i < length; i++)
 			{
 				// Only on the daily tab, a completed all-clear mission goes to the very top, above
 				// the other completed missions.
-				if ( infos[i].type == MissionType.ALLCLEAR )
+				if ( infos[i].type == MissionType.AllClear )
 				{
-					if (infos[i].completeStatus == MissionCompleteStatus.COMPLETE)
+					if (infos[i].completeStatus == MissionCompleteStatus.Reward)
 					{
 						bAdd[i]					= true;
 
@@ -284,7 +284,7 @@ public class PageAchievement : UIBasePage
 		{
 			// Second pass: every other completed mission comes next. bAdd stops any entry from
 			// being added twice.
-			if (infos[i].completeStatus == MissionCompleteStatus.COMPLETE &&
+			if (infos[i].completeStatus == MissionCompleteStatus.Reward &&
 			    bAdd[i] == false)
 			{
 				bAdd[i]					= true;
@@ -299,7 +299,7 @@ public class PageAchievement : UIBasePage
 		for (int i = 0; i < length; i++)
 		{
 			// 클리어
-			if (infos[i].type == MissionType.ALLCLEAR  &&
+			if (infos[i].type == MissionType.AllClear  &&
 			    bAdd[i] == false)
 			{
 				bAdd[i]					= true;
@@ -309,7 +309,7 @@ public class PageAchievement : UIBasePage
 				item.name				= infos[i].missionID.ToString();
 			}
 			// 기타
-			else if (infos[i].completeStatus == MissionCompleteStatus.INCOMPLETE &&
+			else if (infos[i].completeStatus == MissionCompleteStatus.Playing &&
 			         bAdd[i] == false)
 			{
 				bAdd[i]					= true;
@@ -358,7 +358,7 @@ public class PageAchievement : UIBasePage
 		{
 			// A reward for an all-clear mission reloads the whole daily list. Any other reward
 			// just removes that one cell.
-			PacketManager.Instance.gameClient.RequestDailyMissionInfo(MissionStatus.DAILY);
+			PacketManager.Instance.gameClient.RequestDailyMissionInfo(MissionStatus.Daily);
 		}
 
 		// Grid에 있는 것을 제거한다.
@@ -413,7 +413,7 @@ public class PageAchievement : UIBasePage
 		{
 			// 완료 상태이면서 마지막 달성 업적이 아니면
 			if (infos[i].completeStatus == AchievementCompleteStatus.COMPLETE &&
-				(infos[i].type < AchievementType.CLOWN1 || infos[i].type > AchievementType.CLOWN9))
+				(infos[i].type < AchievementType.GameCenter_1 || infos[i].type > AchievementType.GameCenter_9))
 			{
 				// Sort order is completed, then incomplete, then finished. Types from CLOWN1 to
 				// CLOWN9, inclusive, are always left out.
@@ -423,7 +423,7 @@ public class PageAchievement : UIBasePage
 		for (int i = 0; i < length; i++)
 		{
 			if (infos[i].completeStatus == AchievementCompleteStatus.INCOMPLETE &&
-				(infos[i].type < AchievementType.CLOWN1 || infos[i].type > AchievementType.CLOWN9))
+				(infos[i].type < AchievementType.GameCenter_1 || infos[i].type > AchievementType.GameCenter_9))
 			{
 				m_ItemList.Add(infos[i]);
 			}
@@ -431,7 +431,7 @@ public class PageAchievement : UIBasePage
 		for (int i = 0; i < length; i++)
 		{
 			if (infos[i].completeStatus == AchievementCompleteStatus.FINISH &&
-				(infos[i].type < AchievementType.CLOWN1 || infos[i].type > AchievementType.CLOWN9))
+				(infos[i].type < AchievementType.GameCenter_1 || infos[i].type > AchievementType.GameCenter_9))
 			{
 				m_ItemList.Add(infos[i]);
 			}
@@ -542,7 +542,7 @@ public class PageAchievement : UIBasePage
 		m_monthlyToggle.value	= false;
 		m_achievementToggle.value	= false;
 		
-		PacketManager.Instance.gameClient.RequestDailyMissionInfo(MissionStatus.DAILY);
+		PacketManager.Instance.gameClient.RequestDailyMissionInfo(MissionStatus.Daily);
 	}
 	
 	/**
@@ -561,7 +561,7 @@ public class PageAchievement : UIBasePage
 		m_monthlyToggle.value	= false;
 		m_achievementToggle.value	= false;
 		
-		PacketManager.Instance.gameClient.RequestDailyMissionInfo(MissionStatus.WEEKLY);
+		PacketManager.Instance.gameClient.RequestDailyMissionInfo(MissionStatus.Weekly);
 	}
 	
 	/**
@@ -579,7 +579,7 @@ public class PageAchievement : UIBasePage
 		m_monthlyToggle.value	= true;
 		m_achievementToggle.value	= false;
 		
-		PacketManager.Instance.gameClient.RequestDailyMissionInfo(MissionStatus.MONTHLY);
+		PacketManager.Instance.gameClient.RequestDailyMissionInfo(MissionStatus.Monthly);
 	}
 	
 	/**
@@ -605,7 +605,7 @@ public class PageAchievement : UIBasePage
 		switch( itemInfo.type )
 		{
 
-		case ItemType.GAMEUNIT:
+		case ItemType.Soul:
 		{
 			string uuid									= itemInfo.uuid.ToString();
 			if(!App.Instance.m_gameUnitList.ContainsKey(uuid))
@@ -630,7 +630,7 @@ public class PageAchievement : UIBasePage
 			break;
 		}
 
-		case ItemType.EQUIPMENT:
+		case ItemType.Equipment:
 		{
 			string uuid									= itemInfo.uuid.ToString();
 			if(!App.Instance.m_equipmentList.ContainsKey(uuid))

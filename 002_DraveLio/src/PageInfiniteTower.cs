@@ -365,7 +365,7 @@ public class PageInfiniteTower : UIBasePage
                     {
                         // The six unit slots sit in every second column from unit1, so slot j is
                         // unit1 + 2j. This needs the alternating column layout of the wave table.
-                        DF.DB_stage_columns_wave column = DF.DB_stage_columns_wave.unit1 + (j * 2);
+                        DF.DB_stage_columns_wave column = DF.DB_stage_columns_wave.promotion_pos1 + (j * 2);
                         int unit = DB.GetInt(DB_stage, column, i);
 
                         // 카드가 있으면
@@ -775,25 +775,25 @@ public class PageInfiniteTower : UIBasePage
         string prefabName = string.Empty;
         switch ((InfiniteTowerProperty)SelectedTowerID)
         {
-            case InfiniteTowerProperty.WHITE:
+            case InfiniteTowerProperty.Light:
                 prefabName = "Tower_White";
                 break;
-            case InfiniteTowerProperty.DARK:
+            case InfiniteTowerProperty.Dark:
                 prefabName = "Tower_Dark";
                 break;
-            case InfiniteTowerProperty.GREEN:
+            case InfiniteTowerProperty.Natural:
                 prefabName = "Tower_Green";
                 break;
-            case InfiniteTowerProperty.BLUE:
+            case InfiniteTowerProperty.Creative:
                 prefabName = "Tower_Blue";
                 break;
-            case InfiniteTowerProperty.RED:
+            case InfiniteTowerProperty.Destructive:
                 prefabName = "Tower_Red";
                 break;
             // An unknown ID falls back to the white tower and resets the selection to match.
             default:
                 prefabName = "Tower_White";
-                SelectedTowerID = (int)InfiniteTowerProperty.WHITE;
+                SelectedTowerID = (int)InfiniteTowerProperty.Light;
                 break;
         }
 

@@ -471,10 +471,10 @@ public class PageShopGoods : UIBasePage
 
 		switch(itemResultInfo.type)
 		{
-			case ItemType.ITEM_HERO_CARD_BOX:
+			case ItemType.Gamble_Soul:
 				SuccessReceiveHero(itemResultInfo.gambleResContent, (int)itemResultInfo.ratingLevel);
 				break;
-			case ItemType.ITEM_EQUIPMENT_BOX:
+			case ItemType.Gamble_Equipment:
 				// Seven random option slots are read, so both option arrays in the result are
 				// expected to hold at least seven entries.
 				SuccessReceiveEquipment(itemResultInfo.gambleResContent, 0, 0, itemResultInfo.defaultEquipmentOption, new EquipmentData.RandomOptionInfo[]
@@ -765,7 +765,7 @@ public class PageShopGoods : UIBasePage
 	{
 		// Below the required level, a message shows and the toggles are reset to the current shop,
 		// so the clicked tab does not stay selected.
-		int contentsOpenLevel = Util.GetNeedUserLevel(DF.CONTENTS_OPEN.ARENA);
+		int contentsOpenLevel = Util.GetNeedUserLevel(CONTENTS_OPEN.ARENA);
 		if (App.Instance.m_userData.Level < contentsOpenLevel)
 		{
 			PopupManager.Instance.InstSimpleMessagePopup(contentsOpenLevel);
@@ -787,7 +787,7 @@ public class PageShopGoods : UIBasePage
 	public void OnClickTapRubyShop()
 	{
 		// The ruby tab is gated by the SPECIAL_UNITY_1 contents level.
-		int contentsOpenLevel = Util.GetNeedUserLevel(DF.CONTENTS_OPEN.SPECIAL_UNITY_1);
+		int contentsOpenLevel = Util.GetNeedUserLevel(CONTENTS_OPEN.SPECIAL_UNITY_1);
 		if (App.Instance.m_userData.Level < contentsOpenLevel)
 		{
 			PopupManager.Instance.InstSimpleMessagePopup(contentsOpenLevel);

@@ -270,7 +270,7 @@ public static class Util
 	#endregion
 
     #region static Texture2D LoadNonUnitIcon(category, filename) - Arcane, Event, Item, SoulPiece, Type
-    public static Texture2D LoadNonUnitIcon(string category, string filename, bool isNullEmptyMark)
+    public static Texture2D LoadNonUnitIcon(string category, string filename, bool isNullEmptyMark = false)
     {
         StringBuilder path = new StringBuilder();
         path.Append("ui/image/icon/");
@@ -754,7 +754,7 @@ public static class Util
     #endregion
 
     #region GetEnhanceString(int enhance)
-    public static string GetEnhanceString(int enhance)
+    public static string GetEnhanceString(this int enhance)
 	{
 		// Zero and negative enhance levels give null, so no "+0" label is shown.
 		return (enhance > 0 ? "+" + enhance : null);
@@ -783,7 +783,7 @@ public static class Util
     #region static T GetEnumType<T>(enumStr, isUpper = true)
     //!!return type이 T일 경우 null 리턴이 불가능합니다
     //코드 밖에서 테이블에서 꺼낸 문자열을 통해 Enum값을 까야하는 경우때문에 static 으로 뚫어놓습니다
-    public static T GetEnumType<T>(string enumStr, bool isUpper = true)
+    public static T GetEnumType<T>(this string enumStr, bool isUpper = true)
 	{
         // An empty or null string, and any name not in the enum, gives default(T), which is the
         // enum's zero value, so callers cannot tell these apart from a real zero member.
@@ -1056,7 +1056,7 @@ public static class Util
             case EquipmentSlot.Weapon:    key = "SYS_hero_equipment_01"; break;
             case EquipmentSlot.Helmet:    key = "SYS_hero_equipment_02"; break;
             case EquipmentSlot.Armor:     key = "SYS_hero_equipment_03"; break;
-            case EquipmentSlot.Gloves:    key = "SYS_hero_equipment_04"; break;
+            case EquipmentSlot.Secondary:    key = "SYS_hero_equipment_04"; break;
             case EquipmentSlot.Boots:     key = "SYS_hero_equipment_05"; break;
             case EquipmentSlot.Accessory: key = "SYS_hero_equipment_06"; break;
         }
@@ -1106,9 +1106,9 @@ public static class Util
         string key = null;
         switch (grade)
         {
-            case GuildMemberGrade.Member:    key = "UI_guild_member_02"; break;
-            case GuildMemberGrade.SubLeader: key = "UI_guild_leader_04"; break;
-            case GuildMemberGrade.Leader:    key = "UI_guild_leader_03"; break;
+            case GuildMemberGrade.NormalMember:    key = "UI_guild_member_02"; break;
+            case GuildMemberGrade.SubMaster: key = "UI_guild_leader_04"; break;
+            case GuildMemberGrade.Master:    key = "UI_guild_leader_03"; break;
         }
         return LocalizationManager.Instance.GetString(key);
     }
@@ -1118,14 +1118,14 @@ public static class Util
         string key = null;
         switch (logType)
         {
-            case GuildSystemLog.JoinMember:     key = "SYS_guild_chatnotice_01"; break;
-            case GuildSystemLog.LeaveMember:    key = "SYS_guild_chatnotice_02"; break;
-            case GuildSystemLog.KickMember:     key = "SYS_guild_chatnotice_03"; break;
-            case GuildSystemLog.PromoteMember:  key = "SYS_guild_chatnotice_04"; break;
-            case GuildSystemLog.DemoteMember:   key = "SYS_guild_chatnotice_05"; break;
-            case GuildSystemLog.DelegateLeader: key = "SYS_guild_chatnotice_06"; break;
+            case GuildSystemLog.Join:     key = "SYS_guild_chatnotice_01"; break;
+            case GuildSystemLog.Leave:    key = "SYS_guild_chatnotice_02"; break;
+            case GuildSystemLog.KickOut:     key = "SYS_guild_chatnotice_03"; break;
+            case GuildSystemLog.GradeUp:  key = "SYS_guild_chatnotice_04"; break;
+            case GuildSystemLog.GradeDown:   key = "SYS_guild_chatnotice_05"; break;
+            case GuildSystemLog.GuildMasterAppoint: key = "SYS_guild_chatnotice_06"; break;
             case GuildSystemLog.ChangeNotice:   key = "SYS_guild_chatnotice_07"; break;
-            case GuildSystemLog.Donation:       key = "SYS_guild_chatnotice_08"; break;
+            case GuildSystemLog.Contrib:       key = "SYS_guild_chatnotice_08"; break;
             case GuildSystemLog.LevelUp:
                 // An empty guild ID means the player has no guild, so the level-up key stays null.
                 if (App.Instance.m_ownGuildInfo.guildUUID != Guid.Empty)
@@ -1181,9 +1181,9 @@ public static class Util
         string key = null;
         switch (difficulty)
         {
-            case BattleStageLevel.NORMAL:  key = "SYS_stage_mode_01"; break;
-            case BattleStageLevel.HARD:    key = "SYS_stage_mode_02"; break;
-            case BattleStageLevel.LUNATIC: key = "SYS_stage_mode_03"; break;
+            case BattleStageLevel.Easy:  key = "SYS_stage_mode_01"; break;
+            case BattleStageLevel.Normal:    key = "SYS_stage_mode_02"; break;
+            case BattleStageLevel.Hard: key = "SYS_stage_mode_03"; break;
         }
         return LocalizationManager.Instance.GetString(key);
     }
@@ -1392,7 +1392,7 @@ public static class Util
 
         if (flip_component != null)
         {
-            flip_component.m_characterDirection = (unit.IsLookLeft() ? fx_select_flip.m_characterDirectionEnum.LEFT : fx_select_flip.m_characterDirectionEnum.RIGHT);
+            flip_component.m_characterDirection = (unit.IsLookLeft() ? fx_select_flip.m_characterDirectionEnum.Left : fx_select_flip.m_characterDirectionEnum.Right);
 
             // Rotation-type flips turn the effect 180° about Y. Scale-type flips set the sign of
             // the local X scale and keep its size.
@@ -2044,7 +2044,7 @@ public static class Util
         {
             int area = table.GetInt(DB_stage_columns_result.area, stageTableID);
             int stage = table.GetInt(DB_stage_columns_result.stage, stageTableID);
-            StoryStageInfo stageInfo = App.Instance.GetStoryStageInfo(area, stage, BattleStageLevel.NORMAL);
+            StoryStageInfo stageInfo = App.Instance.GetStoryStageInfo(area, stage, BattleStageLevel.Easy);
             // A stage counts as cleared when the returned info has positive area and stage
             // indexes.
             bool isClear = stageInfo.area_index > 0 && stageInfo.stage_index > 0;
@@ -2181,15 +2181,15 @@ public static class Util
         {
         case GAME_MODE.STORY_EP1:
             {
-                if (App.Instance.m_selectedStageLevel == BattleStageLevel.NORMAL)
+                if (App.Instance.m_selectedStageLevel == BattleStageLevel.Easy)
                 {
                     table = DF.TABLE.DB_stage_story_ep1_1;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.HARD)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Normal)
                 {
                     table = DF.TABLE.DB_stage_story_ep1_2;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.LUNATIC)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Hard)
                 {
                     table = DF.TABLE.DB_stage_story_ep1_3;
                 }
@@ -2202,27 +2202,27 @@ public static class Util
             }
         case GAME_MODE.WEEK:
             {
-                if (App.Instance.m_selectedStageLevel == BattleStageLevel.NORMAL)
+                if (App.Instance.m_selectedStageLevel == BattleStageLevel.Easy)
                 {
                     table = DF.TABLE.DB_stage_special_week_1;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.HARD)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Normal)
                 {
                     table = DF.TABLE.DB_stage_special_week_2;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.LUNATIC)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Hard)
                 {
                     table = DF.TABLE.DB_stage_special_week_3;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.HEROIC)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Nightmare)
                 {
                     table = DF.TABLE.DB_stage_special_week_4;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.NIGHTMARE)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Hell)
                 {
                     table = DF.TABLE.DB_stage_special_week_5;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.ULTRANIGHTMARE)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Inferno)
                 {
                     table = DF.TABLE.DB_stage_special_week_6;
                 }
@@ -2230,27 +2230,27 @@ public static class Util
             }
         case GAME_MODE.UNITY_STONE:
             {
-                if (App.Instance.m_selectedStageLevel == BattleStageLevel.NORMAL)
+                if (App.Instance.m_selectedStageLevel == BattleStageLevel.Easy)
                 {
                     table = DF.TABLE.DB_stage_special_unity_1;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.HARD)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Normal)
                 {
                     table = DF.TABLE.DB_stage_special_unity_2;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.LUNATIC)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Hard)
                 {
                     table = DF.TABLE.DB_stage_special_unity_3;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.HEROIC)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Nightmare)
                 {
                     table = DF.TABLE.DB_stage_special_unity_4;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.NIGHTMARE)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Hell)
                 {
                     table = DF.TABLE.DB_stage_special_unity_5;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.ULTRANIGHTMARE)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Inferno)
                 {
                     table = DF.TABLE.DB_stage_special_unity_6;
                 }
@@ -2258,27 +2258,27 @@ public static class Util
             }
         case GAME_MODE.EXPLORER:
             {
-                if (App.Instance.m_selectedStageLevel == BattleStageLevel.NORMAL)
+                if (App.Instance.m_selectedStageLevel == BattleStageLevel.Easy)
                 {
                     table = DF.TABLE.DB_stage_special_explorer_1;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.HARD)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Normal)
                 {
                     table = DF.TABLE.DB_stage_special_explorer_2;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.LUNATIC)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Hard)
                 {
                     table = DF.TABLE.DB_stage_special_explorer_3;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.HEROIC)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Nightmare)
                 {
                     table = DF.TABLE.DB_stage_special_explorer_4;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.NIGHTMARE)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Hell)
                 {
                     table = DF.TABLE.DB_stage_special_explorer_5;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.ULTRANIGHTMARE)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Inferno)
                 {
                     table = DF.TABLE.DB_stage_special_explorer_6;
                 }
@@ -2328,15 +2328,15 @@ public static class Util
         {
         case GAME_MODE.STORY_EP1:
             {
-                if (App.Instance.m_selectedStageLevel == BattleStageLevel.NORMAL)
+                if (App.Instance.m_selectedStageLevel == BattleStageLevel.Easy)
                 {
                     table = DF.TABLE.DB_stage_story_ep1_1_result;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.HARD)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Normal)
                 {
                     table = DF.TABLE.DB_stage_story_ep1_2_result;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.LUNATIC)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Hard)
                 {
                     table = DF.TABLE.DB_stage_story_ep1_3_result;
                 }
@@ -2349,27 +2349,27 @@ public static class Util
             }
         case GAME_MODE.WEEK:
             {
-                if (App.Instance.m_selectedStageLevel == BattleStageLevel.NORMAL)
+                if (App.Instance.m_selectedStageLevel == BattleStageLevel.Easy)
                 {
                     table = DF.TABLE.DB_stage_special_week_1_result;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.HARD)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Normal)
                 {
                     table = DF.TABLE.DB_stage_special_week_2_result;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.LUNATIC)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Hard)
                 {
                     table = DF.TABLE.DB_stage_special_week_3_result;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.HEROIC)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Nightmare)
                 {
                     table = DF.TABLE.DB_stage_special_week_4_result;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.NIGHTMARE)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Hell)
                 {
                     table = DF.TABLE.DB_stage_special_week_5_result;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.ULTRANIGHTMARE)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Inferno)
                 {
                     table = DF.TABLE.DB_stage_special_week_6_result;
                 }
@@ -2377,27 +2377,27 @@ public static class Util
             }
         case GAME_MODE.UNITY_STONE:
             {
-                if (App.Instance.m_selectedStageLevel == BattleStageLevel.NORMAL)
+                if (App.Instance.m_selectedStageLevel == BattleStageLevel.Easy)
                 {
                     table = DF.TABLE.DB_stage_special_unity_1_result;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.HARD)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Normal)
                 {
                     table = DF.TABLE.DB_stage_special_unity_2_result;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.LUNATIC)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Hard)
                 {
                     table = DF.TABLE.DB_stage_special_unity_3_result;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.HEROIC)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Nightmare)
                 {
                     table = DF.TABLE.DB_stage_special_unity_4_result;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.NIGHTMARE)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Hell)
                 {
                     table = DF.TABLE.DB_stage_special_unity_5_result;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.ULTRANIGHTMARE)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Inferno)
                 {
                     table = DF.TABLE.DB_stage_special_unity_6_result;
                 }
@@ -2405,27 +2405,27 @@ public static class Util
             }
         case GAME_MODE.EXPLORER:
             {
-                if (App.Instance.m_selectedStageLevel == BattleStageLevel.NORMAL)
+                if (App.Instance.m_selectedStageLevel == BattleStageLevel.Easy)
                 {
                     table = DF.TABLE.DB_stage_special_explorer_1_result;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.HARD)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Normal)
                 {
                     table = DF.TABLE.DB_stage_special_explorer_2_result;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.LUNATIC)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Hard)
                 {
                     table = DF.TABLE.DB_stage_special_explorer_3_result;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.HEROIC)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Nightmare)
                 {
                     table = DF.TABLE.DB_stage_special_explorer_4_result;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.NIGHTMARE)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Hell)
                 {
                     table = DF.TABLE.DB_stage_special_explorer_5_result;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.ULTRANIGHTMARE)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Inferno)
                 {
                     table = DF.TABLE.DB_stage_special_explorer_6_result;
                 }
@@ -2981,15 +2981,15 @@ public static class Util
             {
                 // Explorer cost grows with difficulty: 5, 10 or 15. Difficulties above LUNATIC
                 // fall through to 0.
-                if (App.Instance.m_selectedStageLevel == BattleStageLevel.NORMAL)
+                if (App.Instance.m_selectedStageLevel == BattleStageLevel.Easy)
                 {
                     requireStamina = 5;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.HARD)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Normal)
                 {
                     requireStamina = 10;
                 }
-                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.LUNATIC)
+                else if (App.Instance.m_selectedStageLevel == BattleStageLevel.Hard)
                 {
                     requireStamina = 15;
                 }
@@ -3043,29 +3043,29 @@ public static class Util
     {
         switch (type)
         {
-        case ItemType.COIN:
+        case ItemType.Gold:
             SoundManager.PlaySFX(Util.LoadAudioClip("buy_gold01", "Sounds/UISound")); break;
-        case ItemType.JEWEL:
+        case ItemType.Jewel:
             SoundManager.PlaySFX(Util.LoadAudioClip("buy_diamond01", "Sounds/UISound")); break;
-        case ItemType.STAMINA:
-        case ItemType.FRIEND_POINT:
+        case ItemType.PlayPoint:
+        case ItemType.Friend:
             SoundManager.PlaySFX(Util.LoadAudioClip("buy_shoes01", "Sounds/UISound")); break;
-        case ItemType.STAMINA_KEY:
+        case ItemType.Stamina_Key:
             SoundManager.PlaySFX(Util.LoadAudioClip("buy_key_01", "Sounds/UISound")); break;
 
-        case ItemType.RUBY:
+        case ItemType.Ruby:
             SoundManager.PlaySFX(Util.LoadAudioClip("buy_ruby_01", "Sounds/UISound")); break;
-        case ItemType.CLEAR_TICKET:
+        case ItemType.ClearTicket:
         case ItemType.EQUIPMENT_PIECE:
-        case ItemType.SOUL_PIECE:
+        case ItemType.SoulPiece:
         case ItemType.TOWER_PIECE:
         case ItemType.SCROLL:
-        case ItemType.ITEM_BOX:
-        case ItemType.STAMINA_SWORD:
+        case ItemType.Item:
+        case ItemType.Stamina_Sword:
             SoundManager.PlaySFX(Util.LoadAudioClip("buy_scroll_01", "Sounds/UISound")); break;
-        case ItemType.ARCANE_STONE:
+        case ItemType.ArcaneStone:
             SoundManager.PlaySFX(Util.LoadAudioClip("buy_arcanestone_01", "Sounds/UISound")); break;
-        case ItemType.TOPAZ:
+        case ItemType.Topaz:
             SoundManager.PlaySFX(Util.LoadAudioClip("buy_topaz_01", "Sounds/UISound")); break;
         }
     }
@@ -3570,7 +3570,7 @@ public static class Util
     }
     #endregion
 
-    public static int GetTargetFrameRate(bool isInGame)
+    public static int GetTargetFrameRate(bool isInGame = true)
     {
         int level = PrivateDBManager.Instance.m_gameSetting.m_frameRateLevel;
         // Out-of-range setting levels fall back to 0. The framerate arrays are indexed 0 to 2.
