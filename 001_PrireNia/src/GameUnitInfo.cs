@@ -24,4 +24,7 @@ public struct GameUnitInfo
 	public short[] activeSkillLevel;
 
 	public EquipmentInfo[] equipmentList;
+
+	// As CardData.PromotionID: the base id (last digit 0) plus the promotion.
+	public int PromotionID { get { return referenceIndex + (int)unitPromotion; } }
 }

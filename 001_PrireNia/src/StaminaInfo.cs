@@ -1,9 +1,9 @@
 using System;
 
 /// <summary>
-/// The three stamina kinds, their limits and seconds to the next point.
+/// The three stamina kinds, their limits and seconds to the next point. A class: the game keeps it as null until the server sends one.
 /// </summary>
-public struct StaminaInfo
+public class StaminaInfo
 {
 	public short stamina;
 

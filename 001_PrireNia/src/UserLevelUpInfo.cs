@@ -1,9 +1,9 @@
 using System;
 
 /// <summary>
-/// What a user level-up changed.
+/// What a user level-up changed. A class: the game keeps it as null until a level-up arrives.
 /// </summary>
-public struct UserLevelUpInfo
+public class UserLevelUpInfo
 {
 	public int userLevel;
 
