@@ -125,9 +125,6 @@ public class App : MonoBehaviour
 	// opponents
 	public OpponentData m_pvpEnemyInfo = null;
 	public OpponentData m_arenaEnemyInfo = null;
-	// the opponent user the next random PvP / arena match is against (set with the two above)
-	public Guid m_pvpEnemyUUID = Guid.Empty;
-	public Guid m_arenaEnemyUUID = Guid.Empty;
 	public Guid m_pvpRevengeLogUUID = Guid.Empty;
 	public int m_prevColosseumRank = 0;
 	public int m_colosseumHonorPoint = 0;
@@ -186,7 +183,9 @@ public class App : MonoBehaviour
 		_instance = this;
 		DontDestroyOnLoad(gameObject);
 
+		// checked on demand (reconnection popups) by fetching the CDN's check file
 		m_connectionChecker = gameObject.AddComponent<ConnectionCheckWrapper>();
+		m_connectionChecker.useWWWForCheckConnection = true;
 
 		SCENE_STATE scene;
 		if (Enum.TryParse(Application.loadedLevelName, out scene))
@@ -380,10 +379,10 @@ public class App : MonoBehaviour
 			client.RequestInfiniteTowerStart((InfiniteTowerProperty)m_selected_area, (sbyte)m_selected_stage, teamUnits);
 			return true;
 		case GAME_MODE.ARENA:
-			client.RequestArenaMatchStart(m_arenaEnemyUUID);
+			client.RequestArenaMatchStart(m_arenaEnemyInfo != null ? m_arenaEnemyInfo.m_rankerInfo.loginID : Guid.Empty);
 			return true;
 		case GAME_MODE.PVP:
-			client.RequestCurrentRandomMatchStart(m_pvpEnemyUUID);
+			client.RequestCurrentRandomMatchStart(m_pvpEnemyInfo != null ? m_pvpEnemyInfo.m_rankerInfo.loginID : Guid.Empty);
 			return true;
 		case GAME_MODE.PVP_REVENGE:
 			client.RequestPvpRevengeMatchStart(m_pvpRevengeLogUUID);
@@ -847,7 +846,8 @@ public class App : MonoBehaviour
 			return;
 
 		m_openContentsValue |= (1L << (int)tutorialIndex);
-		PacketManager.Instance.gameClient.RequestOpenContentSave(m_openContentsValue);
+		if (PacketManager.Instance.gameClient != null)
+			PacketManager.Instance.gameClient.RequestOpenContentSave(m_openContentsValue);
 	}
 
 	/// <summary>
