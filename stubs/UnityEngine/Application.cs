@@ -246,12 +246,22 @@ namespace UnityEngine
             return typeof(Object).IsAssignableFrom(t) && (asm == "UnityEngine" || asm == "Plugins");
         }
         // A blank stand-in for art that is not in the data: an asset GameObject (carrying the component asked for) or an empty asset.
-        internal static Object Placeholder(string name, Type t)
+        internal static Object Placeholder(string name, Type t, string path = null)
         {
             if (t == typeof(GameObject) || typeof(Component).IsAssignableFrom(t))
             {
                 var go = new GameObject(name, true);
-                if (t == typeof(GameObject)) return go;
+                if (t == typeof(GameObject))
+                {
+                    Type[] comps;
+                    if (path == null || !Engine.S.prefabs.TryGetValue(path.Trim('/'), out comps))
+                    {
+                        Type byName = Engine.ScriptNamed(name);
+                        comps = byName != null ? new[] { byName } : new Type[0];
+                    }
+                    foreach (var c in comps) Engine.AddComponent(go, c, false);
+                    return go;
+                }
                 return t == typeof(Transform) ? go.transform : (Object)Engine.AddComponent(go, t, false);
             }
             Type ct = Engine.Concrete(t);
@@ -274,7 +284,7 @@ namespace UnityEngine
             Object r = null;
             string file = FindFile(EngineHost.ResourcesPath, path);
             if (file != null && Wanted(t)) r = new TextAsset(Path.GetFileNameWithoutExtension(file), File.ReadAllBytes(file));
-            else if (IsArtType(t)) r = Placeholder(Path.GetFileName(path.TrimEnd('/')), t);
+            else if (IsArtType(t)) r = Placeholder(Path.GetFileName(path.TrimEnd('/')), t, path);
             if (r != null) Engine.S.assets[key] = r;
             return r;
         }
@@ -283,13 +293,15 @@ namespace UnityEngine
         public static Object[] LoadAll(string path, Type systemTypeInstance)
         {
             var r = new List<Object>();
-            if (!Wanted(systemTypeInstance)) return r.ToArray();
+            Type t = systemTypeInstance ?? typeof(Object);
+            if (!Wanted(systemTypeInstance)) return Engine.Typed(t, r);
             string dir = Path.Combine(EngineHost.ResourcesPath, (path ?? "").Trim('/'));
             if (!Directory.Exists(dir))
             {
                 string f = FindFile(EngineHost.ResourcesPath, path);
                 var one = f != null ? Load(path, systemTypeInstance) : null;
-                return one != null ? new[] { one } : r.ToArray();
+                if (one != null) r.Add(one);
+                return Engine.Typed(t, r);
             }
             var files = Directory.GetFiles(dir, "*", SearchOption.AllDirectories);
             Array.Sort(files, StringComparer.Ordinal);
@@ -300,7 +312,7 @@ namespace UnityEngine
                 var o = Load(rel, systemTypeInstance);
                 if (o != null) r.Add(o);
             }
-            return r.ToArray();
+            return Engine.Typed(t, r);
         }
         public static ResourceRequest LoadAsync(string path) { return LoadAsync(path, typeof(Object)); }
         public static ResourceRequest LoadAsync(string path, Type type) { var q = new ResourceRequest { m_asset = Load(path, type) }; q.m_done = true; return q; }
@@ -309,7 +321,7 @@ namespace UnityEngine
             var r = Engine.FindObjects(type, true);
             foreach (var a in Engine.S.assets.Values)
                 if (!Object.IsNull(a) && type.IsInstanceOfType(a) && !r.Contains(a)) r.Add(a);
-            return r.ToArray();
+            return Engine.Typed(type, r);
         }
         public static T[] FindObjectsOfTypeAll<T>() where T : Object { return Array.ConvertAll(FindObjectsOfTypeAll(typeof(T)), o => (T)o); }
         public static void UnloadAsset(Object assetToUnload)

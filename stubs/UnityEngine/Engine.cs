@@ -30,6 +30,7 @@ namespace UnityEngine
             public Dictionary<string, object> prefs;
             public string prefsPath;
             public readonly Dictionary<string, Object> assets = new Dictionary<string, Object>();
+            public readonly Dictionary<string, Type[]> prefabs = new Dictionary<string, Type[]>(StringComparer.OrdinalIgnoreCase);
             public readonly InputState input = new InputState();
         }
         internal static State S = new State();
@@ -59,6 +60,14 @@ namespace UnityEngine
                 foreach (var c in go.m_components) if (!c.m_destroyed && type.IsInstanceOfType(c)) r.Add(c);
             }
             return r;
+        }
+        // Unity hands back an array of the asked type, so callers may cast Object[] to T[].
+        internal static Object[] Typed(Type type, List<Object> items)
+        {
+            Type et = typeof(Object).IsAssignableFrom(type) ? type : typeof(Object);
+            var a = (Object[])Array.CreateInstance(et, items.Count);
+            for (int i = 0; i < a.Length; i++) a[i] = items[i];
+            return a;
         }
         internal static GameObject FindGameObject(string name)
         {
@@ -279,12 +288,45 @@ namespace UnityEngine
                             if (ct == null) continue;
                             var child = new GameObject(f.Name, mb.m_go.m_asset);
                             child.transform.SetParent(mb.transform, false);
-                            object v = ft == typeof(GameObject) ? child : ft == typeof(Transform) ? child.transform : (object)AddComponent(child, ct, true);
+                            object v = child;
+                            if (ft == typeof(Transform)) v = child.transform;
+                            else if (ft != typeof(GameObject))
+                            {
+                                bool was = S.suspend;
+                                S.suspend = false;
+                                try { v = AddComponent(child, ct, true); } finally { S.suspend = was; }
+                            }
                             f.SetValue(mb, v);
                         }
                     }
             }
             finally { S.fillDepth--; }
+        }
+
+        // A script type named like a missing prefab (the game names prefabs after their class): the placeholder carries it.
+        static Dictionary<string, Type> s_scriptsByName;
+        static int s_asmCount;
+        internal static Type ScriptNamed(string name)
+        {
+            var asms = AppDomain.CurrentDomain.GetAssemblies();
+            lock (s_concrete)
+            {
+                if (s_scriptsByName == null || s_asmCount != asms.Length)
+                {
+                    s_asmCount = asms.Length;
+                    var m = new Dictionary<string, Type>();
+                    foreach (var a in asms)
+                    {
+                        if (a == s_engineAsm || a.IsDynamic || a.GetName().Name.StartsWith("System") || a.GetName().Name.StartsWith("Microsoft")) continue;
+                        Type[] ts;
+                        try { ts = a.GetTypes(); } catch (ReflectionTypeLoadException e) { ts = Array.FindAll(e.Types, x => x != null); }
+                        foreach (var t in ts)
+                            if (!t.IsAbstract && !t.IsGenericTypeDefinition && typeof(MonoBehaviour).IsAssignableFrom(t) && !m.ContainsKey(t.FullName)) m[t.FullName] = t;
+                    }
+                    s_scriptsByName = m;
+                }
+                return name != null && s_scriptsByName.TryGetValue(name, out var r) ? r : null;
+            }
         }
 
         // ---------------- destroy ----------------

@@ -10,6 +10,9 @@
 //             (Start comes with the next frame).
 //             LoadScene(name) loads now; Application.LoadLevel/LoadLevelAsync load at the end of the current (or next) frame.
 //             SceneLoaded event and a log line "[Engine] scene loaded: <name>" for each load. LoadedScene = Application.loadedLevelName.
+//   Prefabs   Resources.Load of a GameObject that the data lacks gives a blank asset GameObject (named after the file) carrying
+//             the components RegisterPrefab(resourcePath, types...) names for that path, else the script class whose full name
+//             equals the file name (the game names prefabs after their class), else none. Instantiate copies it.
 //   Frames    RunFrame() / RunFrames(n) / RunFrames(n, untilQuit) advance the frame clock by TimeStep (default 1/30 s) per frame:
 //             Start, FixedUpdate, Update, Invoke timers, coroutines, LateUpdate, end-of-frame coroutines, due Destroys, scene load.
 //             RunUntil(predicate, maxFrames) runs frames until predicate() is true.
@@ -54,6 +57,10 @@ namespace UnityEngine
         {
             if (!Engine.S.scenes.ContainsKey(name)) Engine.S.sceneOrder.Add(name);
             Engine.S.scenes[name] = rootComponents ?? new Type[0];
+        }
+        public static void RegisterPrefab(string resourcePath, params Type[] components)
+        {
+            Engine.S.prefabs[resourcePath.Trim('/')] = components ?? new Type[0];
         }
         public static IList<string> Scenes { get { return Engine.S.sceneOrder.AsReadOnly(); } }
         public static bool LoadScene(string name) { return Engine.LoadScene(name); }

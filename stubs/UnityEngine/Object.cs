@@ -61,7 +61,7 @@ namespace UnityEngine
             return all.Count > 0 ? all[0] : null;
         }
         public static T FindObjectOfType<T>() where T : Object { return (T)FindObjectOfType(typeof(T)); }
-        public static Object[] FindObjectsOfType(Type type) { return Engine.FindObjects(type, false).ToArray(); }
+        public static Object[] FindObjectsOfType(Type type) { return Engine.Typed(type, Engine.FindObjects(type, false)); }
         public static T[] FindObjectsOfType<T>() where T : Object { return Engine.FindObjects(typeof(T), false).ConvertAll(o => (T)o).ToArray(); }
         public static Object Instantiate(Object original) { return Engine.Instantiate(original, null, null); }
         public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Engine.Instantiate(original, position, rotation); }
