@@ -21,7 +21,7 @@ public class IngameSkillBtns : MonoBehaviour
 	{
 		m_unit = unit;
 
-		Object matRes = Util.LoadObject("IconMat", typeof(Material), "ui/");
+		Object matRes = (Object)Util.LoadObject("IconMat", typeof(Material), "ui/");
 		// Each hero gets its own material copy so Die can grey out one face without affecting the
 		// others.
 		m_tex_material = Instantiate(matRes) as Material;

@@ -165,7 +165,7 @@ public class IngameSkillButton : MonoBehaviour
         m_skill_obj_link.m_skill_btn_link = this;
 
         // 스킬 아이콘 로딩.
-        UnityEngine.Object src_mat = Util.LoadObject("IconMat", typeof(Material), "ui/");
+        UnityEngine.Object src_mat = (UnityEngine.Object)Util.LoadObject("IconMat", typeof(Material), "ui/");
         // Each button gets its own material instance, so changing its shader or color does not
         // affect other buttons.
         m_tex_material = Instantiate(src_mat) as Material; // 아이콘 색을 바꾸기 위해 마테리얼을 인스턴스화 한다.
