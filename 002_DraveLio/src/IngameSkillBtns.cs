@@ -21,7 +21,7 @@ public class IngameSkillBtns : MonoBehaviour
 	{
 		m_unit = unit;
 
-		Object matRes = Util.LoadObject("IconMat", typeof(Material), "ui/");
+		Object matRes = (Object)Util.LoadObject("IconMat", typeof(Material), "ui/");
 		// Each hero gets its own material copy so Die can grey out one face without affecting the
 		// others.
 		m_tex_material = Instantiate(matRes) as Material;
@@ -32,12 +32,12 @@ public class IngameSkillBtns : MonoBehaviour
 		m_hpBarDamage.fillAmount = 1.0f;
 		m_labelDeath.enabled = false;
 
-		if (unit.m_skill_mgr.Get(STATIC_DATA.UNIT_SKILL_PATTERN.SKILL_BASIC))
+		if (unit.m_skill_mgr.Get(1))
 		{
 			m_skills[0].UNIT_SKILL_NUMBER = 1;
 			m_skills[0].Reset(unit, this);
 		}
-		if (unit.m_skill_mgr.Get(STATIC_DATA.UNIT_SKILL_PATTERN.SKILL_EXPERT))
+		if (unit.m_skill_mgr.Get(2))
 		{
 			m_skills[1].UNIT_SKILL_NUMBER = 2;
 			m_skills[1].Reset(unit, this);

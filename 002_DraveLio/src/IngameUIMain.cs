@@ -248,7 +248,7 @@ public class IngameUIMain : MonoBehaviour
 			{
 				if(m_wave_slider != null)
 				{
-					if(WaveSystemManager.i.m_waveType == WaveSystemManager.WaveType.TIME)
+					if(WaveSystemManager.i.m_waveType == INGAME_WAVE_TYPE.HORDE)
 					{
 						int wave_count = WaveSystemManager.i.m_waveGroups.Count;
 						// A single time-based wave shows no divider; with N waves the slider gets
@@ -403,15 +403,15 @@ public class IngameUIMain : MonoBehaviour
 			int clearStarCount = 0;
 			switch(App.Instance.m_selectedStageLevel)
 			{
-			case BattleStageLevel.NOMAL:
+			case BattleStageLevel.Easy:
 				// The NOMAL level reads the base star field and EASY reads the _normal field; the
 				// mapping follows the table columns as they stand.
 				clearStarCount = info.clearStarCount;	// 노말은 참조 기본값.
 				break;
-			case BattleStageLevel.EASY:
+			case BattleStageLevel.Normal:
 				clearStarCount = info.clearStarCount_normal;
 				break;
-			case BattleStageLevel.HARD:
+			case BattleStageLevel.Hard:
 				clearStarCount = info.clearStarCount_hard;
 				break;
 			}
@@ -650,11 +650,11 @@ public class IngameUIMain : MonoBehaviour
 				switch(t.name)
 				{
 				case "texture_player_title":
-                    t.mainTexture = Util.LoadNonUnitIcon("Title", DB.GetString(TABLE.DB_honor, App.Instance.m_userData.ArenaHonorLevel, DB_honor.honor_icon));
+                    t.mainTexture = Util.LoadNonUnitIcon("Title", DB.GetString(TABLE.DB_honor, DB_honor.honor_icon, App.Instance.m_userData.ArenaHonorLevel));
 					break;
 				case "texture_enemy_title":
                     int honorLevel = Util.GetArenaHonorLevel(App.Instance.m_arenaEnemyInfo.m_rankerInfo.arenaExp);
-                    t.mainTexture = Util.LoadNonUnitIcon("Title", DB.GetString(TABLE.DB_honor, honorLevel, DB_honor.honor_icon));
+                    t.mainTexture = Util.LoadNonUnitIcon("Title", DB.GetString(TABLE.DB_honor, DB_honor.honor_icon, honorLevel));
 					break;
 				}
 			}
@@ -1232,7 +1232,7 @@ public class IngameUIMain : MonoBehaviour
 	{
 		// System messages are hidden during the initial tutorial step, in training ground and
 		// after the game ends.
-		if(App.Instance.m_userData.m_tutorialSeqPlay == TUTORIAL_STEP.INIT)
+		if(App.Instance.m_userData.m_tutorialSeqPlay == TUTORIAL_SEQ_PLAY.START)
 		{
 			return;
 		}
