@@ -494,7 +494,7 @@ public class App : MonoBehaviour
 		if (m_gameTeamList.TryGetValue(teamType, out team) && team != null)
 			return team;
 
-		team = new GameTeamManager(teamType, PrivateDBManager.Instance.GetGameTeamDataList(teamType));
+		team = new GameTeamManager(teamType, PrivateDBManager.Instance != null ? PrivateDBManager.Instance.GetGameTeamDataList(teamType) : null);
 		m_gameTeamList[teamType] = team;
 		return team;
 	}
@@ -515,7 +515,8 @@ public class App : MonoBehaviour
 	public void SaveNewTeamData(GameTeamType teamType, GameTeamManager teamManager)
 	{
 		m_gameTeamList[teamType] = teamManager;
-		PrivateDBManager.Instance.SaveGameTeamDataList(teamType, teamManager.GetAllMemberSaveDataList());
+		if (PrivateDBManager.Instance != null)
+			PrivateDBManager.Instance.SaveGameTeamDataList(teamType, teamManager.GetAllMemberSaveDataList());
 	}
 
 	public bool IsDefensiveTeamUnit(string uuid)
