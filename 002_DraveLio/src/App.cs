@@ -222,7 +222,7 @@ public class App : MonoBehaviour
 
 		// The back key goes to the page on top in the lobby; battle and cut scenes read it
 		// themselves.
-		if (Input.GetKeyUp(KeyCode.Escape) && SCENE == SCENE_STATE.Lobby && !IsBlockedEscapeKey())
+		if (Input.GetKeyUp(KeyCode.Escape) && SCENE == SCENE_STATE.Lobby && !IsBlockedEscapeKey() && sgs_PanelManager.Instance != null)
 		{
 			sgs_Screen screen = sgs_PanelManager.GetCurrentScreen();
 			UIBasePage page = (screen != null) ? screen.GetComponentInChildren<UIBasePage>() : null;
