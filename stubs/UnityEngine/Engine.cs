@@ -37,6 +37,7 @@ namespace UnityEngine
 
         internal static void Reset()
         {
+            foreach (var g in S.objects) { g.m_destroyed = true; foreach (var c in g.m_components) Kill(c); }
             S = new State();
         }
 
