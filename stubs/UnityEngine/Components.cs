@@ -65,18 +65,26 @@ namespace UnityEngine
     {
         public Vector3 center { get; set; }
         public Vector3 size { get; set; } = Vector3.one;
-        public override Bounds bounds { get { return new Bounds(transform.TransformPoint(center), Vector3.Scale(size, transform.lossyScale)); } }
+        public override Bounds bounds { get { Vector3 s = Vector3.Scale(size, transform.lossyScale); return new Bounds(transform.TransformPoint(center), new Vector3(Math.Abs(s.x), Math.Abs(s.y), Math.Abs(s.z))); } }
     }
     public class SphereCollider : Collider
     {
         public Vector3 center { get; set; }
         public float radius { get; set; } = 0.5f;
+        public override Bounds bounds { get { return Round(transform, center, radius, radius * 2f); } }
+        internal static Bounds Round(Transform t, Vector3 center, float radius, float height)
+        {
+            Vector3 s = t.lossyScale;
+            float r = radius * Math.Max(Math.Abs(s.x), Math.Abs(s.z)) * 2f;
+            return new Bounds(t.TransformPoint(center), new Vector3(r, Math.Max(r, height * Math.Abs(s.y)), r));
+        }
     }
     public class CapsuleCollider : Collider
     {
         public Vector3 center { get; set; }
         public float radius { get; set; } = 0.5f;
         public float height { get; set; } = 2f;
+        public override Bounds bounds { get { return SphereCollider.Round(transform, center, radius, height); } }
     }
     public class MeshCollider : Collider { public Mesh sharedMesh { get; set; } }
     public class CharacterController : Collider
@@ -84,6 +92,7 @@ namespace UnityEngine
         public Vector3 center { get; set; }
         public float radius { get; set; } = 0.5f;
         public float height { get; set; } = 2f;
+        public override Bounds bounds { get { return SphereCollider.Round(transform, center, radius, height); } }
         public bool isGrounded { get; internal set; }
         public Vector3 velocity { get; internal set; }
         public CollisionFlags Move(Vector3 motion)

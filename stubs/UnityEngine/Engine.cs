@@ -32,6 +32,7 @@ namespace UnityEngine
             public readonly Dictionary<string, Object> assets = new Dictionary<string, Object>();
             public readonly Dictionary<string, Type[]> prefabs = new Dictionary<string, Type[]>(StringComparer.OrdinalIgnoreCase);
             public readonly InputState input = new InputState();
+            public HashSet<(Collider, Collider)> contacts = new HashSet<(Collider, Collider)>();
         }
         internal static State S = new State();
 
@@ -574,6 +575,46 @@ namespace UnityEngine
             }
         }
 
+        // ---------------- physics ----------------
+        // Bodies move by their velocity (and gravity); overlapping bounds of a trigger and a collider, one of them on a
+        // Rigidbody or a CharacterController, send OnTriggerEnter/OnTriggerExit to both objects' scripts.
+        static void PhysicsStep(float dt)
+        {
+            var cols = new List<Collider>();
+            foreach (var o in FindObjects(typeof(Component), false))
+            {
+                if (o is Rigidbody rb && !rb.isKinematic)
+                {
+                    if (rb.useGravity) rb.velocity += Physics.gravity * dt;
+                    if (rb.velocity != Vector3.zero) rb.transform.position += rb.velocity * dt;
+                }
+                else if (o is Collider c && c.enabled && !(c is MeshCollider)) cols.Add(c);
+            }
+            var now = new HashSet<(Collider, Collider)>();
+            var bounds = cols.ConvertAll(c => c.bounds);
+            for (int i = 0; i < cols.Count; i++)
+                for (int j = i + 1; j < cols.Count; j++)
+                {
+                    Collider a = cols[i], b = cols[j];
+                    if (!a.isTrigger && !b.isTrigger || a.gameObject == b.gameObject) continue;
+                    if (!Moving(a) && !Moving(b)) continue;
+                    if (!bounds[i].Intersects(bounds[j])) continue;
+                    var key = a.m_id < b.m_id ? (a, b) : (b, a);
+                    now.Add(key);
+                    if (S.contacts.Contains(key)) continue;
+                    SendMessage(a.gameObject, "OnTriggerEnter", b);
+                    if (!b.m_destroyed && !a.m_destroyed) SendMessage(b.gameObject, "OnTriggerEnter", a);
+                }
+            foreach (var k in S.contacts)
+                if (!now.Contains(k) && !k.Item1.m_destroyed && !k.Item2.m_destroyed)
+                {
+                    SendMessage(k.Item1.gameObject, "OnTriggerExit", k.Item2);
+                    SendMessage(k.Item2.gameObject, "OnTriggerExit", k.Item1);
+                }
+            S.contacts = now;
+        }
+        static bool Moving(Collider c) { return c is CharacterController || c.GetComponentInParent<Rigidbody>() != null; }
+
         // ---------------- frame loop ----------------
         static bool Runnable(MonoBehaviour mb) { return !mb.m_destroyed && mb.m_started && mb.isActiveAndEnabled; }
         static void RunStarts()
@@ -620,6 +661,7 @@ namespace UnityEngine
                 {
                     S.fixedAcc -= S.fixedDeltaTime;
                     CallAll("FixedUpdate");
+                    PhysicsStep(S.fixedDeltaTime);
                     Resume(Wait.Fixed);
                 }
                 if (S.fixedAcc > S.fixedDeltaTime) S.fixedAcc = 0;
