@@ -149,6 +149,7 @@ namespace UnityEngine
         internal static bool SendMessage(GameObject go, string name, object arg)
         {
             bool any = false;
+            if (!go.activeInHierarchy) return false;
             foreach (var c in go.m_components.ToArray())
             {
                 if (c.m_destroyed || !(c is MonoBehaviour)) continue;
@@ -251,13 +252,17 @@ namespace UnityEngine
             else if (mb.m_awoken) CallMessage(mb, "OnDisable");
         }
 
-        // Serialized fields of engine/plug-in component types (and GameObject) are given blank objects, as a scene's wiring would.
-        static bool Blankable(Type t)
+        // Serialized fields that the game's own classes declare, of engine/plug-in component types (and GameObject), are given
+        // blank objects (a new child carrying that component), as a scene's wiring would. The plug-ins' own fields are left
+        // alone, so blank widgets get no extra children.
+        static bool EngineOrPlugin(Type t)
         {
-            if (t == typeof(GameObject)) return true;
-            if (!typeof(Component).IsAssignableFrom(t)) return false;
             string asm = t.Assembly.GetName().Name;
             return asm == "UnityEngine" || asm == "Plugins";
+        }
+        static bool Blankable(Type t)
+        {
+            return t == typeof(GameObject) || typeof(Component).IsAssignableFrom(t) && EngineOrPlugin(t);
         }
         internal static bool IsSerialized(FieldInfo f)
         {
@@ -271,7 +276,7 @@ namespace UnityEngine
             try
             {
                 for (Type t = mb.GetType(); t != null && t != typeof(MonoBehaviour); t = t.BaseType)
-                    foreach (var f in t.GetFields(Inst))
+                    foreach (var f in EngineOrPlugin(t) ? new FieldInfo[0] : t.GetFields(Inst))
                     {
                         if (!IsSerialized(f)) continue;
                         Type ft = f.FieldType;
