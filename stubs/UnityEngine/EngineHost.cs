@@ -4,6 +4,7 @@
 //   Folders   ResourcesPath (Resources.Load root; default "<folder of UnityEngine.dll>/Resources"),
 //             PersistentDataPath / TemporaryCachePath (default "<that folder>/PlayerData/persistent|cache"; PlayerPrefs.txt
 //             lives in PersistentDataPath), DataPath (default that folder). Setting a path creates the folder.
+//             UseTemporaryFolders() points persistent and cache data at a new empty folder under the system temp folder (tests).
 //   Scenes    RegisterScene(name, rootComponentTypes...): a scene is a name plus the root components its objects carry; loading it
 //             destroys every object not marked DontDestroyOnLoad, then makes one GameObject per type (named after the type) with
 //             that component (typeof(Camera) gives "Main Camera" tagged MainCamera), then runs Awake/OnEnable on all of them
@@ -13,6 +14,12 @@
 //   Prefabs   Resources.Load of a GameObject that the data lacks gives a blank asset GameObject (named after the file) carrying
 //             the components RegisterPrefab(resourcePath, types...) names for that path, else the script class whose full name
 //             equals the file name (the game names prefabs after their class), else none. Instantiate copies it.
+//   Wiring    AddComponent (also for a scene's root components) gives each null serialized field (public or [SerializeField])
+//             that a game class declares, of type GameObject or of an engine/plug-in component type, a new blank child object
+//             carrying that component, before Awake; arrays/Lists of such types become empty. Plug-in classes' own fields and
+//             fields of the game's own types stay as they are.
+//   Copies    Instantiate copies serialized fields of Unity-serializable types (references into the copied hierarchy point at
+//             the copies; [Serializable] data is copied deeply); other private state starts as the constructor leaves it.
 //   Frames    RunFrame() / RunFrames(n) / RunFrames(n, untilQuit) advance the frame clock by TimeStep (default 1/30 s) per frame:
 //             Start, FixedUpdate, Update, Invoke timers, coroutines, LateUpdate, end-of-frame coroutines, due Destroys, scene load.
 //             RunUntil(predicate, maxFrames) runs frames until predicate() is true.
@@ -22,7 +29,9 @@
 //   Logs      every Debug.Log* and engine line goes through Log(): LogLine event, Lines (last 2000), console echo when Echo (default true).
 //   Errors    Exceptions: what scripts threw inside engine calls (logged and swallowed, as Unity does).
 //   Hosts     MapHost(host, "127.0.0.1:port") adds to the DRAVELIO_HOSTS / DRAVELIO_HOSTS_FILE mapping that WWW uses.
-//   Reset()   drops every object, coroutine, scene registration, time, input, cached asset and the quit flag (folders stay).
+//   Threads   the engine state is one static world: scripts run on the thread that calls RunFrame/LoadScene; tests that use
+//             it belong in one xunit collection (not run in parallel). LogLine may also fire on WWW's worker threads.
+//   Reset()   drops every object, coroutine, scene and prefab registration, time, input, cached asset and the quit flag (folders stay).
 // Settings the engine reports: ScreenWidth/ScreenHeight (1280x720), SystemLanguage (Korean), InternetReachability
 // (ReachableViaLocalAreaNetwork), IsDebugBuild (false), Version, BundleIdentifier.
 using System;
@@ -44,6 +53,14 @@ namespace UnityEngine
         public static string PersistentDataPath { get { return Dir(s_persistent); } set { s_persistent = Dir(value); } }
         public static string TemporaryCachePath { get { return Dir(s_cache); } set { s_cache = Dir(value); } }
         public static string DataPath { get { return s_data; } set { s_data = value; } }
+
+        public static string UseTemporaryFolders()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "dravelio-" + Guid.NewGuid().ToString("N").Substring(0, 12));
+            PersistentDataPath = Path.Combine(root, "persistent");
+            TemporaryCachePath = Path.Combine(root, "cache");
+            return root;
+        }
 
         public static int ScreenWidth { get; set; } = 1280;
         public static int ScreenHeight { get; set; } = 720;
