@@ -32,6 +32,7 @@ namespace UnityEngine
             public readonly Dictionary<string, Object> assets = new Dictionary<string, Object>();
             public readonly Dictionary<string, Type[]> prefabs = new Dictionary<string, Type[]>(StringComparer.OrdinalIgnoreCase);
             public readonly InputState input = new InputState();
+            public HashSet<(Collider, Collider)> contacts = new HashSet<(Collider, Collider)>();
         }
         internal static State S = new State();
 
@@ -149,6 +150,7 @@ namespace UnityEngine
         internal static bool SendMessage(GameObject go, string name, object arg)
         {
             bool any = false;
+            if (!go.activeInHierarchy) return false;
             foreach (var c in go.m_components.ToArray())
             {
                 if (c.m_destroyed || !(c is MonoBehaviour)) continue;
@@ -251,13 +253,17 @@ namespace UnityEngine
             else if (mb.m_awoken) CallMessage(mb, "OnDisable");
         }
 
-        // Serialized fields of engine/plug-in component types (and GameObject) are given blank objects, as a scene's wiring would.
-        static bool Blankable(Type t)
+        // Serialized fields that the game's own classes declare, of engine/plug-in component types (and GameObject), are given
+        // blank objects (a new child carrying that component), as a scene's wiring would. The plug-ins' own fields are left
+        // alone, so blank widgets get no extra children.
+        static bool EngineOrPlugin(Type t)
         {
-            if (t == typeof(GameObject)) return true;
-            if (!typeof(Component).IsAssignableFrom(t)) return false;
             string asm = t.Assembly.GetName().Name;
             return asm == "UnityEngine" || asm == "Plugins";
+        }
+        static bool Blankable(Type t)
+        {
+            return t == typeof(GameObject) || typeof(Component).IsAssignableFrom(t) && EngineOrPlugin(t);
         }
         internal static bool IsSerialized(FieldInfo f)
         {
@@ -271,7 +277,7 @@ namespace UnityEngine
             try
             {
                 for (Type t = mb.GetType(); t != null && t != typeof(MonoBehaviour); t = t.BaseType)
-                    foreach (var f in t.GetFields(Inst))
+                    foreach (var f in EngineOrPlugin(t) ? new FieldInfo[0] : t.GetFields(Inst))
                     {
                         if (!IsSerialized(f)) continue;
                         Type ft = f.FieldType;
@@ -575,6 +581,46 @@ namespace UnityEngine
             }
         }
 
+        // ---------------- physics ----------------
+        // Bodies move by their velocity (and gravity); overlapping bounds of a trigger and a collider, one of them on a
+        // Rigidbody or a CharacterController, send OnTriggerEnter/OnTriggerExit to both objects' scripts.
+        static void PhysicsStep(float dt)
+        {
+            var cols = new List<Collider>();
+            foreach (var o in FindObjects(typeof(Component), false))
+            {
+                if (o is Rigidbody rb && !rb.isKinematic)
+                {
+                    if (rb.useGravity) rb.velocity += Physics.gravity * dt;
+                    if (rb.velocity != Vector3.zero) rb.transform.position += rb.velocity * dt;
+                }
+                else if (o is Collider c && c.enabled && !(c is MeshCollider)) cols.Add(c);
+            }
+            var now = new HashSet<(Collider, Collider)>();
+            var bounds = cols.ConvertAll(c => c.bounds);
+            for (int i = 0; i < cols.Count; i++)
+                for (int j = i + 1; j < cols.Count; j++)
+                {
+                    Collider a = cols[i], b = cols[j];
+                    if (!a.isTrigger && !b.isTrigger || a.gameObject == b.gameObject) continue;
+                    if (!Moving(a) && !Moving(b)) continue;
+                    if (!bounds[i].Intersects(bounds[j])) continue;
+                    var key = a.m_id < b.m_id ? (a, b) : (b, a);
+                    now.Add(key);
+                    if (S.contacts.Contains(key)) continue;
+                    SendMessage(a.gameObject, "OnTriggerEnter", b);
+                    if (!b.m_destroyed && !a.m_destroyed) SendMessage(b.gameObject, "OnTriggerEnter", a);
+                }
+            foreach (var k in S.contacts)
+                if (!now.Contains(k) && !k.Item1.m_destroyed && !k.Item2.m_destroyed)
+                {
+                    SendMessage(k.Item1.gameObject, "OnTriggerExit", k.Item2);
+                    SendMessage(k.Item2.gameObject, "OnTriggerExit", k.Item1);
+                }
+            S.contacts = now;
+        }
+        static bool Moving(Collider c) { return c is CharacterController || c.GetComponentInParent<Rigidbody>() != null; }
+
         // ---------------- frame loop ----------------
         static bool Runnable(MonoBehaviour mb) { return !mb.m_destroyed && mb.m_started && mb.isActiveAndEnabled; }
         static void RunStarts()
@@ -621,6 +667,7 @@ namespace UnityEngine
                 {
                     S.fixedAcc -= S.fixedDeltaTime;
                     CallAll("FixedUpdate");
+                    PhysicsStep(S.fixedDeltaTime);
                     Resume(Wait.Fixed);
                 }
                 if (S.fixedAcc > S.fixedDeltaTime) S.fixedAcc = 0;
