@@ -1160,7 +1160,7 @@ public class CardData : ICloneable
     /// </summary>
     public static bool IsSoullist(int baseID)
     {
-        return ((CalculateAvail(HelperExtensions.TableExtensions.GetInt(TABLE.DB_soul_base, (int)DB_soul_base.avail, baseID)) & 16) > 0);
+        return ((CalculateAvail(HelperExtensions.TableExtensions.GetInt(TABLE.DB_soul_base, DB_soul_base.avail, baseID)) & 16) > 0);
     }
 
     /// <summary>
