@@ -1,0 +1,132 @@
+// Stand-in for the game server: log-in and account requests (J3, J4, J8).
+using System;
+using Nettention.Proud;
+
+namespace GameServer
+{
+	public partial class Server
+	{
+		void InitLogin()
+		{
+			m_stub.CG_Login = CG_Login;
+			m_stub.CG_LoginInstantly = CG_LoginInstantly;
+			m_stub.CG_RegisterUser = CG_RegisterUser;
+			m_stub.CG_RegisterNickname = CG_RegisterNickname;
+			m_stub.CG_RequestUserUUIDByNickname = CG_RequestUserUUIDByNickname;
+			m_stub.CG_RequestTutorialSequenceUpdate = CG_RequestTutorialSequenceUpdate;
+			m_stub.CG_Heartbeat = CG_Heartbeat;
+			m_stub.CG_RequestOwnMoneyInfo = CG_RequestOwnMoneyInfo;
+		}
+
+		/// <summary>
+		/// Checks the app version against the range this server lets in, then logs the connection in to
+		/// the account with that uuid; an unknown uuid gets a new account (userType Newbi).
+		/// </summary>
+		Account LogIn(HostID remote, Guid loginID, int versionNumber, out LoginUserType userType, out PacketError error)
+		{
+			userType = LoginUserType.Normal;
+			error = PacketError.None;
+			if (versionNumber < LowerAppVersion || UpperAppVersion < versionNumber)
+			{
+				error = PacketError.MismatchVersion;
+				return null;
+			}
+			if (loginID == Guid.Empty)
+			{
+				error = PacketError.NotExistUser;
+				return null;
+			}
+			Account account = FindAccount(loginID);
+			if (account == null)
+			{
+				account = CreateAccount(loginID);
+				userType = LoginUserType.Newbi;
+			}
+			account.lastLogin = DateTime.UtcNow;
+			BindSession(remote, account);
+			Log("login " + loginID + " from " + remote);
+			return account;
+		}
+
+		bool CG_Login(HostID remote, RmiContext rmiContext, Guid loginID, int versionNumber, int country_code, int language_code, int deviceType, int cdnVersion)
+		{
+			LoginUserType userType;
+			PacketError error;
+			Account account = LogIn(remote, loginID, versionNumber, out userType, out error);
+			if (account == null)
+				return m_proxy.CG_LoginCancel(remote, m_reply, error);
+			return m_proxy.CG_LoginOK(remote, m_reply, account.LoginInfo(), userType, 0L);
+		}
+
+		bool CG_LoginInstantly(HostID remote, RmiContext rmiContext, Guid loginID, int versionNumber, int country_code, int language_code, int deviceType, int cdnVersion)
+		{
+			LoginUserType userType;
+			PacketError error;
+			Account account = LogIn(remote, loginID, versionNumber, out userType, out error);
+			if (account == null)
+				return m_proxy.CG_LoginInstantlyCancel(remote, m_reply, error);
+			return m_proxy.CG_LoginInstantlyOK(remote, m_reply, account.LoginInfo(), userType);
+		}
+
+		bool CG_RegisterUser(HostID remote, RmiContext rmiContext, string timezoneName, int utcOffset, string country)
+		{
+			Account account = CreateAccount(Guid.NewGuid());
+			account.timezoneName = timezoneName ?? "";
+			account.utcOffset = utcOffset;
+			account.country = country ?? "";
+
+			AuthUserInfo user = new AuthUserInfo();
+			user.userUUID = account.uuid;
+			user.worldID = WorldNumber;
+			user.lastLoginTime = DateTime.UtcNow.ToString("yyyy-MM-dd HH:mm:ss");
+			user.bBanStatus = false;
+			return m_proxy.CG_RegisterUserOK(remote, m_reply, user);
+		}
+
+		bool CG_RegisterNickname(HostID remote, RmiContext rmiContext, string Nickname)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RegisterNicknameCancel(remote, m_reply, PacketError.NotExistUser);
+			string nickname = (Nickname ?? "").Trim();
+			Account holder = FindAccountByNickname(nickname);
+			if (nickname.Length < 2 || (holder != null && holder != account))
+				return m_proxy.CG_RegisterNicknameCancel(remote, m_reply, PacketError.AlreadyExistNickname);
+			account.nickname = nickname;
+			return m_proxy.CG_RegisterNicknameOK(remote, m_reply);
+		}
+
+		bool CG_RequestUserUUIDByNickname(HostID remote, RmiContext rmiContext, string Nickname)
+		{
+			Account account = FindAccountByNickname((Nickname ?? "").Trim());
+			if (account == null)
+				return m_proxy.CG_RequestUserUUIDByNicknameCancel(remote, m_reply, PacketError.NotExistUser);
+			return m_proxy.CG_RequestUserUUIDByNicknameOK(remote, m_reply, account.uuid);
+		}
+
+		bool CG_RequestTutorialSequenceUpdate(HostID remote, RmiContext rmiContext, short sequenceIndex)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestTutorialSequenceUpdateCancel(remote, m_reply, PacketError.NotExistUser);
+			account.tutorialSeq = sequenceIndex;
+			return m_proxy.CG_RequestTutorialSequenceUpdateOK(remote, m_reply, sequenceIndex);
+		}
+
+		bool CG_Heartbeat(HostID remote, RmiContext rmiContext)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_HeartbeatCancel(remote, m_reply, PacketError.NotExistUser);
+			return m_proxy.CG_HeartbeatOK(remote, m_reply, account.StaminaInfo());
+		}
+
+		bool CG_RequestOwnMoneyInfo(HostID remote, RmiContext rmiContext)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestOwnMoneyInfoCancel(remote, m_reply, PacketError.NotExistUser);
+			return m_proxy.CG_RequestOwnMoneyInfoOK(remote, m_reply, account.gold, account.jewel, account.topaz, account.ruby);
+		}
+	}
+}

@@ -1,0 +1,101 @@
+// Stand-in for the game server: listens on 127.0.0.1 with ProudNet's NetServer, takes the client's requests
+// through TorriRa.Stub, answers through PrireNia.Proxy and keeps every account in memory.
+// Each group of requests is answered in its own partial file (Server.Login.cs, Server.Lobby.cs, ...).
+using System;
+using System.Collections.Generic;
+using Nettention.Proud;
+
+namespace GameServer
+{
+	public partial class Server : IDisposable
+	{
+		/// <summary>The client's ClientBase.PROTOCOLVERSION (002 CBase.cs); a client with another one is refused.</summary>
+		public static readonly Guid ProtocolVersion = new Guid(0x5186d441, 0x4483, 0x476a, 0x9c, 0xdc, 0x77, 0x91, 0x5b, 0xbe, 0xe0, 0xe9);
+
+		/// <summary>App versions let in (major*10000 + minor*100 + build), the range Config.txt serves.</summary>
+		public int LowerAppVersion = 10000;
+		public int UpperAppVersion = 10003;
+		/// <summary>The world this server is, as Config.txt lists it.</summary>
+		public short WorldNumber = 1;
+
+		readonly NetServer m_net = new NetServer();
+		readonly TorriRa.Stub m_stub = new TorriRa.Stub();
+		readonly PrireNia.Proxy m_proxy = new PrireNia.Proxy();
+		readonly RmiContext m_reply = RmiContext.ReliableSend;
+
+		readonly Dictionary<Guid, Account> m_accounts = new Dictionary<Guid, Account>();
+		readonly Dictionary<HostID, Account> m_sessions = new Dictionary<HostID, Account>();
+
+		public Server()
+		{
+			m_net.AttachProxy(m_proxy);
+			m_net.AttachStub(m_stub);
+			m_net.ClientLeaveHandler = (host, error) => { lock (m_accounts) m_sessions.Remove(host); };
+			m_net.ExceptionHandler = (host, e) => Console.Error.WriteLine("[GameServer] " + host + ": " + e);
+
+			InitLogin();
+			InitLobby();
+		}
+
+		/// <summary>The port listened on (the free one picked when Start got 0).</summary>
+		public int Port { get { return m_net.Port; } }
+
+		public void Start(int port = 0)
+		{
+			m_net.Start(ProtocolVersion, port);
+			Log("listening on 127.0.0.1:" + Port);
+		}
+
+		public void Stop() { m_net.Stop(); }
+		public void Dispose() { Stop(); }
+
+		/// <summary>The account with this uuid, or null.</summary>
+		public Account FindAccount(Guid uuid)
+		{
+			lock (m_accounts)
+			{
+				Account account;
+				return m_accounts.TryGetValue(uuid, out account) ? account : null;
+			}
+		}
+
+		Account CreateAccount(Guid uuid)
+		{
+			Account account = new Account(uuid);
+			lock (m_accounts) m_accounts[uuid] = account;
+			Log("new account " + uuid);
+			return account;
+		}
+
+		Account FindAccountByNickname(string nickname)
+		{
+			lock (m_accounts)
+			{
+				foreach (Account account in m_accounts.Values)
+					if (account.nickname.Length > 0 && string.Equals(account.nickname, nickname, StringComparison.OrdinalIgnoreCase))
+						return account;
+			}
+			return null;
+		}
+
+		/// <summary>The account logged in on this connection, or null.</summary>
+		Account Own(HostID remote)
+		{
+			lock (m_accounts)
+			{
+				Account account;
+				return m_sessions.TryGetValue(remote, out account) ? account : null;
+			}
+		}
+
+		void BindSession(HostID remote, Account account)
+		{
+			lock (m_accounts) m_sessions[remote] = account;
+		}
+
+		static void Log(string text)
+		{
+			Console.WriteLine("[GameServer] " + text);
+		}
+	}
+}
