@@ -24,7 +24,7 @@ namespace GameServer
 		{
 			Account account = Own(remote);
 			if (account == null)
-				return m_proxy.CG_RequestOwnGameUnitListCancel(remote, m_reply, PacketError.NotExistUser);
+				return m_proxy.CG_RequestOwnGameUnitListCancel(remote, m_reply, NotLoggedIn);
 			return m_proxy.CG_RequestOwnGameUnitListOK(remote, m_reply, new List<GameUnitInfo>(account.units), account.unitLimit);
 		}
 
@@ -32,7 +32,7 @@ namespace GameServer
 		{
 			Account account = Own(remote);
 			if (account == null)
-				return m_proxy.CG_RequestOwnEquipmentListCancel(remote, m_reply, PacketError.NotExistUser);
+				return m_proxy.CG_RequestOwnEquipmentListCancel(remote, m_reply, NotLoggedIn);
 			return m_proxy.CG_RequestOwnEquipmentListOK(remote, m_reply, new List<EquipmentInfo>(account.equipment), account.equipmentLimit);
 		}
 
@@ -40,7 +40,7 @@ namespace GameServer
 		{
 			Account account = Own(remote);
 			if (account == null)
-				return m_proxy.CG_RequestOwnGameItemListCancel(remote, m_reply, PacketError.NotExistUser);
+				return m_proxy.CG_RequestOwnGameItemListCancel(remote, m_reply, NotLoggedIn);
 			return m_proxy.CG_RequestOwnGameItemListOK(remote, m_reply, new List<GameItemInfo>(account.items));
 		}
 
@@ -48,7 +48,7 @@ namespace GameServer
 		{
 			Account account = Own(remote);
 			if (account == null)
-				return m_proxy.CG_RequestOwnStoryStageListCancel(remote, m_reply, PacketError.NotExistUser);
+				return m_proxy.CG_RequestOwnStoryStageListCancel(remote, m_reply, NotLoggedIn);
 			return m_proxy.CG_RequestOwnStoryStageListOK(remote, m_reply, new List<StoryStageInfo>(account.storyStages));
 		}
 
@@ -56,7 +56,7 @@ namespace GameServer
 		{
 			Account account = Own(remote);
 			if (account == null)
-				return m_proxy.CG_RequestFacebookPostingInfoCancel(remote, m_reply, PacketError.NotExistUser);
+				return m_proxy.CG_RequestFacebookPostingInfoCancel(remote, m_reply, NotLoggedIn);
 			return m_proxy.CG_RequestFacebookPostingInfoOK(remote, m_reply, new List<EtcMissionData>(account.postingMissions));
 		}
 
@@ -65,7 +65,7 @@ namespace GameServer
 		{
 			Account account = Own(remote);
 			if (account == null)
-				return m_proxy.CG_RequestGuildOwnUserInfoCancel(remote, m_reply, PacketError.NotExistUser);
+				return m_proxy.CG_RequestGuildOwnUserInfoCancel(remote, m_reply, NotLoggedIn);
 			GuildMemberInfo member = new GuildMemberInfo();
 			member.userUUID = account.uuid;
 			member.userName = account.nickname;
@@ -77,7 +77,7 @@ namespace GameServer
 		{
 			Account account = Own(remote);
 			if (account == null)
-				return m_proxy.CG_RequestAllGameTeamInfoCancel(remote, m_reply, PacketError.NotExistUser);
+				return m_proxy.CG_RequestAllGameTeamInfoCancel(remote, m_reply, NotLoggedIn);
 			return m_proxy.CG_RequestAllGameTeamInfoOK(remote, m_reply, new List<GameTeamInfoData>(account.teams));
 		}
 
@@ -85,7 +85,7 @@ namespace GameServer
 		{
 			Account account = Own(remote);
 			if (account == null)
-				return m_proxy.CG_RequestAchievementInfoCancel(remote, m_reply, PacketError.NotExistUser);
+				return m_proxy.CG_RequestAchievementInfoCancel(remote, m_reply, NotLoggedIn);
 			return m_proxy.CG_RequestAchievementInfoOK(remote, m_reply, new List<AchievementData>(account.achievements));
 		}
 
@@ -93,7 +93,7 @@ namespace GameServer
 		bool CG_RequestCouponVerify(HostID remote, RmiContext rmiContext, CouponVerifyData couponData)
 		{
 			if (Own(remote) == null)
-				return m_proxy.CG_RequestCouponVerifyCancel(remote, m_reply, PacketError.NotExistUser);
+				return m_proxy.CG_RequestCouponVerifyCancel(remote, m_reply, NotLoggedIn);
 			CouponVerifyResult result = new CouponVerifyResult();
 			result.serverResponse = "no coupon for " + couponData.verifyType;
 			return m_proxy.CG_RequestCouponVerifyOK(remote, m_reply, result);
@@ -103,7 +103,7 @@ namespace GameServer
 		{
 			Account account = Own(remote);
 			if (account == null)
-				return m_proxy.CG_RequestFriendListCancel(remote, m_reply, PacketError.NotExistUser);
+				return m_proxy.CG_RequestFriendListCancel(remote, m_reply, NotLoggedIn);
 			return m_proxy.CG_RequestFriendListOK(remote, m_reply, new List<FriendInfo>(account.friends));
 		}
 	}

@@ -33,7 +33,7 @@ namespace GameServer
 			}
 			if (loginID == Guid.Empty)
 			{
-				error = PacketError.NotExistUser;
+				error = PacketError.NotMatchPassword;
 				return null;
 			}
 			Account account = FindAccount(loginID);
@@ -87,11 +87,11 @@ namespace GameServer
 		{
 			Account account = Own(remote);
 			if (account == null)
-				return m_proxy.CG_RegisterNicknameCancel(remote, m_reply, PacketError.NotExistUser);
+				return m_proxy.CG_RegisterNicknameCancel(remote, m_reply, NotLoggedIn);
 			string nickname = (Nickname ?? "").Trim();
 			Account holder = FindAccountByNickname(nickname);
 			if (nickname.Length < 2 || (holder != null && holder != account))
-				return m_proxy.CG_RegisterNicknameCancel(remote, m_reply, PacketError.AlreadyExistNickname);
+				return m_proxy.CG_RegisterNicknameCancel(remote, m_reply, NicknameTaken);
 			account.nickname = nickname;
 			return m_proxy.CG_RegisterNicknameOK(remote, m_reply);
 		}
@@ -100,7 +100,7 @@ namespace GameServer
 		{
 			Account account = FindAccountByNickname((Nickname ?? "").Trim());
 			if (account == null)
-				return m_proxy.CG_RequestUserUUIDByNicknameCancel(remote, m_reply, PacketError.NotExistUser);
+				return m_proxy.CG_RequestUserUUIDByNicknameCancel(remote, m_reply, PacketError.NotMatchPassword);
 			return m_proxy.CG_RequestUserUUIDByNicknameOK(remote, m_reply, account.uuid);
 		}
 
@@ -108,7 +108,7 @@ namespace GameServer
 		{
 			Account account = Own(remote);
 			if (account == null)
-				return m_proxy.CG_RequestTutorialSequenceUpdateCancel(remote, m_reply, PacketError.NotExistUser);
+				return m_proxy.CG_RequestTutorialSequenceUpdateCancel(remote, m_reply, NotLoggedIn);
 			account.tutorialSeq = sequenceIndex;
 			return m_proxy.CG_RequestTutorialSequenceUpdateOK(remote, m_reply, sequenceIndex);
 		}
@@ -117,7 +117,7 @@ namespace GameServer
 		{
 			Account account = Own(remote);
 			if (account == null)
-				return m_proxy.CG_HeartbeatCancel(remote, m_reply, PacketError.NotExistUser);
+				return m_proxy.CG_HeartbeatCancel(remote, m_reply, NotLoggedIn);
 			return m_proxy.CG_HeartbeatOK(remote, m_reply, account.StaminaInfo());
 		}
 
@@ -125,7 +125,7 @@ namespace GameServer
 		{
 			Account account = Own(remote);
 			if (account == null)
-				return m_proxy.CG_RequestOwnMoneyInfoCancel(remote, m_reply, PacketError.NotExistUser);
+				return m_proxy.CG_RequestOwnMoneyInfoCancel(remote, m_reply, NotLoggedIn);
 			return m_proxy.CG_RequestOwnMoneyInfoOK(remote, m_reply, account.gold, account.jewel, account.topaz, account.ruby);
 		}
 	}

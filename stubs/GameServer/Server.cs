@@ -18,6 +18,10 @@ namespace GameServer
 		/// <summary>The world this server is, as Config.txt lists it.</summary>
 		public short WorldNumber = 1;
 
+		/// <summary>Refusals PacketError has no name for; the client shows them as an unknown error with the code.</summary>
+		const PacketError NotLoggedIn = (PacketError)100;
+		const PacketError NicknameTaken = (PacketError)101;
+
 		readonly NetServer m_net = new NetServer();
 		readonly TorriRa.Stub m_stub = new TorriRa.Stub();
 		readonly PrireNia.Proxy m_proxy = new PrireNia.Proxy();
