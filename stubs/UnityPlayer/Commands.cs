@@ -1,0 +1,70 @@
+// Stand-in for the Unity player's input: a line `Type.Method [args]` calls that public method on the live
+// component of that type, adding the component to the scene first when the scene has none.
+using System;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+
+namespace UnityPlayer
+{
+	public static class Commands
+	{
+		public static void Run(string line)
+		{
+			string[] words = line.Trim().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+			if (words.Length == 0) return;
+			int dot = words[0].LastIndexOf('.');
+			if (dot <= 0)
+			{
+				Console.WriteLine("[UnityPlayer] expected Type.Method [args]: " + line);
+				return;
+			}
+			try
+			{
+				Invoke(words[0].Substring(0, dot), words[0].Substring(dot + 1), words.Skip(1).ToArray());
+			}
+			catch (Exception e)
+			{
+				Console.WriteLine("[UnityPlayer] " + words[0] + " failed: " + (e is TargetInvocationException && e.InnerException != null ? e.InnerException : e));
+			}
+		}
+
+		public static object Invoke(string typeName, string methodName, string[] args)
+		{
+			Type type = FindType(typeName);
+			if (type == null) throw new ArgumentException("no component type " + typeName);
+			MethodInfo method = type.GetMethods(BindingFlags.Public | BindingFlags.Instance)
+				.FirstOrDefault(m => m.Name == methodName && m.GetParameters().Length == args.Length);
+			if (method == null) throw new ArgumentException("no public " + typeName + "." + methodName + " taking " + args.Length + " argument(s)");
+
+			Component target = UnityEngine.Object.FindObjectOfType(type) as Component;
+			if (target == null)
+				target = new GameObject(type.Name).AddComponent(type);
+
+			ParameterInfo[] parameters = method.GetParameters();
+			object[] values = new object[args.Length];
+			for (int i = 0; i < args.Length; i++)
+				values[i] = Convert(args[i], parameters[i].ParameterType);
+			Console.WriteLine("[UnityPlayer] " + typeName + "." + methodName + "(" + string.Join(", ", args) + ")");
+			return method.Invoke(target, values);
+		}
+
+		static Type FindType(string name)
+		{
+			foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+			{
+				Type type = assembly.GetTypes().FirstOrDefault(t => (t.FullName == name || t.Name == name) && typeof(Component).IsAssignableFrom(t));
+				if (type != null) return type;
+			}
+			return null;
+		}
+
+		static object Convert(string text, Type type)
+		{
+			if (type == typeof(string)) return text;
+			if (type.IsEnum) return Enum.Parse(type, text, true);
+			if (type == typeof(Guid)) return Guid.Parse(text);
+			return System.Convert.ChangeType(text, type, System.Globalization.CultureInfo.InvariantCulture);
+		}
+	}
+}

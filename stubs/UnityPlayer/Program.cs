@@ -1,0 +1,72 @@
+// Stand-in for the Unity player: starts the patch and game server stand-ins on 127.0.0.1, maps the code's host
+// names to them, registers the scenes, boots scene Patch and runs frames until Application.Quit or --frames N.
+// Each stdin line `Type.Method [args]` calls that public method on the live component of that type (a button's click).
+//   dotnet run --project stubs/UnityPlayer -- [--frames N] [--fast] [--no-servers]
+//   DRAVELIO_PATCH_PORT (18080), DRAVELIO_GAME_PORT (19000): the servers' ports.
+using System;
+using System.Collections.Concurrent;
+using System.Diagnostics;
+using System.Threading;
+using UnityEngine;
+
+namespace UnityPlayer
+{
+	public static class Program
+	{
+		static readonly string[] PatchHosts = { "patch.example", "patch-cdn.example", "cdn.example" };
+
+		public static int Main(string[] args)
+		{
+			int frames = int.MaxValue;
+			bool fast = false, servers = true;
+			for (int i = 0; i < args.Length; i++)
+			{
+				if (args[i] == "--frames" && i + 1 < args.Length) frames = int.Parse(args[++i]);
+				else if (args[i] == "--fast") fast = true;
+				else if (args[i] == "--no-servers") servers = false;
+			}
+
+			int patchPort = PatchServer.Program.Setting("DRAVELIO_PATCH_PORT", PatchServer.Program.DefaultPort);
+			int gamePort = PatchServer.Program.Setting("DRAVELIO_GAME_PORT", GameServer.Program.DefaultPort);
+			PatchServer.Server patchServer = null;
+			GameServer.Server gameServer = null;
+			if (servers)
+			{
+				gameServer = new GameServer.Server();
+				gameServer.Start(gamePort);
+				patchServer = new PatchServer.Server(PatchServer.Server.DefaultRoot) { GamePort = gamePort };
+				patchServer.Start(patchPort);
+			}
+			foreach (string host in PatchHosts)
+				EngineHost.MapHost(host, "127.0.0.1:" + patchPort);
+
+			ConcurrentQueue<string> input = new ConcurrentQueue<string>();
+			new Thread(() => { string line; while ((line = Console.In.ReadLine()) != null) input.Enqueue(line); }) { IsBackground = true, Name = "stdin" }.Start();
+
+			Scenes.Register();
+			EngineHost.SceneLoaded += name => Console.WriteLine("[UnityPlayer] scene " + name);
+			EngineHost.LoadScene(SCENE_STATE.Patch.ToString());
+
+			Stopwatch clock = Stopwatch.StartNew();
+			int frame = 0;
+			while (frame < frames && !EngineHost.QuitRequested)
+			{
+				string line;
+				while (input.TryDequeue(out line))
+					Commands.Run(line);
+				EngineHost.RunFrame();
+				frame++;
+				if (!fast)
+				{
+					int wait = (int)(frame * EngineHost.TimeStep * 1000 - clock.ElapsedMilliseconds);
+					if (wait > 0) Thread.Sleep(wait);
+				}
+			}
+			Console.WriteLine("[UnityPlayer] stopped after " + frame + " frames" + (EngineHost.QuitRequested ? " (Application.Quit)" : ""));
+
+			if (patchServer != null) patchServer.Stop();
+			if (gameServer != null) gameServer.Stop();
+			return 0;
+		}
+	}
+}

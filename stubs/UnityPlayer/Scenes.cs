@@ -1,0 +1,87 @@
+// Stand-in for the Unity project's scenes and build settings: which root components each scene's objects carry,
+// registered with the engine stand-in. Patch is built by PatchSceneObjects, which wires its objects as the scene file does.
+using System;
+using UnityEngine;
+
+namespace UnityPlayer
+{
+	public static class Scenes
+	{
+		/// <summary>The managers every battle scene carries besides its IngameBase subclass.</summary>
+		static readonly Type[] Battle =
+		{
+			typeof(UnitManager), typeof(WaveSystemManager), typeof(ZoneManager), typeof(BattleCamera), typeof(IngameUIMain),
+			typeof(SkillTimeScaler), typeof(ParticlePlayer), typeof(AutoPlaySkillSystem), typeof(MonsterCostManager), typeof(SoulChangeButton),
+		};
+
+		public static void Register()
+		{
+			EngineHost.RegisterScene(SCENE_STATE.Patch.ToString(), typeof(PatchSceneObjects));
+			EngineHost.RegisterScene(SCENE_STATE.Login.ToString(), typeof(LoginScene));
+			EngineHost.RegisterScene("Loading", typeof(Loading));
+			EngineHost.RegisterScene(SCENE_STATE.Lobby.ToString(),
+				typeof(sgs_PanelManager), typeof(PageTopInfo), typeof(LobbyUnitConteManager), typeof(AutoShowScreen), typeof(Lobby));
+			EngineHost.RegisterScene(SCENE_STATE.Game_Adventure.ToString(), With(Battle, typeof(GameField)));
+			EngineHost.RegisterScene(SCENE_STATE.Game_PVP.ToString(), With(Battle, typeof(GamePVP)));
+			// No class of its own: boss raids run in the adventure field, IngameBase takes the BOSS_RAID branches.
+			EngineHost.RegisterScene(SCENE_STATE.Game_Boss.ToString(), With(Battle, typeof(GameField)));
+			EngineHost.RegisterScene(SCENE_STATE.CutScene_Tutorial1.ToString(), typeof(CutSceneTutorial1));
+			EngineHost.RegisterScene(SCENE_STATE.CutScene.ToString(), typeof(CutScene));
+			EngineHost.RegisterScene(SCENE_STATE.CutScene_Ending.ToString(), typeof(CutSceneEnding));
+			EngineHost.RegisterScene(SCENE_STATE.Game_Tutorial.ToString(), With(Battle, typeof(GameTutorial)));
+			EngineHost.RegisterScene(SCENE_STATE.Game_TrainingGround.ToString(), With(Battle, typeof(TrainingGroundUserScript), typeof(GameTrainingGround)));
+			EngineHost.RegisterScene(SCENE_STATE.Game_GuildWar.ToString(), With(Battle, typeof(GameGuildWar)));
+			EngineHost.RegisterScene("Game_BattleTest", With(Battle, typeof(GameBattleTest)));
+			EngineHost.RegisterScene("_Launcher_BattleTest", typeof(GameTrainingLauncher));
+		}
+
+		static Type[] With(Type[] first, params Type[] more)
+		{
+			Type[] all = new Type[first.Length + more.Length];
+			first.CopyTo(all, 0);
+			more.CopyTo(all, first.Length);
+			return all;
+		}
+	}
+
+	/// <summary>
+	/// The Patch scene's content: the objects that live through every scene (saved data, logs, push) and the patch
+	/// screen, whose PatchScene finds PatchSystem and ConnectionCheckWrapper on its own object.
+	/// </summary>
+	public class PatchSceneObjects : MonoBehaviour
+	{
+		void Awake()
+		{
+			if (PrivateDBManager.Instance == null)
+			{
+				new GameObject("PrivateDBManager").AddComponent<PrivateDBManager>();
+				new GameObject("SoulkingLogAPI").AddComponent<SoulkingLogAPI>();
+				new GameObject("PushNotificationManager").AddComponent<PushNotificationManager>();
+			}
+
+			GameObject screen = new GameObject("PatchScene");
+			screen.SetActive(false);
+
+			PatchLocalization localization = screen.AddComponent<PatchLocalization>();
+			PatchSubScreen subScreen = screen.AddComponent<PatchSubScreen>();
+			subScreen.m_patchLocalization = localization;
+
+			screen.AddComponent<PatchSystem>();
+			ConnectionCheckWrapper checker = screen.AddComponent<ConnectionCheckWrapper>();
+			checker.useWWWForCheckConnection = true;
+			checker.connectRetriesMax = 3;
+
+			PatchScene patch = screen.AddComponent<PatchScene>();
+			patch.m_patchLocalization = localization;
+			patch.m_patchSubScreen = subScreen;
+			patch.m_patchFailedMaxTimes = 3;
+			patch.m_decompressStateChangeRate = 0.5f;
+			patch.m_bundleNameToUsePatch = new string[] { "patch" };
+			GameObject splash = new GameObject("SplashAnimation");
+			splash.transform.parent = patch.m_goSplash.transform;
+			splash.AddComponent<UISpriteAnimation>();
+
+			screen.SetActive(true);
+		}
+	}
+}
