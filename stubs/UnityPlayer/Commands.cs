@@ -51,9 +51,12 @@ namespace UnityPlayer
 
 		static Type FindType(string name)
 		{
-			foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+			foreach (Assembly assembly in new[] { typeof(PatchScene).Assembly, typeof(Component).Assembly }.Concat(AppDomain.CurrentDomain.GetAssemblies()))
 			{
-				Type type = assembly.GetTypes().FirstOrDefault(t => (t.FullName == name || t.Name == name) && typeof(Component).IsAssignableFrom(t));
+				Type[] types;
+				try { types = assembly.GetTypes(); }
+				catch (ReflectionTypeLoadException e) { types = e.Types.Where(t => t != null).ToArray(); }
+				Type type = types.FirstOrDefault(t => (t.FullName == name || t.Name == name) && typeof(Component).IsAssignableFrom(t));
 				if (type != null) return type;
 			}
 			return null;
