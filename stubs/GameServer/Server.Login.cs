@@ -1,5 +1,6 @@
 // Stand-in for the game server: log-in and account requests (J3, J4, J8).
 using System;
+using System.Collections.Generic;
 using Nettention.Proud;
 
 namespace GameServer
@@ -16,6 +17,9 @@ namespace GameServer
 			m_stub.CG_RequestTutorialSequenceUpdate = CG_RequestTutorialSequenceUpdate;
 			m_stub.CG_Heartbeat = CG_Heartbeat;
 			m_stub.CG_RequestOwnMoneyInfo = CG_RequestOwnMoneyInfo;
+			m_stub.CG_RequestNoticeList = CG_RequestNoticeList;
+			m_stub.CG_RequestEventList = CG_RequestEventList;
+			m_stub.CG_RequestExpansionEventList = CG_RequestExpansionEventList;
 		}
 
 		/// <summary>
@@ -127,6 +131,22 @@ namespace GameServer
 			if (account == null)
 				return m_proxy.CG_RequestOwnMoneyInfoCancel(remote, m_reply, NotLoggedIn);
 			return m_proxy.CG_RequestOwnMoneyInfoOK(remote, m_reply, account.gold, account.jewel, account.topaz, account.ruby);
+		}
+
+		// What LoginScene.GameServerLoginOK asks next. This server runs no notices or events, so the lists are empty.
+		bool CG_RequestNoticeList(HostID remote, RmiContext rmiContext, int country_code, int language_code)
+		{
+			return m_proxy.CG_RequestNoticeListOK(remote, m_reply, new List<NoticeInfo>());
+		}
+
+		bool CG_RequestEventList(HostID remote, RmiContext rmiContext, int country_code, int language_code)
+		{
+			return m_proxy.CG_RequestEventListOK(remote, m_reply, new List<EventData>());
+		}
+
+		bool CG_RequestExpansionEventList(HostID remote, RmiContext rmiContext, int country_code, int language_code)
+		{
+			return m_proxy.CG_RequestExpansionEventListOK(remote, m_reply, new List<CommonExpansionEventData>(), new List<LevelArrivalEventData>());
 		}
 	}
 }

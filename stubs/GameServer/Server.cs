@@ -3,6 +3,9 @@
 // Each group of requests is answered in its own partial file (Server.Login.cs, Server.Lobby.cs, ...).
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Linq.Expressions;
+using System.Reflection;
 using Nettention.Proud;
 
 namespace GameServer
@@ -21,6 +24,7 @@ namespace GameServer
 		/// <summary>Refusals PacketError has no name for; the client shows them as an unknown error with the code.</summary>
 		const PacketError NotLoggedIn = (PacketError)100;
 		const PacketError NicknameTaken = (PacketError)101;
+		const PacketError NotServed = (PacketError)102;
 
 		readonly NetServer m_net = new NetServer();
 		readonly TorriRa.Stub m_stub = new TorriRa.Stub();
@@ -37,6 +41,7 @@ namespace GameServer
 			m_net.ClientLeaveHandler = (host, error) => { lock (m_accounts) m_sessions.Remove(host); };
 			m_net.ExceptionHandler = (host, e) => Console.Error.WriteLine("[GameServer] " + host + ": " + e);
 
+			InitRefusals();
 			InitLogin();
 			InitLobby();
 		}
@@ -95,6 +100,32 @@ namespace GameServer
 		void BindSession(HostID remote, Account account)
 		{
 			lock (m_accounts) m_sessions[remote] = account;
+		}
+
+		/// <summary>
+		/// Every request no group answers yet is refused through its *Cancel reply (NotServed), so the client's send
+		/// queue hears back instead of waiting out its timeout. The groups' Init* assign their answers over these.
+		/// </summary>
+		void InitRefusals()
+		{
+			MethodInfo refuse = typeof(Server).GetMethod("Refuse", BindingFlags.NonPublic | BindingFlags.Instance);
+			foreach (FieldInfo field in typeof(TorriRa.Stub).GetFields(BindingFlags.Public | BindingFlags.Instance))
+			{
+				if (!typeof(Delegate).IsAssignableFrom(field.FieldType)) continue;
+				MethodInfo cancel = typeof(PrireNia.Proxy).GetMethod(field.Name + "Cancel", new[] { typeof(HostID), typeof(RmiContext), typeof(PacketError) });
+				if (cancel == null) continue;
+				ParameterExpression[] args = field.FieldType.GetMethod("Invoke").GetParameters()
+					.Select(p => Expression.Parameter(p.ParameterType, p.Name)).ToArray();
+				if (args.Length < 1 || args[0].Type != typeof(HostID)) continue;
+				Expression call = Expression.Call(Expression.Constant(this), refuse, args[0], Expression.Constant(field.Name), Expression.Constant(cancel));
+				field.SetValue(m_stub, Expression.Lambda(field.FieldType, call, args).Compile());
+			}
+		}
+
+		bool Refuse(HostID remote, string request, MethodInfo cancel)
+		{
+			Log("not served yet: " + request);
+			return (bool)cancel.Invoke(m_proxy, new object[] { remote, m_reply, NotServed });
 		}
 
 		static void Log(string text)
