@@ -1,6 +1,7 @@
 // Stand-in for the game server: listens on 127.0.0.1 with ProudNet's NetServer, takes the client's requests
 // through TorriRa.Stub, answers through PrireNia.Proxy and keeps every account in memory.
-// Each group of requests is answered in its own partial file (Server.Login.cs, Server.Lobby.cs, ...).
+// Each group of requests is answered in its own partial file (Server.Login.cs, Server.Lobby.cs, ...) whose Init*
+// the constructor calls; requests no group answers are refused (InitRefusals).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -68,7 +69,8 @@ namespace GameServer
 			}
 		}
 
-		Account CreateAccount(Guid uuid)
+		/// <summary>A fresh account (what a first log-in or CG_RegisterUser makes); tests may fill it before logging in.</summary>
+		public Account CreateAccount(Guid uuid)
 		{
 			Account account = new Account(uuid);
 			lock (m_accounts) m_accounts[uuid] = account;
