@@ -2,8 +2,6 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 
-using PROTOCOL;
-using PROTOCOL.GAME;
 
 /// <summary>
 /// Equipment instance whose stats live in protected containers; option values are accumulated by
@@ -36,19 +34,19 @@ public class EquipmentData : ICloneable
 
 	//--------------------------------------------------------------------------------------
 	public string UUID { get { return m_uuid; } }
-	public int ReferenceIndex { get { return m_referenceIndex.Get(); } private set { m_referenceIndex.Set(value); } }
-	public int Enhance { get { return m_enhance.Get(); } set { m_enhance.Set(value); } }
-	public int Exp { get { return m_exp.Get(); } set { m_exp.Set(value); } }
-	public float DefaultOptionValue { get { return m_defaultOptionValue.Get(); } set { m_defaultOptionValue.Set(value); } }
+	public int ReferenceIndex { get { return m_referenceIndex.get(); } private set { m_referenceIndex.set(value); } }
+	public int Enhance { get { return m_enhance.get(); } set { m_enhance.set(value); } }
+	public int Exp { get { return m_exp.get(); } set { m_exp.set(value); } }
+	public float DefaultOptionValue { get { return m_defaultOptionValue.get(); } set { m_defaultOptionValue.set(value); } }
 
 	//--------------------------------------------------------------------------------------
 	public object Clone()
 	{
 		EquipmentData clone = new EquipmentData();
-		clone.m_referenceIndex.Set(m_referenceIndex.Get());
-		clone.m_enhance.Set(m_enhance.Get());
-		clone.m_exp.Set(m_exp.Get());
-		clone.m_defaultOptionValue.Set(m_defaultOptionValue.Get());
+		clone.m_referenceIndex.set(m_referenceIndex.get());
+		clone.m_enhance.set(m_enhance.get());
+		clone.m_exp.set(m_exp.get());
+		clone.m_defaultOptionValue.set(m_defaultOptionValue.get());
 		clone.m_uuid = m_uuid;
 		clone.m_prevEnhance = m_prevEnhance;
 		clone.m_isNewArrival = m_isNewArrival;
@@ -115,7 +113,7 @@ public class EquipmentData : ICloneable
 				return Util.GetEnumType<EquipmentSlot>(enumType);
 			}
 		}
-		return EquipmentSlot.none;
+		return EquipmentSlot.None;
 	}
 
 	public static SOUL_DAMAGE_TYPE GetEquipTypeByItemId(int itemId)
@@ -259,14 +257,14 @@ public class EquipmentData : ICloneable
 
 		public int PassiveID
 		{
-			get { return m_passiveID.Get(); }
-			set { m_passiveID.Set(value); }
+			get { return m_passiveID.get(); }
+			set { m_passiveID.set(value); }
 		}
 
 		public float OptionValue
 		{
-			get { return m_optionValue.Get(); }
-			set { m_optionValue.Set(value); }
+			get { return m_optionValue.get(); }
+			set { m_optionValue.set(value); }
 		}
 		
 		/// <summary>

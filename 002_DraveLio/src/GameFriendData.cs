@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 
-using PROTOCOL;
 
 /// <summary>
 /// Friend entry built from a server record, including the mercenary unit the friend lends.
@@ -79,7 +78,7 @@ public class GameFriendData
     public void SendFriendshipPoint()
     {
         // Times are stored in UTC, so callers must compare them against a UTC clock.
-        m_friendshipPointResendDate = DateTime.Now.AddSeconds(ConstValue.SECONDS_DAY).ToUniversalTime();
+        m_friendshipPointResendDate = DateTime.Now.AddSeconds(LobbyValues.FRIEND_SEND_FRIENDSHIP_POINT_SEC).ToUniversalTime();
     }
 
 	//--------------------------------------------------------------------------------------
@@ -96,7 +95,7 @@ public class GameFriendData
     public void UseMercenaryUnit()
     {
         // Marks the mercenary as used now, with reuse allowed after half a day.
-        m_mercenaryReuseDate = DateTime.Now.AddSeconds(ConstValue.SECONDS_DAY_HALF).ToUniversalTime();
+        m_mercenaryReuseDate = DateTime.Now.AddSeconds(LobbyValues.FRIEND_REUSE_MERCENARY_SEC).ToUniversalTime();
     }
 
     //--------------------------------------------------------------------------------------
@@ -118,7 +117,7 @@ public class GameFriendData
         // An empty GUID means the friend has no mercenary registered.
         m_hasRegistedMercenary = (friendInfo.mercenary.uuid.Equals(Guid.Empty)) ? false : true;
         // Reuse time is the last use plus half a day.
-        m_mercenaryReuseDate = friendInfo.mercenary.lastUseTime.AddSeconds(ConstValue.SECONDS_DAY_HALF).ToUniversalTime();
+        m_mercenaryReuseDate = friendInfo.mercenary.lastUseTime.AddSeconds(LobbyValues.FRIEND_REUSE_MERCENARY_SEC).ToUniversalTime();
 
         // m_mercenaryUnit stays null without a mercenary, so MercenaryUnitUUID throws unless
         // HasRegistedMercenary is checked first.
@@ -128,8 +127,8 @@ public class GameFriendData
                                             , friendInfo.mercenary.uuid.ToString()
                                             , friendInfo.mercenary.index
                                             , friendInfo.mercenary.exp
-                                            , friendInfo.mercenary.rating
-                                            , friendInfo.mercenary.promoation
+                                            , (int)friendInfo.mercenary.rating
+                                            , (int)friendInfo.mercenary.promoation
                                             , false
                                             , null
                                             , 0

@@ -183,7 +183,7 @@ public class GuildCreateAndChangeView : MonoBehaviour
 
 	public void OnClickChangeMark()
 	{
-		pelsara_PanelManager.ShowScreen("GuildMark", "GuildMark", true, false, false, false, false);
+		sgs_PanelManager.ShowScreen("GuildMark", "GuildMark", true, false, false, false, false);
 		PageGuildMark panelComponent = Util.GetPanelComponent<PageGuildMark>("GuildMark");
 		if (panelComponent != null)
 		{
@@ -262,7 +262,7 @@ public class GuildCreateAndChangeView : MonoBehaviour
 	public void OnClickCreateGuild()
 	{
 		// Someone who is already a guild master cannot found another guild.
-		if (App.Instance.m_ownGuildMemberInfo.userGrade == GuildMemberGrade.MASTER)
+		if (App.Instance.m_ownGuildMemberInfo.userGrade == GuildMemberGrade.Master)
 		{
 			PopupManager.Instance.InstSimpleMessagePopup("SYS_guild_applyerror_01", true);
 			return;

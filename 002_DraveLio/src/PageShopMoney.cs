@@ -209,11 +209,11 @@ public class PageShopMoney : UIBasePage
 		{
 			int key = decorationData[i].Key;
 			List<object> rowValue = decorationData[i].Value as List<object>;
-			SHOP_MENU shopType = Util.GetEnumType<SHOP_MENU>(DB.GetDecryptionValue<string>(rowValue[(int)DF.DB_shop_money.tab]));
+			SHOP_MENU shopType = Util.GetEnumType<SHOP_MENU>(DB.GetDecryptionValue<string>(rowValue[(int)DF.DB_shop_money.choice]));
 			
 			// An empty level cell counts as level 0, so the row is shown to every player.
-			int vipLevel = null == rowValue[(int)DF.DB_shop_money.needVipLevel] ? 0 : DB.GetDecryptionValue<int>(rowValue[(int)DF.DB_shop_money.needVipLevel]);
-			int userLevel = null == rowValue[(int)DF.DB_shop_money.needLv] ? 0 : DB.GetDecryptionValue<int>(rowValue[(int)DF.DB_shop_money.needLv]);
+			int vipLevel = null == rowValue[(int)DF.DB_shop_money.need_vip_level] ? 0 : DB.GetDecryptionValue<int>(rowValue[(int)DF.DB_shop_money.need_vip_level]);
+			int userLevel = null == rowValue[(int)DF.DB_shop_money.need_lv] ? 0 : DB.GetDecryptionValue<int>(rowValue[(int)DF.DB_shop_money.need_lv]);
 			
 			//젬 판매 목록에 추가로 채널 프로덕트 추가보여지기 때문에
 			if(type == SHOP_MENU.GEM && shopType == SHOP_MENU.PREMIUM)
@@ -408,7 +408,7 @@ public class PageShopMoney : UIBasePage
 		m_selectedItemCount = 0;
 		
 		//페이지 매니저로부터 페이지를 로드
-		pelsara_PanelManager.ShowScreen("Buy", "Buy", true, false, false, false, false);
+		sgs_PanelManager.ShowScreen("Buy", "Buy", true, false, false, false, false);
 		PageShopBuy pageBuy = Util.GetPanelComponent<PageShopBuy>("Buy");
 		if(pageBuy != null)
 		{
@@ -514,7 +514,7 @@ public class PageShopMoney : UIBasePage
 
 	public void SuccessMonthJewel(int getJewel)
 	{
-			pelsara_PanelManager.ShowScreen("MissionComplete", "MissionComplete", true, false, false, false, false);
+			sgs_PanelManager.ShowScreen("MissionComplete", "MissionComplete", true, false, false, false, false);
 			PageMissionComplete page = Util.GetPanelComponent<PageMissionComplete>("MissionComplete");
 
 			
@@ -587,12 +587,12 @@ public class PageShopMoney : UIBasePage
 		{
 			if(buyId == dbData[i].Key)
 			{
-				pelsara_PanelManager.ShowScreen("BuyConfirmation", "all", true, false, false, false, false);
+				sgs_PanelManager.ShowScreen("BuyConfirmation", "all", true, false, false, false, false);
 				PageShopBuyConfirmation page = Util.GetPanelComponent<PageShopBuyConfirmation>("BuyConfirmation");
 				if(page != null)
 				{
 					List<object> rowValue = dbData[i].Value as List<object>;
-					string goodsName = DB.GetDecryptionValue<string>(rowValue[(int)DF.DB_shop_money.iconName]);
+					string goodsName = DB.GetDecryptionValue<string>(rowValue[(int)DF.DB_shop_money.iconname]);
 					string explain = LocalizationManager.Instance.GetString(
 						DB.GetDecryptionValue<string>(rowValue[(int)DF.DB_shop_money.explain]));
 					
@@ -699,13 +699,13 @@ public class PageShopMoney : UIBasePage
 	public void CloseBuyPage()
 	{
 		m_isBuying = false;
-		pelsara_PanelManager.HideScreen("Buy", "Buy", false, false, false);
+		sgs_PanelManager.HideScreen("Buy", "Buy", false, false, false);
 	}
 
 	public void SuccessBuyEquipment(EquipmentData equip)
 	{
 		//페이지 매니저로부터 페이지를 로드
-				pelsara_PanelManager.ShowScreen("EquipmentConfirm", "EquipmentConfirm", true, true, false, false, false);
+				sgs_PanelManager.ShowScreen("EquipmentConfirm", "EquipmentConfirm", true, true, false, false, false);
 				PageEquipmentConfirm pageEquipmentConfirm = Util.GetPanelComponent<PageEquipmentConfirm>("EquipmentConfirm");
 				pageEquipmentConfirm.Set(equip, OnConfirmBuyEquipment, OnClickBuyItem);
 	}
@@ -713,8 +713,8 @@ public class PageShopMoney : UIBasePage
 	// 상품 확인
 	public void OnConfirmBuyEquipment()
 	{
-		pelsara_PanelManager.HideScreen("EquipmentConfirm", "EquipmentConfirm", false, false, false);
-		pelsara_PanelManager.HideScreen("Buy", "Buy", false, false, false);
+		sgs_PanelManager.HideScreen("EquipmentConfirm", "EquipmentConfirm", false, false, false);
+		sgs_PanelManager.HideScreen("Buy", "Buy", false, false, false);
 	}
 
 	public void UpdateVIPLevel()

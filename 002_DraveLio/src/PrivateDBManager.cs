@@ -1094,9 +1094,9 @@ private bool m_isChangeOldVersionFile;
 	public PDBPlayedDifficulty m_playedStoryDifficulty = new PDBPlayedDifficulty(GAME_MODE.STORY_EP1);
 	public PDBPlayedDifficulty m_playedExplorerDifficulty = new PDBPlayedDifficulty(GAME_MODE.EXPLORER);
 
-	public PDBPlayedStage m_playedEasyStoryStage = new PDBPlayedStage(BattleStageLevel.EASY);
-	public PDBPlayedStage m_playedNormalStoryStage = new PDBPlayedStage(BattleStageLevel.NORMAL);
-	public PDBPlayedStage m_playedHardStoryStage = new PDBPlayedStage(BattleStageLevel.HARD);
+	public PDBPlayedStage m_playedEasyStoryStage = new PDBPlayedStage(BattleStageLevel.Easy);
+	public PDBPlayedStage m_playedNormalStoryStage = new PDBPlayedStage(BattleStageLevel.Normal);
+	public PDBPlayedStage m_playedHardStoryStage = new PDBPlayedStage(BattleStageLevel.Hard);
 
 	private Dictionary<int, PDBHeroAwakening> m_heroAwakenings = new Dictionary<int, PDBHeroAwakening>();
 
@@ -1252,13 +1252,13 @@ private bool m_isChangeOldVersionFile;
 		m_playedExplorerDifficulty = new PDBPlayedDifficulty(GAME_MODE.EXPLORER);
 		m_playedExplorerDifficulty.Load();
 
-		m_playedEasyStoryStage = new PDBPlayedStage(BattleStageLevel.EASY);
+		m_playedEasyStoryStage = new PDBPlayedStage(BattleStageLevel.Easy);
 		m_playedEasyStoryStage.Load();
 
-		m_playedNormalStoryStage = new PDBPlayedStage(BattleStageLevel.NORMAL);
+		m_playedNormalStoryStage = new PDBPlayedStage(BattleStageLevel.Normal);
 		m_playedNormalStoryStage.Load();
 		
-		m_playedHardStoryStage = new PDBPlayedStage(BattleStageLevel.HARD);
+		m_playedHardStoryStage = new PDBPlayedStage(BattleStageLevel.Hard);
 		m_playedHardStoryStage.Load();
 
 		m_gameGuideUIData.Load();
@@ -1312,9 +1312,9 @@ private bool m_isChangeOldVersionFile;
 		m_playedStoryDifficulty = new PDBPlayedDifficulty(GAME_MODE.STORY_EP1);
 		m_playedExplorerDifficulty = new PDBPlayedDifficulty(GAME_MODE.EXPLORER);
 
-		m_playedEasyStoryStage = new PDBPlayedStage(BattleStageLevel.EASY);
-		m_playedNormalStoryStage = new PDBPlayedStage(BattleStageLevel.NORMAL);
-		m_playedHardStoryStage = new PDBPlayedStage(BattleStageLevel.HARD);
+		m_playedEasyStoryStage = new PDBPlayedStage(BattleStageLevel.Easy);
+		m_playedNormalStoryStage = new PDBPlayedStage(BattleStageLevel.Normal);
+		m_playedHardStoryStage = new PDBPlayedStage(BattleStageLevel.Hard);
 
 		m_mainQuestTalk = new PDBQuestTalk();
 		m_heroQuestTalk = new PDBQuestTalk();
@@ -1338,7 +1338,7 @@ private bool m_isChangeOldVersionFile;
 	/// Saves the slot at once. The hero key list is rewritten only when a new hero is added,
 	/// because existing keys are already in it.
 	/// </summary>
-	public void SaveHeroAwakening(int heroSeq, int slotIndex, bool isFirstAwakening)
+	public void SaveHeroAwakening(int heroSeq, int slotIndex, bool isFirstAwakening = false)
 	{
 		if (m_heroAwakenings.ContainsKey(heroSeq))
 		{
@@ -1497,7 +1497,7 @@ private bool m_isChangeOldVersionFile;
 	{
 		// Team types above STORY_TYPE_3 are rejected. Game modes other than story and explorer are
 		// ignored without any log.
-		if (teamType > GameTeamType.STORY_TYPE_3)
+		if (teamType > GameTeamType.Story3)
 		{
 			Debug.Log("팀 저장은 Story1,2,3, 밖에 안됩니다");
 			return; 

@@ -8,7 +8,7 @@ public class UnitEquipmentView : MonoBehaviour
 {
 	// data
 	private CardData m_cardData=null;
-	private EquipmentSlot m_curEquipListType=EquipmentSlot.Count;
+	private EquipmentSlot m_curEquipListType=EquipmentSlot.TotalCount;
 	private int m_curEquipmentSetID=0;
 	private int m_curlimitRating=0;
 	private EquipmentData m_selectedEquipment=null;    // 강화장착화면에 표시되는 장비
@@ -237,8 +237,8 @@ public class UnitEquipmentView : MonoBehaviour
 			Util.SetEquipRandomOptionExplain ( m_selectedItemRandomOptionExp, equipData );
 			Util.SetEquipSetExplain ( m_selectedItemSetExp, DB.GetInt ( DF.TABLE.DB_equipment, DF.DB_equipment.set_id, referenceIndex ) );
 
-			// Items at RATING.NORMAL5 or higher show no exp bar and can't be smelted or promoted.
-			if ( equipRating >= (int)RATING.NORMAL5 )
+			// Items at LobbyValues.EQUIPMENT_RATING_MAX or higher show no exp bar and can't be smelted or promoted.
+			if ( equipRating >= LobbyValues.EQUIPMENT_RATING_MAX )
 			{
 				m_selectedItemExpBar.gameObject.SetActive ( false );
 			}
@@ -312,14 +312,14 @@ public class UnitEquipmentView : MonoBehaviour
 				if(equipData.Exp < requireExp)
 				{
 					m_selectedSmeltingButton.gameObject.SetActive(true);
-					m_selectedSmeltingButton.isEnabled = (equipRating >= (int)RATING.NORMAL5) ? false : true;
+					m_selectedSmeltingButton.isEnabled = (equipRating >= LobbyValues.EQUIPMENT_RATING_MAX) ? false : true;
 					m_selectedPromotionButton.gameObject.SetActive(false);
 				}
 				else
 				{
 					m_selectedSmeltingButton.gameObject.SetActive(false);
 					m_selectedPromotionButton.gameObject.SetActive(true);
-					m_selectedPromotionButton.isEnabled = (equipRating >= (int)RATING.NORMAL5) ? false : true;
+					m_selectedPromotionButton.isEnabled = (equipRating >= LobbyValues.EQUIPMENT_RATING_MAX) ? false : true;
 				}
 			}
 		}
@@ -359,7 +359,7 @@ public class UnitEquipmentView : MonoBehaviour
 			Util.SetEquipRandomOptionExplain ( m_equipedItemRandomOptionExp, equipData );
 			Util.SetEquipSetExplain ( m_equipedItemSetExp, DB.GetInt ( DF.TABLE.DB_equipment, DF.DB_equipment.set_id, referenceIndex ) );
 
-			if ( equipRating >= (int)RATING.NORMAL5 )
+			if ( equipRating >= LobbyValues.EQUIPMENT_RATING_MAX )
 			{
 				m_equipedItemExpBar.gameObject.SetActive ( false );
 			}
@@ -389,14 +389,14 @@ public class UnitEquipmentView : MonoBehaviour
 			if(equipData.Exp < requiredExp)
 			{
 				m_equipedSmeltingButton.gameObject.SetActive(true);
-				m_equipedSmeltingButton.isEnabled = (equipRating >= (int)RATING.NORMAL5) ? false : true;
+				m_equipedSmeltingButton.isEnabled = (equipRating >= LobbyValues.EQUIPMENT_RATING_MAX) ? false : true;
 				m_equipedPromotionButton.gameObject.SetActive(false);
 			}
 			else
 			{
 				m_equipedSmeltingButton.gameObject.SetActive(false);
 				m_equipedPromotionButton.gameObject.SetActive(true);
-				m_equipedPromotionButton.isEnabled = (equipRating >= (int)RATING.NORMAL5) ? false : true;
+				m_equipedPromotionButton.isEnabled = (equipRating >= LobbyValues.EQUIPMENT_RATING_MAX) ? false : true;
 			}
 		}
 		else
@@ -690,13 +690,13 @@ public class UnitEquipmentView : MonoBehaviour
 			{
 				case "story":
 				{
-					BattleStageLevel curStageLevel = BattleStageLevel.BSL_NONE;
+					BattleStageLevel curStageLevel = BattleStageLevel.None;
 					int stageAreaIndex = DF.TABLE.DB_equipment_set.GetInt ( DF.DB_equipment_set.set_area_id, m_curEquipmentSetID );
 
 					// Searches from the hardest difficulty down to normal for the first one whose
 					// reached area covers the set's drop area, so the shortcut opens the highest
 					// unlocked difficulty.
-					for ( int i = (int)BattleStageLevel.BSL_HARD3; i >= (int)BattleStageLevel.BSL_NORMAL; i-- )
+					for ( int i = (int)BattleStageLevel.Hard; i >= (int)BattleStageLevel.Easy; i-- )
 					{
 						int maxAreaIndex = App.Instance.GetMaxAreaIndex ( (BattleStageLevel)i );
 
@@ -708,7 +708,7 @@ public class UnitEquipmentView : MonoBehaviour
 						}
 					}
 
-					if(curStageLevel == BattleStageLevel.BSL_NONE)
+					if(curStageLevel == BattleStageLevel.None)
 					{
 						int clearedStageAreaIndex = stageAreaIndex;
 						
@@ -881,7 +881,7 @@ public class UnitEquipmentView : MonoBehaviour
 
 	public void OnClickAllList ()
 	{
-		UpdateList ( EquipmentSlot.Count, m_curEquipmentSetID, true, false, m_curlimitRating );
+		UpdateList ( EquipmentSlot.TotalCount, m_curEquipmentSetID, true, false, m_curlimitRating );
 	}
 
 	public void OnClickWeaponList ()
@@ -959,7 +959,7 @@ public class UnitEquipmentView : MonoBehaviour
 		int gridIndex = 0;
 		List<EquipmentData> listTemp = new List<EquipmentData> ( App.Instance.m_equipmentList.Values );
 
-		if ( m_curEquipListType == EquipmentSlot.Count )
+		if ( m_curEquipListType == EquipmentSlot.TotalCount )
 		{
 			// 공격타입, 등급, 기본옵션 순으로 정렬
 			listTemp.Sort ( ( EquipmentData cmp1, EquipmentData cmp2 ) =>
@@ -1023,7 +1023,7 @@ public class UnitEquipmentView : MonoBehaviour
 
 			// Second pass of the same slot and attack type filter; sell mode bypasses it as the
 			// FindAll above does.
-			if ( m_curEquipListType != EquipmentSlot.Count && ( m_curEquipListType != equipData.GetEquipSlot () || isPossibleEquip == false ) && m_isSellMode == false )
+			if ( m_curEquipListType != EquipmentSlot.TotalCount && ( m_curEquipListType != equipData.GetEquipSlot () || isPossibleEquip == false ) && m_isSellMode == false )
 				continue;
 
 			int equipSetID = DF.TABLE.DB_equipment.GetInt ( DF.DB_equipment.set_id, equipData.ReferenceIndex );
@@ -1097,9 +1097,9 @@ public class UnitEquipmentView : MonoBehaviour
 
 		UpdateAttackTypeSprite ();
 
-		// Tab index 6 is the "all" tab that stands for EquipmentSlot.Count; the other tabs line up
+		// Tab index 6 is the "all" tab that stands for EquipmentSlot.TotalCount; the other tabs line up
 		// with the slot enum values.
-		if ( listType == EquipmentSlot.Count )
+		if ( listType == EquipmentSlot.TotalCount )
 			m_equipmentTabs[6].value = true;
 		else
 			m_equipmentTabs[(int)listType].value = true;
@@ -1128,7 +1128,7 @@ public class UnitEquipmentView : MonoBehaviour
 			return;
 		}
 
-		if ( m_isDiffAttackType && m_curEquipListType != EquipmentSlot.Count )
+		if ( m_isDiffAttackType && m_curEquipListType != EquipmentSlot.TotalCount )
 		{
 			UpdateList ( m_curEquipListType, m_curEquipmentSetID, false, true, 0 );
 		}
@@ -1631,7 +1631,7 @@ public class UnitEquipmentView : MonoBehaviour
 			{
 				m_selectedSmeltingButton.gameObject.SetActive(false);
 				m_selectedPromotionButton.gameObject.SetActive(true);
-				m_selectedPromotionButton.isEnabled = (equipRating >= (int)RATING.NORMAL5) ? false : true;
+				m_selectedPromotionButton.isEnabled = (equipRating >= LobbyValues.EQUIPMENT_RATING_MAX) ? false : true;
 			}
 		}
 
