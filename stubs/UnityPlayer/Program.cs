@@ -2,7 +2,7 @@
 // names to them, registers the scenes, boots scene Patch and runs frames until Application.Quit or --frames N.
 // Each stdin line `Type.Method [args]` calls that public method on the live component of that type (a button's click).
 //   dotnet run --project stubs/UnityPlayer -- [--frames N] [--fast] [--no-servers]
-//   DRAVELIO_PATCH_PORT (18080), DRAVELIO_GAME_PORT (19000): the servers' ports.
+//   DRAVELIO_PATCH_PORT, DRAVELIO_GAME_PORT: the servers' ports (unset: free ports; with --no-servers: 18080, 19000).
 using System;
 using System.Collections.Concurrent;
 using System.Diagnostics;
@@ -26,16 +26,17 @@ namespace UnityPlayer
 				else if (args[i] == "--no-servers") servers = false;
 			}
 
-			int patchPort = PatchServer.Program.Setting("DRAVELIO_PATCH_PORT", PatchServer.Program.DefaultPort);
-			int gamePort = PatchServer.Program.Setting("DRAVELIO_GAME_PORT", GameServer.Program.DefaultPort);
+			int patchPort = PatchServer.Program.Setting("DRAVELIO_PATCH_PORT", servers ? 0 : PatchServer.Program.DefaultPort);
+			int gamePort = PatchServer.Program.Setting("DRAVELIO_GAME_PORT", servers ? 0 : GameServer.Program.DefaultPort);
 			PatchServer.Server patchServer = null;
 			GameServer.Server gameServer = null;
 			if (servers)
 			{
 				gameServer = new GameServer.Server();
 				gameServer.Start(gamePort);
-				patchServer = new PatchServer.Server(PatchServer.Server.DefaultRoot) { GamePort = gamePort };
+				patchServer = new PatchServer.Server(PatchServer.Server.DefaultRoot) { GamePort = gameServer.Port };
 				patchServer.Start(patchPort);
+				patchPort = patchServer.Port;
 			}
 			foreach (string host in PatchHosts)
 				EngineHost.MapHost(host, "127.0.0.1:" + patchPort);

@@ -16,23 +16,29 @@ namespace UnityPlayer
 
 		public static void Register()
 		{
-			EngineHost.RegisterScene(SCENE_STATE.Patch.ToString(), typeof(PatchSceneObjects));
-			EngineHost.RegisterScene(SCENE_STATE.Login.ToString(), typeof(LoginScene));
-			EngineHost.RegisterScene("Loading", typeof(Loading));
-			EngineHost.RegisterScene(SCENE_STATE.Lobby.ToString(),
+			Register(SCENE_STATE.Patch.ToString(), typeof(PatchSceneObjects));
+			Register(SCENE_STATE.Login.ToString(), typeof(LoginScene));
+			Register("Loading", typeof(Loading));
+			Register(SCENE_STATE.Lobby.ToString(),
 				typeof(sgs_PanelManager), typeof(PageTopInfo), typeof(LobbyUnitConteManager), typeof(AutoShowScreen), typeof(Lobby));
-			EngineHost.RegisterScene(SCENE_STATE.Game_Adventure.ToString(), With(Battle, typeof(GameField)));
-			EngineHost.RegisterScene(SCENE_STATE.Game_PVP.ToString(), With(Battle, typeof(GamePVP)));
+			Register(SCENE_STATE.Game_Adventure.ToString(), With(Battle, typeof(GameField)));
+			Register(SCENE_STATE.Game_PVP.ToString(), With(Battle, typeof(GamePVP)));
 			// No class of its own: boss raids run in the adventure field, IngameBase takes the BOSS_RAID branches.
-			EngineHost.RegisterScene(SCENE_STATE.Game_Boss.ToString(), With(Battle, typeof(GameField)));
-			EngineHost.RegisterScene(SCENE_STATE.CutScene_Tutorial1.ToString(), typeof(CutSceneTutorial1));
-			EngineHost.RegisterScene(SCENE_STATE.CutScene.ToString(), typeof(CutScene));
-			EngineHost.RegisterScene(SCENE_STATE.CutScene_Ending.ToString(), typeof(CutSceneEnding));
-			EngineHost.RegisterScene(SCENE_STATE.Game_Tutorial.ToString(), With(Battle, typeof(GameTutorial)));
-			EngineHost.RegisterScene(SCENE_STATE.Game_TrainingGround.ToString(), With(Battle, typeof(TrainingGroundUserScript), typeof(GameTrainingGround)));
-			EngineHost.RegisterScene(SCENE_STATE.Game_GuildWar.ToString(), With(Battle, typeof(GameGuildWar)));
-			EngineHost.RegisterScene("Game_BattleTest", With(Battle, typeof(GameBattleTest)));
-			EngineHost.RegisterScene("_Launcher_BattleTest", typeof(GameTrainingLauncher));
+			Register(SCENE_STATE.Game_Boss.ToString(), With(Battle, typeof(GameField)));
+			Register(SCENE_STATE.CutScene_Tutorial1.ToString(), typeof(CutSceneTutorial1));
+			Register(SCENE_STATE.CutScene.ToString(), typeof(CutScene));
+			Register(SCENE_STATE.CutScene_Ending.ToString(), typeof(CutSceneEnding));
+			Register(SCENE_STATE.Game_Tutorial.ToString(), With(Battle, typeof(GameTutorial)));
+			Register(SCENE_STATE.Game_TrainingGround.ToString(), With(Battle, typeof(TrainingGroundUserScript), typeof(GameTrainingGround)));
+			Register(SCENE_STATE.Game_GuildWar.ToString(), With(Battle, typeof(GameGuildWar)));
+			Register("Game_BattleTest", With(Battle, typeof(GameBattleTest)));
+			Register("_Launcher_BattleTest", typeof(GameTrainingLauncher));
+		}
+
+		/// <summary>Every scene has its Main Camera (popups open under Camera.main).</summary>
+		static void Register(string name, params Type[] roots)
+		{
+			EngineHost.RegisterScene(name, With(new[] { typeof(Camera) }, roots));
 		}
 
 		static Type[] With(Type[] first, params Type[] more)
