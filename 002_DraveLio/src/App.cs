@@ -125,9 +125,6 @@ public class App : MonoBehaviour
 	// opponents
 	public OpponentData m_pvpEnemyInfo = null;
 	public OpponentData m_arenaEnemyInfo = null;
-	// the opponent user the next random PvP / arena match is against (set with the two above)
-	public Guid m_pvpEnemyUUID = Guid.Empty;
-	public Guid m_arenaEnemyUUID = Guid.Empty;
 	public Guid m_pvpRevengeLogUUID = Guid.Empty;
 	public int m_prevColosseumRank = 0;
 	public int m_colosseumHonorPoint = 0;
@@ -170,6 +167,7 @@ public class App : MonoBehaviour
 	Action m_gameStartOK = null;
 	Action m_gameStartCancel = null;
 
+	string m_lastLoadedLevelName = string.Empty;
 	string m_speechBubbleStr = string.Empty;
 	string m_toolTipStr = string.Empty;
 	Dictionary<int, DateTime> m_guideShownDay = new Dictionary<int, DateTime>();
@@ -186,10 +184,13 @@ public class App : MonoBehaviour
 		_instance = this;
 		DontDestroyOnLoad(gameObject);
 
+		// checked on demand (reconnection popups) by fetching the CDN's check file
 		m_connectionChecker = gameObject.AddComponent<ConnectionCheckWrapper>();
+		m_connectionChecker.useWWWForCheckConnection = true;
 
+		m_lastLoadedLevelName = Application.loadedLevelName;
 		SCENE_STATE scene;
-		if (Enum.TryParse(Application.loadedLevelName, out scene))
+		if (Enum.TryParse(m_lastLoadedLevelName, out scene))
 		{
 			SCENE = scene;
 		}
@@ -205,9 +206,23 @@ public class App : MonoBehaviour
 
 	void Update()
 	{
+		// Scenes loaded straight through Application.LoadLevel (Patch to Login, the test
+		// launchers) are picked up once loaded, so SCENE names the scene being played.
+		string loadedLevelName = Application.loadedLevelName;
+		if (loadedLevelName != m_lastLoadedLevelName)
+		{
+			m_lastLoadedLevelName = loadedLevelName;
+			SCENE_STATE loaded;
+			if (Enum.TryParse(loadedLevelName, out loaded) && loaded != SCENE)
+			{
+				SCENE_LAST = SCENE;
+				SCENE = loaded;
+			}
+		}
+
 		// The back key goes to the page on top in the lobby; battle and cut scenes read it
 		// themselves.
-		if (Input.GetKeyUp(KeyCode.Escape) && SCENE == SCENE_STATE.Lobby && !IsBlockedEscapeKey())
+		if (Input.GetKeyUp(KeyCode.Escape) && SCENE == SCENE_STATE.Lobby && !IsBlockedEscapeKey() && sgs_PanelManager.Instance != null)
 		{
 			sgs_Screen screen = sgs_PanelManager.GetCurrentScreen();
 			UIBasePage page = (screen != null) ? screen.GetComponentInChildren<UIBasePage>() : null;
@@ -380,10 +395,10 @@ public class App : MonoBehaviour
 			client.RequestInfiniteTowerStart((InfiniteTowerProperty)m_selected_area, (sbyte)m_selected_stage, teamUnits);
 			return true;
 		case GAME_MODE.ARENA:
-			client.RequestArenaMatchStart(m_arenaEnemyUUID);
+			client.RequestArenaMatchStart(m_arenaEnemyInfo != null ? m_arenaEnemyInfo.m_rankerInfo.loginID : Guid.Empty);
 			return true;
 		case GAME_MODE.PVP:
-			client.RequestCurrentRandomMatchStart(m_pvpEnemyUUID);
+			client.RequestCurrentRandomMatchStart(m_pvpEnemyInfo != null ? m_pvpEnemyInfo.m_rankerInfo.loginID : Guid.Empty);
 			return true;
 		case GAME_MODE.PVP_REVENGE:
 			client.RequestPvpRevengeMatchStart(m_pvpRevengeLogUUID);
@@ -479,7 +494,7 @@ public class App : MonoBehaviour
 		if (m_gameTeamList.TryGetValue(teamType, out team) && team != null)
 			return team;
 
-		team = new GameTeamManager(teamType, PrivateDBManager.Instance.GetGameTeamDataList(teamType));
+		team = new GameTeamManager(teamType, PrivateDBManager.Instance != null ? PrivateDBManager.Instance.GetGameTeamDataList(teamType) : null);
 		m_gameTeamList[teamType] = team;
 		return team;
 	}
@@ -500,7 +515,8 @@ public class App : MonoBehaviour
 	public void SaveNewTeamData(GameTeamType teamType, GameTeamManager teamManager)
 	{
 		m_gameTeamList[teamType] = teamManager;
-		PrivateDBManager.Instance.SaveGameTeamDataList(teamType, teamManager.GetAllMemberSaveDataList());
+		if (PrivateDBManager.Instance != null)
+			PrivateDBManager.Instance.SaveGameTeamDataList(teamType, teamManager.GetAllMemberSaveDataList());
 	}
 
 	public bool IsDefensiveTeamUnit(string uuid)
@@ -847,7 +863,8 @@ public class App : MonoBehaviour
 			return;
 
 		m_openContentsValue |= (1L << (int)tutorialIndex);
-		PacketManager.Instance.gameClient.RequestOpenContentSave(m_openContentsValue);
+		if (PacketManager.Instance.gameClient != null)
+			PacketManager.Instance.gameClient.RequestOpenContentSave(m_openContentsValue);
 	}
 
 	/// <summary>
