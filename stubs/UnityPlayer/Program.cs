@@ -45,6 +45,7 @@ namespace UnityPlayer
 			new Thread(() => { string line; while ((line = Console.In.ReadLine()) != null) input.Enqueue(line); }) { IsBackground = true, Name = "stdin" }.Start();
 
 			Scenes.Register();
+			Prefabs.Register();
 			EngineHost.SceneLoaded += name => Console.WriteLine("[UnityPlayer] scene " + name);
 			EngineHost.LoadScene(SCENE_STATE.Patch.ToString());
 
