@@ -45,7 +45,19 @@ namespace GameServer
 			InitRefusals();
 			InitLogin();
 			InitLobby();
+			InitAccount();
+			InitShops();
+			InitUnits();
+			InitStages();
+			InitSocial();
 		}
+
+		// Each slice of the protocol answers its requests in its own file (Server.Account.cs, Server.Shops.cs, ...).
+		partial void InitAccount();
+		partial void InitShops();
+		partial void InitUnits();
+		partial void InitStages();
+		partial void InitSocial();
 
 		/// <summary>The port listened on (the free one picked when Start got 0).</summary>
 		public int Port { get { return m_net.Port; } }
