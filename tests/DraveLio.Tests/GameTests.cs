@@ -4,32 +4,11 @@ using Nettention.Proud;
 using UnityEngine;
 using Xunit;
 
-// Every test that touches the engine's static state (objects, frames, singletons) joins this collection.
-[CollectionDefinition("Engine", DisableParallelization = true)]
-public class EngineCollection { }
-
 [Collection("Engine")]
 public class GameTests
 {
-	// A fresh engine with the game's singletons dropped; App wakes as the program's first object does and loads the DB tables.
-	static void Boot()
-	{
-		EngineHost.Echo = false;
-		EngineHost.Reset();
-		Assert.NotNull(App.Instance);
-	}
-
-	// Runs engine frames until done() (the network answers on its own threads).
-	static void Pump(Func<bool> done)
-	{
-		var sw = Stopwatch.StartNew();
-		while (!done())
-		{
-			Assert.True(sw.ElapsedMilliseconds < 10000, "timed out");
-			EngineHost.RunFrame();
-			System.Threading.Thread.Sleep(2);
-		}
-	}
+	static void Boot() { Harness.Boot(); }
+	static void Pump(Func<bool> done) { Harness.Pump(done); }
 
 	[Fact]
 	public void UnitLevelAndStatsComeFromTheTables()

@@ -1,0 +1,61 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+// Every test that touches the engine's static state (objects, frames, singletons) joins this collection.
+[CollectionDefinition("Engine", DisableParallelization = true)]
+public class EngineCollection { }
+
+// Boots the game as the player does and runs it against the game-server stand-in on a free loopback port.
+static class Harness
+{
+	// A fresh engine with the game's singletons dropped; App wakes as the program's first object does and loads the DB tables.
+	public static void Boot()
+	{
+		EngineHost.Echo = false;
+		EngineHost.Reset();
+		Assert.NotNull(App.Instance);
+	}
+
+	// Runs engine frames until done() (the network answers on its own threads).
+	public static void Pump(Func<bool> done)
+	{
+		var sw = Stopwatch.StartNew();
+		while (!done())
+		{
+			Assert.True(sw.ElapsedMilliseconds < 10000, "timed out");
+			EngineHost.RunFrame();
+			System.Threading.Thread.Sleep(2);
+		}
+	}
+
+	static readonly FieldInfo s_queue = typeof(PacketManager).GetField("m_sendMessageQueue", BindingFlags.NonPublic | BindingFlags.Instance);
+	static readonly FieldInfo s_waiting = typeof(PacketManager).GetField("m_lastSentMessage", BindingFlags.NonPublic | BindingFlags.Instance);
+
+	// Runs frames until every queued request has gone out and been answered.
+	public static void Settle()
+	{
+		PacketManager packets = PacketManager.Instance;
+		Pump(() => ((LinkedList<PacketManager.SendMessage>)s_queue.GetValue(packets)).Count == 0 && s_waiting.GetValue(packets) == null);
+	}
+
+	// Boots, starts the game-server stand-in with a fresh account (setup fills it first) and connects the client, which
+	// logs that account in outside the Login scene (CG_LoginInstantly, as a reconnect does).
+	public static GameServer.Server LogIn(Action<GameServer.Account> setup = null)
+	{
+		Boot();
+		var server = new GameServer.Server();
+		server.Start(0);
+		Guid uuid = Guid.NewGuid();
+		GameServer.Account account = server.CreateAccount(uuid);
+		if (setup != null) setup(account);
+		App.Instance.m_userData.m_uuid = uuid;
+		Assert.True(PacketManager.Instance.ConnectToGameServer("127.0.0.1", (ushort)server.Port));
+		Pump(() => account.lastLogin != default(DateTime));
+		Settle();
+		return server;
+	}
+}
