@@ -134,38 +134,278 @@ public partial class GamePacketHandler
 	bool CG_RequestRubyShopSlotUnlockCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestRubyShopSlotUnlockCancel", error); return true; }
 	bool CG_RequestRandomSoulFreeCouponInfoOK(HostID remote, RmiContext rmiContext, short freeCouponCount, int remainCouponSec, short freePremiumCouponCount, int remainPremiumCouponSec, bool heroGamble1_Advantage, bool heroGamble10_Advantage) { Debug.Log("CG_RequestRandomSoulFreeCouponInfoOK"); return true; }
 	bool CG_RequestRandomSoulFreeCouponInfoCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestRandomSoulFreeCouponInfoCancel", error); return true; }
-	bool CG_RequestCurrentGameTeamInfoOK(HostID remote, RmiContext rmiContext, GameTeamDBType gameTeamType, System.Guid leaderUnit, List<System.Guid> teamUnitList) { Debug.Log("CG_RequestCurrentGameTeamInfoOK"); return true; }
+	bool CG_RequestCurrentGameTeamInfoOK(HostID remote, RmiContext rmiContext, GameTeamDBType gameTeamType, System.Guid leaderUnit, List<System.Guid> teamUnitList)
+	{
+		SetServerTeam(gameTeamType, leaderUnit, teamUnitList);
+		UpdateDefensiveTeamPage(gameTeamType);
+		return true;
+	}
 	bool CG_RequestCurrentGameTeamInfoCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestCurrentGameTeamInfoCancel", error); return true; }
-	bool CG_RequestCurrentGameTeamUpdateOK(HostID remote, RmiContext rmiContext, GameTeamDBType gameTeamType, PacketError result) { Debug.Log("CG_RequestCurrentGameTeamUpdateOK"); return true; }
+	// The saved team is the one the defence page edited (its *_End team); it becomes the defensive team.
+	bool CG_RequestCurrentGameTeamUpdateOK(HostID remote, RmiContext rmiContext, GameTeamDBType gameTeamType, PacketError result)
+	{
+		if (result != PacketError.None)
+		{
+			ClientErrorMessage.ServerErrorMessage("CG_RequestCurrentGameTeamUpdateOK", result);
+			return true;
+		}
+		GameTeamType editedType = gameTeamType == GameTeamDBType.Arena_Defensive ? GameTeamType.Arena_Defensive_End
+			: gameTeamType == GameTeamDBType.PVP_Defensive ? GameTeamType.PVP_Revenge_End : GameTeamType.Guild_War_Defensive_End;
+		GameTeamManager team = App.Instance.GetTeam(editedType);
+		SetServerTeam(gameTeamType, team.GetLeaderUUID(), team.GetOnlyMemberUUIDList());
+		UpdateDefensiveTeamPage(gameTeamType);
+		return true;
+	}
 	bool CG_RequestCurrentGameTeamUpdateCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestCurrentGameTeamUpdateCancel", error); return true; }
-	bool CG_RequestAllGameTeamInfoOK(HostID remote, RmiContext rmiContext, List<GameTeamInfoData> allGameTeamInfoList) { Debug.Log("CG_RequestAllGameTeamInfoOK"); return true; }
+	bool CG_RequestAllGameTeamInfoOK(HostID remote, RmiContext rmiContext, List<GameTeamInfoData> allGameTeamInfoList)
+	{
+		foreach (GameTeamInfoData teamInfo in allGameTeamInfoList)
+		{
+			SetServerTeam(teamInfo.teamType, teamInfo.leaderUnit, teamInfo.teamUnitList);
+		}
+		return true;
+	}
+
+	// A team the server keeps: the leader first, then the members the user still owns.
+	static void SetServerTeam(GameTeamDBType dbType, System.Guid leaderUnit, List<System.Guid> teamUnitList)
+	{
+		List<KeyValuePair<System.Guid, bool>> members = new List<KeyValuePair<System.Guid, bool>>();
+		if (OwnUnit(leaderUnit) != null)
+			members.Add(new KeyValuePair<System.Guid, bool>(leaderUnit, true));
+		if (teamUnitList != null)
+		{
+			foreach (System.Guid uuid in teamUnitList)
+			{
+				if (uuid != leaderUnit && OwnUnit(uuid) != null)
+					members.Add(new KeyValuePair<System.Guid, bool>(uuid, members.Count == 0));
+			}
+		}
+		GameTeamType teamType = Util.GetEnumType<GameTeamType>(dbType.ToString(), false);
+		App.Instance.m_gameTeamList[teamType] = new GameTeamManager(teamType, members);
+	}
+
+	static void UpdateDefensiveTeamPage(GameTeamDBType dbType)
+	{
+		if (dbType == GameTeamDBType.Arena_Defensive && PageArena.Instance != null)
+			PageArena.Instance.UpdateDefensiveTeamUnit();
+		else if (dbType == GameTeamDBType.PVP_Defensive && PagePvp.Instance != null)
+			PagePvp.Instance.UpdatePvpUnits();
+	}
+
+	static CardData OwnUnit(System.Guid uuid)
+	{
+		CardData cardData;
+		return App.Instance.m_gameUnitList.TryGetValue(uuid.ToString(), out cardData) ? cardData : null;
+	}
+
+	static UnitInfomationView UnitInfoView
+	{
+		get { return PageUnitScreen.Instance != null ? PageUnitScreen.Instance.m_unitInfoView : null; }
+	}
+
+	static UnitEquipmentView EquipmentView
+	{
+		get { return PageUnitScreen.Instance != null ? PageUnitScreen.Instance.m_unitEquipmentView : null; }
+	}
+
+	// Applies a server's exp to the unit and returns the unit as it was before.
+	static CardData ApplyUnitExp(CardData cardData, int resultUnitExp)
+	{
+		CardData prevCardData = (CardData)cardData.Clone();
+		cardData.Exp = resultUnitExp;
+		cardData.Level = CardData.CalculateLevel(resultUnitExp, cardData.EvolutionRating);
+		cardData.CalculateDefaultStat();
+		return prevCardData;
+	}
+
+	static void RemoveUnits(List<System.Guid> unitList)
+	{
+		foreach (System.Guid uuid in unitList)
+		{
+			App.Instance.m_gameUnitList.Remove(uuid.ToString());
+		}
+	}
+
+	static CardData AddUnit(GameUnitInfo unitInfo, bool isNewArrival)
+	{
+		CardData cardData = new CardData(CardData.PLAYER_TYPE.CURRENT_PLAYER, unitInfo, isNewArrival);
+		App.Instance.m_gameUnitList[cardData.UUID] = cardData;
+		return cardData;
+	}
 	bool CG_RequestAllGameTeamInfoCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestAllGameTeamInfoCancel", error); return true; }
-	bool CG_RequestGameUnitSafeLockToggleOK(HostID remote, RmiContext rmiContext, System.Guid unitUUID, bool isSafeLocked) { Debug.Log("CG_RequestGameUnitSafeLockToggleOK"); return true; }
+	bool CG_RequestGameUnitSafeLockToggleOK(HostID remote, RmiContext rmiContext, System.Guid unitUUID, bool isSafeLocked)
+	{
+		CardData cardData = OwnUnit(unitUUID);
+		if (cardData != null)
+			cardData.IsUnitSafeLocked = isSafeLocked;
+		if (PageUnitScreen.Instance != null)
+			PageUnitScreen.Instance.SuccessUnitSafeLock(unitUUID.ToString(), isSafeLocked);
+		return true;
+	}
 	bool CG_RequestGameUnitSafeLockToggleCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGameUnitSafeLockToggleCancel", error); return true; }
-	bool CG_RequestOwnGameUnitListOK(HostID remote, RmiContext rmiContext, List<GameUnitInfo> unitList, short unitLimitCount) { Debug.Log("CG_RequestOwnGameUnitListOK"); return true; }
+	// Units already held are updated in place, so the teams that point at them stay valid.
+	bool CG_RequestOwnGameUnitListOK(HostID remote, RmiContext rmiContext, List<GameUnitInfo> unitList, short unitLimitCount)
+	{
+		Dictionary<string, CardData> units = new Dictionary<string, CardData>();
+		foreach (GameUnitInfo unitInfo in unitList)
+		{
+			CardData cardData = OwnUnit(unitInfo.uuid);
+			if (cardData != null)
+				cardData.UpdateData(CardData.PLAYER_TYPE.CURRENT_PLAYER, unitInfo);
+			else
+				cardData = new CardData(CardData.PLAYER_TYPE.CURRENT_PLAYER, unitInfo);
+			units[cardData.UUID] = cardData;
+		}
+		App.Instance.m_gameUnitList = units;
+		App.Instance.m_userData.m_unitLimitCount = unitLimitCount;
+		return true;
+	}
 	bool CG_RequestOwnGameUnitListCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestOwnGameUnitListCancel", error); return true; }
-	bool CG_RequestGameUnitEnhanceOK(HostID remote, RmiContext rmiContext, GameUnitLevelUpInfo unitLevelUpInfo, List<System.Guid> materialList, long ownGold, int currentFirstSkillLevel, int currentSecondSkillLevel, short bonusMultiplyValue) { Debug.Log("CG_RequestGameUnitEnhanceOK"); return true; }
+	bool CG_RequestGameUnitEnhanceOK(HostID remote, RmiContext rmiContext, GameUnitLevelUpInfo unitLevelUpInfo, List<System.Guid> materialList, long ownGold, int currentFirstSkillLevel, int currentSecondSkillLevel, short bonusMultiplyValue)
+	{
+		App.Instance.m_userData.Gold = ownGold;
+		RemoveUnits(materialList);
+		CardData cardData = OwnUnit(unitLevelUpInfo.unitUUID);
+		if (cardData == null)
+			return true;
+		cardData.SetActiveSkillLevel(0, (short)currentFirstSkillLevel);
+		cardData.SetActiveSkillLevel(1, (short)currentSecondSkillLevel);
+		CardData prevCardData = ApplyUnitExp(cardData, unitLevelUpInfo.resultUnitExp);
+		if (UnitInfoView != null && UnitInfoView.m_pageUnitEnhance != null)
+			UnitInfoView.m_pageUnitEnhance.EndUnitEnhance(prevCardData, cardData, bonusMultiplyValue);
+		return true;
+	}
 	bool CG_RequestGameUnitEnhanceCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGameUnitEnhanceCancel", error); return true; }
-	bool CG_RequestGameUnitEvolveOK(HostID remote, RmiContext rmiContext, GameUnitInfo evolvedUnit, List<System.Guid> materialList, long ownerGold) { Debug.Log("CG_RequestGameUnitEvolveOK"); return true; }
+	bool CG_RequestGameUnitEvolveOK(HostID remote, RmiContext rmiContext, GameUnitInfo evolvedUnit, List<System.Guid> materialList, long ownerGold)
+	{
+		App.Instance.m_userData.Gold = ownerGold;
+		RemoveUnits(materialList);
+		CardData cardData = OwnUnit(evolvedUnit.uuid);
+		if (cardData == null)
+			return true;
+		cardData.UpdateData(CardData.PLAYER_TYPE.CURRENT_PLAYER, evolvedUnit);
+		if (UnitInfoView != null && UnitInfoView.m_pageUnitEvolution != null)
+			UnitInfoView.m_pageUnitEvolution.EndUnitEvolution();
+		return true;
+	}
 	bool CG_RequestGameUnitEvolveCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGameUnitEvolveCancel", error); return true; }
-	bool CG_RequestGameUnitPromoteOK(HostID remote, RmiContext rmiContext, GameUnitInfo promotedUnit, long ownGold, int ownArcaneStone, SoulPromotionResultData resultData) { Debug.Log("CG_RequestGameUnitPromoteOK"); return true; }
+	// resultData holds the promotion materials the user has left.
+	bool CG_RequestGameUnitPromoteOK(HostID remote, RmiContext rmiContext, GameUnitInfo promotedUnit, long ownGold, int ownArcaneStone, SoulPromotionResultData resultData)
+	{
+		App.Instance.m_userData.Gold = ownGold;
+		App.Instance.m_userData.ArcaneStone = ownArcaneStone;
+		for (int i = 0; resultData.materialItemID != null && i < resultData.materialItemID.Length; ++i)
+		{
+			if (resultData.materialItemID[i] > 0)
+				App.Instance.SetItemCount(resultData.materialItemID[i], resultData.itemCount[i]);
+		}
+		CardData cardData = OwnUnit(promotedUnit.uuid);
+		if (cardData == null)
+			return true;
+		CardData prevCardData = (CardData)cardData.Clone();
+		cardData.UpdateData(CardData.PLAYER_TYPE.CURRENT_PLAYER, promotedUnit);
+		if (PageUnitScreen.Instance != null && PageUnitScreen.Instance.m_unitPromotionView != null)
+			PageUnitScreen.Instance.m_unitPromotionView.EndUnitPromotion(prevCardData, cardData);
+		return true;
+	}
 	bool CG_RequestGameUnitPromoteCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGameUnitPromoteCancel", error); return true; }
-	bool CG_RequestGameUnitCombineOK(HostID remote, RmiContext rmiContext, GameUnitInfo newGameUnit, System.Guid materialUUID1, System.Guid materialUUID2, long ownGold) { Debug.Log("CG_RequestGameUnitCombineOK"); return true; }
+	bool CG_RequestGameUnitCombineOK(HostID remote, RmiContext rmiContext, GameUnitInfo newGameUnit, System.Guid materialUUID1, System.Guid materialUUID2, long ownGold)
+	{
+		App.Instance.m_userData.Gold = ownGold;
+		RemoveUnits(new List<System.Guid> { materialUUID1, materialUUID2 });
+		AddUnit(newGameUnit, true);
+		return true;
+	}
 	bool CG_RequestGameUnitCombineCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGameUnitCombineCancel", error); return true; }
-	bool CG_RequestGameUnitPassiveSkillMergeOK(HostID remote, RmiContext rmiContext, System.Guid baseUnitUUID, System.Guid materialUnitUUID, short passiveSkill2, short passiveSkill3, long ownGold) { Debug.Log("CG_RequestGameUnitPassiveSkillMergeOK"); return true; }
+	// passiveSkill2/3 are the inherited evolution IDs of the two passive slots.
+	bool CG_RequestGameUnitPassiveSkillMergeOK(HostID remote, RmiContext rmiContext, System.Guid baseUnitUUID, System.Guid materialUnitUUID, short passiveSkill2, short passiveSkill3, long ownGold)
+	{
+		App.Instance.m_userData.Gold = ownGold;
+		CardData cardData = OwnUnit(baseUnitUUID);
+		if (cardData != null)
+		{
+			int prevPassiveSkillID2 = cardData.PassiveSkillID2;
+			cardData.ResetInheritedPassiveSkill(passiveSkill2, passiveSkill3);
+			int skillCombinedIndex = cardData.PassiveSkillID2 != prevPassiveSkillID2 ? 2 : 3;
+			if (UnitInfoView != null && UnitInfoView.m_pageUnitSkillCombine != null)
+				UnitInfoView.m_pageUnitSkillCombine.StartSkillCombineAnimation(cardData, skillCombinedIndex);
+		}
+		App.Instance.m_gameUnitList.Remove(materialUnitUUID.ToString());
+		return true;
+	}
 	bool CG_RequestGameUnitPassiveSkillMergeCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGameUnitPassiveSkillMergeCancel", error); return true; }
-	bool CG_RequestGameUnitPassiveSkillResetOK(HostID remote, RmiContext rmiContext, System.Guid baseUnitUUID, int ownJewel, short passiveSkill2, short passiveSkill3) { Debug.Log("CG_RequestGameUnitPassiveSkillResetOK"); return true; }
+	bool CG_RequestGameUnitPassiveSkillResetOK(HostID remote, RmiContext rmiContext, System.Guid baseUnitUUID, int ownJewel, short passiveSkill2, short passiveSkill3)
+	{
+		App.Instance.m_userData.UpdateJewel(ownJewel);
+		CardData cardData = OwnUnit(baseUnitUUID);
+		if (cardData == null)
+			return true;
+		cardData.ResetInheritedPassiveSkill(passiveSkill2, passiveSkill3);
+		if (UnitInfoView != null)
+			UnitInfoView.UpdatePassiveSkill(cardData.PassiveSkillID2, cardData.PassiveSkillID3, true);
+		return true;
+	}
 	bool CG_RequestGameUnitPassiveSkillResetCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGameUnitPassiveSkillResetCancel", error); return true; }
-	bool CG_RequestGameUnitActiveSkillEnhanceOK(HostID remote, RmiContext rmiContext, System.Guid unitUUID, Soul_ActiveSkill_Pos unitSkillPosition, short unitSkillLevel, long ownGold, short unitSkillPoint, short leftTimeUnitSkillPoint) { Debug.Log("CG_RequestGameUnitActiveSkillEnhanceOK"); return true; }
+	bool CG_RequestGameUnitActiveSkillEnhanceOK(HostID remote, RmiContext rmiContext, System.Guid unitUUID, Soul_ActiveSkill_Pos unitSkillPosition, short unitSkillLevel, long ownGold, short unitSkillPoint, short leftTimeUnitSkillPoint)
+	{
+		App.Instance.m_userData.Gold = ownGold;
+		CardData cardData = OwnUnit(unitUUID);
+		if (cardData != null)
+			cardData.SetActiveSkillLevel((int)unitSkillPosition, unitSkillLevel);
+		return true;
+	}
 	bool CG_RequestGameUnitActiveSkillEnhanceCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGameUnitActiveSkillEnhanceCancel", error); return true; }
-	bool CG_RequestGameUnitActiveSkillEnhanceMaxOK(HostID remote, RmiContext rmiContext, System.Guid unitUUID, Soul_ActiveSkill_Pos unitSkillPosition, short unitSkillLevel, long ownJewel) { Debug.Log("CG_RequestGameUnitActiveSkillEnhanceMaxOK"); return true; }
+	bool CG_RequestGameUnitActiveSkillEnhanceMaxOK(HostID remote, RmiContext rmiContext, System.Guid unitUUID, Soul_ActiveSkill_Pos unitSkillPosition, short unitSkillLevel, long ownJewel)
+	{
+		App.Instance.m_userData.UpdateJewel((int)ownJewel);
+		CardData cardData = OwnUnit(unitUUID);
+		if (cardData != null)
+			cardData.SetActiveSkillLevel((int)unitSkillPosition, unitSkillLevel);
+		return true;
+	}
 	bool CG_RequestGameUnitActiveSkillEnhanceMaxCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGameUnitActiveSkillEnhanceMaxCancel", error); return true; }
-	bool CG_SellUnitOK(HostID remote, RmiContext rmiContext, System.Guid unitUUID, int soldGold, long ownGold, int ownMultipiece) { Debug.Log("CG_SellUnitOK"); return true; }
+	// The unit screen drops sold units itself once every sale of its batch is answered.
+	bool CG_SellUnitOK(HostID remote, RmiContext rmiContext, System.Guid unitUUID, int soldGold, long ownGold, int ownMultipiece)
+	{
+		int soldArcaneStone = ownMultipiece - App.Instance.m_userData.ArcaneStone;
+		App.Instance.m_userData.Gold = ownGold;
+		App.Instance.m_userData.ArcaneStone = ownMultipiece;
+		if (PageUnitScreen.Instance != null)
+			PageUnitScreen.Instance.SuccessSellUnit(soldGold, soldArcaneStone, unitUUID);
+		else
+			App.Instance.m_gameUnitList.Remove(unitUUID.ToString());
+		return true;
+	}
 	bool CG_SellUnitCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_SellUnitCancel", error); return true; }
-	bool CG_BuyGameUnitSlotOK(HostID remote, RmiContext rmiContext, short prevSlotCount, short currentSlotCount, int ownJewel) { Debug.Log("CG_BuyGameUnitSlotOK"); return true; }
+	bool CG_BuyGameUnitSlotOK(HostID remote, RmiContext rmiContext, short prevSlotCount, short currentSlotCount, int ownJewel)
+	{
+		App.Instance.m_userData.m_unitLimitCount = currentSlotCount;
+		App.Instance.m_userData.UpdateJewel(ownJewel);
+		if (PageUnitScreen.Instance != null)
+			PageUnitScreen.Instance.SuccessBuyUnitSlot();
+		return true;
+	}
 	bool CG_BuyGameUnitSlotCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_BuyGameUnitSlotCancel", error); return true; }
-	bool GC_NotifyGameUnitLevelUp(HostID remote, RmiContext rmiContext, List<GameUnitLevelUpInfo> levelUpUnitList) { Debug.Log("GC_NotifyGameUnitLevelUp"); return true; }
-	bool CG_RequestSoulCombineStartOK(HostID remote, RmiContext rmiContext, GameUnitInfo newUnitInfo, List<System.Guid> materialList, long ownGold) { Debug.Log("CG_RequestSoulCombineStartOK"); return true; }
+	bool GC_NotifyGameUnitLevelUp(HostID remote, RmiContext rmiContext, List<GameUnitLevelUpInfo> levelUpUnitList)
+	{
+		foreach (GameUnitLevelUpInfo levelUpInfo in levelUpUnitList)
+		{
+			CardData cardData = OwnUnit(levelUpInfo.unitUUID);
+			if (cardData != null)
+				ApplyUnitExp(cardData, levelUpInfo.resultUnitExp);
+		}
+		return true;
+	}
+	bool CG_RequestSoulCombineStartOK(HostID remote, RmiContext rmiContext, GameUnitInfo newUnitInfo, List<System.Guid> materialList, long ownGold)
+	{
+		App.Instance.m_userData.Gold = ownGold;
+		RemoveUnits(materialList);
+		CardData cardData = AddUnit(newUnitInfo, true);
+		HeroMixView heroMixView = Object.FindObjectOfType<HeroMixView>();
+		if (heroMixView != null)
+			heroMixView.SuccessMix(cardData);
+		return true;
+	}
 	bool CG_RequestSoulCombineStartCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestSoulCombineStartCancel", error); return true; }
 	bool CG_RequestOwnStoryStageListOK(HostID remote, RmiContext rmiContext, List<StoryStageInfo> stageInfo) { Debug.Log("CG_RequestOwnStoryStageListOK"); return true; }
 	bool CG_RequestOwnStoryStageListCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestOwnStoryStageListCancel", error); return true; }
@@ -205,65 +445,372 @@ public partial class GamePacketHandler
 	bool CG_RequestHeroStageStartCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestHeroStageStartCancel", error); return true; }
 	bool CG_RequestHeroStageClearOK(HostID remote, RmiContext rmiContext, bool isCleared) { Debug.Log("CG_RequestHeroStageClearOK"); return true; }
 	bool CG_RequestHeroStageClearCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestHeroStageClearCancel", error); return true; }
-	bool CG_RequestOwnEquipmentListOK(HostID remote, RmiContext rmiContext, List<EquipmentInfo> equipmentList, short equipmentLimitCount) { Debug.Log("CG_RequestOwnEquipmentListOK"); return true; }
+	bool CG_RequestOwnEquipmentListOK(HostID remote, RmiContext rmiContext, List<EquipmentInfo> equipmentList, short equipmentLimitCount)
+	{
+		App.Instance.m_equipmentList.Clear();
+		foreach (EquipmentInfo equipInfo in equipmentList)
+		{
+			App.Instance.ConvertEquipDataFromEquipInfo(equipInfo, false);
+		}
+		App.Instance.m_userData.m_equipmentLimitCount = equipmentLimitCount;
+		return true;
+	}
 	bool CG_RequestOwnEquipmentListCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestOwnEquipmentListCancel", error); return true; }
-	bool CG_RequestInstallEquipmentOK(HostID remote, RmiContext rmiContext, System.Guid equipmentUUID, System.Guid installedUnitUUID, short equipmentCount) { Debug.Log("CG_RequestInstallEquipmentOK"); return true; }
+	// The unit's equipment view moves the piece into the slot itself while it shows that unit.
+	bool CG_RequestInstallEquipmentOK(HostID remote, RmiContext rmiContext, System.Guid equipmentUUID, System.Guid installedUnitUUID, short equipmentCount)
+	{
+		UnitEquipmentView view = EquipmentView;
+		if (view != null && view.UnitUUID == installedUnitUUID.ToString())
+		{
+			view.SuccessInstallEquip(installedUnitUUID.ToString(), equipmentUUID.ToString(), equipmentCount);
+			return true;
+		}
+		CardData cardData = OwnUnit(installedUnitUUID);
+		EquipmentData equipData;
+		if (cardData != null && App.Instance.m_equipmentList.TryGetValue(equipmentUUID.ToString(), out equipData))
+		{
+			cardData.m_equipments[(int)equipData.GetEquipSlot()] = equipData;
+			cardData.UpdateActiveSetPassive();
+			App.Instance.m_equipmentList.Remove(equipData.UUID);
+		}
+		return true;
+	}
 	bool CG_RequestInstallEquipmentCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestInstallEquipmentCancel", error); return true; }
-	bool CG_RequestUninstallEquipmentOK(HostID remote, RmiContext rmiContext, EquipmentInfo uninstalledEquipment, System.Guid uninstalledUnitUUID, short equipmentCount, long ownGold) { Debug.Log("CG_RequestUninstallEquipmentOK"); return true; }
+	bool CG_RequestUninstallEquipmentOK(HostID remote, RmiContext rmiContext, EquipmentInfo uninstalledEquipment, System.Guid uninstalledUnitUUID, short equipmentCount, long ownGold)
+	{
+		App.Instance.m_userData.Gold = ownGold;
+		EquipmentData equipData = App.Instance.ConvertEquipDataFromEquipInfo(uninstalledEquipment, false);
+		EquipmentSlot slot = equipData.GetEquipSlot();
+		CardData cardData = OwnUnit(uninstalledUnitUUID);
+		if (cardData != null)
+		{
+			cardData.m_equipments[(int)slot] = null;
+			cardData.UpdateActiveSetPassive();
+		}
+		UnitEquipmentView view = EquipmentView;
+		if (view != null && view.UnitUUID == uninstalledUnitUUID.ToString())
+			view.SuccessUninstallEquip(uninstalledUnitUUID.ToString(), slot, equipmentCount);
+		return true;
+	}
 	bool CG_RequestUninstallEquipmentCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestUninstallEquipmentCancel", error); return true; }
-	bool CG_RequestEnhanceEquipmentOK(HostID remote, RmiContext rmiContext, System.Guid enhancedEquipUUID, bool isSuccess, short enhanceValue, long ownGold, int itemID, int itemCount, short newPassiveID, short newOptionValue) { Debug.Log("CG_RequestEnhanceEquipmentOK"); return true; }
+	// The enhance page applies the result once its animation ends; without it the data is changed here.
+	bool CG_RequestEnhanceEquipmentOK(HostID remote, RmiContext rmiContext, System.Guid enhancedEquipUUID, bool isSuccess, short enhanceValue, long ownGold, int itemID, int itemCount, short newPassiveID, short newOptionValue)
+	{
+		App.Instance.m_userData.Gold = ownGold;
+		PageEquipmentEnhance page = EquipmentView != null ? Util.GetPanelComponent<PageEquipmentEnhance>("EquipmentEnhance") : null;
+		if (page != null)
+		{
+			page.SuccessEquipmentEnhance(enhancedEquipUUID.ToString(), isSuccess, enhanceValue, itemID, itemCount, newPassiveID, newOptionValue);
+			return true;
+		}
+		if (itemID > 0)
+			App.Instance.SetItemCount(itemID, itemCount);
+		EquipmentData equipData = FindEquipment(enhancedEquipUUID.ToString());
+		if (isSuccess && equipData != null)
+			equipData.UpdateEnhanceData(enhanceValue, newPassiveID, newOptionValue);
+		return true;
+	}
 	bool CG_RequestEnhanceEquipmentCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestEnhanceEquipmentCancel", error); return true; }
-	bool CG_RequestAutoEnhancEquipmentOK(HostID remote, RmiContext rmiContext, System.Guid enhancedEquipUUID, EquipmentInfo equipInfo, long ownGold, long useGold, int enchanceCount, int itemIdx, int itemCount) { Debug.Log("CG_RequestAutoEnhancEquipmentOK"); return true; }
+	bool CG_RequestAutoEnhancEquipmentOK(HostID remote, RmiContext rmiContext, System.Guid enhancedEquipUUID, EquipmentInfo equipInfo, long ownGold, long useGold, int enchanceCount, int itemIdx, int itemCount)
+	{
+		App.Instance.m_userData.Gold = ownGold;
+		PageEquipmentEnhance page = EquipmentView != null ? Util.GetPanelComponent<PageEquipmentEnhance>("EquipmentEnhance") : null;
+		if (page != null)
+			page.SuccessEquipmentAutoEnhance(equipInfo, useGold, itemIdx, itemCount);
+		else
+			ReplaceEquipment(equipInfo);
+		if (itemIdx > 0)
+			App.Instance.SetItemCount(itemIdx, itemCount);
+		return true;
+	}
+
+	// The piece in the inventory or in a unit's slot.
+	static EquipmentData FindEquipment(string uuid)
+	{
+		EquipmentData equipData;
+		if (App.Instance.m_equipmentList.TryGetValue(uuid, out equipData))
+			return equipData;
+		foreach (CardData cardData in App.Instance.m_gameUnitList.Values)
+		{
+			for (int i = 0; cardData.m_equipments != null && i < cardData.m_equipments.Length; ++i)
+			{
+				if (cardData.m_equipments[i] != null && cardData.m_equipments[i].UUID == uuid)
+					return cardData.m_equipments[i];
+			}
+		}
+		return null;
+	}
+
+	// Puts the server's record of a piece where the old one was (inventory or a unit's slot).
+	static void ReplaceEquipment(EquipmentInfo equipInfo)
+	{
+		string uuid = equipInfo.uuid.ToString();
+		if (App.Instance.m_equipmentList.ContainsKey(uuid))
+		{
+			App.Instance.ConvertEquipDataFromEquipInfo(equipInfo, false);
+			return;
+		}
+		foreach (CardData cardData in App.Instance.m_gameUnitList.Values)
+		{
+			for (int i = 0; cardData.m_equipments != null && i < cardData.m_equipments.Length; ++i)
+			{
+				if (cardData.m_equipments[i] != null && cardData.m_equipments[i].UUID == uuid)
+				{
+					cardData.m_equipments[i] = new EquipmentData(equipInfo);
+					cardData.UpdateActiveSetPassive();
+					return;
+				}
+			}
+		}
+	}
 	bool CG_RequestAutoEnhancEquipmentCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestAutoEnhancEquipmentCancel", error); return true; }
-	bool CG_SellEquipmentOK(HostID remote, RmiContext rmiContext, List<System.Guid> soldEquipmentList, long soldGold, long ownGold) { Debug.Log("CG_SellEquipmentOK"); return true; }
+	bool CG_SellEquipmentOK(HostID remote, RmiContext rmiContext, List<System.Guid> soldEquipmentList, long soldGold, long ownGold)
+	{
+		App.Instance.m_userData.Gold = ownGold;
+		UnitEquipmentView view = EquipmentView;
+		foreach (System.Guid uuid in soldEquipmentList)
+		{
+			if (view != null)
+				view.SuccessEquipmentSell(soldGold, uuid);
+			App.Instance.m_equipmentList.Remove(uuid.ToString());
+		}
+		return true;
+	}
 	bool CG_SellEquipmentCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_SellEquipmentCancel", error); return true; }
-	bool CG_RequestSmeltingEquipmentOK(HostID remote, RmiContext rmiContext, System.Guid equipmentUUID, List<System.Guid> matrialUnitList, long ownerGold, int resultExp) { Debug.Log("CG_RequestSmeltingEquipmentOK"); return true; }
+	bool CG_RequestSmeltingEquipmentOK(HostID remote, RmiContext rmiContext, System.Guid equipmentUUID, List<System.Guid> matrialUnitList, long ownerGold, int resultExp)
+	{
+		App.Instance.m_userData.Gold = ownerGold;
+		foreach (System.Guid uuid in matrialUnitList)
+		{
+			App.Instance.m_equipmentList.Remove(uuid.ToString());
+		}
+		PageEquipmentSmelting page = EquipmentView != null ? Util.GetPanelComponent<PageEquipmentSmelting>("EquipmentSmelting") : null;
+		if (page != null)
+			page.EndEquipmentSmelting(resultExp);
+		else if (FindEquipment(equipmentUUID.ToString()) != null)
+			FindEquipment(equipmentUUID.ToString()).Exp = resultExp;
+		return true;
+	}
 	bool CG_RequestSmeltingEquipmentCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestSmeltingEquipmentCancel", error); return true; }
-	bool CG_RequestPromotionEquipmentOK(HostID remote, RmiContext rmiContext, System.Guid equipmentUUID, EquipmentInfo equipInfo, bool bPremium, long ownerGold, int ownerJewel) { Debug.Log("CG_RequestPromotionEquipmentOK"); return true; }
+	bool CG_RequestPromotionEquipmentOK(HostID remote, RmiContext rmiContext, System.Guid equipmentUUID, EquipmentInfo equipInfo, bool bPremium, long ownerGold, int ownerJewel)
+	{
+		App.Instance.m_userData.Gold = ownerGold;
+		App.Instance.m_userData.UpdateJewel(ownerJewel);
+		if (EquipmentView != null)
+			EquipmentView.SuccessEquipmentPromotion(equipmentUUID.ToString(), equipInfo);
+		else
+			ReplaceEquipment(equipInfo);
+		return true;
+	}
 	bool CG_RequestPromotionEquipmentCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestPromotionEquipmentCancel", error); return true; }
-	bool CG_SellItemOK(HostID remote, RmiContext rmiContext, long soldGold, long ownGold, List<int> soldItemList) { Debug.Log("CG_SellItemOK"); return true; }
+	bool CG_SellItemOK(HostID remote, RmiContext rmiContext, long soldGold, long ownGold, List<int> soldItemList)
+	{
+		App.Instance.m_userData.Gold = ownGold;
+		foreach (int itemID in soldItemList)
+		{
+			App.Instance.SetItemCount(itemID, 0);
+		}
+		return true;
+	}
 	bool CG_SellItemCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_SellItemCancel", error); return true; }
-	bool CG_SellGameItemOK(HostID remote, RmiContext rmiContext, long ownGold, int referenceIndex, int count) { Debug.Log("CG_SellGameItemOK"); return true; }
+	// count is what the user has left of the item.
+	bool CG_SellGameItemOK(HostID remote, RmiContext rmiContext, long ownGold, int referenceIndex, int count)
+	{
+		App.Instance.m_userData.Gold = ownGold;
+		App.Instance.SetItemCount(referenceIndex, count);
+		return true;
+	}
 	bool CG_SellGameItemCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_SellGameItemCancel", error); return true; }
-	bool CG_BuyEquipmentSlotOK(HostID remote, RmiContext rmiContext, short prevSlotCount, short currentSlotCount, int ownJewel) { Debug.Log("CG_BuyEquipmentSlotOK"); return true; }
+	bool CG_BuyEquipmentSlotOK(HostID remote, RmiContext rmiContext, short prevSlotCount, short currentSlotCount, int ownJewel)
+	{
+		App.Instance.m_userData.m_equipmentLimitCount = currentSlotCount;
+		App.Instance.m_userData.UpdateJewel(ownJewel);
+		if (EquipmentView != null)
+			EquipmentView.SuccessBuyEquipSlot();
+		return true;
+	}
 	bool CG_BuyEquipmentSlotCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_BuyEquipmentSlotCancel", error); return true; }
-	bool CG_RequestMainQuestInfoOK(HostID remote, RmiContext rmiContext, MainQuestInfo mainQuestInfo) { Debug.Log("CG_RequestMainQuestInfoOK"); return true; }
+	bool CG_RequestMainQuestInfoOK(HostID remote, RmiContext rmiContext, MainQuestInfo mainQuestInfo)
+	{
+		App.Instance.m_mainQuestData = new MainQuestData(mainQuestInfo.questIndex, mainQuestInfo.conditionValue1, mainQuestInfo.conditionValue2, mainQuestInfo.isAccept, mainQuestInfo.isCleared);
+		return true;
+	}
 	bool CG_RequestMainQuestInfoCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestMainQuestInfoCancel", error); return true; }
-	bool CG_RequestMainQuestAcceptOK(HostID remote, RmiContext rmiContext, int questIndex, bool isAccept) { Debug.Log("CG_RequestMainQuestAcceptOK"); return true; }
+	bool CG_RequestMainQuestAcceptOK(HostID remote, RmiContext rmiContext, int questIndex, bool isAccept)
+	{
+		if (App.Instance.m_mainQuestData != null && App.Instance.m_mainQuestData.QuestIndex == questIndex)
+			App.Instance.m_mainQuestData.m_isAccept = isAccept;
+		return true;
+	}
 	bool CG_RequestMainQuestAcceptCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestMainQuestAcceptCancel", error); return true; }
-	bool CG_RequestMainQuestStatusUpdateOK(HostID remote, RmiContext rmiContext, int questIndex, int conditionValue1, int conditionValue2, bool isCleared) { Debug.Log("CG_RequestMainQuestStatusUpdateOK"); return true; }
+	bool CG_RequestMainQuestStatusUpdateOK(HostID remote, RmiContext rmiContext, int questIndex, int conditionValue1, int conditionValue2, bool isCleared)
+	{
+		MainQuestData quest = App.Instance.m_mainQuestData;
+		if (quest != null && quest.QuestIndex == questIndex)
+			quest.SetData(questIndex, conditionValue1, conditionValue2, quest.m_isAccept, isCleared);
+		return true;
+	}
 	bool CG_RequestMainQuestStatusUpdateCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestMainQuestStatusUpdateCancel", error); return true; }
-	bool CG_RequestMainQuestRewardOK(HostID remote, RmiContext rmiContext, int nextQuestIndex, ItemResultInfo resultInfo, ItemResultInfo resultInfo2) { Debug.Log("CG_RequestMainQuestRewardOK"); return true; }
+	// The rewards reach the user, the next quest becomes the current one and the clear page shows them; the last quest leads to the ending.
+	bool CG_RequestMainQuestRewardOK(HostID remote, RmiContext rmiContext, int nextQuestIndex, ItemResultInfo resultInfo, ItemResultInfo resultInfo2)
+	{
+		App.Instance.ProcessItemResultInfo(resultInfo);
+		App.Instance.ProcessItemResultInfo(resultInfo2);
+		int clearedQuestIndex = App.Instance.m_mainQuestData != null ? App.Instance.m_mainQuestData.QuestIndex : 0;
+		App.Instance.m_mainQuestData = new MainQuestData(nextQuestIndex);
+		App.Instance.m_isFirstClearQuest = false;
+		PageMainQuestClear page = Util.GetPanelComponent<PageMainQuestClear>("MainQuestClear");
+		if (page != null)
+		{
+			sgs_PanelManager.ShowScreen("MainQuestClear", "MainQuestClear");
+			page.SetData(clearedQuestIndex, resultInfo, resultInfo2, nextQuestIndex <= 0);
+		}
+		return true;
+	}
 	bool CG_RequestMainQuestRewardCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestMainQuestRewardCancel", error); return true; }
-	bool CG_ForceMainQuestResetForTestUseOK(HostID remote, RmiContext rmiContext, MainQuestInfo mainQuestInfo) { Debug.Log("CG_ForceMainQuestResetForTestUseOK"); return true; }
+	bool CG_ForceMainQuestResetForTestUseOK(HostID remote, RmiContext rmiContext, MainQuestInfo mainQuestInfo) { return CG_RequestMainQuestInfoOK(remote, rmiContext, mainQuestInfo); }
 	bool CG_ForceMainQuestResetForTestUseCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_ForceMainQuestResetForTestUseCancel", error); return true; }
-	bool CG_RequestMainQuestReplayOK(HostID remote, RmiContext rmiContext, int lastCompleteQuestIndex) { Debug.Log("CG_RequestMainQuestReplayOK"); return true; }
+	bool CG_RequestMainQuestReplayOK(HostID remote, RmiContext rmiContext, int lastCompleteQuestIndex)
+	{
+		if (PageHero.Instance != null && PageHero.Instance.m_mainQuestView != null)
+		{
+			MainQuestView view = PageHero.Instance.m_mainQuestView;
+			view.SetLastCompleteQuestIndex(lastCompleteQuestIndex);
+			int area = lastCompleteQuestIndex > 0 ? DB.GetInt(DF.TABLE.DB_quest, DF.DB_quest.limit_area, lastCompleteQuestIndex) : 1;
+			view.UpdateList(area > 0 ? area : 1);
+		}
+		return true;
+	}
 	bool CG_RequestMainQuestReplayCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestMainQuestReplayCancel", error); return true; }
-	bool CG_RequestCurrentHeroQuestInfoOK(HostID remote, RmiContext rmiContext, HeroQuestInfo heroQuestInfo) { Debug.Log("CG_RequestCurrentHeroQuestInfoOK"); return true; }
+	bool CG_RequestCurrentHeroQuestInfoOK(HostID remote, RmiContext rmiContext, HeroQuestInfo heroQuestInfo)
+	{
+		App.Instance.m_heroQuestData = new HeroQuestData(heroQuestInfo.questIndex, heroQuestInfo.conditionValue1, heroQuestInfo.conditionValue2, heroQuestInfo.isAccept, heroQuestInfo.isCleared);
+		return true;
+	}
 	bool CG_RequestCurrentHeroQuestInfoCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestCurrentHeroQuestInfoCancel", error); return true; }
-	bool CG_RequestCurrentHeroQuestAcceptOK(HostID remote, RmiContext rmiContext, int questIndex) { Debug.Log("CG_RequestCurrentHeroQuestAcceptOK"); return true; }
+	bool CG_RequestCurrentHeroQuestAcceptOK(HostID remote, RmiContext rmiContext, int questIndex)
+	{
+		if (App.Instance.m_heroQuestData != null && App.Instance.m_heroQuestData.QuestIndex == questIndex)
+			App.Instance.m_heroQuestData.m_isAccept = true;
+		if (PageSoulQuest.Instance != null)
+			PageSoulQuest.Instance.SuccessAcceptQuest();
+		return true;
+	}
 	bool CG_RequestCurrentHeroQuestAcceptCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestCurrentHeroQuestAcceptCancel", error); return true; }
-	bool CG_RequestCurrentHeroQuestStatusUpdateOK(HostID remote, RmiContext rmiContext, int questIndex, int conditionValue1, int conditionValue2, bool isCleared) { Debug.Log("CG_RequestCurrentHeroQuestStatusUpdateOK"); return true; }
+	bool CG_RequestCurrentHeroQuestStatusUpdateOK(HostID remote, RmiContext rmiContext, int questIndex, int conditionValue1, int conditionValue2, bool isCleared)
+	{
+		HeroQuestData quest = App.Instance.m_heroQuestData;
+		if (quest != null && quest.QuestIndex == questIndex)
+		{
+			quest.m_curCompleteCount1 = conditionValue1;
+			quest.m_curCompleteCount2 = conditionValue2;
+			quest.m_isComplete = isCleared;
+		}
+		return true;
+	}
 	bool CG_RequestCurrentHeroQuestStatusUpdateCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestCurrentHeroQuestStatusUpdateCancel", error); return true; }
-	bool CG_RequestCurrentHeroQuestRewardOK(HostID remote, RmiContext rmiContext, bool isRewarded, bool isAwaken, List<sbyte> awakenSlotList, ItemResultInfo iteminfo1, ItemResultInfo iteminfo2) { Debug.Log("CG_RequestCurrentHeroQuestRewardOK"); return true; }
+	bool CG_RequestCurrentHeroQuestRewardOK(HostID remote, RmiContext rmiContext, bool isRewarded, bool isAwaken, List<sbyte> awakenSlotList, ItemResultInfo iteminfo1, ItemResultInfo iteminfo2)
+	{
+		App.Instance.ProcessItemResultInfo(iteminfo1);
+		App.Instance.ProcessItemResultInfo(iteminfo2);
+		if (App.Instance.m_heroQuestData != null)
+			App.Instance.m_heroQuestData.m_isReceiveReward = isRewarded;
+		if (PageSoulQuest.Instance == null)
+			return true;
+		if (isAwaken)
+			PageSoulQuest.Instance.SuccessReceiveHeroAwakening(awakenSlotList);
+		else
+			PageSoulQuest.Instance.SuccessReceiveReward();
+		return true;
+	}
 	bool CG_RequestCurrentHeroQuestRewardCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestCurrentHeroQuestRewardCancel", error); return true; }
-	bool CG_RequestHeroQuestReplayOK(HostID remote, RmiContext rmiContext, int heroRepIndex, int lastCompleteQuestIndex) { Debug.Log("CG_RequestHeroQuestReplayOK"); return true; }
+	bool CG_RequestHeroQuestReplayOK(HostID remote, RmiContext rmiContext, int heroRepIndex, int lastCompleteQuestIndex)
+	{
+		if (PageHero.Instance != null && PageHero.Instance.m_heroQuestView != null && heroRepIndex == App.Instance.m_equippedHero.HeroBaseID)
+			PageHero.Instance.m_heroQuestView.UpdateList(lastCompleteQuestIndex);
+		return true;
+	}
 	bool CG_RequestHeroQuestReplayCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestHeroQuestReplayCancel", error); return true; }
-	bool CG_RequestUnitGuideBookInfoOK(HostID remote, RmiContext rmiContext, List<UnitGuideItemInfo> guideItemList, int itemTotalCount) { Debug.Log("CG_RequestUnitGuideBookInfoOK"); return true; }
+	bool CG_RequestUnitGuideBookInfoOK(HostID remote, RmiContext rmiContext, List<UnitGuideItemInfo> guideItemList, int itemTotalCount)
+	{
+		if (PageSoulBook.Instance != null)
+			PageSoulBook.Instance.SetSoulbookItemList(guideItemList, itemTotalCount);
+		return true;
+	}
 	bool CG_RequestUnitGuideBookInfoCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestUnitGuideBookInfoCancel", error); return true; }
 	bool CG_RequestMailListOK(HostID remote, RmiContext rmiContext, List<UserMailInfo> mailList) { Debug.Log("CG_RequestMailListOK"); return true; }
 	bool CG_RequestMailListCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestMailListCancel", error); return true; }
 	bool CG_RequestMailCheckOK(HostID remote, RmiContext rmiContext, int totalMailCount) { Debug.Log("CG_RequestMailCheckOK"); return true; }
 	bool CG_RequestMailCheckCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestMailCheckCancel", error); return true; }
-	bool CG_RequestMailConfirmOK(HostID remote, RmiContext rmiContext, System.Guid confirmedMailUUID, ItemResultInfo resultInfo) { Debug.Log("CG_RequestMailConfirmOK"); return true; }
+	// The mail's item reaches the user, its row leaves the list and the received item is shown.
+	bool CG_RequestMailConfirmOK(HostID remote, RmiContext rmiContext, System.Guid confirmedMailUUID, ItemResultInfo resultInfo)
+	{
+		App.Instance.ProcessItemResultInfo(resultInfo);
+		foreach (ItemMessage item in Object.FindObjectsOfType<ItemMessage>())
+		{
+			if (item.GetMailUUID() == confirmedMailUUID)
+				Object.Destroy(item.gameObject);
+		}
+		PopupManager.Instance.DestroyInputBlockPopup(true);
+		if (Util.GetPanelComponent<PageMessageReceive>("MessageReceive") != null)
+			Util.ShowReceiveMessageDialog(resultInfo);
+		return true;
+	}
 	bool CG_RequestMailConfirmCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestMailConfirmCancel", error); return true; }
-	bool CG_RequestMailConfirmAllOK(HostID remote, RmiContext rmiContext, List<System.Guid> deleteUUIDList, MailConfirmAllData allData) { Debug.Log("CG_RequestMailConfirmAllOK"); return true; }
+	// The receive page adds the amounts to the user as it lists them.
+	bool CG_RequestMailConfirmAllOK(HostID remote, RmiContext rmiContext, List<System.Guid> deleteUUIDList, MailConfirmAllData allData)
+	{
+		foreach (ItemMessage item in Object.FindObjectsOfType<ItemMessage>())
+		{
+			if (deleteUUIDList.Contains(item.GetMailUUID()))
+				Object.Destroy(item.gameObject);
+		}
+		Util.ShowReceiveMessageDialog(allData);
+		return true;
+	}
 	bool CG_RequestMailConfirmAllCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestMailConfirmAllCancel", error); return true; }
-	bool CG_RequestOwnHeroListOK(HostID remote, RmiContext rmiContext, List<HeroInfo> heroInfoList, int currentHeroRepIndex) { Debug.Log("CG_RequestOwnHeroListOK"); return true; }
+	bool CG_RequestOwnHeroListOK(HostID remote, RmiContext rmiContext, List<HeroInfo> heroInfoList, int currentHeroRepIndex)
+	{
+		App.Instance.m_heroInfoList.Clear();
+		foreach (HeroInfo heroInfo in heroInfoList)
+		{
+			HeroData heroData = new HeroData(heroInfo);
+			heroData.m_isNewHero = false;
+			App.Instance.m_heroInfoList.Add(heroData);
+		}
+		HeroData equippedHero = App.Instance.GetHeroInfo(currentHeroRepIndex);
+		if (equippedHero != null)
+			App.Instance.m_equippedHero = equippedHero;
+		return true;
+	}
 	bool CG_RequestOwnHeroListCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestOwnHeroListCancel", error); return true; }
-	bool CG_RequestHeroEquipOK(HostID remote, RmiContext rmiContext, int currentHeroRepIndex) { Debug.Log("CG_RequestHeroEquipOK"); return true; }
-	bool CG_RequestHeroEquipCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestHeroEquipCancel", error); return true; }
-	bool CG_RequestCurrentEquippedHeroOK(HostID remote, RmiContext rmiContext, HeroInfo currentHeroInfo) { Debug.Log("CG_RequestCurrentEquippedHeroOK"); return true; }
+	bool CG_RequestHeroEquipOK(HostID remote, RmiContext rmiContext, int currentHeroRepIndex)
+	{
+		HeroData equippedHero = App.Instance.GetHeroInfo(currentHeroRepIndex);
+		if (equippedHero != null)
+			App.Instance.m_equippedHero = equippedHero;
+		if (PageHero.Instance != null)
+			PageHero.Instance.SuccessChangeHero();
+		return true;
+	}
+	bool CG_RequestHeroEquipCancel(HostID remote, RmiContext rmiContext, PacketError error)
+	{
+		ClientErrorMessage.ServerErrorMessage("CG_RequestHeroEquipCancel", error);
+		if (PageHero.Instance != null) PageHero.Instance.CancelChangeHero();
+		return true;
+	}
+	bool CG_RequestCurrentEquippedHeroOK(HostID remote, RmiContext rmiContext, HeroInfo currentHeroInfo)
+	{
+		HeroData heroData = new HeroData(currentHeroInfo);
+		heroData.m_isNewHero = false;
+		int index = App.Instance.m_heroInfoList.IndexOf(App.Instance.GetHeroInfo(currentHeroInfo.heroRepIndex));
+		if (index >= 0)
+			App.Instance.m_heroInfoList[index] = heroData;
+		else
+			App.Instance.m_heroInfoList.Add(heroData);
+		App.Instance.m_equippedHero = heroData;
+		return true;
+	}
 	bool CG_RequestCurrentEquippedHeroCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestCurrentEquippedHeroCancel", error); return true; }
 	bool CG_RequestOwnSoulPieceInfoOK(HostID remote, RmiContext rmiContext, List<SoulPieceInfo> soulPieceInfoList) { Debug.Log("CG_RequestOwnSoulPieceInfoOK"); return true; }
 	bool CG_RequestOwnSoulPieceInfoCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestOwnSoulPieceInfoCancel", error); return true; }
@@ -497,7 +1044,21 @@ public partial class GamePacketHandler
 	bool CG_RequestCrossPromotionCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestCrossPromotionCancel", error); return true; }
 	bool CG_RequestOpenContentSaveOK(HostID remote, RmiContext rmiContext) { Debug.Log("CG_RequestOpenContentSaveOK"); return true; }
 	bool CG_RequestOpenContentSaveCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestOpenContentSaveCancel", error); return true; }
-	bool CG_RequestFoodEatingOK(HostID remote, RmiContext rmiContext, GameUnitLevelUpInfo unitLevelUpInfo, List<GameItemInfo> useItemList) { Debug.Log("CG_RequestFoodEatingOK"); return true; }
+	// useItemList holds what the user has left of each food eaten.
+	bool CG_RequestFoodEatingOK(HostID remote, RmiContext rmiContext, GameUnitLevelUpInfo unitLevelUpInfo, List<GameItemInfo> useItemList)
+	{
+		foreach (GameItemInfo itemInfo in useItemList)
+		{
+			App.Instance.SetItemCount(itemInfo.referenceIndex, itemInfo.itemCount);
+		}
+		CardData cardData = OwnUnit(unitLevelUpInfo.unitUUID);
+		if (cardData == null)
+			return true;
+		CardData prevCardData = ApplyUnitExp(cardData, unitLevelUpInfo.resultUnitExp);
+		if (UnitInfoView != null && UnitInfoView.m_pageUnitEnhanceFood != null)
+			UnitInfoView.m_pageUnitEnhanceFood.EndUnitEnhanceFood(prevCardData, cardData, 1);
+		return true;
+	}
 	bool CG_RequestFoodEatingCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestFoodEatingCancel", error); return true; }
 	bool CG_RequestRestaurantInfoOK(HostID remote, RmiContext rmiContext, List<RestaurantInfo> restaurantInfoList) { Debug.Log("CG_RequestRestaurantInfoOK"); return true; }
 	bool CG_RequestRestaurantInfoCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestRestaurantInfoCancel", error); return true; }

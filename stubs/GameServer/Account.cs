@@ -84,5 +84,14 @@ namespace GameServer
 			info.ownFriendPoint = friendPoint;
 			return info;
 		}
+
+		// units
+		public List<HeroInfo> heroes = new List<HeroInfo>();
+		public int currentHero;
+		public MainQuestInfo mainQuest;
+		public int lastMainQuest;
+		public HeroQuestInfo heroQuest;
+		public Dictionary<int, int> lastHeroQuest = new Dictionary<int, int>();
+		public List<UserMailInfo> mails = new List<UserMailInfo>();
 	}
 }

@@ -1,0 +1,755 @@
+// Stand-in for the game server: teams, units, equipment, quests, mail and heroes (groups 7, 8, 14-19 of
+// GamePacketHandler; jobs J15, J22, J23, J32-J40, J56, J57). It keeps the account consistent and charges only
+// what the client itself states; prices and growth the real server takes from its tables are plain here:
+// a sold unit, piece or item pays SellPrice, a slot purchase adds SlotStep slots, material units give their exp.
+// The equipment slot, the quest chain and quest rewards come from the game's own tables (Resources/DB) when present.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using System.Text.Json;
+using Nettention.Proud;
+
+namespace GameServer
+{
+	public partial class Server
+	{
+		const PacketError NotOwned = (PacketError)110;
+		const PacketError NotEnoughJewel = (PacketError)111;
+		const PacketError QuestNotReady = (PacketError)112;
+
+		public const int SellPrice = 100;
+		public const short SlotStep = 5;
+		/// <summary>What a passive skill reset costs (the client asks for 50 jewels before it sends one).</summary>
+		public const int SkillResetJewel = 50;
+		const int MaterialExp = 100;
+
+		partial void InitUnits()
+		{
+			m_stub.CG_RequestCurrentGameTeamInfo = CG_RequestCurrentGameTeamInfo;
+			m_stub.CG_RequestCurrentGameTeamUpdate = CG_RequestCurrentGameTeamUpdate;
+			m_stub.CG_RequestGameUnitSafeLockToggle = CG_RequestGameUnitSafeLockToggle;
+			m_stub.CG_RequestGameUnitEnhance = CG_RequestGameUnitEnhance;
+			m_stub.CG_RequestGameUnitEvolve = CG_RequestGameUnitEvolve;
+			m_stub.CG_RequestGameUnitPromote = CG_RequestGameUnitPromote;
+			m_stub.CG_RequestGameUnitCombine = CG_RequestGameUnitCombine;
+			m_stub.CG_RequestGameUnitPassiveSkillMerge = CG_RequestGameUnitPassiveSkillMerge;
+			m_stub.CG_RequestGameUnitPassiveSkillReset = CG_RequestGameUnitPassiveSkillReset;
+			m_stub.CG_RequestGameUnitActiveSkillEnhance = CG_RequestGameUnitActiveSkillEnhance;
+			m_stub.CG_SellUnit = CG_SellUnit;
+			m_stub.CG_BuyGameUnitSlot = CG_BuyGameUnitSlot;
+			m_stub.CG_RequestSoulCombineStart = CG_RequestSoulCombineStart;
+			m_stub.CG_RequestFoodEating = CG_RequestFoodEating;
+			m_stub.CG_RequestInstallEquipment = CG_RequestInstallEquipment;
+			m_stub.CG_RequestUninstallEquipment = CG_RequestUninstallEquipment;
+			m_stub.CG_RequestEnhanceEquipment = CG_RequestEnhanceEquipment;
+			m_stub.CG_RequestAutoEnhancEquipment = CG_RequestAutoEnhancEquipment;
+			m_stub.CG_SellEquipment = CG_SellEquipment;
+			m_stub.CG_RequestSmeltingEquipment = CG_RequestSmeltingEquipment;
+			m_stub.CG_RequestPromotionEquipment = CG_RequestPromotionEquipment;
+			m_stub.CG_SellItem = CG_SellItem;
+			m_stub.CG_SellGameItem = CG_SellGameItem;
+			m_stub.CG_BuyEquipmentSlot = CG_BuyEquipmentSlot;
+			m_stub.CG_RequestMainQuestInfo = CG_RequestMainQuestInfo;
+			m_stub.CG_RequestMainQuestAccept = CG_RequestMainQuestAccept;
+			m_stub.CG_RequestMainQuestStatusUpdate = CG_RequestMainQuestStatusUpdate;
+			m_stub.CG_RequestMainQuestReward = CG_RequestMainQuestReward;
+			m_stub.CG_RequestMainQuestReplay = CG_RequestMainQuestReplay;
+			m_stub.CG_RequestCurrentHeroQuestInfo = CG_RequestCurrentHeroQuestInfo;
+			m_stub.CG_RequestCurrentHeroQuestAccept = CG_RequestCurrentHeroQuestAccept;
+			m_stub.CG_RequestCurrentHeroQuestStatusUpdate = CG_RequestCurrentHeroQuestStatusUpdate;
+			m_stub.CG_RequestCurrentHeroQuestReward = CG_RequestCurrentHeroQuestReward;
+			m_stub.CG_RequestHeroQuestReplay = CG_RequestHeroQuestReplay;
+			m_stub.CG_RequestUnitGuideBookInfo = CG_RequestUnitGuideBookInfo;
+			m_stub.CG_RequestMailList = CG_RequestMailList;
+			m_stub.CG_RequestMailCheck = CG_RequestMailCheck;
+			m_stub.CG_RequestMailConfirm = CG_RequestMailConfirm;
+			m_stub.CG_RequestOwnHeroList = CG_RequestOwnHeroList;
+			m_stub.CG_RequestHeroEquip = CG_RequestHeroEquip;
+			m_stub.CG_RequestCurrentEquippedHero = CG_RequestCurrentEquippedHero;
+		}
+
+		#region records
+		/// <summary>A unit record as the protocol carries it: three skill levels and six (empty) equipment slots.</summary>
+		public static GameUnitInfo NewUnit(int referenceIndex, int rating = 1, int promotion = 1, int exp = 0)
+		{
+			GameUnitInfo unit = new GameUnitInfo();
+			unit.uuid = Guid.NewGuid();
+			unit.referenceIndex = referenceIndex;
+			unit.unitExp = exp;
+			unit.unitRating = (RatingLevel)rating;
+			unit.unitPromotion = (PromotionLevel)promotion;
+			unit.activeSkillLevel = new short[] { 1, 1, 1 };
+			unit.equipmentList = new EquipmentInfo[6];
+			for (int i = 0; i < unit.equipmentList.Length; ++i)
+				unit.equipmentList[i] = NewEquipment(0);
+			return unit;
+		}
+
+		/// <summary>An equipment record with its seven option cells; referenceIndex 0 is an empty slot.</summary>
+		public static EquipmentInfo NewEquipment(int referenceIndex)
+		{
+			EquipmentInfo equipment = new EquipmentInfo();
+			equipment.uuid = referenceIndex > 0 ? Guid.NewGuid() : Guid.Empty;
+			equipment.referenceIndex = referenceIndex;
+			equipment.addPassiveID = new short[7];
+			equipment.addOptionValue = new short[7];
+			return equipment;
+		}
+
+		static ItemResultInfo ItemResult(ItemType type, int itemId, int itemCount)
+		{
+			ItemResultInfo result = new ItemResultInfo();
+			result.type = type;
+			result.itemId = itemId;
+			result.itemCount = itemCount;
+			result.addEquipmentPassiveSKillID = new short[7];
+			result.addEquipmentOption = new short[7];
+			result.ratingLevel = (RatingLevel)1;
+			return result;
+		}
+
+		static int FindUnit(Account account, Guid uuid)
+		{
+			return account.units.FindIndex(u => u.uuid == uuid);
+		}
+
+		static bool OwnsAll(Account account, List<Guid> units)
+		{
+			return units.TrueForAll(uuid => FindUnit(account, uuid) >= 0);
+		}
+
+		static void RemoveUnits(Account account, List<Guid> units)
+		{
+			account.units.RemoveAll(u => units.Contains(u.uuid));
+		}
+
+		/// <summary>Changes one unit record in place (the records are structs).</summary>
+		static GameUnitInfo UpdateUnit(Account account, int index, Func<GameUnitInfo, GameUnitInfo> change)
+		{
+			account.units[index] = change(account.units[index]);
+			return account.units[index];
+		}
+
+		/// <summary>The owned piece, in the inventory (unit -1) or in a unit's slot.</summary>
+		static bool FindEquipment(Account account, Guid uuid, out int unit, out int index)
+		{
+			unit = -1;
+			index = account.equipment.FindIndex(e => e.uuid == uuid);
+			if (index >= 0)
+				return true;
+			for (unit = 0; unit < account.units.Count; ++unit)
+			{
+				index = Array.FindIndex(account.units[unit].equipmentList, e => e.uuid == uuid && e.referenceIndex > 0);
+				if (index >= 0)
+					return true;
+			}
+			return false;
+		}
+
+		static EquipmentInfo GetEquipment(Account account, int unit, int index)
+		{
+			return unit < 0 ? account.equipment[index] : account.units[unit].equipmentList[index];
+		}
+
+		static void SetEquipment(Account account, int unit, int index, EquipmentInfo equipment)
+		{
+			if (unit < 0)
+				account.equipment[index] = equipment;
+			else
+				account.units[unit].equipmentList[index] = equipment;
+		}
+
+		static int ItemCount(Account account, int itemId)
+		{
+			GameItemInfo item = account.items.Find(i => i.referenceIndex == itemId);
+			return item.referenceIndex == itemId ? item.itemCount : 0;
+		}
+
+		/// <summary>Sets what the account holds of an item (none left drops it) and returns the count.</summary>
+		static int SetItemCount(Account account, int itemId, int count)
+		{
+			int index = account.items.FindIndex(i => i.referenceIndex == itemId);
+			if (count <= 0)
+			{
+				if (index >= 0) account.items.RemoveAt(index);
+				return 0;
+			}
+			GameItemInfo item = index >= 0 ? account.items[index] : new GameItemInfo { uuid = Guid.NewGuid(), referenceIndex = itemId, itemType = ItemType.Item };
+			item.itemCount = count;
+			if (index >= 0) account.items[index] = item; else account.items.Add(item);
+			return count;
+		}
+		#endregion
+
+		#region the game's tables
+		static readonly Dictionary<string, Dictionary<int, string[]>> s_tables = new Dictionary<string, Dictionary<int, string[]>>();
+
+		/// <summary>A cell of the game's DB table (Resources/DB/<table>.json beside the program), or null.</summary>
+		static string TableCell(string table, int seq, int column)
+		{
+			Dictionary<int, string[]> rows;
+			lock (s_tables)
+			{
+				if (!s_tables.TryGetValue(table, out rows))
+				{
+					rows = new Dictionary<int, string[]>();
+					string path = Path.Combine(AppContext.BaseDirectory, "Resources", "DB", table + ".json");
+					if (File.Exists(path))
+					{
+						using (JsonDocument doc = JsonDocument.Parse(File.ReadAllText(path)))
+						{
+							foreach (JsonProperty row in doc.RootElement.EnumerateObject())
+							{
+								List<string> cells = new List<string>();
+								foreach (JsonElement cell in row.Value.EnumerateArray())
+									cells.Add(cell.ValueKind == JsonValueKind.String ? Encoding.UTF8.GetString(Convert.FromBase64String(cell.GetString())) : null);
+								rows[int.Parse(row.Name)] = cells.ToArray();
+							}
+						}
+					}
+					s_tables[table] = rows;
+				}
+			}
+			string[] found;
+			return rows.TryGetValue(seq, out found) && column < found.Length ? found[column] : null;
+		}
+
+		static int TableInt(string table, int seq, int column)
+		{
+			int value;
+			return int.TryParse(TableCell(table, seq, column), out value) ? value : 0;
+		}
+
+		/// <summary>The slot a piece goes in: its DB_equipment part (column 5), else the unit's first free slot.</summary>
+		static int EquipmentSlotOf(EquipmentInfo equipment, EquipmentInfo[] slots)
+		{
+			EquipmentSlot slot;
+			if (Enum.TryParse(TableCell("DB_equipment", equipment.referenceIndex, 5), true, out slot) && (int)slot >= 0 && (int)slot < slots.Length)
+				return (int)slot;
+			int free = Array.FindIndex(slots, e => e.referenceIndex <= 0);
+			return free >= 0 ? free : 0;
+		}
+		#endregion
+
+		#region teams (J15)
+		static GameTeamInfoData FindTeam(Account account, GameTeamDBType teamType)
+		{
+			GameTeamInfoData team = account.teams.Find(t => t.teamType == teamType);
+			if (team.teamUnitList == null)
+			{
+				team.teamType = teamType;
+				team.teamUnitList = new List<Guid>();
+			}
+			return team;
+		}
+
+		bool CG_RequestCurrentGameTeamInfo(HostID remote, RmiContext rmiContext, GameTeamDBType gameTeamType)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestCurrentGameTeamInfoCancel(remote, m_reply, NotLoggedIn);
+			GameTeamInfoData team = FindTeam(account, gameTeamType);
+			return m_proxy.CG_RequestCurrentGameTeamInfoOK(remote, m_reply, gameTeamType, team.leaderUnit, team.teamUnitList);
+		}
+
+		bool CG_RequestCurrentGameTeamUpdate(HostID remote, RmiContext rmiContext, GameTeamDBType gameTeamType, Guid leaderUnit, List<Guid> teamUnitList)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestCurrentGameTeamUpdateCancel(remote, m_reply, NotLoggedIn);
+			if (FindUnit(account, leaderUnit) < 0 || !OwnsAll(account, teamUnitList))
+				return m_proxy.CG_RequestCurrentGameTeamUpdateCancel(remote, m_reply, NotOwned);
+			account.teams.RemoveAll(t => t.teamType == gameTeamType);
+			account.teams.Add(new GameTeamInfoData { teamType = gameTeamType, leaderUnit = leaderUnit, teamUnitList = new List<Guid>(teamUnitList) });
+			return m_proxy.CG_RequestCurrentGameTeamUpdateOK(remote, m_reply, gameTeamType, PacketError.None);
+		}
+		#endregion
+
+		#region units (J32-J37)
+		bool CG_RequestGameUnitSafeLockToggle(HostID remote, RmiContext rmiContext, Guid unitUUID)
+		{
+			Account account = Own(remote);
+			int index = account != null ? FindUnit(account, unitUUID) : -1;
+			if (index < 0)
+				return m_proxy.CG_RequestGameUnitSafeLockToggleCancel(remote, m_reply, account == null ? NotLoggedIn : NotOwned);
+			GameUnitInfo unit = UpdateUnit(account, index, u => { u.lockFlag ^= 1; return u; });
+			return m_proxy.CG_RequestGameUnitSafeLockToggleOK(remote, m_reply, unitUUID, (unit.lockFlag & 1) == 1);
+		}
+
+		/// <summary>The materials are used up and their exp (plus MaterialExp each) goes to the target.</summary>
+		bool CG_RequestGameUnitEnhance(HostID remote, RmiContext rmiContext, Guid targetUUID, List<Guid> materialList, PacketSpecialtyType specialtyType, int specialtyValue)
+		{
+			Account account = Own(remote);
+			int index = account != null ? FindUnit(account, targetUUID) : -1;
+			if (index < 0 || materialList.Contains(targetUUID) || !OwnsAll(account, materialList))
+				return m_proxy.CG_RequestGameUnitEnhanceCancel(remote, m_reply, account == null ? NotLoggedIn : NotOwned);
+			int addExp = 0;
+			foreach (Guid material in materialList)
+				addExp += account.units[FindUnit(account, material)].unitExp + MaterialExp;
+			GameUnitInfo unit = UpdateUnit(account, index, u => { u.unitExp += addExp; return u; });
+			RemoveUnits(account, materialList);
+			GameUnitLevelUpInfo levelUp = new GameUnitLevelUpInfo { unitUUID = targetUUID, resultUnitExp = unit.unitExp };
+			return m_proxy.CG_RequestGameUnitEnhanceOK(remote, m_reply, levelUp, materialList, account.gold, unit.activeSkillLevel[0], unit.activeSkillLevel[1], 1);
+		}
+
+		bool CG_RequestGameUnitEvolve(HostID remote, RmiContext rmiContext, Guid targetUUID, List<Guid> materialList)
+		{
+			Account account = Own(remote);
+			int index = account != null ? FindUnit(account, targetUUID) : -1;
+			if (index < 0 || materialList.Contains(targetUUID) || !OwnsAll(account, materialList))
+				return m_proxy.CG_RequestGameUnitEvolveCancel(remote, m_reply, account == null ? NotLoggedIn : NotOwned);
+			GameUnitInfo unit = UpdateUnit(account, index, u => { u.unitRating += 1; u.unitExp = 0; return u; });
+			RemoveUnits(account, materialList);
+			return m_proxy.CG_RequestGameUnitEvolveOK(remote, m_reply, unit, materialList, account.gold);
+		}
+
+		bool CG_RequestGameUnitPromote(HostID remote, RmiContext rmiContext, Guid targetUUID, PacketSpecialtyType specialtyType, int specialtyValue)
+		{
+			Account account = Own(remote);
+			int index = account != null ? FindUnit(account, targetUUID) : -1;
+			if (index < 0)
+				return m_proxy.CG_RequestGameUnitPromoteCancel(remote, m_reply, account == null ? NotLoggedIn : NotOwned);
+			GameUnitInfo unit = UpdateUnit(account, index, u => { u.unitPromotion += 1; return u; });
+			SoulPromotionResultData result = new SoulPromotionResultData { materialItemID = new int[0], itemCount = new int[0] };
+			return m_proxy.CG_RequestGameUnitPromoteOK(remote, m_reply, unit, account.gold, account.multiPiece, result);
+		}
+
+		/// <summary>Two units make a new one of the first's kind.</summary>
+		bool CG_RequestGameUnitCombine(HostID remote, RmiContext rmiContext, Guid materialUUID1, Guid materialUUID2)
+		{
+			Account account = Own(remote);
+			List<Guid> materials = new List<Guid> { materialUUID1, materialUUID2 };
+			if (account == null || materialUUID1 == materialUUID2 || !OwnsAll(account, materials))
+				return m_proxy.CG_RequestGameUnitCombineCancel(remote, m_reply, account == null ? NotLoggedIn : NotOwned);
+			GameUnitInfo unit = NewUnit(account.units[FindUnit(account, materialUUID1)].referenceIndex);
+			RemoveUnits(account, materials);
+			account.units.Add(unit);
+			return m_proxy.CG_RequestGameUnitCombineOK(remote, m_reply, unit, materialUUID1, materialUUID2, account.gold);
+		}
+
+		/// <summary>The material's evolution (base + rating) fills the base unit's first free inherited passive slot.</summary>
+		bool CG_RequestGameUnitPassiveSkillMerge(HostID remote, RmiContext rmiContext, Guid baseUnitUUID, Guid materialUnitUUID)
+		{
+			Account account = Own(remote);
+			int index = account != null ? FindUnit(account, baseUnitUUID) : -1;
+			int material = account != null ? FindUnit(account, materialUnitUUID) : -1;
+			if (index < 0 || material < 0 || index == material)
+				return m_proxy.CG_RequestGameUnitPassiveSkillMergeCancel(remote, m_reply, account == null ? NotLoggedIn : NotOwned);
+			short evolution = (short)(account.units[material].referenceIndex + (int)account.units[material].unitRating);
+			GameUnitInfo unit = UpdateUnit(account, index, u =>
+			{
+				if (u.inheritedSoulEvoIutionID_1 <= 0) u.inheritedSoulEvoIutionID_1 = evolution; else u.inheritedSoulEvoIutionID_2 = evolution;
+				return u;
+			});
+			account.units.RemoveAt(material);
+			return m_proxy.CG_RequestGameUnitPassiveSkillMergeOK(remote, m_reply, baseUnitUUID, materialUnitUUID, unit.inheritedSoulEvoIutionID_1, unit.inheritedSoulEvoIutionID_2, account.gold);
+		}
+
+		bool CG_RequestGameUnitPassiveSkillReset(HostID remote, RmiContext rmiContext, Guid unitUUID, Soul_PassiveSkill_Pos unitSkillPosition)
+		{
+			Account account = Own(remote);
+			int index = account != null ? FindUnit(account, unitUUID) : -1;
+			if (index < 0 || (unitSkillPosition != Soul_PassiveSkill_Pos.Second && unitSkillPosition != Soul_PassiveSkill_Pos.Third))
+				return m_proxy.CG_RequestGameUnitPassiveSkillResetCancel(remote, m_reply, account == null ? NotLoggedIn : NotOwned);
+			if (account.jewel < SkillResetJewel)
+				return m_proxy.CG_RequestGameUnitPassiveSkillResetCancel(remote, m_reply, NotEnoughJewel);
+			account.jewel -= SkillResetJewel;
+			GameUnitInfo unit = UpdateUnit(account, index, u =>
+			{
+				if (unitSkillPosition == Soul_PassiveSkill_Pos.Second) u.inheritedSoulEvoIutionID_1 = 0; else u.inheritedSoulEvoIutionID_2 = 0;
+				return u;
+			});
+			return m_proxy.CG_RequestGameUnitPassiveSkillResetOK(remote, m_reply, unitUUID, account.jewel, unit.inheritedSoulEvoIutionID_1, unit.inheritedSoulEvoIutionID_2);
+		}
+
+		bool CG_RequestGameUnitActiveSkillEnhance(HostID remote, RmiContext rmiContext, Guid unitUUID, Soul_ActiveSkill_Pos unitSkillPosition, PacketSpecialtyType specialtyType, int specialtyValue)
+		{
+			Account account = Own(remote);
+			int index = account != null ? FindUnit(account, unitUUID) : -1;
+			if (index < 0 || (int)unitSkillPosition < 0 || (int)unitSkillPosition > 2)
+				return m_proxy.CG_RequestGameUnitActiveSkillEnhanceCancel(remote, m_reply, account == null ? NotLoggedIn : NotOwned);
+			GameUnitInfo unit = account.units[index];
+			unit.activeSkillLevel[(int)unitSkillPosition] += 1;
+			return m_proxy.CG_RequestGameUnitActiveSkillEnhanceOK(remote, m_reply, unitUUID, unitSkillPosition, unit.activeSkillLevel[(int)unitSkillPosition], account.gold, 0, 0);
+		}
+
+		bool CG_SellUnit(HostID remote, RmiContext rmiContext, Guid unitUUID)
+		{
+			Account account = Own(remote);
+			int index = account != null ? FindUnit(account, unitUUID) : -1;
+			if (index < 0 || (account.units[index].lockFlag & 1) == 1)
+				return m_proxy.CG_SellUnitCancel(remote, m_reply, account == null ? NotLoggedIn : NotOwned);
+			account.units.RemoveAt(index);
+			account.gold += SellPrice;
+			return m_proxy.CG_SellUnitOK(remote, m_reply, unitUUID, SellPrice, account.gold, account.multiPiece);
+		}
+
+		bool CG_BuyGameUnitSlot(HostID remote, RmiContext rmiContext)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_BuyGameUnitSlotCancel(remote, m_reply, NotLoggedIn);
+			short prev = account.unitLimit;
+			account.unitLimit += SlotStep;
+			return m_proxy.CG_BuyGameUnitSlotOK(remote, m_reply, prev, account.unitLimit, account.jewel);
+		}
+
+		bool CG_RequestSoulCombineStart(HostID remote, RmiContext rmiContext, int baseid, List<Guid> materialList)
+		{
+			Account account = Own(remote);
+			if (account == null || baseid <= 0 || !OwnsAll(account, materialList))
+				return m_proxy.CG_RequestSoulCombineStartCancel(remote, m_reply, account == null ? NotLoggedIn : NotOwned);
+			RemoveUnits(account, materialList);
+			GameUnitInfo unit = NewUnit(baseid);
+			account.units.Add(unit);
+			return m_proxy.CG_RequestSoulCombineStartOK(remote, m_reply, unit, materialList, account.gold);
+		}
+
+		/// <summary>Each food eaten gives MaterialExp; the reply lists what is left of each food.</summary>
+		bool CG_RequestFoodEating(HostID remote, RmiContext rmiContext, Guid targetUnitUUID, List<FoodEatingInfo> eatingList, PacketSpecialtyType specialtyType, int specialtyValue)
+		{
+			Account account = Own(remote);
+			int index = account != null ? FindUnit(account, targetUnitUUID) : -1;
+			if (index < 0 || eatingList.Exists(f => f.eatingCount <= 0 || ItemCount(account, f.foodItemID) < f.eatingCount))
+				return m_proxy.CG_RequestFoodEatingCancel(remote, m_reply, account == null ? NotLoggedIn : NotOwned);
+			List<GameItemInfo> left = new List<GameItemInfo>();
+			int addExp = 0;
+			foreach (FoodEatingInfo food in eatingList)
+			{
+				addExp += food.eatingCount * MaterialExp;
+				int count = SetItemCount(account, food.foodItemID, ItemCount(account, food.foodItemID) - food.eatingCount);
+				left.Add(new GameItemInfo { referenceIndex = food.foodItemID, itemType = ItemType.Item, itemCount = count });
+			}
+			GameUnitInfo unit = UpdateUnit(account, index, u => { u.unitExp += addExp; return u; });
+			return m_proxy.CG_RequestFoodEatingOK(remote, m_reply, new GameUnitLevelUpInfo { unitUUID = targetUnitUUID, resultUnitExp = unit.unitExp }, left);
+		}
+		#endregion
+
+		#region equipment (J38-J40)
+		bool CG_RequestInstallEquipment(HostID remote, RmiContext rmiContext, Guid equipmentUUID, Guid targetUnitUUID, PacketSpecialtyType specialtyType, int specialtyValue)
+		{
+			Account account = Own(remote);
+			int unit = account != null ? FindUnit(account, targetUnitUUID) : -1;
+			int index = account != null ? account.equipment.FindIndex(e => e.uuid == equipmentUUID) : -1;
+			if (unit < 0 || index < 0)
+				return m_proxy.CG_RequestInstallEquipmentCancel(remote, m_reply, account == null ? NotLoggedIn : NotOwned);
+			EquipmentInfo equipment = account.equipment[index];
+			account.equipment.RemoveAt(index);
+			EquipmentInfo[] slots = account.units[unit].equipmentList;
+			int slot = EquipmentSlotOf(equipment, slots);
+			if (slots[slot].referenceIndex > 0)
+				account.equipment.Add(slots[slot]);
+			slots[slot] = equipment;
+			return m_proxy.CG_RequestInstallEquipmentOK(remote, m_reply, equipmentUUID, targetUnitUUID, (short)account.equipment.Count);
+		}
+
+		bool CG_RequestUninstallEquipment(HostID remote, RmiContext rmiContext, Guid equipmentUUID, Guid targetUnitUUID)
+		{
+			Account account = Own(remote);
+			int unit = account != null ? FindUnit(account, targetUnitUUID) : -1;
+			int slot = unit >= 0 ? Array.FindIndex(account.units[unit].equipmentList, e => e.uuid == equipmentUUID && e.referenceIndex > 0) : -1;
+			if (slot < 0)
+				return m_proxy.CG_RequestUninstallEquipmentCancel(remote, m_reply, account == null ? NotLoggedIn : NotOwned);
+			EquipmentInfo equipment = account.units[unit].equipmentList[slot];
+			account.units[unit].equipmentList[slot] = NewEquipment(0);
+			account.equipment.Add(equipment);
+			return m_proxy.CG_RequestUninstallEquipmentOK(remote, m_reply, equipment, targetUnitUUID, (short)account.equipment.Count, account.gold);
+		}
+
+		/// <summary>A hammer (itemIdx) is used up if given; every enhance succeeds by one step.</summary>
+		bool CG_RequestEnhanceEquipment(HostID remote, RmiContext rmiContext, Guid equipmentUUID, Guid targetUnitUUID, bool isEquiped, int itemIdx)
+		{
+			Account account = Own(remote);
+			int unit, index;
+			if (account == null || !FindEquipment(account, equipmentUUID, out unit, out index) || (itemIdx > 0 && ItemCount(account, itemIdx) <= 0))
+				return m_proxy.CG_RequestEnhanceEquipmentCancel(remote, m_reply, account == null ? NotLoggedIn : NotOwned);
+			int itemCount = itemIdx > 0 ? SetItemCount(account, itemIdx, ItemCount(account, itemIdx) - 1) : 0;
+			EquipmentInfo equipment = GetEquipment(account, unit, index);
+			equipment.enhanceValue += 1;
+			SetEquipment(account, unit, index, equipment);
+			return m_proxy.CG_RequestEnhanceEquipmentOK(remote, m_reply, equipmentUUID, true, equipment.enhanceValue, account.gold, itemIdx, itemCount, 0, 0);
+		}
+
+		bool CG_RequestAutoEnhancEquipment(HostID remote, RmiContext rmiContext, Guid equipmentUUID, Guid targetUnitUUID, bool isEquiped, int enhanceCount, int itemIdx)
+		{
+			Account account = Own(remote);
+			int unit, index;
+			if (account == null || enhanceCount <= 0 || !FindEquipment(account, equipmentUUID, out unit, out index) || (itemIdx > 0 && ItemCount(account, itemIdx) < enhanceCount))
+				return m_proxy.CG_RequestAutoEnhancEquipmentCancel(remote, m_reply, account == null ? NotLoggedIn : NotOwned);
+			int itemCount = itemIdx > 0 ? SetItemCount(account, itemIdx, ItemCount(account, itemIdx) - enhanceCount) : 0;
+			EquipmentInfo equipment = GetEquipment(account, unit, index);
+			equipment.enhanceValue += (short)enhanceCount;
+			SetEquipment(account, unit, index, equipment);
+			return m_proxy.CG_RequestAutoEnhancEquipmentOK(remote, m_reply, equipmentUUID, equipment, account.gold, 0, enhanceCount, itemIdx, itemCount);
+		}
+
+		bool CG_SellEquipment(HostID remote, RmiContext rmiContext, List<Guid> equipmentList)
+		{
+			Account account = Own(remote);
+			if (account == null || equipmentList.Count == 0 || !equipmentList.TrueForAll(uuid => account.equipment.Exists(e => e.uuid == uuid)))
+				return m_proxy.CG_SellEquipmentCancel(remote, m_reply, account == null ? NotLoggedIn : NotOwned);
+			account.equipment.RemoveAll(e => equipmentList.Contains(e.uuid));
+			account.gold += SellPrice * equipmentList.Count;
+			return m_proxy.CG_SellEquipmentOK(remote, m_reply, equipmentList, SellPrice * equipmentList.Count, account.gold);
+		}
+
+		/// <summary>The material pieces are used up; each gives MaterialExp to the target.</summary>
+		bool CG_RequestSmeltingEquipment(HostID remote, RmiContext rmiContext, Guid equipmentUUID, List<Guid> matrialUnitList, Guid targetUnitUUID, bool isEquiped)
+		{
+			Account account = Own(remote);
+			int unit, index;
+			if (account == null || matrialUnitList.Contains(equipmentUUID) || !FindEquipment(account, equipmentUUID, out unit, out index)
+				|| !matrialUnitList.TrueForAll(uuid => account.equipment.Exists(e => e.uuid == uuid)))
+				return m_proxy.CG_RequestSmeltingEquipmentCancel(remote, m_reply, account == null ? NotLoggedIn : NotOwned);
+			EquipmentInfo equipment = GetEquipment(account, unit, index);
+			equipment.requiredExp += (short)(MaterialExp * matrialUnitList.Count);
+			SetEquipment(account, unit, index, equipment);
+			account.equipment.RemoveAll(e => matrialUnitList.Contains(e.uuid));
+			return m_proxy.CG_RequestSmeltingEquipmentOK(remote, m_reply, equipmentUUID, matrialUnitList, account.gold, equipment.requiredExp);
+		}
+
+		/// <summary>A promoted piece becomes the next piece of its line (referenceIndex + 1) with its exp spent.</summary>
+		bool CG_RequestPromotionEquipment(HostID remote, RmiContext rmiContext, Guid equipmentUUID, bool bPremium, Guid targetUnitUUID, bool isEquiped)
+		{
+			Account account = Own(remote);
+			int unit, index;
+			if (account == null || !FindEquipment(account, equipmentUUID, out unit, out index))
+				return m_proxy.CG_RequestPromotionEquipmentCancel(remote, m_reply, account == null ? NotLoggedIn : NotOwned);
+			EquipmentInfo equipment = GetEquipment(account, unit, index);
+			equipment.referenceIndex += 1;
+			equipment.requiredExp = 0;
+			SetEquipment(account, unit, index, equipment);
+			return m_proxy.CG_RequestPromotionEquipmentOK(remote, m_reply, equipmentUUID, equipment, bPremium, account.gold, account.jewel);
+		}
+
+		bool CG_SellItem(HostID remote, RmiContext rmiContext, List<SellItemInfo> itemList)
+		{
+			Account account = Own(remote);
+			if (account == null || itemList.Exists(i => i.itemCount <= 0 || ItemCount(account, i.referenceIndex) < i.itemCount))
+				return m_proxy.CG_SellItemCancel(remote, m_reply, account == null ? NotLoggedIn : NotOwned);
+			List<int> sold = new List<int>();
+			long soldGold = 0;
+			foreach (SellItemInfo item in itemList)
+			{
+				SetItemCount(account, item.referenceIndex, ItemCount(account, item.referenceIndex) - item.itemCount);
+				soldGold += SellPrice * item.itemCount;
+				sold.Add(item.referenceIndex);
+			}
+			account.gold += soldGold;
+			return m_proxy.CG_SellItemOK(remote, m_reply, soldGold, account.gold, sold);
+		}
+
+		/// <summary>The reply's count is what is left of the item.</summary>
+		bool CG_SellGameItem(HostID remote, RmiContext rmiContext, int referenceIndex, int count)
+		{
+			Account account = Own(remote);
+			if (account == null || count <= 0 || ItemCount(account, referenceIndex) < count)
+				return m_proxy.CG_SellGameItemCancel(remote, m_reply, account == null ? NotLoggedIn : NotOwned);
+			int left = SetItemCount(account, referenceIndex, ItemCount(account, referenceIndex) - count);
+			account.gold += SellPrice * count;
+			return m_proxy.CG_SellGameItemOK(remote, m_reply, account.gold, referenceIndex, left);
+		}
+
+		bool CG_BuyEquipmentSlot(HostID remote, RmiContext rmiContext)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_BuyEquipmentSlotCancel(remote, m_reply, NotLoggedIn);
+			short prev = account.equipmentLimit;
+			account.equipmentLimit += SlotStep;
+			return m_proxy.CG_BuyEquipmentSlotOK(remote, m_reply, prev, account.equipmentLimit, account.jewel);
+		}
+		#endregion
+
+		#region quests (J22, J23)
+		/// <summary>A quest's reward: its DB_quest item columns (17-20) as items.</summary>
+		ItemResultInfo QuestReward(Account account, int questIndex, int column)
+		{
+			int itemId = TableInt("DB_quest", questIndex, column);
+			int count = TableInt("DB_quest", questIndex, column + 1);
+			if (itemId <= 0 || count <= 0)
+				return ItemResult(ItemType.Item, 0, 0);
+			SetItemCount(account, itemId, ItemCount(account, itemId) + count);
+			return ItemResult(ItemType.Item, itemId, count);
+		}
+
+		bool CG_RequestMainQuestInfo(HostID remote, RmiContext rmiContext)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestMainQuestInfoCancel(remote, m_reply, NotLoggedIn);
+			return m_proxy.CG_RequestMainQuestInfoOK(remote, m_reply, account.mainQuest);
+		}
+
+		bool CG_RequestMainQuestAccept(HostID remote, RmiContext rmiContext, int questIndex, bool isAccept)
+		{
+			Account account = Own(remote);
+			if (account == null || account.mainQuest.questIndex != questIndex)
+				return m_proxy.CG_RequestMainQuestAcceptCancel(remote, m_reply, account == null ? NotLoggedIn : QuestNotReady);
+			account.mainQuest.isAccept = isAccept;
+			return m_proxy.CG_RequestMainQuestAcceptOK(remote, m_reply, questIndex, isAccept);
+		}
+
+		/// <summary>The quest is cleared once both counts reach the DB_quest targets (columns 14, 16).</summary>
+		bool CG_RequestMainQuestStatusUpdate(HostID remote, RmiContext rmiContext, int questIndex, int conditionValue1, int conditionValue2)
+		{
+			Account account = Own(remote);
+			if (account == null || account.mainQuest.questIndex != questIndex || !account.mainQuest.isAccept)
+				return m_proxy.CG_RequestMainQuestStatusUpdateCancel(remote, m_reply, account == null ? NotLoggedIn : QuestNotReady);
+			account.mainQuest.conditionValue1 = conditionValue1;
+			account.mainQuest.conditionValue2 = conditionValue2;
+			account.mainQuest.isCleared = conditionValue1 >= TableInt("DB_quest", questIndex, 14) && conditionValue2 >= TableInt("DB_quest", questIndex, 16);
+			return m_proxy.CG_RequestMainQuestStatusUpdateOK(remote, m_reply, questIndex, conditionValue1, conditionValue2, account.mainQuest.isCleared);
+		}
+
+		/// <summary>A cleared quest gives its rewards and the next quest of its chain (DB_quest chain_id, column 24) begins.</summary>
+		bool CG_RequestMainQuestReward(HostID remote, RmiContext rmiContext, int questIndex, PacketSpecialtyType specialtyType, int specialtyValue)
+		{
+			Account account = Own(remote);
+			if (account == null || account.mainQuest.questIndex != questIndex || !account.mainQuest.isAccept || !account.mainQuest.isCleared)
+				return m_proxy.CG_RequestMainQuestRewardCancel(remote, m_reply, account == null ? NotLoggedIn : QuestNotReady);
+			ItemResultInfo reward1 = QuestReward(account, questIndex, 17);
+			ItemResultInfo reward2 = QuestReward(account, questIndex, 19);
+			account.lastMainQuest = questIndex;
+			account.mainQuest = new MainQuestInfo { questIndex = TableInt("DB_quest", questIndex, 24) };
+			return m_proxy.CG_RequestMainQuestRewardOK(remote, m_reply, account.mainQuest.questIndex, reward1, reward2);
+		}
+
+		bool CG_RequestMainQuestReplay(HostID remote, RmiContext rmiContext)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestMainQuestReplayCancel(remote, m_reply, NotLoggedIn);
+			return m_proxy.CG_RequestMainQuestReplayOK(remote, m_reply, account.lastMainQuest);
+		}
+
+		bool CG_RequestCurrentHeroQuestInfo(HostID remote, RmiContext rmiContext)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestCurrentHeroQuestInfoCancel(remote, m_reply, NotLoggedIn);
+			return m_proxy.CG_RequestCurrentHeroQuestInfoOK(remote, m_reply, account.heroQuest);
+		}
+
+		bool CG_RequestCurrentHeroQuestAccept(HostID remote, RmiContext rmiContext, int questIndex)
+		{
+			Account account = Own(remote);
+			if (account == null || account.heroQuest.questIndex != questIndex)
+				return m_proxy.CG_RequestCurrentHeroQuestAcceptCancel(remote, m_reply, account == null ? NotLoggedIn : QuestNotReady);
+			account.heroQuest.isAccept = true;
+			return m_proxy.CG_RequestCurrentHeroQuestAcceptOK(remote, m_reply, questIndex);
+		}
+
+		bool CG_RequestCurrentHeroQuestStatusUpdate(HostID remote, RmiContext rmiContext, int questIndex, int conditionValue1, int conditionValue2)
+		{
+			Account account = Own(remote);
+			if (account == null || account.heroQuest.questIndex != questIndex || !account.heroQuest.isAccept)
+				return m_proxy.CG_RequestCurrentHeroQuestStatusUpdateCancel(remote, m_reply, account == null ? NotLoggedIn : QuestNotReady);
+			account.heroQuest.conditionValue1 = conditionValue1;
+			account.heroQuest.conditionValue2 = conditionValue2;
+			account.heroQuest.isCleared = conditionValue1 >= TableInt("DB_quest", questIndex, 14) && conditionValue2 >= TableInt("DB_quest", questIndex, 16);
+			return m_proxy.CG_RequestCurrentHeroQuestStatusUpdateOK(remote, m_reply, questIndex, conditionValue1, conditionValue2, account.heroQuest.isCleared);
+		}
+
+		/// <summary>Like the main quest's reward; the equipped hero's chain goes on (no awakening from this stand-in).</summary>
+		bool CG_RequestCurrentHeroQuestReward(HostID remote, RmiContext rmiContext, int questIndex)
+		{
+			Account account = Own(remote);
+			if (account == null || account.heroQuest.questIndex != questIndex || !account.heroQuest.isAccept || !account.heroQuest.isCleared)
+				return m_proxy.CG_RequestCurrentHeroQuestRewardCancel(remote, m_reply, account == null ? NotLoggedIn : QuestNotReady);
+			ItemResultInfo reward1 = QuestReward(account, questIndex, 17);
+			ItemResultInfo reward2 = QuestReward(account, questIndex, 19);
+			account.lastHeroQuest[account.currentHero] = questIndex;
+			account.heroQuest = new HeroQuestInfo { questIndex = TableInt("DB_quest", questIndex, 24) };
+			return m_proxy.CG_RequestCurrentHeroQuestRewardOK(remote, m_reply, true, false, new List<sbyte>(), reward1, reward2);
+		}
+
+		bool CG_RequestHeroQuestReplay(HostID remote, RmiContext rmiContext, int heroRefIndex)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestHeroQuestReplayCancel(remote, m_reply, NotLoggedIn);
+			int last;
+			account.lastHeroQuest.TryGetValue(heroRefIndex, out last);
+			return m_proxy.CG_RequestHeroQuestReplayOK(remote, m_reply, heroRefIndex, last);
+		}
+		#endregion
+
+		#region guide book, mail, heroes (J56, J57, J37)
+		/// <summary>The units the account has owned, each with its highest promotion.</summary>
+		bool CG_RequestUnitGuideBookInfo(HostID remote, RmiContext rmiContext, SoulProperty unitProperty)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestUnitGuideBookInfoCancel(remote, m_reply, NotLoggedIn);
+			Dictionary<int, PromotionLevel> seen = new Dictionary<int, PromotionLevel>();
+			foreach (GameUnitInfo unit in account.units)
+			{
+				PromotionLevel best;
+				if (!seen.TryGetValue(unit.referenceIndex, out best) || best < unit.unitPromotion)
+					seen[unit.referenceIndex] = unit.unitPromotion;
+			}
+			List<UnitGuideItemInfo> guide = new List<UnitGuideItemInfo>();
+			foreach (KeyValuePair<int, PromotionLevel> entry in seen)
+				guide.Add(new UnitGuideItemInfo { referenceIndex = entry.Key, highestPromotion = entry.Value });
+			return m_proxy.CG_RequestUnitGuideBookInfoOK(remote, m_reply, guide, guide.Count);
+		}
+
+		bool CG_RequestMailList(HostID remote, RmiContext rmiContext)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestMailListCancel(remote, m_reply, NotLoggedIn);
+			return m_proxy.CG_RequestMailListOK(remote, m_reply, new List<UserMailInfo>(account.mails));
+		}
+
+		bool CG_RequestMailCheck(HostID remote, RmiContext rmiContext)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestMailCheckCancel(remote, m_reply, NotLoggedIn);
+			return m_proxy.CG_RequestMailCheckOK(remote, m_reply, account.mails.Count);
+		}
+
+		/// <summary>The mail's attached item goes to the account and the mail is gone.</summary>
+		bool CG_RequestMailConfirm(HostID remote, RmiContext rmiContext, Guid mailUUID)
+		{
+			Account account = Own(remote);
+			int index = account != null ? account.mails.FindIndex(m => m.uuid == mailUUID) : -1;
+			if (index < 0)
+				return m_proxy.CG_RequestMailConfirmCancel(remote, m_reply, account == null ? NotLoggedIn : NotOwned);
+			UserMailInfo mail = account.mails[index];
+			account.mails.RemoveAt(index);
+			SetItemCount(account, mail.attachedItemId, ItemCount(account, mail.attachedItemId) + mail.attachedItemCount);
+			return m_proxy.CG_RequestMailConfirmOK(remote, m_reply, mailUUID, ItemResult(ItemType.Item, mail.attachedItemId, mail.attachedItemCount));
+		}
+
+		bool CG_RequestOwnHeroList(HostID remote, RmiContext rmiContext)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestOwnHeroListCancel(remote, m_reply, NotLoggedIn);
+			return m_proxy.CG_RequestOwnHeroListOK(remote, m_reply, new List<HeroInfo>(account.heroes), account.currentHero);
+		}
+
+		bool CG_RequestHeroEquip(HostID remote, RmiContext rmiContext, int heroRepIndex)
+		{
+			Account account = Own(remote);
+			if (account == null || !account.heroes.Exists(h => h.heroRepIndex == heroRepIndex))
+				return m_proxy.CG_RequestHeroEquipCancel(remote, m_reply, account == null ? NotLoggedIn : NotOwned);
+			account.currentHero = heroRepIndex;
+			return m_proxy.CG_RequestHeroEquipOK(remote, m_reply, heroRepIndex);
+		}
+
+		bool CG_RequestCurrentEquippedHero(HostID remote, RmiContext rmiContext)
+		{
+			Account account = Own(remote);
+			int index = account != null ? account.heroes.FindIndex(h => h.heroRepIndex == account.currentHero) : -1;
+			if (index < 0)
+				return m_proxy.CG_RequestCurrentEquippedHeroCancel(remote, m_reply, account == null ? NotLoggedIn : NotOwned);
+			return m_proxy.CG_RequestCurrentEquippedHeroOK(remote, m_reply, account.heroes[index]);
+		}
+		#endregion
+	}
+}
