@@ -311,7 +311,7 @@ namespace GameServer
 			if (index < 0)
 				return m_proxy.CG_RequestGameUnitPromoteCancel(remote, m_reply, account == null ? NotLoggedIn : NotOwned);
 			GameUnitInfo unit = UpdateUnit(account, index, u => { u.unitPromotion += 1; return u; });
-			SoulPromotionResultData result = new SoulPromotionResultData { materialItemID = new int[0], itemCount = new int[0] };
+			SoulPromotionResultData result = new SoulPromotionResultData { materialItemID = new int[4], itemCount = new int[4] };
 			return m_proxy.CG_RequestGameUnitPromoteOK(remote, m_reply, unit, account.gold, account.multiPiece, result);
 		}
 

@@ -1,0 +1,312 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using GameServer;
+using UnityEngine;
+using Xunit;
+
+// Teams, units, equipment, quests, mail and heroes (J15, J22, J23, J32-J40, J56, J57) against the game-server stand-in.
+[Collection("Engine")]
+public class UnitsTests
+{
+	static GameClient Client { get { return PacketManager.Instance.gameClient; } }
+
+	// Logs in and loads the own lists as the lobby does on entry.
+	static Server LogIn(Action<Account> setup)
+	{
+		Server server = Harness.LogIn(setup);
+		Client.RequestOwnGameUnitList();
+		Client.RequestOwnEquipmentList();
+		Client.RequestOwnGameItemList();
+		Harness.Settle();
+		return server;
+	}
+
+	static GameUnitInfo AddUnit(Account account, int exp = 0)
+	{
+		GameUnitInfo unit = Server.NewUnit(10010, 1, 1, exp);
+		account.units.Add(unit);
+		return unit;
+	}
+
+	static CardData Card(GameUnitInfo unit) { return App.Instance.m_gameUnitList[unit.uuid.ToString()]; }
+
+	static void Done()
+	{
+		Assert.Empty(EngineHost.Exceptions);
+		PacketManager.Instance.DisConnect(true);
+	}
+
+	[Fact]
+	public void DefensiveTeamSavedWithOkReachesTheServerAndTheArena()
+	{
+		GameUnitInfo a = default(GameUnitInfo), b = default(GameUnitInfo);
+		using var server = LogIn(account => { a = AddUnit(account); b = AddUnit(account); });
+		new GameObject("Main Camera").AddComponent<Camera>().tag = "MainCamera";
+		new GameObject("Camera_EffectSpace").tag = "Camera_EffectSpace";
+		EngineHost.RegisterPrefab("ui/prefabs/Lobby/Common/InputBlockPopup", typeof(UIPanel));
+		new GameObject("Arena").AddComponent<PageArena>().m_arenaTeamUnit = new ItemTeamUnit[0];
+		PageTeamSetting page = new GameObject("TeamSetting").AddComponent<PageTeamSetting>();
+
+		// the defence team the page edits, with a as leader
+		App.Instance.m_currentTeamType = GameTeamType.Arena_Defensive_End;
+		GameTeamManager team = App.Instance.GetCurrentTeam();
+		Assert.True(team.SetUnit(Card(a)));
+		Assert.True(team.SetUnit(Card(b)));
+		typeof(PageTeamSetting).GetField("m_teamManager", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(page, team);
+		page.OnClickOk();
+		Harness.Settle();
+
+		GameTeamInfoData saved = server.FindAccount(App.Instance.m_userData.m_uuid).teams.Single(t => t.teamType == GameTeamDBType.Arena_Defensive);
+		Assert.Equal(a.uuid, saved.leaderUnit);
+		Assert.Equal(new[] { b.uuid }, saved.teamUnitList);
+		GameTeamManager defence = App.Instance.GetTeam(GameTeamType.Arena_Defensive);
+		Assert.Equal(new Guid(Card(a).UUID), defence.GetLeaderUUID());
+		Assert.Equal(2, defence.GetDeployedUnitCount());
+		Done();
+	}
+
+	[Fact]
+	public void TeamsFromTheServerKeepOnlyOwnedUnitsWithALeader()
+	{
+		GameUnitInfo a = default(GameUnitInfo);
+		using var server = LogIn(account =>
+		{
+			a = AddUnit(account);
+			account.teams.Add(new GameTeamInfoData { teamType = GameTeamDBType.PVP_Defensive, leaderUnit = Guid.NewGuid(), teamUnitList = new List<Guid> { a.uuid } });
+		});
+		Client.RequestAllGameTeamInfo();
+		Harness.Settle();
+
+		GameTeamManager team = App.Instance.GetTeam(GameTeamType.PVP_Defensive);
+		Assert.Equal(1, team.GetDeployedUnitCount());
+		Assert.Equal(a.uuid, team.GetLeaderUUID());
+		Done();
+	}
+
+	[Fact]
+	public void LockSellAndSlotPurchaseChangeTheOwnedUnits()
+	{
+		GameUnitInfo a = default(GameUnitInfo), b = default(GameUnitInfo);
+		using var server = LogIn(account => { a = AddUnit(account); b = AddUnit(account); account.gold = 1000; });
+		Assert.Equal(50, App.Instance.m_userData.m_unitLimitCount);
+
+		Client.RequestGameUnitSafeLockToggle(Card(a).UUID);
+		Client.SellGameUnit(b.uuid.ToString());
+		Client.BuyGameUnitSlot();
+		Harness.Settle();
+
+		Assert.True(Card(a).IsUnitSafeLocked);
+		Assert.False(App.Instance.m_gameUnitList.ContainsKey(b.uuid.ToString()));
+		Assert.Equal(1000 + Server.SellPrice, App.Instance.m_userData.Gold);
+		Assert.Equal(50 + Server.SlotStep, App.Instance.m_userData.m_unitLimitCount);
+		Done();
+	}
+
+	[Fact]
+	public void SellingALockedUnitIsRefusedAndChangesNothing()
+	{
+		GameUnitInfo a = default(GameUnitInfo);
+		using var server = LogIn(account => { a = AddUnit(account); a.lockFlag = 1; account.units[0] = a; account.gold = 1000; });
+		long gold = App.Instance.m_userData.Gold;
+		Client.SellGameUnit(a.uuid.ToString());
+		// the refusal ends the wait for the reply
+		Harness.Settle();
+
+		Assert.True(App.Instance.m_gameUnitList.ContainsKey(a.uuid.ToString()));
+		Assert.Equal(gold, App.Instance.m_userData.Gold);
+		Assert.Single(server.FindAccount(App.Instance.m_userData.m_uuid).units);
+		Done();
+	}
+
+	[Fact]
+	public void EnhanceAndEvolveGrowTheUnitAndUseUpTheMaterials()
+	{
+		GameUnitInfo target = default(GameUnitInfo), m1 = default(GameUnitInfo), m2 = default(GameUnitInfo);
+		using var server = LogIn(account => { target = AddUnit(account); m1 = AddUnit(account, 150); m2 = AddUnit(account); });
+
+		Client.RequestGameUnitEnhance(target.uuid.ToString(), new List<Guid> { m1.uuid });
+		Harness.Settle();
+		CardData card = Card(target);
+		Assert.Equal(250, card.Exp);
+		Assert.Equal(2, card.Level);
+		Assert.False(App.Instance.m_gameUnitList.ContainsKey(m1.uuid.ToString()));
+
+		Client.RequestGameUnitEvolve(target.uuid.ToString(), new List<Guid> { m2.uuid });
+		Harness.Settle();
+		Assert.Same(card, Card(target));
+		Assert.Equal(2, card.EvolutionRating);
+		Assert.Equal(10, card.LimitLevel);
+		Assert.Equal(400f, card.GetDefaultStat(CardData.Status.Attack));
+		Assert.Single(App.Instance.m_gameUnitList);
+		Done();
+	}
+
+	[Fact]
+	public void PromoteRaisesThePromotionAndItsGrowth()
+	{
+		GameUnitInfo target = default(GameUnitInfo);
+		using var server = LogIn(account => { target = Server.NewUnit(10010, 1, 1, 300); account.units.Add(target); account.multiPiece = 7; });
+		Client.RequestGameUnitPromote(target.uuid.ToString());
+		Harness.Settle();
+
+		CardData card = Card(target);
+		Assert.Equal(2, card.PromotionRating);
+		Assert.Equal(10012, card.PromotionID);
+		// level 3: two levels of the promotion's attack growth on the evolution's base
+		Assert.Equal(15 * 2 + 300f, card.GetDefaultStat(CardData.Status.Attack));
+		Assert.Equal(7, App.Instance.m_userData.ArcaneStone);
+		Done();
+	}
+
+	[Fact]
+	public void PassiveSkillMergeAndResetFillAndEmptyASlot()
+	{
+		GameUnitInfo target = default(GameUnitInfo), material = default(GameUnitInfo);
+		using var server = LogIn(account => { target = AddUnit(account); material = AddUnit(account); account.jewel = 60; });
+
+		Client.RequestGameUnitPassiveSkillMerge(target.uuid.ToString(), material.uuid.ToString());
+		Harness.Settle();
+		CardData card = Card(target);
+		Assert.Equal(101, card.PassiveSkillID2);
+		Assert.Equal(1, card.PassiveSkillLevel2);
+		Assert.False(App.Instance.m_gameUnitList.ContainsKey(material.uuid.ToString()));
+
+		Client.RequestGameUnitPassiveSkillReset(target.uuid.ToString(), Soul_PassiveSkill_Pos.PASSIVESKILL_POS2);
+		Harness.Settle();
+		Assert.Equal(0, card.PassiveSkillID2);
+		Assert.Equal(60 - Server.SkillResetJewel, App.Instance.m_userData.Jewel);
+		Done();
+	}
+
+	[Fact]
+	public void EatingFoodGivesExpAndUsesTheFood()
+	{
+		GameUnitInfo target = default(GameUnitInfo);
+		using var server = LogIn(account =>
+		{
+			target = AddUnit(account);
+			account.items.Add(new GameItemInfo { uuid = Guid.NewGuid(), referenceIndex = 301, itemType = ItemType.Item, itemCount = 3 });
+		});
+		App.Instance.SetItemCount(301, 3);
+
+		Client.RequestFoodEating(target.uuid.ToString(), new List<FoodEatingInfo> { new FoodEatingInfo { foodItemID = 301, eatingCount = 2 } });
+		Harness.Settle();
+		Assert.Equal(200, Card(target).Exp);
+		Assert.Equal(1, App.Instance.GetItemData(301).ItemCount);
+		Done();
+	}
+
+	[Fact]
+	public void HeroesListChangeAndCombine()
+	{
+		GameUnitInfo m1 = default(GameUnitInfo), m2 = default(GameUnitInfo);
+		using var server = LogIn(account =>
+		{
+			m1 = AddUnit(account);
+			m2 = AddUnit(account);
+			account.heroes.Add(new HeroInfo { heroRepIndex = 10010, highestSoulPromotion = (PromotionLevel)1, slotStatusList = new List<bool> { true, false } });
+			account.heroes.Add(new HeroInfo { heroRepIndex = 10020, highestSoulPromotion = (PromotionLevel)2, slotStatusList = new List<bool>() });
+			account.currentHero = 10010;
+		});
+		Client.RequestOwnHeroList();
+		Harness.Settle();
+		Assert.Equal(2, App.Instance.m_heroInfoList.Count);
+		Assert.Equal(10010, App.Instance.m_equippedHero.HeroBaseID);
+
+		Client.RequestHeroEquip(10020);
+		Client.RequestSoulCombineStart(10010, new List<Guid> { m1.uuid, m2.uuid });
+		Harness.Settle();
+		Assert.Equal(10020, App.Instance.m_equippedHero.HeroBaseID);
+		Assert.Equal(2, App.Instance.m_equippedHero.HighestSoulPromotion);
+		CardData combined = Assert.Single(App.Instance.m_gameUnitList.Values);
+		Assert.Equal(10010, combined.BaseID);
+		Assert.True(combined.m_isNewArrival);
+		Done();
+	}
+
+	[Fact]
+	public void EquipUnequipAndSellEquipment()
+	{
+		GameUnitInfo unit = default(GameUnitInfo);
+		EquipmentInfo sword = default(EquipmentInfo), spare = default(EquipmentInfo);
+		using var server = LogIn(account =>
+		{
+			unit = AddUnit(account);
+			sword = Server.NewEquipment(5001);
+			spare = Server.NewEquipment(5001);
+			account.equipment.Add(sword);
+			account.equipment.Add(spare);
+		});
+		Assert.Equal(2, App.Instance.m_equipmentList.Count);
+
+		Client.RequestInstallEquipment(sword.uuid.ToString(), unit.uuid.ToString());
+		Harness.Settle();
+		CardData card = Card(unit);
+		Assert.Equal(sword.uuid.ToString(), card.m_equipments[(int)EquipmentSlot.Weapon].UUID);
+		Assert.False(App.Instance.m_equipmentList.ContainsKey(sword.uuid.ToString()));
+
+		// the lists the lobby loads next time show the piece on the unit
+		Client.RequestOwnGameUnitList();
+		Client.RequestOwnEquipmentList();
+		Harness.Settle();
+		Assert.Equal(sword.uuid.ToString(), Card(unit).m_equipments[(int)EquipmentSlot.Weapon].UUID);
+		Assert.Single(App.Instance.m_equipmentList);
+
+		Client.RequestUnistallEquipment(sword.uuid.ToString(), unit.uuid.ToString());
+		Client.SellEquipment(spare.uuid.ToString());
+		Client.BuyEquipmentSlot();
+		Harness.Settle();
+		Assert.Null(Card(unit).m_equipments[(int)EquipmentSlot.Weapon]);
+		Assert.Equal(new[] { sword.uuid.ToString() }, App.Instance.m_equipmentList.Keys);
+		Assert.Equal(Server.SellPrice, App.Instance.m_userData.Gold);
+		Assert.Equal(100 + Server.SlotStep, App.Instance.m_userData.m_equipmentLimitCount);
+		Done();
+	}
+
+	[Fact]
+	public void EnhancingEquipmentUsesTheHammerAndRaisesTheLevel()
+	{
+		EquipmentInfo sword = default(EquipmentInfo);
+		using var server = LogIn(account =>
+		{
+			sword = Server.NewEquipment(5001);
+			account.equipment.Add(sword);
+			account.items.Add(new GameItemInfo { uuid = Guid.NewGuid(), referenceIndex = 301, itemType = ItemType.Item, itemCount = 4 });
+		});
+		Client.RequestEnhanceEquipment(sword.uuid.ToString(), Guid.Empty.ToString(), false, 301);
+		Harness.Settle();
+		Assert.Equal(1, App.Instance.m_equipmentList[sword.uuid.ToString()].Enhance);
+		Assert.Equal(3, App.Instance.GetItemData(301).ItemCount);
+
+		Client.RequestAutoEnhanceEquipment(sword.uuid.ToString(), Guid.Empty.ToString(), false, 3, 301);
+		Harness.Settle();
+		Assert.Equal(4, App.Instance.m_equipmentList[sword.uuid.ToString()].Enhance);
+		Assert.Null(App.Instance.GetItemData(301));
+		Done();
+	}
+
+	[Fact]
+	public void SmeltingAndPromotingEquipment()
+	{
+		GameUnitInfo unit = default(GameUnitInfo);
+		EquipmentInfo sword = default(EquipmentInfo), material = default(EquipmentInfo);
+		using var server = LogIn(account =>
+		{
+			sword = Server.NewEquipment(5001);
+			material = Server.NewEquipment(5001);
+			account.equipment.Add(sword);
+			account.equipment.Add(material);
+		});
+		Client.RequestSmeltingEquipment(sword.uuid, new List<Guid> { material.uuid }, Guid.Empty, false);
+		Harness.Settle();
+		Assert.Equal(100, App.Instance.m_equipmentList[sword.uuid.ToString()].Exp);
+		Assert.False(App.Instance.m_equipmentList.ContainsKey(material.uuid.ToString()));
+
+		Client.RequestPromotionEquipment(sword.uuid, Guid.Empty, false);
+		Harness.Settle();
+		Assert.Equal(5002, App.Instance.m_equipmentList[sword.uuid.ToString()].ReferenceIndex);
+		Done();
+	}
+}
