@@ -198,6 +198,12 @@ public partial class GamePacketHandler
 		return App.Instance.m_gameUnitList.TryGetValue(uuid.ToString(), out cardData) ? cardData : null;
 	}
 
+	// The lobby's panel manager, which shows the result pages, is in the scene.
+	static bool HasPanels
+	{
+		get { return Object.FindObjectOfType<sgs_PanelManager>() != null; }
+	}
+
 	static UnitInfomationView UnitInfoView
 	{
 		get { return PageUnitScreen.Instance != null ? PageUnitScreen.Instance.m_unitInfoView : null; }
@@ -659,7 +665,7 @@ public partial class GamePacketHandler
 		int clearedQuestIndex = App.Instance.m_mainQuestData != null ? App.Instance.m_mainQuestData.QuestIndex : 0;
 		App.Instance.m_mainQuestData = new MainQuestData(nextQuestIndex);
 		App.Instance.m_isFirstClearQuest = false;
-		PageMainQuestClear page = Util.GetPanelComponent<PageMainQuestClear>("MainQuestClear");
+		PageMainQuestClear page = HasPanels ? Util.GetPanelComponent<PageMainQuestClear>("MainQuestClear") : null;
 		if (page != null)
 		{
 			sgs_PanelManager.ShowScreen("MainQuestClear", "MainQuestClear");
@@ -752,7 +758,7 @@ public partial class GamePacketHandler
 				Object.Destroy(item.gameObject);
 		}
 		PopupManager.Instance.DestroyInputBlockPopup(true);
-		if (Util.GetPanelComponent<PageMessageReceive>("MessageReceive") != null)
+		if (HasPanels)
 			Util.ShowReceiveMessageDialog(resultInfo);
 		return true;
 	}
@@ -765,7 +771,8 @@ public partial class GamePacketHandler
 			if (deleteUUIDList.Contains(item.GetMailUUID()))
 				Object.Destroy(item.gameObject);
 		}
-		Util.ShowReceiveMessageDialog(allData);
+		if (HasPanels)
+			Util.ShowReceiveMessageDialog(allData);
 		return true;
 	}
 	bool CG_RequestMailConfirmAllCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestMailConfirmAllCancel", error); return true; }

@@ -309,4 +309,113 @@ public class UnitsTests
 		Assert.Equal(5002, App.Instance.m_equipmentList[sword.uuid.ToString()].ReferenceIndex);
 		Done();
 	}
+
+	// The quest data keeps its talk state in the device save.
+	static void AddPrivateDB() { new GameObject("PrivateDB").AddComponent<PrivateDBManager>(); }
+
+	[Fact]
+	public void MainQuestIsAcceptedClearedAndRewardedWithTheNextQuest()
+	{
+		using var server = LogIn(account => account.mainQuest = new MainQuestInfo { questIndex = 1001 });
+		AddPrivateDB();
+		Client.RequestMainQuestInfo();
+		Harness.Settle();
+		Assert.Equal(1001, App.Instance.m_mainQuestData.QuestIndex);
+		Assert.False(App.Instance.m_mainQuestData.m_isAccept);
+
+		Client.RequestMainQuestAccept(1001, true);
+		Client.RequestMainQuestStatusUpdate(1001, 1, 0);
+		Harness.Settle();
+		Assert.True(App.Instance.m_mainQuestData.m_isAccept);
+		Assert.True(App.Instance.m_mainQuestData.m_isComplete);
+
+		Client.RequestMainQuestReward(1001);
+		Harness.Settle();
+		Assert.Equal(1002, App.Instance.m_mainQuestData.QuestIndex);
+		Assert.False(App.Instance.m_mainQuestData.m_isAccept);
+		Assert.Equal(2, App.Instance.GetItemData(301).ItemCount);
+		Done();
+	}
+
+	[Fact]
+	public void RewardForAnUnclearedQuestIsRefused()
+	{
+		using var server = LogIn(account => account.mainQuest = new MainQuestInfo { questIndex = 1001, isAccept = true });
+		AddPrivateDB();
+		App.Instance.m_mainQuestData = new MainQuestData(1001, 0, 0, true, false);
+		Client.RequestMainQuestReward(1001);
+		Harness.Settle();
+		Assert.Equal(1001, App.Instance.m_mainQuestData.QuestIndex);
+		Assert.Null(App.Instance.GetItemData(301));
+		Assert.Equal(1001, server.FindAccount(App.Instance.m_userData.m_uuid).mainQuest.questIndex);
+		Done();
+	}
+
+	[Fact]
+	public void HeroQuestIsAcceptedAndRewarded()
+	{
+		using var server = LogIn(account => { account.heroQuest = new HeroQuestInfo { questIndex = 2001 }; account.currentHero = 10010; });
+		AddPrivateDB();
+		Client.RequestCurrentHeroQuestInfo();
+		Client.RequestCurrentHeroQuestAccept(2001);
+		Client.RequestCurrentHeroQuestStatusUpdate(2001, 1, 0);
+		Harness.Settle();
+		HeroQuestData quest = App.Instance.m_heroQuestData;
+		Assert.Equal(2001, quest.QuestIndex);
+		Assert.True(quest.m_isAccept);
+		Assert.True(quest.m_isComplete);
+
+		Client.RequestCurrentHeroQuestReward(2001);
+		Harness.Settle();
+		Assert.True(quest.m_isReceiveReward);
+		Assert.Equal(1, App.Instance.GetItemData(301).ItemCount);
+		Done();
+	}
+
+	[Fact]
+	public void ReceivingAMailGivesItsItemAndRemovesIt()
+	{
+		UserMailInfo mail = new UserMailInfo { uuid = Guid.NewGuid(), senderName = "GM", senderLogIndex = MailSenderLogIndex.Quest, remainSeconds = -1, attachedItemId = 301, attachedItemCount = 4 };
+		using var server = LogIn(account => account.mails.Add(mail));
+		new GameObject("Camera_EffectSpace").tag = "Camera_EffectSpace";
+		EngineHost.RegisterPrefab("ui/prefabs/Lobby/Common/InputBlockPopup", typeof(UIPanel));
+		ItemMessage item = new GameObject("Message").AddComponent<ItemMessage>();
+		item.Set(mail);
+
+		item.OnClickReceive();
+		Harness.Settle();
+		Harness.Pump(() => item == null);
+		Assert.Equal(4, App.Instance.GetItemData(301).ItemCount);
+		Assert.False(PopupManager.Instance.IsInstancedInputBlockPopup());
+		Assert.Empty(server.FindAccount(App.Instance.m_userData.m_uuid).mails);
+		Done();
+	}
+
+	[Fact]
+	public void GuideBookListsTheOwnedUnitsOnTheSoulBook()
+	{
+		using var server = LogIn(account => { AddUnit(account); AddUnit(account); });
+		PageSoulBook page = new GameObject("SoulBook").AddComponent<PageSoulBook>();
+		// one grid (start rating 1) whose rows are soul book items
+		GameObject row = new GameObject("soul_book_item");
+		row.AddComponent<ItemSoulBook>().m_unitPortraits = Enumerable.Range(0, 3).Select(i =>
+		{
+			GameObject portrait = new GameObject("Portrait" + i);
+			portrait.transform.parent = row.transform;
+			return portrait.AddComponent<ItemUnitPortrait>();
+		}).ToArray();
+		row.SetActive(false);
+		GridManager grid = new GameObject("Grid").AddComponent<GridManager>();
+		grid.transform.parent = new GameObject("Rating1").transform;
+		grid.m_prefab = row;
+		page.m_heroGridList = new[] { grid };
+		page.m_propertyToggleMenu = Enumerable.Range(0, 5).Select(i => new GameObject("Toggle").AddComponent<UIToggle>()).ToArray();
+		Client.RequestUnitGuideBookInfo(SoulProperty.LIGHT);
+		Harness.Settle();
+
+		Assert.Equal("1", page.m_curSoulCount.text);
+		Assert.Equal("1", page.m_maxSoulCount.text);
+		Assert.True(page.m_illustHolder.activeSelf);
+		Done();
+	}
 }
