@@ -516,7 +516,12 @@ public partial class GamePacketHandler
 			equipData.UpdateEnhanceData(enhanceValue, newPassiveID, newOptionValue);
 		return true;
 	}
-	bool CG_RequestEnhanceEquipmentCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestEnhanceEquipmentCancel", error); return true; }
+	bool CG_RequestEnhanceEquipmentCancel(HostID remote, RmiContext rmiContext, PacketError error)
+	{
+		ClientErrorMessage.ServerErrorMessage("CG_RequestEnhanceEquipmentCancel", error);
+		if (EquipmentView != null) EquipmentView.CancelEquipmentEnhance();
+		return true;
+	}
 	bool CG_RequestAutoEnhancEquipmentOK(HostID remote, RmiContext rmiContext, System.Guid enhancedEquipUUID, EquipmentInfo equipInfo, long ownGold, long useGold, int enchanceCount, int itemIdx, int itemCount)
 	{
 		App.Instance.m_userData.Gold = ownGold;
@@ -569,7 +574,12 @@ public partial class GamePacketHandler
 			}
 		}
 	}
-	bool CG_RequestAutoEnhancEquipmentCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestAutoEnhancEquipmentCancel", error); return true; }
+	bool CG_RequestAutoEnhancEquipmentCancel(HostID remote, RmiContext rmiContext, PacketError error)
+	{
+		ClientErrorMessage.ServerErrorMessage("CG_RequestAutoEnhancEquipmentCancel", error);
+		if (EquipmentView != null) EquipmentView.CancelEquipmentEnhance();
+		return true;
+	}
 	bool CG_SellEquipmentOK(HostID remote, RmiContext rmiContext, List<System.Guid> soldEquipmentList, long soldGold, long ownGold)
 	{
 		App.Instance.m_userData.Gold = ownGold;
@@ -762,7 +772,13 @@ public partial class GamePacketHandler
 			Util.ShowReceiveMessageDialog(resultInfo);
 		return true;
 	}
-	bool CG_RequestMailConfirmCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestMailConfirmCancel", error); return true; }
+	// The mail row blocked input when it sent the request.
+	bool CG_RequestMailConfirmCancel(HostID remote, RmiContext rmiContext, PacketError error)
+	{
+		ClientErrorMessage.ServerErrorMessage("CG_RequestMailConfirmCancel", error);
+		PopupManager.Instance.DestroyInputBlockPopup(true);
+		return true;
+	}
 	// The receive page adds the amounts to the user as it lists them.
 	bool CG_RequestMailConfirmAllOK(HostID remote, RmiContext rmiContext, List<System.Guid> deleteUUIDList, MailConfirmAllData allData)
 	{

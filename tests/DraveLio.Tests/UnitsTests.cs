@@ -215,7 +215,17 @@ public class UnitsTests
 		Assert.Equal(2, App.Instance.m_heroInfoList.Count);
 		Assert.Equal(10010, App.Instance.m_equippedHero.HeroBaseID);
 
-		Client.RequestHeroEquip(10020);
+		// the hero list page with 10020 picked over the equipped 10010
+		new GameObject("Main Camera").AddComponent<Camera>().tag = "MainCamera";
+		GameObject heroScreen = new GameObject("Hero");
+		heroScreen.SetActive(false);
+		PageHero page = heroScreen.AddComponent<PageHero>();
+		page.m_heroQuestView = new GameObject("HeroQuest").AddComponent<HeroQuestView>();
+		page.m_mainQuestView = new GameObject("MainQuest").AddComponent<MainQuestView>();
+		heroScreen.SetActive(true);
+		typeof(PageHero).GetField("m_prevHeroBaseID", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(page, 10010);
+		typeof(PageHero).GetField("m_curHeroBaseID", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(page, 10020);
+		page.ChangeHero();
 		Client.RequestSoulCombineStart(10010, new List<Guid> { m1.uuid, m2.uuid });
 		Harness.Settle();
 		Assert.Equal(10020, App.Instance.m_equippedHero.HeroBaseID);
@@ -416,6 +426,24 @@ public class UnitsTests
 		Assert.Equal("1", page.m_curSoulCount.text);
 		Assert.Equal("1", page.m_maxSoulCount.text);
 		Assert.True(page.m_illustHolder.activeSelf);
+		Done();
+	}
+
+	[Fact]
+	public void RefusedMailConfirmLiftsTheInputBlockAndGivesNothing()
+	{
+		using var server = LogIn(null);
+		new GameObject("Camera_EffectSpace").tag = "Camera_EffectSpace";
+		EngineHost.RegisterPrefab("ui/prefabs/Lobby/Common/InputBlockPopup", typeof(UIPanel));
+		ItemMessage item = new GameObject("Message").AddComponent<ItemMessage>();
+		item.Set(new UserMailInfo { uuid = Guid.NewGuid(), senderLogIndex = MailSenderLogIndex.Quest, attachedItemId = 301, attachedItemCount = 4 });
+
+		item.OnClickReceive();
+		Assert.True(PopupManager.Instance.IsInstancedInputBlockPopup());
+		Harness.Settle();
+		Assert.False(PopupManager.Instance.IsInstancedInputBlockPopup());
+		Assert.Null(App.Instance.GetItemData(301));
+		Assert.True(item != null);
 		Done();
 	}
 }
