@@ -10,24 +10,25 @@ namespace UnityPlayer
 		/// <summary>The managers every battle scene carries besides its IngameBase subclass.</summary>
 		static readonly Type[] Battle =
 		{
-			typeof(UnitManager), typeof(WaveSystemManager), typeof(ZoneManager), typeof(BattleCamera), typeof(IngameUIMain),
+			typeof(UICameras), typeof(BattleCameras), typeof(UnitManager), typeof(WaveSystemManager), typeof(ZoneManager), typeof(BattleCamera), typeof(IngameUIMain),
 			typeof(SkillTimeScaler), typeof(ParticlePlayer), typeof(AutoPlaySkillSystem), typeof(MonsterCostManager), typeof(SoulChangeButton),
+			typeof(IngameUISub), typeof(IngameStatistics), typeof(ItemDropEffecter),
 		};
 
 		public static void Register()
 		{
 			Register(SCENE_STATE.Patch.ToString(), typeof(PatchSceneObjects));
-			Register(SCENE_STATE.Login.ToString(), typeof(LoginScene));
+			Register(SCENE_STATE.Login.ToString(), typeof(UICameras), typeof(LoginScene));
 			Register("Loading", typeof(Loading));
-			Register(SCENE_STATE.Lobby.ToString(),
+			Register(SCENE_STATE.Lobby.ToString(), typeof(UICameras), typeof(LobbyCameras),
 				typeof(sgs_PanelManager), typeof(PageTopInfo), typeof(LobbyUnitConteManager), typeof(AutoShowScreen), typeof(Lobby));
 			Register(SCENE_STATE.Game_Adventure.ToString(), With(Battle, typeof(GameField)));
 			Register(SCENE_STATE.Game_PVP.ToString(), With(Battle, typeof(GamePVP)));
 			// No class of its own: boss raids run in the adventure field, IngameBase takes the BOSS_RAID branches.
 			Register(SCENE_STATE.Game_Boss.ToString(), With(Battle, typeof(GameField)));
-			Register(SCENE_STATE.CutScene_Tutorial1.ToString(), typeof(CutSceneTutorial1));
-			Register(SCENE_STATE.CutScene.ToString(), typeof(CutScene));
-			Register(SCENE_STATE.CutScene_Ending.ToString(), typeof(CutSceneEnding));
+			Register(SCENE_STATE.CutScene_Tutorial1.ToString(), typeof(UICameras), typeof(CutSceneTutorial1));
+			Register(SCENE_STATE.CutScene.ToString(), typeof(UICameras), typeof(CutScene));
+			Register(SCENE_STATE.CutScene_Ending.ToString(), typeof(UICameras), typeof(CutSceneEnding));
 			Register(SCENE_STATE.Game_Tutorial.ToString(), With(Battle, typeof(GameTutorial)));
 			Register(SCENE_STATE.Game_TrainingGround.ToString(), With(Battle, typeof(TrainingGroundUserScript), typeof(GameTrainingGround)));
 			Register(SCENE_STATE.Game_GuildWar.ToString(), With(Battle, typeof(GameGuildWar)));
@@ -88,6 +89,46 @@ namespace UnityPlayer
 			splash.AddComponent<UISpriteAnimation>();
 
 			screen.SetActive(true);
+		}
+	}
+
+	/// <summary>The tagged cameras and roots a scene's scripts look up by tag or name.</summary>
+	public abstract class SceneObjects : MonoBehaviour
+	{
+		protected static GameObject Tagged(string tag, params Type[] components)
+		{
+			GameObject go = new GameObject(tag, components);
+			go.tag = tag;
+			return go;
+		}
+	}
+
+	/// <summary>Every UI scene's effect-space camera, under which popups and effects open.</summary>
+	public class UICameras : SceneObjects
+	{
+		void Awake() { Tagged("Camera_EffectSpace", typeof(Camera)); }
+	}
+
+	/// <summary>The lobby's unit-space camera and its top-info bar, which the lobby finds by tag.</summary>
+	public class LobbyCameras : SceneObjects
+	{
+		void Awake()
+		{
+			Tagged("Camera_UnitSpace", typeof(Camera));
+			PageTopInfo topInfo = FindObjectOfType<PageTopInfo>();
+			if (topInfo != null) topInfo.gameObject.tag = "PageTopInfo";
+		}
+	}
+
+	/// <summary>A battle scene's UI root, its UI camera and the drop effect's own camera.</summary>
+	public class BattleCameras : SceneObjects
+	{
+		void Awake()
+		{
+			new GameObject("UI");
+			Tagged("Camera_IngameUIMain", typeof(Camera), typeof(CameraAspectSetter));
+			ItemDropEffecter drop = FindObjectOfType<ItemDropEffecter>();
+			if (drop != null && drop.m_cameraObject.GetComponent<Camera>() == null) drop.m_cameraObject.AddComponent<Camera>();
 		}
 	}
 }
