@@ -250,7 +250,7 @@ namespace UnityEngine
         {
             if (t == typeof(GameObject) || typeof(Component).IsAssignableFrom(t))
             {
-                var go = new GameObject(name, true);
+                var go = new GameObject(name, true) { m_blank = true };
                 if (t == typeof(GameObject))
                 {
                     Type[] comps;

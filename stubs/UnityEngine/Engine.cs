@@ -292,7 +292,7 @@ namespace UnityEngine
                         {
                             Type ct = ft == typeof(GameObject) || ft == typeof(Transform) ? ft : Concrete(ft);
                             if (ct == null) continue;
-                            var child = new GameObject(f.Name, mb.m_go.m_asset);
+                            var child = new GameObject(f.Name, mb.m_go.m_asset) { m_blank = true };
                             child.transform.SetParent(mb.transform, false);
                             object v = child;
                             if (ft == typeof(Transform)) v = child.transform;
@@ -414,6 +414,7 @@ namespace UnityEngine
         {
             var go = new GameObject(src.m_name) { layer = src.layer, tag = src.tag };
             go.m_active = src.m_active;
+            go.m_blank = src.m_blank;
             map[src] = go;
             map[src.transform] = go.transform;
             go.transform.m_lp = src.transform.m_lp; go.transform.m_lr = src.transform.m_lr; go.transform.m_ls = src.transform.m_ls;

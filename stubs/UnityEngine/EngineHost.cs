@@ -17,7 +17,9 @@
 //   Wiring    AddComponent (also for a scene's root components) gives each null serialized field (public or [SerializeField])
 //             that a game class declares, of type GameObject or of an engine/plug-in component type, a new blank child object
 //             carrying that component, before Awake; arrays/Lists of such types become empty. Plug-in classes' own fields and
-//             fields of the game's own types stay as they are.
+//             fields of the game's own types stay as they are. Such blank objects (and blank prefab placeholders and their
+//             copies) gain a component when a Unity-4 shortcut (.animation, .camera, .collider, .renderer, .rigidbody,
+//             .particleSystem, .audio) asks for it; GetComponent stays exact.
 //   Copies    Instantiate copies serialized fields of Unity-serializable types (references into the copied hierarchy point at
 //             the copies; [Serializable] data is copied deeply); other private state starts as the constructor leaves it.
 //   Frames    RunFrame() / RunFrames(n) / RunFrames(n, untilQuit) advance the frame clock by TimeStep (default 1/30 s) per frame:

@@ -76,13 +76,13 @@ namespace UnityEngine
         public string tag { get { return m_go.tag; } set { m_go.tag = value; } }
         public bool CompareTag(string t) { return m_go != null && m_go.CompareTag(t); }
 
-        public Animation animation { get { return GetComponent<Animation>(); } }
-        public Camera camera { get { return GetComponent<Camera>(); } }
-        public Collider collider { get { return GetComponent<Collider>(); } }
-        public Renderer renderer { get { return GetComponent<Renderer>(); } }
-        public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
-        public ParticleSystem particleSystem { get { return GetComponent<ParticleSystem>(); } }
-        public AudioSource audio { get { return GetComponent<AudioSource>(); } }
+        public Animation animation { get { return m_go?.animation; } }
+        public Camera camera { get { return m_go?.camera; } }
+        public Collider collider { get { return m_go?.collider; } }
+        public Renderer renderer { get { return m_go?.renderer; } }
+        public Rigidbody rigidbody { get { return m_go?.rigidbody; } }
+        public ParticleSystem particleSystem { get { return m_go?.particleSystem; } }
+        public AudioSource audio { get { return m_go?.audio; } }
 
         public T GetComponent<T>() { return m_go != null ? m_go.GetComponent<T>() : default(T); }
         public Component GetComponent(Type type) { return m_go?.GetComponent(type); }
@@ -130,7 +130,7 @@ namespace UnityEngine
     public sealed class GameObject : Object
     {
         internal readonly List<Component> m_components = new List<Component>();
-        internal bool m_active = true, m_asset, m_dontDestroy;
+        internal bool m_active = true, m_asset, m_dontDestroy, m_blank;
         readonly Transform m_transform;
         string m_tag = "Untagged";
 
@@ -180,13 +180,19 @@ namespace UnityEngine
         }
         public bool isStatic { get; set; }
 
-        public Animation animation { get { return GetComponent<Animation>(); } }
-        public Camera camera { get { return GetComponent<Camera>(); } }
-        public Collider collider { get { return GetComponent<Collider>(); } }
-        public Renderer renderer { get { return GetComponent<Renderer>(); } }
-        public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
-        public ParticleSystem particleSystem { get { return GetComponent<ParticleSystem>(); } }
-        public AudioSource audio { get { return GetComponent<AudioSource>(); } }
+        // A blank object (standing in for scene or prefab content the data lacks) gains the component a shortcut asks for.
+        T Shortcut<T>() where T : Component
+        {
+            T c = GetComponent<T>();
+            return c == null && m_blank && !m_destroyed ? (T)Engine.AddComponent(this, typeof(T), true) : c;
+        }
+        public Animation animation { get { return Shortcut<Animation>(); } }
+        public Camera camera { get { return Shortcut<Camera>(); } }
+        public Collider collider { get { return Shortcut<Collider>(); } }
+        public Renderer renderer { get { return Shortcut<Renderer>(); } }
+        public Rigidbody rigidbody { get { return Shortcut<Rigidbody>(); } }
+        public ParticleSystem particleSystem { get { return Shortcut<ParticleSystem>(); } }
+        public AudioSource audio { get { return Shortcut<AudioSource>(); } }
 
         public T AddComponent<T>() where T : Component { return (T)Engine.AddComponent(this, typeof(T), true); }
         public Component AddComponent(Type type) { return Engine.AddComponent(this, type, true); }
