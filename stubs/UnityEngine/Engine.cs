@@ -201,7 +201,7 @@ namespace UnityEngine
             foreach (RequireComponent rc in ct.GetCustomAttributes(typeof(RequireComponent), true))
                 foreach (var rt in new[] { rc.m_Type0, rc.m_Type1, rc.m_Type2 })
                     if (rt != null && go.GetComponent(rt) == null) AddComponent(go, rt, lifecycle);
-            var c = (Component)Activator.CreateInstance(ct, true);
+            var c = NewComponent(ct);
             c.m_go = go;
             go.m_components.Add(c);
             if (c is MonoBehaviour mb)
@@ -211,6 +211,20 @@ namespace UnityEngine
                 if (lifecycle && !S.suspend && go.activeInHierarchy) Activate(mb);
             }
             return c;
+        }
+        // A constructor or field initializer that throws is logged, as Unity does, and the component is made without it.
+        static Component NewComponent(Type t)
+        {
+            try { return (Component)Activator.CreateInstance(t, true); }
+            catch (TargetInvocationException e)
+            {
+                LogException(e.InnerException ?? e);
+                var c = (Component)RuntimeHelpers.GetUninitializedObject(t);
+                c.m_id = Object.NewId(); c.m_name = "";
+                if (c is Behaviour b) b.m_enabled = true;
+                if (c is MonoBehaviour mb) mb.InitFields();
+                return c;
+            }
         }
         static void Activate(MonoBehaviour mb)
         {
@@ -422,7 +436,7 @@ namespace UnityEngine
             foreach (var c in src.m_components)
             {
                 if (c is Transform || c.m_destroyed) continue;
-                var n = (Component)Activator.CreateInstance(c.GetType(), true);
+                var n = NewComponent(c.GetType());
                 n.m_go = go;
                 go.m_components.Add(n);
                 if (n is MonoBehaviour mb) S.behaviours.Add(mb);

@@ -8,7 +8,8 @@ namespace UnityEngine
     public class MonoBehaviour : Behaviour
     {
         internal bool m_awoken, m_started;
-        internal readonly List<Engine.Invocation> m_invokes = new List<Engine.Invocation>();
+        internal List<Engine.Invocation> m_invokes = new List<Engine.Invocation>();
+        internal void InitFields() { m_invokes = new List<Engine.Invocation>(); }
 
         public bool useGUILayout { get; set; }
         public static void print(object message) { Debug.Log(message); }
