@@ -143,20 +143,29 @@ namespace UnityEngine
     // The request goes to the mapped address; the name the code used travels in the X-Forwarded-Host header. Unmapped outside hosts fail.
     internal static class HostMap
     {
-        static Dictionary<string, string> s_map;
+        static readonly Dictionary<string, string> s_manual = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+        static Dictionary<string, string> s_env;
+        static string s_envKey;
+        // Read again whenever the variables (or the file's time) change; MapHost entries come on top.
         internal static Dictionary<string, string> Entries
         {
             get
             {
-                lock (typeof(HostMap))
+                lock (s_manual)
                 {
-                    if (s_map != null) return s_map;
-                    var m = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-                    string file = Environment.GetEnvironmentVariable("DRAVELIO_HOSTS_FILE");
-                    if (!string.IsNullOrEmpty(file) && File.Exists(file))
-                        foreach (var line in File.ReadAllLines(file)) Parse(line.Split('#')[0], m);
-                    Parse(Environment.GetEnvironmentVariable("DRAVELIO_HOSTS"), m);
-                    return s_map = m;
+                    string file = Environment.GetEnvironmentVariable("DRAVELIO_HOSTS_FILE"), hosts = Environment.GetEnvironmentVariable("DRAVELIO_HOSTS");
+                    bool hasFile = !string.IsNullOrEmpty(file) && File.Exists(file);
+                    string key = file + "|" + hosts + "|" + (hasFile ? File.GetLastWriteTimeUtc(file).Ticks : 0);
+                    if (s_env == null || key != s_envKey)
+                    {
+                        var m = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+                        if (hasFile) foreach (var line in File.ReadAllLines(file)) Parse(line.Split('#')[0], m);
+                        Parse(hosts, m);
+                        s_env = m; s_envKey = key;
+                    }
+                    var all = new Dictionary<string, string>(s_env, StringComparer.OrdinalIgnoreCase);
+                    foreach (var kv in s_manual) all[kv.Key] = kv.Value;
+                    return all;
                 }
             }
         }
@@ -169,12 +178,12 @@ namespace UnityEngine
                 if (i > 0) m[e.Substring(0, i).Trim()] = e.Substring(i + 1).Trim();
             }
         }
-        internal static void Set(string host, string target) { lock (typeof(HostMap)) Entries[host] = target; }
-        internal static void Clear() { lock (typeof(HostMap)) s_map = null; }
+        internal static void Set(string host, string target) { lock (s_manual) s_manual[host] = target; }
         internal static Uri Map(Uri uri)
         {
             string t;
-            if (!Entries.TryGetValue(uri.Authority, out t) && !Entries.TryGetValue(uri.Host, out t))
+            var entries = Entries;
+            if (!entries.TryGetValue(uri.Authority, out t) && !entries.TryGetValue(uri.Host, out t))
                 return uri.IsLoopback ? uri : null;
             var b = new UriBuilder(uri);
             int colon = t.LastIndexOf(':');
