@@ -24,61 +24,219 @@ public partial class GamePacketHandler
 	}
 
 	bool CG_RequestLastSentPacketRetryCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestLastSentPacketRetryCancel", error); return true; }
-	bool CG_LoginOK(HostID remote, RmiContext rmiContext, GameLoginInfo loginInfo, LoginUserType userType, long openContentValue) { Debug.Log("CG_LoginOK"); return true; }
+	bool CG_LoginOK(HostID remote, RmiContext rmiContext, GameLoginInfo loginInfo, LoginUserType userType, long openContentValue)
+	{
+		SetLoginInfo(loginInfo, userType);
+		App.Instance.m_openContentsValue = openContentValue;
+		if (LoginScene.Instance != null) LoginScene.Instance.GameServerLoginOK();
+		return true;
+	}
+	// The user's record as the server keeps it, sent at every log-in (CG_LoginOK, CG_LoginInstantlyOK).
+	void SetLoginInfo(GameLoginInfo info, LoginUserType userType)
+	{
+		UserData user = App.Instance.m_userData;
+		user.m_uuid = info.loginID;
+		user.m_nickName = info.nickName;
+		user.m_userType = userType;
+		user.m_isFirstConnect = userType == LoginUserType.Newbi;
+		user.Exp = info.exp;
+		user.ArenaHonorLevel = Util.GetArenaHonorLevel(info.arenaExp);
+		user.m_vipData.VipExp = info.vipExp;
+		user.Gold = info.ownedMoney;
+		user.UpdateJewel(info.ownedJewel, true);
+		user.Topaz = info.ownedTopaz;
+		user.Ruby = info.ownedRuby;
+		user.ArcaneStone = info.ownedMultiPiece;
+		user.m_firstCash = info.hasPurchasedGem;
+		user.m_vipData.ClearTicket = info.clearTicket;
+		user.m_vipData.MonthVipDay = info.premiumServiceRemainDays;
+		user.m_vipData.DailyContentsUseInfo = info.contentsUseInfo;
+		user.StaminaInfo = info.staminaInfo;
+		user.m_tutorialState = info.battleTutorialStatus;
+		user.m_tutorialSeqPlay = (TUTORIAL_SEQ_PLAY)info.tutorialSeq;
+		user.FriendshipPoint = info.ownFriendPoint;
+	}
 	bool CG_LoginCancel(HostID remote, RmiContext rmiContext, PacketError error)
 	{
 		ClientErrorMessage.ServerErrorMessage("CG_LoginCancel", error);
 		if (LoginScene.Instance != null) LoginScene.Instance.GameServerLoginCancel();
 		return true;
 	}
-	bool CG_RegisterUserOK(HostID remote, RmiContext rmiContext, AuthUserInfo user) { Debug.Log("CG_RegisterUserOK"); return true; }
+	bool CG_RegisterUserOK(HostID remote, RmiContext rmiContext, AuthUserInfo user)
+	{
+		// The new user is kept on this device under the selected server, then logged in.
+		App.Instance.m_userData.m_worldID = user.worldID;
+		PrivateDBManager.Instance.m_account.CreateUser(PrivateDBManager.Instance.m_gameSetting.m_selected_server, user.userUUID.ToString());
+		PrivateDBManager.Instance.m_account.Save();
+		PrivateDBManager.Instance.m_gameSetting.Save();
+		PacketManager.Instance.gameClient.RequestLogin(user.userUUID);
+		return true;
+	}
 	bool CG_RegisterUserCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RegisterUserCancel", error); return true; }
-	bool CG_HeartbeatOK(HostID remote, RmiContext rmiContext, StaminaInfo staminaInfo) { Debug.Log("CG_HeartbeatOK"); return true; }
+	bool CG_HeartbeatOK(HostID remote, RmiContext rmiContext, StaminaInfo staminaInfo)
+	{
+		App.Instance.m_userData.StaminaInfo = staminaInfo;
+		return true;
+	}
 	bool CG_HeartbeatCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_HeartbeatCancel", error); return true; }
-	bool GC_ForceLogout(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("GC_ForceLogout", error); return true; }
-	bool CG_LoginInstantlyOK(HostID remote, RmiContext rmiContext, GameLoginInfo loginInfo, LoginUserType userType) { Debug.Log("CG_LoginInstantlyOK"); return true; }
+	bool GC_ForceLogout(HostID remote, RmiContext rmiContext, PacketError error)
+	{
+		// The server has closed this session: no request goes out any more, and the message leads back to log-in.
+		PacketManager.Instance.DisConnect(true);
+		ClientErrorMessage.ServerErrorMessage("GC_ForceLogout", error, App.Instance.ReStart);
+		return true;
+	}
+	bool CG_LoginInstantlyOK(HostID remote, RmiContext rmiContext, GameLoginInfo loginInfo, LoginUserType userType)
+	{
+		SetLoginInfo(loginInfo, userType);
+		return true;
+	}
 	bool CG_LoginInstantlyCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_LoginInstantlyCancel", error); return true; }
-	bool CG_RequestUserUUIDByNicknameOK(HostID remote, RmiContext rmiContext, System.Guid uuid) { Debug.Log("CG_RequestUserUUIDByNicknameOK"); return true; }
+	bool CG_RequestUserUUIDByNicknameOK(HostID remote, RmiContext rmiContext, System.Guid uuid)
+	{
+		if (LoginScene.Instance != null) LoginScene.Instance.AckUUIDNickLoginOK(uuid);
+		return true;
+	}
 	bool CG_RequestUserUUIDByNicknameCancel(HostID remote, RmiContext rmiContext, PacketError error)
 	{
 		ClientErrorMessage.ServerErrorMessage("CG_RequestUserUUIDByNicknameCancel", error);
 		if (LoginScene.Instance != null) LoginScene.Instance.AckUUIDNickLoginCancel();
 		return true;
 	}
-	bool CG_RequestEventListOK(HostID remote, RmiContext rmiContext, List<EventData> eventDataList) { Debug.Log("CG_RequestEventListOK"); return true; }
+	bool CG_RequestEventListOK(HostID remote, RmiContext rmiContext, List<EventData> eventDataList)
+	{
+		GameEvent.Instance.SetEvents(eventDataList);
+		if (Lobby.Instance != null) Lobby.Instance.CheckEventButtonState();
+		return true;
+	}
 	bool CG_RequestEventListCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestEventListCancel", error); return true; }
-	bool CG_RequestExpansionEventListOK(HostID remote, RmiContext rmiContext, List<CommonExpansionEventData> promotionDataList, List<LevelArrivalEventData> levelArrivalList) { Debug.Log("CG_RequestExpansionEventListOK"); return true; }
+	bool CG_RequestExpansionEventListOK(HostID remote, RmiContext rmiContext, List<CommonExpansionEventData> promotionDataList, List<LevelArrivalEventData> levelArrivalList)
+	{
+		GameEvent.Instance.SetExpasionEvent(promotionDataList);
+		GameEvent.Instance.SetLevelArrivalEvents(levelArrivalList);
+		if (Lobby.Instance != null) Lobby.Instance.CheckEventButtonState();
+		return true;
+	}
 	bool CG_RequestExpansionEventListCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestExpansionEventListCancel", error); return true; }
-	bool CG_RequestExpansionEventRewardOK(HostID remote, RmiContext rmiContext, ExpansionEventType eventType, short rewardIndex, List<ItemResultInfo> rewardList) { Debug.Log("CG_RequestExpansionEventRewardOK"); return true; }
-	bool CG_RequestExpansionEventRewardCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestExpansionEventRewardCancel", error); return true; }
-	bool CG_RequestNoticeListOK(HostID remote, RmiContext rmiContext, List<NoticeInfo> NoticeInfoList) { Debug.Log("CG_RequestNoticeListOK"); return true; }
+	bool CG_RequestExpansionEventRewardOK(HostID remote, RmiContext rmiContext, ExpansionEventType eventType, short rewardIndex, List<ItemResultInfo> rewardList)
+	{
+		GameEvent.Instance.IsProgressExpansionEventReward = false;
+		GameEvent.Instance.UpdateExpasionEventReward(eventType, rewardIndex);
+		for (int i = 0; i < rewardList.Count; ++i)
+			App.Instance.ProcessItemResultInfo(rewardList[i]);
+		if (PageEventRewardAll.Instance != null) PageEventRewardAll.Instance.OnShow();
+		if (Lobby.Instance != null) Lobby.Instance.UpdateTopInfos();
+		return true;
+	}
+	bool CG_RequestExpansionEventRewardCancel(HostID remote, RmiContext rmiContext, PacketError error)
+	{
+		ClientErrorMessage.ServerErrorMessage("CG_RequestExpansionEventRewardCancel", error);
+		GameEvent.Instance.IsProgressExpansionEventReward = false;
+		return true;
+	}
+	bool CG_RequestNoticeListOK(HostID remote, RmiContext rmiContext, List<NoticeInfo> NoticeInfoList)
+	{
+		GameEvent.Instance.SetUpdateNotices(NoticeInfoList);
+		return true;
+	}
 	bool CG_RequestNoticeListCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestNoticeListCancel", error); return true; }
-	bool CG_RequestTutorialSequenceOK(HostID remote, RmiContext rmiContext, BattleTutorialStatus battleTutorialStatus, short tutorialSeq) { Debug.Log("CG_RequestTutorialSequenceOK"); return true; }
+	bool CG_RequestTutorialSequenceOK(HostID remote, RmiContext rmiContext, BattleTutorialStatus battleTutorialStatus, short tutorialSeq)
+	{
+		App.Instance.m_userData.m_tutorialState = battleTutorialStatus;
+		App.Instance.m_userData.m_tutorialSeqPlay = (TUTORIAL_SEQ_PLAY)tutorialSeq;
+		return true;
+	}
 	bool CG_RequestTutorialSequenceCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestTutorialSequenceCancel", error); return true; }
-	bool CG_RequestTutorialSequenceUpdateOK(HostID remote, RmiContext rmiContext, short sequenceIndex) { Debug.Log("CG_RequestTutorialSequenceUpdateOK"); return true; }
+	bool CG_RequestTutorialSequenceUpdateOK(HostID remote, RmiContext rmiContext, short sequenceIndex)
+	{
+		App.Instance.m_userData.m_tutorialSeqPlay = (TUTORIAL_SEQ_PLAY)sequenceIndex;
+		return true;
+	}
 	bool CG_RequestTutorialSequenceUpdateCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestTutorialSequenceUpdateCancel", error); return true; }
-	bool CG_RequestBattleTutorialSkipOK(HostID remote, RmiContext rmiContext, BattleTutorialStatus battleTutorialStatus) { Debug.Log("CG_RequestBattleTutorialSkipOK"); return true; }
+	bool CG_RequestBattleTutorialSkipOK(HostID remote, RmiContext rmiContext, BattleTutorialStatus battleTutorialStatus)
+	{
+		App.Instance.m_userData.m_tutorialState = battleTutorialStatus;
+		if (PageTutorialSkipDialogue.Instance != null) PageTutorialSkipDialogue.Instance.InGameTutorialSkipReward();
+		return true;
+	}
 	bool CG_RequestBattleTutorialSkipCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestBattleTutorialSkipCancel", error); return true; }
-	bool CG_RequestBattleTutorialCompleteOK(HostID remote, RmiContext rmiContext, BattleTutorialStatus battleTutorialStatus, int rewardJewelCount) { Debug.Log("CG_RequestBattleTutorialCompleteOK"); return true; }
+	bool CG_RequestBattleTutorialCompleteOK(HostID remote, RmiContext rmiContext, BattleTutorialStatus battleTutorialStatus, int rewardJewelCount)
+	{
+		App.Instance.m_userData.m_tutorialState = battleTutorialStatus;
+		App.Instance.m_userData.UpdateJewel(App.Instance.m_userData.Jewel + rewardJewelCount);
+		if (PageTutorialReward.Instance != null) PageTutorialReward.Instance.InGameTutorialCompleteReward();
+		return true;
+	}
 	bool CG_RequestBattleTutorialCompleteCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestBattleTutorialCompleteCancel", error); return true; }
-	bool CG_RequestBattleTutorialRewindOK(HostID remote, RmiContext rmiContext, BattleTutorialStatus battleTutorialStatus) { Debug.Log("CG_RequestBattleTutorialRewindOK"); return true; }
+	bool CG_RequestBattleTutorialRewindOK(HostID remote, RmiContext rmiContext, BattleTutorialStatus battleTutorialStatus)
+	{
+		App.Instance.m_userData.m_tutorialState = battleTutorialStatus;
+		return true;
+	}
 	bool CG_RequestBattleTutorialRewindCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestBattleTutorialRewindCancel", error); return true; }
-	bool CG_RequestTutorialBattleStageCompleteOK(HostID remote, RmiContext rmiContext, List<ItemResultInfo> itemResultInfoList) { Debug.Log("CG_RequestTutorialBattleStageCompleteOK"); return true; }
+	bool CG_RequestTutorialBattleStageCompleteOK(HostID remote, RmiContext rmiContext, List<ItemResultInfo> itemResultInfoList)
+	{
+		for (int i = 0; i < itemResultInfoList.Count; ++i)
+			App.Instance.ProcessItemResultInfo(itemResultInfoList[i]);
+		if (GameTrainingGround.InstanceChild != null) GameTrainingGround.InstanceChild.AckClearOKTrainingGround(itemResultInfoList);
+		return true;
+	}
 	bool CG_RequestTutorialBattleStageCompleteCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestTutorialBattleStageCompleteCancel", error); return true; }
-	bool CG_RequestTutorialBattleStageCompleteStatusOK(HostID remote, RmiContext rmiContext, List<bool> statusList) { Debug.Log("CG_RequestTutorialBattleStageCompleteStatusOK"); return true; }
+	bool CG_RequestTutorialBattleStageCompleteStatusOK(HostID remote, RmiContext rmiContext, List<bool> statusList)
+	{
+		if (PageHero.Instance != null) PageHero.Instance.ShowBattleStageClear(statusList);
+		return true;
+	}
 	bool CG_RequestTutorialBattleStageCompleteStatusCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestTutorialBattleStageCompleteStatusCancel", error); return true; }
-	bool CG_RequestOwnMoneyInfoOK(HostID remote, RmiContext rmiContext, long ownGold, int ownJewel, int ownTopaz, int ownRuby) { Debug.Log("CG_RequestOwnMoneyInfoOK"); return true; }
+	bool CG_RequestOwnMoneyInfoOK(HostID remote, RmiContext rmiContext, long ownGold, int ownJewel, int ownTopaz, int ownRuby)
+	{
+		UserData user = App.Instance.m_userData;
+		user.Gold = ownGold;
+		user.UpdateJewel(ownJewel);
+		user.Topaz = ownTopaz;
+		user.Ruby = ownRuby;
+		if (Lobby.Instance != null) Lobby.Instance.UpdateTopInfos();
+		return true;
+	}
 	bool CG_RequestOwnMoneyInfoCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestOwnMoneyInfoCancel", error); return true; }
-	bool CG_RegisterNicknameOK(HostID remote, RmiContext rmiContext) { Debug.Log("CG_RegisterNicknameOK"); return true; }
+	bool CG_RegisterNicknameOK(HostID remote, RmiContext rmiContext)
+	{
+		// The page keeps the nickname it sent as the selected one.
+		App.Instance.m_userData.m_nickName = PrivateDBManager.Instance.m_gameSetting.m_selected_nick;
+		if (PageTutorialNickname.Instance != null) PageTutorialNickname.Instance.NickNameComplete();
+		return true;
+	}
 	bool CG_RegisterNicknameCancel(HostID remote, RmiContext rmiContext, PacketError error)
 	{
 		ClientErrorMessage.ServerErrorMessage("CG_RegisterNicknameCancel", error);
 		if (PageTutorialNickname.Instance != null) PageTutorialNickname.Instance.NickNameCancel();
 		return true;
 	}
-	bool GC_NotifyUserExpUpdate(HostID remote, RmiContext rmiContext, int currentExp) { Debug.Log("GC_NotifyUserExpUpdate"); return true; }
-	bool GC_NotifyUserVIPExpUpdate(HostID remote, RmiContext rmiContext, int vipExp, bool levelUp, StaminaInfo staminaInfo) { Debug.Log("GC_NotifyUserVIPExpUpdate"); return true; }
-	bool GC_NotifyUserLevelUp(HostID remote, RmiContext rmiContext, UserLevelUpInfo levelUpInfo, StaminaInfo staminaInfo) { Debug.Log("GC_NotifyUserLevelUp"); return true; }
+	bool GC_NotifyUserExpUpdate(HostID remote, RmiContext rmiContext, int currentExp)
+	{
+		App.Instance.m_userData.Exp = currentExp;
+		if (Lobby.Instance != null) Lobby.Instance.UpdateTopInfoUserExp();
+		return true;
+	}
+	bool GC_NotifyUserVIPExpUpdate(HostID remote, RmiContext rmiContext, int vipExp, bool levelUp, StaminaInfo staminaInfo)
+	{
+		App.Instance.m_userData.m_vipData.VipExp = vipExp;
+		if (staminaInfo != null) App.Instance.m_userData.StaminaInfo = staminaInfo;
+		if (Lobby.Instance != null) Lobby.Instance.UpdateTopInfoUserVIPExp();
+		return true;
+	}
+	bool GC_NotifyUserLevelUp(HostID remote, RmiContext rmiContext, UserLevelUpInfo levelUpInfo, StaminaInfo staminaInfo)
+	{
+		// The lobby's auto screens show PageUserLevelUp from these, comparing with the stamina before.
+		UserData user = App.Instance.m_userData;
+		user.m_staminaBefore = user.StaminaInfo;
+		user.StaminaInfo = staminaInfo;
+		user.Exp = levelUpInfo.resultExp;
+		App.Instance.m_tempLevelUpInfo = levelUpInfo;
+		App.Instance.m_isUserLevelUp = true;
+		if (Lobby.Instance != null) Lobby.Instance.UpdateTopInfoUserExp();
+		return true;
+	}
 	bool CG_BuyPremiumServiceOK(HostID remote, RmiContext rmiContext, short remainDays, int ownJewel) { Debug.Log("CG_BuyPremiumServiceOK"); return true; }
 	bool CG_BuyPremiumServiceCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_BuyPremiumServiceCancel", error); return true; }
 	bool CG_RequestPremiumServiceRewardOK(HostID remote, RmiContext rmiContext, int ownJewel) { Debug.Log("CG_RequestPremiumServiceRewardOK"); return true; }
@@ -316,36 +474,171 @@ public partial class GamePacketHandler
 	bool CG_RequestOtherUserGameUnitListCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestOtherUserGameUnitListCancel", error); return true; }
 	bool CG_RequestOpponentVisitOK(HostID remote, RmiContext rmiContext, OpponentInfo oppInfo) { Debug.Log("CG_RequestOpponentVisitOK"); return true; }
 	bool CG_RequestOpponentVisitCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestOpponentVisitCancel", error); return true; }
-	bool CG_RequestDailyAttendanceInfoOK(HostID remote, RmiContext rmiContext, bool firstAttendToday, bool givenVipReward, short month, short attendanceDays, short continueDays) { Debug.Log("CG_RequestDailyAttendanceInfoOK"); return true; }
+	bool CG_RequestDailyAttendanceInfoOK(HostID remote, RmiContext rmiContext, bool firstAttendToday, bool givenVipReward, short month, short attendanceDays, short continueDays)
+	{
+		if (PageCalendar.Instance != null) PageCalendar.Instance.SetCalendar(firstAttendToday, givenVipReward, month, attendanceDays, continueDays);
+		return true;
+	}
 	bool CG_RequestDailyAttendanceInfoCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestDailyAttendanceInfoCancel", error); return true; }
-	bool CG_RequestDailyAttendanceRewardOK(HostID remote, RmiContext rmiContext, short attendanceDay, bool firstAttendToday, bool givenVipReward) { Debug.Log("CG_RequestDailyAttendanceRewardOK"); return true; }
+	bool CG_RequestDailyAttendanceRewardOK(HostID remote, RmiContext rmiContext, short attendanceDay, bool firstAttendToday, bool givenVipReward)
+	{
+		LobbyRedDot_LeftTop check = App.Instance.m_userData.m_misstionCheck;
+		check.bAttendance = firstAttendToday;
+		App.Instance.m_userData.m_misstionCheck = check;
+		if (PageCalendar.Instance != null) PageCalendar.Instance.SetCalendarItem(!firstAttendToday, givenVipReward, attendanceDay);
+		return true;
+	}
 	bool CG_RequestDailyAttendanceRewardCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestDailyAttendanceRewardCancel", error); return true; }
-	bool CG_RequestDailyMissionInfoOK(HostID remote, RmiContext rmiContext, MissionStatus status, List<MissionData> missionDataList) { Debug.Log("CG_RequestDailyMissionInfoOK"); return true; }
+	bool CG_RequestDailyMissionInfoOK(HostID remote, RmiContext rmiContext, MissionStatus status, List<MissionData> missionDataList)
+	{
+		// Completed missions waiting for their reward light the lobby's mission button.
+		for (int i = 0; i < missionDataList.Count; ++i)
+		{
+			App.Instance.m_userData.m_missionDataList.RemoveMissionData(missionDataList[i].missionID);
+			if (missionDataList[i].completeStatus == MissionCompleteStatus.Reward)
+				App.Instance.m_userData.m_missionDataList.SetMissionData(missionDataList[i]);
+		}
+		if (PageAchievement.Instance != null) PageAchievement.Instance.SetMission(status, missionDataList);
+		return true;
+	}
 	bool CG_RequestDailyMissionInfoCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestDailyMissionInfoCancel", error); return true; }
-	bool CG_RequestDailyMissionRewardOK(HostID remote, RmiContext rmiContext, MissionReward reward, bool bDailyMission, bool bWeeklyMission, bool bMonthlyMission, bool changeAllClearMissionStatus) { Debug.Log("CG_RequestDailyMissionRewardOK"); return true; }
+	bool CG_RequestDailyMissionRewardOK(HostID remote, RmiContext rmiContext, MissionReward reward, bool bDailyMission, bool bWeeklyMission, bool bMonthlyMission, bool changeAllClearMissionStatus)
+	{
+		LobbyRedDot_LeftTop check = App.Instance.m_userData.m_misstionCheck;
+		check.bDailyMission = bDailyMission;
+		check.bWeeklyMission = bWeeklyMission;
+		check.bMonthlyMission = bMonthlyMission;
+		App.Instance.m_userData.m_misstionCheck = check;
+		App.Instance.m_userData.m_missionDataList.RemoveMissionData(reward.missionID);
+		App.Instance.m_userData.m_vipData.VipExp += reward.getVipExp;
+		if (PageAchievement.Instance != null)
+			PageAchievement.Instance.SetDailyMissionClearReward(reward, changeAllClearMissionStatus);
+		else
+			App.Instance.ProcessItemResultInfo(reward.itemResultInfo);
+		return true;
+	}
 	bool CG_RequestDailyMissionRewardCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestDailyMissionRewardCancel", error); return true; }
-	bool CG_RequestAchievementInfoOK(HostID remote, RmiContext rmiContext, List<AchievementData> infos) { Debug.Log("CG_RequestAchievementInfoOK"); return true; }
+	bool CG_RequestAchievementInfoOK(HostID remote, RmiContext rmiContext, List<AchievementData> infos)
+	{
+		for (int i = 0; i < infos.Count; ++i)
+		{
+			App.Instance.m_userData.m_missionDataList.RemoveAchievementData(infos[i].achievementID);
+			if (infos[i].completeStatus == AchievementCompleteStatus.COMPLETE)
+				App.Instance.m_userData.m_missionDataList.SetAchievementData(infos[i]);
+		}
+		if (PageAchievement.Instance != null) PageAchievement.Instance.SetAchievement(infos);
+		return true;
+	}
 	bool CG_RequestAchievementInfoCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestAchievementInfoCancel", error); return true; }
-	bool CG_RequestAchievementRewardOK(HostID remote, RmiContext rmiContext, ItemResultInfo itemResultInfo, AchievementData data, bool bAchievement, int perfectClearAchievement) { Debug.Log("CG_RequestAchievementRewardOK"); return true; }
+	bool CG_RequestAchievementRewardOK(HostID remote, RmiContext rmiContext, ItemResultInfo itemResultInfo, AchievementData data, bool bAchievement, int perfectClearAchievement)
+	{
+		LobbyRedDot_LeftTop check = App.Instance.m_userData.m_misstionCheck;
+		check.bAchievement = bAchievement;
+		App.Instance.m_userData.m_misstionCheck = check;
+		App.Instance.m_userData.m_missionDataList.RemoveAchievementData(data.achievementID);
+		// Each page applies the reward itself; without one it is applied here.
+		if (perfectClearAchievement != 0 && PageMapStory.Instance != null)
+			PageMapStory.Instance.SetPerfactClearAchievementItem(itemResultInfo);
+		else if (PageAchievement.Instance != null)
+			PageAchievement.Instance.SetAchievementClearReward(itemResultInfo);
+		else
+			App.Instance.ProcessItemResultInfo(itemResultInfo);
+		return true;
+	}
 	bool CG_RequestAchievementRewardCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestAchievementRewardCancel", error); return true; }
-	bool GC_NotifyAchievementComplete(HostID remote, RmiContext rmiContext, List<AchievementData> completeAchievementList, List<MissionData> completeMissionList, List<EtcMissionData> completeEtcMissionList) { Debug.Log("GC_NotifyAchievementComplete"); return true; }
-	bool CG_RequestEquipmentMissionInfoOK(HostID remote, RmiContext rmiContext, int equipmentMissionID, int equipmentCollection) { Debug.Log("CG_RequestEquipmentMissionInfoOK"); return true; }
+	bool GC_NotifyAchievementComplete(HostID remote, RmiContext rmiContext, List<AchievementData> completeAchievementList, List<MissionData> completeMissionList, List<EtcMissionData> completeEtcMissionList)
+	{
+		UserData.MissionDataList missions = App.Instance.m_userData.m_missionDataList;
+		LobbyRedDot_LeftTop check = App.Instance.m_userData.m_misstionCheck;
+		for (int i = 0; i < completeAchievementList.Count; ++i)
+		{
+			missions.SetAchievementData(completeAchievementList[i]);
+			check.bAchievement = true;
+		}
+		for (int i = 0; i < completeMissionList.Count; ++i)
+		{
+			missions.SetMissionData(completeMissionList[i]);
+			check.bDailyMission = true;
+		}
+		for (int i = 0; i < completeEtcMissionList.Count; ++i)
+		{
+			missions.SetEtcMissionData(completeEtcMissionList[i]);
+			SocialPost.Instance.AddCompletedPostCondition(completeEtcMissionList[i]);
+		}
+		App.Instance.m_userData.m_misstionCheck = check;
+		if (Lobby.Instance != null) Lobby.Instance.CheckAchieveButtonState();
+		return true;
+	}
+	bool CG_RequestEquipmentMissionInfoOK(HostID remote, RmiContext rmiContext, int equipmentMissionID, int equipmentCollection)
+	{
+		if (PageMapStory.Instance != null) PageMapStory.Instance.UpdateEquipmentMissionState();
+		return true;
+	}
 	bool CG_RequestEquipmentMissionInfoCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestEquipmentMissionInfoCancel", error); return true; }
-	bool CG_RequestEquipmentMissionRewardOK(HostID remote, RmiContext rmiContext, int equipmentMissionID, LobbyRedDot_EquipmentMissionInfo equipmentMissionInfo, ItemResultInfo itemResultInfo) { Debug.Log("CG_RequestEquipmentMissionRewardOK"); return true; }
+	bool CG_RequestEquipmentMissionRewardOK(HostID remote, RmiContext rmiContext, int equipmentMissionID, LobbyRedDot_EquipmentMissionInfo equipmentMissionInfo, ItemResultInfo itemResultInfo)
+	{
+		App.Instance.m_userData.m_equipmentMissionAchievement = equipmentMissionInfo;
+		if (PageMapStory.Instance != null)
+			PageMapStory.Instance.SetEquipmentMissionClear(itemResultInfo);
+		else
+			App.Instance.ProcessItemResultInfo(itemResultInfo);
+		return true;
+	}
 	bool CG_RequestEquipmentMissionRewardCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestEquipmentMissionRewardCancel", error); return true; }
-	bool CG_RequestEquipmentMissionNotifiyOK(HostID remote, RmiContext rmiContext, LobbyRedDot_EquipmentMissionInfo equipmentMissionInfo) { Debug.Log("CG_RequestEquipmentMissionNotifiyOK"); return true; }
+	bool CG_RequestEquipmentMissionNotifiyOK(HostID remote, RmiContext rmiContext, LobbyRedDot_EquipmentMissionInfo equipmentMissionInfo)
+	{
+		App.Instance.m_userData.m_equipmentMissionAchievement = equipmentMissionInfo;
+		return true;
+	}
 	bool CG_RequestEquipmentMissionNotifiyCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestEquipmentMissionNotifiyCancel", error); return true; }
-	bool CG_RequestNewbieInfoOK(HostID remote, RmiContext rmiContext, short newbieDayCount, short newbieClearCount, List<EtcMissionData> missionDatas, int newbieProgressDay) { Debug.Log("CG_RequestNewbieInfoOK"); return true; }
+	bool CG_RequestNewbieInfoOK(HostID remote, RmiContext rmiContext, short newbieDayCount, short newbieClearCount, List<EtcMissionData> missionDatas, int newbieProgressDay)
+	{
+		GameEvent.Instance.SetNewbieComebackMissionList(newbieDayCount, newbieClearCount, missionDatas, newbieProgressDay);
+		if (PageCalendarNewReturn.Instance != null) PageCalendarNewReturn.Instance.SetNRCalendar(newbieDayCount, newbieClearCount, missionDatas);
+		return true;
+	}
 	bool CG_RequestNewbieInfoCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestNewbieInfoCancel", error); return true; }
-	bool CG_RequestNewbieRewardOK(HostID remote, RmiContext rmiContext, int missionID, short newbieDayCount, short newbieClearCount, List<EtcMissionData> missionDatas) { Debug.Log("CG_RequestNewbieRewardOK"); return true; }
+	bool CG_RequestNewbieRewardOK(HostID remote, RmiContext rmiContext, int missionID, short newbieDayCount, short newbieClearCount, List<EtcMissionData> missionDatas)
+	{
+		GameEvent.Instance.SetNewbieComebackMissionList(newbieDayCount, newbieClearCount, missionDatas);
+		if (PageCalendarNewReturn.Instance != null) PageCalendarNewReturn.Instance.SetNRRewardCalendar(missionID, new ItemResultInfo());
+		return true;
+	}
 	bool CG_RequestNewbieRewardCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestNewbieRewardCancel", error); return true; }
-	bool CG_RequestComebackInfoOK(HostID remote, RmiContext rmiContext, short comebackDayCount, short comebackClearCount, List<EtcMissionData> missionDatas, int comebackProgressDay) { Debug.Log("CG_RequestComebackInfoOK"); return true; }
+	bool CG_RequestComebackInfoOK(HostID remote, RmiContext rmiContext, short comebackDayCount, short comebackClearCount, List<EtcMissionData> missionDatas, int comebackProgressDay)
+	{
+		GameEvent.Instance.SetNewbieComebackMissionList(comebackDayCount, comebackClearCount, missionDatas, comebackProgressDay);
+		if (PageCalendarNewReturn.Instance != null) PageCalendarNewReturn.Instance.SetNRCalendar(comebackDayCount, comebackClearCount, missionDatas);
+		return true;
+	}
 	bool CG_RequestComebackInfoCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestComebackInfoCancel", error); return true; }
-	bool CG_RequestComebackRewardOK(HostID remote, RmiContext rmiContext, int missionID, short comebackDayCount, short comebackClearCount, List<EtcMissionData> missionDatas) { Debug.Log("CG_RequestComebackRewardOK"); return true; }
+	bool CG_RequestComebackRewardOK(HostID remote, RmiContext rmiContext, int missionID, short comebackDayCount, short comebackClearCount, List<EtcMissionData> missionDatas)
+	{
+		GameEvent.Instance.SetNewbieComebackMissionList(comebackDayCount, comebackClearCount, missionDatas);
+		if (PageCalendarNewReturn.Instance != null) PageCalendarNewReturn.Instance.SetNRRewardCalendar(missionID, new ItemResultInfo());
+		return true;
+	}
 	bool CG_RequestComebackRewardCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestComebackRewardCancel", error); return true; }
-	bool CG_RequestFacebookPostingInfoOK(HostID remote, RmiContext rmiContext, List<EtcMissionData> missionDatas) { Debug.Log("CG_RequestFacebookPostingInfoOK"); return true; }
+	bool CG_RequestFacebookPostingInfoOK(HostID remote, RmiContext rmiContext, List<EtcMissionData> missionDatas)
+	{
+		// A completed posting mission is offered for a post; its reward follows the post.
+		for (int i = 0; i < missionDatas.Count; ++i)
+		{
+			App.Instance.m_userData.m_missionDataList.RemoveEtcMissionData(missionDatas[i].missionID);
+			App.Instance.m_userData.m_missionDataList.SetEtcMissionData(missionDatas[i]);
+			if (missionDatas[i].completeStatus == AchievementCompleteStatus.COMPLETE)
+				SocialPost.Instance.AddCompletedPostCondition(missionDatas[i]);
+		}
+		return true;
+	}
 	bool CG_RequestFacebookPostingInfoCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestFacebookPostingInfoCancel", error); return true; }
-	bool CG_RequestFacebookPostingRewardOK(HostID remote, RmiContext rmiContext, int missionID, ItemResultInfo itemResultInfo) { Debug.Log("CG_RequestFacebookPostingRewardOK"); return true; }
+	bool CG_RequestFacebookPostingRewardOK(HostID remote, RmiContext rmiContext, int missionID, ItemResultInfo itemResultInfo)
+	{
+		App.Instance.m_userData.m_missionDataList.RemoveEtcMissionData(missionID);
+		App.Instance.ProcessItemResultInfo(itemResultInfo);
+		if (Lobby.Instance != null) Lobby.Instance.UpdateTopInfos();
+		return true;
+	}
 	bool CG_RequestFacebookPostingRewardCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestFacebookPostingRewardCancel", error); return true; }
 	bool CG_RequestArenaInfoOK(HostID remote, RmiContext rmiContext, ArenaUserSimpleInfo ownArenaUserInfo, int lastWeekRank, StaminaInfo staminaInfo, int remainSecToLeague) { Debug.Log("CG_RequestArenaInfoOK"); return true; }
 	bool CG_RequestArenaInfoCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestArenaInfoCancel", error); return true; }
@@ -367,31 +660,85 @@ public partial class GamePacketHandler
 	bool CG_RequestArenaPlayCountRefillCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestArenaPlayCountRefillCancel", error); return true; }
 	bool CG_RequestArenaOpponentDetailInfoOK(HostID remote, RmiContext rmiContext, OpponentInfo oppInfo) { Debug.Log("CG_RequestArenaOpponentDetailInfoOK"); return true; }
 	bool CG_RequestArenaOpponentDetailInfoCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestArenaOpponentDetailInfoCancel", error); return true; }
-	bool CG_RequestInsertTestGameUnitOK(HostID remote, RmiContext rmiContext, GameUnitInfo newGameUnit, ItemResultInfo itemResultInfo) { Debug.Log("CG_RequestInsertTestGameUnitOK"); return true; }
+	bool CG_RequestInsertTestGameUnitOK(HostID remote, RmiContext rmiContext, GameUnitInfo newGameUnit, ItemResultInfo itemResultInfo)
+	{
+		CardData card = new CardData(CardData.PLAYER_TYPE.CURRENT_PLAYER, newGameUnit, true);
+		App.Instance.m_gameUnitList[card.UUID] = card;
+		App.Instance.ProcessItemResultInfo(itemResultInfo);
+		return true;
+	}
 	bool CG_RequestInsertTestGameUnitCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestInsertTestGameUnitCancel", error); return true; }
-	bool CG_RequestCurrentHeroQuestCheatClearOK(HostID remote, RmiContext rmiContext, int nextQuestIndex, bool isAwaken, List<sbyte> awakenSlotList) { Debug.Log("CG_RequestCurrentHeroQuestCheatClearOK"); return true; }
+	bool CG_RequestCurrentHeroQuestCheatClearOK(HostID remote, RmiContext rmiContext, int nextQuestIndex, bool isAwaken, List<sbyte> awakenSlotList)
+	{
+		App.Instance.m_heroQuestData = new HeroQuestData(nextQuestIndex);
+		App.Instance.m_isHeroAwakenSlotOpened = isAwaken;
+		if (Lobby.Instance != null) Lobby.Instance.CheckHeroQuest();
+		return true;
+	}
 	bool CG_RequestCurrentHeroQuestCheatClearCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestCurrentHeroQuestCheatClearCancel", error); return true; }
-	bool CG_RequestFenretoAuthOK(HostID remote, RmiContext rmiContext, AuthUserInfo user) { Debug.Log("CG_RequestFenretoAuthOK"); return true; }
+	bool CG_RequestFenretoAuthOK(HostID remote, RmiContext rmiContext, AuthUserInfo user)
+	{
+		if (LoginScene.Instance != null) LoginScene.Instance.OnFenretoAuthOK(user);
+		return true;
+	}
 	bool CG_RequestFenretoAuthCancel(HostID remote, RmiContext rmiContext, PacketError error)
 	{
 		ClientErrorMessage.ServerErrorMessage("CG_RequestFenretoAuthCancel", error);
 		if (LoginScene.Instance != null) LoginScene.Instance.OnFenretoAuthCancel();
 		return true;
 	}
-	bool CG_RequestBillingInitializeOK(HostID remote, RmiContext rmiContext, BillingInitializeResult result) { Debug.Log("CG_RequestBillingInitializeOK"); return true; }
+	bool CG_RequestBillingInitializeOK(HostID remote, RmiContext rmiContext, BillingInitializeResult result)
+	{
+		Billing.Instance.OnBillingInitializeOK(result.resCode, result.serverResponse);
+		return true;
+	}
 	bool CG_RequestBillingInitializeCancel(HostID remote, RmiContext rmiContext, PacketError error)
 	{
 		ClientErrorMessage.ServerErrorMessage("CG_RequestBillingInitializeCancel", error);
 		Billing.Instance.OnBillingInitializeCancel();
 		return true;
 	}
-	bool CG_RequestBillingVerifyOK(HostID remote, RmiContext rmiContext, BillingVerifyResult result) { Debug.Log("CG_RequestBillingVerifyOK"); return true; }
-	bool CG_RequestBillingVerifyCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestBillingVerifyCancel", error); return true; }
-	bool CG_RequestCouponVerifyOK(HostID remote, RmiContext rmiContext, CouponVerifyResult result) { Debug.Log("CG_RequestCouponVerifyOK"); return true; }
+	bool CG_RequestBillingVerifyOK(HostID remote, RmiContext rmiContext, BillingVerifyResult result)
+	{
+		Billing.Instance.OnBillingVerifyOK(result);
+		return true;
+	}
+	bool CG_RequestBillingVerifyCancel(HostID remote, RmiContext rmiContext, PacketError error)
+	{
+		ClientErrorMessage.ServerErrorMessage("CG_RequestBillingVerifyCancel", error);
+		Billing.Instance.OnBillingInitializeCancel();
+		return true;
+	}
+	bool CG_RequestCouponVerifyOK(HostID remote, RmiContext rmiContext, CouponVerifyResult result)
+	{
+		Billing.Instance.OnCouponVerifyOK(result);
+		return true;
+	}
 	bool CG_RequestCouponVerifyCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestCouponVerifyCancel", error); return true; }
-	bool CG_ReuqestChannelUserListOK(HostID remote, RmiContext rmiContext, string fenretoPlayerID, bool findUser, string UserName, int userExp) { Debug.Log("CG_ReuqestChannelUserListOK"); return true; }
+	bool CG_ReuqestChannelUserListOK(HostID remote, RmiContext rmiContext, string fenretoPlayerID, bool findUser, string UserName, int userExp)
+	{
+		if (LoginScene.Instance != null)
+			LoginScene.Instance.LoadChannelAccount(findUser, UserName, userExp);
+		else if (PageAccountInfo.Instance != null)
+			PageAccountInfo.Instance.LoadChannelAccount(findUser, UserName, userExp);
+		return true;
+	}
 	bool CG_ReuqestChannelUserListCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_ReuqestChannelUserListCancel", error); return true; }
-	bool CG_RequestLeftTopMenuStatusOK(HostID remote, RmiContext rmiContext, bool bEvent, bool bAttendance, bool bMission, bool bNewbiOrComeback, int equipementOptionAchievementID, int perfectClearAchievement) { Debug.Log("CG_RequestLeftTopMenuStatusOK"); return true; }
+	bool CG_RequestLeftTopMenuStatusOK(HostID remote, RmiContext rmiContext, bool bEvent, bool bAttendance, bool bMission, bool bNewbiOrComeback, int equipementOptionAchievementID, int perfectClearAchievement)
+	{
+		LobbyRedDot_LeftTop check = App.Instance.m_userData.m_misstionCheck;
+		check.bAttendance = bAttendance;
+		check.bDailyMission = bMission;
+		check.bNewbiOrComeback = bNewbiOrComeback;
+		App.Instance.m_userData.m_misstionCheck = check;
+		if (Lobby.Instance != null)
+		{
+			Lobby.Instance.CheckCalenderButtonState(bAttendance);
+			Lobby.Instance.CheckEventButtonState();
+			Lobby.Instance.CheckAchieveButtonState();
+		}
+		return true;
+	}
 	bool CG_RequestLeftTopMenuStatusCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestLeftTopMenuStatusCancel", error); return true; }
 	bool CG_RequestGatherInfoOK(HostID remote, RmiContext rmiContext, List<UserGatherData> gatherList) { Debug.Log("CG_RequestGatherInfoOK"); return true; }
 	bool CG_RequestGatherInfoCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGatherInfoCancel", error); return true; }

@@ -84,5 +84,21 @@ namespace GameServer
 			info.ownFriendPoint = friendPoint;
 			return info;
 		}
+
+		// account
+		public string fenretoPlayerID = "";
+		public DateTime created = DateTime.UtcNow;
+		public bool[] trainingCleared = new bool[3];
+		public short attendanceDays;
+		public short attendanceContinueDays;
+		public DateTime lastAttendance;
+		public bool attendanceVipGiven;
+		public List<MissionData> missions = new List<MissionData>();
+		public List<EtcMissionData> newbieMissions = new List<EtcMissionData>();
+		public List<EtcMissionData> comebackMissions = new List<EtcMissionData>();
+		public List<CommonExpansionEventData> expansionEvents = new List<CommonExpansionEventData>();
+		public List<LevelArrivalEventData> levelArrivalEvents = new List<LevelArrivalEventData>();
+		public LobbyRedDot_EquipmentMissionInfo equipmentMission;
+		public int heroQuestIndex;
 	}
 }

@@ -1,0 +1,508 @@
+// Stand-in for the game server: session upkeep, tutorial, attendance, missions, events, platform sign-in and billing,
+// and the test-only cheats (J3-J12, J43, J53-J55, J60), answered from the account.
+using System;
+using System.Collections.Generic;
+using Nettention.Proud;
+
+namespace GameServer
+{
+	public partial class Server
+	{
+		const PacketError AlreadyRewarded = (PacketError)103;
+		const PacketError NotFound = (PacketError)104;
+		const PacketError DuplicateLogin = (PacketError)105;
+		const PacketError TestPacketRefused = (PacketError)106;
+
+		/// <summary>What the billing service answers for a store purchase; it stands in unpaid unless set.</summary>
+		public bool BillingPaid = false;
+		/// <summary>A development server takes the test-only requests (unit insert, quest clear); a live one refuses them.</summary>
+		public bool AcceptTestPackets = false;
+
+		partial void InitAccount()
+		{
+			// A log-in of an account already in use ends the other session first.
+			TorriRa.Stub.CG_LoginDelegate login = m_stub.CG_Login;
+			m_stub.CG_Login = (remote, ctx, loginID, version, country, language, device, cdn) =>
+			{
+				EndOtherSession(remote, loginID);
+				return login(remote, ctx, loginID, version, country, language, device, cdn);
+			};
+			TorriRa.Stub.CG_LoginInstantlyDelegate loginInstantly = m_stub.CG_LoginInstantly;
+			m_stub.CG_LoginInstantly = (remote, ctx, loginID, version, country, language, device, cdn) =>
+			{
+				EndOtherSession(remote, loginID);
+				return loginInstantly(remote, ctx, loginID, version, country, language, device, cdn);
+			};
+			// The account's events replace Server.Login's empty lists.
+			m_stub.CG_RequestExpansionEventList = AccountExpansionEventList;
+			m_stub.CG_RequestExpansionEventReward = CG_RequestExpansionEventReward;
+			m_stub.CG_RequestTutorialSequence = CG_RequestTutorialSequence;
+			m_stub.CG_RequestBattleTutorialSkip = CG_RequestBattleTutorialSkip;
+			m_stub.CG_RequestBattleTutorialComplete = CG_RequestBattleTutorialComplete;
+			m_stub.CG_RequestBattleTutorialRewind = CG_RequestBattleTutorialRewind;
+			m_stub.CG_RequestTutorialBattleStageComplete = CG_RequestTutorialBattleStageComplete;
+			m_stub.CG_RequestTutorialBattleStageCompleteStatus = CG_RequestTutorialBattleStageCompleteStatus;
+			m_stub.CG_RequestDailyAttendanceInfo = CG_RequestDailyAttendanceInfo;
+			m_stub.CG_RequestDailyAttendanceReward = CG_RequestDailyAttendanceReward;
+			m_stub.CG_RequestDailyMissionInfo = CG_RequestDailyMissionInfo;
+			m_stub.CG_RequestDailyMissionReward = CG_RequestDailyMissionReward;
+			m_stub.CG_RequestAchievementReward = CG_RequestAchievementReward;
+			m_stub.CG_RequestEquipmentMissionInfo = CG_RequestEquipmentMissionInfo;
+			m_stub.CG_RequestEquipmentMissionNotifiy = CG_RequestEquipmentMissionNotifiy;
+			m_stub.CG_RequestNewbieInfo = CG_RequestNewbieInfo;
+			m_stub.CG_RequestNewbieReward = CG_RequestNewbieReward;
+			m_stub.CG_RequestComebackInfo = CG_RequestComebackInfo;
+			m_stub.CG_RequestComebackReward = CG_RequestComebackReward;
+			m_stub.CG_RequestFacebookPostingReward = CG_RequestFacebookPostingReward;
+			m_stub.CG_RequestInsertTestGameUnit = CG_RequestInsertTestGameUnit;
+			m_stub.CG_RequestCurrentHeroQuestCheatClear = CG_RequestCurrentHeroQuestCheatClear;
+			m_stub.CG_RequestFenretoAuth = CG_RequestFenretoAuth;
+			m_stub.CG_RequestBillingInitialize = CG_RequestBillingInitialize;
+			m_stub.CG_RequestBillingVerify = CG_RequestBillingVerify;
+			m_stub.CG_ReuqestChannelUserList = CG_ReuqestChannelUserList;
+			m_stub.CG_RequestLeftTopMenuStatus = CG_RequestLeftTopMenuStatus;
+		}
+
+		void EndOtherSession(HostID remote, Guid loginID)
+		{
+			List<HostID> others = new List<HostID>();
+			lock (m_accounts)
+			{
+				foreach (KeyValuePair<HostID, Account> session in m_sessions)
+					if (session.Key != remote && session.Value.uuid == loginID)
+						others.Add(session.Key);
+				foreach (HostID other in others)
+					m_sessions.Remove(other);
+			}
+			foreach (HostID other in others)
+			{
+				Log("session " + other + " ended by a new log-in of " + loginID);
+				m_proxy.GC_ForceLogout(other, m_reply, DuplicateLogin);
+			}
+		}
+
+		/// <summary>An item result the marshaler can write (its option arrays filled).</summary>
+		static ItemResultInfo ItemResult(ItemType type, int itemId, int count)
+		{
+			ItemResultInfo info = new ItemResultInfo();
+			info.type = type;
+			info.itemId = itemId;
+			info.itemCount = count;
+			info.addEquipmentPassiveSKillID = new short[7];
+			info.addEquipmentOption = new short[7];
+			return info;
+		}
+
+		bool AccountExpansionEventList(HostID remote, RmiContext rmiContext, int country_code, int language_code)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestExpansionEventListOK(remote, m_reply, new List<CommonExpansionEventData>(), new List<LevelArrivalEventData>());
+			return m_proxy.CG_RequestExpansionEventListOK(remote, m_reply, new List<CommonExpansionEventData>(account.expansionEvents), new List<LevelArrivalEventData>(account.levelArrivalEvents));
+		}
+
+		/// <summary>Gives the listed item of an event of the account once (events with an item list: golden time, payback).</summary>
+		bool CG_RequestExpansionEventReward(HostID remote, RmiContext rmiContext, int country_code, int language_code, ExpansionEventType eventType, short rewardIndex)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestExpansionEventRewardCancel(remote, m_reply, NotLoggedIn);
+			int index = account.expansionEvents.FindIndex(e => e.eventType == eventType);
+			if (index < 0 || account.expansionEvents[index].itemList == null || rewardIndex < 0 || rewardIndex >= account.expansionEvents[index].itemList.Count)
+				return m_proxy.CG_RequestExpansionEventRewardCancel(remote, m_reply, NotFound);
+			List<EventItemInfo> items = account.expansionEvents[index].itemList;
+			EventItemInfo item = items[rewardIndex];
+			if (item.accept)
+				return m_proxy.CG_RequestExpansionEventRewardCancel(remote, m_reply, AlreadyRewarded);
+			item.accept = true;
+			items[rewardIndex] = item;
+			ItemResultInfo reward = ItemResult(ItemType.Item, item.referenceIndex, item.itemCount);
+			int owned = account.items.FindIndex(i => i.referenceIndex == item.referenceIndex);
+			GameItemInfo ownedItem = owned >= 0 ? account.items[owned] : new GameItemInfo { uuid = Guid.NewGuid(), referenceIndex = item.referenceIndex, itemType = ItemType.Item };
+			ownedItem.itemCount += item.itemCount;
+			if (owned >= 0) account.items[owned] = ownedItem; else account.items.Add(ownedItem);
+			return m_proxy.CG_RequestExpansionEventRewardOK(remote, m_reply, eventType, rewardIndex, new List<ItemResultInfo> { reward });
+		}
+
+		bool CG_RequestTutorialSequence(HostID remote, RmiContext rmiContext)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestTutorialSequenceCancel(remote, m_reply, NotLoggedIn);
+			return m_proxy.CG_RequestTutorialSequenceOK(remote, m_reply, account.battleTutorialStatus, account.tutorialSeq);
+		}
+
+		bool CG_RequestBattleTutorialSkip(HostID remote, RmiContext rmiContext, PacketSpecialtyType specialtyType, int specialtyValue)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestBattleTutorialSkipCancel(remote, m_reply, NotLoggedIn);
+			if (account.battleTutorialStatus == BattleTutorialStatus.None)
+				account.battleTutorialStatus = BattleTutorialStatus.Skip;
+			return m_proxy.CG_RequestBattleTutorialSkipOK(remote, m_reply, account.battleTutorialStatus);
+		}
+
+		/// <summary>The battle tutorial ends once; this server pays no jewels for it.</summary>
+		bool CG_RequestBattleTutorialComplete(HostID remote, RmiContext rmiContext, PacketSpecialtyType specialtyType, int specialtyValue)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestBattleTutorialCompleteCancel(remote, m_reply, NotLoggedIn);
+			if (account.battleTutorialStatus == BattleTutorialStatus.Complete)
+				return m_proxy.CG_RequestBattleTutorialCompleteCancel(remote, m_reply, AlreadyRewarded);
+			account.battleTutorialStatus = BattleTutorialStatus.Complete;
+			return m_proxy.CG_RequestBattleTutorialCompleteOK(remote, m_reply, account.battleTutorialStatus, 0);
+		}
+
+		bool CG_RequestBattleTutorialRewind(HostID remote, RmiContext rmiContext)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestBattleTutorialRewindCancel(remote, m_reply, NotLoggedIn);
+			account.battleTutorialStatus = BattleTutorialStatus.None;
+			return m_proxy.CG_RequestBattleTutorialRewindOK(remote, m_reply, account.battleTutorialStatus);
+		}
+
+		/// <summary>Training grounds 1001-1003; a cleared one stays cleared.</summary>
+		bool CG_RequestTutorialBattleStageComplete(HostID remote, RmiContext rmiContext, int stageIndex, PacketSpecialtyType specialtyType, int specialtyValue)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestTutorialBattleStageCompleteCancel(remote, m_reply, NotLoggedIn);
+			int step = stageIndex - 1001;
+			if (step < 0 || step >= account.trainingCleared.Length)
+				return m_proxy.CG_RequestTutorialBattleStageCompleteCancel(remote, m_reply, NotFound);
+			account.trainingCleared[step] = true;
+			return m_proxy.CG_RequestTutorialBattleStageCompleteOK(remote, m_reply, new List<ItemResultInfo>());
+		}
+
+		bool CG_RequestTutorialBattleStageCompleteStatus(HostID remote, RmiContext rmiContext)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestTutorialBattleStageCompleteStatusCancel(remote, m_reply, NotLoggedIn);
+			return m_proxy.CG_RequestTutorialBattleStageCompleteStatusOK(remote, m_reply, new List<bool>(account.trainingCleared));
+		}
+
+		bool AttendedToday(Account account)
+		{
+			return account.lastAttendance.Date == DateTime.Now.Date;
+		}
+
+		/// <summary>The day to attend is the one after the days attended; attended today, it is today's.</summary>
+		bool CG_RequestDailyAttendanceInfo(HostID remote, RmiContext rmiContext)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestDailyAttendanceInfoCancel(remote, m_reply, NotLoggedIn);
+			bool first = !AttendedToday(account);
+			short day = (short)(first ? account.attendanceDays + 1 : account.attendanceDays);
+			return m_proxy.CG_RequestDailyAttendanceInfoOK(remote, m_reply, first, first ? false : account.attendanceVipGiven, (short)DateTime.Now.Month, day, account.attendanceContinueDays);
+		}
+
+		/// <summary>The first claim of the day attends; a second one is the day's VIP reward, given once.</summary>
+		bool CG_RequestDailyAttendanceReward(HostID remote, RmiContext rmiContext, short attendanceDay, PacketSpecialtyType specialtyType, int specialtyValue)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestDailyAttendanceRewardCancel(remote, m_reply, NotLoggedIn);
+			if (AttendedToday(account))
+			{
+				if (attendanceDay != account.attendanceDays || account.attendanceVipGiven)
+					return m_proxy.CG_RequestDailyAttendanceRewardCancel(remote, m_reply, AlreadyRewarded);
+				account.attendanceVipGiven = true;
+				return m_proxy.CG_RequestDailyAttendanceRewardOK(remote, m_reply, attendanceDay, false, true);
+			}
+			if (attendanceDay != account.attendanceDays + 1)
+				return m_proxy.CG_RequestDailyAttendanceRewardCancel(remote, m_reply, NotFound);
+			account.attendanceContinueDays = (short)(account.lastAttendance.Date == DateTime.Now.Date.AddDays(-1) ? account.attendanceContinueDays + 1 : 1);
+			account.attendanceDays = attendanceDay;
+			account.lastAttendance = DateTime.Now;
+			account.attendanceVipGiven = false;
+			return m_proxy.CG_RequestDailyAttendanceRewardOK(remote, m_reply, attendanceDay, false, false);
+		}
+
+		// Mission ids by period, as the lobby reads them: daily up to 18, weekly up to 30, monthly up to 42.
+		static bool IsMissionOf(MissionData mission, MissionStatus status)
+		{
+			switch (status)
+			{
+			case MissionStatus.Daily: return mission.missionID <= 18;
+			case MissionStatus.Weekly: return mission.missionID > 18 && mission.missionID <= 30;
+			case MissionStatus.Monthly: return mission.missionID > 30 && mission.missionID <= 42;
+			}
+			return false;
+		}
+
+		bool HasMissionToReward(Account account, MissionStatus status)
+		{
+			return account.missions.Exists(m => IsMissionOf(m, status) && m.completeStatus == MissionCompleteStatus.Reward);
+		}
+
+		bool CG_RequestDailyMissionInfo(HostID remote, RmiContext rmiContext, MissionStatus status)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestDailyMissionInfoCancel(remote, m_reply, NotLoggedIn);
+			return m_proxy.CG_RequestDailyMissionInfoOK(remote, m_reply, status, account.missions.FindAll(m => IsMissionOf(m, status)));
+		}
+
+		/// <summary>Rewards the period's mission of that type that waits for its reward; it is then complete.</summary>
+		bool CG_RequestDailyMissionReward(HostID remote, RmiContext rmiContext, MissionType type, MissionStatus status)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestDailyMissionRewardCancel(remote, m_reply, NotLoggedIn);
+			int index = account.missions.FindIndex(m => IsMissionOf(m, status) && m.type == type && m.completeStatus == MissionCompleteStatus.Reward);
+			if (index < 0)
+				return m_proxy.CG_RequestDailyMissionRewardCancel(remote, m_reply, NotFound);
+			MissionData mission = account.missions[index];
+			mission.completeStatus = MissionCompleteStatus.Complete;
+			account.missions[index] = mission;
+			MissionReward reward = new MissionReward();
+			reward.missionID = mission.missionID;
+			reward.type = type;
+			reward.status = status;
+			reward.itemResultInfo = ItemResult(ItemType.None, 0, 0);
+			return m_proxy.CG_RequestDailyMissionRewardOK(remote, m_reply, reward, HasMissionToReward(account, MissionStatus.Daily),
+				HasMissionToReward(account, MissionStatus.Weekly), HasMissionToReward(account, MissionStatus.Monthly), false);
+		}
+
+		bool CG_RequestAchievementReward(HostID remote, RmiContext rmiContext, AchievementType type)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestAchievementRewardCancel(remote, m_reply, NotLoggedIn);
+			int index = account.achievements.FindIndex(a => a.type == type && a.completeStatus == AchievementCompleteStatus.Complete);
+			if (index < 0)
+				return m_proxy.CG_RequestAchievementRewardCancel(remote, m_reply, NotFound);
+			AchievementData data = account.achievements[index];
+			data.completeStatus = AchievementCompleteStatus.Rewarded;
+			account.achievements[index] = data;
+			bool more = account.achievements.Exists(a => a.completeStatus == AchievementCompleteStatus.Complete);
+			return m_proxy.CG_RequestAchievementRewardOK(remote, m_reply, ItemResult(ItemType.None, 0, 0), data, more, 0);
+		}
+
+		LobbyRedDot_EquipmentMissionInfo EquipmentMission(Account account)
+		{
+			if (account.equipmentMission.collectionList == null)
+				account.equipmentMission.collectionList = new List<int>();
+			return account.equipmentMission;
+		}
+
+		bool CG_RequestEquipmentMissionInfo(HostID remote, RmiContext rmiContext, int equipmentMissionID)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestEquipmentMissionInfoCancel(remote, m_reply, NotLoggedIn);
+			return m_proxy.CG_RequestEquipmentMissionInfoOK(remote, m_reply, equipmentMissionID, EquipmentMission(account).collectionList.Count);
+		}
+
+		bool CG_RequestEquipmentMissionNotifiy(HostID remote, RmiContext rmiContext)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestEquipmentMissionNotifiyCancel(remote, m_reply, NotLoggedIn);
+			return m_proxy.CG_RequestEquipmentMissionNotifiyOK(remote, m_reply, EquipmentMission(account));
+		}
+
+		// Newbie and comeback missions open one a day from the account's start; each is rewarded once, in order.
+		short OpenDays(Account account, List<EtcMissionData> missions)
+		{
+			return (short)Math.Min(missions.Count, (DateTime.UtcNow - account.created).Days + 1);
+		}
+
+		static short Rewarded(List<EtcMissionData> missions)
+		{
+			return (short)missions.FindAll(m => m.completeStatus == AchievementCompleteStatus.Rewarded).Count;
+		}
+
+		PacketError RewardEtcMission(Account account, List<EtcMissionData> missions, int missionID)
+		{
+			int index = missions.FindIndex(m => m.missionID == missionID);
+			if (index < 0 || index >= OpenDays(account, missions))
+				return NotFound;
+			if (missions[index].completeStatus == AchievementCompleteStatus.Rewarded || index != Rewarded(missions))
+				return AlreadyRewarded;
+			EtcMissionData mission = missions[index];
+			mission.completeStatus = AchievementCompleteStatus.Rewarded;
+			missions[index] = mission;
+			return PacketError.None;
+		}
+
+		bool CG_RequestNewbieInfo(HostID remote, RmiContext rmiContext)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestNewbieInfoCancel(remote, m_reply, NotLoggedIn);
+			short days = OpenDays(account, account.newbieMissions);
+			return m_proxy.CG_RequestNewbieInfoOK(remote, m_reply, days, Rewarded(account.newbieMissions), new List<EtcMissionData>(account.newbieMissions), days);
+		}
+
+		bool CG_RequestNewbieReward(HostID remote, RmiContext rmiContext, int missionID)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestNewbieRewardCancel(remote, m_reply, NotLoggedIn);
+			PacketError error = RewardEtcMission(account, account.newbieMissions, missionID);
+			if (error != PacketError.None)
+				return m_proxy.CG_RequestNewbieRewardCancel(remote, m_reply, error);
+			return m_proxy.CG_RequestNewbieRewardOK(remote, m_reply, missionID, OpenDays(account, account.newbieMissions), Rewarded(account.newbieMissions), new List<EtcMissionData>(account.newbieMissions));
+		}
+
+		bool CG_RequestComebackInfo(HostID remote, RmiContext rmiContext)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestComebackInfoCancel(remote, m_reply, NotLoggedIn);
+			short days = OpenDays(account, account.comebackMissions);
+			return m_proxy.CG_RequestComebackInfoOK(remote, m_reply, days, Rewarded(account.comebackMissions), new List<EtcMissionData>(account.comebackMissions), days);
+		}
+
+		bool CG_RequestComebackReward(HostID remote, RmiContext rmiContext, int missionID)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestComebackRewardCancel(remote, m_reply, NotLoggedIn);
+			PacketError error = RewardEtcMission(account, account.comebackMissions, missionID);
+			if (error != PacketError.None)
+				return m_proxy.CG_RequestComebackRewardCancel(remote, m_reply, error);
+			return m_proxy.CG_RequestComebackRewardOK(remote, m_reply, missionID, OpenDays(account, account.comebackMissions), Rewarded(account.comebackMissions), new List<EtcMissionData>(account.comebackMissions));
+		}
+
+		bool CG_RequestFacebookPostingReward(HostID remote, RmiContext rmiContext, int missionID)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestFacebookPostingRewardCancel(remote, m_reply, NotLoggedIn);
+			int index = account.postingMissions.FindIndex(m => m.missionID == missionID && m.completeStatus == AchievementCompleteStatus.Complete);
+			if (index < 0)
+				return m_proxy.CG_RequestFacebookPostingRewardCancel(remote, m_reply, NotFound);
+			EtcMissionData mission = account.postingMissions[index];
+			mission.completeStatus = AchievementCompleteStatus.Rewarded;
+			account.postingMissions[index] = mission;
+			return m_proxy.CG_RequestFacebookPostingRewardOK(remote, m_reply, missionID, ItemResult(ItemType.None, 0, 0));
+		}
+
+		/// <summary>Test-only: adds the unit asked for (development servers only).</summary>
+		bool CG_RequestInsertTestGameUnit(HostID remote, RmiContext rmiContext, int cheatType, int unitReferenceIndex, int rating, int promotion, int unitLevel)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestInsertTestGameUnitCancel(remote, m_reply, NotLoggedIn);
+			if (!AcceptTestPackets)
+				return m_proxy.CG_RequestInsertTestGameUnitCancel(remote, m_reply, TestPacketRefused);
+			GameUnitInfo unit = new GameUnitInfo();
+			unit.uuid = Guid.NewGuid();
+			unit.referenceIndex = unitReferenceIndex;
+			unit.unitRating = (RatingLevel)rating;
+			unit.unitPromotion = (PromotionLevel)promotion;
+			unit.activeSkillLevel = new short[3];
+			unit.equipmentList = new EquipmentInfo[6];
+			for (int i = 0; i < unit.equipmentList.Length; ++i)
+			{
+				unit.equipmentList[i].addPassiveID = new short[7];
+				unit.equipmentList[i].addOptionValue = new short[7];
+			}
+			account.units.Add(unit);
+			ItemResultInfo result = ItemResult(ItemType.Soul, unitReferenceIndex, 1);
+			result.uuid = unit.uuid;
+			result.ratingLevel = unit.unitRating;
+			return m_proxy.CG_RequestInsertTestGameUnitOK(remote, m_reply, unit, result);
+		}
+
+		/// <summary>Test-only: clears the current hero quest and moves to the next (development servers only).</summary>
+		bool CG_RequestCurrentHeroQuestCheatClear(HostID remote, RmiContext rmiContext)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestCurrentHeroQuestCheatClearCancel(remote, m_reply, NotLoggedIn);
+			if (!AcceptTestPackets)
+				return m_proxy.CG_RequestCurrentHeroQuestCheatClearCancel(remote, m_reply, TestPacketRefused);
+			account.heroQuestIndex++;
+			return m_proxy.CG_RequestCurrentHeroQuestCheatClearOK(remote, m_reply, account.heroQuestIndex, false, new List<sbyte>());
+		}
+
+		Account FindAccountByPlayerID(string playerID)
+		{
+			lock (m_accounts)
+			{
+				foreach (Account account in m_accounts.Values)
+					if (account.fenretoPlayerID.Length > 0 && account.fenretoPlayerID == playerID)
+						return account;
+			}
+			return null;
+		}
+
+		/// <summary>Platform sign-in: a player with an account here gets its uuid and this world; a new one world 0.</summary>
+		bool CG_RequestFenretoAuth(HostID remote, RmiContext rmiContext, string fenretoPlayerID, string gameToken)
+		{
+			if (string.IsNullOrEmpty(fenretoPlayerID) || string.IsNullOrEmpty(gameToken))
+				return m_proxy.CG_RequestFenretoAuthCancel(remote, m_reply, PacketError.NotMatchPassword);
+			AuthUserInfo user = new AuthUserInfo();
+			Account account = FindAccountByPlayerID(fenretoPlayerID);
+			if (account != null)
+			{
+				user.userUUID = account.uuid;
+				user.worldID = WorldNumber;
+				user.lastLoginTime = account.lastLogin.ToString("yyyy-MM-dd HH:mm:ss");
+			}
+			else
+			{
+				user.lastLoginTime = DateTime.UtcNow.ToString("yyyy-MM-dd HH:mm:ss");
+			}
+			return m_proxy.CG_RequestFenretoAuthOK(remote, m_reply, user);
+		}
+
+		bool CG_ReuqestChannelUserList(HostID remote, RmiContext rmiContext, string fenretoPlayerID)
+		{
+			Account account = FindAccountByPlayerID(fenretoPlayerID ?? "");
+			return m_proxy.CG_ReuqestChannelUserListOK(remote, m_reply, fenretoPlayerID ?? "", account != null,
+				account != null ? account.nickname : "", account != null ? account.exp : 0);
+		}
+
+		// The billing service's answer code: 0 paid, 100 not paid.
+		int BillingCode { get { return BillingPaid ? 0 : 100; } }
+
+		bool CG_RequestBillingInitialize(HostID remote, RmiContext rmiContext, BillingInitializeData initData)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestBillingInitializeCancel(remote, m_reply, NotLoggedIn);
+			BillingInitializeResult result = new BillingInitializeResult();
+			result.remote = remote;
+			result.userUUID = account.uuid;
+			result.resCode = BillingCode;
+			result.serverResponse = "";
+			return m_proxy.CG_RequestBillingInitializeOK(remote, m_reply, result);
+		}
+
+		bool CG_RequestBillingVerify(HostID remote, RmiContext rmiContext, BillingVerifyData verifyData)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestBillingVerifyCancel(remote, m_reply, NotLoggedIn);
+			BillingVerifyResult result = new BillingVerifyResult();
+			result.remote = remote;
+			result.userUUID = account.uuid;
+			result.resCode = BillingCode;
+			result.result = BillingCode;
+			result.serverResponse = "";
+			result.packageID = verifyData.packageID;
+			return m_proxy.CG_RequestBillingVerifyOK(remote, m_reply, result);
+		}
+
+		bool CG_RequestLeftTopMenuStatus(HostID remote, RmiContext rmiContext)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestLeftTopMenuStatusCancel(remote, m_reply, NotLoggedIn);
+			bool eventReward = account.expansionEvents.Exists(e => e.itemList != null && e.itemList.Exists(i => !i.accept));
+			bool mission = account.missions.Exists(m => m.completeStatus == MissionCompleteStatus.Reward)
+				|| account.achievements.Exists(a => a.completeStatus == AchievementCompleteStatus.Complete);
+			bool newbieOrComeback = Rewarded(account.newbieMissions) < OpenDays(account, account.newbieMissions)
+				|| Rewarded(account.comebackMissions) < OpenDays(account, account.comebackMissions);
+			return m_proxy.CG_RequestLeftTopMenuStatusOK(remote, m_reply, eventReward, !AttendedToday(account), mission, newbieOrComeback, 0, 0);
+		}
+	}
+}
