@@ -46,6 +46,7 @@ namespace GameServer
 				account = CreateAccount(loginID);
 				userType = LoginUserType.Newbi;
 			}
+			else if (account.lastLogin == default(DateTime)) userType = LoginUserType.Newbi;
 			account.lastLogin = DateTime.UtcNow;
 			BindSession(remote, account);
 			Log("login " + loginID + " from " + remote);
