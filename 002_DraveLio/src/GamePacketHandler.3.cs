@@ -79,61 +79,304 @@ public partial class GamePacketHandler
 	bool GC_NotifyUserExpUpdate(HostID remote, RmiContext rmiContext, int currentExp) { Debug.Log("GC_NotifyUserExpUpdate"); return true; }
 	bool GC_NotifyUserVIPExpUpdate(HostID remote, RmiContext rmiContext, int vipExp, bool levelUp, StaminaInfo staminaInfo) { Debug.Log("GC_NotifyUserVIPExpUpdate"); return true; }
 	bool GC_NotifyUserLevelUp(HostID remote, RmiContext rmiContext, UserLevelUpInfo levelUpInfo, StaminaInfo staminaInfo) { Debug.Log("GC_NotifyUserLevelUp"); return true; }
-	bool CG_BuyPremiumServiceOK(HostID remote, RmiContext rmiContext, short remainDays, int ownJewel) { Debug.Log("CG_BuyPremiumServiceOK"); return true; }
-	bool CG_BuyPremiumServiceCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_BuyPremiumServiceCancel", error); return true; }
-	bool CG_RequestPremiumServiceRewardOK(HostID remote, RmiContext rmiContext, int ownJewel) { Debug.Log("CG_RequestPremiumServiceRewardOK"); return true; }
+	bool CG_BuyPremiumServiceOK(HostID remote, RmiContext rmiContext, short remainDays, int ownJewel)
+	{
+		App.Instance.m_userData.m_vipData.MonthVipDay = remainDays;
+		App.Instance.m_userData.UpdateJewel(ownJewel);
+		if (PageShopMoney.Instance != null) PageShopMoney.Instance.SuccessBuyMonthDay();
+		return true;
+	}
+	bool CG_BuyPremiumServiceCancel(HostID remote, RmiContext rmiContext, PacketError error)
+	{
+		ClientErrorMessage.ServerErrorMessage("CG_BuyPremiumServiceCancel", error);
+		if (PageShopMoney.Instance != null) PageShopMoney.Instance.CloseBuyPage();
+		return true;
+	}
+	bool CG_RequestPremiumServiceRewardOK(HostID remote, RmiContext rmiContext, int ownJewel)
+	{
+		// 오늘 받은 월간 다이아는 보상 버튼을 숨긴다 (MonthVipJewel 100)
+		int getJewel = ownJewel - App.Instance.m_userData.Jewel;
+		App.Instance.m_userData.UpdateJewel(ownJewel);
+		App.Instance.m_userData.m_vipData.MonthVipJewel = 100;
+		if (PageShopMoney.Instance != null) PageShopMoney.Instance.SuccessMonthJewel(getJewel);
+		if (Lobby.Instance != null) Lobby.Instance.UpdateTopInfos();
+		return true;
+	}
 	bool CG_RequestPremiumServiceRewardCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestPremiumServiceRewardCancel", error); return true; }
-	bool CG_BuyJewelOK(HostID remote, RmiContext rmiContext, int ownJewel, byte hasPurchasedGem) { Debug.Log("CG_BuyJewelOK"); return true; }
-	bool CG_BuyJewelCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_BuyJewelCancel", error); return true; }
-	bool CG_BuyShopItemOK(HostID remote, RmiContext rmiContext, int buyId, ItemResultInfo resultInfo, short bonusMultiplyValue, int ownJewel, int ownFriendPoint) { Debug.Log("CG_BuyShopItemOK"); return true; }
-	bool CG_BuyShopItemCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_BuyShopItemCancel", error); return true; }
-	bool CG_BuyGoldOK(HostID remote, RmiContext rmiContext, long ownGold, int ownJewel) { Debug.Log("CG_BuyGoldOK"); return true; }
+	bool CG_BuyJewelOK(HostID remote, RmiContext rmiContext, int ownJewel, byte hasPurchasedGem)
+	{
+		App.Instance.m_userData.UpdateJewel(ownJewel);
+		if (PageShopMoney.Instance != null) PageShopMoney.Instance.SuccessBuyGem();
+		return true;
+	}
+	bool CG_BuyJewelCancel(HostID remote, RmiContext rmiContext, PacketError error)
+	{
+		ClientErrorMessage.ServerErrorMessage("CG_BuyJewelCancel", error);
+		if (PageShopMoney.Instance != null) PageShopMoney.Instance.CloseBuyPage();
+		return true;
+	}
+	bool CG_BuyShopItemOK(HostID remote, RmiContext rmiContext, int buyId, ItemResultInfo resultInfo, short bonusMultiplyValue, int ownJewel, int ownFriendPoint)
+	{
+		App.Instance.ProcessItemResultInfo(resultInfo);
+		App.Instance.m_userData.UpdateJewel(ownJewel);
+		App.Instance.m_userData.FriendshipPoint = ownFriendPoint;
+		if (PageShopMoney.Instance != null) PageShopMoney.Instance.SuccessBuyItem(buyId, resultInfo, bonusMultiplyValue);
+		if (Lobby.Instance != null) Lobby.Instance.UpdateTopInfos();
+		return true;
+	}
+	bool CG_BuyShopItemCancel(HostID remote, RmiContext rmiContext, PacketError error)
+	{
+		ClientErrorMessage.ServerErrorMessage("CG_BuyShopItemCancel", error);
+		if (PageShopMoney.Instance != null) PageShopMoney.Instance.CloseBuyPage();
+		return true;
+	}
+	bool CG_BuyGoldOK(HostID remote, RmiContext rmiContext, long ownGold, int ownJewel)
+	{
+		App.Instance.m_userData.Gold = ownGold;
+		App.Instance.m_userData.UpdateJewel(ownJewel);
+		if (PageShopMoney.Instance != null) PageShopMoney.Instance.SuccessBuyGem();
+		return true;
+	}
 	bool CG_BuyGoldCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_BuyGoldCancel", error); return true; }
-	bool CG_BuyRandomUnitOK(HostID remote, RmiContext rmiContext, List<GameUnitInfo> unitInfoList, long ownGold, int ownJewel, short freeCount, int freeRemainSec, short freePremiumCount, int freePremiumRemainSec, int rareUnitCount) { Debug.Log("CG_BuyRandomUnitOK"); return true; }
+	bool CG_BuyRandomUnitOK(HostID remote, RmiContext rmiContext, List<GameUnitInfo> unitInfoList, long ownGold, int ownJewel, short freeCount, int freeRemainSec, short freePremiumCount, int freePremiumRemainSec, int rareUnitCount)
+	{
+		List<CardData> unitList = new List<CardData>();
+		foreach (GameUnitInfo unitInfo in unitInfoList)
+		{
+			CardData card = AddNewUnit(unitInfo);
+			if (card != null) unitList.Add(card);
+		}
+		UserData userData = App.Instance.m_userData;
+		userData.Gold = ownGold;
+		userData.UpdateJewel(ownJewel);
+		SetFreeCoupon(freeCount, freeRemainSec, freePremiumCount, freePremiumRemainSec);
+		if (PageSoulGamble.Instance != null) PageSoulGamble.Instance.SuccessBuyRandomUnit(unitList, rareUnitCount);
+		return true;
+	}
 	bool CG_BuyRandomUnitCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_BuyRandomUnitCancel", error); return true; }
-	bool CG_BuyStaminaOK(HostID remote, RmiContext rmiContext, StaminaInfo staminaInfo, int ownJewel) { Debug.Log("CG_BuyStaminaOK"); return true; }
+	bool CG_BuyStaminaOK(HostID remote, RmiContext rmiContext, StaminaInfo staminaInfo, int ownJewel)
+	{
+		App.Instance.m_userData.StaminaInfo = staminaInfo;
+		App.Instance.m_userData.UpdateJewel(ownJewel);
+		if (PageShopMoney.Instance != null) PageShopMoney.Instance.SuccessBuyGem();
+		return true;
+	}
 	bool CG_BuyStaminaCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_BuyStaminaCancel", error); return true; }
-	bool CG_BuyRandomEquipmentOK(HostID remote, RmiContext rmiContext, EquipmentInfo newEquipment) { Debug.Log("CG_BuyRandomEquipmentOK"); return true; }
+	bool CG_BuyRandomEquipmentOK(HostID remote, RmiContext rmiContext, EquipmentInfo newEquipment)
+	{
+		EquipmentData equip = App.Instance.ConvertEquipDataFromEquipInfo(newEquipment, true);
+		App.Instance.m_equipmentList[equip.UUID] = equip;
+		if (PageShopMoney.Instance != null) PageShopMoney.Instance.SuccessBuyEquipment(equip);
+		return true;
+	}
 	bool CG_BuyRandomEquipmentCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_BuyRandomEquipmentCancel", error); return true; }
 	bool CG_BuyNormalProductOK(HostID remote, RmiContext rmiContext, int boughtProductID) { Debug.Log("CG_BuyNormalProductOK"); return true; }
 	bool CG_BuyNormalProductCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_BuyNormalProductCancel", error); return true; }
-	bool CG_BuyUnitSkillPointOK(HostID remote, RmiContext rmiContext, short skillPoint, int ownJewel) { Debug.Log("CG_BuyUnitSkillPointOK"); return true; }
+	bool CG_BuyUnitSkillPointOK(HostID remote, RmiContext rmiContext, short skillPoint, int ownJewel)
+	{
+		App.Instance.m_userData.UpdateJewel(ownJewel);
+		return true;
+	}
 	bool CG_BuyUnitSkillPointCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_BuyUnitSkillPointCancel", error); return true; }
-	bool CG_RequestNormalShopListOK(HostID remote, RmiContext rmiContext, ShopInfo shopInfo) { Debug.Log("CG_RequestNormalShopListOK"); return true; }
-	bool CG_RequestNormalShopListCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestNormalShopListCancel", error); return true; }
-	bool CG_BuyNormalShopProductOK(HostID remote, RmiContext rmiContext, ItemResultInfo itemResultInfo, int slotIdx, int ownJewel, long ownGold) { Debug.Log("CG_BuyNormalShopProductOK"); return true; }
+	bool CG_RequestNormalShopListOK(HostID remote, RmiContext rmiContext, ShopInfo shopInfo)
+	{
+		SetGoodsShop(shopInfo.products, shopInfo.unlockCount, 0);
+		return true;
+	}
+	bool CG_RequestNormalShopListCancel(HostID remote, RmiContext rmiContext, PacketError error)
+	{
+		ClientErrorMessage.ServerErrorMessage("CG_RequestNormalShopListCancel", error);
+		PopupManager.Instance.DestroyInputBlockPopup(false);
+		return true;
+	}
+	bool CG_BuyNormalShopProductOK(HostID remote, RmiContext rmiContext, ItemResultInfo itemResultInfo, int slotIdx, int ownJewel, long ownGold)
+	{
+		App.Instance.m_userData.UpdateJewel(ownJewel);
+		App.Instance.m_userData.Gold = ownGold;
+		if (PageShopGoods.Instance != null) PageShopGoods.Instance.SetShopProduct(itemResultInfo, slotIdx);
+		else App.Instance.ProcessItemResultInfo(itemResultInfo);
+		return true;
+	}
 	bool CG_BuyNormalShopProductCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_BuyNormalShopProductCancel", error); return true; }
-	bool CG_RequestNormalShopRefreshByJewelOK(HostID remote, RmiContext rmiContext, ShopInfo shopInfo, int ownJewel) { Debug.Log("CG_RequestNormalShopRefreshByJewelOK"); return true; }
+	bool CG_RequestNormalShopRefreshByJewelOK(HostID remote, RmiContext rmiContext, ShopInfo shopInfo, int ownJewel)
+	{
+		App.Instance.m_userData.UpdateJewel(ownJewel);
+		App.Instance.m_userData.m_vipData.ShopNormalResetCount++;
+		SetGoodsShop(shopInfo.products, shopInfo.unlockCount, 0);
+		return true;
+	}
 	bool CG_RequestNormalShopRefreshByJewelCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestNormalShopRefreshByJewelCancel", error); return true; }
-	bool CG_RequestNormalShopSlotUnlockOK(HostID remote, RmiContext rmiContext, short unlockCount, int ownJewel) { Debug.Log("CG_RequestNormalShopSlotUnlockOK"); return true; }
+	bool CG_RequestNormalShopSlotUnlockOK(HostID remote, RmiContext rmiContext, short unlockCount, int ownJewel)
+	{
+		App.Instance.m_userData.UpdateJewel(ownJewel);
+		if (PageShopGoods.Instance != null) PageShopGoods.Instance.SetShopItemLock(unlockCount);
+		return true;
+	}
 	bool CG_RequestNormalShopSlotUnlockCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestNormalShopSlotUnlockCancel", error); return true; }
-	bool CG_RequestSecretShopListOK(HostID remote, RmiContext rmiContext, SecretShopInfo shopInfo) { Debug.Log("CG_RequestSecretShopListOK"); return true; }
-	bool CG_RequestSecretShopListCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestSecretShopListCancel", error); return true; }
-	bool CG_BuySecretShopProductOK(HostID remote, RmiContext rmiContext, ItemResultInfo itemResultInfo, int slotIdx, int ownJewel, long ownGold) { Debug.Log("CG_BuySecretShopProductOK"); return true; }
+	bool CG_RequestSecretShopListOK(HostID remote, RmiContext rmiContext, SecretShopInfo shopInfo)
+	{
+		App.Instance.m_userData.m_secretStoreCloseTime = System.DateTime.Now.AddSeconds(shopInfo.disappearRemainSec);
+		SetGoodsShop(shopInfo.products, shopInfo.unlockCount, shopInfo.disappearRemainSec);
+		return true;
+	}
+	bool CG_RequestSecretShopListCancel(HostID remote, RmiContext rmiContext, PacketError error)
+	{
+		ClientErrorMessage.ServerErrorMessage("CG_RequestSecretShopListCancel", error);
+		PopupManager.Instance.DestroyInputBlockPopup(false);
+		return true;
+	}
+	bool CG_BuySecretShopProductOK(HostID remote, RmiContext rmiContext, ItemResultInfo itemResultInfo, int slotIdx, int ownJewel, long ownGold)
+	{
+		App.Instance.m_userData.UpdateJewel(ownJewel);
+		App.Instance.m_userData.Gold = ownGold;
+		if (PageShopGoods.Instance != null) PageShopGoods.Instance.SetShopProduct(itemResultInfo, slotIdx);
+		else App.Instance.ProcessItemResultInfo(itemResultInfo);
+		return true;
+	}
 	bool CG_BuySecretShopProductCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_BuySecretShopProductCancel", error); return true; }
-	bool CG_RequestSecretShopRefreshByJewelOK(HostID remote, RmiContext rmiContext, SecretShopInfo shopInfo, int ownJewel) { Debug.Log("CG_RequestSecretShopRefreshByJewelOK"); return true; }
+	bool CG_RequestSecretShopRefreshByJewelOK(HostID remote, RmiContext rmiContext, SecretShopInfo shopInfo, int ownJewel)
+	{
+		App.Instance.m_userData.UpdateJewel(ownJewel);
+		App.Instance.m_userData.m_vipData.ShopSecretResetCount++;
+		App.Instance.m_userData.m_secretStoreCloseTime = System.DateTime.Now.AddSeconds(shopInfo.disappearRemainSec);
+		SetGoodsShop(shopInfo.products, shopInfo.unlockCount, shopInfo.disappearRemainSec);
+		return true;
+	}
 	bool CG_RequestSecretShopRefreshByJewelCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestSecretShopRefreshByJewelCancel", error); return true; }
-	bool CG_RequestSecretShopSlotUnlockOK(HostID remote, RmiContext rmiContext, short unlockCount, int ownJewel) { Debug.Log("CG_RequestSecretShopSlotUnlockOK"); return true; }
+	bool CG_RequestSecretShopSlotUnlockOK(HostID remote, RmiContext rmiContext, short unlockCount, int ownJewel)
+	{
+		App.Instance.m_userData.UpdateJewel(ownJewel);
+		if (PageShopGoods.Instance != null) PageShopGoods.Instance.SetShopItemLock(unlockCount);
+		return true;
+	}
 	bool CG_RequestSecretShopSlotUnlockCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestSecretShopSlotUnlockCancel", error); return true; }
-	bool GC_NotifySecretShopAppear(HostID remote, RmiContext rmiContext, bool firstAppear, int remainDisappearSec) { Debug.Log("GC_NotifySecretShopAppear"); return true; }
-	bool CG_RequestArenaShopListOK(HostID remote, RmiContext rmiContext, ShopInfo shopInfo) { Debug.Log("CG_RequestArenaShopListOK"); return true; }
-	bool CG_RequestArenaShopListCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestArenaShopListCancel", error); return true; }
-	bool CG_BuyArenaShopProductOK(HostID remote, RmiContext rmiContext, ItemResultInfo itemResultInfo, int slotIdx, int ownTopaz) { Debug.Log("CG_BuyArenaShopProductOK"); return true; }
+	bool GC_NotifySecretShopAppear(HostID remote, RmiContext rmiContext, bool firstAppear, int remainDisappearSec)
+	{
+		// 떠돌이 상인 등장: 로비의 AutoShowScreen 이 첫 등장을 알린다
+		App.Instance.m_userData.m_secretStoreCloseTime = System.DateTime.Now.AddSeconds(remainDisappearSec);
+		if (firstAppear) App.Instance.m_secretStoreFirstFind = true;
+		return true;
+	}
+	bool CG_RequestArenaShopListOK(HostID remote, RmiContext rmiContext, ShopInfo shopInfo)
+	{
+		SetGoodsShop(shopInfo.products, shopInfo.unlockCount, 0);
+		return true;
+	}
+	bool CG_RequestArenaShopListCancel(HostID remote, RmiContext rmiContext, PacketError error)
+	{
+		ClientErrorMessage.ServerErrorMessage("CG_RequestArenaShopListCancel", error);
+		PopupManager.Instance.DestroyInputBlockPopup(false);
+		return true;
+	}
+	bool CG_BuyArenaShopProductOK(HostID remote, RmiContext rmiContext, ItemResultInfo itemResultInfo, int slotIdx, int ownTopaz)
+	{
+		App.Instance.m_userData.Topaz = ownTopaz;
+		if (PageShopGoods.Instance != null)
+		{
+			PageShopGoods.Instance.SetShopProduct(itemResultInfo, slotIdx);
+			PageShopGoods.Instance.SetShopTopaz(App.Instance.m_userData.Topaz);
+		}
+		else App.Instance.ProcessItemResultInfo(itemResultInfo);
+		return true;
+	}
 	bool CG_BuyArenaShopProductCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_BuyArenaShopProductCancel", error); return true; }
-	bool CG_RequestArenaShopRefreshByTopazOK(HostID remote, RmiContext rmiContext, ShopInfo shopInfo, int ownTopaz) { Debug.Log("CG_RequestArenaShopRefreshByTopazOK"); return true; }
+	bool CG_RequestArenaShopRefreshByTopazOK(HostID remote, RmiContext rmiContext, ShopInfo shopInfo, int ownTopaz)
+	{
+		App.Instance.m_userData.Topaz = ownTopaz;
+		App.Instance.m_userData.m_vipData.ShopArenaResetCount++;
+		SetGoodsShop(shopInfo.products, shopInfo.unlockCount, 0);
+		if (PageShopGoods.Instance != null) PageShopGoods.Instance.SetShopTopaz(ownTopaz);
+		return true;
+	}
 	bool CG_RequestArenaShopRefreshByTopazCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestArenaShopRefreshByTopazCancel", error); return true; }
-	bool CG_RequestArenaShopSlotUnlockOK(HostID remote, RmiContext rmiContext, short unlockCount, int ownJewel) { Debug.Log("CG_RequestArenaShopSlotUnlockOK"); return true; }
+	bool CG_RequestArenaShopSlotUnlockOK(HostID remote, RmiContext rmiContext, short unlockCount, int ownJewel)
+	{
+		App.Instance.m_userData.UpdateJewel(ownJewel);
+		if (PageShopGoods.Instance != null) PageShopGoods.Instance.SetShopItemLock(unlockCount);
+		return true;
+	}
 	bool CG_RequestArenaShopSlotUnlockCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestArenaShopSlotUnlockCancel", error); return true; }
-	bool CG_RequestRubyShopListOK(HostID remote, RmiContext rmiContext, ShopInfo shopInfo) { Debug.Log("CG_RequestRubyShopListOK"); return true; }
-	bool CG_RequestRubyShopListCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestRubyShopListCancel", error); return true; }
-	bool CG_BuyRubyShopProductOK(HostID remote, RmiContext rmiContext, ItemResultInfo itemResultInfo, int slotIdx, int ownRuby) { Debug.Log("CG_BuyRubyShopProductOK"); return true; }
+	bool CG_RequestRubyShopListOK(HostID remote, RmiContext rmiContext, ShopInfo shopInfo)
+	{
+		SetGoodsShop(shopInfo.products, shopInfo.unlockCount, 0);
+		return true;
+	}
+	bool CG_RequestRubyShopListCancel(HostID remote, RmiContext rmiContext, PacketError error)
+	{
+		ClientErrorMessage.ServerErrorMessage("CG_RequestRubyShopListCancel", error);
+		PopupManager.Instance.DestroyInputBlockPopup(false);
+		return true;
+	}
+	bool CG_BuyRubyShopProductOK(HostID remote, RmiContext rmiContext, ItemResultInfo itemResultInfo, int slotIdx, int ownRuby)
+	{
+		App.Instance.m_userData.Ruby = ownRuby;
+		if (PageShopGoods.Instance != null)
+		{
+			PageShopGoods.Instance.SetShopProduct(itemResultInfo, slotIdx);
+			PageShopGoods.Instance.SetShopRuby(App.Instance.m_userData.Ruby);
+		}
+		else App.Instance.ProcessItemResultInfo(itemResultInfo);
+		return true;
+	}
 	bool CG_BuyRubyShopProductCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_BuyRubyShopProductCancel", error); return true; }
-	bool CG_RequestRubyShopRefreshByRubyOK(HostID remote, RmiContext rmiContext, ShopInfo shopInfo, int ownRuby) { Debug.Log("CG_RequestRubyShopRefreshByRubyOK"); return true; }
+	bool CG_RequestRubyShopRefreshByRubyOK(HostID remote, RmiContext rmiContext, ShopInfo shopInfo, int ownRuby)
+	{
+		App.Instance.m_userData.Ruby = ownRuby;
+		App.Instance.m_userData.m_vipData.ShopRubyResetCount++;
+		SetGoodsShop(shopInfo.products, shopInfo.unlockCount, 0);
+		if (PageShopGoods.Instance != null) PageShopGoods.Instance.SetShopRuby(ownRuby);
+		return true;
+	}
 	bool CG_RequestRubyShopRefreshByRubyCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestRubyShopRefreshByRubyCancel", error); return true; }
-	bool CG_RequestRubyShopSlotUnlockOK(HostID remote, RmiContext rmiContext, short unlockCount, int ownJewel) { Debug.Log("CG_RequestRubyShopSlotUnlockOK"); return true; }
+	bool CG_RequestRubyShopSlotUnlockOK(HostID remote, RmiContext rmiContext, short unlockCount, int ownJewel)
+	{
+		App.Instance.m_userData.UpdateJewel(ownJewel);
+		if (PageShopGoods.Instance != null) PageShopGoods.Instance.SetShopItemLock(unlockCount);
+		return true;
+	}
 	bool CG_RequestRubyShopSlotUnlockCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestRubyShopSlotUnlockCancel", error); return true; }
-	bool CG_RequestRandomSoulFreeCouponInfoOK(HostID remote, RmiContext rmiContext, short freeCouponCount, int remainCouponSec, short freePremiumCouponCount, int remainPremiumCouponSec, bool heroGamble1_Advantage, bool heroGamble10_Advantage) { Debug.Log("CG_RequestRandomSoulFreeCouponInfoOK"); return true; }
-	bool CG_RequestRandomSoulFreeCouponInfoCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestRandomSoulFreeCouponInfoCancel", error); return true; }
+	bool CG_RequestRandomSoulFreeCouponInfoOK(HostID remote, RmiContext rmiContext, short freeCouponCount, int remainCouponSec, short freePremiumCouponCount, int remainPremiumCouponSec, bool heroGamble1_Advantage, bool heroGamble10_Advantage)
+	{
+		SetFreeCoupon(freeCouponCount, remainCouponSec, freePremiumCouponCount, remainPremiumCouponSec);
+		if (PageSoulGamble.Instance != null) PageSoulGamble.Instance.StartUpdateFreeCouponCount(heroGamble1_Advantage, heroGamble10_Advantage);
+		return true;
+	}
+	bool CG_RequestRandomSoulFreeCouponInfoCancel(HostID remote, RmiContext rmiContext, PacketError error)
+	{
+		ClientErrorMessage.ServerErrorMessage("CG_RequestRandomSoulFreeCouponInfoCancel", error);
+		PopupManager.Instance.DestroyInputBlockPopup(false);
+		return true;
+	}
+
+	// 상점 목록을 다시 만든 뒤에 슬롯 잠금과 떠돌이 상인의 남은 시간을 적용한다
+	void SetGoodsShop(ShopProduct[] products, int unlockCount, int disappearRemainSec)
+	{
+		if (PageShopGoods.Instance == null) return;
+		if (products == null) products = new ShopProduct[0];
+		PageShopGoods.Instance.SetShopList(products);
+		PageShopGoods.Instance.SetUnlockCount(Mathf.Min(unlockCount, products.Length), products.Length);
+		PageShopGoods.Instance.SetDisappratRemainSec(disappearRemainSec);
+	}
+
+	void SetFreeCoupon(int freeCount, int freeRemainSec, int freePremiumCount, int freePremiumRemainSec)
+	{
+		UserData userData = App.Instance.m_userData;
+		userData.FreeCouponCount = freeCount;
+		userData.m_freeCouponServerRemainTime = freeRemainSec;
+		userData.m_freeCouponClientCurrentTime = Time.time;
+		userData.FreePremiumCountCouponCount = freePremiumCount;
+		userData.m_freePremiunCouponServerRemainTime = freePremiumRemainSec;
+		userData.m_freePremiunCouponClientCurrentTime = Time.time;
+	}
+
+	// 새로 만든 유닛을 보유 목록에 넣는다 (uuid 가 비었으면 없음)
+	CardData AddNewUnit(GameUnitInfo unitInfo)
+	{
+		if (unitInfo.uuid == System.Guid.Empty) return null;
+		CardData card = new CardData(CardData.PLAYER_TYPE.CURRENT_PLAYER, unitInfo, true);
+		App.Instance.m_gameUnitList[card.UUID] = card;
+		return card;
+	}
 	bool CG_RequestCurrentGameTeamInfoOK(HostID remote, RmiContext rmiContext, GameTeamDBType gameTeamType, System.Guid leaderUnit, List<System.Guid> teamUnitList) { Debug.Log("CG_RequestCurrentGameTeamInfoOK"); return true; }
 	bool CG_RequestCurrentGameTeamInfoCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestCurrentGameTeamInfoCancel", error); return true; }
 	bool CG_RequestCurrentGameTeamUpdateOK(HostID remote, RmiContext rmiContext, GameTeamDBType gameTeamType, PacketError result) { Debug.Log("CG_RequestCurrentGameTeamUpdateOK"); return true; }
@@ -221,10 +464,32 @@ public partial class GamePacketHandler
 	bool CG_RequestSmeltingEquipmentCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestSmeltingEquipmentCancel", error); return true; }
 	bool CG_RequestPromotionEquipmentOK(HostID remote, RmiContext rmiContext, System.Guid equipmentUUID, EquipmentInfo equipInfo, bool bPremium, long ownerGold, int ownerJewel) { Debug.Log("CG_RequestPromotionEquipmentOK"); return true; }
 	bool CG_RequestPromotionEquipmentCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestPromotionEquipmentCancel", error); return true; }
-	bool CG_SellItemOK(HostID remote, RmiContext rmiContext, long soldGold, long ownGold, List<int> soldItemList) { Debug.Log("CG_SellItemOK"); return true; }
+	bool CG_SellItemOK(HostID remote, RmiContext rmiContext, long soldGold, long ownGold, List<int> soldItemList)
+	{
+		App.Instance.m_userData.Gold = ownGold;
+		foreach (int itemID in soldItemList)
+			App.Instance.SetItemCount(itemID, 0);
+		sgs_PanelManager.HideScreen("SellMoneyItem", "SellMoneyItem");
+		if (Lobby.Instance != null) Lobby.Instance.UpdateTopInfos();
+		return true;
+	}
 	bool CG_SellItemCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_SellItemCancel", error); return true; }
-	bool CG_SellGameItemOK(HostID remote, RmiContext rmiContext, long ownGold, int referenceIndex, int count) { Debug.Log("CG_SellGameItemOK"); return true; }
-	bool CG_SellGameItemCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_SellGameItemCancel", error); return true; }
+	bool CG_SellGameItemOK(HostID remote, RmiContext rmiContext, long ownGold, int referenceIndex, int count)
+	{
+		// count 는 판매하고 남은 개수
+		long prevGold = App.Instance.m_userData.Gold;
+		App.Instance.m_userData.Gold = ownGold;
+		if (PageInventory.Instance != null) PageInventory.Instance.SuccessSellItem(referenceIndex, count, prevGold);
+		else App.Instance.SetItemCount(referenceIndex, count);
+		App.Instance.m_isBlockedEscapeKey = false;
+		return true;
+	}
+	bool CG_SellGameItemCancel(HostID remote, RmiContext rmiContext, PacketError error)
+	{
+		ClientErrorMessage.ServerErrorMessage("CG_SellGameItemCancel", error);
+		App.Instance.m_isBlockedEscapeKey = false;
+		return true;
+	}
 	bool CG_BuyEquipmentSlotOK(HostID remote, RmiContext rmiContext, short prevSlotCount, short currentSlotCount, int ownJewel) { Debug.Log("CG_BuyEquipmentSlotOK"); return true; }
 	bool CG_BuyEquipmentSlotCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_BuyEquipmentSlotCancel", error); return true; }
 	bool CG_RequestMainQuestInfoOK(HostID remote, RmiContext rmiContext, MainQuestInfo mainQuestInfo) { Debug.Log("CG_RequestMainQuestInfoOK"); return true; }
@@ -265,13 +530,32 @@ public partial class GamePacketHandler
 	bool CG_RequestHeroEquipCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestHeroEquipCancel", error); return true; }
 	bool CG_RequestCurrentEquippedHeroOK(HostID remote, RmiContext rmiContext, HeroInfo currentHeroInfo) { Debug.Log("CG_RequestCurrentEquippedHeroOK"); return true; }
 	bool CG_RequestCurrentEquippedHeroCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestCurrentEquippedHeroCancel", error); return true; }
-	bool CG_RequestOwnSoulPieceInfoOK(HostID remote, RmiContext rmiContext, List<SoulPieceInfo> soulPieceInfoList) { Debug.Log("CG_RequestOwnSoulPieceInfoOK"); return true; }
+	bool CG_RequestOwnSoulPieceInfoOK(HostID remote, RmiContext rmiContext, List<SoulPieceInfo> soulPieceInfoList)
+	{
+		if (PageSoulStone.Instance != null) PageSoulStone.Instance.UpdateNormalSummonList(soulPieceInfoList);
+		return true;
+	}
 	bool CG_RequestOwnSoulPieceInfoCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestOwnSoulPieceInfoCancel", error); return true; }
-	bool CG_RequestBuildSoulWithPieceOK(HostID remote, RmiContext rmiContext, SoulPieceInfo currentPieceInfo) { Debug.Log("CG_RequestBuildSoulWithPieceOK"); return true; }
+	bool CG_RequestBuildSoulWithPieceOK(HostID remote, RmiContext rmiContext, SoulPieceInfo currentPieceInfo)
+	{
+		if (PageSoulStone.Instance != null) PageSoulStone.Instance.SuccessBuildSoul(currentPieceInfo);
+		return true;
+	}
 	bool CG_RequestBuildSoulWithPieceCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestBuildSoulWithPieceCancel", error); return true; }
-	bool CG_RequestBuildSoulConditionOK(HostID remote, RmiContext rmiContext, SoulPieceInfo currentPieceInfo, GameUnitInfo newGameUnit) { Debug.Log("CG_RequestBuildSoulConditionOK"); return true; }
+	bool CG_RequestBuildSoulConditionOK(HostID remote, RmiContext rmiContext, SoulPieceInfo currentPieceInfo, GameUnitInfo newGameUnit)
+	{
+		CardData card = AddNewUnit(newGameUnit);
+		if (PageSoulStone.Instance != null) PageSoulStone.Instance.SuccessBuildSoul(currentPieceInfo, card);
+		return true;
+	}
 	bool CG_RequestBuildSoulConditionCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestBuildSoulConditionCancel", error); return true; }
-	bool CG_RequestBuildSoulCompleteWithArcaneStoneOK(HostID remote, RmiContext rmiContext, SoulPieceInfo currentPieceInfo, GameUnitInfo newGameUnit, int ownArcaneStone) { Debug.Log("CG_RequestBuildSoulCompleteWithArcaneStoneOK"); return true; }
+	bool CG_RequestBuildSoulCompleteWithArcaneStoneOK(HostID remote, RmiContext rmiContext, SoulPieceInfo currentPieceInfo, GameUnitInfo newGameUnit, int ownArcaneStone)
+	{
+		App.Instance.m_userData.ArcaneStone = ownArcaneStone;
+		CardData card = AddNewUnit(newGameUnit);
+		if (PageSoulStone.Instance != null) PageSoulStone.Instance.SuccessBuildSoul(currentPieceInfo, card);
+		return true;
+	}
 	bool CG_RequestBuildSoulCompleteWithArcaneStoneCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestBuildSoulCompleteWithArcaneStoneCancel", error); return true; }
 	bool CG_RequestOwnRankOK(HostID remote, RmiContext rmiContext, LeagueType currentLeague, LeagueRating currentLeagueRating, int rankingPoint, int resettime) { Debug.Log("CG_RequestOwnRankOK"); return true; }
 	bool CG_RequestOwnRankCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestOwnRankCancel", error); return true; }
@@ -393,19 +677,60 @@ public partial class GamePacketHandler
 	bool CG_ReuqestChannelUserListCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_ReuqestChannelUserListCancel", error); return true; }
 	bool CG_RequestLeftTopMenuStatusOK(HostID remote, RmiContext rmiContext, bool bEvent, bool bAttendance, bool bMission, bool bNewbiOrComeback, int equipementOptionAchievementID, int perfectClearAchievement) { Debug.Log("CG_RequestLeftTopMenuStatusOK"); return true; }
 	bool CG_RequestLeftTopMenuStatusCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestLeftTopMenuStatusCancel", error); return true; }
-	bool CG_RequestGatherInfoOK(HostID remote, RmiContext rmiContext, List<UserGatherData> gatherList) { Debug.Log("CG_RequestGatherInfoOK"); return true; }
+	bool CG_RequestGatherInfoOK(HostID remote, RmiContext rmiContext, List<UserGatherData> gatherList)
+	{
+		if (Lobby.Instance != null) Lobby.Instance.SetGatherInfoButton(gatherList);
+		return true;
+	}
 	bool CG_RequestGatherInfoCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGatherInfoCancel", error); return true; }
-	bool CG_RequestGatherStartOK(HostID remote, RmiContext rmiContext, ItemType type, int nAddValue) { Debug.Log("CG_RequestGatherStartOK"); return true; }
+	bool CG_RequestGatherStartOK(HostID remote, RmiContext rmiContext, ItemType type, int nAddValue)
+	{
+		if (Lobby.Instance != null) Lobby.Instance.SetGather(type, nAddValue);
+		else if (type == ItemType.Gold) App.Instance.m_userData.Gold += nAddValue;
+		else if (type == ItemType.Jewel) App.Instance.m_userData.UpdateJewel(App.Instance.m_userData.Jewel + nAddValue);
+		return true;
+	}
 	bool CG_RequestGatherStartCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGatherStartCancel", error); return true; }
-	bool CG_RequestGatherLevelUpOK(HostID remote, RmiContext rmiContext, ItemType type, bool bRecovery, short level, long gold, int jewel) { Debug.Log("CG_RequestGatherLevelUpOK"); return true; }
+	bool CG_RequestGatherLevelUpOK(HostID remote, RmiContext rmiContext, ItemType type, bool bRecovery, short level, long gold, int jewel)
+	{
+		App.Instance.m_userData.Gold = gold;
+		App.Instance.m_userData.UpdateJewel(jewel);
+		if (Lobby.Instance != null)
+		{
+			Lobby.Instance.UpdateTopInfos();
+			Lobby.Instance.SetGatherLevelUP(type, level);
+		}
+		return true;
+	}
 	bool CG_RequestGatherLevelUpCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGatherLevelUpCancel", error); return true; }
-	bool CG_BuyPackageOK(HostID remote, RmiContext rmiContext, List<ItemResultInfo> itemResultInfoList) { Debug.Log("CG_BuyPackageOK"); return true; }
+	bool CG_BuyPackageOK(HostID remote, RmiContext rmiContext, List<ItemResultInfo> itemResultInfoList)
+	{
+		foreach (ItemResultInfo itemResultInfo in itemResultInfoList)
+			App.Instance.ProcessItemResultInfo(itemResultInfo);
+		if (Lobby.Instance != null) Lobby.Instance.UpdateTopInfos();
+		return true;
+	}
 	bool CG_BuyPackageCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_BuyPackageCancel", error); return true; }
-	bool CG_RequestSpecialSummonSoulInfoOK(HostID remote, RmiContext rmiContext, SpecialSummonInfo info) { Debug.Log("CG_RequestSpecialSummonSoulInfoOK"); return true; }
+	bool CG_RequestSpecialSummonSoulInfoOK(HostID remote, RmiContext rmiContext, SpecialSummonInfo info)
+	{
+		if (PageSoulStone.Instance != null) PageSoulStone.Instance.UpdateNormalSummonList(info);
+		return true;
+	}
 	bool CG_RequestSpecialSummonSoulInfoCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestSpecialSummonSoulInfoCancel", error); return true; }
-	bool CG_BuySpecialSummonSoulOK(HostID remote, RmiContext rmiContext, ItemResultInfo itemResultInfo, SpecialSummonInfo info, int ownArcaneStone, short pickIndex) { Debug.Log("CG_BuySpecialSummonSoulOK"); return true; }
+	bool CG_BuySpecialSummonSoulOK(HostID remote, RmiContext rmiContext, ItemResultInfo itemResultInfo, SpecialSummonInfo info, int ownArcaneStone, short pickIndex)
+	{
+		App.Instance.m_userData.ArcaneStone = ownArcaneStone;
+		App.Instance.ProcessItemResultInfo(itemResultInfo);
+		if (PageSoulStone.Instance != null) PageSoulStone.Instance.SuccessSpecialSummon(info, pickIndex, itemResultInfo);
+		return true;
+	}
 	bool CG_BuySpecialSummonSoulCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_BuySpecialSummonSoulCancel", error); return true; }
-	bool CG_RequestSpecialSummonSoulResetOK(HostID remote, RmiContext rmiContext, SpecialSummonInfo info, int ownArcaneStone) { Debug.Log("CG_RequestSpecialSummonSoulResetOK"); return true; }
+	bool CG_RequestSpecialSummonSoulResetOK(HostID remote, RmiContext rmiContext, SpecialSummonInfo info, int ownArcaneStone)
+	{
+		App.Instance.m_userData.ArcaneStone = ownArcaneStone;
+		if (PageSoulStone.Instance != null) PageSoulStone.Instance.SuccessResetSeason(info);
+		return true;
+	}
 	bool CG_RequestSpecialSummonSoulResetCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestSpecialSummonSoulResetCancel", error); return true; }
 	bool CG_RequestGuildOwnUserInfoOK(HostID remote, RmiContext rmiContext, GuildMemberInfo ownGuildMemberInfo) { Debug.Log("CG_RequestGuildOwnUserInfoOK"); return true; }
 	bool CG_RequestGuildOwnUserInfoCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGuildOwnUserInfoCancel", error); return true; }
@@ -489,9 +814,18 @@ public partial class GamePacketHandler
 	bool CG_RequestInfiniteTowerStartCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestInfiniteTowerStartCancel", error); return true; }
 	bool CG_RequestInfiniteTowerClearOK(HostID remote, RmiContext rmiContext, InfiniteTowerStageClearInfo clearInfo) { Debug.Log("CG_RequestInfiniteTowerClearOK"); return true; }
 	bool CG_RequestInfiniteTowerClearCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestInfiniteTowerClearCancel", error); return true; }
-	bool CG_RequestRouletteInfoOK(HostID remote, RmiContext rmiContext, RouletteInfo rouletteInfo) { Debug.Log("CG_RequestRouletteInfoOK"); return true; }
+	bool CG_RequestRouletteInfoOK(HostID remote, RmiContext rmiContext, RouletteInfo rouletteInfo)
+	{
+		if (PageRoulette.Instance != null) PageRoulette.Instance.ResponseRouletteInfo(rouletteInfo);
+		return true;
+	}
 	bool CG_RequestRouletteInfoCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestRouletteInfoCancel", error); return true; }
-	bool CG_RequestRoulettePlayOK(HostID remote, RmiContext rmiContext, short rouletteSeq, RouletteInfo rouletteInfo, long ownGold) { Debug.Log("CG_RequestRoulettePlayOK"); return true; }
+	bool CG_RequestRoulettePlayOK(HostID remote, RmiContext rmiContext, short rouletteSeq, RouletteInfo rouletteInfo, long ownGold)
+	{
+		App.Instance.m_userData.Gold = ownGold;
+		if (PageRoulette.Instance != null) PageRoulette.Instance.ResponseRouletteStop(rouletteInfo);
+		return true;
+	}
 	bool CG_RequestRoulettePlayCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestRoulettePlayCancel", error); return true; }
 	bool CG_RequestCrossPromotionOK(HostID remote, RmiContext rmiContext, string targetPID, string achievementCode) { Debug.Log("CG_RequestCrossPromotionOK"); return true; }
 	bool CG_RequestCrossPromotionCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestCrossPromotionCancel", error); return true; }
@@ -558,8 +892,23 @@ public partial class GamePacketHandler
 	bool CG_RequestTutorialSoulListSequcenceCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestTutorialSoulListSequcenceCancel", error); return true; }
 	bool CG_RequestTutorialSoulListSequcenceUpdateOK(HostID remote, RmiContext rmiContext) { Debug.Log("CG_RequestTutorialSoulListSequcenceUpdateOK"); return true; }
 	bool CG_RequestTutorialSoulListSequcenceUpdateCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestTutorialSoulListSequcenceUpdateCancel", error); return true; }
-	bool CG_RequestMaterialCombineOK(HostID remote, RmiContext rmiContext, int combineItem, int combineItem_Count, int rewardItem, int rewardItem_Count, ItemType type, int ownMoney) { Debug.Log("CG_RequestMaterialCombineOK"); return true; }
-	bool CG_RequestMaterialCombineCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestMaterialCombineCancel", error); return true; }
+	bool CG_RequestMaterialCombineOK(HostID remote, RmiContext rmiContext, int combineItem, int combineItem_Count, int rewardItem, int rewardItem_Count, ItemType type, int ownMoney)
+	{
+		if (PageMaterialCombine.Instance != null)
+		{
+			PageMaterialCombine.Instance.SuccessMaterialCombine(combineItem, combineItem_Count, rewardItem, rewardItem_Count, type, ownMoney);
+			return true;
+		}
+		App.Instance.SetItemCount(combineItem, combineItem_Count);
+		App.Instance.SetItemCount(rewardItem, rewardItem_Count);
+		return true;
+	}
+	bool CG_RequestMaterialCombineCancel(HostID remote, RmiContext rmiContext, PacketError error)
+	{
+		ClientErrorMessage.ServerErrorMessage("CG_RequestMaterialCombineCancel", error);
+		if (PageMaterialCombine.Instance != null) PageMaterialCombine.Instance.FailedMaterialCombine();
+		return true;
+	}
 	bool CG_RequestPerfectClearInfoOK(HostID remote, RmiContext rmiContext, List<PerfectClearInfo> perfectClearInfoList) { Debug.Log("CG_RequestPerfectClearInfoOK"); return true; }
 	bool CG_RequestPerfectClearInfoCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestPerfectClearInfoCancel", error); return true; }
 }
