@@ -84,5 +84,60 @@ namespace GameServer
 			info.ownFriendPoint = friendPoint;
 			return info;
 		}
+
+		// shops
+		/// <summary>What one shop slot or catalog entry sells: count of item (type, id) for price of priceType.</summary>
+		public class Goods
+		{
+			public ItemType type;
+			public int itemId;
+			public int count = 1;
+			public PriceType priceType;
+			public int price;
+			public bool soldOut;
+			public int vipLevel;
+		}
+		public class GoodsShop
+		{
+			public List<Goods> products = new List<Goods>();
+			public int unlockCount;
+			public int refreshCost;
+		}
+		public class CombineRecipe
+		{
+			public int count;
+			public int rewardItem;
+			public int rewardCount;
+			public ItemType costType;
+			public int cost;
+		}
+		public Dictionary<int, Goods> moneyShop = new Dictionary<int, Goods>();
+		public Dictionary<int, Goods> gambleShop = new Dictionary<int, Goods>();
+		public Dictionary<string, GoodsShop> goodsShops = new Dictionary<string, GoodsShop>();
+		public DateTime secretShopCloses;
+		public bool secretShopKept;
+		public short premiumDays;
+		public int premiumDailyJewel = 100;
+		public short freeCoupons, freePremiumCoupons;
+		public DateTime freeCouponAt, freePremiumCouponAt;
+		public List<SoulPieceInfo> soulPieces = new List<SoulPieceInfo>();
+		public Dictionary<int, int> soulPieceUnits = new Dictionary<int, int>();
+		public Dictionary<int, DateTime> soulBuildsReady = new Dictionary<int, DateTime>();
+		public int soulPieceNeed = 10;
+		public int soulBuildSeconds = 3600;
+		public int secPerArcaneStone = 600;
+		public SpecialSummonInfo specialSummon;
+		public List<Goods> specialSummonRewards = new List<Goods>();
+		public int specialSummonCost = 100;
+		public int specialSummonResetCost = 500;
+		public Dictionary<ItemType, short> gatherLevels = new Dictionary<ItemType, short>();
+		public Dictionary<ItemType, DateTime> gatherSince = new Dictionary<ItemType, DateTime>();
+		public int gatherPerDayPerLevel = 8640;
+		public int gatherLevelUpGold = 10000;
+		public short[] roulette = { -1, -1, -1 };
+		public short rouletteSkulls;
+		public int roulettePlayCost = 1000;
+		public Dictionary<int, int> sellPrices = new Dictionary<int, int>();
+		public Dictionary<int, CombineRecipe> combineRecipes = new Dictionary<int, CombineRecipe>();
 	}
 }

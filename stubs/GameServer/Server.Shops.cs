@@ -1,0 +1,677 @@
+// Stand-in for the game server: shops and economy (J41 goods shops, J42 money shop, J44 soul gamble, J45 soul stones,
+// J47 gold mine and soul spring, J48 roulette, J49 selling, material combine). It sells what the account's catalogs
+// hold, charges and pays the account's balances and refuses what the account cannot afford.
+using System;
+using System.Collections.Generic;
+using Nettention.Proud;
+
+namespace GameServer
+{
+	public partial class Server
+	{
+		/// <summary>Refusals of this group: short of money or items, a sold-out/locked/closed slot, and cash products.</summary>
+		const PacketError ShopRefused = (PacketError)110;
+		const PacketError ShopNotPaid = (PacketError)111;
+
+		readonly Random m_shopRandom = new Random();
+
+		partial void InitShops()
+		{
+			m_stub.CG_BuyPremiumService = CG_BuyPremiumService;
+			m_stub.CG_RequestPremiumServiceReward = CG_RequestPremiumServiceReward;
+			m_stub.CG_BuyJewel = CG_BuyJewel;
+			m_stub.CG_BuyShopItem = CG_BuyShopItem;
+			m_stub.CG_BuyGold = CG_BuyGold;
+			m_stub.CG_BuyStamina = CG_BuyStamina;
+			m_stub.CG_BuyNormalProduct = CG_BuyNormalProduct;
+			m_stub.CG_BuyRandomUnit = CG_BuyRandomUnit;
+			m_stub.CG_RequestRandomSoulFreeCouponInfo = CG_RequestRandomSoulFreeCouponInfo;
+			m_stub.CG_RequestNormalShopList = (remote, ctx) => ShopList(remote, "Normal");
+			m_stub.CG_BuyNormalShopProduct = (remote, ctx, slot) => ShopBuy(remote, "Normal", slot);
+			m_stub.CG_RequestNormalShopRefreshByJewel = (remote, ctx) => ShopRefresh(remote, "Normal");
+			m_stub.CG_RequestNormalShopSlotUnlock = (remote, ctx) => ShopUnlock(remote, "Normal");
+			m_stub.CG_RequestSecretShopList = (remote, ctx) => ShopList(remote, "Secret");
+			m_stub.CG_BuySecretShopProduct = (remote, ctx, slot) => ShopBuy(remote, "Secret", slot);
+			m_stub.CG_RequestSecretShopRefreshByJewel = (remote, ctx) => ShopRefresh(remote, "Secret");
+			m_stub.CG_RequestSecretShopSlotUnlock = (remote, ctx) => ShopUnlock(remote, "Secret");
+			m_stub.CG_RequestArenaShopList = (remote, ctx) => ShopList(remote, "Arena");
+			m_stub.CG_BuyArenaShopProduct = (remote, ctx, slot) => ShopBuy(remote, "Arena", slot);
+			m_stub.CG_RequestArenaShopRefreshByTopaz = (remote, ctx) => ShopRefresh(remote, "Arena");
+			m_stub.CG_RequestArenaShopSlotUnlock = (remote, ctx) => ShopUnlock(remote, "Arena");
+			m_stub.CG_RequestRubyShopList = (remote, ctx) => ShopList(remote, "Ruby");
+			m_stub.CG_BuyRubyShopProduct = (remote, ctx, slot) => ShopBuy(remote, "Ruby", slot);
+			m_stub.CG_RequestRubyShopRefreshByRuby = (remote, ctx) => ShopRefresh(remote, "Ruby");
+			m_stub.CG_RequestRubyShopSlotUnlock = (remote, ctx) => ShopUnlock(remote, "Ruby");
+			m_stub.CG_RequestOwnSoulPieceInfo = CG_RequestOwnSoulPieceInfo;
+			m_stub.CG_RequestBuildSoulWithPiece = CG_RequestBuildSoulWithPiece;
+			m_stub.CG_RequestBuildSoulCondition = CG_RequestBuildSoulCondition;
+			m_stub.CG_RequestBuildSoulCompleteWithArcaneStone = CG_RequestBuildSoulCompleteWithArcaneStone;
+			m_stub.CG_RequestSpecialSummonSoulInfo = CG_RequestSpecialSummonSoulInfo;
+			m_stub.CG_BuySpecialSummonSoul = CG_BuySpecialSummonSoul;
+			m_stub.CG_RequestSpecialSummonSoulReset = CG_RequestSpecialSummonSoulReset;
+			m_stub.CG_RequestGatherInfo = CG_RequestGatherInfo;
+			m_stub.CG_RequestGatherStart = CG_RequestGatherStart;
+			m_stub.CG_RequestGatherLevelUp = CG_RequestGatherLevelUp;
+			m_stub.CG_RequestRouletteInfo = CG_RequestRouletteInfo;
+			m_stub.CG_RequestRoulettePlay = CG_RequestRoulettePlay;
+			m_stub.CG_SellItem = CG_SellItem;
+			m_stub.CG_SellGameItem = CG_SellGameItem;
+			m_stub.CG_RequestMaterialCombine = CG_RequestMaterialCombine;
+		}
+
+		// ---- balances ----
+
+		static long Balance(Account account, PriceType type)
+		{
+			switch (type)
+			{
+			case PriceType.Gold: return account.gold;
+			case PriceType.Jewel: return account.jewel;
+			case PriceType.Ruby: return account.ruby;
+			case PriceType.Topaz: return account.topaz;
+			case PriceType.Friendship: return account.friendPoint;
+			}
+			return 0;
+		}
+
+		/// <summary>Takes price of type from the account; false (and nothing taken) when it holds less.</summary>
+		static bool Pay(Account account, PriceType type, long price)
+		{
+			if (price < 0 || Balance(account, type) < price) return false;
+			switch (type)
+			{
+			case PriceType.Gold: account.gold -= price; break;
+			case PriceType.Jewel: account.jewel -= (int)price; break;
+			case PriceType.Ruby: account.ruby -= (int)price; break;
+			case PriceType.Topaz: account.topaz -= (int)price; break;
+			case PriceType.Friendship: account.friendPoint -= (int)price; break;
+			}
+			return true;
+		}
+
+		static int ItemCount(Account account, int itemId)
+		{
+			int index = account.items.FindIndex(i => i.referenceIndex == itemId);
+			return index < 0 ? 0 : account.items[index].itemCount;
+		}
+
+		static void SetItemCount(Account account, int itemId, int count)
+		{
+			int index = account.items.FindIndex(i => i.referenceIndex == itemId);
+			GameItemInfo item = index < 0 ? new GameItemInfo { uuid = Guid.NewGuid(), referenceIndex = itemId, itemType = ItemType.Item } : account.items[index];
+			item.itemCount = count;
+			if (index >= 0) account.items.RemoveAt(index);
+			if (count > 0) account.items.Add(item);
+		}
+
+		/// <summary>Adds count of the goods to the account and describes it as the client's ItemResultInfo.</summary>
+		static ItemResultInfo Give(Account account, Account.Goods goods, int times)
+		{
+			int count = goods.count * times;
+			switch (goods.type)
+			{
+			case ItemType.Gold: account.gold += count; break;
+			case ItemType.Jewel: account.jewel += count; break;
+			case ItemType.Ruby: account.ruby += count; break;
+			case ItemType.Topaz: account.topaz += count; break;
+			case ItemType.ArcaneStone: account.multiPiece += count; break;
+			case ItemType.Friend: account.friendPoint += count; break;
+			case ItemType.PlayPoint: account.stamina += (short)count; account.contentsUse.staminaBuyCount += (short)times; break;
+			case ItemType.Stamina_Key: account.staminaKey += (short)count; account.contentsUse.staminaKeyBuyCount += (short)times; break;
+			case ItemType.Stamina_Sword: account.staminaSword += (short)count; account.contentsUse.staminaSwordBuyCount += (short)times; break;
+			default: SetItemCount(account, goods.itemId, ItemCount(account, goods.itemId) + count); break;
+			}
+			return ResultInfo(goods.type, goods.itemId, count);
+		}
+
+		static ItemResultInfo ResultInfo(ItemType type, int itemId, int count)
+		{
+			ItemResultInfo info = new ItemResultInfo();
+			info.uuid = Guid.NewGuid();
+			info.type = type;
+			info.itemId = itemId;
+			info.content = itemId;
+			info.itemCount = count;
+			info.addEquipmentPassiveSKillID = new short[7];
+			info.addEquipmentOption = new short[7];
+			return info;
+		}
+
+		static GameUnitInfo NewUnit(int referenceIndex)
+		{
+			GameUnitInfo unit = new GameUnitInfo();
+			unit.uuid = Guid.NewGuid();
+			unit.referenceIndex = referenceIndex;
+			unit.activeSkillLevel = new short[] { 1, 1 };
+			unit.equipmentList = new EquipmentInfo[0];
+			return unit;
+		}
+
+		// ---- money shop (J42) ----
+
+		/// <summary>The monthly service is a cash product: without a store receipt it is never sold here (billing answers unpaid).</summary>
+		bool CG_BuyPremiumService(HostID remote, RmiContext rmiContext, int buyID)
+		{
+			Account account = Own(remote);
+			if (account == null) return m_proxy.CG_BuyPremiumServiceCancel(remote, m_reply, NotLoggedIn);
+			return m_proxy.CG_BuyPremiumServiceCancel(remote, m_reply, account.premiumDays > 3 ? ShopRefused : ShopNotPaid);
+		}
+
+		/// <summary>The monthly service's jewels, once a day while it runs.</summary>
+		bool CG_RequestPremiumServiceReward(HostID remote, RmiContext rmiContext)
+		{
+			Account account = Own(remote);
+			if (account == null) return m_proxy.CG_RequestPremiumServiceRewardCancel(remote, m_reply, NotLoggedIn);
+			if (account.premiumDays <= 0 || account.contentsUse.premiumServiceDailyOffer > 0)
+				return m_proxy.CG_RequestPremiumServiceRewardCancel(remote, m_reply, ShopRefused);
+			account.contentsUse.premiumServiceDailyOffer = 1;
+			account.jewel += account.premiumDailyJewel;
+			return m_proxy.CG_RequestPremiumServiceRewardOK(remote, m_reply, account.jewel);
+		}
+
+		/// <summary>Jewels are bought with cash through the store's billing; no receipt ever reaches this server.</summary>
+		bool CG_BuyJewel(HostID remote, RmiContext rmiContext, int buyID)
+		{
+			return m_proxy.CG_BuyJewelCancel(remote, m_reply, Own(remote) == null ? NotLoggedIn : ShopNotPaid);
+		}
+
+		/// <summary>Buys buyCount of the money-shop entry buyID (gold, stamina, keys, swords, decorations) at its price each.</summary>
+		bool BuyFromMoneyShop(Account account, int buyID, int buyCount, out ItemResultInfo result)
+		{
+			result = new ItemResultInfo();
+			Account.Goods goods;
+			if (buyCount <= 0 || !account.moneyShop.TryGetValue(buyID, out goods)) return false;
+			if (!Pay(account, goods.priceType, (long)goods.price * buyCount)) return false;
+			result = Give(account, goods, buyCount);
+			return true;
+		}
+
+		bool CG_BuyShopItem(HostID remote, RmiContext rmiContext, int buyID, short buyCount)
+		{
+			Account account = Own(remote);
+			if (account == null) return m_proxy.CG_BuyShopItemCancel(remote, m_reply, NotLoggedIn);
+			ItemResultInfo result;
+			if (!BuyFromMoneyShop(account, buyID, buyCount, out result)) return m_proxy.CG_BuyShopItemCancel(remote, m_reply, ShopRefused);
+			return m_proxy.CG_BuyShopItemOK(remote, m_reply, buyID, result, 1, account.jewel, account.friendPoint);
+		}
+
+		bool CG_BuyGold(HostID remote, RmiContext rmiContext, int buyID)
+		{
+			Account account = Own(remote);
+			if (account == null) return m_proxy.CG_BuyGoldCancel(remote, m_reply, NotLoggedIn);
+			ItemResultInfo result;
+			if (!BuyFromMoneyShop(account, buyID, 1, out result)) return m_proxy.CG_BuyGoldCancel(remote, m_reply, ShopRefused);
+			return m_proxy.CG_BuyGoldOK(remote, m_reply, account.gold, account.jewel);
+		}
+
+		bool CG_BuyStamina(HostID remote, RmiContext rmiContext, int buyID)
+		{
+			Account account = Own(remote);
+			if (account == null) return m_proxy.CG_BuyStaminaCancel(remote, m_reply, NotLoggedIn);
+			ItemResultInfo result;
+			if (!BuyFromMoneyShop(account, buyID, 1, out result)) return m_proxy.CG_BuyStaminaCancel(remote, m_reply, ShopRefused);
+			return m_proxy.CG_BuyStaminaOK(remote, m_reply, account.StaminaInfo(), account.jewel);
+		}
+
+		bool CG_BuyNormalProduct(HostID remote, RmiContext rmiContext, int buyID)
+		{
+			Account account = Own(remote);
+			if (account == null) return m_proxy.CG_BuyNormalProductCancel(remote, m_reply, NotLoggedIn);
+			ItemResultInfo result;
+			if (!BuyFromMoneyShop(account, buyID, 1, out result)) return m_proxy.CG_BuyNormalProductCancel(remote, m_reply, ShopRefused);
+			return m_proxy.CG_BuyNormalProductOK(remote, m_reply, buyID);
+		}
+
+		// ---- soul gamble (J44) ----
+
+		int CouponRemainSec(DateTime at)
+		{
+			return Math.Max(0, (int)(at - DateTime.UtcNow).TotalSeconds);
+		}
+
+		bool CG_RequestRandomSoulFreeCouponInfo(HostID remote, RmiContext rmiContext)
+		{
+			Account account = Own(remote);
+			if (account == null) return m_proxy.CG_RequestRandomSoulFreeCouponInfoCancel(remote, m_reply, NotLoggedIn);
+			return m_proxy.CG_RequestRandomSoulFreeCouponInfoOK(remote, m_reply, account.freeCoupons, CouponRemainSec(account.freeCouponAt),
+				account.freePremiumCoupons, CouponRemainSec(account.freePremiumCouponAt), false, false);
+		}
+
+		/// <summary>
+		/// gambleShop[buyID] names the price and how many units one draw makes; each unit is one of the
+		/// account's gamble pool (the entry's itemId when the pool is empty). A free draw uses a due coupon instead of the price.
+		/// </summary>
+		bool CG_BuyRandomUnit(HostID remote, RmiContext rmiContext, int buyID, bool useFree, PacketSpecialtyType specialtyType, int specialtyValue)
+		{
+			Account account = Own(remote);
+			if (account == null) return m_proxy.CG_BuyRandomUnitCancel(remote, m_reply, NotLoggedIn);
+			Account.Goods goods;
+			if (!account.gambleShop.TryGetValue(buyID, out goods) || account.units.Count + goods.count > account.unitLimit)
+				return m_proxy.CG_BuyRandomUnitCancel(remote, m_reply, ShopRefused);
+			bool premium = goods.priceType == PriceType.Jewel;
+			if (useFree)
+			{
+				short coupons = premium ? account.freePremiumCoupons : account.freeCoupons;
+				DateTime at = premium ? account.freePremiumCouponAt : account.freeCouponAt;
+				if (goods.count != 1 || coupons <= 0 || at > DateTime.UtcNow)
+					return m_proxy.CG_BuyRandomUnitCancel(remote, m_reply, ShopRefused);
+				if (premium) { account.freePremiumCoupons--; account.freePremiumCouponAt = DateTime.UtcNow.AddDays(1); }
+				else { account.freeCoupons--; account.freeCouponAt = DateTime.UtcNow.AddMinutes(10); }
+			}
+			else if (!Pay(account, goods.priceType, goods.price))
+				return m_proxy.CG_BuyRandomUnitCancel(remote, m_reply, ShopRefused);
+
+			List<GameUnitInfo> made = new List<GameUnitInfo>();
+			for (int i = 0; i < goods.count; ++i)
+			{
+				GameUnitInfo unit = NewUnit(goods.itemId);
+				account.units.Add(unit);
+				made.Add(unit);
+			}
+			return m_proxy.CG_BuyRandomUnitOK(remote, m_reply, made, account.gold, account.jewel, account.freeCoupons, CouponRemainSec(account.freeCouponAt),
+				account.freePremiumCoupons, CouponRemainSec(account.freePremiumCouponAt), 0);
+		}
+
+		// ---- goods shops (J41) ----
+
+		Account.GoodsShop GoodsShopOf(Account account, string kind)
+		{
+			Account.GoodsShop shop;
+			if (!account.goodsShops.TryGetValue(kind, out shop))
+				account.goodsShops[kind] = shop = new Account.GoodsShop();
+			return shop;
+		}
+
+		static ShopProduct[] Products(Account.GoodsShop shop)
+		{
+			ShopProduct[] products = new ShopProduct[shop.products.Count];
+			for (int i = 0; i < products.Length; ++i)
+			{
+				Account.Goods goods = shop.products[i];
+				products[i] = new ShopProduct { buyableVipLevel = goods.vipLevel, itemId = goods.itemId, itemCount = goods.count, priceType = goods.priceType, price = goods.price, bSoldOut = goods.soldOut };
+			}
+			return products;
+		}
+
+		/// <summary>The secret shop sells only while the merchant stays (or the account's VIP privilege keeps it).</summary>
+		static bool SecretShopOpen(Account account)
+		{
+			return account.secretShopKept || account.secretShopCloses > DateTime.UtcNow;
+		}
+
+		bool ShopReply(HostID remote, string kind, Account account, Account.GoodsShop shop, bool refreshed)
+		{
+			ShopInfo info = new ShopInfo { unlockCount = shop.unlockCount, products = Products(shop) };
+			switch (kind)
+			{
+			case "Secret":
+				SecretShopInfo secret = new SecretShopInfo { unlockCount = shop.unlockCount, products = info.products,
+					disappearRemainSec = Math.Max(0, (int)(account.secretShopCloses - DateTime.UtcNow).TotalSeconds) };
+				return refreshed ? m_proxy.CG_RequestSecretShopRefreshByJewelOK(remote, m_reply, secret, account.jewel) : m_proxy.CG_RequestSecretShopListOK(remote, m_reply, secret);
+			case "Arena":
+				return refreshed ? m_proxy.CG_RequestArenaShopRefreshByTopazOK(remote, m_reply, info, account.topaz) : m_proxy.CG_RequestArenaShopListOK(remote, m_reply, info);
+			case "Ruby":
+				return refreshed ? m_proxy.CG_RequestRubyShopRefreshByRubyOK(remote, m_reply, info, account.ruby) : m_proxy.CG_RequestRubyShopListOK(remote, m_reply, info);
+			default:
+				return refreshed ? m_proxy.CG_RequestNormalShopRefreshByJewelOK(remote, m_reply, info, account.jewel) : m_proxy.CG_RequestNormalShopListOK(remote, m_reply, info);
+			}
+		}
+
+		bool ShopCancel(HostID remote, string kind, string request, PacketError error)
+		{
+			return (bool)typeof(PrireNia.Proxy).GetMethod(request.Replace("*", kind) + "Cancel", new[] { typeof(HostID), typeof(RmiContext), typeof(PacketError) }).Invoke(m_proxy, new object[] { remote, m_reply, error });
+		}
+
+		bool ShopList(HostID remote, string kind)
+		{
+			Account account = Own(remote);
+			if (account == null) return ShopCancel(remote, kind, "CG_Request*ShopList", NotLoggedIn);
+			return ShopReply(remote, kind, account, GoodsShopOf(account, kind), false);
+		}
+
+		/// <summary>Buys the unlocked, unsold slot at its price; it stays sold out until the shop is refreshed.</summary>
+		bool ShopBuy(HostID remote, string kind, int slotIndex)
+		{
+			string request = "CG_Buy*ShopProduct";
+			Account account = Own(remote);
+			if (account == null) return ShopCancel(remote, kind, request, NotLoggedIn);
+			Account.GoodsShop shop = GoodsShopOf(account, kind);
+			if (slotIndex < 0 || slotIndex >= shop.products.Count || slotIndex >= shop.unlockCount || shop.products[slotIndex].soldOut
+				|| (kind == "Secret" && !SecretShopOpen(account)))
+				return ShopCancel(remote, kind, request, ShopRefused);
+			Account.Goods goods = shop.products[slotIndex];
+			if (!Pay(account, goods.priceType, goods.price)) return ShopCancel(remote, kind, request, ShopRefused);
+			goods.soldOut = true;
+			ItemResultInfo result = Give(account, goods, 1);
+			switch (kind)
+			{
+			case "Secret": return m_proxy.CG_BuySecretShopProductOK(remote, m_reply, result, slotIndex, account.jewel, account.gold);
+			case "Arena": return m_proxy.CG_BuyArenaShopProductOK(remote, m_reply, result, slotIndex, account.topaz);
+			case "Ruby": return m_proxy.CG_BuyRubyShopProductOK(remote, m_reply, result, slotIndex, account.ruby);
+			default: return m_proxy.CG_BuyNormalShopProductOK(remote, m_reply, result, slotIndex, account.jewel, account.gold);
+			}
+		}
+
+		/// <summary>A paid refresh (jewels; topaz in the arena shop, rubies in the ruby shop) restocks every slot.</summary>
+		bool ShopRefresh(HostID remote, string kind)
+		{
+			string request = kind == "Arena" ? "CG_Request*ShopRefreshByTopaz" : kind == "Ruby" ? "CG_Request*ShopRefreshByRuby" : "CG_Request*ShopRefreshByJewel";
+			Account account = Own(remote);
+			if (account == null) return ShopCancel(remote, kind, request, NotLoggedIn);
+			Account.GoodsShop shop = GoodsShopOf(account, kind);
+			PriceType currency = kind == "Arena" ? PriceType.Topaz : kind == "Ruby" ? PriceType.Ruby : PriceType.Jewel;
+			if ((kind == "Secret" && !SecretShopOpen(account)) || !Pay(account, currency, shop.refreshCost))
+				return ShopCancel(remote, kind, request, ShopRefused);
+			foreach (Account.Goods goods in shop.products) goods.soldOut = false;
+			switch (kind)
+			{
+			case "Secret": account.contentsUse.shopSecretResetCount++; break;
+			case "Arena": account.contentsUse.shopArenaResetCount++; break;
+			case "Ruby": account.contentsUse.shopRubyResetCount++; break;
+			default: account.contentsUse.shopNormalResetCount++; break;
+			}
+			return ShopReply(remote, kind, account, shop, true);
+		}
+
+		/// <summary>Opens the next locked slot for the client's price (ItemShopGoods.UNLOCK_ITEM_JEWEL, 100 jewels).</summary>
+		bool ShopUnlock(HostID remote, string kind)
+		{
+			string request = "CG_Request*ShopSlotUnlock";
+			Account account = Own(remote);
+			if (account == null) return ShopCancel(remote, kind, request, NotLoggedIn);
+			Account.GoodsShop shop = GoodsShopOf(account, kind);
+			if (shop.unlockCount >= shop.products.Count || !Pay(account, PriceType.Jewel, 100))
+				return ShopCancel(remote, kind, request, ShopRefused);
+			shop.unlockCount++;
+			short unlockCount = (short)shop.unlockCount;
+			switch (kind)
+			{
+			case "Secret": return m_proxy.CG_RequestSecretShopSlotUnlockOK(remote, m_reply, unlockCount, account.jewel);
+			case "Arena": return m_proxy.CG_RequestArenaShopSlotUnlockOK(remote, m_reply, unlockCount, account.jewel);
+			case "Ruby": return m_proxy.CG_RequestRubyShopSlotUnlockOK(remote, m_reply, unlockCount, account.jewel);
+			default: return m_proxy.CG_RequestNormalShopSlotUnlockOK(remote, m_reply, unlockCount, account.jewel);
+			}
+		}
+
+		// ---- soul stones (J45) ----
+
+		int SoulPieceAt(Account account, int pieceIndex)
+		{
+			return account.soulPieces.FindIndex(p => p.soulPieceIndex == pieceIndex);
+		}
+
+		/// <summary>The pieces with the seconds left on each build.</summary>
+		List<SoulPieceInfo> SoulPieces(Account account)
+		{
+			for (int i = 0; i < account.soulPieces.Count; ++i)
+			{
+				SoulPieceInfo piece = account.soulPieces[i];
+				DateTime ready;
+				if (piece.isBuilding && account.soulBuildsReady.TryGetValue(piece.soulPieceIndex, out ready))
+				{
+					piece.remainTimeToComplete = Math.Max(0, (int)Math.Ceiling((ready - DateTime.UtcNow).TotalSeconds));
+					piece.requiredArcaneStoneToBuildComplete = piece.remainTimeToComplete / account.secPerArcaneStone + 1;
+				}
+				account.soulPieces[i] = piece;
+			}
+			return account.soulPieces;
+		}
+
+		bool CG_RequestOwnSoulPieceInfo(HostID remote, RmiContext rmiContext)
+		{
+			Account account = Own(remote);
+			if (account == null) return m_proxy.CG_RequestOwnSoulPieceInfoCancel(remote, m_reply, NotLoggedIn);
+			return m_proxy.CG_RequestOwnSoulPieceInfoOK(remote, m_reply, new List<SoulPieceInfo>(SoulPieces(account)));
+		}
+
+		/// <summary>Starts building a soul stone from soulPieceNeed pieces; it is ready after soulBuildSeconds.</summary>
+		bool CG_RequestBuildSoulWithPiece(HostID remote, RmiContext rmiContext, int pieceIndex)
+		{
+			Account account = Own(remote);
+			if (account == null) return m_proxy.CG_RequestBuildSoulWithPieceCancel(remote, m_reply, NotLoggedIn);
+			int at = SoulPieceAt(account, pieceIndex);
+			if (at < 0 || account.soulPieces[at].isBuilding || account.soulPieces[at].soulPieceCount < account.soulPieceNeed)
+				return m_proxy.CG_RequestBuildSoulWithPieceCancel(remote, m_reply, ShopRefused);
+			SoulPieceInfo piece = account.soulPieces[at];
+			piece.soulPieceCount -= account.soulPieceNeed;
+			piece.isBuilding = true;
+			account.soulPieces[at] = piece;
+			account.soulBuildsReady[pieceIndex] = DateTime.UtcNow.AddSeconds(account.soulBuildSeconds);
+			return m_proxy.CG_RequestBuildSoulWithPieceOK(remote, m_reply, SoulPieces(account)[at]);
+		}
+
+		/// <summary>Hands over the unit of a finished build (soulPieceUnits names the unit each piece makes).</summary>
+		bool FinishSoulBuild(Account account, int at, out GameUnitInfo unit)
+		{
+			unit = new GameUnitInfo();
+			SoulPieceInfo piece = account.soulPieces[at];
+			int reference;
+			if (!piece.isBuilding || !account.soulPieceUnits.TryGetValue(piece.soulPieceIndex, out reference) || account.units.Count >= account.unitLimit)
+				return false;
+			unit = NewUnit(reference);
+			account.units.Add(unit);
+			piece.isBuilding = false;
+			piece.remainTimeToComplete = 0;
+			piece.requiredArcaneStoneToBuildComplete = 0;
+			account.soulPieces[at] = piece;
+			account.soulBuildsReady.Remove(piece.soulPieceIndex);
+			return true;
+		}
+
+		bool CG_RequestBuildSoulCondition(HostID remote, RmiContext rmiContext, int pieceIndex)
+		{
+			Account account = Own(remote);
+			if (account == null) return m_proxy.CG_RequestBuildSoulConditionCancel(remote, m_reply, NotLoggedIn);
+			int at = SoulPieceAt(account, pieceIndex);
+			GameUnitInfo unit;
+			if (at < 0 || SoulPieces(account)[at].remainTimeToComplete > 0 || !FinishSoulBuild(account, at, out unit))
+				return m_proxy.CG_RequestBuildSoulConditionCancel(remote, m_reply, ShopRefused);
+			return m_proxy.CG_RequestBuildSoulConditionOK(remote, m_reply, account.soulPieces[at], unit);
+		}
+
+		/// <summary>Finishes a build at once for one arcane stone per secPerArcaneStone seconds left (plus one).</summary>
+		bool CG_RequestBuildSoulCompleteWithArcaneStone(HostID remote, RmiContext rmiContext, int pieceIndex)
+		{
+			Account account = Own(remote);
+			if (account == null) return m_proxy.CG_RequestBuildSoulCompleteWithArcaneStoneCancel(remote, m_reply, NotLoggedIn);
+			int at = SoulPieceAt(account, pieceIndex);
+			if (at < 0 || !account.soulPieces[at].isBuilding)
+				return m_proxy.CG_RequestBuildSoulCompleteWithArcaneStoneCancel(remote, m_reply, ShopRefused);
+			int cost = SoulPieces(account)[at].requiredArcaneStoneToBuildComplete;
+			GameUnitInfo unit;
+			if (account.multiPiece < cost || !FinishSoulBuild(account, at, out unit))
+				return m_proxy.CG_RequestBuildSoulCompleteWithArcaneStoneCancel(remote, m_reply, ShopRefused);
+			account.multiPiece -= cost;
+			return m_proxy.CG_RequestBuildSoulCompleteWithArcaneStoneOK(remote, m_reply, account.soulPieces[at], unit, account.multiPiece);
+		}
+
+		bool CG_RequestSpecialSummonSoulInfo(HostID remote, RmiContext rmiContext)
+		{
+			Account account = Own(remote);
+			if (account == null) return m_proxy.CG_RequestSpecialSummonSoulInfoCancel(remote, m_reply, NotLoggedIn);
+			return m_proxy.CG_RequestSpecialSummonSoulInfoOK(remote, m_reply, account.specialSummon);
+		}
+
+		/// <summary>Opens slot pickIndex (one bit of summonData) for specialSummonCost arcane stones and gives its reward.</summary>
+		bool CG_BuySpecialSummonSoul(HostID remote, RmiContext rmiContext, short pickIndex)
+		{
+			Account account = Own(remote);
+			if (account == null) return m_proxy.CG_BuySpecialSummonSoulCancel(remote, m_reply, NotLoggedIn);
+			if (pickIndex < 0 || pickIndex >= 56 || (account.specialSummon.summonData & (1L << pickIndex)) != 0
+				|| account.specialSummon.summonCount >= account.specialSummonRewards.Count || account.multiPiece < account.specialSummonCost)
+				return m_proxy.CG_BuySpecialSummonSoulCancel(remote, m_reply, ShopRefused);
+			account.multiPiece -= account.specialSummonCost;
+			ItemResultInfo result = Give(account, account.specialSummonRewards[account.specialSummon.summonCount], 1);
+			account.specialSummon.summonData |= 1L << pickIndex;
+			account.specialSummon.summonCount++;
+			account.contentsUse.specialSummonCount++;
+			return m_proxy.CG_BuySpecialSummonSoulOK(remote, m_reply, result, account.specialSummon, account.multiPiece, pickIndex);
+		}
+
+		bool CG_RequestSpecialSummonSoulReset(HostID remote, RmiContext rmiContext)
+		{
+			Account account = Own(remote);
+			if (account == null) return m_proxy.CG_RequestSpecialSummonSoulResetCancel(remote, m_reply, NotLoggedIn);
+			if (account.multiPiece < account.specialSummonResetCost)
+				return m_proxy.CG_RequestSpecialSummonSoulResetCancel(remote, m_reply, ShopRefused);
+			account.multiPiece -= account.specialSummonResetCost;
+			account.specialSummon.summonData = 0;
+			account.specialSummon.summonCount = 0;
+			return m_proxy.CG_RequestSpecialSummonSoulResetOK(remote, m_reply, account.specialSummon, account.multiPiece);
+		}
+
+		// ---- gold mine and soul spring (J47) ----
+
+		/// <summary>What the gather of type has made since it was last emptied: gatherPerDayPerLevel a day per level.</summary>
+		UserGatherData Gather(Account account, ItemType type, out int amount)
+		{
+			short level;
+			if (!account.gatherLevels.TryGetValue(type, out level)) account.gatherLevels[type] = level = 1;
+			DateTime since;
+			if (!account.gatherSince.TryGetValue(type, out since)) account.gatherSince[type] = since = DateTime.UtcNow;
+			int seconds = Math.Max(0, (int)(DateTime.UtcNow - since).TotalSeconds);
+			amount = (int)Math.Min(999999999L, (long)seconds * account.gatherPerDayPerLevel * level / 86400);
+			return new UserGatherData { type = type, level = level, gatherStatus = amount > 0 ? 1 : 0, nextGatherTime = seconds };
+		}
+
+		bool CG_RequestGatherInfo(HostID remote, RmiContext rmiContext)
+		{
+			Account account = Own(remote);
+			if (account == null) return m_proxy.CG_RequestGatherInfoCancel(remote, m_reply, NotLoggedIn);
+			int amount;
+			List<UserGatherData> list = new List<UserGatherData> { Gather(account, ItemType.Gold, out amount), Gather(account, ItemType.Jewel, out amount) };
+			return m_proxy.CG_RequestGatherInfoOK(remote, m_reply, list);
+		}
+
+		/// <summary>Empties the gold mine or soul spring into the account.</summary>
+		bool CG_RequestGatherStart(HostID remote, RmiContext rmiContext, ItemType type)
+		{
+			Account account = Own(remote);
+			if (account == null) return m_proxy.CG_RequestGatherStartCancel(remote, m_reply, NotLoggedIn);
+			int amount;
+			if (type != ItemType.Gold && type != ItemType.Jewel) return m_proxy.CG_RequestGatherStartCancel(remote, m_reply, ShopRefused);
+			Gather(account, type, out amount);
+			if (amount <= 0) return m_proxy.CG_RequestGatherStartCancel(remote, m_reply, ShopRefused);
+			if (type == ItemType.Gold) account.gold += amount; else account.jewel += amount;
+			account.gatherSince[type] = DateTime.UtcNow;
+			return m_proxy.CG_RequestGatherStartOK(remote, m_reply, type, amount);
+		}
+
+		/// <summary>A level costs gatherLevelUpGold times the current level.</summary>
+		bool CG_RequestGatherLevelUp(HostID remote, RmiContext rmiContext, ItemType type)
+		{
+			Account account = Own(remote);
+			if (account == null) return m_proxy.CG_RequestGatherLevelUpCancel(remote, m_reply, NotLoggedIn);
+			int amount;
+			if (type != ItemType.Gold && type != ItemType.Jewel) return m_proxy.CG_RequestGatherLevelUpCancel(remote, m_reply, ShopRefused);
+			UserGatherData gather = Gather(account, type, out amount);
+			if (!Pay(account, PriceType.Gold, (long)account.gatherLevelUpGold * gather.level))
+				return m_proxy.CG_RequestGatherLevelUpCancel(remote, m_reply, ShopRefused);
+			short level = (short)(gather.level + 1);
+			account.gatherLevels[type] = level;
+			return m_proxy.CG_RequestGatherLevelUpOK(remote, m_reply, type, false, level, account.gold, account.jewel);
+		}
+
+		// ---- roulette (J48) ----
+
+		RouletteInfo Roulette(Account account)
+		{
+			return new RouletteInfo { rouletteResult = (short[])account.roulette.Clone(), todaySkullCount = account.rouletteSkulls };
+		}
+
+		bool CG_RequestRouletteInfo(HostID remote, RmiContext rmiContext)
+		{
+			Account account = Own(remote);
+			if (account == null) return m_proxy.CG_RequestRouletteInfoCancel(remote, m_reply, NotLoggedIn);
+			return m_proxy.CG_RequestRouletteInfoOK(remote, m_reply, Roulette(account));
+		}
+
+		/// <summary>
+		/// Stops the next board of the play on one of its 10 contents. A play is the boards in turn; every play after
+		/// the day's first costs roulettePlayCost gold, paid when its first board stops.
+		/// </summary>
+		bool CG_RequestRoulettePlay(HostID remote, RmiContext rmiContext)
+		{
+			Account account = Own(remote);
+			if (account == null) return m_proxy.CG_RequestRoulettePlayCancel(remote, m_reply, NotLoggedIn);
+			int board = Array.IndexOf(account.roulette, (short)-1);
+			if (board < 0)
+			{
+				for (int i = 0; i < account.roulette.Length; ++i) account.roulette[i] = -1;
+				board = 0;
+			}
+			if (board == 0 && account.contentsUse.roulettePlayCount > 0 && !Pay(account, PriceType.Gold, account.roulettePlayCost))
+				return m_proxy.CG_RequestRoulettePlayCancel(remote, m_reply, ShopRefused);
+			account.roulette[board] = (short)m_shopRandom.Next(10);
+			if (board == account.roulette.Length - 1) account.contentsUse.roulettePlayCount++;
+			return m_proxy.CG_RequestRoulettePlayOK(remote, m_reply, (short)board, Roulette(account), account.gold);
+		}
+
+		// ---- selling (J49) and material combine ----
+
+		/// <summary>Sells the listed items for sellPrices each (gold); a listed count above the owned count refuses all.</summary>
+		bool CG_SellItem(HostID remote, RmiContext rmiContext, List<SellItemInfo> itemList)
+		{
+			Account account = Own(remote);
+			if (account == null) return m_proxy.CG_SellItemCancel(remote, m_reply, NotLoggedIn);
+			long sold = 0;
+			foreach (SellItemInfo item in itemList)
+			{
+				int price;
+				if (item.itemCount <= 0 || ItemCount(account, item.referenceIndex) < item.itemCount || !account.sellPrices.TryGetValue(item.referenceIndex, out price))
+					return m_proxy.CG_SellItemCancel(remote, m_reply, ShopRefused);
+				sold += (long)price * item.itemCount;
+			}
+			List<int> soldItems = new List<int>();
+			foreach (SellItemInfo item in itemList)
+			{
+				SetItemCount(account, item.referenceIndex, ItemCount(account, item.referenceIndex) - item.itemCount);
+				soldItems.Add(item.referenceIndex);
+			}
+			account.gold += sold;
+			return m_proxy.CG_SellItemOK(remote, m_reply, sold, account.gold, soldItems);
+		}
+
+		/// <summary>Sells count of one item; the reply's count is what is left.</summary>
+		bool CG_SellGameItem(HostID remote, RmiContext rmiContext, int referenceIndex, int count)
+		{
+			Account account = Own(remote);
+			if (account == null) return m_proxy.CG_SellGameItemCancel(remote, m_reply, NotLoggedIn);
+			int owned = ItemCount(account, referenceIndex);
+			int price;
+			if (count <= 0 || owned < count || !account.sellPrices.TryGetValue(referenceIndex, out price))
+				return m_proxy.CG_SellGameItemCancel(remote, m_reply, ShopRefused);
+			SetItemCount(account, referenceIndex, owned - count);
+			account.gold += (long)price * count;
+			return m_proxy.CG_SellGameItemOK(remote, m_reply, account.gold, referenceIndex, owned - count);
+		}
+
+		/// <summary>Turns a recipe's count of the material and its cost into its reward.</summary>
+		bool CG_RequestMaterialCombine(HostID remote, RmiContext rmiContext, int itemID)
+		{
+			Account account = Own(remote);
+			if (account == null) return m_proxy.CG_RequestMaterialCombineCancel(remote, m_reply, NotLoggedIn);
+			Account.CombineRecipe recipe;
+			PriceType currency = RecipeCurrency(account, itemID, out recipe);
+			if (recipe == null || ItemCount(account, itemID) < recipe.count || !Pay(account, currency, recipe.cost))
+				return m_proxy.CG_RequestMaterialCombineCancel(remote, m_reply, ShopRefused);
+			SetItemCount(account, itemID, ItemCount(account, itemID) - recipe.count);
+			SetItemCount(account, recipe.rewardItem, ItemCount(account, recipe.rewardItem) + recipe.rewardCount);
+			return m_proxy.CG_RequestMaterialCombineOK(remote, m_reply, itemID, ItemCount(account, itemID), recipe.rewardItem,
+				ItemCount(account, recipe.rewardItem), recipe.costType, (int)Balance(account, currency));
+		}
+
+		static PriceType RecipeCurrency(Account account, int itemID, out Account.CombineRecipe recipe)
+		{
+			if (!account.combineRecipes.TryGetValue(itemID, out recipe)) return PriceType.Gold;
+			switch (recipe.costType)
+			{
+			case ItemType.Jewel: return PriceType.Jewel;
+			case ItemType.Ruby: return PriceType.Ruby;
+			case ItemType.Topaz: return PriceType.Topaz;
+			case ItemType.Friend: return PriceType.Friendship;
+			}
+			return PriceType.Gold;
+		}
+	}
+}
