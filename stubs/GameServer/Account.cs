@@ -154,5 +154,13 @@ namespace GameServer
 		public int roulettePlayCost = 1000;
 		public Dictionary<int, int> sellPrices = new Dictionary<int, int>();
 		public Dictionary<int, CombineRecipe> combineRecipes = new Dictionary<int, CombineRecipe>();
+		// units
+		public List<HeroInfo> heroes = new List<HeroInfo>();
+		public int currentHero;
+		public MainQuestInfo mainQuest;
+		public int lastMainQuest;
+		public HeroQuestInfo heroQuest;
+		public Dictionary<int, int> lastHeroQuest = new Dictionary<int, int>();
+		public List<UserMailInfo> mails = new List<UserMailInfo>();
 	}
 }
