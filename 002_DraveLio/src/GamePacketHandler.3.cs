@@ -167,44 +167,167 @@ public partial class GamePacketHandler
 	bool GC_NotifyGameUnitLevelUp(HostID remote, RmiContext rmiContext, List<GameUnitLevelUpInfo> levelUpUnitList) { Debug.Log("GC_NotifyGameUnitLevelUp"); return true; }
 	bool CG_RequestSoulCombineStartOK(HostID remote, RmiContext rmiContext, GameUnitInfo newUnitInfo, List<System.Guid> materialList, long ownGold) { Debug.Log("CG_RequestSoulCombineStartOK"); return true; }
 	bool CG_RequestSoulCombineStartCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestSoulCombineStartCancel", error); return true; }
-	bool CG_RequestOwnStoryStageListOK(HostID remote, RmiContext rmiContext, List<StoryStageInfo> stageInfo) { Debug.Log("CG_RequestOwnStoryStageListOK"); return true; }
+	bool CG_RequestOwnStoryStageListOK(HostID remote, RmiContext rmiContext, List<StoryStageInfo> stageInfo)
+	{
+		App.Instance.m_storyStageInfoList = (stageInfo != null) ? stageInfo : new List<StoryStageInfo>();
+		if (PageMapStory.Instance != null) PageMapStory.Instance.UpdateStoryMap();
+		return true;
+	}
 	bool CG_RequestOwnStoryStageListCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestOwnStoryStageListCancel", error); return true; }
-	bool CG_RequestStoryStageStartOK(HostID remote, RmiContext rmiContext, int area, int stage, BattleStageLevel stageLevel, int ingameMoney, StaminaInfo staminaInfo) { Debug.Log("CG_RequestStoryStageStartOK"); return true; }
-	bool CG_RequestStoryStageStartCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestStoryStageStartCancel", error); return true; }
-	bool CG_RequestStoryStageClearOK(HostID remote, RmiContext rmiContext, StoryStageClearInfo clearInfo, StaminaInfo staminaInfo) { Debug.Log("CG_RequestStoryStageClearOK"); return true; }
-	bool CG_RequestStoryStageClearCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestStoryStageClearCancel", error); return true; }
-	bool CG_RequestStoryStageClearByClearTicketOK(HostID remote, RmiContext rmiContext, List<StoryStageClearByTicketInfo> clearInfoList, StoryStageInfo currentStageInfo, int ownClearTicketCount, int ownJewelCount, StaminaInfo staminaInfo) { Debug.Log("CG_RequestStoryStageClearByClearTicketOK"); return true; }
-	bool CG_RequestStoryStageClearByClearTicketCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestStoryStageClearByClearTicketCancel", error); return true; }
-	bool CG_RequestOwnExplorerStageListOK(HostID remote, RmiContext rmiContext, List<ExplorerStageInfo> stageInfoList, BattleStageLevel currentStageLevel) { Debug.Log("CG_RequestOwnExplorerStageListOK"); return true; }
+	bool CG_RequestStoryStageStartOK(HostID remote, RmiContext rmiContext, int area, int stage, BattleStageLevel stageLevel, int ingameMoney, StaminaInfo staminaInfo)
+	{
+		SetStamina(staminaInfo);
+		App.Instance.OnServerGameStartReply(true, ingameMoney);
+		return true;
+	}
+	bool CG_RequestStoryStageStartCancel(HostID remote, RmiContext rmiContext, PacketError error) { return StartCancel("CG_RequestStoryStageStartCancel", error); }
+	bool CG_RequestStoryStageClearOK(HostID remote, RmiContext rmiContext, StoryStageClearInfo clearInfo, StaminaInfo staminaInfo)
+	{
+		SetStamina(staminaInfo);
+		IngameResult.i.AckClearOKStory(clearInfo);
+		return true;
+	}
+	bool CG_RequestStoryStageClearCancel(HostID remote, RmiContext rmiContext, PacketError error) { return ClearCancel("CG_RequestStoryStageClearCancel", error); }
+	bool CG_RequestStoryStageClearByClearTicketOK(HostID remote, RmiContext rmiContext, List<StoryStageClearByTicketInfo> clearInfoList, StoryStageInfo currentStageInfo, int ownClearTicketCount, int ownJewelCount, StaminaInfo staminaInfo)
+	{
+		UserData user = App.Instance.m_userData;
+		int prevStamina = user.StaminaInfo != null ? user.Stamina : 0;
+		SetStamina(staminaInfo);
+		user.m_vipData.ClearTicket = ownClearTicketCount;
+		user.UpdateJewel(ownJewelCount);
+		List<StoryStageInfo> stages = App.Instance.m_storyStageInfoList;
+		int index = stages.FindIndex(s => s.area_index == currentStageInfo.area_index && s.stage_index == currentStageInfo.stage_index);
+		if (index >= 0) stages[index] = currentStageInfo;
+		for (int i = 0; i < clearInfoList.Count; ++i)
+		{
+			user.Gold += clearInfoList[i].ingameGold;
+			user.Exp += clearInfoList[i].userExp;
+			AddItems(clearInfoList[i].resultCard);
+		}
+		PageStoryStage stagePage = Object.FindObjectOfType<PageStoryStage>();
+		if (stagePage != null) stagePage.UpdateClearTicketCount();
+		PageStoryClearTicketReward rewardPage = ShowPage<PageStoryClearTicketReward>("StoryClearTicketReward");
+		if (rewardPage != null) rewardPage.SetStoryRewardList(prevStamina, clearInfoList);
+		return true;
+	}
+	bool CG_RequestStoryStageClearByClearTicketCancel(HostID remote, RmiContext rmiContext, PacketError error) { return ClearTicketCancel("CG_RequestStoryStageClearByClearTicketCancel", error); }
+	bool CG_RequestOwnExplorerStageListOK(HostID remote, RmiContext rmiContext, List<ExplorerStageInfo> stageInfoList, BattleStageLevel currentStageLevel)
+	{
+		App.Instance.m_explorerStageInfoList = (stageInfoList != null) ? stageInfoList : new List<ExplorerStageInfo>();
+		if (PageMapSpecialExplorer.Instance != null) PageMapSpecialExplorer.Instance.UpdateSpecialExplorerMap();
+		return true;
+	}
 	bool CG_RequestOwnExplorerStageListCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestOwnExplorerStageListCancel", error); return true; }
-	bool CG_RequestExplorerStageStartOK(HostID remote, RmiContext rmiContext, short area, short stage, BattleStageLevel stageLevel, int ingameMoney, StaminaInfo staminaInfo) { Debug.Log("CG_RequestExplorerStageStartOK"); return true; }
-	bool CG_RequestExplorerStageStartCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestExplorerStageStartCancel", error); return true; }
-	bool CG_RequestExplorerStageClearOK(HostID remote, RmiContext rmiContext, ExplorerStageClearInfo clearInfo, StaminaInfo staminaInfo) { Debug.Log("CG_RequestExplorerStageClearOK"); return true; }
-	bool CG_RequestExplorerStageClearCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestExplorerStageClearCancel", error); return true; }
-	bool CG_RequestExplorerStageClearByClearTicketOK(HostID remote, RmiContext rmiContext, List<ExplorerStageClearByTicketInfo> clearInfoList, StaminaInfo staminaInfo, int ownClearTicketCount, int ownJewel) { Debug.Log("CG_RequestExplorerStageClearByClearTicketOK"); return true; }
-	bool CG_RequestExplorerStageClearByClearTicketCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestExplorerStageClearByClearTicketCancel", error); return true; }
-	bool CG_RequestExplorerStagePlayCountRefillByJewelOK(HostID remote, RmiContext rmiContext, int ownJewel) { Debug.Log("CG_RequestExplorerStagePlayCountRefillByJewelOK"); return true; }
+	bool CG_RequestExplorerStageStartOK(HostID remote, RmiContext rmiContext, short area, short stage, BattleStageLevel stageLevel, int ingameMoney, StaminaInfo staminaInfo)
+	{
+		SetStamina(staminaInfo);
+		App.Instance.OnServerGameStartReply(true, ingameMoney);
+		return true;
+	}
+	bool CG_RequestExplorerStageStartCancel(HostID remote, RmiContext rmiContext, PacketError error) { return StartCancel("CG_RequestExplorerStageStartCancel", error); }
+	bool CG_RequestExplorerStageClearOK(HostID remote, RmiContext rmiContext, ExplorerStageClearInfo clearInfo, StaminaInfo staminaInfo)
+	{
+		SetStamina(staminaInfo);
+		SetExplorerStageInfo(clearInfo.clearStageInfo);
+		SetExplorerStageInfo(clearInfo.nextStageInfo);
+		IngameResult.i.AckClearOKExplorer(clearInfo);
+		return true;
+	}
+	bool CG_RequestExplorerStageClearCancel(HostID remote, RmiContext rmiContext, PacketError error) { return ClearCancel("CG_RequestExplorerStageClearCancel", error); }
+	bool CG_RequestExplorerStageClearByClearTicketOK(HostID remote, RmiContext rmiContext, List<ExplorerStageClearByTicketInfo> clearInfoList, StaminaInfo staminaInfo, int ownClearTicketCount, int ownJewel)
+	{
+		UserData user = App.Instance.m_userData;
+		int prevStaminaKey = user.StaminaInfo != null ? user.StaminaKey : 0;
+		SetStamina(staminaInfo);
+		user.m_vipData.ClearTicket = ownClearTicketCount;
+		user.UpdateJewel(ownJewel);
+		for (int i = 0; i < clearInfoList.Count; ++i)
+			AddItems(clearInfoList[i].resultCard);
+		PageStoryStage stagePage = Object.FindObjectOfType<PageStoryStage>();
+		if (stagePage != null) stagePage.UpdateClearTicketCount();
+		PageStoryClearTicketReward rewardPage = ShowPage<PageStoryClearTicketReward>("StoryClearTicketReward");
+		if (rewardPage != null) rewardPage.SetExplorerRewardList(prevStaminaKey, clearInfoList);
+		return true;
+	}
+	bool CG_RequestExplorerStageClearByClearTicketCancel(HostID remote, RmiContext rmiContext, PacketError error) { return ClearTicketCancel("CG_RequestExplorerStageClearByClearTicketCancel", error); }
+	bool CG_RequestExplorerStagePlayCountRefillByJewelOK(HostID remote, RmiContext rmiContext, int ownJewel)
+	{
+		App.Instance.m_userData.UpdateJewel(ownJewel);
+		List<ExplorerStageInfo> stages = App.Instance.m_explorerStageInfoList;
+		for (int i = 0; i < stages.Count; ++i) { ExplorerStageInfo s = stages[i]; s.play_count = 0; stages[i] = s; }
+		if (PageMapSpecialExplorer.Instance != null) PageMapSpecialExplorer.Instance.UpdateSpecialExplorerMap();
+		return true;
+	}
 	bool CG_RequestExplorerStagePlayCountRefillByJewelCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestExplorerStagePlayCountRefillByJewelCancel", error); return true; }
-	bool CG_RequestOwnWeekStageListOK(HostID remote, RmiContext rmiContext, List<StageInfo> stageInfoList, BattleStageLevel currentStageLevel, short totalPlayCount) { Debug.Log("CG_RequestOwnWeekStageListOK"); return true; }
+	bool CG_RequestOwnWeekStageListOK(HostID remote, RmiContext rmiContext, List<StageInfo> stageInfoList, BattleStageLevel currentStageLevel, short totalPlayCount)
+	{
+		App.Instance.m_weekStageInfoList = (stageInfoList != null) ? stageInfoList : new List<StageInfo>();
+		App.Instance.m_weekStagePossibleLevel = currentStageLevel;
+		if (PageMapSpecialWeek.Instance != null) PageMapSpecialWeek.Instance.UpdateSpecialWeekMap();
+		return true;
+	}
 	bool CG_RequestOwnWeekStageListCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestOwnWeekStageListCancel", error); return true; }
-	bool CG_RequestWeekStageStartOK(HostID remote, RmiContext rmiContext, int area, int stage, BattleStageLevel stageLevel, int ingameMoney, StaminaInfo staminaInfo) { Debug.Log("CG_RequestWeekStageStartOK"); return true; }
-	bool CG_RequestWeekStageStartCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestWeekStageStartCancel", error); return true; }
-	bool CG_RequestWeekStageClearOK(HostID remote, RmiContext rmiContext, WeekStageClearInfo clearInfo, StaminaInfo staminaInfo) { Debug.Log("CG_RequestWeekStageClearOK"); return true; }
-	bool CG_RequestWeekStageClearCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestWeekStageClearCancel", error); return true; }
-	bool CG_RequestWeekStagePlayCountRefillByJewelOK(HostID remote, RmiContext rmiContext, int ownJewel) { Debug.Log("CG_RequestWeekStagePlayCountRefillByJewelOK"); return true; }
+	bool CG_RequestWeekStageStartOK(HostID remote, RmiContext rmiContext, int area, int stage, BattleStageLevel stageLevel, int ingameMoney, StaminaInfo staminaInfo)
+	{
+		SetStamina(staminaInfo);
+		App.Instance.OnServerGameStartReply(true, ingameMoney);
+		return true;
+	}
+	bool CG_RequestWeekStageStartCancel(HostID remote, RmiContext rmiContext, PacketError error) { return StartCancel("CG_RequestWeekStageStartCancel", error); }
+	bool CG_RequestWeekStageClearOK(HostID remote, RmiContext rmiContext, WeekStageClearInfo clearInfo, StaminaInfo staminaInfo)
+	{
+		SetStamina(staminaInfo);
+		IngameResult.i.AckClearOKWeek(clearInfo);
+		return true;
+	}
+	bool CG_RequestWeekStageClearCancel(HostID remote, RmiContext rmiContext, PacketError error) { return ClearCancel("CG_RequestWeekStageClearCancel", error); }
+	bool CG_RequestWeekStagePlayCountRefillByJewelOK(HostID remote, RmiContext rmiContext, int ownJewel)
+	{
+		App.Instance.m_userData.UpdateJewel(ownJewel);
+		ResetPlayCounts(App.Instance.m_weekStageInfoList);
+		if (PageMapSpecialWeek.Instance != null) PageMapSpecialWeek.Instance.UpdateSpecialWeekMap();
+		return true;
+	}
 	bool CG_RequestWeekStagePlayCountRefillByJewelCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestWeekStagePlayCountRefillByJewelCancel", error); return true; }
-	bool CG_RequestOwnUnityStageListOK(HostID remote, RmiContext rmiContext, List<StageInfo> stageInfoList, BattleStageLevel currentStageLevel, short totalPlayCount) { Debug.Log("CG_RequestOwnUnityStageListOK"); return true; }
+	bool CG_RequestOwnUnityStageListOK(HostID remote, RmiContext rmiContext, List<StageInfo> stageInfoList, BattleStageLevel currentStageLevel, short totalPlayCount)
+	{
+		App.Instance.m_unityStageInfoList = (stageInfoList != null) ? stageInfoList : new List<StageInfo>();
+		App.Instance.m_unityStagePossibleLevel = currentStageLevel;
+		if (PageMapSpecialUnityStone.Instance != null) PageMapSpecialUnityStone.Instance.UpdateSpecialUnityMap();
+		return true;
+	}
 	bool CG_RequestOwnUnityStageListCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestOwnUnityStageListCancel", error); return true; }
-	bool CG_RequestUnityStageStartOK(HostID remote, RmiContext rmiContext, int area, int stage, BattleStageLevel stageLevel, int ingameMoney, StaminaInfo staminaInfo) { Debug.Log("CG_RequestUnityStageStartOK"); return true; }
-	bool CG_RequestUnityStageStartCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestUnityStageStartCancel", error); return true; }
-	bool CG_RequestUnityStageClearOK(HostID remote, RmiContext rmiContext, UnityStageClearInfo clearInfo, StaminaInfo staminaInfo) { Debug.Log("CG_RequestUnityStageClearOK"); return true; }
-	bool CG_RequestUnityStageClearCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestUnityStageClearCancel", error); return true; }
-	bool CG_RequestUnityStagePlayCountRefillByJewelOK(HostID remote, RmiContext rmiContext, int ownJewel) { Debug.Log("CG_RequestUnityStagePlayCountRefillByJewelOK"); return true; }
+	bool CG_RequestUnityStageStartOK(HostID remote, RmiContext rmiContext, int area, int stage, BattleStageLevel stageLevel, int ingameMoney, StaminaInfo staminaInfo)
+	{
+		SetStamina(staminaInfo);
+		App.Instance.OnServerGameStartReply(true, ingameMoney);
+		return true;
+	}
+	bool CG_RequestUnityStageStartCancel(HostID remote, RmiContext rmiContext, PacketError error) { return StartCancel("CG_RequestUnityStageStartCancel", error); }
+	bool CG_RequestUnityStageClearOK(HostID remote, RmiContext rmiContext, UnityStageClearInfo clearInfo, StaminaInfo staminaInfo)
+	{
+		SetStamina(staminaInfo);
+		IngameResult.i.AckClearOKUnity(clearInfo);
+		return true;
+	}
+	bool CG_RequestUnityStageClearCancel(HostID remote, RmiContext rmiContext, PacketError error) { return ClearCancel("CG_RequestUnityStageClearCancel", error); }
+	bool CG_RequestUnityStagePlayCountRefillByJewelOK(HostID remote, RmiContext rmiContext, int ownJewel)
+	{
+		App.Instance.m_userData.UpdateJewel(ownJewel);
+		ResetPlayCounts(App.Instance.m_unityStageInfoList);
+		if (PageMapSpecialUnityStone.Instance != null) PageMapSpecialUnityStone.Instance.UpdateSpecialUnityMap();
+		return true;
+	}
 	bool CG_RequestUnityStagePlayCountRefillByJewelCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestUnityStagePlayCountRefillByJewelCancel", error); return true; }
-	bool CG_RequestHeroStageStartOK(HostID remote, RmiContext rmiContext, int area, int stage, StaminaInfo staminaInfo) { Debug.Log("CG_RequestHeroStageStartOK"); return true; }
-	bool CG_RequestHeroStageStartCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestHeroStageStartCancel", error); return true; }
-	bool CG_RequestHeroStageClearOK(HostID remote, RmiContext rmiContext, bool isCleared) { Debug.Log("CG_RequestHeroStageClearOK"); return true; }
-	bool CG_RequestHeroStageClearCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestHeroStageClearCancel", error); return true; }
+	bool CG_RequestHeroStageStartOK(HostID remote, RmiContext rmiContext, int area, int stage, StaminaInfo staminaInfo)
+	{
+		SetStamina(staminaInfo);
+		App.Instance.OnServerGameStartReply(true);
+		return true;
+	}
+	bool CG_RequestHeroStageStartCancel(HostID remote, RmiContext rmiContext, PacketError error) { return StartCancel("CG_RequestHeroStageStartCancel", error); }
+	bool CG_RequestHeroStageClearOK(HostID remote, RmiContext rmiContext, bool isCleared) { IngameResult.i.AckClearOKHero(isCleared); return true; }
+	bool CG_RequestHeroStageClearCancel(HostID remote, RmiContext rmiContext, PacketError error) { return ClearCancel("CG_RequestHeroStageClearCancel", error); }
 	bool CG_RequestOwnEquipmentListOK(HostID remote, RmiContext rmiContext, List<EquipmentInfo> equipmentList, short equipmentLimitCount) { Debug.Log("CG_RequestOwnEquipmentListOK"); return true; }
 	bool CG_RequestOwnEquipmentListCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestOwnEquipmentListCancel", error); return true; }
 	bool CG_RequestInstallEquipmentOK(HostID remote, RmiContext rmiContext, System.Guid equipmentUUID, System.Guid installedUnitUUID, short equipmentCount) { Debug.Log("CG_RequestInstallEquipmentOK"); return true; }
@@ -273,48 +396,173 @@ public partial class GamePacketHandler
 	bool CG_RequestBuildSoulConditionCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestBuildSoulConditionCancel", error); return true; }
 	bool CG_RequestBuildSoulCompleteWithArcaneStoneOK(HostID remote, RmiContext rmiContext, SoulPieceInfo currentPieceInfo, GameUnitInfo newGameUnit, int ownArcaneStone) { Debug.Log("CG_RequestBuildSoulCompleteWithArcaneStoneOK"); return true; }
 	bool CG_RequestBuildSoulCompleteWithArcaneStoneCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestBuildSoulCompleteWithArcaneStoneCancel", error); return true; }
-	bool CG_RequestOwnRankOK(HostID remote, RmiContext rmiContext, LeagueType currentLeague, LeagueRating currentLeagueRating, int rankingPoint, int resettime) { Debug.Log("CG_RequestOwnRankOK"); return true; }
+	bool CG_RequestOwnRankOK(HostID remote, RmiContext rmiContext, LeagueType currentLeague, LeagueRating currentLeagueRating, int rankingPoint, int resettime)
+	{
+		bool isJoinLeague = currentLeague != LeagueType.InvalidType;
+		App.Instance.m_userData.m_isJoinedLeague = isJoinLeague;
+		if (PagePvp.Instance != null) PagePvp.Instance.UpdateRankData(currentLeague, currentLeagueRating, rankingPoint, resettime, isJoinLeague);
+		return true;
+	}
 	bool CG_RequestOwnRankCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestOwnRankCancel", error); return true; }
-	bool CG_RequestOwnLeagueRankOK(HostID remote, RmiContext rmiContext, List<RankerInfo> leagueRankerList) { Debug.Log("CG_RequestOwnLeagueRankOK"); return true; }
+	bool CG_RequestOwnLeagueRankOK(HostID remote, RmiContext rmiContext, List<RankerInfo> leagueRankerList)
+	{
+		PagePvpLeagueInfo page = Object.FindObjectOfType<PagePvpLeagueInfo>();
+		if (page != null) page.UpdateRankList(leagueRankerList);
+		return true;
+	}
 	bool CG_RequestOwnLeagueRankCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestOwnLeagueRankCancel", error); return true; }
-	bool CG_RequestPvpHistoryOK(HostID remote, RmiContext rmiContext, List<PvpHistoryInfo> pvpHistoryInfoList) { Debug.Log("CG_RequestPvpHistoryOK"); return true; }
+	bool CG_RequestPvpHistoryOK(HostID remote, RmiContext rmiContext, List<PvpHistoryInfo> pvpHistoryInfoList)
+	{
+		PagePvpLeagueInfo page = Object.FindObjectOfType<PagePvpLeagueInfo>();
+		if (page != null) page.UpdateLogList(pvpHistoryInfoList);
+		return true;
+	}
 	bool CG_RequestPvpHistoryCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestPvpHistoryCancel", error); return true; }
-	bool CG_RequestRandomOpponentOK(HostID remote, RmiContext rmiContext, OpponentInfo oppInfo, long gold) { Debug.Log("CG_RequestRandomOpponentOK"); return true; }
+	bool CG_RequestRandomOpponentOK(HostID remote, RmiContext rmiContext, OpponentInfo oppInfo, long gold)
+	{
+		App.Instance.m_userData.Gold = gold;
+		App.Instance.m_pvpEnemyInfo = new OpponentData(oppInfo);
+		if (PagePvp.Instance != null) PagePvp.Instance.SetPvpOpponentInfo(oppInfo, true);
+		return true;
+	}
 	bool CG_RequestRandomOpponentCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestRandomOpponentCancel", error); return true; }
-	bool CG_RequestLeagueJoinOK(HostID remote, RmiContext rmiContext) { Debug.Log("CG_RequestLeagueJoinOK"); return true; }
+	bool CG_RequestLeagueJoinOK(HostID remote, RmiContext rmiContext)
+	{
+		App.Instance.m_userData.m_isJoinedLeague = true;
+		if (PagePvp.Instance != null) PacketManager.Instance.gameClient.RequestOwnRank();
+		return true;
+	}
 	bool CG_RequestLeagueJoinCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestLeagueJoinCancel", error); return true; }
-	bool CG_RequestCurrentRandomMatchStartOK(HostID remote, RmiContext rmiContext, StaminaInfo staminaInfo) { Debug.Log("CG_RequestCurrentRandomMatchStartOK"); return true; }
-	bool CG_RequestCurrentRandomMatchStartCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestCurrentRandomMatchStartCancel", error); return true; }
-	bool CG_RequestCurrentRandomMatchClearOK(HostID remote, RmiContext rmiContext, PVPStageClearResult clearResult) { Debug.Log("CG_RequestCurrentRandomMatchClearOK"); return true; }
-	bool CG_RequestCurrentRandomMatchClearCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestCurrentRandomMatchClearCancel", error); return true; }
+	bool CG_RequestCurrentRandomMatchStartOK(HostID remote, RmiContext rmiContext, StaminaInfo staminaInfo)
+	{
+		SetStamina(staminaInfo);
+		App.Instance.OnServerGameStartReply(true);
+		return true;
+	}
+	bool CG_RequestCurrentRandomMatchStartCancel(HostID remote, RmiContext rmiContext, PacketError error) { return StartCancel("CG_RequestCurrentRandomMatchStartCancel", error); }
+	bool CG_RequestCurrentRandomMatchClearOK(HostID remote, RmiContext rmiContext, PVPStageClearResult clearResult) { IngameResult.i.AckClearOKPvp(clearResult); return true; }
+	bool CG_RequestCurrentRandomMatchClearCancel(HostID remote, RmiContext rmiContext, PacketError error) { return ClearCancel("CG_RequestCurrentRandomMatchClearCancel", error); }
 	bool GC_NotifyLeagueReward(HostID remote, RmiContext rmiContext) { Debug.Log("GC_NotifyLeagueReward"); return true; }
-	bool CG_RequestOwnGameTowerListOK(HostID remote, RmiContext rmiContext, List<GameTowerInfo> unitList, short towerLimitCount) { Debug.Log("CG_RequestOwnGameTowerListOK"); return true; }
+	bool CG_RequestOwnGameTowerListOK(HostID remote, RmiContext rmiContext, List<GameTowerInfo> unitList, short towerLimitCount)
+	{
+		App.Instance.m_towerList.Clear();
+		for (int i = 0; i < unitList.Count; ++i)
+		{
+			TowerData tower = MakeTower(unitList[i]);
+			App.Instance.m_towerList[tower.Inst] = tower;
+		}
+		App.Instance.m_userData.m_towerLimitCount = towerLimitCount;
+		return true;
+	}
 	bool CG_RequestOwnGameTowerListCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestOwnGameTowerListCancel", error); return true; }
-	bool CG_RequestOwnGameTeamTowerInfoOK(HostID remote, RmiContext rmiContext, List<GameTeamSlotInfo> towerList) { Debug.Log("CG_RequestOwnGameTeamTowerInfoOK"); return true; }
+	bool CG_RequestOwnGameTeamTowerInfoOK(HostID remote, RmiContext rmiContext, List<GameTeamSlotInfo> towerList)
+	{
+		TowerData[] slots = App.Instance.m_equipedTowerList;
+		for (int i = 0; i < slots.Length; ++i) slots[i] = null;
+		for (int i = 0; i < towerList.Count; ++i)
+		{
+			GameTeamSlotInfo slot = towerList[i];
+			if (slot.isDeploy && slot.slotPosition >= 0 && slot.slotPosition < slots.Length)
+				slots[slot.slotPosition] = FindTower(slot.unitUUID);
+		}
+		if (PagePvp.Instance != null) PagePvp.Instance.UpdatePvpTower();
+		return true;
+	}
 	bool CG_RequestOwnGameTeamTowerInfoCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestOwnGameTeamTowerInfoCancel", error); return true; }
-	bool CG_RequestDeployTowerUnitOK(HostID remote, RmiContext rmiContext, System.Guid unitUUID, short slotPosition) { Debug.Log("CG_RequestDeployTowerUnitOK"); return true; }
+	bool CG_RequestDeployTowerUnitOK(HostID remote, RmiContext rmiContext, System.Guid unitUUID, short slotPosition)
+	{
+		App.Instance.m_equipedTowerList[slotPosition] = FindTower(unitUUID);
+		PagePvpTowerEdit page = Object.FindObjectOfType<PagePvpTowerEdit>();
+		if (page != null) page.OnDeployTower(unitUUID.ToString(), slotPosition);
+		return true;
+	}
 	bool CG_RequestDeployTowerUnitCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestDeployTowerUnitCancel", error); return true; }
-	bool CG_RequestRetireTowerUnitOK(HostID remote, RmiContext rmiContext, short slotPosition) { Debug.Log("CG_RequestRetireTowerUnitOK"); return true; }
+	bool CG_RequestRetireTowerUnitOK(HostID remote, RmiContext rmiContext, short slotPosition)
+	{
+		App.Instance.m_equipedTowerList[slotPosition] = null;
+		PagePvpTowerEdit page = Object.FindObjectOfType<PagePvpTowerEdit>();
+		if (page != null) page.OnRetireTower(slotPosition);
+		return true;
+	}
 	bool CG_RequestRetireTowerUnitCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestRetireTowerUnitCancel", error); return true; }
-	bool CG_RequestChangeTowerUnitDeploymentOK(HostID remote, RmiContext rmiContext, short prevSlotPosition, System.Guid swappedUnitUUID, short newSlotPosition, System.Guid movedUnitUUID) { Debug.Log("CG_RequestChangeTowerUnitDeploymentOK"); return true; }
+	bool CG_RequestChangeTowerUnitDeploymentOK(HostID remote, RmiContext rmiContext, short prevSlotPosition, System.Guid swappedUnitUUID, short newSlotPosition, System.Guid movedUnitUUID)
+	{
+		PagePvpTowerEdit page = Object.FindObjectOfType<PagePvpTowerEdit>();
+		// the page swaps the slots itself (through PagePvp.MoveTower)
+		if (page != null && PagePvp.Instance != null)
+		{
+			page.OnMoveTower(prevSlotPosition, swappedUnitUUID.ToString(), newSlotPosition, movedUnitUUID.ToString());
+			return true;
+		}
+		App.Instance.m_equipedTowerList[prevSlotPosition] = FindTower(swappedUnitUUID);
+		App.Instance.m_equipedTowerList[newSlotPosition] = FindTower(movedUnitUUID);
+		return true;
+	}
 	bool CG_RequestChangeTowerUnitDeploymentCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestChangeTowerUnitDeploymentCancel", error); return true; }
-	bool CG_RequestTowerEnhanceOK(HostID remote, RmiContext rmiContext, System.Guid enhancedUUID, short enhance) { Debug.Log("CG_RequestTowerEnhanceOK"); return true; }
+	bool CG_RequestTowerEnhanceOK(HostID remote, RmiContext rmiContext, System.Guid enhancedUUID, short enhance)
+	{
+		TowerData tower = FindTower(enhancedUUID);
+		if (tower == null) return true;
+		tower.m_enhance = enhance;
+		PagePvpTowerEdit page = Object.FindObjectOfType<PagePvpTowerEdit>();
+		if (page != null) page.SuccessEnhanceTower(tower);
+		return true;
+	}
 	bool CG_RequestTowerEnhanceCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestTowerEnhanceCancel", error); return true; }
-	bool CG_RequestTowerEvolveOK(HostID remote, RmiContext rmiContext, GameUnitInfo evolutionTowerInfo, System.Guid prevTowerUUID) { Debug.Log("CG_RequestTowerEvolveOK"); return true; }
+	bool CG_RequestTowerEvolveOK(HostID remote, RmiContext rmiContext, GameUnitInfo evolutionTowerInfo, System.Guid prevTowerUUID)
+	{
+		TowerData prev = FindTower(prevTowerUUID);
+		TowerData tower = new TowerData(new CardData(CardData.PLAYER_TYPE.CURRENT_PLAYER, evolutionTowerInfo), prev != null ? prev.m_enhance : 0);
+		App.Instance.m_towerList.Remove(prevTowerUUID.ToString());
+		App.Instance.m_towerList[tower.Inst] = tower;
+		TowerData[] slots = App.Instance.m_equipedTowerList;
+		for (int i = 0; i < slots.Length; ++i)
+			if (slots[i] != null && slots[i] == prev) slots[i] = tower;
+		PagePvpTowerEdit page = Object.FindObjectOfType<PagePvpTowerEdit>();
+		if (page != null) page.SuccessEvolutionTower(tower);
+		return true;
+	}
 	bool CG_RequestTowerEvolveCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestTowerEvolveCancel", error); return true; }
-	bool CG_RequestOwnGameItemListOK(HostID remote, RmiContext rmiContext, List<GameItemInfo> gameitemList) { Debug.Log("CG_RequestOwnGameItemListOK"); return true; }
+	bool CG_RequestOwnGameItemListOK(HostID remote, RmiContext rmiContext, List<GameItemInfo> gameitemList)
+	{
+		App.Instance.m_itemList.Clear();
+		for (int i = 0; i < gameitemList.Count; ++i)
+		{
+			ItemData item = new ItemData(gameitemList[i]);
+			App.Instance.m_itemList[item.ItemID] = item;
+		}
+		return true;
+	}
 	bool CG_RequestOwnGameItemListCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestOwnGameItemListCancel", error); return true; }
-	bool CG_RequestGameTowerSellOK(HostID remote, RmiContext rmiContext, System.Guid towerUUID, long soldGold, long ownGold) { Debug.Log("CG_RequestGameTowerSellOK"); return true; }
+	bool CG_RequestGameTowerSellOK(HostID remote, RmiContext rmiContext, System.Guid towerUUID, long soldGold, long ownGold)
+	{
+		App.Instance.m_towerList.Remove(towerUUID.ToString());
+		App.Instance.m_userData.Gold = ownGold;
+		PagePvpTowerEdit page = Object.FindObjectOfType<PagePvpTowerEdit>();
+		if (page != null) page.SuccessSellTower(soldGold);
+		return true;
+	}
 	bool CG_RequestGameTowerSellCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGameTowerSellCancel", error); return true; }
-	bool CG_RequestPvpOpponentVisitOK(HostID remote, RmiContext rmiContext, OpponentInfo oppInfo) { Debug.Log("CG_RequestPvpOpponentVisitOK"); return true; }
+	bool CG_RequestPvpOpponentVisitOK(HostID remote, RmiContext rmiContext, OpponentInfo oppInfo) { return ShowOpponent(oppInfo); }
 	bool CG_RequestPvpOpponentVisitCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestPvpOpponentVisitCancel", error); return true; }
-	bool CG_RequestPvpRevengeMatchStartOK(HostID remote, RmiContext rmiContext, OpponentInfo oppInfo) { Debug.Log("CG_RequestPvpRevengeMatchStartOK"); return true; }
-	bool CG_RequestPvpRevengeMatchStartCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestPvpRevengeMatchStartCancel", error); return true; }
-	bool CG_RequestPvpRevengeMatchClearOK(HostID remote, RmiContext rmiContext, PVPStageClearResult clearResult) { Debug.Log("CG_RequestPvpRevengeMatchClearOK"); return true; }
-	bool CG_RequestPvpRevengeMatchClearCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestPvpRevengeMatchClearCancel", error); return true; }
-	bool CG_RequestOtherUserGameUnitListOK(HostID remote, RmiContext rmiContext, List<GameUnitInfo> gameUnitInfoList) { Debug.Log("CG_RequestOtherUserGameUnitListOK"); return true; }
+	bool CG_RequestPvpRevengeMatchStartOK(HostID remote, RmiContext rmiContext, OpponentInfo oppInfo)
+	{
+		App.Instance.m_pvpEnemyInfo = new OpponentData(oppInfo);
+		App.Instance.OnServerGameStartReply(true);
+		return true;
+	}
+	bool CG_RequestPvpRevengeMatchStartCancel(HostID remote, RmiContext rmiContext, PacketError error) { return StartCancel("CG_RequestPvpRevengeMatchStartCancel", error); }
+	bool CG_RequestPvpRevengeMatchClearOK(HostID remote, RmiContext rmiContext, PVPStageClearResult clearResult) { IngameResult.i.AckClearOKPvp(clearResult); return true; }
+	bool CG_RequestPvpRevengeMatchClearCancel(HostID remote, RmiContext rmiContext, PacketError error) { return ClearCancel("CG_RequestPvpRevengeMatchClearCancel", error); }
+	bool CG_RequestOtherUserGameUnitListOK(HostID remote, RmiContext rmiContext, List<GameUnitInfo> gameUnitInfoList)
+	{
+		// asked for by the PvP opponent's page or by a visited friend's lobby
+		if (PagePvp.Instance != null) PagePvp.Instance.SuccessPvpUnitInfoList(gameUnitInfoList);
+		else if (App.Instance.IsVisitFriendLobby && Lobby.Instance != null) Lobby.Instance.SuccessFriendUnitList(gameUnitInfoList);
+		return true;
+	}
 	bool CG_RequestOtherUserGameUnitListCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestOtherUserGameUnitListCancel", error); return true; }
-	bool CG_RequestOpponentVisitOK(HostID remote, RmiContext rmiContext, OpponentInfo oppInfo) { Debug.Log("CG_RequestOpponentVisitOK"); return true; }
+	bool CG_RequestOpponentVisitOK(HostID remote, RmiContext rmiContext, OpponentInfo oppInfo) { return ShowOpponent(oppInfo); }
 	bool CG_RequestOpponentVisitCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestOpponentVisitCancel", error); return true; }
 	bool CG_RequestDailyAttendanceInfoOK(HostID remote, RmiContext rmiContext, bool firstAttendToday, bool givenVipReward, short month, short attendanceDays, short continueDays) { Debug.Log("CG_RequestDailyAttendanceInfoOK"); return true; }
 	bool CG_RequestDailyAttendanceInfoCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestDailyAttendanceInfoCancel", error); return true; }
@@ -347,25 +595,79 @@ public partial class GamePacketHandler
 	bool CG_RequestFacebookPostingInfoCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestFacebookPostingInfoCancel", error); return true; }
 	bool CG_RequestFacebookPostingRewardOK(HostID remote, RmiContext rmiContext, int missionID, ItemResultInfo itemResultInfo) { Debug.Log("CG_RequestFacebookPostingRewardOK"); return true; }
 	bool CG_RequestFacebookPostingRewardCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestFacebookPostingRewardCancel", error); return true; }
-	bool CG_RequestArenaInfoOK(HostID remote, RmiContext rmiContext, ArenaUserSimpleInfo ownArenaUserInfo, int lastWeekRank, StaminaInfo staminaInfo, int remainSecToLeague) { Debug.Log("CG_RequestArenaInfoOK"); return true; }
+	bool CG_RequestArenaInfoOK(HostID remote, RmiContext rmiContext, ArenaUserSimpleInfo ownArenaUserInfo, int lastWeekRank, StaminaInfo staminaInfo, int remainSecToLeague)
+	{
+		SetStamina(staminaInfo);
+		App.Instance.m_prevColosseumRank = ownArenaUserInfo.rank;
+		App.Instance.m_colosseumHonorPoint = ownArenaUserInfo.arenaExp;
+		if (PageArena.Instance != null) PageArena.Instance.SetOwnInfo(ownArenaUserInfo, lastWeekRank, remainSecToLeague);
+		return true;
+	}
 	bool CG_RequestArenaInfoCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestArenaInfoCancel", error); return true; }
-	bool CG_RequestArenaRandomOpponentListOK(HostID remote, RmiContext rmiContext, int ownRank, List<ArenaUserSimpleInfo> oppUserInfoList) { Debug.Log("CG_RequestArenaRandomOpponentListOK"); return true; }
+	bool CG_RequestArenaRandomOpponentListOK(HostID remote, RmiContext rmiContext, int ownRank, List<ArenaUserSimpleInfo> oppUserInfoList)
+	{
+		App.Instance.m_prevColosseumRank = ownRank;
+		if (PageArena.Instance != null)
+		{
+			PageArena.Instance.SetOwnRank(ownRank);
+			PageArena.Instance.SetArenaEnemy(oppUserInfoList);
+		}
+		return true;
+	}
 	bool CG_RequestArenaRandomOpponentListCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestArenaRandomOpponentListCancel", error); return true; }
-	bool CG_RequestArenaOpponentInfoOK(HostID remote, RmiContext rmiContext, OpponentInfo oppInfo) { Debug.Log("CG_RequestArenaOpponentInfoOK"); return true; }
+	bool CG_RequestArenaOpponentInfoOK(HostID remote, RmiContext rmiContext, OpponentInfo oppInfo)
+	{
+		App.Instance.m_arenaEnemyInfo = new OpponentData(oppInfo);
+		App.Instance.GameMode = GAME_MODE.ARENA;
+		App.Instance.m_currentTeamType = GameTeamType.Arena_Offensive;
+		if (PageArena.Instance != null) PageArena.Instance.SuccessGetEnemyDetailInfo();
+		return true;
+	}
 	bool CG_RequestArenaOpponentInfoCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestArenaOpponentInfoCancel", error); return true; }
-	bool CG_RequestArenaMatchStartOK(HostID remote, RmiContext rmiContext, int ingameMoney, StaminaInfo staminaInfo) { Debug.Log("CG_RequestArenaMatchStartOK"); return true; }
-	bool CG_RequestArenaMatchStartCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestArenaMatchStartCancel", error); return true; }
-	bool CG_RequestArenaMatchClearOK(HostID remote, RmiContext rmiContext, int rank, bool youWin, int ingameMoney, int arenaExp) { Debug.Log("CG_RequestArenaMatchClearOK"); return true; }
-	bool CG_RequestArenaMatchClearCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestArenaMatchClearCancel", error); return true; }
-	bool CG_RequestArenaTopRankerListOK(HostID remote, RmiContext rmiContext, List<ArenaUserSimpleInfo> topRankerList) { Debug.Log("CG_RequestArenaTopRankerListOK"); return true; }
+	bool CG_RequestArenaMatchStartOK(HostID remote, RmiContext rmiContext, int ingameMoney, StaminaInfo staminaInfo)
+	{
+		SetStamina(staminaInfo);
+		App.Instance.OnServerGameStartReply(true, ingameMoney);
+		return true;
+	}
+	bool CG_RequestArenaMatchStartCancel(HostID remote, RmiContext rmiContext, PacketError error) { return StartCancel("CG_RequestArenaMatchStartCancel", error); }
+	bool CG_RequestArenaMatchClearOK(HostID remote, RmiContext rmiContext, int rank, bool youWin, int ingameMoney, int arenaExp) { IngameResult.i.AckClearOKArena(rank, youWin, ingameMoney, arenaExp); return true; }
+	bool CG_RequestArenaMatchClearCancel(HostID remote, RmiContext rmiContext, PacketError error) { return ClearCancel("CG_RequestArenaMatchClearCancel", error); }
+	bool CG_RequestArenaTopRankerListOK(HostID remote, RmiContext rmiContext, List<ArenaUserSimpleInfo> topRankerList)
+	{
+		PageArenaRanking page = Object.FindObjectOfType<PageArenaRanking>();
+		if (page != null) page.UpdateRankList(topRankerList);
+		return true;
+	}
 	bool CG_RequestArenaTopRankerListCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestArenaTopRankerListCancel", error); return true; }
-	bool CG_RequestArenaMatchRecordListOK(HostID remote, RmiContext rmiContext, List<ArenaMatchRecord> recordList) { Debug.Log("CG_RequestArenaMatchRecordListOK"); return true; }
+	bool CG_RequestArenaMatchRecordListOK(HostID remote, RmiContext rmiContext, List<ArenaMatchRecord> recordList)
+	{
+		PageArenaLog page = Object.FindObjectOfType<PageArenaLog>();
+		if (page != null) page.UpdateRankList(recordList);
+		return true;
+	}
 	bool CG_RequestArenaMatchRecordListCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestArenaMatchRecordListCancel", error); return true; }
-	bool CG_RequestArenaResetPlayableTimeOK(HostID remote, RmiContext rmiContext, int remainSecToPlay, int ownJewel) { Debug.Log("CG_RequestArenaResetPlayableTimeOK"); return true; }
+	bool CG_RequestArenaResetPlayableTimeOK(HostID remote, RmiContext rmiContext, int remainSecToPlay, int ownJewel)
+	{
+		App.Instance.m_userData.UpdateJewel(ownJewel);
+		if (PageArena.Instance != null) PageArena.Instance.SuccessPlayTimeReset();
+		return true;
+	}
 	bool CG_RequestArenaResetPlayableTimeCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestArenaResetPlayableTimeCancel", error); return true; }
-	bool CG_RequestArenaPlayCountRefillOK(HostID remote, RmiContext rmiContext, int remainPlayCount, int ownJewel) { Debug.Log("CG_RequestArenaPlayCountRefillOK"); return true; }
+	bool CG_RequestArenaPlayCountRefillOK(HostID remote, RmiContext rmiContext, int remainPlayCount, int ownJewel)
+	{
+		App.Instance.m_userData.UpdateJewel(ownJewel);
+		// an arena match costs a sword
+		if (App.Instance.m_userData.StaminaInfo != null) App.Instance.m_userData.StaminaSword = remainPlayCount;
+		if (PageArena.Instance != null) PageArena.Instance.SuccessPlayCountRefill(remainPlayCount);
+		return true;
+	}
 	bool CG_RequestArenaPlayCountRefillCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestArenaPlayCountRefillCancel", error); return true; }
-	bool CG_RequestArenaOpponentDetailInfoOK(HostID remote, RmiContext rmiContext, OpponentInfo oppInfo) { Debug.Log("CG_RequestArenaOpponentDetailInfoOK"); return true; }
+	bool CG_RequestArenaOpponentDetailInfoOK(HostID remote, RmiContext rmiContext, OpponentInfo oppInfo)
+	{
+		if (PageArena.Instance != null) PageArena.Instance.SuccessEnemyDetailInfo(oppInfo);
+		return true;
+	}
 	bool CG_RequestArenaOpponentDetailInfoCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestArenaOpponentDetailInfoCancel", error); return true; }
 	bool CG_RequestInsertTestGameUnitOK(HostID remote, RmiContext rmiContext, GameUnitInfo newGameUnit, ItemResultInfo itemResultInfo) { Debug.Log("CG_RequestInsertTestGameUnitOK"); return true; }
 	bool CG_RequestInsertTestGameUnitCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestInsertTestGameUnitCancel", error); return true; }
@@ -483,12 +785,22 @@ public partial class GamePacketHandler
 	bool CG_RequestGuildBattleContributeCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGuildBattleContributeCancel", error); return true; }
 	bool CG_RequestGuildBattleMatchStartDumyOK(HostID remote, RmiContext rmiContext, List<GuildBattleOpponentInfo> guildBattleOpponentInfoList) { Debug.Log("CG_RequestGuildBattleMatchStartDumyOK"); return true; }
 	bool CG_RequestGuildBattleMatchStartDumyCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGuildBattleMatchStartDumyCancel", error); return true; }
-	bool CG_RequestOwnInfiniteTowerInfoOK(HostID remote, RmiContext rmiContext, InfiniteTowerStageInfo info, StaminaInfo staminaInfo) { Debug.Log("CG_RequestOwnInfiniteTowerInfoOK"); return true; }
+	bool CG_RequestOwnInfiniteTowerInfoOK(HostID remote, RmiContext rmiContext, InfiniteTowerStageInfo info, StaminaInfo staminaInfo)
+	{
+		SetStamina(staminaInfo);
+		if (PageInfiniteTower.Instance != null) PageInfiniteTower.Instance.SetInfiniteTowerInfo(info);
+		return true;
+	}
 	bool CG_RequestOwnInfiniteTowerInfoCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestOwnInfiniteTowerInfoCancel", error); return true; }
-	bool CG_RequestInfiniteTowerStartOK(HostID remote, RmiContext rmiContext, InfiniteTowerProperty prop, short stage, StaminaInfo staminaInfo) { Debug.Log("CG_RequestInfiniteTowerStartOK"); return true; }
-	bool CG_RequestInfiniteTowerStartCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestInfiniteTowerStartCancel", error); return true; }
-	bool CG_RequestInfiniteTowerClearOK(HostID remote, RmiContext rmiContext, InfiniteTowerStageClearInfo clearInfo) { Debug.Log("CG_RequestInfiniteTowerClearOK"); return true; }
-	bool CG_RequestInfiniteTowerClearCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestInfiniteTowerClearCancel", error); return true; }
+	bool CG_RequestInfiniteTowerStartOK(HostID remote, RmiContext rmiContext, InfiniteTowerProperty prop, short stage, StaminaInfo staminaInfo)
+	{
+		SetStamina(staminaInfo);
+		App.Instance.OnServerGameStartReply(true);
+		return true;
+	}
+	bool CG_RequestInfiniteTowerStartCancel(HostID remote, RmiContext rmiContext, PacketError error) { return StartCancel("CG_RequestInfiniteTowerStartCancel", error); }
+	bool CG_RequestInfiniteTowerClearOK(HostID remote, RmiContext rmiContext, InfiniteTowerStageClearInfo clearInfo) { IngameResult.i.AckClearOKInfiniteTower(clearInfo); return true; }
+	bool CG_RequestInfiniteTowerClearCancel(HostID remote, RmiContext rmiContext, PacketError error) { return ClearCancel("CG_RequestInfiniteTowerClearCancel", error); }
 	bool CG_RequestRouletteInfoOK(HostID remote, RmiContext rmiContext, RouletteInfo rouletteInfo) { Debug.Log("CG_RequestRouletteInfoOK"); return true; }
 	bool CG_RequestRouletteInfoCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestRouletteInfoCancel", error); return true; }
 	bool CG_RequestRoulettePlayOK(HostID remote, RmiContext rmiContext, short rouletteSeq, RouletteInfo rouletteInfo, long ownGold) { Debug.Log("CG_RequestRoulettePlayOK"); return true; }
@@ -560,6 +872,98 @@ public partial class GamePacketHandler
 	bool CG_RequestTutorialSoulListSequcenceUpdateCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestTutorialSoulListSequcenceUpdateCancel", error); return true; }
 	bool CG_RequestMaterialCombineOK(HostID remote, RmiContext rmiContext, int combineItem, int combineItem_Count, int rewardItem, int rewardItem_Count, ItemType type, int ownMoney) { Debug.Log("CG_RequestMaterialCombineOK"); return true; }
 	bool CG_RequestMaterialCombineCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestMaterialCombineCancel", error); return true; }
-	bool CG_RequestPerfectClearInfoOK(HostID remote, RmiContext rmiContext, List<PerfectClearInfo> perfectClearInfoList) { Debug.Log("CG_RequestPerfectClearInfoOK"); return true; }
+	bool CG_RequestPerfectClearInfoOK(HostID remote, RmiContext rmiContext, List<PerfectClearInfo> perfectClearInfoList)
+	{
+		App.Instance.m_userData.m_perfectClearInfoList = perfectClearInfoList;
+		if (PageMapStory.Instance != null) PageMapStory.Instance.UpdatePerfectClearState();
+		return true;
+	}
 	bool CG_RequestPerfectClearInfoCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestPerfectClearInfoCancel", error); return true; }
+
+	#region - Stage, PvP and tower replies: shared steps
+	static void SetStamina(StaminaInfo staminaInfo)
+	{
+		if (staminaInfo == null) return;
+		App.Instance.m_userData.StaminaInfo = staminaInfo;
+		if (Lobby.Instance != null) Lobby.Instance.UpdateTopInfos();
+	}
+
+	// A refused start lets the page that asked take its cancel path.
+	static bool StartCancel(string name, PacketError error)
+	{
+		ClientErrorMessage.ServerErrorMessage(name, error);
+		App.Instance.OnServerGameStartReply(false);
+		return true;
+	}
+
+	// A refused clear ends the battle as lost.
+	static bool ClearCancel(string name, PacketError error)
+	{
+		ClientErrorMessage.ServerErrorMessage(name, error);
+		IngameResult.i.AckClearCancel();
+		return true;
+	}
+
+	static bool ClearTicketCancel(string name, PacketError error)
+	{
+		ClientErrorMessage.ServerErrorMessage(name, error);
+		PageStoryStage stagePage = Object.FindObjectOfType<PageStoryStage>();
+		if (stagePage != null) stagePage.UpdateClearTicketCount();
+		return true;
+	}
+
+	static void AddItems(ItemResultInfo[] items)
+	{
+		if (items == null) return;
+		for (int i = 0; i < items.Length; ++i) App.Instance.ProcessItemResultInfo(items[i]);
+	}
+
+	static void SetExplorerStageInfo(ExplorerStageInfo info)
+	{
+		if (info.area_index == 0) return;
+		List<ExplorerStageInfo> stages = App.Instance.m_explorerStageInfoList;
+		int index = stages.FindIndex(s => s.area_index == info.area_index && s.stage_index == info.stage_index);
+		if (index >= 0) stages[index] = info;
+		else stages.Add(info);
+	}
+
+	static void ResetPlayCounts(List<StageInfo> stages)
+	{
+		for (int i = 0; i < stages.Count; ++i) { StageInfo s = stages[i]; s.play_count = 0; stages[i] = s; }
+	}
+
+	// The screen is shown through the lobby's panel manager when there is one.
+	static T ShowPage<T>(string screenName) where T : Component
+	{
+		if (sgs_PanelManager.Instance != null) sgs_PanelManager.ShowScreen(screenName, screenName, true, false, false, false, false);
+		return Object.FindObjectOfType<T>();
+	}
+
+	static TowerData MakeTower(GameTowerInfo info)
+	{
+		GameUnitInfo unit = new GameUnitInfo();
+		unit.uuid = info.uuid;
+		unit.referenceIndex = info.referenceIndex;
+		unit.unitExp = info.unitExp;
+		unit.unitRating = info.unitRating;
+		unit.unitPromotion = info.unitPromotion;
+		unit.lockFlag = info.isSafeLocked ? 1 : 0;
+		unit.activeSkillLevel = info.activeSkillLevel;
+		return new TowerData(new CardData(CardData.PLAYER_TYPE.CURRENT_PLAYER, unit), 0);
+	}
+
+	static TowerData FindTower(System.Guid uuid)
+	{
+		TowerData tower;
+		return App.Instance.m_towerList.TryGetValue(uuid.ToString(), out tower) ? tower : null;
+	}
+
+	// A visited opponent (league rank or PvP log) shows on the PvP player page.
+	static bool ShowOpponent(OpponentInfo oppInfo)
+	{
+		App.Instance.m_pvpEnemyInfo = new OpponentData(oppInfo);
+		if (PagePvp.Instance != null) PagePvp.Instance.SetPvpOpponentInfo(oppInfo, false);
+		return true;
+	}
+	#endregion
 }

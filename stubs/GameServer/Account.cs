@@ -84,5 +84,38 @@ namespace GameServer
 			info.ownFriendPoint = friendPoint;
 			return info;
 		}
+
+		// stages
+		/// <summary>What this server's stage data gives: a story start's stamina, and each clear's gold, exp and reward cards.</summary>
+		public short storyStaminaCost;
+		public int stageGold;
+		public int stageExp;
+		public List<ItemResultInfo> stageRewards = new List<ItemResultInfo>();
+		public List<ExplorerStageInfo> explorerStages = new List<ExplorerStageInfo>();
+		public List<StageInfo> weekStages = new List<StageInfo>();
+		public List<StageInfo> unityStages = new List<StageInfo>();
+		public BattleStageLevel explorerLevel = BattleStageLevel.Easy;
+		public BattleStageLevel weekLevel = BattleStageLevel.Easy;
+		public BattleStageLevel unityLevel = BattleStageLevel.Easy;
+		public List<PerfectClearInfo> perfectClears = new List<PerfectClearInfo>();
+		public short[] infiniteTowerFloors = new short[(int)InfiniteTowerProperty.Max];
+		/// <summary>The battle started and not yet cleared (its start request's name), with what it was started on.</summary>
+		public string battle;
+		public int battleArea, battleStage;
+		public BattleStageLevel battleLevel;
+		public Guid battleOpponent;
+		public LeagueType league = LeagueType.InvalidType;
+		public LeagueRating leagueRating;
+		public int rankingPoint;
+		public Guid pvpOpponent;
+		public List<PvpHistoryInfo> pvpHistory = new List<PvpHistoryInfo>();
+		public int arenaRank;
+		public int arenaWins;
+		public Guid arenaOpponent;
+		public List<ArenaMatchRecord> arenaRecords = new List<ArenaMatchRecord>();
+		public short towerLimit = 30;
+		public List<GameTowerInfo> towers = new List<GameTowerInfo>();
+		public Dictionary<Guid, short> towerEnhance = new Dictionary<Guid, short>();
+		public Guid[] towerSlots = new Guid[9];
 	}
 }

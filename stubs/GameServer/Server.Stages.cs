@@ -1,0 +1,1083 @@
+// Stand-in for the game server: stages and battles (story, explorer, week, unity stone, hero, infinite tower), the
+// arena, the PvP league with its defence towers, and the perfect-clear info (J14-J26). A battle's clear is taken only
+// after its start; what a clear pays comes from the account's stage fields.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Nettention.Proud;
+
+namespace GameServer
+{
+	public partial class Server
+	{
+		const PacketError StaminaLow = (PacketError)110;
+		const PacketError StageLocked = (PacketError)111;
+		const PacketError NoOpponent = (PacketError)112;
+		const PacketError NotEnoughJewel = (PacketError)114;
+		const PacketError BadSlot = (PacketError)115;
+		const PacketError NotEnoughGold = (PacketError)116;
+
+		/// <summary>Keys a special stage or the infinite tower takes (PageStoryStage/Util.GetRequireStamina ask for 3).</summary>
+		const short SpecialKeyCost = 3;
+		/// <summary>Gold a random opponent search takes (PagePvp.FindRandomUser asks for 200).</summary>
+		const long OpponentSearchGold = 200;
+		const int RefillJewel = 50;
+		const int TicketJewel = 10;
+		const int TowerSellGold = 100;
+		const int PvpPoint = 10;
+		const int ArenaHonor = 10;
+
+		partial void InitStages()
+		{
+			m_stub.CG_RequestStoryStageStart = CG_RequestStoryStageStart;
+			m_stub.CG_RequestStoryStageClear = CG_RequestStoryStageClear;
+			m_stub.CG_RequestStoryStageClearByClearTicket = CG_RequestStoryStageClearByClearTicket;
+			m_stub.CG_RequestPerfectClearInfo = CG_RequestPerfectClearInfo;
+			m_stub.CG_RequestOwnExplorerStageList = CG_RequestOwnExplorerStageList;
+			m_stub.CG_RequestExplorerStageStart = CG_RequestExplorerStageStart;
+			m_stub.CG_RequestExplorerStageClear = CG_RequestExplorerStageClear;
+			m_stub.CG_RequestExplorerStageClearByClearTicket = CG_RequestExplorerStageClearByClearTicket;
+			m_stub.CG_RequestExplorerStagePlayCountRefillByJewel = CG_RequestExplorerStagePlayCountRefillByJewel;
+			m_stub.CG_RequestOwnWeekStageList = CG_RequestOwnWeekStageList;
+			m_stub.CG_RequestWeekStageStart = CG_RequestWeekStageStart;
+			m_stub.CG_RequestWeekStageClear = CG_RequestWeekStageClear;
+			m_stub.CG_RequestWeekStagePlayCountRefillByJewel = CG_RequestWeekStagePlayCountRefillByJewel;
+			m_stub.CG_RequestOwnUnityStageList = CG_RequestOwnUnityStageList;
+			m_stub.CG_RequestUnityStageStart = CG_RequestUnityStageStart;
+			m_stub.CG_RequestUnityStageClear = CG_RequestUnityStageClear;
+			m_stub.CG_RequestUnityStagePlayCountRefillByJewel = CG_RequestUnityStagePlayCountRefillByJewel;
+			m_stub.CG_RequestHeroStageStart = CG_RequestHeroStageStart;
+			m_stub.CG_RequestHeroStageClear = CG_RequestHeroStageClear;
+			m_stub.CG_RequestOwnInfiniteTowerInfo = CG_RequestOwnInfiniteTowerInfo;
+			m_stub.CG_RequestInfiniteTowerStart = CG_RequestInfiniteTowerStart;
+			m_stub.CG_RequestInfiniteTowerClear = CG_RequestInfiniteTowerClear;
+
+			m_stub.CG_RequestOwnRank = CG_RequestOwnRank;
+			m_stub.CG_RequestOwnLeagueRank = CG_RequestOwnLeagueRank;
+			m_stub.CG_RequestPvpHistory = CG_RequestPvpHistory;
+			m_stub.CG_RequestRandomOpponent = CG_RequestRandomOpponent;
+			m_stub.CG_RequestLeagueJoin = CG_RequestLeagueJoin;
+			m_stub.CG_RequestCurrentRandomMatchStart = CG_RequestCurrentRandomMatchStart;
+			m_stub.CG_RequestCurrentRandomMatchClear = CG_RequestCurrentRandomMatchClear;
+			m_stub.CG_RequestPvpOpponentVisit = CG_RequestPvpOpponentVisit;
+			m_stub.CG_RequestOpponentVisit = CG_RequestOpponentVisit;
+			m_stub.CG_RequestPvpRevengeMatchStart = CG_RequestPvpRevengeMatchStart;
+			m_stub.CG_RequestPvpRevengeMatchClear = CG_RequestPvpRevengeMatchClear;
+			m_stub.CG_RequestOtherUserGameUnitList = CG_RequestOtherUserGameUnitList;
+
+			m_stub.CG_RequestOwnGameTowerList = CG_RequestOwnGameTowerList;
+			m_stub.CG_RequestOwnGameTeamTowerInfo = CG_RequestOwnGameTeamTowerInfo;
+			m_stub.CG_RequestDeployTowerUnit = CG_RequestDeployTowerUnit;
+			m_stub.CG_RequestRetireTowerUnit = CG_RequestRetireTowerUnit;
+			m_stub.CG_RequestChangeTowerUnitDeployment = CG_RequestChangeTowerUnitDeployment;
+			m_stub.CG_RequestTowerEnhance = CG_RequestTowerEnhance;
+			m_stub.CG_RequestTowerEvolve = CG_RequestTowerEvolve;
+			m_stub.CG_RequestGameTowerSell = CG_RequestGameTowerSell;
+
+			m_stub.CG_RequestArenaInfo = CG_RequestArenaInfo;
+			m_stub.CG_RequestArenaRandomOpponentList = CG_RequestArenaRandomOpponentList;
+			m_stub.CG_RequestArenaOpponentInfo = CG_RequestArenaOpponentInfo;
+			m_stub.CG_RequestArenaOpponentDetailInfo = CG_RequestArenaOpponentDetailInfo;
+			m_stub.CG_RequestArenaMatchStart = CG_RequestArenaMatchStart;
+			m_stub.CG_RequestArenaMatchClear = CG_RequestArenaMatchClear;
+			m_stub.CG_RequestArenaTopRankerList = CG_RequestArenaTopRankerList;
+			m_stub.CG_RequestArenaMatchRecordList = CG_RequestArenaMatchRecordList;
+			m_stub.CG_RequestArenaResetPlayableTime = CG_RequestArenaResetPlayableTime;
+			m_stub.CG_RequestArenaPlayCountRefill = CG_RequestArenaPlayCountRefill;
+		}
+
+		#region Shared steps
+		void BeginBattle(Account account, string battle, int area, int stage, BattleStageLevel level, Guid opponent = default(Guid))
+		{
+			account.battle = battle;
+			account.battleArea = area;
+			account.battleStage = stage;
+			account.battleLevel = level;
+			account.battleOpponent = opponent;
+		}
+
+		/// <summary>Ends the running battle if it is the one named (and on these numbers, when given).</summary>
+		static bool EndBattle(Account account, string battle, int area = -1, int stage = -1, BattleStageLevel level = BattleStageLevel.None)
+		{
+			if (account.battle != battle || (area >= 0 && (account.battleArea != area || account.battleStage != stage))
+				|| (level != BattleStageLevel.None && account.battleLevel != level))
+				return false;
+			account.battle = null;
+			return true;
+		}
+
+		/// <summary>Pays a cleared stage: the account's stage gold and exp, and its reward cards into the item list.</summary>
+		static ItemResultInfo[] PayClear(Account account, bool goldAsRuby = false)
+		{
+			if (goldAsRuby) account.ruby += account.stageGold; else account.gold += account.stageGold;
+			account.exp += account.stageExp;
+			foreach (ItemResultInfo reward in account.stageRewards)
+				AddReward(account, reward);
+			return Cards(account.stageRewards);
+		}
+
+		/// <summary>The result cards of a clear: always StageLotteryCard_TotalCount, the unused ones of type None.</summary>
+		static ItemResultInfo[] Cards(IEnumerable<ItemResultInfo> rewards)
+		{
+			List<ItemResultInfo> cards = rewards.Take(EvvaTec.Marshaler.StageLotteryCard_TotalCount).Select(Card).ToList();
+			while (cards.Count < EvvaTec.Marshaler.StageLotteryCard_TotalCount)
+				cards.Add(Card(new ItemResultInfo { type = ItemType.None }));
+			return cards.ToArray();
+		}
+
+		/// <summary>A reward card as the marshaler sends it (no null arrays).</summary>
+		static ItemResultInfo Card(ItemResultInfo card)
+		{
+			card.addEquipmentPassiveSKillID = card.addEquipmentPassiveSKillID ?? new short[EvvaTec.Marshaler.MAX_EQUIPMENT_OPTION];
+			card.addEquipmentOption = card.addEquipmentOption ?? new short[EvvaTec.Marshaler.MAX_EQUIPMENT_OPTION];
+			return card;
+		}
+
+		static void AddReward(Account account, ItemResultInfo reward)
+		{
+			switch (reward.type)
+			{
+			case ItemType.Gold: account.gold += reward.itemCount; break;
+			case ItemType.Jewel: account.jewel += reward.itemCount; break;
+			case ItemType.Ruby: account.ruby += reward.itemCount; break;
+			case ItemType.Topaz: account.topaz += reward.itemCount; break;
+			case ItemType.ClearTicket: account.clearTicket += reward.itemCount; break;
+			case ItemType.Item:
+			case ItemType.SoulPiece:
+				{
+					int n = account.items.FindIndex(i => i.referenceIndex == reward.itemId);
+					GameItemInfo item = n >= 0 ? account.items[n] : new GameItemInfo { uuid = Guid.NewGuid(), referenceIndex = reward.itemId, itemType = reward.type };
+					item.itemCount += reward.itemCount;
+					if (n >= 0) account.items[n] = item; else account.items.Add(item);
+					break;
+				}
+			}
+		}
+
+		/// <summary>Stars of a cleared stage: one per surviving unit, one to three.</summary>
+		static short Stars(int survivors)
+		{
+			return (short)Math.Max(1, Math.Min(3, survivors));
+		}
+
+		Account FindOther(Account account, Guid uuid)
+		{
+			Account other = uuid == account.uuid ? null : FindAccount(uuid);
+			return other;
+		}
+
+		List<Account> Others(Account account)
+		{
+			lock (m_accounts) return m_accounts.Values.Where(a => a != account).ToList();
+		}
+
+		static RankerInfo Ranker(Account account)
+		{
+			return new RankerInfo
+			{
+				loginID = account.uuid, nickName = account.nickname, rankingPoint = account.rankingPoint, userExp = account.exp,
+				arenaExp = account.arenaExp, currentLeague = account.league, currentLeagueRating = account.leagueRating,
+			};
+		}
+
+		/// <summary>The account as an opponent sees it: its units, led by the first.</summary>
+		static OpponentInfo Opponent(Account account)
+		{
+			OpponentInfo info = new OpponentInfo();
+			info.rankerInfo = Ranker(account);
+			info.gameUnitInfoList = new List<GameUnitInfo>(account.units);
+			info.leaderUnitUUID = account.units.Count > 0 ? account.units[0].uuid : Guid.Empty;
+			info.currentHeroSlotStatus = new List<bool>();
+			return info;
+		}
+
+		static int SecondsToNextWeek()
+		{
+			DateTime now = DateTime.UtcNow;
+			DateTime next = now.Date.AddDays(((int)DayOfWeek.Monday - (int)now.DayOfWeek + 7) % 7);
+			if (next <= now) next = next.AddDays(7);
+			return (int)(next - now).TotalSeconds;
+		}
+		#endregion
+
+		#region Story
+		/// <summary>
+		/// Takes the tickets of ticketCount clears on the level (one per clear on easy, two on normal, three on hard, as
+		/// PageStoryStage counts them); missing tickets are paid in jewels at its price.
+		/// </summary>
+		static bool TakeTickets(Account account, int ticketCount, BattleStageLevel level)
+		{
+			int need = ticketCount * Math.Max(1, (int)level + 1);
+			int missing = Math.Max(0, need - account.clearTicket);
+			if (account.jewel < missing * TicketJewel)
+				return false;
+			account.jewel -= missing * TicketJewel;
+			account.clearTicket -= need - missing;
+			return true;
+		}
+
+		static int StoryIndex(Account account, int area, int stage)
+		{
+			return account.storyStages.FindIndex(s => s.area_index == area && s.stage_index == stage);
+		}
+
+		/// <summary>1-1 is open on the easy level from the start; any other stage once its record reaches the level.</summary>
+		static bool IsStoryOpen(Account account, int area, int stage, BattleStageLevel level)
+		{
+			if (area == 1 && stage == 1 && level == BattleStageLevel.Easy)
+				return true;
+			int n = StoryIndex(account, area, stage);
+			return n >= 0 && account.storyStages[n].stageLevel >= (short)level;
+		}
+
+		static int StoryStars(StoryStageInfo info, BattleStageLevel level)
+		{
+			return level == BattleStageLevel.Hard ? info.clearStarCount_hard : level == BattleStageLevel.Normal ? info.clearStarCount_normal : info.clearStarCount;
+		}
+
+		/// <summary>Keeps the best stars of the stage on the level and opens the next stage (ten to an area) on it.</summary>
+		static List<StoryStageInfo> ClearStory(Account account, int area, int stage, BattleStageLevel level, short stars)
+		{
+			int n = StoryIndex(account, area, stage);
+			StoryStageInfo info = n >= 0 ? account.storyStages[n] : new StoryStageInfo { area_index = (short)area, stage_index = (short)stage };
+			info.stageLevel = Math.Max(info.stageLevel, (short)level);
+			if (level == BattleStageLevel.Hard) info.clearStarCount_hard = Math.Max(info.clearStarCount_hard, stars);
+			else if (level == BattleStageLevel.Normal) info.clearStarCount_normal = Math.Max(info.clearStarCount_normal, stars);
+			else info.clearStarCount = Math.Max(info.clearStarCount, stars);
+			if (n >= 0) account.storyStages[n] = info; else account.storyStages.Add(info);
+
+			int nextArea = stage >= 10 ? area + 1 : area;
+			int nextStage = stage >= 10 ? 1 : stage + 1;
+			int m = StoryIndex(account, nextArea, nextStage);
+			StoryStageInfo next = m >= 0 ? account.storyStages[m] : new StoryStageInfo { area_index = (short)nextArea, stage_index = (short)nextStage, stageLevel = (short)level };
+			next.stageLevel = Math.Max(next.stageLevel, (short)level);
+			if (m >= 0) account.storyStages[m] = next; else account.storyStages.Add(next);
+			return new List<StoryStageInfo> { info, next };
+		}
+
+		bool CG_RequestStoryStageStart(HostID remote, RmiContext rmiContext, short area, short stage, BattleStageLevel stageLevel, List<Guid> teamUnitList)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestStoryStageStartCancel(remote, m_reply, NotLoggedIn);
+			if (!IsStoryOpen(account, area, stage, stageLevel))
+				return m_proxy.CG_RequestStoryStageStartCancel(remote, m_reply, StageLocked);
+			if (account.stamina < account.storyStaminaCost)
+				return m_proxy.CG_RequestStoryStageStartCancel(remote, m_reply, StaminaLow);
+			account.stamina -= account.storyStaminaCost;
+			BeginBattle(account, "story", area, stage, stageLevel);
+			return m_proxy.CG_RequestStoryStageStartOK(remote, m_reply, area, stage, stageLevel, account.stageGold, account.StaminaInfo());
+		}
+
+		bool CG_RequestStoryStageClear(HostID remote, RmiContext rmiContext, short area, short stage, BattleStageLevel stageLevel, bool isClear, short dieUnitCnt, int killMonsterCount, PacketSpecialtyType specialtyType, int specialtyValue)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestStoryStageClearCancel(remote, m_reply, NotLoggedIn);
+			if (!EndBattle(account, "story", area, stage, stageLevel))
+				return m_proxy.CG_RequestStoryStageClearCancel(remote, m_reply, PacketError.CannotBattleAlreadyEnd);
+			StoryStageClearInfo info = new StoryStageClearInfo { stageInfoList = new List<StoryStageInfo>(), resultCard = Cards(new ItemResultInfo[0]) };
+			if (isClear)
+			{
+				// the client sends its surviving units in this field
+				info.currentClearStarCount = Stars(dieUnitCnt);
+				info.stageInfoList = ClearStory(account, area, stage, stageLevel, info.currentClearStarCount);
+				info.clearResult = 1;
+				info.getStageGold = account.stageGold;
+				info.getStageExp = account.stageExp;
+				info.resultCard = PayClear(account);
+			}
+			if (specialtyType == PacketSpecialtyType.Tutorial)
+				account.tutorialSeq = (short)specialtyValue;
+			return m_proxy.CG_RequestStoryStageClearOK(remote, m_reply, info, account.StaminaInfo());
+		}
+
+		/// <summary>A stage cleared before is cleared again once per ticket, each taking the start's stamina.</summary>
+		bool CG_RequestStoryStageClearByClearTicket(HostID remote, RmiContext rmiContext, short area, short stage, BattleStageLevel stageLevel, short ticketCount)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestStoryStageClearByClearTicketCancel(remote, m_reply, NotLoggedIn);
+			int n = StoryIndex(account, area, stage);
+			if (n < 0 || StoryStars(account.storyStages[n], stageLevel) == 0 || ticketCount < 1)
+				return m_proxy.CG_RequestStoryStageClearByClearTicketCancel(remote, m_reply, StageLocked);
+			if (account.stamina < account.storyStaminaCost * ticketCount)
+				return m_proxy.CG_RequestStoryStageClearByClearTicketCancel(remote, m_reply, StaminaLow);
+			if (!TakeTickets(account, ticketCount, stageLevel))
+				return m_proxy.CG_RequestStoryStageClearByClearTicketCancel(remote, m_reply, NotEnoughJewel);
+			account.stamina -= (short)(account.storyStaminaCost * ticketCount);
+			List<StoryStageClearByTicketInfo> clears = new List<StoryStageClearByTicketInfo>();
+			for (int i = 0; i < ticketCount; ++i)
+				clears.Add(new StoryStageClearByTicketInfo { ingameGold = account.stageGold, userExp = account.stageExp, resultCard = PayClear(account) });
+			return m_proxy.CG_RequestStoryStageClearByClearTicketOK(remote, m_reply, clears, account.storyStages[n], account.clearTicket, account.jewel, account.StaminaInfo());
+		}
+
+		/// <summary>One entry per area and level the account has reached, with the perfect-clear reward step taken there.</summary>
+		bool CG_RequestPerfectClearInfo(HostID remote, RmiContext rmiContext)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestPerfectClearInfoCancel(remote, m_reply, NotLoggedIn);
+			List<PerfectClearInfo> list = new List<PerfectClearInfo>();
+			foreach (StoryStageInfo stage in account.storyStages)
+			{
+				for (int level = 0; level <= stage.stageLevel; ++level)
+				{
+					if (list.Exists(p => p.areaIndex == stage.area_index && (int)p.stageLevel == level))
+						continue;
+					PerfectClearInfo info = account.perfectClears.Find(p => p.areaIndex == stage.area_index && (int)p.stageLevel == level);
+					info.areaIndex = stage.area_index;
+					info.stageLevel = (BattleStageLevel)level;
+					list.Add(info);
+				}
+			}
+			return m_proxy.CG_RequestPerfectClearInfoOK(remote, m_reply, list);
+		}
+		#endregion
+
+		#region Explorer, week and unity stone
+		bool TakeKeys(Account account)
+		{
+			if (account.staminaKey < SpecialKeyCost)
+				return false;
+			account.staminaKey -= SpecialKeyCost;
+			return true;
+		}
+
+		static int ExplorerIndex(Account account, int area, int stage)
+		{
+			return account.explorerStages.FindIndex(s => s.area_index == area && s.stage_index == stage);
+		}
+
+		bool CG_RequestOwnExplorerStageList(HostID remote, RmiContext rmiContext)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestOwnExplorerStageListCancel(remote, m_reply, NotLoggedIn);
+			return m_proxy.CG_RequestOwnExplorerStageListOK(remote, m_reply, new List<ExplorerStageInfo>(account.explorerStages), account.explorerLevel);
+		}
+
+		bool CG_RequestExplorerStageStart(HostID remote, RmiContext rmiContext, short area, short stage, BattleStageLevel stageLevel, List<Guid> teamUnitList)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestExplorerStageStartCancel(remote, m_reply, NotLoggedIn);
+			int n = ExplorerIndex(account, area, stage);
+			if (!(area == 1 && stage == 1) && (n < 0 || account.explorerStages[n].stageLevel < (short)stageLevel))
+				return m_proxy.CG_RequestExplorerStageStartCancel(remote, m_reply, StageLocked);
+			if (!TakeKeys(account))
+				return m_proxy.CG_RequestExplorerStageStartCancel(remote, m_reply, PacketError.StaminaKeyLow);
+			BeginBattle(account, "explorer", area, stage, stageLevel);
+			return m_proxy.CG_RequestExplorerStageStartOK(remote, m_reply, area, stage, stageLevel, account.stageGold, account.StaminaInfo());
+		}
+
+		ExplorerStageInfo ClearExplorer(Account account, int area, int stage, BattleStageLevel level, short stars, out ExplorerStageInfo next)
+		{
+			int n = ExplorerIndex(account, area, stage);
+			ExplorerStageInfo info = n >= 0 ? account.explorerStages[n] : new ExplorerStageInfo { area_index = (short)area, stage_index = (short)stage, clearStarCount = new short[(int)BattleStageLevel.TotalCount] };
+			info.stageLevel = Math.Max(info.stageLevel, (short)level);
+			info.play_count++;
+			info.clearStarCount[(int)level] = Math.Max(info.clearStarCount[(int)level], stars);
+			if (n >= 0) account.explorerStages[n] = info; else account.explorerStages.Add(info);
+
+			int m = ExplorerIndex(account, area, stage + 1);
+			next = m >= 0 ? account.explorerStages[m] : new ExplorerStageInfo { area_index = (short)area, stage_index = (short)(stage + 1), stageLevel = (short)level, clearStarCount = new short[(int)BattleStageLevel.TotalCount] };
+			if (m < 0) account.explorerStages.Add(next);
+			return info;
+		}
+
+		bool CG_RequestExplorerStageClear(HostID remote, RmiContext rmiContext, short area, short stage, BattleStageLevel stageLevel, bool isClear, short dieUnitCnt, int killMonsterCount)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestExplorerStageClearCancel(remote, m_reply, NotLoggedIn);
+			if (!EndBattle(account, "explorer", area, stage, stageLevel))
+				return m_proxy.CG_RequestExplorerStageClearCancel(remote, m_reply, PacketError.CannotBattleAlreadyEnd);
+			ExplorerStageClearInfo info = new ExplorerStageClearInfo { resultCard = Cards(new ItemResultInfo[0]), currentStageLevel = account.explorerLevel };
+			if (isClear)
+			{
+				info.clearStarCount = Stars(4 - dieUnitCnt);
+				info.clearStageInfo = ClearExplorer(account, area, stage, stageLevel, info.clearStarCount, out info.nextStageInfo);
+				info.getStageExp = account.stageExp;
+				info.resultCard = PayClear(account);
+			}
+			return m_proxy.CG_RequestExplorerStageClearOK(remote, m_reply, info, account.StaminaInfo());
+		}
+
+		bool CG_RequestExplorerStageClearByClearTicket(HostID remote, RmiContext rmiContext, short area, short stage, BattleStageLevel stageLevel, short ticketCount)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestExplorerStageClearByClearTicketCancel(remote, m_reply, NotLoggedIn);
+			int n = ExplorerIndex(account, area, stage);
+			if (n < 0 || account.explorerStages[n].clearStarCount[(int)stageLevel] == 0 || ticketCount < 1)
+				return m_proxy.CG_RequestExplorerStageClearByClearTicketCancel(remote, m_reply, StageLocked);
+			if (account.staminaKey < SpecialKeyCost * ticketCount)
+				return m_proxy.CG_RequestExplorerStageClearByClearTicketCancel(remote, m_reply, PacketError.StaminaKeyLow);
+			if (!TakeTickets(account, ticketCount, stageLevel))
+				return m_proxy.CG_RequestExplorerStageClearByClearTicketCancel(remote, m_reply, NotEnoughJewel);
+			account.staminaKey -= (short)(SpecialKeyCost * ticketCount);
+			List<ExplorerStageClearByTicketInfo> clears = new List<ExplorerStageClearByTicketInfo>();
+			for (int i = 0; i < ticketCount; ++i)
+				clears.Add(new ExplorerStageClearByTicketInfo { resultCard = PayClear(account) });
+			return m_proxy.CG_RequestExplorerStageClearByClearTicketOK(remote, m_reply, clears, account.StaminaInfo(), account.clearTicket, account.jewel);
+		}
+
+		bool CG_RequestExplorerStagePlayCountRefillByJewel(HostID remote, RmiContext rmiContext)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestExplorerStagePlayCountRefillByJewelCancel(remote, m_reply, NotLoggedIn);
+			if (account.jewel < RefillJewel)
+				return m_proxy.CG_RequestExplorerStagePlayCountRefillByJewelCancel(remote, m_reply, NotEnoughJewel);
+			account.jewel -= RefillJewel;
+			for (int i = 0; i < account.explorerStages.Count; ++i)
+			{
+				ExplorerStageInfo s = account.explorerStages[i];
+				s.play_count = 0;
+				account.explorerStages[i] = s;
+			}
+			return m_proxy.CG_RequestExplorerStagePlayCountRefillByJewelOK(remote, m_reply, account.jewel);
+		}
+
+		/// <summary>Counts one more play of a week or unity stage.</summary>
+		static void CountPlay(List<StageInfo> stages, int area, int stage)
+		{
+			int n = stages.FindIndex(s => s.area_index == area && s.stage_index == stage);
+			StageInfo info = n >= 0 ? stages[n] : new StageInfo { area_index = (short)area, stage_index = (short)stage };
+			info.play_count++;
+			if (n >= 0) stages[n] = info; else stages.Add(info);
+		}
+
+		static void ResetPlays(List<StageInfo> stages)
+		{
+			for (int i = 0; i < stages.Count; ++i)
+			{
+				StageInfo s = stages[i];
+				s.play_count = 0;
+				stages[i] = s;
+			}
+		}
+
+		static short TotalPlays(List<StageInfo> stages)
+		{
+			return (short)stages.Sum(s => s.play_count);
+		}
+
+		bool CG_RequestOwnWeekStageList(HostID remote, RmiContext rmiContext)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestOwnWeekStageListCancel(remote, m_reply, NotLoggedIn);
+			return m_proxy.CG_RequestOwnWeekStageListOK(remote, m_reply, new List<StageInfo>(account.weekStages), account.weekLevel, TotalPlays(account.weekStages));
+		}
+
+		bool CG_RequestWeekStageStart(HostID remote, RmiContext rmiContext, short area, short stage, BattleStageLevel stageLevel, List<Guid> teamUnitList)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestWeekStageStartCancel(remote, m_reply, NotLoggedIn);
+			if (stageLevel > account.weekLevel)
+				return m_proxy.CG_RequestWeekStageStartCancel(remote, m_reply, StageLocked);
+			if (!TakeKeys(account))
+				return m_proxy.CG_RequestWeekStageStartCancel(remote, m_reply, PacketError.StaminaKeyLow);
+			BeginBattle(account, "week", area, stage, stageLevel);
+			return m_proxy.CG_RequestWeekStageStartOK(remote, m_reply, area, stage, stageLevel, account.stageGold, account.StaminaInfo());
+		}
+
+		bool CG_RequestWeekStageClear(HostID remote, RmiContext rmiContext, short area, short stage, BattleStageLevel stageLevel, bool isClear, short dieUnitCnt, int killMonsterCount)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestWeekStageClearCancel(remote, m_reply, NotLoggedIn);
+			if (!EndBattle(account, "week", area, stage, stageLevel))
+				return m_proxy.CG_RequestWeekStageClearCancel(remote, m_reply, PacketError.CannotBattleAlreadyEnd);
+			WeekStageClearInfo info = new WeekStageClearInfo { resultCard = Cards(new ItemResultInfo[0]) };
+			if (isClear)
+			{
+				CountPlay(account.weekStages, area, stage);
+				info.clearStarCount = Stars(4 - dieUnitCnt);
+				info.getStageGold = account.stageGold;
+				info.getStageExp = account.stageExp;
+				info.resultCard = PayClear(account);
+			}
+			return m_proxy.CG_RequestWeekStageClearOK(remote, m_reply, info, account.StaminaInfo());
+		}
+
+		bool CG_RequestWeekStagePlayCountRefillByJewel(HostID remote, RmiContext rmiContext)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestWeekStagePlayCountRefillByJewelCancel(remote, m_reply, NotLoggedIn);
+			if (account.jewel < RefillJewel)
+				return m_proxy.CG_RequestWeekStagePlayCountRefillByJewelCancel(remote, m_reply, NotEnoughJewel);
+			account.jewel -= RefillJewel;
+			ResetPlays(account.weekStages);
+			return m_proxy.CG_RequestWeekStagePlayCountRefillByJewelOK(remote, m_reply, account.jewel);
+		}
+
+		bool CG_RequestOwnUnityStageList(HostID remote, RmiContext rmiContext)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestOwnUnityStageListCancel(remote, m_reply, NotLoggedIn);
+			return m_proxy.CG_RequestOwnUnityStageListOK(remote, m_reply, new List<StageInfo>(account.unityStages), account.unityLevel, TotalPlays(account.unityStages));
+		}
+
+		bool CG_RequestUnityStageStart(HostID remote, RmiContext rmiContext, short area, short stage, BattleStageLevel stageLevel, List<Guid> teamUnitList)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestUnityStageStartCancel(remote, m_reply, NotLoggedIn);
+			if (stageLevel > account.unityLevel)
+				return m_proxy.CG_RequestUnityStageStartCancel(remote, m_reply, StageLocked);
+			if (!TakeKeys(account))
+				return m_proxy.CG_RequestUnityStageStartCancel(remote, m_reply, PacketError.StaminaKeyLow);
+			BeginBattle(account, "unity", area, stage, stageLevel);
+			return m_proxy.CG_RequestUnityStageStartOK(remote, m_reply, area, stage, stageLevel, account.stageGold, account.StaminaInfo());
+		}
+
+		/// <summary>A unity stone stage pays its stage gold as ruby.</summary>
+		bool CG_RequestUnityStageClear(HostID remote, RmiContext rmiContext, short area, short stage, BattleStageLevel stageLevel, bool isClear, short dieUnitCnt, int killMonsterCount)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestUnityStageClearCancel(remote, m_reply, NotLoggedIn);
+			if (!EndBattle(account, "unity", area, stage, stageLevel))
+				return m_proxy.CG_RequestUnityStageClearCancel(remote, m_reply, PacketError.CannotBattleAlreadyEnd);
+			UnityStageClearInfo info = new UnityStageClearInfo { resultCard = Cards(new ItemResultInfo[0]) };
+			if (isClear)
+			{
+				CountPlay(account.unityStages, area, stage);
+				info.clearStarCount = Stars(4 - dieUnitCnt);
+				info.getStageRuby = account.stageGold;
+				info.getStageExp = account.stageExp;
+				info.resultCard = PayClear(account, true);
+			}
+			return m_proxy.CG_RequestUnityStageClearOK(remote, m_reply, info, account.StaminaInfo());
+		}
+
+		bool CG_RequestUnityStagePlayCountRefillByJewel(HostID remote, RmiContext rmiContext)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestUnityStagePlayCountRefillByJewelCancel(remote, m_reply, NotLoggedIn);
+			if (account.jewel < RefillJewel)
+				return m_proxy.CG_RequestUnityStagePlayCountRefillByJewelCancel(remote, m_reply, NotEnoughJewel);
+			account.jewel -= RefillJewel;
+			ResetPlays(account.unityStages);
+			return m_proxy.CG_RequestUnityStagePlayCountRefillByJewelOK(remote, m_reply, account.jewel);
+		}
+		#endregion
+
+		#region Hero stages and the infinite tower
+		bool CG_RequestHeroStageStart(HostID remote, RmiContext rmiContext, short area, short stage, List<Guid> teamUnitList)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestHeroStageStartCancel(remote, m_reply, NotLoggedIn);
+			BeginBattle(account, "hero", area, stage, BattleStageLevel.None);
+			return m_proxy.CG_RequestHeroStageStartOK(remote, m_reply, area, stage, account.StaminaInfo());
+		}
+
+		bool CG_RequestHeroStageClear(HostID remote, RmiContext rmiContext, short area, short stage, bool isClear, int killMonsterCount)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestHeroStageClearCancel(remote, m_reply, NotLoggedIn);
+			if (!EndBattle(account, "hero", area, stage))
+				return m_proxy.CG_RequestHeroStageClearCancel(remote, m_reply, PacketError.CannotBattleAlreadyEnd);
+			return m_proxy.CG_RequestHeroStageClearOK(remote, m_reply, isClear);
+		}
+
+		bool CG_RequestOwnInfiniteTowerInfo(HostID remote, RmiContext rmiContext)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestOwnInfiniteTowerInfoCancel(remote, m_reply, NotLoggedIn);
+			InfiniteTowerStageInfo info = new InfiniteTowerStageInfo { currentFloor = (short[])account.infiniteTowerFloors.Clone() };
+			return m_proxy.CG_RequestOwnInfiniteTowerInfoOK(remote, m_reply, info, account.StaminaInfo());
+		}
+
+		/// <summary>A tower's floors open one above the highest cleared.</summary>
+		bool CG_RequestInfiniteTowerStart(HostID remote, RmiContext rmiContext, InfiniteTowerProperty prop, short stage, List<Guid> teamUnitList)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestInfiniteTowerStartCancel(remote, m_reply, NotLoggedIn);
+			if (prop <= InfiniteTowerProperty.None || prop >= InfiniteTowerProperty.Max || stage < 1 || stage > account.infiniteTowerFloors[(int)prop] + 1)
+				return m_proxy.CG_RequestInfiniteTowerStartCancel(remote, m_reply, StageLocked);
+			if (!TakeKeys(account))
+				return m_proxy.CG_RequestInfiniteTowerStartCancel(remote, m_reply, PacketError.StaminaKeyLow);
+			BeginBattle(account, "tower", (int)prop, stage, BattleStageLevel.None);
+			return m_proxy.CG_RequestInfiniteTowerStartOK(remote, m_reply, prop, stage, account.StaminaInfo());
+		}
+
+		bool CG_RequestInfiniteTowerClear(HostID remote, RmiContext rmiContext, InfiniteTowerProperty prop, short stage, bool isClear, short dieUnitCnt, int killMonsterCount)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestInfiniteTowerClearCancel(remote, m_reply, NotLoggedIn);
+			if (!EndBattle(account, "tower", (int)prop, stage))
+				return m_proxy.CG_RequestInfiniteTowerClearCancel(remote, m_reply, PacketError.CannotBattleAlreadyEnd);
+			InfiniteTowerStageClearInfo info = new InfiniteTowerStageClearInfo { resultCard = Cards(new ItemResultInfo[0]), clearProperty = prop };
+			if (isClear)
+			{
+				account.infiniteTowerFloors[(int)prop] = Math.Max(account.infiniteTowerFloors[(int)prop], stage);
+				info.clearFloor = stage;
+				// the client sends its surviving units in this field
+				info.clearStarCount = Stars(dieUnitCnt);
+				info.getStageExp = account.stageExp;
+				info.resultCard = PayClear(account);
+			}
+			return m_proxy.CG_RequestInfiniteTowerClearOK(remote, m_reply, info);
+		}
+		#endregion
+
+		#region PvP league
+		bool CG_RequestOwnRank(HostID remote, RmiContext rmiContext)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestOwnRankCancel(remote, m_reply, NotLoggedIn);
+			return m_proxy.CG_RequestOwnRankOK(remote, m_reply, account.league, account.leagueRating, account.rankingPoint, SecondsToNextWeek());
+		}
+
+		/// <summary>The members of the account's league, best ranking points first.</summary>
+		bool CG_RequestOwnLeagueRank(HostID remote, RmiContext rmiContext)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestOwnLeagueRankCancel(remote, m_reply, NotLoggedIn);
+			List<Account> members;
+			lock (m_accounts) members = m_accounts.Values.Where(a => a.league == account.league && a.league != LeagueType.InvalidType).ToList();
+			return m_proxy.CG_RequestOwnLeagueRankOK(remote, m_reply, members.OrderByDescending(a => a.rankingPoint).Select(Ranker).ToList());
+		}
+
+		bool CG_RequestPvpHistory(HostID remote, RmiContext rmiContext)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestPvpHistoryCancel(remote, m_reply, NotLoggedIn);
+			return m_proxy.CG_RequestPvpHistoryOK(remote, m_reply, new List<PvpHistoryInfo>(account.pvpHistory));
+		}
+
+		bool CG_RequestLeagueJoin(HostID remote, RmiContext rmiContext)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestLeagueJoinCancel(remote, m_reply, NotLoggedIn);
+			if (account.league == LeagueType.InvalidType)
+			{
+				account.league = LeagueType.Bronze;
+				account.leagueRating = LeagueRating._1;
+			}
+			return m_proxy.CG_RequestLeagueJoinOK(remote, m_reply);
+		}
+
+		/// <summary>The league member nearest in ranking points; the search costs gold.</summary>
+		bool CG_RequestRandomOpponent(HostID remote, RmiContext rmiContext)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestRandomOpponentCancel(remote, m_reply, NotLoggedIn);
+			Account opponent = Others(account).Where(a => a.league != LeagueType.InvalidType && a.units.Count > 0)
+				.OrderBy(a => Math.Abs(a.rankingPoint - account.rankingPoint)).FirstOrDefault();
+			if (opponent == null)
+				return m_proxy.CG_RequestRandomOpponentCancel(remote, m_reply, NoOpponent);
+			if (account.gold < OpponentSearchGold)
+				return m_proxy.CG_RequestRandomOpponentCancel(remote, m_reply, NotEnoughGold);
+			account.gold -= OpponentSearchGold;
+			account.pvpOpponent = opponent.uuid;
+			return m_proxy.CG_RequestRandomOpponentOK(remote, m_reply, Opponent(opponent), account.gold);
+		}
+
+		bool CG_RequestCurrentRandomMatchStart(HostID remote, RmiContext rmiContext, Guid currentOpponent)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestCurrentRandomMatchStartCancel(remote, m_reply, NotLoggedIn);
+			if (currentOpponent == Guid.Empty || currentOpponent != account.pvpOpponent)
+				return m_proxy.CG_RequestCurrentRandomMatchStartCancel(remote, m_reply, NoOpponent);
+			if (account.staminaSword < 1)
+				return m_proxy.CG_RequestCurrentRandomMatchStartCancel(remote, m_reply, PacketError.StaminaSwordLow);
+			account.staminaSword--;
+			account.pvpOpponent = Guid.Empty;
+			BeginBattle(account, "pvp", 0, 0, BattleStageLevel.None, currentOpponent);
+			return m_proxy.CG_RequestCurrentRandomMatchStartOK(remote, m_reply, account.StaminaInfo());
+		}
+
+		/// <summary>Moves ranking points between the two and logs the match in the defender's history.</summary>
+		PVPStageClearResult SettlePvp(Account account, bool youWin, PvpResultType defenderResult)
+		{
+			Account defender = FindAccount(account.battleOpponent);
+			int points = youWin ? PvpPoint : -Math.Min(PvpPoint, account.rankingPoint);
+			account.rankingPoint += points;
+			if (defender != null)
+			{
+				defender.rankingPoint = Math.Max(0, defender.rankingPoint - points);
+				defender.pvpHistory.Add(new PvpHistoryInfo
+				{
+					uuid = Guid.NewGuid(), loginID = account.uuid, nickname = account.nickname, isWin = defenderResult,
+					rankingPoint = account.rankingPoint, lootedRankingPoint = points, leagueType = account.league, leagueRating = account.leagueRating,
+				});
+			}
+			return new PVPStageClearResult { clearStarCount = (short)(youWin ? 1 : 0), rankingPoint = (short)points, currentGold = account.gold, currentJewel = account.jewel };
+		}
+
+		bool CG_RequestCurrentRandomMatchClear(HostID remote, RmiContext rmiContext, bool youWin, short dieUnitCnt)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestCurrentRandomMatchClearCancel(remote, m_reply, NotLoggedIn);
+			if (account.battle != "pvp")
+				return m_proxy.CG_RequestCurrentRandomMatchClearCancel(remote, m_reply, PacketError.CannotBattleAlreadyEnd);
+			PVPStageClearResult result = SettlePvp(account, youWin, youWin ? PvpResultType.Lose : PvpResultType.Win);
+			EndBattle(account, "pvp");
+			return m_proxy.CG_RequestCurrentRandomMatchClearOK(remote, m_reply, result);
+		}
+
+		/// <summary>The attacker of one of the account's history entries.</summary>
+		Account Attacker(Account account, Guid logUUID, out int index)
+		{
+			index = account.pvpHistory.FindIndex(h => h.uuid == logUUID);
+			return index >= 0 ? FindOther(account, account.pvpHistory[index].loginID) : null;
+		}
+
+		bool CG_RequestPvpOpponentVisit(HostID remote, RmiContext rmiContext, Guid logUUID)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestPvpOpponentVisitCancel(remote, m_reply, NotLoggedIn);
+			int index;
+			Account attacker = Attacker(account, logUUID, out index);
+			if (attacker == null)
+				return m_proxy.CG_RequestPvpOpponentVisitCancel(remote, m_reply, NoOpponent);
+			return m_proxy.CG_RequestPvpOpponentVisitOK(remote, m_reply, Opponent(attacker));
+		}
+
+		bool CG_RequestOpponentVisit(HostID remote, RmiContext rmiContext, Guid opponentLoginID)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestOpponentVisitCancel(remote, m_reply, NotLoggedIn);
+			Account other = FindOther(account, opponentLoginID);
+			if (other == null)
+				return m_proxy.CG_RequestOpponentVisitCancel(remote, m_reply, NoOpponent);
+			return m_proxy.CG_RequestOpponentVisitOK(remote, m_reply, Opponent(other));
+		}
+
+		/// <summary>A lost defence in the history can be avenged once.</summary>
+		bool CG_RequestPvpRevengeMatchStart(HostID remote, RmiContext rmiContext, Guid logUUID)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestPvpRevengeMatchStartCancel(remote, m_reply, NotLoggedIn);
+			int index;
+			Account attacker = Attacker(account, logUUID, out index);
+			if (attacker == null || account.pvpHistory[index].isWin != PvpResultType.Lose)
+				return m_proxy.CG_RequestPvpRevengeMatchStartCancel(remote, m_reply, NoOpponent);
+			if (account.staminaSword < 1)
+				return m_proxy.CG_RequestPvpRevengeMatchStartCancel(remote, m_reply, PacketError.StaminaSwordLow);
+			account.staminaSword--;
+			BeginBattle(account, "revenge", index, 0, BattleStageLevel.None, attacker.uuid);
+			return m_proxy.CG_RequestPvpRevengeMatchStartOK(remote, m_reply, Opponent(attacker));
+		}
+
+		bool CG_RequestPvpRevengeMatchClear(HostID remote, RmiContext rmiContext, bool youWin, short dieUnitCnt)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestPvpRevengeMatchClearCancel(remote, m_reply, NotLoggedIn);
+			if (account.battle != "revenge")
+				return m_proxy.CG_RequestPvpRevengeMatchClearCancel(remote, m_reply, PacketError.CannotBattleAlreadyEnd);
+			PvpHistoryInfo log = account.pvpHistory[account.battleArea];
+			log.isWin = youWin ? PvpResultType.RevengeWin : PvpResultType.RevengeLose;
+			account.pvpHistory[account.battleArea] = log;
+			PVPStageClearResult result = SettlePvp(account, youWin, youWin ? PvpResultType.Lose : PvpResultType.Win);
+			EndBattle(account, "revenge");
+			return m_proxy.CG_RequestPvpRevengeMatchClearOK(remote, m_reply, result);
+		}
+
+		bool CG_RequestOtherUserGameUnitList(HostID remote, RmiContext rmiContext, Guid otherUserUUID)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestOtherUserGameUnitListCancel(remote, m_reply, NotLoggedIn);
+			Account other = FindOther(account, otherUserUUID);
+			if (other == null)
+				return m_proxy.CG_RequestOtherUserGameUnitListCancel(remote, m_reply, NoOpponent);
+			return m_proxy.CG_RequestOtherUserGameUnitListOK(remote, m_reply, new List<GameUnitInfo>(other.units));
+		}
+		#endregion
+
+		#region PvP defence towers
+		static int TowerIndex(Account account, Guid uuid)
+		{
+			return account.towers.FindIndex(t => t.uuid == uuid);
+		}
+
+		static bool IsSlot(int slot)
+		{
+			return slot >= 0 && slot < 9;
+		}
+
+		bool CG_RequestOwnGameTowerList(HostID remote, RmiContext rmiContext)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestOwnGameTowerListCancel(remote, m_reply, NotLoggedIn);
+			return m_proxy.CG_RequestOwnGameTowerListOK(remote, m_reply, new List<GameTowerInfo>(account.towers), account.towerLimit);
+		}
+
+		bool CG_RequestOwnGameTeamTowerInfo(HostID remote, RmiContext rmiContext)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestOwnGameTeamTowerInfoCancel(remote, m_reply, NotLoggedIn);
+			List<GameTeamSlotInfo> slots = new List<GameTeamSlotInfo>();
+			for (short i = 0; i < account.towerSlots.Length; ++i)
+				slots.Add(new GameTeamSlotInfo { slotPosition = i, unitUUID = account.towerSlots[i], isDeploy = account.towerSlots[i] != Guid.Empty });
+			return m_proxy.CG_RequestOwnGameTeamTowerInfoOK(remote, m_reply, slots);
+		}
+
+		bool CG_RequestDeployTowerUnit(HostID remote, RmiContext rmiContext, Guid towerUUID, short slotPosition)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestDeployTowerUnitCancel(remote, m_reply, NotLoggedIn);
+			if (!IsSlot(slotPosition) || TowerIndex(account, towerUUID) < 0 || Array.IndexOf(account.towerSlots, towerUUID) >= 0)
+				return m_proxy.CG_RequestDeployTowerUnitCancel(remote, m_reply, BadSlot);
+			account.towerSlots[slotPosition] = towerUUID;
+			return m_proxy.CG_RequestDeployTowerUnitOK(remote, m_reply, towerUUID, slotPosition);
+		}
+
+		bool CG_RequestRetireTowerUnit(HostID remote, RmiContext rmiContext, short slotPosition)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestRetireTowerUnitCancel(remote, m_reply, NotLoggedIn);
+			if (!IsSlot(slotPosition) || account.towerSlots[slotPosition] == Guid.Empty)
+				return m_proxy.CG_RequestRetireTowerUnitCancel(remote, m_reply, BadSlot);
+			account.towerSlots[slotPosition] = Guid.Empty;
+			return m_proxy.CG_RequestRetireTowerUnitOK(remote, m_reply, slotPosition);
+		}
+
+		/// <summary>Moves the tower in prevSlotPosition to newSlotPosition, swapping with whatever stood there.</summary>
+		bool CG_RequestChangeTowerUnitDeployment(HostID remote, RmiContext rmiContext, short prevSlotPosition, short newSlotPosition)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestChangeTowerUnitDeploymentCancel(remote, m_reply, NotLoggedIn);
+			if (!IsSlot(prevSlotPosition) || !IsSlot(newSlotPosition) || account.towerSlots[prevSlotPosition] == Guid.Empty)
+				return m_proxy.CG_RequestChangeTowerUnitDeploymentCancel(remote, m_reply, BadSlot);
+			Guid moved = account.towerSlots[prevSlotPosition];
+			Guid swapped = account.towerSlots[newSlotPosition];
+			account.towerSlots[newSlotPosition] = moved;
+			account.towerSlots[prevSlotPosition] = swapped;
+			return m_proxy.CG_RequestChangeTowerUnitDeploymentOK(remote, m_reply, prevSlotPosition, swapped, newSlotPosition, moved);
+		}
+
+		bool CG_RequestTowerEnhance(HostID remote, RmiContext rmiContext, Guid targetUUID)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestTowerEnhanceCancel(remote, m_reply, NotLoggedIn);
+			if (TowerIndex(account, targetUUID) < 0)
+				return m_proxy.CG_RequestTowerEnhanceCancel(remote, m_reply, BadSlot);
+			short enhance;
+			account.towerEnhance.TryGetValue(targetUUID, out enhance);
+			account.towerEnhance[targetUUID] = ++enhance;
+			return m_proxy.CG_RequestTowerEnhanceOK(remote, m_reply, targetUUID, enhance);
+		}
+
+		/// <summary>The tower becomes a new one a rating higher, in the same slot.</summary>
+		bool CG_RequestTowerEvolve(HostID remote, RmiContext rmiContext, Guid targetUUID)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestTowerEvolveCancel(remote, m_reply, NotLoggedIn);
+			int n = TowerIndex(account, targetUUID);
+			if (n < 0)
+				return m_proxy.CG_RequestTowerEvolveCancel(remote, m_reply, BadSlot);
+			GameTowerInfo tower = account.towers[n];
+			tower.uuid = Guid.NewGuid();
+			tower.unitRating++;
+			account.towers[n] = tower;
+			int slot = Array.IndexOf(account.towerSlots, targetUUID);
+			if (slot >= 0) account.towerSlots[slot] = tower.uuid;
+			GameUnitInfo unit = new GameUnitInfo
+			{
+				uuid = tower.uuid, referenceIndex = tower.referenceIndex, unitExp = tower.unitExp, unitRating = tower.unitRating,
+				unitPromotion = tower.unitPromotion, activeSkillLevel = tower.activeSkillLevel,
+				equipmentList = Enumerable.Range(0, EvvaTec.Marshaler.EquipmentSlot_TotalCount).Select(i => new EquipmentInfo
+				{
+					addPassiveID = new short[EvvaTec.Marshaler.MAX_EQUIPMENT_OPTION], addOptionValue = new short[EvvaTec.Marshaler.MAX_EQUIPMENT_OPTION],
+				}).ToArray(),
+			};
+			return m_proxy.CG_RequestTowerEvolveOK(remote, m_reply, unit, targetUUID);
+		}
+
+		bool CG_RequestGameTowerSell(HostID remote, RmiContext rmiContext, Guid towerUUID)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestGameTowerSellCancel(remote, m_reply, NotLoggedIn);
+			int n = TowerIndex(account, towerUUID);
+			if (n < 0 || Array.IndexOf(account.towerSlots, towerUUID) >= 0)
+				return m_proxy.CG_RequestGameTowerSellCancel(remote, m_reply, BadSlot);
+			account.towers.RemoveAt(n);
+			account.gold += TowerSellGold;
+			return m_proxy.CG_RequestGameTowerSellOK(remote, m_reply, towerUUID, TowerSellGold, account.gold);
+		}
+		#endregion
+
+		#region Arena
+		/// <summary>The account's arena rank; one joins below every ranked account.</summary>
+		int ArenaRank(Account account)
+		{
+			if (account.arenaRank == 0)
+			{
+				lock (m_accounts) account.arenaRank = m_accounts.Values.Max(a => a.arenaRank) + 1;
+			}
+			return account.arenaRank;
+		}
+
+		ArenaUserSimpleInfo ArenaUser(Account account)
+		{
+			return new ArenaUserSimpleInfo
+			{
+				uuid = account.uuid, nickName = account.nickname, rank = ArenaRank(account), userExp = account.exp,
+				winCnt = account.arenaWins, arenaExp = account.arenaExp,
+			};
+		}
+
+		bool CG_RequestArenaInfo(HostID remote, RmiContext rmiContext)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestArenaInfoCancel(remote, m_reply, NotLoggedIn);
+			return m_proxy.CG_RequestArenaInfoOK(remote, m_reply, ArenaUser(account), 0, account.StaminaInfo(), SecondsToNextWeek());
+		}
+
+		/// <summary>Up to three others with units, nearest in rank.</summary>
+		bool CG_RequestArenaRandomOpponentList(HostID remote, RmiContext rmiContext)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestArenaRandomOpponentListCancel(remote, m_reply, NotLoggedIn);
+			int rank = ArenaRank(account);
+			List<ArenaUserSimpleInfo> list = Others(account).Where(a => a.units.Count > 0).Select(ArenaUser)
+				.OrderBy(a => Math.Abs(a.rank - rank)).Take(3).ToList();
+			return m_proxy.CG_RequestArenaRandomOpponentListOK(remote, m_reply, rank, list);
+		}
+
+		bool CG_RequestArenaOpponentInfo(HostID remote, RmiContext rmiContext, Guid oppUserUUID)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestArenaOpponentInfoCancel(remote, m_reply, NotLoggedIn);
+			Account other = FindOther(account, oppUserUUID);
+			if (other == null)
+				return m_proxy.CG_RequestArenaOpponentInfoCancel(remote, m_reply, NoOpponent);
+			account.arenaOpponent = other.uuid;
+			return m_proxy.CG_RequestArenaOpponentInfoOK(remote, m_reply, Opponent(other));
+		}
+
+		bool CG_RequestArenaOpponentDetailInfo(HostID remote, RmiContext rmiContext, Guid oppUserUUID)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestArenaOpponentDetailInfoCancel(remote, m_reply, NotLoggedIn);
+			Account other = FindOther(account, oppUserUUID);
+			if (other == null)
+				return m_proxy.CG_RequestArenaOpponentDetailInfoCancel(remote, m_reply, NoOpponent);
+			return m_proxy.CG_RequestArenaOpponentDetailInfoOK(remote, m_reply, Opponent(other));
+		}
+
+		bool CG_RequestArenaMatchStart(HostID remote, RmiContext rmiContext, Guid oppUserUUID)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestArenaMatchStartCancel(remote, m_reply, NotLoggedIn);
+			if (oppUserUUID == Guid.Empty || oppUserUUID != account.arenaOpponent)
+				return m_proxy.CG_RequestArenaMatchStartCancel(remote, m_reply, NoOpponent);
+			if (account.staminaSword < 1)
+				return m_proxy.CG_RequestArenaMatchStartCancel(remote, m_reply, PacketError.StaminaSwordLow);
+			account.staminaSword--;
+			BeginBattle(account, "arena", 0, 0, BattleStageLevel.None, oppUserUUID);
+			return m_proxy.CG_RequestArenaMatchStartOK(remote, m_reply, 0, account.StaminaInfo());
+		}
+
+		/// <summary>A win over a better-ranked opponent takes its rank; either way the match is logged for both.</summary>
+		bool CG_RequestArenaMatchClear(HostID remote, RmiContext rmiContext, bool youWin)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestArenaMatchClearCancel(remote, m_reply, NotLoggedIn);
+			Account other = account.battle == "arena" ? FindAccount(account.battleOpponent) : null;
+			if (!EndBattle(account, "arena"))
+				return m_proxy.CG_RequestArenaMatchClearCancel(remote, m_reply, PacketError.CannotBattleAlreadyEnd);
+			int before = ArenaRank(account);
+			if (youWin)
+			{
+				account.arenaWins++;
+				account.arenaExp += ArenaHonor;
+				if (other != null && ArenaRank(other) < before)
+				{
+					account.arenaRank = other.arenaRank;
+					other.arenaRank = before;
+				}
+			}
+			if (other != null)
+			{
+				account.arenaRecords.Insert(0, new ArenaMatchRecord { oppNickName = other.nickname, oppExp = other.exp, oppArenaExp = other.arenaExp, changedRank = before - account.arenaRank, isWin = youWin });
+				other.arenaRecords.Insert(0, new ArenaMatchRecord { oppNickName = account.nickname, oppExp = account.exp, oppArenaExp = account.arenaExp, changedRank = before - other.arenaRank, isWin = !youWin });
+			}
+			return m_proxy.CG_RequestArenaMatchClearOK(remote, m_reply, account.arenaRank, youWin, 0, account.arenaExp);
+		}
+
+		bool CG_RequestArenaTopRankerList(HostID remote, RmiContext rmiContext)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestArenaTopRankerListCancel(remote, m_reply, NotLoggedIn);
+			List<Account> ranked;
+			lock (m_accounts) ranked = m_accounts.Values.Where(a => a.arenaRank > 0).OrderBy(a => a.arenaRank).Take(50).ToList();
+			return m_proxy.CG_RequestArenaTopRankerListOK(remote, m_reply, ranked.Select(ArenaUser).ToList());
+		}
+
+		bool CG_RequestArenaMatchRecordList(HostID remote, RmiContext rmiContext)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestArenaMatchRecordListCancel(remote, m_reply, NotLoggedIn);
+			return m_proxy.CG_RequestArenaMatchRecordListOK(remote, m_reply, new List<ArenaMatchRecord>(account.arenaRecords));
+		}
+
+		bool CG_RequestArenaResetPlayableTime(HostID remote, RmiContext rmiContext)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestArenaResetPlayableTimeCancel(remote, m_reply, NotLoggedIn);
+			if (account.jewel < RefillJewel)
+				return m_proxy.CG_RequestArenaResetPlayableTimeCancel(remote, m_reply, NotEnoughJewel);
+			account.jewel -= RefillJewel;
+			return m_proxy.CG_RequestArenaResetPlayableTimeOK(remote, m_reply, 0, account.jewel);
+		}
+
+		/// <summary>Fills the swords an arena match takes.</summary>
+		bool CG_RequestArenaPlayCountRefill(HostID remote, RmiContext rmiContext)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestArenaPlayCountRefillCancel(remote, m_reply, NotLoggedIn);
+			if (account.jewel < RefillJewel)
+				return m_proxy.CG_RequestArenaPlayCountRefillCancel(remote, m_reply, NotEnoughJewel);
+			account.jewel -= RefillJewel;
+			account.staminaSword = Math.Max(account.staminaSword, account.staminaSwordLimit);
+			return m_proxy.CG_RequestArenaPlayCountRefillOK(remote, m_reply, account.staminaSword, account.jewel);
+		}
+		#endregion
+	}
+}
