@@ -407,81 +407,338 @@ public partial class GamePacketHandler
 	bool CG_BuySpecialSummonSoulCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_BuySpecialSummonSoulCancel", error); return true; }
 	bool CG_RequestSpecialSummonSoulResetOK(HostID remote, RmiContext rmiContext, SpecialSummonInfo info, int ownArcaneStone) { Debug.Log("CG_RequestSpecialSummonSoulResetOK"); return true; }
 	bool CG_RequestSpecialSummonSoulResetCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestSpecialSummonSoulResetCancel", error); return true; }
-	bool CG_RequestGuildOwnUserInfoOK(HostID remote, RmiContext rmiContext, GuildMemberInfo ownGuildMemberInfo) { Debug.Log("CG_RequestGuildOwnUserInfoOK"); return true; }
+	bool CG_RequestGuildOwnUserInfoOK(HostID remote, RmiContext rmiContext, GuildMemberInfo ownGuildMemberInfo)
+	{
+		App.Instance.m_ownGuildMemberInfo = ownGuildMemberInfo;
+		if (ownGuildMemberInfo.guildUUID == System.Guid.Empty)
+			App.Instance.m_ownGuildInfo = new GuildInfo();
+
+		if (PageGuildWarLobby.Instance != null)
+			PageGuildWarLobby.Instance.RequestLobbyInfo();
+		// The guild page shows the own (or applied-to) guild, else the recommended list; elsewhere the own guild's info is fetched once.
+		else if (ownGuildMemberInfo.guildUUID != System.Guid.Empty && (PageGuild.Instance != null || App.Instance.m_ownGuildInfo.guildUUID != ownGuildMemberInfo.guildUUID))
+			PacketManager.Instance.gameClient.RequestGuildInfo(ownGuildMemberInfo.guildUUID);
+		else if (PageGuild.Instance != null)
+			PacketManager.Instance.gameClient.RequestGuildRecommendedList();
+		return true;
+	}
 	bool CG_RequestGuildOwnUserInfoCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGuildOwnUserInfoCancel", error); return true; }
-	bool CG_RequestGuildInfoOK(HostID remote, RmiContext rmiContext, GuildInfo guildInfo) { Debug.Log("CG_RequestGuildInfoOK"); return true; }
+	bool CG_RequestGuildInfoOK(HostID remote, RmiContext rmiContext, GuildInfo guildInfo)
+	{
+		// Only a member's own guild is kept; an applicant sees the guild it applied to as a preview (with the cancel button).
+		bool isOwn = guildInfo.guildUUID == App.Instance.m_ownGuildMemberInfo.guildUUID && App.Instance.m_ownGuildMemberInfo.userGrade >= GuildMemberGrade.NormalMember;
+		if (isOwn)
+			App.Instance.m_ownGuildInfo = guildInfo;
+		if (PageGuild.Instance != null)
+		{
+			if (isOwn)
+				PageGuild.Instance.SetGuildInfo(guildInfo);
+			else
+				PageGuild.Instance.SetPreviewGuildInfo(guildInfo);
+		}
+		return true;
+	}
 	bool CG_RequestGuildInfoCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGuildInfoCancel", error); return true; }
-	bool CG_RequestGuildPreviewOK(HostID remote, RmiContext rmiContext, GuildInfo guildInfo) { Debug.Log("CG_RequestGuildPreviewOK"); return true; }
+	bool CG_RequestGuildPreviewOK(HostID remote, RmiContext rmiContext, GuildInfo guildInfo)
+	{
+		if (PageGuild.Instance != null) PageGuild.Instance.SetPreviewGuildInfo(guildInfo);
+		return true;
+	}
 	bool CG_RequestGuildPreviewCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGuildPreviewCancel", error); return true; }
-	bool CG_RequestGuildRecommendedListOK(HostID remote, RmiContext rmiContext, List<GuildInfo> guildInfoList) { Debug.Log("CG_RequestGuildRecommendedListOK"); return true; }
+	bool CG_RequestGuildRecommendedListOK(HostID remote, RmiContext rmiContext, List<GuildInfo> guildInfoList)
+	{
+		if (PageGuild.Instance != null) PageGuild.Instance.SetRecommendedGuildList(guildInfoList);
+		return true;
+	}
 	bool CG_RequestGuildRecommendedListCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGuildRecommendedListCancel", error); return true; }
-	bool CG_RequestGuildMemberListOK(HostID remote, RmiContext rmiContext, List<GuildMemberInfo> guildMemberList) { Debug.Log("CG_RequestGuildMemberListOK"); return true; }
+	bool CG_RequestGuildMemberListOK(HostID remote, RmiContext rmiContext, List<GuildMemberInfo> guildMemberList)
+	{
+		if (PageGuildWarMemberSetting.Instance != null)
+			PageGuildWarMemberSetting.Instance.UpdateMemberList(guildMemberList);
+		else if (PageGuild.Instance != null)
+			PageGuild.Instance.SetGuildMemberList(guildMemberList);
+		return true;
+	}
 	bool CG_RequestGuildMemberListCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGuildMemberListCancel", error); return true; }
-	bool CG_RequestGuildApplicantListOK(HostID remote, RmiContext rmiContext, List<GuildMemberInfo> guildMemberList) { Debug.Log("CG_RequestGuildApplicantListOK"); return true; }
+	bool CG_RequestGuildApplicantListOK(HostID remote, RmiContext rmiContext, List<GuildMemberInfo> guildMemberList)
+	{
+		App.Instance.m_ownGuildInfo.applicantCount = (short)guildMemberList.Count;
+		if (PageGuild.Instance != null) PageGuild.Instance.SetGuildJoinRequestList(guildMemberList);
+		return true;
+	}
 	bool CG_RequestGuildApplicantListCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGuildApplicantListCancel", error); return true; }
-	bool CG_RequestGuildSearchByNameOK(HostID remote, RmiContext rmiContext, GuildInfo guildInfo) { Debug.Log("CG_RequestGuildSearchByNameOK"); return true; }
+	bool CG_RequestGuildSearchByNameOK(HostID remote, RmiContext rmiContext, GuildInfo guildInfo)
+	{
+		if (PageGuild.Instance != null) PageGuild.Instance.SetRecommendedGuildList(new List<GuildInfo> { guildInfo });
+		return true;
+	}
 	bool CG_RequestGuildSearchByNameCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGuildSearchByNameCancel", error); return true; }
-	bool CG_RequestGuildCreateOK(HostID remote, RmiContext rmiContext, GuildInfo guildInfo, GuildMemberInfo memberInfo, long ownGold) { Debug.Log("CG_RequestGuildCreateOK"); return true; }
+	bool CG_RequestGuildCreateOK(HostID remote, RmiContext rmiContext, GuildInfo guildInfo, GuildMemberInfo memberInfo, long ownGold)
+	{
+		App.Instance.m_userData.Gold = ownGold;
+		App.Instance.m_ownGuildMemberInfo = memberInfo;
+		App.Instance.m_ownGuildInfo = guildInfo;
+		if (PageGuild.Instance != null) PageGuild.Instance.SetGuildInfo(guildInfo);
+		if (Lobby.Instance != null) Lobby.Instance.UpdateTopInfos();
+		return true;
+	}
 	bool CG_RequestGuildCreateCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGuildCreateCancel", error); return true; }
-	bool CG_RequestGuildDisbandOK(HostID remote, RmiContext rmiContext, GuildMemberInfo memberInfo) { Debug.Log("CG_RequestGuildDisbandOK"); return true; }
+	bool CG_RequestGuildDisbandOK(HostID remote, RmiContext rmiContext, GuildMemberInfo memberInfo)
+	{
+		App.Instance.m_ownGuildMemberInfo = memberInfo;
+		App.Instance.m_ownGuildInfo = new GuildInfo();
+		if (PageGuild.Instance != null) PacketManager.Instance.gameClient.RequestGuildRecommendedList();
+		return true;
+	}
 	bool CG_RequestGuildDisbandCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGuildDisbandCancel", error); return true; }
-	bool CG_RequestGuildJoinOK(HostID remote, RmiContext rmiContext, GuildMemberInfo memberInfo) { Debug.Log("CG_RequestGuildJoinOK"); return true; }
+	bool CG_RequestGuildJoinOK(HostID remote, RmiContext rmiContext, GuildMemberInfo memberInfo)
+	{
+		if (PageGuild.Instance != null)
+			PageGuild.Instance.SuccessGuildJoinRequest(memberInfo);
+		else
+			App.Instance.m_ownGuildMemberInfo = memberInfo;
+		return true;
+	}
 	bool CG_RequestGuildJoinCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGuildJoinCancel", error); return true; }
-	bool CG_RequestGuildMemberManageOK(HostID remote, RmiContext rmiContext, GuildMemberManageAction action, GuildMemberInfo ownMemberInfo, GuildMemberInfo destMemberInfo) { Debug.Log("CG_RequestGuildMemberManageOK"); return true; }
+	bool CG_RequestGuildMemberManageOK(HostID remote, RmiContext rmiContext, GuildMemberManageAction action, GuildMemberInfo ownMemberInfo, GuildMemberInfo destMemberInfo)
+	{
+		App.Instance.m_ownGuildMemberInfo = ownMemberInfo;
+		if (PageGuild.Instance == null)
+			return true;
+		// An approved applicant leaves the request list like a refused one (SuccessGuildJoinRequest is the applicant's own path).
+		if (action == GuildMemberManageAction.JoinRequestApprove)
+			PageGuild.Instance.SuccessGuildManagerAction(GuildMemberManageAction.JoinRequestRefuse, destMemberInfo);
+		else
+			PageGuild.Instance.SuccessGuildManagerAction(action, action == GuildMemberManageAction.GuildMasterAppoint || action == GuildMemberManageAction.JoinRequestCancel ? ownMemberInfo : destMemberInfo);
+		if (action == GuildMemberManageAction.JoinRequestCancel)
+			PageGuild.Instance.SuccessGuildJoinRequest(ownMemberInfo);
+		return true;
+	}
 	bool CG_RequestGuildMemberManageCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGuildMemberManageCancel", error); return true; }
-	bool CG_RequestGuildChangeSetupInfoOK(HostID remote, RmiContext rmiContext, GuildInfo guildInfo) { Debug.Log("CG_RequestGuildChangeSetupInfoOK"); return true; }
+	bool CG_RequestGuildChangeSetupInfoOK(HostID remote, RmiContext rmiContext, GuildInfo guildInfo)
+	{
+		App.Instance.m_ownGuildInfo = guildInfo;
+		if (PageGuild.Instance != null)
+		{
+			PageGuild.Instance.ExitChangeGuildInfo();
+			PageGuild.Instance.SetGuildInfo(guildInfo);
+		}
+		return true;
+	}
 	bool CG_RequestGuildChangeSetupInfoCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGuildChangeSetupInfoCancel", error); return true; }
-	bool CG_RequestGuildContributeOK(HostID remote, RmiContext rmiContext, long ownGold, int ownJewel, GuildInfo guildInfo, GuildMemberInfo memberInfo) { Debug.Log("CG_RequestGuildContributeOK"); return true; }
+	bool CG_RequestGuildContributeOK(HostID remote, RmiContext rmiContext, long ownGold, int ownJewel, GuildInfo guildInfo, GuildMemberInfo memberInfo)
+	{
+		int diffExp = guildInfo.exp - App.Instance.m_ownGuildInfo.exp;
+		App.Instance.m_userData.Gold = ownGold;
+		App.Instance.m_userData.UpdateJewel(ownJewel);
+		App.Instance.m_ownGuildInfo = guildInfo;
+		App.Instance.m_ownGuildMemberInfo = memberInfo;
+		if (PageGuild.Instance != null) PageGuild.Instance.m_guildInfo.SetGuildInfo(guildInfo, false);
+		PageGuildDonation donation = Object.FindObjectOfType<PageGuildDonation>();
+		if (donation != null) donation.UpdateDonationValue(diffExp);
+		if (Lobby.Instance != null) Lobby.Instance.UpdateTopInfos();
+		return true;
+	}
 	bool CG_RequestGuildContributeCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGuildContributeCancel", error); return true; }
-	bool CG_RequestGuildAttendanceOK(HostID remote, RmiContext rmiContext, int lastAttendanceMinAgo, int guildExp) { Debug.Log("CG_RequestGuildAttendanceOK"); return true; }
+	bool CG_RequestGuildAttendanceOK(HostID remote, RmiContext rmiContext, int lastAttendanceMinAgo, int guildExp)
+	{
+		if (PageGuild.Instance != null)
+			PageGuild.Instance.SuccessGuildAttendance(lastAttendanceMinAgo, guildExp);
+		else
+		{
+			App.Instance.m_ownGuildMemberInfo.lastAttendanceMinAgo = lastAttendanceMinAgo;
+			App.Instance.m_ownGuildInfo.exp = guildExp;
+		}
+		return true;
+	}
 	bool CG_RequestGuildAttendanceCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGuildAttendanceCancel", error); return true; }
-	bool CG_RequestGuildCheerUpOK(HostID remote, RmiContext rmiContext, int cheerUpRemainSec, int remainGuildMoney) { Debug.Log("CG_RequestGuildCheerUpOK"); return true; }
+	bool CG_RequestGuildCheerUpOK(HostID remote, RmiContext rmiContext, int cheerUpRemainSec, int remainGuildMoney)
+	{
+		if (PageGuild.Instance != null)
+			PageGuild.Instance.SuccessGuildCheerUp(cheerUpRemainSec, remainGuildMoney);
+		else
+		{
+			App.Instance.m_ownGuildInfo.cheerUpRemainSec = cheerUpRemainSec;
+			App.Instance.m_ownGuildInfo.guildMoney = remainGuildMoney;
+		}
+		return true;
+	}
 	bool CG_RequestGuildCheerUpCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGuildCheerUpCancel", error); return true; }
-	bool CG_RequestGuildCheerUpResetOK(HostID remote, RmiContext rmiContext, int remainGuildMoney, int cheerUpRemainSec) { Debug.Log("CG_RequestGuildCheerUpResetOK"); return true; }
+	bool CG_RequestGuildCheerUpResetOK(HostID remote, RmiContext rmiContext, int remainGuildMoney, int cheerUpRemainSec)
+	{
+		App.Instance.m_ownGuildInfo.cheerUpRemainSec = cheerUpRemainSec;
+		App.Instance.m_ownGuildInfo.guildMoney = remainGuildMoney;
+		if (PageGuild.Instance != null) PageGuild.Instance.m_guildInfo.UpdateGuildMoney();
+		return true;
+	}
 	bool CG_RequestGuildCheerUpResetCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGuildCheerUpResetCancel", error); return true; }
-	bool CG_RequestGuildChatEnterOK(HostID remote, RmiContext rmiContext, GuildChat chat) { Debug.Log("CG_RequestGuildChatEnterOK"); return true; }
+	bool CG_RequestGuildShopBuyOK(HostID remote, RmiContext rmiContext, int productId, ItemResultInfo itemResultInfo, long ownGold)
+	{
+		App.Instance.m_userData.Gold = ownGold;
+		App.Instance.ProcessItemResultInfo(itemResultInfo);
+		if (Lobby.Instance != null) Lobby.Instance.UpdateTopInfos();
+		return true;
+	}
+	bool CG_RequestGuildShopBuyCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGuildShopBuyCancel", error); return true; }
+	bool CG_RequestGuildChatEnterOK(HostID remote, RmiContext rmiContext, GuildChat chat)
+	{
+		if (PageChatting.Instance != null) PageChatting.Instance.m_chatView.AddChat(chat);
+		return true;
+	}
 	bool CG_RequestGuildChatEnterCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGuildChatEnterCancel", error); return true; }
-	bool CG_RequestGuildChatListOK(HostID remote, RmiContext rmiContext, List<GuildChat> chatList) { Debug.Log("CG_RequestGuildChatListOK"); return true; }
+	bool CG_RequestGuildChatListOK(HostID remote, RmiContext rmiContext, List<GuildChat> chatList)
+	{
+		if (PageChatting.Instance != null && chatList.Count > 0) PageChatting.Instance.m_chatView.AddChat(chatList);
+		return true;
+	}
 	bool CG_RequestGuildChatListCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGuildChatListCancel", error); return true; }
-	bool CG_RequestGuideBoardListOK(HostID remote, RmiContext rmiContext, int referenceIndex, List<GuideBoardData> boardDatas, short goodCount) { Debug.Log("CG_RequestGuideBoardListOK"); return true; }
+	bool CG_RequestGuideBoardListOK(HostID remote, RmiContext rmiContext, int referenceIndex, List<GuideBoardData> boardDatas, short goodCount)
+	{
+		PageSoulBookNoticeBoard board = Object.FindObjectOfType<PageSoulBookNoticeBoard>();
+		if (board != null) board.AddNotice(boardDatas);
+		return true;
+	}
 	bool CG_RequestGuideBoardListCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGuideBoardListCancel", error); return true; }
-	bool CG_RequestGuideBoardWriteOK(HostID remote, RmiContext rmiContext, GuideBoardData boardData) { Debug.Log("CG_RequestGuideBoardWriteOK"); return true; }
+	bool CG_RequestGuideBoardWriteOK(HostID remote, RmiContext rmiContext, GuideBoardData boardData)
+	{
+		App.Instance.m_userData.m_vipData.GuideBoardWriteCount += 1;
+		PageSoulBookNoticeBoard board = Object.FindObjectOfType<PageSoulBookNoticeBoard>();
+		if (board != null) board.AddNotice(boardData);
+		return true;
+	}
 	bool CG_RequestGuideBoardWriteCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGuideBoardWriteCancel", error); return true; }
-	bool CG_RequestGuideBoardGoodOK(HostID remote, RmiContext rmiContext, long boardIndex, int referenceIndex, short goodCount) { Debug.Log("CG_RequestGuideBoardGoodOK"); return true; }
+	bool CG_RequestGuideBoardGoodOK(HostID remote, RmiContext rmiContext, long boardIndex, int referenceIndex, short goodCount)
+	{
+		PageSoulBookNoticeBoard board = Object.FindObjectOfType<PageSoulBookNoticeBoard>();
+		if (board != null) board.SuccessRecommendNotice((int)boardIndex, goodCount);
+		return true;
+	}
 	bool CG_RequestGuideBoardGoodCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGuideBoardGoodCancel", error); return true; }
-	bool CG_RequestGuideBoardDeleteOK(HostID remote, RmiContext rmiContext, long boardIndex, int referenceIndex) { Debug.Log("CG_RequestGuideBoardDeleteOK"); return true; }
+	bool CG_RequestGuideBoardDeleteOK(HostID remote, RmiContext rmiContext, long boardIndex, int referenceIndex)
+	{
+		PageSoulBookNoticeBoard board = Object.FindObjectOfType<PageSoulBookNoticeBoard>();
+		if (board != null) board.DeleteNotice((int)boardIndex);
+		return true;
+	}
 	bool CG_RequestGuideBoardDeleteCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGuideBoardDeleteCancel", error); return true; }
 	bool CG_RequestLobbyRedDotOK(HostID remote, RmiContext rmiContext, LobbyRedDotData lobbyRedDotData) { Debug.Log("CG_RequestLobbyRedDotOK"); return true; }
 	bool CG_RequestLobbyRedDotCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestLobbyRedDotCancel", error); return true; }
 	bool CG_RequestOwnSpecialStageInfosOK(HostID remote, RmiContext rmiContext, List<StageInfo> weekStageList, BattleStageLevel weekStageLevel, short weektotalPlayCount, List<StageInfo> unityStageList, BattleStageLevel unityStageLevel, short unitytotalPlayCount, List<ExplorerStageInfo> explorerStageList, BattleStageLevel explorerStageLevel, short explorertotalPlayCount) { Debug.Log("CG_RequestOwnSpecialStageInfosOK"); return true; }
 	bool CG_RequestOwnSpecialStageInfosCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestOwnSpecialStageInfosCancel", error); return true; }
-	bool CG_RequestGuildBattleLobbyInfoOK(HostID remote, RmiContext rmiContext, GuildBattleLobbyInfo lobbyInfo) { Debug.Log("CG_RequestGuildBattleLobbyInfoOK"); return true; }
+	bool CG_RequestGuildBattleLobbyInfoOK(HostID remote, RmiContext rmiContext, GuildBattleLobbyInfo lobbyInfo)
+	{
+		if (PageGuildWarLobby.Instance != null) PageGuildWarLobby.Instance.SetLobbyData(lobbyInfo);
+		return true;
+	}
 	bool CG_RequestGuildBattleLobbyInfoCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGuildBattleLobbyInfoCancel", error); return true; }
-	bool CG_RequestGuildBattleHistoryOK(HostID remote, RmiContext rmiContext, List<GuildBattleHistoryInfo> historyList) { Debug.Log("CG_RequestGuildBattleHistoryOK"); return true; }
+	bool CG_RequestGuildBattleHistoryOK(HostID remote, RmiContext rmiContext, List<GuildBattleHistoryInfo> historyList)
+	{
+		PageGuildWarFightLog page = Object.FindObjectOfType<PageGuildWarFightLog>();
+		if (page != null) page.UpdateList(historyList);
+		return true;
+	}
 	bool CG_RequestGuildBattleHistoryCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGuildBattleHistoryCancel", error); return true; }
-	bool CG_RequestGuildBattleTopRankerListOK(HostID remote, RmiContext rmiContext, bool isTop, List<GuildBattleRankInfo> rankerList) { Debug.Log("CG_RequestGuildBattleTopRankerListOK"); return true; }
+	bool CG_RequestGuildBattleTopRankerListOK(HostID remote, RmiContext rmiContext, bool isTop, List<GuildBattleRankInfo> rankerList)
+	{
+		PageGuildWarRank page = Object.FindObjectOfType<PageGuildWarRank>();
+		if (page != null) page.UpdateList(rankerList);
+		return true;
+	}
 	bool CG_RequestGuildBattleTopRankerListCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGuildBattleTopRankerListCancel", error); return true; }
-	bool CG_RequestGuildBattleReadyInfoOK(HostID remote, RmiContext rmiContext, GuildBattleReadyInfo readyInfo) { Debug.Log("CG_RequestGuildBattleReadyInfoOK"); return true; }
+	bool CG_RequestGuildBattleReadyInfoOK(HostID remote, RmiContext rmiContext, GuildBattleReadyInfo readyInfo)
+	{
+		if (PageGuildWarMemberSetting.Instance != null) PageGuildWarMemberSetting.Instance.SetBattleReadyInfo(readyInfo);
+		return true;
+	}
 	bool CG_RequestGuildBattleReadyInfoCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGuildBattleReadyInfoCancel", error); return true; }
-	bool CG_RequestGuildBattleBuyBuffOK(HostID remote, RmiContext rmiContext, int guildBattleBuffIndex, int useGuildMoney, int ownerGuildMoney) { Debug.Log("CG_RequestGuildBattleBuyBuffOK"); return true; }
+	bool CG_RequestGuildBattleBuyBuffOK(HostID remote, RmiContext rmiContext, int guildBattleBuffIndex, int useGuildMoney, int ownerGuildMoney)
+	{
+		App.Instance.m_ownGuildInfo.guildMoney = ownerGuildMoney;
+		if (PageGuildWarMemberSetting.Instance != null)
+		{
+			bool isAttack = HelperExtensions.TableExtensions.GetString(DF.TABLE.DB_guild_battle_sell_skill, DF.DB_guild_battle_sell_skill.skill_type, guildBattleBuffIndex, true) == "Attack";
+			PageGuildWarMemberSetting.Instance.AddGuildWarBuff(isAttack ? PageGuildWarMemberSetting.GuildWarBuffType.Attack : PageGuildWarMemberSetting.GuildWarBuffType.Defence, guildBattleBuffIndex);
+			PageGuildWarMemberSetting.Instance.UpdateGuildMoney();
+		}
+		return true;
+	}
 	bool CG_RequestGuildBattleBuyBuffCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGuildBattleBuyBuffCancel", error); return true; }
-	bool CG_RequestGuildBattleOpenSlotOK(HostID remote, RmiContext rmiContext, short stageIndex, int useGuildJewel, int ownerGuildJewel) { Debug.Log("CG_RequestGuildBattleOpenSlotOK"); return true; }
+	bool CG_RequestGuildBattleOpenSlotOK(HostID remote, RmiContext rmiContext, short stageIndex, int useGuildJewel, int ownerGuildJewel)
+	{
+		App.Instance.m_ownGuildInfo.guildMoney = ownerGuildJewel;
+		if (PageGuildWarMemberSetting.Instance != null)
+		{
+			PageGuildWarMemberSetting.Instance.SetCastleLock(stageIndex, false);
+			PageGuildWarMemberSetting.Instance.UpdateGuildMoney();
+		}
+		return true;
+	}
 	bool CG_RequestGuildBattleOpenSlotCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGuildBattleOpenSlotCancel", error); return true; }
-	bool CG_RequestGuildBattleMemberUnitInfoOK(HostID remote, RmiContext rmiContext, System.Guid memberUUID, GuildBattleMemberDefenceTeamInfo teamInfo) { Debug.Log("CG_RequestGuildBattleMemberUnitInfoOK"); return true; }
+	bool CG_RequestGuildBattleMemberUnitInfoOK(HostID remote, RmiContext rmiContext, System.Guid memberUUID, GuildBattleMemberDefenceTeamInfo teamInfo)
+	{
+		if (PageGuildWarMemberSetting.Instance != null && PageGuildWarMemberSetting.Instance.gameObject.activeInHierarchy)
+			PageGuildWarMemberSetting.Instance.SetMemberDetailInfo(teamInfo);
+		else if (PageGuildWarBattleMap.Instance != null)
+			PageGuildWarBattleMap.Instance.SuccessCastleDetailInfo(teamInfo);
+		return true;
+	}
 	bool CG_RequestGuildBattleMemberUnitInfoCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGuildBattleMemberUnitInfoCancel", error); return true; }
-	bool CG_RequestGuildBattleJoinOK(HostID remote, RmiContext rmiContext, GuildBattleMatchStatus joinStatus, GuildBattleLobbyInfo lobbyInfo) { Debug.Log("CG_RequestGuildBattleJoinOK"); return true; }
+	bool CG_RequestGuildBattleJoinOK(HostID remote, RmiContext rmiContext, GuildBattleMatchStatus joinStatus, GuildBattleLobbyInfo lobbyInfo)
+	{
+		if (PageGuildWarMemberSetting.Instance != null) PageGuildWarMemberSetting.Instance.CloseWarSetting();
+		lobbyInfo.battleStatus = joinStatus;
+		if (PageGuildWarLobby.Instance != null) PageGuildWarLobby.Instance.SetLobbyData(lobbyInfo);
+		return true;
+	}
 	bool CG_RequestGuildBattleJoinCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGuildBattleJoinCancel", error); return true; }
-	bool CG_RequestGuildBattleDefenseInfoOK(HostID remote, RmiContext rmiContext, GuildBattleDefenseInfo defenseInfo) { Debug.Log("CG_RequestGuildBattleDefenseInfoOK"); return true; }
+	bool CG_RequestGuildBattleDefenseInfoOK(HostID remote, RmiContext rmiContext, GuildBattleDefenseInfo defenseInfo)
+	{
+		if (PageGuildWarBattleMap.Instance != null) PageGuildWarBattleMap.Instance.CreateGuildWarMap(defenseInfo);
+		return true;
+	}
 	bool CG_RequestGuildBattleDefenseInfoCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGuildBattleDefenseInfoCancel", error); return true; }
-	bool CG_RequestGuildBattleDefenseRoughInfoOK(HostID remote, RmiContext rmiContext, GuildBattleRoughStatusInfo defenseInfo) { Debug.Log("CG_RequestGuildBattleDefenseRoughInfoOK"); return true; }
+	bool CG_RequestGuildBattleDefenseRoughInfoOK(HostID remote, RmiContext rmiContext, GuildBattleRoughStatusInfo defenseInfo)
+	{
+		if (PageGuildWarBattleMap.Instance != null) PageGuildWarBattleMap.Instance.SetGuildMapRoughData(defenseInfo);
+		return true;
+	}
 	bool CG_RequestGuildBattleDefenseRoughInfoCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGuildBattleDefenseRoughInfoCancel", error); return true; }
-	bool CG_RequestGuildBattleMatchStartOK(HostID remote, RmiContext rmiContext, List<GuildBattleOpponentInfo> guildBattleOpponentInfoList) { Debug.Log("CG_RequestGuildBattleMatchStartOK"); return true; }
-	bool CG_RequestGuildBattleMatchStartCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGuildBattleMatchStartCancel", error); return true; }
-	bool CG_RequestGuildBattleMatchClearOK(HostID remote, RmiContext rmiContext, short point) { Debug.Log("CG_RequestGuildBattleMatchClearOK"); return true; }
-	bool CG_RequestGuildBattleMatchClearCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGuildBattleMatchClearCancel", error); return true; }
-	bool CG_RequestGuildBattleContributeOK(HostID remote, RmiContext rmiContext, System.Guid guildUUID, List<GuildBattleMemberContributeData> memberList) { Debug.Log("CG_RequestGuildBattleContributeOK"); return true; }
+	bool CG_RequestGuildBattleMatchStartOK(HostID remote, RmiContext rmiContext, List<GuildBattleOpponentInfo> guildBattleOpponentInfoList)
+	{
+		App.Instance.m_guildEnemyTeamsInfo = guildBattleOpponentInfoList;
+		App.Instance.OnServerGameStartReply(true);
+		return true;
+	}
+	bool CG_RequestGuildBattleMatchStartCancel(HostID remote, RmiContext rmiContext, PacketError error)
+	{
+		ClientErrorMessage.ServerErrorMessage("CG_RequestGuildBattleMatchStartCancel", error);
+		App.Instance.OnServerGameStartReply(false);
+		return true;
+	}
+	bool CG_RequestGuildBattleMatchClearOK(HostID remote, RmiContext rmiContext, short point)
+	{
+		IngameResult.i.AckClearOKGuildWar(point);
+		return true;
+	}
+	bool CG_RequestGuildBattleMatchClearCancel(HostID remote, RmiContext rmiContext, PacketError error)
+	{
+		ClientErrorMessage.ServerErrorMessage("CG_RequestGuildBattleMatchClearCancel", error);
+		IngameResult.i.AckClearCancel();
+		return true;
+	}
+	bool CG_RequestGuildBattleContributeOK(HostID remote, RmiContext rmiContext, System.Guid guildUUID, List<GuildBattleMemberContributeData> memberList)
+	{
+		PageGuildWarContribution page = Object.FindObjectOfType<PageGuildWarContribution>();
+		if (page != null) page.UpdateList(memberList);
+		return true;
+	}
 	bool CG_RequestGuildBattleContributeCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGuildBattleContributeCancel", error); return true; }
-	bool CG_RequestGuildBattleMatchStartDumyOK(HostID remote, RmiContext rmiContext, List<GuildBattleOpponentInfo> guildBattleOpponentInfoList) { Debug.Log("CG_RequestGuildBattleMatchStartDumyOK"); return true; }
+	bool CG_RequestGuildBattleMatchStartDumyOK(HostID remote, RmiContext rmiContext, List<GuildBattleOpponentInfo> guildBattleOpponentInfoList)
+	{
+		App.Instance.m_guildEnemyTeamsInfo = guildBattleOpponentInfoList;
+		App.Instance.OnServerGameStartReply(true);
+		return true;
+	}
 	bool CG_RequestGuildBattleMatchStartDumyCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGuildBattleMatchStartDumyCancel", error); return true; }
 	bool CG_RequestOwnInfiniteTowerInfoOK(HostID remote, RmiContext rmiContext, InfiniteTowerStageInfo info, StaminaInfo staminaInfo) { Debug.Log("CG_RequestOwnInfiniteTowerInfoOK"); return true; }
 	bool CG_RequestOwnInfiniteTowerInfoCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestOwnInfiniteTowerInfoCancel", error); return true; }
@@ -497,64 +754,212 @@ public partial class GamePacketHandler
 	bool CG_RequestCrossPromotionCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestCrossPromotionCancel", error); return true; }
 	bool CG_RequestOpenContentSaveOK(HostID remote, RmiContext rmiContext) { Debug.Log("CG_RequestOpenContentSaveOK"); return true; }
 	bool CG_RequestOpenContentSaveCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestOpenContentSaveCancel", error); return true; }
-	bool CG_RequestFoodEatingOK(HostID remote, RmiContext rmiContext, GameUnitLevelUpInfo unitLevelUpInfo, List<GameItemInfo> useItemList) { Debug.Log("CG_RequestFoodEatingOK"); return true; }
+	bool CG_RequestFoodEatingOK(HostID remote, RmiContext rmiContext, GameUnitLevelUpInfo unitLevelUpInfo, List<GameItemInfo> useItemList)
+	{
+		// useItemList holds each eaten food's count left after the meal.
+		for (int i = 0; i < useItemList.Count; i++)
+			App.Instance.SetItemCount(useItemList[i].referenceIndex, useItemList[i].itemCount);
+
+		CardData card;
+		if (!App.Instance.m_gameUnitList.TryGetValue(unitLevelUpInfo.unitUUID.ToString(), out card))
+			return true;
+		CardData prevCard = (CardData)card.Clone();
+		card.Exp = unitLevelUpInfo.resultUnitExp;
+		card.Level = CardData.CalculateLevel(card.Exp, card.EvolutionRating);
+
+		PageUnitEnhanceFood page = Object.FindObjectOfType<PageUnitEnhanceFood>();
+		if (page != null) page.EndUnitEnhanceFood(prevCard, card, 1);
+		return true;
+	}
 	bool CG_RequestFoodEatingCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestFoodEatingCancel", error); return true; }
-	bool CG_RequestRestaurantInfoOK(HostID remote, RmiContext rmiContext, List<RestaurantInfo> restaurantInfoList) { Debug.Log("CG_RequestRestaurantInfoOK"); return true; }
-	bool CG_RequestRestaurantInfoCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestRestaurantInfoCancel", error); return true; }
-	bool CG_RequestRestaurantMakeOK(HostID remote, RmiContext rmiContext) { Debug.Log("CG_RequestRestaurantMakeOK"); return true; }
-	bool CG_RequestRestaurantMakeCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestRestaurantMakeCancel", error); return true; }
-	bool CG_RequestRestaurantRewardOK(HostID remote, RmiContext rmiContext, ItemResultInfo itemResultInfo) { Debug.Log("CG_RequestRestaurantRewardOK"); return true; }
-	bool CG_RequestRestaurantRewardCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestRestaurantRewardCancel", error); return true; }
-	bool CG_RequestRestaurantImmediatelyRewardOK(HostID remote, RmiContext rmiContext, ItemResultInfo itemResultInfo, int ownJewel) { Debug.Log("CG_RequestRestaurantImmediatelyRewardOK"); return true; }
-	bool CG_RequestRestaurantImmediatelyRewardCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestRestaurantImmediatelyRewardCancel", error); return true; }
-	bool CG_RequestVisitLobbyInfoOK(HostID remote, RmiContext rmiContext, VisitLobbyInfo lobbyInfo) { Debug.Log("CG_RequestVisitLobbyInfoOK"); return true; }
+	bool CG_RequestRestaurantInfoOK(HostID remote, RmiContext rmiContext, List<RestaurantInfo> restaurantInfoList)
+	{
+		if (PageRestaurant.Instance != null) PageRestaurant.Instance.UpdateList(restaurantInfoList);
+		return true;
+	}
+	bool CG_RequestRestaurantInfoCancel(HostID remote, RmiContext rmiContext, PacketError error)
+	{
+		ClientErrorMessage.ServerErrorMessage("CG_RequestRestaurantInfoCancel", error);
+		if (PageRestaurant.Instance != null) PageRestaurant.Instance.CancelUpdate();
+		return true;
+	}
+	bool CG_RequestRestaurantMakeOK(HostID remote, RmiContext rmiContext)
+	{
+		if (PageRestaurant.Instance != null) PageRestaurant.Instance.UpdateMakeItem();
+		return true;
+	}
+	bool CG_RequestRestaurantMakeCancel(HostID remote, RmiContext rmiContext, PacketError error)
+	{
+		ClientErrorMessage.ServerErrorMessage("CG_RequestRestaurantMakeCancel", error);
+		if (PageRestaurant.Instance != null) PageRestaurant.Instance.CancelUpdate();
+		return true;
+	}
+	bool CG_RequestRestaurantRewardOK(HostID remote, RmiContext rmiContext, ItemResultInfo itemResultInfo)
+	{
+		if (PageRestaurant.Instance != null)
+			PageRestaurant.Instance.UpdateRewardItem(itemResultInfo);
+		else
+			App.Instance.ProcessItemResultInfo(itemResultInfo);
+		return true;
+	}
+	bool CG_RequestRestaurantRewardCancel(HostID remote, RmiContext rmiContext, PacketError error)
+	{
+		ClientErrorMessage.ServerErrorMessage("CG_RequestRestaurantRewardCancel", error);
+		if (PageRestaurant.Instance != null) PageRestaurant.Instance.CancelUpdate();
+		return true;
+	}
+	bool CG_RequestRestaurantImmediatelyRewardOK(HostID remote, RmiContext rmiContext, ItemResultInfo itemResultInfo, int ownJewel)
+	{
+		if (PageRestaurant.Instance != null)
+			PageRestaurant.Instance.UpdateRewardItem(itemResultInfo, ownJewel);
+		else
+		{
+			App.Instance.ProcessItemResultInfo(itemResultInfo);
+			App.Instance.m_userData.UpdateJewel(ownJewel);
+		}
+		return true;
+	}
+	bool CG_RequestRestaurantImmediatelyRewardCancel(HostID remote, RmiContext rmiContext, PacketError error)
+	{
+		ClientErrorMessage.ServerErrorMessage("CG_RequestRestaurantImmediatelyRewardCancel", error);
+		if (PageRestaurant.Instance != null) PageRestaurant.Instance.CancelUpdate();
+		return true;
+	}
+	bool CG_RequestVisitLobbyInfoOK(HostID remote, RmiContext rmiContext, VisitLobbyInfo lobbyInfo)
+	{
+		App.Instance.m_friendSystem.OnResSucceedVisitFriendLobby(lobbyInfo);
+		return true;
+	}
 	bool CG_RequestVisitLobbyInfoCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestVisitLobbyInfoCancel", error); return true; }
-	bool CG_RequestMercenarySubmitOK(HostID remote, RmiContext rmiContext, System.Guid MercenaryUUID, int rewardGold) { Debug.Log("CG_RequestMercenarySubmitOK"); return true; }
+	bool CG_RequestMercenarySubmitOK(HostID remote, RmiContext rmiContext, System.Guid MercenaryUUID, int rewardGold)
+	{
+		App.Instance.m_userData.Gold += rewardGold;
+		App.Instance.m_friendSystem.OnResSucceedRegisterMercenary(MercenaryUUID.ToString());
+		if (Lobby.Instance != null) Lobby.Instance.UpdateTopInfos();
+		return true;
+	}
 	bool CG_RequestMercenarySubmitCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestMercenarySubmitCancel", error); return true; }
-	bool CG_RequestMercenaryUseOK(HostID remote, RmiContext rmiContext, int ownFriendPoint) { Debug.Log("CG_RequestMercenaryUseOK"); return true; }
+	bool CG_RequestMercenaryUseOK(HostID remote, RmiContext rmiContext, int ownFriendPoint)
+	{
+		App.Instance.m_userData.FriendshipPoint = ownFriendPoint;
+		App.Instance.m_friendSystem.OnResSucceedUseFriendMercenary();
+		return true;
+	}
 	bool CG_RequestMercenaryUseCancel(HostID remote, RmiContext rmiContext, PacketError error)
 	{
 		ClientErrorMessage.ServerErrorMessage("CG_RequestMercenaryUseCancel", error);
 		App.Instance.m_friendSystem.OnResFailedUseFriendMercenary(true);
 		return true;
 	}
-	bool CG_RequestMercenaryInfoOK(HostID remote, RmiContext rmiContext, MercenaryInfo info) { Debug.Log("CG_RequestMercenaryInfoOK"); return true; }
+	bool CG_RequestMercenaryInfoOK(HostID remote, RmiContext rmiContext, MercenaryInfo info)
+	{
+		App.Instance.m_friendSystem.OnResSucceedRegisteredMercenaryInfo(info);
+		return true;
+	}
 	bool CG_RequestMercenaryInfoCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestMercenaryInfoCancel", error); return true; }
-	bool CG_RequestMercenaryReleaseOK(HostID remote, RmiContext rmiContext, int rewardGold) { Debug.Log("CG_RequestMercenaryReleaseOK"); return true; }
+	bool CG_RequestMercenaryReleaseOK(HostID remote, RmiContext rmiContext, int rewardGold)
+	{
+		// Releasing settles what the mercenary earned while registered.
+		App.Instance.m_userData.Gold += rewardGold;
+		App.Instance.m_friendSystem.ReleaseMercenaryUnit();
+		if (PageFriend.Instance != null) PageFriend.Instance.UpdateRegisteredMercenary();
+		if (Lobby.Instance != null) Lobby.Instance.UpdateTopInfos();
+		return true;
+	}
 	bool CG_RequestMercenaryReleaseCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestMercenaryReleaseCancel", error); return true; }
 	bool CG_RequestChannelChatEnterOK(HostID remote, RmiContext rmiContext, List<ChannelChatInfo> chatList) { Debug.Log("CG_RequestChannelChatEnterOK"); return true; }
 	bool CG_RequestChannelChatEnterCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestChannelChatEnterCancel", error); return true; }
-	bool CG_RequestFriendListOK(HostID remote, RmiContext rmiContext, List<FriendInfo> friendInfoList) { Debug.Log("CG_RequestFriendListOK"); return true; }
+	bool CG_RequestChannelJoinOK(HostID remote, RmiContext rmiContext, short channel) { Debug.Log("CG_RequestChannelJoinOK " + channel); return true; }
+	bool CG_RequestChannelJoinCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestChannelJoinCancel", error); return true; }
+	bool CG_RequestPvpHistoryRewardOK(HostID remote, RmiContext rmiContext, int rewardGold, long ownedGold, int rewardJewel, int ownedJewel, PvpHistoryInfo PvpHistoryInfo)
+	{
+		App.Instance.m_userData.Gold = ownedGold;
+		App.Instance.m_userData.UpdateJewel(ownedJewel);
+		if (Lobby.Instance != null) Lobby.Instance.UpdateTopInfos();
+		return true;
+	}
+	bool CG_RequestPvpHistoryRewardCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestPvpHistoryRewardCancel", error); return true; }
+	bool CG_RequestLeagueJoinDummyOK(HostID remote, RmiContext rmiContext) { Debug.Log("CG_RequestLeagueJoinDummyOK"); return true; }
+	bool CG_RequestLeagueJoinDummyCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestLeagueJoinDummyCancel", error); return true; }
+	bool CG_RequestFriendListOK(HostID remote, RmiContext rmiContext, List<FriendInfo> friendInfoList)
+	{
+		App.Instance.m_friendSystem.OnResSucceedGameFriendList(friendInfoList);
+		return true;
+	}
 	bool CG_RequestFriendListCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestFriendListCancel", error); return true; }
-	bool CG_RequestFriendRecommendListOK(HostID remote, RmiContext rmiContext, List<FriendInfo> requestFriendList, List<FriendInfo> recommendFriendList) { Debug.Log("CG_RequestFriendRecommendListOK"); return true; }
+	bool CG_RequestFriendRecommendListOK(HostID remote, RmiContext rmiContext, List<FriendInfo> requestFriendList, List<FriendInfo> recommendFriendList)
+	{
+		App.Instance.m_friendSystem.OnResSucceedRecommendFriendList(recommendFriendList, requestFriendList);
+		return true;
+	}
 	bool CG_RequestFriendRecommendListCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestFriendRecommendListCancel", error); return true; }
-	bool CG_RequestFriendSearchNameOK(HostID remote, RmiContext rmiContext, List<FriendInfo> searchUserList) { Debug.Log("CG_RequestFriendSearchNameOK"); return true; }
+	bool CG_RequestFriendSearchNameOK(HostID remote, RmiContext rmiContext, List<FriendInfo> searchUserList)
+	{
+		App.Instance.m_friendSystem.OnResSucceedSearchFriend(searchUserList);
+		return true;
+	}
 	bool CG_RequestFriendSearchNameCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestFriendSearchNameCancel", error); return true; }
-	bool CG_RequestFriendApplyOK(HostID remote, RmiContext rmiContext, System.Guid targetUUID) { Debug.Log("CG_RequestFriendApplyOK"); return true; }
+	bool CG_RequestFriendApplyOK(HostID remote, RmiContext rmiContext, System.Guid targetUUID)
+	{
+		App.Instance.m_friendSystem.OnResSucceedFriendRequest(targetUUID.ToString());
+		return true;
+	}
 	bool CG_RequestFriendApplyCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestFriendApplyCancel", error); return true; }
-	bool CG_RequestFriendFacebookApplyOK(HostID remote, RmiContext rmiContext, string fenretoPID) { Debug.Log("CG_RequestFriendFacebookApplyOK"); return true; }
+	bool CG_RequestFriendFacebookApplyOK(HostID remote, RmiContext rmiContext, string fenretoPID)
+	{
+		App.Instance.m_friendSystem.OnResSucceedFacbookFriendRequest(fenretoPID);
+		return true;
+	}
 	bool CG_RequestFriendFacebookApplyCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestFriendFacebookApplyCancel", error); return true; }
-	bool CG_RequestFriendApproveOK(HostID remote, RmiContext rmiContext, System.Guid targetUUID) { Debug.Log("CG_RequestFriendApproveOK"); return true; }
+	bool CG_RequestFriendApproveOK(HostID remote, RmiContext rmiContext, System.Guid targetUUID)
+	{
+		App.Instance.m_friendSystem.OnResSucceedAcceptFriendRequest(targetUUID.ToString());
+		return true;
+	}
 	bool CG_RequestFriendApproveCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestFriendApproveCancel", error); return true; }
-	bool CG_RequestFriendRefuseOK(HostID remote, RmiContext rmiContext, System.Guid targetUUID) { Debug.Log("CG_RequestFriendRefuseOK"); return true; }
+	bool CG_RequestFriendRefuseOK(HostID remote, RmiContext rmiContext, System.Guid targetUUID)
+	{
+		App.Instance.m_friendSystem.OnResSucceedRefuseFriendRequest(targetUUID.ToString());
+		return true;
+	}
 	bool CG_RequestFriendRefuseCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestFriendRefuseCancel", error); return true; }
-	bool CG_RequestFriendRemoveOK(HostID remote, RmiContext rmiContext, System.Guid targetUUID) { Debug.Log("CG_RequestFriendRemoveOK"); return true; }
+	bool CG_RequestFriendRemoveOK(HostID remote, RmiContext rmiContext, System.Guid targetUUID)
+	{
+		App.Instance.m_friendSystem.OnResSucceedRemoveGameFriend(targetUUID.ToString());
+		return true;
+	}
 	bool CG_RequestFriendRemoveCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestFriendRemoveCancel", error); return true; }
-	bool CG_RequestFriendPointSendOK(HostID remote, RmiContext rmiContext, System.Guid targetUUID, int getPoint, int ownFriendPoint) { Debug.Log("CG_RequestFriendPointSendOK"); return true; }
+	bool CG_RequestFriendPointSendOK(HostID remote, RmiContext rmiContext, System.Guid targetUUID, int getPoint, int ownFriendPoint)
+	{
+		App.Instance.m_userData.FriendshipPoint = ownFriendPoint;
+		App.Instance.m_friendSystem.OnResSucceedSendFriendshipPoint(targetUUID.ToString(), getPoint);
+		if (Lobby.Instance != null) Lobby.Instance.UpdateTopInfos();
+		return true;
+	}
 	bool CG_RequestFriendPointSendCancel(HostID remote, RmiContext rmiContext, PacketError error)
 	{
 		ClientErrorMessage.ServerErrorMessage("CG_RequestFriendPointSendCancel", error);
 		App.Instance.m_friendSystem.OnResFailedSendFriendshipPoint();
 		return true;
 	}
-	bool CG_RequestFriendPointRewardOK(HostID remote, RmiContext rmiContext, System.Guid targetUUID, int getPoint, int ownFriendPoint) { Debug.Log("CG_RequestFriendPointRewardOK"); return true; }
+	bool CG_RequestFriendPointRewardOK(HostID remote, RmiContext rmiContext, System.Guid targetUUID, int getPoint, int ownFriendPoint)
+	{
+		App.Instance.m_userData.FriendshipPoint = ownFriendPoint;
+		App.Instance.m_friendSystem.OnResSucceedRewardFriendshipPoint(targetUUID.ToString(), getPoint);
+		if (Lobby.Instance != null) Lobby.Instance.UpdateTopInfos();
+		return true;
+	}
 	bool CG_RequestFriendPointRewardCancel(HostID remote, RmiContext rmiContext, PacketError error)
 	{
 		ClientErrorMessage.ServerErrorMessage("CG_RequestFriendPointRewardCancel", error);
 		App.Instance.m_friendSystem.OnResFailedRewardFriendshipPoint();
 		return true;
 	}
-	bool CG_RequestTutorialSoulListSequcenceOK(HostID remote, RmiContext rmiContext, sbyte sequenceIndex) { Debug.Log("CG_RequestTutorialSoulListSequcenceOK"); return true; }
+	bool CG_RequestTutorialSoulListSequcenceOK(HostID remote, RmiContext rmiContext, sbyte sequenceIndex)
+	{
+		App.Instance.m_userData.m_tutorialConditionPlay = (byte)sequenceIndex;
+		return true;
+	}
 	bool CG_RequestTutorialSoulListSequcenceCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestTutorialSoulListSequcenceCancel", error); return true; }
 	bool CG_RequestTutorialSoulListSequcenceUpdateOK(HostID remote, RmiContext rmiContext) { Debug.Log("CG_RequestTutorialSoulListSequcenceUpdateOK"); return true; }
 	bool CG_RequestTutorialSoulListSequcenceUpdateCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestTutorialSoulListSequcenceUpdateCancel", error); return true; }
