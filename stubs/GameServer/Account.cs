@@ -84,5 +84,22 @@ namespace GameServer
 			info.ownFriendPoint = friendPoint;
 			return info;
 		}
+
+		// social
+		public Guid guildUUID;
+		public GuildMemberGrade guildGrade;
+		public int guildContribPoint;
+		public int guildAccumMoney;
+		public DateTime guildAttendance;
+		public List<Guid> friendApplicants = new List<Guid>();
+		public Dictionary<Guid, DateTime> friendPointSent = new Dictionary<Guid, DateTime>();
+		public Guid mercenaryUUID;
+		public short mercenaryUseCount;
+		public int mercenaryEarnedGold;
+		public Dictionary<Guid, DateTime> mercenaryUsed = new Dictionary<Guid, DateTime>();
+		public Dictionary<int, DateTime> restaurantReady = new Dictionary<int, DateTime>();
+		public long openContentValue;
+		public sbyte soulListTutorialSeq;
+		public short chatChannel;
 	}
 }
