@@ -81,18 +81,6 @@ namespace GameServer
 			}
 		}
 
-		/// <summary>An item result the marshaler can write (its option arrays filled).</summary>
-		static ItemResultInfo ItemResult(ItemType type, int itemId, int count)
-		{
-			ItemResultInfo info = new ItemResultInfo();
-			info.type = type;
-			info.itemId = itemId;
-			info.itemCount = count;
-			info.addEquipmentPassiveSKillID = new short[7];
-			info.addEquipmentOption = new short[7];
-			return info;
-		}
-
 		bool AccountExpansionEventList(HostID remote, RmiContext rmiContext, int country_code, int language_code)
 		{
 			Account account = Own(remote);

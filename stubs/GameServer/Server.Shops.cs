@@ -89,21 +89,6 @@ namespace GameServer
 			return true;
 		}
 
-		static int ItemCount(Account account, int itemId)
-		{
-			int index = account.items.FindIndex(i => i.referenceIndex == itemId);
-			return index < 0 ? 0 : account.items[index].itemCount;
-		}
-
-		static void SetItemCount(Account account, int itemId, int count)
-		{
-			int index = account.items.FindIndex(i => i.referenceIndex == itemId);
-			GameItemInfo item = index < 0 ? new GameItemInfo { uuid = Guid.NewGuid(), referenceIndex = itemId, itemType = ItemType.Item } : account.items[index];
-			item.itemCount = count;
-			if (index >= 0) account.items.RemoveAt(index);
-			if (count > 0) account.items.Add(item);
-		}
-
 		/// <summary>Adds count of the goods to the account and describes it as the client's ItemResultInfo.</summary>
 		static ItemResultInfo Give(Account account, Account.Goods goods, int times)
 		{

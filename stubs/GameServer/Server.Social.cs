@@ -13,7 +13,6 @@ namespace GameServer
 {
 	public partial class Server
 	{
-		const PacketError NotFound = (PacketError)110;
 		const PacketError NotAllowed = (PacketError)111;
 		const PacketError NameTaken = (PacketError)112;
 		const PacketError AlreadyDone = (PacketError)113;
@@ -88,7 +87,6 @@ namespace GameServer
 			m_stub.CG_RequestCrossPromotion = (remote, ctx, pid, code) => Own(remote) == null
 				? m_proxy.CG_RequestCrossPromotionCancel(remote, m_reply, NotLoggedIn) : m_proxy.CG_RequestCrossPromotionOK(remote, m_reply, pid, code);
 			m_stub.CG_RequestOpenContentSave = CG_RequestOpenContentSave;
-			m_stub.CG_RequestFoodEating = CG_RequestFoodEating;
 			m_stub.CG_RequestRestaurantInfo = CG_RequestRestaurantInfo;
 			m_stub.CG_RequestRestaurantMake = CG_RequestRestaurantMake;
 			m_stub.CG_RequestRestaurantReward = (remote, ctx, index) => RestaurantReward(remote, index, false);
@@ -864,27 +862,6 @@ namespace GameServer
 			return item.itemCount;
 		}
 
-		/// <summary>Each food adds its DB_item_info content value as exp; the reply lists what is left of each food.</summary>
-		bool CG_RequestFoodEating(HostID remote, RmiContext rmiContext, Guid targetUnitUUID, List<FoodEatingInfo> eatingList, PacketSpecialtyType specialtyType, int specialtyValue)
-		{
-			Account account = Own(remote);
-			if (account == null)
-				return m_proxy.CG_RequestFoodEatingCancel(remote, m_reply, NotLoggedIn);
-			int unit = account.units.FindIndex(u => u.uuid == targetUnitUUID);
-			bool enough = eatingList.All(f => f.eatingCount > 0 && account.items.Any(it => it.referenceIndex == f.foodItemID && it.itemCount >= f.eatingCount));
-			if (unit < 0 || eatingList.Count == 0 || !enough)
-				return m_proxy.CG_RequestFoodEatingCancel(remote, m_reply, NotAllowed);
-
-			GameUnitInfo info = account.units[unit];
-			List<GameItemInfo> left = new List<GameItemInfo>();
-			foreach (FoodEatingInfo food in eatingList)
-			{
-				info.unitExp += CellInt(ReadRow("DB_item_info", food.foodItemID), 5) * food.eatingCount;
-				left.Add(new GameItemInfo { referenceIndex = food.foodItemID, itemType = ItemType.Item, itemCount = AddItem(account, food.foodItemID, -food.eatingCount) });
-			}
-			account.units[unit] = info;
-			return m_proxy.CG_RequestFoodEatingOK(remote, m_reply, new GameUnitLevelUpInfo { unitUUID = targetUnitUUID, resultUnitExp = info.unitExp }, left);
-		}
 		#endregion
 
 		#region Friends, mercenaries and visits

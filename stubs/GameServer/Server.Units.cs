@@ -15,7 +15,6 @@ namespace GameServer
 	public partial class Server
 	{
 		const PacketError NotOwned = (PacketError)110;
-		const PacketError NotEnoughJewel = (PacketError)111;
 		const PacketError QuestNotReady = (PacketError)112;
 
 		public const int SellPrice = 100;
@@ -47,8 +46,6 @@ namespace GameServer
 			m_stub.CG_SellEquipment = CG_SellEquipment;
 			m_stub.CG_RequestSmeltingEquipment = CG_RequestSmeltingEquipment;
 			m_stub.CG_RequestPromotionEquipment = CG_RequestPromotionEquipment;
-			m_stub.CG_SellItem = CG_SellItem;
-			m_stub.CG_SellGameItem = CG_SellGameItem;
 			m_stub.CG_BuyEquipmentSlot = CG_BuyEquipmentSlot;
 			m_stub.CG_RequestMainQuestInfo = CG_RequestMainQuestInfo;
 			m_stub.CG_RequestMainQuestAccept = CG_RequestMainQuestAccept;
@@ -521,34 +518,6 @@ namespace GameServer
 			equipment.requiredExp = 0;
 			SetEquipment(account, unit, index, equipment);
 			return m_proxy.CG_RequestPromotionEquipmentOK(remote, m_reply, equipmentUUID, equipment, bPremium, account.gold, account.jewel);
-		}
-
-		bool CG_SellItem(HostID remote, RmiContext rmiContext, List<SellItemInfo> itemList)
-		{
-			Account account = Own(remote);
-			if (account == null || itemList.Exists(i => i.itemCount <= 0 || ItemCount(account, i.referenceIndex) < i.itemCount))
-				return m_proxy.CG_SellItemCancel(remote, m_reply, account == null ? NotLoggedIn : NotOwned);
-			List<int> sold = new List<int>();
-			long soldGold = 0;
-			foreach (SellItemInfo item in itemList)
-			{
-				SetItemCount(account, item.referenceIndex, ItemCount(account, item.referenceIndex) - item.itemCount);
-				soldGold += SellPrice * item.itemCount;
-				sold.Add(item.referenceIndex);
-			}
-			account.gold += soldGold;
-			return m_proxy.CG_SellItemOK(remote, m_reply, soldGold, account.gold, sold);
-		}
-
-		/// <summary>The reply's count is what is left of the item.</summary>
-		bool CG_SellGameItem(HostID remote, RmiContext rmiContext, int referenceIndex, int count)
-		{
-			Account account = Own(remote);
-			if (account == null || count <= 0 || ItemCount(account, referenceIndex) < count)
-				return m_proxy.CG_SellGameItemCancel(remote, m_reply, account == null ? NotLoggedIn : NotOwned);
-			int left = SetItemCount(account, referenceIndex, ItemCount(account, referenceIndex) - count);
-			account.gold += SellPrice * count;
-			return m_proxy.CG_SellGameItemOK(remote, m_reply, account.gold, referenceIndex, left);
 		}
 
 		bool CG_BuyEquipmentSlot(HostID remote, RmiContext rmiContext)
