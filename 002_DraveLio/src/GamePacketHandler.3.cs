@@ -1278,7 +1278,6 @@ public partial class GamePacketHandler
 		App.Instance.ProcessItemResultInfo(resultInfo2);
 		int clearedQuestIndex = App.Instance.m_mainQuestData != null ? App.Instance.m_mainQuestData.QuestIndex : 0;
 		App.Instance.m_mainQuestData = new MainQuestData(nextQuestIndex);
-		App.Instance.m_isFirstClearQuest = false;
 		PageMainQuestClear page = HasPanels ? Util.GetPanelComponent<PageMainQuestClear>("MainQuestClear") : null;
 		if (page != null)
 		{

@@ -319,7 +319,7 @@ namespace GameServer
 			List<Guid> materials = new List<Guid> { materialUUID1, materialUUID2 };
 			if (account == null || materialUUID1 == materialUUID2 || !OwnsAll(account, materials))
 				return m_proxy.CG_RequestGameUnitCombineCancel(remote, m_reply, account == null ? NotLoggedIn : NotOwned);
-			GameUnitInfo unit = NewUnit(account.units[FindUnit(account, materialUUID1)].referenceIndex);
+			GameUnitInfo unit = NewUnit(account.units[FindUnit(account, materialUUID1)].referenceIndex, 1);
 			RemoveUnits(account, materials);
 			account.units.Add(unit);
 			return m_proxy.CG_RequestGameUnitCombineOK(remote, m_reply, unit, materialUUID1, materialUUID2, account.gold);
@@ -398,7 +398,7 @@ namespace GameServer
 			if (account == null || baseid <= 0 || !OwnsAll(account, materialList))
 				return m_proxy.CG_RequestSoulCombineStartCancel(remote, m_reply, account == null ? NotLoggedIn : NotOwned);
 			RemoveUnits(account, materialList);
-			GameUnitInfo unit = NewUnit(baseid);
+			GameUnitInfo unit = NewUnit(baseid, 1);
 			account.units.Add(unit);
 			return m_proxy.CG_RequestSoulCombineStartOK(remote, m_reply, unit, materialList, account.gold);
 		}
