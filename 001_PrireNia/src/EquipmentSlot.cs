@@ -12,4 +12,11 @@ public enum EquipmentSlot : int
 	TotalCount,
 	All,
 	None,
+	// the names the equipment table's part column reads as (Util.GetEnumType upper-cases it)
+	WEAPON = Weapon,
+	SUBWEAPON = Secondary,
+	HELMET = Helmet,
+	ARMOR = Armor,
+	BOOTS = Boots,
+	ACCESSORY = Accessory,
 }
