@@ -32,8 +32,6 @@ namespace GameServer
 		class Guild
 		{
 			public GuildInfo info;
-			public readonly List<Account> members = new List<Account>();
-			public readonly List<Account> applicants = new List<Account>();
 			public readonly List<GuildChat> chat = new List<GuildChat>();
 			public GuildBattleMatchStatus battleStatus;
 			public readonly List<int> attackBuffs = new List<int>();
@@ -131,24 +129,32 @@ namespace GameServer
 			member.userExp = account.exp;
 			member.contribPoint = account.guildContribPoint;
 			member.accumGuildMoney = account.guildAccumMoney;
-			member.lastAttendanceMinAgo = account.guildAttendance == default(DateTime) ? int.MaxValue : (int)(DateTime.UtcNow - account.guildAttendance).TotalMinutes;
+			// Never attended reads as a day ago.
+			member.lastAttendanceMinAgo = account.guildAttendance == default(DateTime) ? 1440 : (int)(DateTime.UtcNow - account.guildAttendance).TotalMinutes;
 			return member;
 		}
 
-		static GuildInfo Info(Guild guild)
+		/// <summary>The guild's members (or applicants): the accounts that name it, by their grade.</summary>
+		List<Account> Members(Guild guild, bool applicants = false)
+		{
+			lock (m_accounts)
+				return m_accounts.Values.Where(a => a.guildUUID == guild.info.guildUUID
+					&& (applicants ? a.guildGrade == GuildMemberGrade.Applicant : a.guildGrade >= GuildMemberGrade.NormalMember)).ToList();
+		}
+
+		GuildInfo Info(Guild guild)
 		{
 			GuildInfo info = guild.info;
-			Account master = guild.members.FirstOrDefault(m => m.guildGrade == GuildMemberGrade.Master);
+			List<Account> members = Members(guild);
+			Account master = members.FirstOrDefault(m => m.guildGrade == GuildMemberGrade.Master);
 			info.guildMasterName = master != null ? master.nickname : "";
-			info.memberCount = (short)guild.members.Count;
-			info.applicantCount = (short)guild.applicants.Count;
+			info.memberCount = (short)members.Count;
+			info.applicantCount = (short)Members(guild, true).Count;
 			return info;
 		}
 
-		static void Leave(Guild guild, Account account)
+		static void Leave(Account account)
 		{
-			guild.members.Remove(account);
-			guild.applicants.Remove(account);
 			account.guildUUID = Guid.Empty;
 			account.guildGrade = GuildMemberGrade.None;
 		}
@@ -181,7 +187,7 @@ namespace GameServer
 				return m_proxy.CG_RequestGuildRecommendedListCancel(remote, m_reply, NotLoggedIn);
 			lock (m_guilds)
 				return m_proxy.CG_RequestGuildRecommendedListOK(remote, m_reply,
-					m_guilds.Values.Where(g => g.members.Count < GuildMaxMembers && !g.members.Contains(account)).Take(10).Select(Info).ToList());
+					m_guilds.Values.Where(g => Members(g).Count < GuildMaxMembers && g.info.guildUUID != account.guildUUID).Take(10).Select(Info).ToList());
 		}
 
 		bool CG_RequestGuildSearchByName(HostID remote, RmiContext rmiContext, string guildName)
@@ -203,7 +209,7 @@ namespace GameServer
 			{
 				if (account == null || !m_guilds.TryGetValue(guildUUID, out guild))
 					return m_proxy.CG_RequestGuildMemberListCancel(remote, m_reply, account == null ? NotLoggedIn : NotFound);
-				return m_proxy.CG_RequestGuildMemberListOK(remote, m_reply, guild.members.Select(Member).ToList());
+				return m_proxy.CG_RequestGuildMemberListOK(remote, m_reply, Members(guild).Select(Member).ToList());
 			}
 		}
 
@@ -217,7 +223,7 @@ namespace GameServer
 				Guild guild = GuildOf(account);
 				if (guild == null || guild.info.guildUUID != guildUUID || !IsManager(account))
 					return m_proxy.CG_RequestGuildApplicantListCancel(remote, m_reply, NotAllowed);
-				return m_proxy.CG_RequestGuildApplicantListOK(remote, m_reply, guild.applicants.Select(Member).ToList());
+				return m_proxy.CG_RequestGuildApplicantListOK(remote, m_reply, Members(guild, true).Select(Member).ToList());
 			}
 		}
 
@@ -235,18 +241,27 @@ namespace GameServer
 				if (string.IsNullOrEmpty(setupInfo.guildName) || m_guilds.Values.Any(g => string.Equals(g.info.guildName, setupInfo.guildName, StringComparison.OrdinalIgnoreCase)))
 					return m_proxy.CG_RequestGuildCreateCancel(remote, m_reply, NameTaken);
 
-				Guild applied = GuildOf(account);
-				if (applied != null) Leave(applied, account);
+				account.gold -= GuildCreateGold;
+				Guild guild = m_guilds[CreateGuild(account, setupInfo)];
+				return m_proxy.CG_RequestGuildCreateOK(remote, m_reply, Info(guild), Member(account), account.gold);
+			}
+		}
+
+		/// <summary>A new guild with this account as its master (what CG_RequestGuildCreate makes); tests may make one before logging in.</summary>
+		public Guid CreateGuild(Account master, GuildSetupInfo setupInfo)
+		{
+			lock (m_guilds)
+			{
+				Guild applied = GuildOf(master);
+				if (applied != null) Leave(master);
 				Guild guild = new Guild();
 				guild.info.guildUUID = Guid.NewGuid();
 				guild.info.guildName = setupInfo.guildName;
 				Setup(guild, setupInfo);
 				m_guilds[guild.info.guildUUID] = guild;
-				account.gold -= GuildCreateGold;
-				account.guildUUID = guild.info.guildUUID;
-				account.guildGrade = GuildMemberGrade.Master;
-				guild.members.Add(account);
-				return m_proxy.CG_RequestGuildCreateOK(remote, m_reply, Info(guild), Member(account), account.gold);
+				master.guildUUID = guild.info.guildUUID;
+				master.guildGrade = GuildMemberGrade.Master;
+				return guild.info.guildUUID;
 			}
 		}
 
@@ -269,8 +284,8 @@ namespace GameServer
 				Guild guild = GuildOf(account);
 				if (guild == null || account.guildGrade != GuildMemberGrade.Master)
 					return m_proxy.CG_RequestGuildDisbandCancel(remote, m_reply, NotAllowed);
-				foreach (Account member in guild.members.Concat(guild.applicants).ToList())
-					Leave(guild, member);
+				foreach (Account member in Members(guild).Concat(Members(guild, true)))
+					Leave(member);
 				m_guilds.Remove(guild.info.guildUUID);
 				return m_proxy.CG_RequestGuildDisbandOK(remote, m_reply, Member(account));
 			}
@@ -287,20 +302,11 @@ namespace GameServer
 					return m_proxy.CG_RequestGuildJoinCancel(remote, m_reply, account == null ? NotLoggedIn : NotFound);
 				if (account.guildUUID != Guid.Empty)
 					return m_proxy.CG_RequestGuildJoinCancel(remote, m_reply, NotAllowed);
-				if (guild.members.Count >= GuildMaxMembers)
+				if (Members(guild).Count >= GuildMaxMembers)
 					return m_proxy.CG_RequestGuildJoinCancel(remote, m_reply, PacketError.GuildNotEnough_GuildJoin);
 				account.guildUUID = guildUUID;
-				if (guild.info.joiningApprovalType == GuildJoiningApprovalType.Free)
-				{
-					account.guildGrade = GuildMemberGrade.NormalMember;
-					guild.members.Add(account);
-				}
-				else
-				{
-					account.guildGrade = GuildMemberGrade.Applicant;
-					guild.applicants.Add(account);
-				}
-				return m_proxy.CG_RequestGuildJoinOK(remote, m_reply, Member(account));
+				account.guildGrade = guild.info.joiningApprovalType == GuildJoiningApprovalType.Free ? GuildMemberGrade.NormalMember : GuildMemberGrade.Applicant;
+					return m_proxy.CG_RequestGuildJoinOK(remote, m_reply, Member(account));
 			}
 		}
 
@@ -312,39 +318,37 @@ namespace GameServer
 			lock (m_guilds)
 			{
 				Guild guild = GuildOf(account);
-				Account dest = guild == null ? null : guild.members.Concat(guild.applicants).FirstOrDefault(m => m.uuid == destMemberUUID);
+				Account dest = guild == null ? null : Members(guild).Concat(Members(guild, true)).FirstOrDefault(m => m.uuid == destMemberUUID);
 				if (dest == null || !Manage(guild, account, action, dest))
 					return m_proxy.CG_RequestGuildMemberManageCancel(remote, m_reply, NotAllowed);
 				return m_proxy.CG_RequestGuildMemberManageOK(remote, m_reply, action, Member(account), Member(dest));
 			}
 		}
 
-		static bool Manage(Guild guild, Account own, GuildMemberManageAction action, Account dest)
+		bool Manage(Guild guild, Account own, GuildMemberManageAction action, Account dest)
 		{
 			bool isApplicant = dest.guildGrade == GuildMemberGrade.Applicant;
 			switch (action)
 			{
 			case GuildMemberManageAction.Leave:
 				if (dest != own || isApplicant || own.guildGrade == GuildMemberGrade.Master) return false;
-				Leave(guild, own);
+				Leave(own);
 				return true;
 			case GuildMemberManageAction.JoinRequestCancel:
 				if (dest != own || !isApplicant) return false;
-				Leave(guild, own);
+				Leave(own);
 				return true;
 			case GuildMemberManageAction.JoinRequestApprove:
-				if (!IsManager(own) || !isApplicant || guild.members.Count >= GuildMaxMembers) return false;
-				guild.applicants.Remove(dest);
-				guild.members.Add(dest);
+				if (!IsManager(own) || !isApplicant || Members(guild).Count >= GuildMaxMembers) return false;
 				dest.guildGrade = GuildMemberGrade.NormalMember;
 				return true;
 			case GuildMemberManageAction.JoinRequestRefuse:
 				if (!IsManager(own) || !isApplicant) return false;
-				Leave(guild, dest);
+				Leave(dest);
 				return true;
 			case GuildMemberManageAction.KickOut:
 				if (!IsManager(own) || isApplicant || dest.guildGrade >= own.guildGrade) return false;
-				Leave(guild, dest);
+				Leave(dest);
 				return true;
 			case GuildMemberManageAction.GradeUp:
 				if (own.guildGrade != GuildMemberGrade.Master || dest.guildGrade != GuildMemberGrade.NormalMember) return false;
@@ -431,7 +435,7 @@ namespace GameServer
 				Guild guild = GuildOf(account);
 				if (guild == null || !IsManager(account) || guild.info.cheerUpRemainSec > 0)
 					return m_proxy.CG_RequestGuildCheerUpCancel(remote, m_reply, NotAllowed);
-				int cost = useFree ? 0 : guild.members.Count;
+				int cost = useFree ? 0 : Members(guild).Count;
 				if (guild.info.guildMoney < cost)
 					return m_proxy.CG_RequestGuildCheerUpCancel(remote, m_reply, PacketError.DoNotEnoughtGuildAssets);
 				guild.info.guildMoney -= cost;
@@ -469,7 +473,9 @@ namespace GameServer
 				chat.seq = ++m_chatSeq;
 				chat.chatType = GuildChatType.Chat;
 				chat.senderUUID = account.uuid;
-				chat.message = message;
+				// ItemChat reads a chat line as a JSON object of the sender's level, name, grade and message.
+				chat.message = JsonSerializer.Serialize(new Dictionary<string, object> {
+					{ "lv", UserLevel(account.exp) }, { "name", account.nickname }, { "grade", (int)account.guildGrade }, { "msg", message } });
 				chat.chatUTCTime = DateTime.UtcNow;
 				guild.chat.Add(chat);
 				return m_proxy.CG_RequestGuildChatEnterOK(remote, m_reply, chat);
@@ -619,7 +625,7 @@ namespace GameServer
 			info.guildUUID = guild.info.guildUUID;
 			info.guildName = guild.info.guildName;
 			info.guildExp = guild.info.exp;
-			info.guildUserCount = guild.members.Count;
+			info.guildUserCount = Members(guild).Count;
 			info.guildUserMaxCount = GuildMaxMembers;
 			info.emblem = guild.info.emblemIdx;
 			info.buffInfo.attackBuffList = new List<int>(guild.attackBuffs);
@@ -672,7 +678,7 @@ namespace GameServer
 			{
 				List<GuildBattleRankInfo> ranks = m_guilds.Values.OrderByDescending(g => g.info.exp).Select((g, i) => new GuildBattleRankInfo
 				{
-					guildEmblem = g.info.emblemIdx, guildName = g.info.guildName, guildMemberCount = g.members.Count,
+					guildEmblem = g.info.emblemIdx, guildName = g.info.guildName, guildMemberCount = Members(g).Count,
 					guildMaxMemberCount = GuildMaxMembers, guildExp = g.info.exp, ranking = i + 1
 				}).ToList();
 				return m_proxy.CG_RequestGuildBattleTopRankerListOK(remote, m_reply, isTop, ranks);
@@ -734,7 +740,7 @@ namespace GameServer
 			lock (m_guilds)
 			{
 				Guild guild = OwnGuild(Own(remote), guildUUID);
-				Account member = guild == null ? null : guild.members.FirstOrDefault(m => m.uuid == memberUUID);
+				Account member = guild == null ? null : Members(guild).FirstOrDefault(m => m.uuid == memberUUID);
 				if (member == null)
 					return m_proxy.CG_RequestGuildBattleMemberUnitInfoCancel(remote, m_reply, NotFound);
 				GuildBattleMemberDefenceTeamInfo team = new GuildBattleMemberDefenceTeamInfo();
@@ -757,7 +763,7 @@ namespace GameServer
 				Guild guild = OwnGuild(account, guildUUID);
 				if (guild == null || !IsManager(account) || guild.battleStatus == GuildBattleMatchStatus.Join || guild.battleStatus == GuildBattleMatchStatus.Battle)
 					return m_proxy.CG_RequestGuildBattleJoinCancel(remote, m_reply, NotAllowed);
-				if (defenseUsers.Count == 0 || defenseUsers.Any(d => !guild.members.Any(m => m.uuid == d.userUUID)))
+				if (defenseUsers.Count == 0 || defenseUsers.Any(d => !Members(guild).Any(m => m.uuid == d.userUUID)))
 					return m_proxy.CG_RequestGuildBattleJoinCancel(remote, m_reply, PacketError.GuildNotEnough_GuildMember);
 				guild.battleStatus = GuildBattleMatchStatus.Join;
 				return m_proxy.CG_RequestGuildBattleJoinOK(remote, m_reply, guild.battleStatus, BattleLobby(guild));
@@ -771,7 +777,7 @@ namespace GameServer
 				Guild guild = OwnGuild(Own(remote), guildUUID);
 				if (guild == null)
 					return m_proxy.CG_RequestGuildBattleContributeCancel(remote, m_reply, PacketError.NotExistGuildWarInfo);
-				return m_proxy.CG_RequestGuildBattleContributeOK(remote, m_reply, guildUUID, guild.members.Select(m => new GuildBattleMemberContributeData
+				return m_proxy.CG_RequestGuildBattleContributeOK(remote, m_reply, guildUUID, Members(guild).Select(m => new GuildBattleMemberContributeData
 				{
 					userName = m.nickname, userGrade = m.guildGrade, userExp = m.exp
 				}).ToList());
@@ -791,6 +797,15 @@ namespace GameServer
 				if (!doc.RootElement.TryGetProperty(seq.ToString(), out row)) return null;
 				return row.EnumerateArray().Select(c => c.ValueKind == JsonValueKind.String ? Encoding.UTF8.GetString(Convert.FromBase64String(c.GetString())) : null).ToArray();
 			}
+		}
+
+		/// <summary>The user level DB_exp gives this exp: the first level whose user_exp is above it.</summary>
+		int UserLevel(int exp)
+		{
+			int level = 1;
+			for (string[] row; (row = ReadRow("DB_exp", level)) != null; level++)
+				if (exp < CellInt(row, 1)) return level;
+			return Math.Max(1, level - 1);
 		}
 
 		static int CellInt(string[] row, int column)

@@ -9,6 +9,9 @@ public class SocialTests
 {
 	static T Add<T>(string name = null) where T : Component { return new GameObject(name ?? typeof(T).Name).AddComponent<T>(); }
 
+	// The lobby scene's camera, which popups and the panel manager hang under.
+	static void Camera() { Add<UnityEngine.Camera>("Main Camera").tag = "MainCamera"; }
+
 	// Bob, another player of the same server, is already the user's friend on both sides.
 	static GameServer.Account Befriend(GameServer.Server server, GameServer.Account me)
 	{
@@ -20,6 +23,36 @@ public class SocialTests
 		App.Instance.m_friendSystem.RequestGameFriendList();
 		Harness.Settle();
 		return bob;
+	}
+
+	// A grid whose rows are copies of a prefab carrying TItem, under the view's grid panel.
+	static GridManager Grid<TItem>(GameObject panel) where TItem : Component
+	{
+		var grid = new GameObject("Grid").AddComponent<GridManager>();
+		grid.transform.parent = panel.transform;
+		grid.m_prefab = new GameObject(typeof(TItem).Name);
+		grid.m_prefab.AddComponent<TItem>();
+		return grid;
+	}
+
+	// The guild screen with its sub views, as the Guild prefab wires them.
+	static PageGuild GuildPage()
+	{
+		Camera();
+		var page = Add<PageGuild>();
+		page.m_searchGuild = Add<GuildSearchView>();
+		page.m_createAndChangeGuild = Add<GuildCreateAndChangeView>();
+		page.m_createAndChangeGuild.m_guildDescription.gameObject.AddComponent<UILabel>();
+		page.m_createAndChangeGuild.m_guildNotice.gameObject.AddComponent<UILabel>();
+		page.m_guildInfo = Add<GuildInfoView>();
+		page.m_guildMemberList = Add<GuildMemberListView>();
+		page.m_guildJoinRequestListView = Add<GuildJoinRequestListView>();
+		return page;
+	}
+
+	static Guid MakeGuild(GameServer.Server server, GameServer.Account master, GuildJoiningApprovalType approval = GuildJoiningApprovalType.Free)
+	{
+		return server.CreateGuild(master, new GuildSetupInfo { guildName = "Knights", description = "", noticeMessage = "", joiningApprovalType = approval });
 	}
 
 	static void Done()
@@ -73,7 +106,7 @@ public class SocialTests
 		using var server = Harness.LogIn(a => { me = a; a.nickname = "Me"; });
 		GameServer.Account bob = Befriend(server, me);
 		bob.exp = 1234;
-		Add<Camera>("Main Camera").tag = "MainCamera";
+		Camera();
 		Add<AutoShowScreen>();
 		Add<sgs_PanelManager>();
 
@@ -85,6 +118,152 @@ public class SocialTests
 		Assert.True(App.Instance.IsVisitFriendLobby);
 		Assert.Equal("Bob", App.Instance.m_friendSystem.VisitFriendLobbyInfo.Nickname);
 		Assert.Equal(1234, App.Instance.m_friendSystem.VisitFriendLobbyInfo.Exp);
+		Done();
+	}
+
+	[Fact]
+	public void CreatingAGuildMakesTheUserItsMasterForItsPrice()
+	{
+		GameServer.Account me = null;
+		using var server = Harness.LogIn(a => { me = a; a.nickname = "Me"; a.gold = 350000; });
+		App.Instance.m_userData.Gold = 350000;
+		PageGuild page = GuildPage();
+
+		page.m_createAndChangeGuild.m_guildName.value = "Knights";
+		page.m_createAndChangeGuild.m_guildDescription.value = "Brave";
+		page.m_createAndChangeGuild.m_guildNotice.value = "Hi";
+		page.m_createAndChangeGuild.OnClickCreateGuild();
+		Harness.Settle();
+
+		Assert.Equal(50000, me.gold);
+		Assert.Equal(50000, App.Instance.m_userData.Gold);
+		Assert.Equal(GuildMemberGrade.Master, App.Instance.m_ownGuildMemberInfo.userGrade);
+		Assert.Equal(me.guildUUID, App.Instance.m_ownGuildInfo.guildUUID);
+		Assert.Equal("Knights", page.m_guildInfo.m_guildName.text);
+		Assert.True(page.m_guildInfo.m_guildDisband.gameObject.activeSelf);
+		Done();
+	}
+
+	[Fact]
+	public void JoiningAGuildThatAsksForApprovalShowsItWithTheCancelButton()
+	{
+		GameServer.Account me = null;
+		using var server = Harness.LogIn(a => { me = a; a.nickname = "Me"; });
+		GameServer.Account bob = server.CreateAccount(Guid.NewGuid());
+		bob.nickname = "Bob";
+		Guid guild = MakeGuild(server, bob, GuildJoiningApprovalType.Request);
+		PageGuild page = GuildPage();
+		page.OnShow();
+		Harness.Settle();
+
+		page.m_guildInfo.m_guildInfo = new GuildInfo { guildUUID = guild };
+		page.m_guildInfo.RequestGuildJoin();
+		Harness.Settle();
+
+		Assert.Equal(GuildMemberGrade.Applicant, me.guildGrade);
+		Assert.Equal(GuildMemberGrade.Applicant, App.Instance.m_ownGuildMemberInfo.userGrade);
+		Assert.Equal("Bob", page.m_guildInfo.m_guildMasterName.text);
+		Assert.True(page.m_guildInfo.m_guildJoinCancel.gameObject.activeSelf);
+		Assert.False(page.m_guildInfo.m_guildJoin.gameObject.activeSelf);
+		Assert.Equal(Guid.Empty, App.Instance.m_ownGuildInfo.guildUUID);
+		Done();
+	}
+
+	[Fact]
+	public void AttendingTheGuildAddsToItsExp()
+	{
+		GameServer.Account me = null;
+		using var server = Harness.LogIn(a => { me = a; a.nickname = "Me"; });
+		MakeGuild(server, me);
+		PageGuild page = GuildPage();
+		page.OnShow();
+		Harness.Settle();
+
+		page.m_guildInfo.OnClickAttendance();
+		Harness.Settle();
+
+		Assert.Equal(1, App.Instance.m_ownGuildInfo.exp);
+		Assert.Equal("1 EXP", page.m_guildInfo.m_guildExp.text);
+		Assert.Equal(0, App.Instance.m_ownGuildMemberInfo.lastAttendanceMinAgo);
+		Assert.Equal(DateTime.UtcNow.Date, me.guildAttendance.Date);
+		Done();
+	}
+
+	[Fact]
+	public void AMasterApprovesAnApplicantFromTheRequestList()
+	{
+		GameServer.Account me = null;
+		using var server = Harness.LogIn(a => { me = a; a.nickname = "Me"; });
+		Guid guild = MakeGuild(server, me, GuildJoiningApprovalType.Request);
+		GameServer.Account bob = server.CreateAccount(Guid.NewGuid());
+		bob.nickname = "Bob";
+		bob.guildUUID = guild;
+		bob.guildGrade = GuildMemberGrade.Applicant;
+		PageGuild page = GuildPage();
+		GridManager grid = Grid<ItemGuildJoinRequestMember>(page.m_guildJoinRequestListView.m_gridPanel);
+		page.OnShow();
+		Harness.Settle();
+
+		page.OnClickGuildJoinRequestListView();
+		Harness.Settle();
+		var row = grid.ITEMS.Single().GetComponent<ItemGuildJoinRequestMember>();
+		Assert.Equal(bob.uuid, row.UserUUID);
+		Assert.Equal("Bob", row.m_nickname.text);
+
+		row.OnClickJoinAccept();
+		Harness.Settle();
+
+		Assert.Equal(GuildMemberGrade.NormalMember, bob.guildGrade);
+		Assert.Equal(0, grid.Count);
+		Done();
+	}
+
+	[Fact]
+	public void AGuildChatMessageComesBackIntoTheChatList()
+	{
+		GameServer.Account me = null;
+		using var server = Harness.LogIn(a => { me = a; a.nickname = "Me"; });
+		MakeGuild(server, me);
+		PacketManager.Instance.gameClient.RequestGuildOwnUserInfo();
+		Harness.Settle();
+		Camera();
+		var chatting = Add<PageChatting>();
+		chatting.m_chatView = Add<ChatView>();
+		GridManager grid = Grid<ItemChat>(chatting.m_chatView.m_gridPanel);
+
+		chatting.m_chatView.m_messageInput.value = "hello \"all\"";
+		chatting.m_chatView.OnClickSendMessage();
+		Harness.Settle();
+
+		ItemChat line = grid.ITEMS.Single().GetComponent<ItemChat>();
+		Assert.Equal("Me", line.m_name.text);
+		Assert.Equal("hello all", line.m_message.text);
+		Assert.Equal("Lv.1", line.m_level.text);
+		Done();
+	}
+
+	[Fact]
+	public void TheGuildWarLobbyShowsTheOwnGuild()
+	{
+		GameServer.Account me = null;
+		using var server = Harness.LogIn(a => { me = a; a.nickname = "Me"; });
+		MakeGuild(server, me);
+		GameServer.Account bob = server.CreateAccount(Guid.NewGuid());
+		bob.guildUUID = me.guildUUID;
+		bob.guildGrade = GuildMemberGrade.NormalMember;
+		PacketManager.Instance.gameClient.RequestGuildOwnUserInfo();
+		Harness.Settle();
+
+		Camera();
+		var lobby = Add<PageGuildWarLobby>();
+		lobby.OnShow();
+		Harness.Settle();
+
+		Assert.Equal(GAME_MODE.GUILDWAR, App.Instance.GameMode);
+		Assert.Equal("Knights", lobby.m_myGuildName.text);
+		Assert.Equal("2", lobby.m_myGuildCurMemberCount.text);
+		Assert.True(lobby.m_readyMode.activeSelf);
+		Assert.True(lobby.m_matchingButton.gameObject.activeSelf);
 		Done();
 	}
 }
