@@ -101,6 +101,8 @@ namespace GameServer
 			m_stub.CG_RequestFriendRecommendList = CG_RequestFriendRecommendList;
 			m_stub.CG_RequestFriendSearchName = CG_RequestFriendSearchName;
 			m_stub.CG_RequestFriendApply = CG_RequestFriendApply;
+			// No account of this server is linked to a Facebook PID (the platform stand-in never signs in to Facebook).
+			m_stub.CG_RequestFriendFacebookApply = (remote, ctx, pid) => m_proxy.CG_RequestFriendFacebookApplyCancel(remote, m_reply, Own(remote) == null ? NotLoggedIn : NotFound);
 			m_stub.CG_RequestFriendApprove = (remote, ctx, uuid) => FriendAnswer(remote, uuid, true);
 			m_stub.CG_RequestFriendRefuse = (remote, ctx, uuid) => FriendAnswer(remote, uuid, false);
 			m_stub.CG_RequestFriendRemove = CG_RequestFriendRemove;
@@ -879,7 +881,7 @@ namespace GameServer
 			return item.itemCount;
 		}
 
-		/// <summary>Each food adds its DB_item_info content value as exp; the reply lists what is left of each food.</summary>
+		/// <summary>Each food adds its DB_item_base result_val as exp (what ItemUnitEnhanceFood shows); the reply lists what is left of each food.</summary>
 		bool CG_RequestFoodEating(HostID remote, RmiContext rmiContext, Guid targetUnitUUID, List<FoodEatingInfo> eatingList, PacketSpecialtyType specialtyType, int specialtyValue)
 		{
 			Account account = Own(remote);
@@ -894,7 +896,7 @@ namespace GameServer
 			List<GameItemInfo> left = new List<GameItemInfo>();
 			foreach (FoodEatingInfo food in eatingList)
 			{
-				info.unitExp += CellInt(ReadRow("DB_item_info", food.foodItemID), 5) * food.eatingCount;
+				info.unitExp += CellInt(ReadRow("DB_item_base", food.foodItemID), 4) * food.eatingCount;
 				left.Add(new GameItemInfo { referenceIndex = food.foodItemID, itemType = ItemType.Item, itemCount = AddItem(account, food.foodItemID, -food.eatingCount) });
 			}
 			account.units[unit] = info;

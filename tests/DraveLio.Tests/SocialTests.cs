@@ -266,4 +266,66 @@ public class SocialTests
 		Assert.True(lobby.m_matchingButton.gameObject.activeSelf);
 		Done();
 	}
+
+	[Fact]
+	public void OrderingADishStartsItCooking()
+	{
+		GameServer.Account me = null;
+		using var server = Harness.LogIn(a => { me = a; a.nickname = "Me"; });
+		Camera();
+		var page = Add<PageRestaurant>();
+		GridManager grid = Grid<ItemRestaurant>(page.m_gridPanel);
+		// the row prefab's make button, found by name
+		new GameObject("Button_Make").AddComponent<UIButton>().transform.parent = grid.m_prefab.GetComponent<ItemRestaurant>().m_makeFood.transform;
+		page.OnShow();
+		Harness.Settle();
+		var dish = grid.ITEMS.Single().GetComponent<ItemRestaurant>();
+		Assert.Equal(1, dish.GetItemIndex());
+
+		dish.OnSetMake();
+		Harness.Settle();
+
+		Assert.True(me.restaurantReady[1] > DateTime.UtcNow.AddSeconds(590));
+		Assert.True(dish.m_makeTime.activeSelf);
+		Assert.False(dish.m_makeFood.activeSelf);
+		Assert.False(page.GetPacketChack());
+		Done();
+	}
+
+	[Fact]
+	public void RegisteringAMercenaryLendsThatUnitToFriends()
+	{
+		GameServer.Account me = null;
+		Guid unit = Guid.NewGuid();
+		using var server = Harness.LogIn(a => { me = a; a.nickname = "Me"; a.units.Add(new GameUnitInfo { uuid = unit, referenceIndex = 10010, unitExp = 650, unitRating = (RatingLevel)1, unitPromotion = (PromotionLevel)1 }); });
+		Camera();
+		var popup = Add<PageRegistConfirmMercenaryPopup>();
+		popup.SetData(new CardData(CardData.PLAYER_TYPE.CURRENT_PLAYER, unit.ToString(), 10010, 650, 1, 1));
+
+		popup.OnClickRegistOK();
+		Harness.Settle();
+
+		Assert.Equal(unit, me.mercenaryUUID);
+		Assert.True(App.Instance.m_friendSystem.IsRegisteredMercenaryUnit);
+		Assert.Equal(unit.ToString(), App.Instance.m_friendSystem.RegisteredMercenaryUnitUUID);
+		Done();
+	}
+
+	[Fact]
+	public void FacebookInvitesNeedTheFacebookSignIn()
+	{
+		GameServer.Account me = null;
+		using var server = Harness.LogIn(a => { me = a; a.nickname = "Me"; });
+		Camera();
+		Add<PageFriend>().OnClickFacebookInvite();
+		Harness.Settle();
+
+		// a desktop player is signed in to no Facebook account, so no Facebook friend is known to the server
+		App.Instance.m_friendSystem.RequestRequestFacebookFriend("1000123", "Ann");
+		Harness.Settle();
+
+		Assert.Empty(me.friends);
+		Assert.Equal(0, App.Instance.m_friendSystem.GameFriendCount);
+		Done();
+	}
 }
