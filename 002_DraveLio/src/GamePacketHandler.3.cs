@@ -621,9 +621,42 @@ public partial class GamePacketHandler
 		return true;
 	}
 	bool CG_RequestGuideBoardDeleteCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGuideBoardDeleteCancel", error); return true; }
-	bool CG_RequestLobbyRedDotOK(HostID remote, RmiContext rmiContext, LobbyRedDotData lobbyRedDotData) { Debug.Log("CG_RequestLobbyRedDotOK"); return true; }
+	bool CG_RequestLobbyRedDotOK(HostID remote, RmiContext rmiContext, LobbyRedDotData lobbyRedDotData)
+	{
+		UserData user = App.Instance.m_userData;
+		user.m_misstionCheck = lobbyRedDotData.leftTopMenu;
+		user.m_equipmentMissionAchievement = lobbyRedDotData.equipmentMissionInfo;
+		user.FreeCouponCount = lobbyRedDotData.freeCouponInfo.free;
+		user.FreePremiumCountCouponCount = lobbyRedDotData.freeCouponInfo.premiumFree;
+		user.m_freeCouponServerRemainTime = lobbyRedDotData.freeCouponInfo.remainSec;
+		user.m_freePremiunCouponServerRemainTime = lobbyRedDotData.freeCouponInfo.premiumRemainSec;
+		if (Lobby.Instance != null)
+		{
+			Lobby.Instance.CheckAchieveButtonState();
+			Lobby.Instance.CheckCalenderButtonState(lobbyRedDotData.leftTopMenu.bAttendance);
+			Lobby.Instance.CheckSoulGambleButtonState();
+		}
+		return true;
+	}
 	bool CG_RequestLobbyRedDotCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestLobbyRedDotCancel", error); return true; }
-	bool CG_RequestOwnSpecialStageInfosOK(HostID remote, RmiContext rmiContext, List<StageInfo> weekStageList, BattleStageLevel weekStageLevel, short weektotalPlayCount, List<StageInfo> unityStageList, BattleStageLevel unityStageLevel, short unitytotalPlayCount, List<ExplorerStageInfo> explorerStageList, BattleStageLevel explorerStageLevel, short explorertotalPlayCount) { Debug.Log("CG_RequestOwnSpecialStageInfosOK"); return true; }
+	bool CG_RequestOwnSpecialStageInfosOK(HostID remote, RmiContext rmiContext, List<StageInfo> weekStageList, BattleStageLevel weekStageLevel, short weektotalPlayCount, List<StageInfo> unityStageList, BattleStageLevel unityStageLevel, short unitytotalPlayCount, List<ExplorerStageInfo> explorerStageList, BattleStageLevel explorerStageLevel, short explorertotalPlayCount)
+	{
+		App.Instance.m_weekStageInfoList = weekStageList;
+		App.Instance.m_weekStagePossibleLevel = weekStageLevel;
+		App.Instance.m_unityStageInfoList = unityStageList;
+		App.Instance.m_unityStagePossibleLevel = unityStageLevel;
+		App.Instance.m_explorerStageInfoList = explorerStageList;
+		if (PageMapSpecialWeek.Instance != null) PageMapSpecialWeek.Instance.UpdateSpecialWeekMap();
+		if (PageMapSpecialUnityStone.Instance != null) PageMapSpecialUnityStone.Instance.UpdateSpecialUnityMap();
+		if (PageMapSpecialExplorer.Instance != null) PageMapSpecialExplorer.Instance.UpdateSpecialExplorerMap();
+		if (Lobby.Instance != null)
+		{
+			Lobby.Instance.CheckSpecialWeekButtonState();
+			Lobby.Instance.CheckSpecialUnityButtonState();
+			Lobby.Instance.CheckSpecialExplorerButtonState();
+		}
+		return true;
+	}
 	bool CG_RequestOwnSpecialStageInfosCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestOwnSpecialStageInfosCancel", error); return true; }
 	bool CG_RequestGuildBattleLobbyInfoOK(HostID remote, RmiContext rmiContext, GuildBattleLobbyInfo lobbyInfo)
 	{
