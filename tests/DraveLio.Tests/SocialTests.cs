@@ -328,4 +328,27 @@ public class SocialTests
 		Assert.Equal(0, App.Instance.m_friendSystem.GameFriendCount);
 		Done();
 	}
+
+	[Fact]
+	public void CollectingADishBeforeItIsDoneIsRefusedAndFreesThePage()
+	{
+		GameServer.Account me = null;
+		using var server = Harness.LogIn(a => { me = a; a.nickname = "Me"; a.restaurantReady[1] = DateTime.UtcNow.AddMinutes(5); });
+		Camera();
+		var page = Add<PageRestaurant>();
+		GridManager grid = Grid<ItemRestaurant>(page.m_gridPanel);
+		page.OnShow();
+		Harness.Settle();
+		var dish = grid.ITEMS.Single().GetComponent<ItemRestaurant>();
+		Assert.True(dish.m_makeTime.activeSelf);
+
+		dish.OnClickReward();
+		Harness.Settle();
+
+		Assert.True(me.restaurantReady.ContainsKey(1));
+		Assert.Empty(me.items);
+		Assert.Null(App.Instance.GetItemData(401));
+		Assert.False(page.GetPacketChack());
+		Done();
+	}
 }
