@@ -200,13 +200,13 @@ public partial class GamePacketHandler
 		if (index >= 0) stages[index] = currentStageInfo;
 		for (int i = 0; i < clearInfoList.Count; ++i)
 		{
+			// the user's exp arrives with GC_NotifyUserExpUpdate
 			user.Gold += clearInfoList[i].ingameGold;
-			user.Exp += clearInfoList[i].userExp;
 			AddItems(clearInfoList[i].resultCard);
 		}
 		PageStoryStage stagePage = Object.FindObjectOfType<PageStoryStage>();
 		if (stagePage != null) stagePage.UpdateClearTicketCount();
-		PageStoryClearTicketReward rewardPage = ShowPage<PageStoryClearTicketReward>("StoryClearTicketReward");
+		PageStoryClearTicketReward rewardPage = ShowPage<PageStoryClearTicketReward>("StoryStageClearTicket");
 		if (rewardPage != null) rewardPage.SetStoryRewardList(prevStamina, clearInfoList);
 		return true;
 	}
@@ -245,7 +245,7 @@ public partial class GamePacketHandler
 			AddItems(clearInfoList[i].resultCard);
 		PageStoryStage stagePage = Object.FindObjectOfType<PageStoryStage>();
 		if (stagePage != null) stagePage.UpdateClearTicketCount();
-		PageStoryClearTicketReward rewardPage = ShowPage<PageStoryClearTicketReward>("StoryClearTicketReward");
+		PageStoryClearTicketReward rewardPage = ShowPage<PageStoryClearTicketReward>("StoryStageClearTicket");
 		if (rewardPage != null) rewardPage.SetExplorerRewardList(prevStaminaKey, clearInfoList);
 		return true;
 	}
@@ -949,6 +949,7 @@ public partial class GamePacketHandler
 		unit.unitPromotion = info.unitPromotion;
 		unit.lockFlag = info.isSafeLocked ? 1 : 0;
 		unit.activeSkillLevel = info.activeSkillLevel;
+		unit.equipmentList = new EquipmentInfo[0];
 		return new TowerData(new CardData(CardData.PLAYER_TYPE.CURRENT_PLAYER, unit), 0);
 	}
 
