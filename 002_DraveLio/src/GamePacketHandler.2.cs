@@ -373,6 +373,10 @@ public partial class GamePacketHandler
 		m_s2cStub.CG_RequestCurrentRandomMatchClearOK = CG_RequestCurrentRandomMatchClearOK;
 		m_s2cStub.CG_RequestCurrentRandomMatchClearCancel = CG_RequestCurrentRandomMatchClearCancel;
 		m_s2cStub.GC_NotifyLeagueReward = GC_NotifyLeagueReward;
+		m_s2cStub.CG_RequestPvpHistoryRewardOK = CG_RequestPvpHistoryRewardOK;
+		m_s2cStub.CG_RequestPvpHistoryRewardCancel = CG_RequestPvpHistoryRewardCancel;
+		m_s2cStub.CG_RequestLeagueJoinDummyOK = CG_RequestLeagueJoinDummyOK;
+		m_s2cStub.CG_RequestLeagueJoinDummyCancel = CG_RequestLeagueJoinDummyCancel;
 
 		// Tower, deployment, item list, revenge match and opponent visit replies.
 		Debug.Log("Initialize GamePacketHandler.22");

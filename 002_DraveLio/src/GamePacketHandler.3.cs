@@ -442,7 +442,22 @@ public partial class GamePacketHandler
 	bool CG_RequestCurrentRandomMatchStartCancel(HostID remote, RmiContext rmiContext, PacketError error) { return StartCancel("CG_RequestCurrentRandomMatchStartCancel", error); }
 	bool CG_RequestCurrentRandomMatchClearOK(HostID remote, RmiContext rmiContext, PVPStageClearResult clearResult) { IngameResult.i.AckClearOKPvp(clearResult); return true; }
 	bool CG_RequestCurrentRandomMatchClearCancel(HostID remote, RmiContext rmiContext, PacketError error) { return ClearCancel("CG_RequestCurrentRandomMatchClearCancel", error); }
-	bool GC_NotifyLeagueReward(HostID remote, RmiContext rmiContext) { Debug.Log("GC_NotifyLeagueReward"); return true; }
+	bool GC_NotifyLeagueReward(HostID remote, RmiContext rmiContext)
+	{
+		// the league was settled: the PvP page shows the new league and points
+		if (PagePvp.Instance != null) PacketManager.Instance.gameClient.RequestOwnRank();
+		return true;
+	}
+	bool CG_RequestPvpHistoryRewardOK(HostID remote, RmiContext rmiContext, int rewardGold, long ownedGold, int rewardJewel, int ownedJewel, PvpHistoryInfo PvpHistoryInfo)
+	{
+		App.Instance.m_userData.Gold = ownedGold;
+		App.Instance.m_userData.UpdateJewel(ownedJewel);
+		if (Object.FindObjectOfType<PagePvpLeagueInfo>() != null) PacketManager.Instance.gameClient.RequestPvpHistory();
+		return true;
+	}
+	bool CG_RequestPvpHistoryRewardCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestPvpHistoryRewardCancel", error); return true; }
+	bool CG_RequestLeagueJoinDummyOK(HostID remote, RmiContext rmiContext) { return CG_RequestLeagueJoinOK(remote, rmiContext); }
+	bool CG_RequestLeagueJoinDummyCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestLeagueJoinDummyCancel", error); return true; }
 	bool CG_RequestOwnGameTowerListOK(HostID remote, RmiContext rmiContext, List<GameTowerInfo> unitList, short towerLimitCount)
 	{
 		App.Instance.m_towerList.Clear();
