@@ -395,7 +395,11 @@ namespace GameServer
 				return m_proxy.CG_RequestExplorerStageClearCancel(remote, m_reply, NotLoggedIn);
 			if (!EndBattle(account, "explorer", area, stage, stageLevel))
 				return m_proxy.CG_RequestExplorerStageClearCancel(remote, m_reply, PacketError.CannotBattleAlreadyEnd);
-			ExplorerStageClearInfo info = new ExplorerStageClearInfo { resultCard = Cards(new ItemResultInfo[0]), currentStageLevel = account.explorerLevel };
+			ExplorerStageInfo none = new ExplorerStageInfo { clearStarCount = new short[(int)BattleStageLevel.TotalCount] };
+			ExplorerStageClearInfo info = new ExplorerStageClearInfo
+			{
+				resultCard = Cards(new ItemResultInfo[0]), currentStageLevel = account.explorerLevel, clearStageInfo = none, nextStageInfo = none,
+			};
 			if (isClear)
 			{
 				info.clearStarCount = Stars(4 - dieUnitCnt);

@@ -261,14 +261,20 @@ public class StagesTests
 	[Fact]
 	public void LeagueMatchAgainstARandomOpponent()
 	{
-		using var server = LogIn(a => { a.league = LeagueType.Bronze; a.gold = 500; });
-		GameServer.Account rival = Rival(server, r => { r.league = LeagueType.Bronze; r.rankingPoint = 20; });
+		using var server = LogIn(a => { a.league = LeagueType.Bronze; a.rankingPoint = 30; a.gold = 500; });
+		GameServer.Account rival = Rival(server, r => { r.league = LeagueType.Bronze; r.rankingPoint = 40; });
 		App app = App.Instance;
 		GameClient client = PacketManager.Instance.gameClient;
+		PagePvp page = new GameObject("Pvp").AddComponent<PagePvp>();
 		client.RequestOwnRank();
-		client.RequestRandomOpponent();
 		Harness.Settle();
 		Assert.True(app.m_userData.m_isJoinedLeague);
+		Assert.True(page.m_rankView.activeSelf);
+		Assert.Equal("30", page.m_pvpScore.text);
+		// the opponent shows on its own screen (PVPPlayerInfo)
+		UnityEngine.Object.DestroyImmediate(page.gameObject);
+		client.RequestRandomOpponent();
+		Harness.Settle();
 		Assert.Equal(300L, app.m_userData.Gold);
 		Assert.Equal(rival.uuid, app.m_pvpEnemyInfo.m_rankerInfo.loginID);
 		Assert.Single(app.m_pvpEnemyInfo.m_gameUnits);
@@ -277,8 +283,8 @@ public class StagesTests
 		Assert.True(StartBattle());
 		Assert.Equal(0, app.m_userData.StaminaSword);
 		FinishBattle(true);
-		Assert.Equal(10, Account(server).rankingPoint);
-		Assert.Equal(10, rival.rankingPoint);
+		Assert.Equal(40, Account(server).rankingPoint);
+		Assert.Equal(30, rival.rankingPoint);
 		Assert.Equal(PvpResultType.Lose, Assert.Single(rival.pvpHistory).isWin);
 		End();
 	}
