@@ -238,6 +238,7 @@ public class StagesTests
 		PageArena page = new GameObject("Arena").AddComponent<PageArena>();
 		ItemArenaEnemy enemy = new GameObject("Enemy").AddComponent<ItemArenaEnemy>();
 		page.m_arenaEnemy = new[] { enemy };
+		page.m_arenaTeamUnit = new ItemTeamUnit[0];
 		page.OnShow();
 		Harness.Settle();
 		Assert.Equal("2", page.m_ranking.text);
