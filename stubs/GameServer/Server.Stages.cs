@@ -108,11 +108,15 @@ namespace GameServer
 			return true;
 		}
 
-		/// <summary>Pays a cleared stage: the account's stage gold and exp, and its reward cards into the item list.</summary>
-		static ItemResultInfo[] PayClear(Account account, bool goldAsRuby = false)
+		/// <summary>Pays a cleared stage: the account's stage gold and exp (told to the client), and its reward cards into the item list.</summary>
+		ItemResultInfo[] PayClear(HostID remote, Account account, bool goldAsRuby = false)
 		{
 			if (goldAsRuby) account.ruby += account.stageGold; else account.gold += account.stageGold;
-			account.exp += account.stageExp;
+			if (account.stageExp > 0)
+			{
+				account.exp += account.stageExp;
+				m_proxy.GC_NotifyUserExpUpdate(remote, m_reply, account.exp);
+			}
 			foreach (ItemResultInfo reward in account.stageRewards)
 				AddReward(account, reward);
 			return Cards(account.stageRewards);
@@ -287,7 +291,7 @@ namespace GameServer
 				info.clearResult = 1;
 				info.getStageGold = account.stageGold;
 				info.getStageExp = account.stageExp;
-				info.resultCard = PayClear(account);
+				info.resultCard = PayClear(remote, account);
 			}
 			if (specialtyType == PacketSpecialtyType.Tutorial)
 				account.tutorialSeq = (short)specialtyValue;
@@ -310,7 +314,7 @@ namespace GameServer
 			account.stamina -= (short)(account.storyStaminaCost * ticketCount);
 			List<StoryStageClearByTicketInfo> clears = new List<StoryStageClearByTicketInfo>();
 			for (int i = 0; i < ticketCount; ++i)
-				clears.Add(new StoryStageClearByTicketInfo { ingameGold = account.stageGold, userExp = account.stageExp, resultCard = PayClear(account) });
+				clears.Add(new StoryStageClearByTicketInfo { ingameGold = account.stageGold, userExp = account.stageExp, resultCard = PayClear(remote, account) });
 			return m_proxy.CG_RequestStoryStageClearByClearTicketOK(remote, m_reply, clears, account.storyStages[n], account.clearTicket, account.jewel, account.StaminaInfo());
 		}
 
@@ -405,7 +409,7 @@ namespace GameServer
 				info.clearStarCount = Stars(4 - dieUnitCnt);
 				info.clearStageInfo = ClearExplorer(account, area, stage, stageLevel, info.clearStarCount, out info.nextStageInfo);
 				info.getStageExp = account.stageExp;
-				info.resultCard = PayClear(account);
+				info.resultCard = PayClear(remote, account);
 			}
 			return m_proxy.CG_RequestExplorerStageClearOK(remote, m_reply, info, account.StaminaInfo());
 		}
@@ -425,7 +429,7 @@ namespace GameServer
 			account.staminaKey -= (short)(SpecialKeyCost * ticketCount);
 			List<ExplorerStageClearByTicketInfo> clears = new List<ExplorerStageClearByTicketInfo>();
 			for (int i = 0; i < ticketCount; ++i)
-				clears.Add(new ExplorerStageClearByTicketInfo { resultCard = PayClear(account) });
+				clears.Add(new ExplorerStageClearByTicketInfo { resultCard = PayClear(remote, account) });
 			return m_proxy.CG_RequestExplorerStageClearByClearTicketOK(remote, m_reply, clears, account.StaminaInfo(), account.clearTicket, account.jewel);
 		}
 
@@ -505,7 +509,7 @@ namespace GameServer
 				info.clearStarCount = Stars(4 - dieUnitCnt);
 				info.getStageGold = account.stageGold;
 				info.getStageExp = account.stageExp;
-				info.resultCard = PayClear(account);
+				info.resultCard = PayClear(remote, account);
 			}
 			return m_proxy.CG_RequestWeekStageClearOK(remote, m_reply, info, account.StaminaInfo());
 		}
@@ -558,7 +562,7 @@ namespace GameServer
 				info.clearStarCount = Stars(4 - dieUnitCnt);
 				info.getStageRuby = account.stageGold;
 				info.getStageExp = account.stageExp;
-				info.resultCard = PayClear(account, true);
+				info.resultCard = PayClear(remote, account, true);
 			}
 			return m_proxy.CG_RequestUnityStageClearOK(remote, m_reply, info, account.StaminaInfo());
 		}
@@ -634,7 +638,7 @@ namespace GameServer
 				// the client sends its surviving units in this field
 				info.clearStarCount = Stars(dieUnitCnt);
 				info.getStageExp = account.stageExp;
-				info.resultCard = PayClear(account);
+				info.resultCard = PayClear(remote, account);
 			}
 			return m_proxy.CG_RequestInfiniteTowerClearOK(remote, m_reply, info);
 		}

@@ -117,6 +117,7 @@ public class StagesTests
 		Assert.Equal(100L, app.m_userData.Gold);
 		Assert.Equal(2, app.GetItemData(301).ItemCount);
 		Assert.Equal(30, result.m_clearInfoStory.getStageExp);
+		Assert.Equal(30, app.m_userData.Exp);
 		Assert.Equal(1, app.GetStoryStageInfo(1, 1, BattleStageLevel.Easy).clearStarCount);
 		Assert.True(app.IsExistStoryStage(1, 2));
 		var shown = (List<ItemResultInfo>)typeof(IngameResultActions).GetField("m_rewardInfoItems", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(result.m_actions);
