@@ -163,10 +163,11 @@ namespace GameServer
 		public Dictionary<int, int> lastHeroQuest = new Dictionary<int, int>();
 		public List<UserMailInfo> mails = new List<UserMailInfo>();
 		// stages
-		/// <summary>What this server's stage data gives: a story start's stamina, and each clear's gold, exp and reward cards.</summary>
+		/// <summary>What this server's stage data gives: a story start's stamina, and each clear's gold, user exp, exp for each team unit and reward cards.</summary>
 		public short storyStaminaCost;
 		public int stageGold;
 		public int stageExp;
+		public int stageUnitExp;
 		public List<ItemResultInfo> stageRewards = new List<ItemResultInfo>();
 		public List<ExplorerStageInfo> explorerStages = new List<ExplorerStageInfo>();
 		public List<StageInfo> weekStages = new List<StageInfo>();
@@ -181,6 +182,7 @@ namespace GameServer
 		public int battleArea, battleStage;
 		public BattleStageLevel battleLevel;
 		public Guid battleOpponent;
+		public List<Guid> battleTeam = new List<Guid>();
 		public LeagueType league = LeagueType.InvalidType;
 		public LeagueRating leagueRating;
 		public int rankingPoint;

@@ -89,8 +89,9 @@ namespace GameServer
 		}
 
 		#region Shared steps
-		void BeginBattle(Account account, string battle, int area, int stage, BattleStageLevel level, Guid opponent = default(Guid))
+		void BeginBattle(Account account, string battle, int area, int stage, BattleStageLevel level, Guid opponent = default(Guid), List<Guid> team = null)
 		{
+			account.battleTeam = team != null ? new List<Guid>(team) : new List<Guid>();
 			account.battle = battle;
 			account.battleArea = area;
 			account.battleStage = stage;
@@ -108,7 +109,7 @@ namespace GameServer
 			return true;
 		}
 
-		/// <summary>Pays a cleared stage: the account's stage gold and exp (told to the client), and its reward cards into the item list.</summary>
+		/// <summary>Pays a cleared stage: the account's stage gold, its exp and the team units' exp (both told to the client), and its reward cards into the item list.</summary>
 		ItemResultInfo[] PayClear(HostID remote, Account account, bool goldAsRuby = false)
 		{
 			if (goldAsRuby) account.ruby += account.stageGold; else account.gold += account.stageGold;
@@ -116,6 +117,20 @@ namespace GameServer
 			{
 				account.exp += account.stageExp;
 				m_proxy.GC_NotifyUserExpUpdate(remote, m_reply, account.exp);
+			}
+			if (account.stageUnitExp > 0)
+			{
+				List<GameUnitLevelUpInfo> grown = new List<GameUnitLevelUpInfo>();
+				for (int i = 0; i < account.units.Count; ++i)
+				{
+					if (!account.battleTeam.Contains(account.units[i].uuid))
+						continue;
+					GameUnitInfo unit = account.units[i];
+					unit.unitExp += account.stageUnitExp;
+					account.units[i] = unit;
+					grown.Add(new GameUnitLevelUpInfo { unitUUID = unit.uuid, resultUnitExp = unit.unitExp });
+				}
+				m_proxy.GC_NotifyGameUnitLevelUp(remote, m_reply, grown);
 			}
 			foreach (ItemResultInfo reward in account.stageRewards)
 				AddReward(account, reward);
@@ -271,7 +286,7 @@ namespace GameServer
 			if (account.stamina < account.storyStaminaCost)
 				return m_proxy.CG_RequestStoryStageStartCancel(remote, m_reply, StaminaLow);
 			account.stamina -= account.storyStaminaCost;
-			BeginBattle(account, "story", area, stage, stageLevel);
+			BeginBattle(account, "story", area, stage, stageLevel, default(Guid), teamUnitList);
 			return m_proxy.CG_RequestStoryStageStartOK(remote, m_reply, area, stage, stageLevel, account.stageGold, account.StaminaInfo());
 		}
 
@@ -373,7 +388,7 @@ namespace GameServer
 				return m_proxy.CG_RequestExplorerStageStartCancel(remote, m_reply, StageLocked);
 			if (!TakeKeys(account))
 				return m_proxy.CG_RequestExplorerStageStartCancel(remote, m_reply, PacketError.StaminaKeyLow);
-			BeginBattle(account, "explorer", area, stage, stageLevel);
+			BeginBattle(account, "explorer", area, stage, stageLevel, default(Guid), teamUnitList);
 			return m_proxy.CG_RequestExplorerStageStartOK(remote, m_reply, area, stage, stageLevel, account.stageGold, account.StaminaInfo());
 		}
 
@@ -491,7 +506,7 @@ namespace GameServer
 				return m_proxy.CG_RequestWeekStageStartCancel(remote, m_reply, StageLocked);
 			if (!TakeKeys(account))
 				return m_proxy.CG_RequestWeekStageStartCancel(remote, m_reply, PacketError.StaminaKeyLow);
-			BeginBattle(account, "week", area, stage, stageLevel);
+			BeginBattle(account, "week", area, stage, stageLevel, default(Guid), teamUnitList);
 			return m_proxy.CG_RequestWeekStageStartOK(remote, m_reply, area, stage, stageLevel, account.stageGold, account.StaminaInfo());
 		}
 
@@ -543,7 +558,7 @@ namespace GameServer
 				return m_proxy.CG_RequestUnityStageStartCancel(remote, m_reply, StageLocked);
 			if (!TakeKeys(account))
 				return m_proxy.CG_RequestUnityStageStartCancel(remote, m_reply, PacketError.StaminaKeyLow);
-			BeginBattle(account, "unity", area, stage, stageLevel);
+			BeginBattle(account, "unity", area, stage, stageLevel, default(Guid), teamUnitList);
 			return m_proxy.CG_RequestUnityStageStartOK(remote, m_reply, area, stage, stageLevel, account.stageGold, account.StaminaInfo());
 		}
 
@@ -586,7 +601,7 @@ namespace GameServer
 			Account account = Own(remote);
 			if (account == null)
 				return m_proxy.CG_RequestHeroStageStartCancel(remote, m_reply, NotLoggedIn);
-			BeginBattle(account, "hero", area, stage, BattleStageLevel.None);
+			BeginBattle(account, "hero", area, stage, BattleStageLevel.None, default(Guid), teamUnitList);
 			return m_proxy.CG_RequestHeroStageStartOK(remote, m_reply, area, stage, account.StaminaInfo());
 		}
 
@@ -619,7 +634,7 @@ namespace GameServer
 				return m_proxy.CG_RequestInfiniteTowerStartCancel(remote, m_reply, StageLocked);
 			if (!TakeKeys(account))
 				return m_proxy.CG_RequestInfiniteTowerStartCancel(remote, m_reply, PacketError.StaminaKeyLow);
-			BeginBattle(account, "tower", (int)prop, stage, BattleStageLevel.None);
+			BeginBattle(account, "tower", (int)prop, stage, BattleStageLevel.None, default(Guid), teamUnitList);
 			return m_proxy.CG_RequestInfiniteTowerStartOK(remote, m_reply, prop, stage, account.StaminaInfo());
 		}
 

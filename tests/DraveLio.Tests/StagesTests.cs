@@ -106,8 +106,13 @@ public class StagesTests
 	[Fact]
 	public void StoryBattleStartsAndItsClearPaysTheRewards()
 	{
-		using var server = LogIn(a => { a.storyStaminaCost = 6; a.stageGold = 100; a.stageExp = 30; a.stageRewards.Add(Potion); });
+		GameUnitInfo unit = Unit();
+		using var server = LogIn(a => { a.units.Add(unit); a.storyStaminaCost = 6; a.stageGold = 100; a.stageExp = 30; a.stageUnitExp = 50; a.stageRewards.Add(Potion); });
 		App app = App.Instance;
+		PacketManager.Instance.gameClient.RequestOwnGameUnitList();
+		Harness.Settle();
+		app.m_currentTeamType = GameTeamType.Story1;
+		app.m_gameTeamList[GameTeamType.Story1] = new GameTeamManager(GameTeamType.Story1, new List<KeyValuePair<Guid, bool>> { new KeyValuePair<Guid, bool>(unit.uuid, true) });
 		SelectStory(1, 1);
 		Assert.True(StartBattle());
 		Assert.Equal(24, app.m_userData.Stamina);
@@ -118,6 +123,7 @@ public class StagesTests
 		Assert.Equal(2, app.GetItemData(301).ItemCount);
 		Assert.Equal(30, result.m_clearInfoStory.getStageExp);
 		Assert.Equal(30, app.m_userData.Exp);
+		Assert.Equal(700, app.m_gameUnitList[unit.uuid.ToString()].Exp);
 		Assert.Equal(1, app.GetStoryStageInfo(1, 1, BattleStageLevel.Easy).clearStarCount);
 		Assert.True(app.IsExistStoryStage(1, 2));
 		var shown = (List<ItemResultInfo>)typeof(IngameResultActions).GetField("m_rewardInfoItems", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(result.m_actions);
