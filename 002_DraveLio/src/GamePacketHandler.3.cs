@@ -2209,7 +2209,14 @@ public partial class GamePacketHandler
 	bool CG_RequestGuideBoardDeleteCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGuideBoardDeleteCancel", error); return true; }
 	bool CG_RequestLobbyRedDotOK(HostID remote, RmiContext rmiContext, LobbyRedDotData lobbyRedDotData) { Debug.Log("CG_RequestLobbyRedDotOK"); return true; }
 	bool CG_RequestLobbyRedDotCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestLobbyRedDotCancel", error); return true; }
-	bool CG_RequestOwnSpecialStageInfosOK(HostID remote, RmiContext rmiContext, List<StageInfo> weekStageList, BattleStageLevel weekStageLevel, short weektotalPlayCount, List<StageInfo> unityStageList, BattleStageLevel unityStageLevel, short unitytotalPlayCount, List<ExplorerStageInfo> explorerStageList, BattleStageLevel explorerStageLevel, short explorertotalPlayCount) { Debug.Log("CG_RequestOwnSpecialStageInfosOK"); return true; }
+	bool CG_RequestOwnSpecialStageInfosOK(HostID remote, RmiContext rmiContext, List<StageInfo> weekStageList, BattleStageLevel weekStageLevel, short weektotalPlayCount, List<StageInfo> unityStageList, BattleStageLevel unityStageLevel, short unitytotalPlayCount, List<ExplorerStageInfo> explorerStageList, BattleStageLevel explorerStageLevel, short explorertotalPlayCount)
+	{
+		// the three special stage lists at once (J19); each map page that shows redraws
+		CG_RequestOwnWeekStageListOK(remote, rmiContext, weekStageList, weekStageLevel, weektotalPlayCount);
+		CG_RequestOwnUnityStageListOK(remote, rmiContext, unityStageList, unityStageLevel, unitytotalPlayCount);
+		CG_RequestOwnExplorerStageListOK(remote, rmiContext, explorerStageList, explorerStageLevel);
+		return true;
+	}
 	bool CG_RequestOwnSpecialStageInfosCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestOwnSpecialStageInfosCancel", error); return true; }
 	bool CG_RequestGuildBattleLobbyInfoOK(HostID remote, RmiContext rmiContext, GuildBattleLobbyInfo lobbyInfo)
 	{
