@@ -894,13 +894,13 @@ public partial class GamePacketHandler
 		if (index >= 0) stages[index] = currentStageInfo;
 		for (int i = 0; i < clearInfoList.Count; ++i)
 		{
+			// the user's exp arrives with GC_NotifyUserExpUpdate
 			user.Gold += clearInfoList[i].ingameGold;
-			user.Exp += clearInfoList[i].userExp;
 			AddItems(clearInfoList[i].resultCard);
 		}
 		PageStoryStage stagePage = Object.FindObjectOfType<PageStoryStage>();
 		if (stagePage != null) stagePage.UpdateClearTicketCount();
-		PageStoryClearTicketReward rewardPage = ShowPage<PageStoryClearTicketReward>("StoryClearTicketReward");
+		PageStoryClearTicketReward rewardPage = ShowPage<PageStoryClearTicketReward>("StoryStageClearTicket");
 		if (rewardPage != null) rewardPage.SetStoryRewardList(prevStamina, clearInfoList);
 		return true;
 	}
@@ -939,7 +939,7 @@ public partial class GamePacketHandler
 			AddItems(clearInfoList[i].resultCard);
 		PageStoryStage stagePage = Object.FindObjectOfType<PageStoryStage>();
 		if (stagePage != null) stagePage.UpdateClearTicketCount();
-		PageStoryClearTicketReward rewardPage = ShowPage<PageStoryClearTicketReward>("StoryClearTicketReward");
+		PageStoryClearTicketReward rewardPage = ShowPage<PageStoryClearTicketReward>("StoryStageClearTicket");
 		if (rewardPage != null) rewardPage.SetExplorerRewardList(prevStaminaKey, clearInfoList);
 		return true;
 	}
@@ -1116,6 +1116,7 @@ public partial class GamePacketHandler
 		unit.unitPromotion = info.unitPromotion;
 		unit.lockFlag = info.isSafeLocked ? 1 : 0;
 		unit.activeSkillLevel = info.activeSkillLevel;
+		unit.equipmentList = new EquipmentInfo[0];
 		return new TowerData(new CardData(CardData.PLAYER_TYPE.CURRENT_PLAYER, unit), 0);
 	}
 	// The piece in the inventory or in a unit's slot.
@@ -1511,7 +1512,12 @@ public partial class GamePacketHandler
 	bool CG_RequestCurrentRandomMatchStartCancel(HostID remote, RmiContext rmiContext, PacketError error) { return StartCancel("CG_RequestCurrentRandomMatchStartCancel", error); }
 	bool CG_RequestCurrentRandomMatchClearOK(HostID remote, RmiContext rmiContext, PVPStageClearResult clearResult) { IngameResult.i.AckClearOKPvp(clearResult); return true; }
 	bool CG_RequestCurrentRandomMatchClearCancel(HostID remote, RmiContext rmiContext, PacketError error) { return ClearCancel("CG_RequestCurrentRandomMatchClearCancel", error); }
-	bool GC_NotifyLeagueReward(HostID remote, RmiContext rmiContext) { Debug.Log("GC_NotifyLeagueReward"); return true; }
+	bool GC_NotifyLeagueReward(HostID remote, RmiContext rmiContext)
+	{
+		// the league was settled: the PvP page shows the new league and points
+		if (PagePvp.Instance != null) PacketManager.Instance.gameClient.RequestOwnRank();
+		return true;
+	}
 	bool CG_RequestOwnGameTowerListOK(HostID remote, RmiContext rmiContext, List<GameTowerInfo> unitList, short towerLimitCount)
 	{
 		App.Instance.m_towerList.Clear();
@@ -2530,7 +2536,7 @@ public partial class GamePacketHandler
 		return true;
 	}
 	bool CG_RequestPvpHistoryRewardCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestPvpHistoryRewardCancel", error); return true; }
-	bool CG_RequestLeagueJoinDummyOK(HostID remote, RmiContext rmiContext) { Debug.Log("CG_RequestLeagueJoinDummyOK"); return true; }
+	bool CG_RequestLeagueJoinDummyOK(HostID remote, RmiContext rmiContext) { return CG_RequestLeagueJoinOK(remote, rmiContext); }
 	bool CG_RequestLeagueJoinDummyCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestLeagueJoinDummyCancel", error); return true; }
 	bool CG_RequestFriendListOK(HostID remote, RmiContext rmiContext, List<FriendInfo> friendInfoList)
 	{
