@@ -2248,20 +2248,10 @@ public partial class GamePacketHandler
 	bool CG_RequestLobbyRedDotCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestLobbyRedDotCancel", error); return true; }
 	bool CG_RequestOwnSpecialStageInfosOK(HostID remote, RmiContext rmiContext, List<StageInfo> weekStageList, BattleStageLevel weekStageLevel, short weektotalPlayCount, List<StageInfo> unityStageList, BattleStageLevel unityStageLevel, short unitytotalPlayCount, List<ExplorerStageInfo> explorerStageList, BattleStageLevel explorerStageLevel, short explorertotalPlayCount)
 	{
-		App.Instance.m_weekStageInfoList = weekStageList;
-		App.Instance.m_weekStagePossibleLevel = weekStageLevel;
-		App.Instance.m_unityStageInfoList = unityStageList;
-		App.Instance.m_unityStagePossibleLevel = unityStageLevel;
-		App.Instance.m_explorerStageInfoList = explorerStageList;
-		if (PageMapSpecialWeek.Instance != null) PageMapSpecialWeek.Instance.UpdateSpecialWeekMap();
-		if (PageMapSpecialUnityStone.Instance != null) PageMapSpecialUnityStone.Instance.UpdateSpecialUnityMap();
-		if (PageMapSpecialExplorer.Instance != null) PageMapSpecialExplorer.Instance.UpdateSpecialExplorerMap();
-		if (Lobby.Instance != null)
-		{
-			Lobby.Instance.CheckSpecialWeekButtonState();
-			Lobby.Instance.CheckSpecialUnityButtonState();
-			Lobby.Instance.CheckSpecialExplorerButtonState();
-		}
+		// the three special stage lists at once (J19); each map page that shows redraws
+		CG_RequestOwnWeekStageListOK(remote, rmiContext, weekStageList, weekStageLevel, weektotalPlayCount);
+		CG_RequestOwnUnityStageListOK(remote, rmiContext, unityStageList, unityStageLevel, unitytotalPlayCount);
+		CG_RequestOwnExplorerStageListOK(remote, rmiContext, explorerStageList, explorerStageLevel);
 		return true;
 	}
 	bool CG_RequestOwnSpecialStageInfosCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestOwnSpecialStageInfosCancel", error); return true; }

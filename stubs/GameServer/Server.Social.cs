@@ -572,13 +572,14 @@ namespace GameServer
 			return m_proxy.CG_RequestLobbyRedDotOK(remote, m_reply, data);
 		}
 
-		/// <summary>This server keeps no special stage progress, so every list is empty.</summary>
+		/// <summary>The three special stage lists at once, from the progress the stage answers keep.</summary>
 		bool CG_RequestOwnSpecialStageInfos(HostID remote, RmiContext rmiContext)
 		{
-			if (Own(remote) == null)
+			Account account = Own(remote);
+			if (account == null)
 				return m_proxy.CG_RequestOwnSpecialStageInfosCancel(remote, m_reply, NotLoggedIn);
-			return m_proxy.CG_RequestOwnSpecialStageInfosOK(remote, m_reply, new List<StageInfo>(), BattleStageLevel.Easy, 0,
-				new List<StageInfo>(), BattleStageLevel.Easy, 0, new List<ExplorerStageInfo>(), BattleStageLevel.Easy, 0);
+			return m_proxy.CG_RequestOwnSpecialStageInfosOK(remote, m_reply, new List<StageInfo>(account.weekStages), account.weekLevel, TotalPlays(account.weekStages),
+				new List<StageInfo>(account.unityStages), account.unityLevel, TotalPlays(account.unityStages), new List<ExplorerStageInfo>(account.explorerStages), account.explorerLevel, 0);
 		}
 
 		bool CG_RequestOpenContentSave(HostID remote, RmiContext rmiContext, long openContentValue)
