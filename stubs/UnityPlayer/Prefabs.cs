@@ -13,7 +13,8 @@ namespace UnityPlayer
 			EngineHost.RegisterPrefab("ui/prefabs/Login/PatchStoryScreen", typeof(PatchStoryScene));
 			EngineHost.RegisterPrefab("ui/prefabs/Lobby/Common/SelectServer", typeof(SelectServerPopup));
 			EngineHost.RegisterPrefab("ui/prefabs/Lobby/Common/Everyplay", typeof(EveryplayManager));
-			EngineHost.RegisterPrefab("ui/prefabs/Lobby/Common/ReconnectionBlockPopup", typeof(UIPanel));
+			EngineHost.RegisterPrefab("ui/prefabs/Lobby/Common/ReconnectionBlockPopup", typeof(UIPanel), typeof(ReconnectionBlockPopup));
+			EngineHost.RegisterPrefab("ui/prefabs/Lobby/Common/ReconnectionBlockPopup2", typeof(UIPanel), typeof(ReconnectionBlockPopup));
 			EngineHost.RegisterPrefab("ui/prefabs/Lobby/Common/SellBlockPopup", typeof(UIPanel));
 			EngineHost.RegisterPrefab("ui/prefabs/Lobby/Common/FriendshipPointInOutlBlockPopup", typeof(UIPanel));
 			EngineHost.RegisterPrefab("ui/prefabs/Lobby/Common/UnitCheckMark", typeof(UISprite));

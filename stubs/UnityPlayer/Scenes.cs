@@ -21,7 +21,7 @@ namespace UnityPlayer
 			Register(SCENE_STATE.Login.ToString(), typeof(UICameras), typeof(LoginScene));
 			Register("Loading", typeof(Loading));
 			Register(SCENE_STATE.Lobby.ToString(), typeof(UICameras), typeof(LobbyCameras),
-				typeof(sgs_PanelManager), typeof(PageTopInfo), typeof(LobbyUnitConteManager), typeof(AutoShowScreen), typeof(Lobby));
+				typeof(sgs_PanelManager), typeof(PageTopInfo), typeof(LobbyUnitConteManager), typeof(AutoShowScreen), typeof(LobbyScreen));
 			Register(SCENE_STATE.Game_Adventure.ToString(), With(Battle, typeof(GameField)));
 			Register(SCENE_STATE.Game_PVP.ToString(), With(Battle, typeof(GamePVP)));
 			// No class of its own: boss raids run in the adventure field, IngameBase takes the BOSS_RAID branches.
@@ -117,6 +117,25 @@ namespace UnityPlayer
 			Tagged("Camera_UnitSpace", typeof(Camera));
 			PageTopInfo topInfo = FindObjectOfType<PageTopInfo>();
 			if (topInfo != null) topInfo.gameObject.tag = "PageTopInfo";
+		}
+	}
+
+	/// <summary>
+	/// The lobby's main screen "Lobby" under the main camera, whose panel "Lobby" carries the Lobby page: the panel
+	/// manager shows it first and sends it OnShow and AfterShow.
+	/// </summary>
+	public class LobbyScreen : SceneObjects
+	{
+		void Awake()
+		{
+			GameObject screen = new GameObject("Lobby");
+			screen.transform.parent = Camera.main.transform;
+			sgs_Screen main = screen.AddComponent<sgs_Screen>();
+			main.m_screenName = "Lobby";
+			main.m_isMainScreen = true;
+			GameObject panel = new GameObject("Lobby", typeof(UIPanel), typeof(Lobby), typeof(sgs_Panel));
+			panel.transform.parent = screen.transform;
+			panel.GetComponent<sgs_Panel>().m_callTarget = panel;
 		}
 	}
 

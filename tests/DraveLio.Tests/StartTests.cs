@@ -1,0 +1,139 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using UnityEngine;
+using Xunit;
+
+// The start as the player runs it: scene Patch against the patch-server stand-in, then Login against the game-server stand-in.
+[Collection("Engine")]
+public class StartTests
+{
+	static void Pump(Func<bool> done) { Harness.Pump(done); }
+
+	// A fresh device (no saved data) with the player's scenes and prefabs, the patch server serving root for the code's
+	// host names, and scene Patch loaded.
+	static PatchServer.Server BootPlayer(GameServer.Server game, string root = null)
+	{
+		EngineHost.UseTemporaryFolders();
+		Harness.Boot();
+		WorldInfoManager.Reset();
+		NMStatus.Instance.m_isSignIn = false;
+		UnityPlayer.Scenes.Register();
+		UnityPlayer.Prefabs.Register();
+		var patch = new PatchServer.Server(root ?? PatchServer.Server.DefaultRoot) { GamePort = game.Port };
+		patch.Start(0);
+		foreach (string host in new[] { "patch.example", "patch-cdn.example", "cdn.example" })
+			EngineHost.MapHost(host, "127.0.0.1:" + patch.Port);
+		EngineHost.LoadScene(SCENE_STATE.Patch.ToString());
+		return patch;
+	}
+
+	// The patch scene's popup once it shows a message.
+	static PatchScene WaitForPatchPopup()
+	{
+		var scene = UnityEngine.Object.FindObjectOfType<PatchScene>();
+		Pump(() => !string.IsNullOrEmpty(scene.m_lblPopupMessage.text));
+		return scene;
+	}
+
+	// Accepts the access terms and the download, then waits for the Login scene's "tap to start".
+	static void PatchToLogin()
+	{
+		Pump(() => UnityEngine.Object.FindObjectOfType<AccessTermsPopup>() != null);
+		var terms = UnityEngine.Object.FindObjectOfType<AccessTermsPopup>();
+		terms.OnClickCheckAccessTerms();
+		terms.OnClickCheckPrivacyPolicy();
+		PatchScene patch = WaitForPatchPopup();
+		Assert.Equal(patch.m_patchLocalization.GetString("patch_need_download"), patch.m_lblPopupMessage.text);
+		patch.OnClickCenterBtn();
+		Pump(() => LoginScene.Instance != null && LoginScene.Instance.m_lbl_notice.gameObject.activeSelf);
+	}
+
+	// This device played before as uuid on the world Config.txt names.
+	static void SavedAccount(Guid uuid)
+	{
+		PrivateDBManager.Instance.m_gameSetting.m_selected_server = "Local";
+		PrivateDBManager.Instance.m_account.CreateUser("Local", uuid.ToString());
+	}
+
+	[Fact]
+	public void TheStartReachesTheLobbyWithTheLoginData()
+	{
+		using var game = new GameServer.Server();
+		game.Start(0);
+		Guid uuid = Guid.NewGuid();
+		GameServer.Account account = game.CreateAccount(uuid);
+		account.nickname = "Tester";
+		account.gold = 1234;
+		account.tutorialSeq = (short)TUTORIAL_SEQ_PLAY.DevelopmentFullSkip;
+		using var patch = BootPlayer(game);
+		SavedAccount(uuid);
+
+		PatchToLogin();
+		LoginScene.Instance.OnClickStartOnline();
+		Pump(() => Application.loadedLevelName == SCENE_STATE.Lobby.ToString() && Lobby.Instance != null);
+		Harness.Settle();
+		EngineHost.RunFrames(100);
+
+		Assert.Equal(uuid, App.Instance.m_userData.m_uuid);
+		Assert.Equal("Tester", App.Instance.m_userData.m_nickName);
+		Assert.Equal(1234, App.Instance.m_userData.Gold);
+		Assert.Equal(SCENE_STATE.Login, App.Instance.SCENE_LAST);
+		// the panel manager showed the lobby's main screen: Lobby.OnShow, then AfterShow past the tutorial check
+		Assert.True(App.Instance.m_isContentsOpenPanel);
+		Assert.Empty(EngineHost.Exceptions);
+		PacketManager.Instance.DisConnect(true);
+	}
+
+	[Fact]
+	public void AnAppOutsideTheServedVersionRangeStopsAtTheVersionGate()
+	{
+		string root = Path.Combine(EngineHost.UseTemporaryFolders(), "www");
+		foreach (string file in Directory.GetFiles(PatchServer.Server.DefaultRoot, "*", SearchOption.AllDirectories))
+		{
+			string copy = Path.Combine(root, Path.GetRelativePath(PatchServer.Server.DefaultRoot, file));
+			Directory.CreateDirectory(Path.GetDirectoryName(copy));
+			File.Copy(file, copy);
+		}
+		int v = Version.CurrentVersionNumber + 1;
+		string range = "{ \"major\": " + v / 10000 + ", \"minor\": " + v / 100 % 100 + ", \"build\": " + v % 100 + " }";
+		string config = Path.Combine(root, "game", "Live", "Config.txt");
+		File.WriteAllText(config, Regex.Replace(File.ReadAllText(config), "\"(lower|current|upper)_version\": \\{[^}]*\\}", m => "\"" + m.Groups[1].Value + "_version\": " + range));
+
+		using var game = new GameServer.Server();
+		game.Start(0);
+		using var patch = BootPlayer(game, root);
+		PatchScene scene = WaitForPatchPopup();
+		Assert.Equal(scene.m_patchLocalization.GetString("config_not_allow_version"), scene.m_lblPopupMessage.text);
+		EngineHost.RunFrames(100);
+
+		Assert.Equal(SCENE_STATE.Patch.ToString(), Application.loadedLevelName);
+		Assert.Null(UnityEngine.Object.FindObjectOfType<AccessTermsPopup>());
+		Assert.Equal(0, WorldInfoManager.Instance.GetWorldInfoCount());
+		Assert.Empty(EngineHost.Exceptions);
+	}
+
+	[Fact]
+	public void ALoginCancelReachesTheLoginScene()
+	{
+		using var game = new GameServer.Server();
+		game.LowerAppVersion = Version.CurrentVersionNumber + 1;
+		game.Start(0);
+		using var patch = BootPlayer(game);
+		SavedAccount(Guid.NewGuid());
+		PatchToLogin();
+		FieldInfo progress = typeof(LoginScene).GetField("m_isLoginProgress", BindingFlags.NonPublic | BindingFlags.Instance);
+
+		LoginScene.Instance.OnClickStartOnline();
+		Assert.True((bool)progress.GetValue(LoginScene.Instance));
+		Pump(() => !(bool)progress.GetValue(LoginScene.Instance));
+
+		// a version the server refuses is critical: the client hangs up and offers a restart
+		Assert.False(PacketManager.Instance.IsConnected);
+		Assert.True(PopupManager.Instance.IsInstancedReconnectionBlockPopup());
+		Assert.Equal(SCENE_STATE.Login.ToString(), Application.loadedLevelName);
+		// (no Assert.Empty(Exceptions): PacketManager.SendMessageMonitor's RemoveFirst then meets the queue the hang-up emptied)
+		PacketManager.Instance.DisConnect(true);
+	}
+}
