@@ -32,6 +32,14 @@ public class AccountTests
 
 	static void Settle() { Harness.Settle(); }
 
+	// The camera the lobby's screens and dialogs hang under.
+	static void MainCamera()
+	{
+		var camera = new GameObject("Main Camera");
+		camera.tag = "MainCamera";
+		camera.AddComponent<Camera>();
+	}
+
 	[Fact]
 	public void LoggingInFromTheLoginSceneLoadsTheUserAndEntersTheLobby()
 	{
@@ -100,6 +108,72 @@ public class AccountTests
 		Assert.Equal(SystemLanguage.English, LocalizationManager.Instance.Language);
 		Assert.True(GameEvent.Instance.IsExpansionEventValid(ExpansionEventType.GoldenTime));
 		Assert.Equal(301, GameEvent.Instance.GetExpansionEvent(ExpansionEventType.GoldenTime).itemList[0].referenceIndex);
+		Assert.Empty(EngineHost.Exceptions);
+		PacketManager.Instance.DisConnect(true);
+	}
+
+	[Fact]
+	public void LoggingInElsewhereEndsThisSession()
+	{
+		Guid uuid = Guid.Empty;
+		using var server = Harness.LogIn(a => uuid = a.uuid);
+		MainCamera();
+		Assert.True(PacketManager.Instance.IsConnected);
+
+		// the same account logs in from another device
+		using var other = new Nettention.Proud.NetClient();
+		var proxy = new TorriRa.Proxy();
+		other.AttachProxy(proxy);
+		bool joined = false;
+		other.JoinServerCompleteHandler = (info, reply) => joined = true;
+		var param = new Nettention.Proud.NetConnectionParam { serverIP = "127.0.0.1", serverPort = (ushort)server.Port };
+		param.protocolVersion.Set(ClientBase.PROTOCOLVERSION);
+		Assert.True(other.Connect(param));
+		Harness.Pump(() => { other.FrameMove(); return joined; });
+		proxy.CG_Login(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, uuid, Version.CurrentVersionNumber, 1, 0, 0, 0);
+
+		Harness.Pump(() => { other.FrameMove(); return !PacketManager.Instance.IsConnected; });
+		// nothing more goes out from here; the message's OK leads back to log-in
+		PacketManager.Instance.gameClient.RequestHeartBeat();
+		EngineHost.RunFrames(10);
+		Assert.False(PacketManager.Instance.IsConnected);
+		Assert.Empty(EngineHost.Exceptions);
+		PacketManager.Instance.DisConnect(true);
+	}
+
+	[Fact]
+	public void TheLobbyTutorialMovesOnFromTheCutScene()
+	{
+		using var server = Harness.LogIn(a => a.tutorialSeq = (short)TUTORIAL_SEQ_PLAY.CutSceneComplete);
+		MainCamera();
+		Assert.Equal(TUTORIAL_SEQ_PLAY.CutSceneComplete, App.Instance.m_userData.m_tutorialSeqPlay);
+		Assert.True(App.Instance.StartTutorialSequence());
+		Settle();
+		Assert.Equal(TUTORIAL_SEQ_PLAY.StartTrainingGroundStep1, App.Instance.m_userData.m_tutorialSeqPlay);
+		Assert.Equal((short)TUTORIAL_SEQ_PLAY.StartTrainingGroundStep1, server.FindAccount(App.Instance.m_userData.m_uuid).tutorialSeq);
+		Assert.Empty(EngineHost.Exceptions);
+		PacketManager.Instance.DisConnect(true);
+	}
+
+	[Fact]
+	public void TheUnitCheatWorksOnlyOnADevelopmentServer()
+	{
+		using var server = Harness.LogIn();
+		MainCamera();
+		GameServer.Account account = server.FindAccount(App.Instance.m_userData.m_uuid);
+		var console = new GameObject("DebugCreateUnit").AddComponent<DebugCreateUnit>();
+		console.OnShow();
+		console.m_input.value = "uc111011";
+		console.OnSubmit();
+		Settle();
+		Assert.Empty(account.units);
+		Assert.Empty(App.Instance.m_gameUnitList);
+
+		server.AcceptTestPackets = true;
+		console.OnSubmit();
+		Settle();
+		Assert.Single(account.units);
+		Assert.Equal(1110, App.Instance.m_gameUnitList[account.units[0].uuid.ToString()].BaseID);
 		Assert.Empty(EngineHost.Exceptions);
 		PacketManager.Instance.DisConnect(true);
 	}
