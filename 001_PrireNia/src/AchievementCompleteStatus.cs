@@ -9,7 +9,7 @@ public enum AchievementCompleteStatus
 	INCOMPLETE = Playing,
 	COMPLETE = Complete,
 	Clear = Complete,
-	Conclusion = Complete,
-	FINISH = Complete,
+	Conclusion = Rewarded,
+	FINISH = Rewarded,
 	RECEIVE = Rewarded,
 }

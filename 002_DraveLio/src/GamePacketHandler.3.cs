@@ -520,12 +520,18 @@ public partial class GamePacketHandler
 	bool CG_RequestDailyMissionRewardCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestDailyMissionRewardCancel", error); return true; }
 	bool CG_RequestAchievementInfoOK(HostID remote, RmiContext rmiContext, List<AchievementData> infos)
 	{
+		LobbyRedDot_LeftTop check = App.Instance.m_userData.m_misstionCheck;
+		check.bAchievement = false;
 		for (int i = 0; i < infos.Count; ++i)
 		{
 			App.Instance.m_userData.m_missionDataList.RemoveAchievementData(infos[i].achievementID);
 			if (infos[i].completeStatus == AchievementCompleteStatus.COMPLETE)
+			{
 				App.Instance.m_userData.m_missionDataList.SetAchievementData(infos[i]);
+				check.bAchievement = true;
+			}
 		}
+		App.Instance.m_userData.m_misstionCheck = check;
 		if (PageAchievement.Instance != null) PageAchievement.Instance.SetAchievement(infos);
 		return true;
 	}

@@ -40,6 +40,16 @@ public class AccountTests
 		camera.AddComponent<Camera>();
 	}
 
+	// The lobby the content pages open over.
+	static Lobby EnterLobby()
+	{
+		MainCamera();
+		new GameObject("PrivateDBManager").AddComponent<PrivateDBManager>();
+		Lobby lobby = new GameObject("Lobby").AddComponent<Lobby>();
+		EngineHost.RunFrames(2);
+		return lobby;
+	}
+
 	[Fact]
 	public void LoggingInFromTheLoginSceneLoadsTheUserAndEntersTheLobby()
 	{
@@ -174,6 +184,37 @@ public class AccountTests
 		Settle();
 		Assert.Single(account.units);
 		Assert.Equal(1110, App.Instance.m_gameUnitList[account.units[0].uuid.ToString()].BaseID);
+		Assert.Empty(EngineHost.Exceptions);
+		PacketManager.Instance.DisConnect(true);
+	}
+
+	[Fact]
+	public void AClearedAchievementIsListedFirstAndRewardedOnce()
+	{
+		using var server = Harness.LogIn(a =>
+		{
+			a.achievements.Add(new AchievementData { achievementID = 6, type = AchievementType.Gold, completeStatus = AchievementCompleteStatus.Playing });
+			a.achievements.Add(new AchievementData { achievementID = 5, type = AchievementType.Adventure, completeStatus = AchievementCompleteStatus.Complete, progressValue = 10 });
+		});
+		EnterLobby();
+		GameServer.Account account = server.FindAccount(App.Instance.m_userData.m_uuid);
+		App.Instance.m_missionState = MISSION_STATE.Achievements;
+		var page = new GameObject("Achievement").AddComponent<PageAchievement>();
+		page.m_ListView = new GameObject("List").AddComponent<CUIListView>();
+		page.m_ListView.m_Item.AddComponent<ItemAchievement>();
+		page.OnShow();
+		Settle();
+		Assert.Equal(2, page.OnGetItemCount());
+		Assert.True(page.m_achievementRed.activeSelf);
+		var first = page.m_ListView.m_ItemListScroll.GetComponentsInChildren<ItemAchievement>(true)[0];
+		Assert.Equal("Adventure 1", first.m_missionName.text);
+
+		first.ClickAchievement();
+		Settle();
+		EngineHost.RunFrames(3);
+		Assert.Equal(AchievementCompleteStatus.Rewarded, account.achievements[1].completeStatus);
+		Assert.False(App.Instance.m_userData.m_missionDataList.achievementData.ContainsKey(5));
+		Assert.False(page.m_achievementRed.activeSelf);
 		Assert.Empty(EngineHost.Exceptions);
 		PacketManager.Instance.DisConnect(true);
 	}
