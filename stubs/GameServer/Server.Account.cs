@@ -306,7 +306,7 @@ namespace GameServer
 			return m_proxy.CG_RequestEquipmentMissionNotifiyOK(remote, m_reply, EquipmentMission(account));
 		}
 
-		// Newbie and comeback missions open one a day from the account's start; each is rewarded once, in order.
+		// Newbie and comeback missions open one a day from the account's start; each complete one is rewarded once, in order.
 		short OpenDays(Account account, List<EtcMissionData> missions)
 		{
 			return (short)Math.Min(missions.Count, (DateTime.UtcNow - account.created).Days + 1);
@@ -322,8 +322,10 @@ namespace GameServer
 			int index = missions.FindIndex(m => m.missionID == missionID);
 			if (index < 0 || index >= OpenDays(account, missions))
 				return NotFound;
-			if (missions[index].completeStatus == AchievementCompleteStatus.Rewarded || index != Rewarded(missions))
+			if (missions[index].completeStatus == AchievementCompleteStatus.Rewarded)
 				return AlreadyRewarded;
+			if (missions[index].completeStatus != AchievementCompleteStatus.Complete || index != Rewarded(missions))
+				return NotFound;
 			EtcMissionData mission = missions[index];
 			mission.completeStatus = AchievementCompleteStatus.Rewarded;
 			missions[index] = mission;

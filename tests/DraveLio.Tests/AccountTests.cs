@@ -218,4 +218,48 @@ public class AccountTests
 		Assert.Empty(EngineHost.Exceptions);
 		PacketManager.Instance.DisConnect(true);
 	}
+
+	static T[] Widgets<T>(int count) where T : Component
+	{
+		return Enumerable.Range(0, count).Select(i => new GameObject(typeof(T).Name + i).AddComponent<T>()).ToArray();
+	}
+
+	[Fact]
+	public void ANewbieTakesTheRewardOfEachOpenDayInTurn()
+	{
+		using var server = Harness.LogIn(a =>
+		{
+			a.created = DateTime.UtcNow.AddDays(-1);
+			a.newbieMissions.Add(new EtcMissionData { missionID = 201, completeStatus = AchievementCompleteStatus.Complete });
+			a.newbieMissions.Add(new EtcMissionData { missionID = 202, completeStatus = AchievementCompleteStatus.Complete });
+		});
+		EnterLobby();
+		GameServer.Account account = server.FindAccount(App.Instance.m_userData.m_uuid);
+		Assert.Equal(LoginUserType.Newbi, App.Instance.m_userData.m_userType);
+		var page = new GameObject("CalendarNewReturn").AddComponent<PageCalendarNewReturn>();
+		page.m_missionName = Widgets<UILabel>(7);
+		page.m_rewardIconTex = Widgets<UITexture>(7);
+		page.m_rewardItemCount = Widgets<UILabel>(7);
+		page.m_rewardOKLabel = Widgets<UILabel>(7);
+		page.m_rewardIng = Widgets<Transform>(7).Select(t => t.gameObject).ToArray();
+		page.m_rewardOK = Widgets<Transform>(7).Select(t => t.gameObject).ToArray();
+		page.OnShow();
+		Settle();
+		Assert.Equal("x2", page.m_rewardItemCount[1].text);
+		Assert.True(page.m_rewardIng[0].activeSelf);
+		Assert.True(page.m_rewardButton.isEnabled);
+
+		page.OnClickOKItem();
+		Settle();
+		Assert.Equal(AchievementCompleteStatus.Rewarded, account.newbieMissions[0].completeStatus);
+		Assert.False(page.m_rewardIng[0].activeSelf);
+		Assert.True(page.m_rewardIng[1].activeSelf);
+
+		page.OnClickOKItem();
+		Settle();
+		Assert.Equal(AchievementCompleteStatus.Rewarded, account.newbieMissions[1].completeStatus);
+		Assert.False(page.m_rewardButton.isEnabled);
+		Assert.Empty(EngineHost.Exceptions);
+		PacketManager.Instance.DisConnect(true);
+	}
 }
