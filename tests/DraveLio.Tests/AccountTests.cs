@@ -262,4 +262,61 @@ public class AccountTests
 		Assert.Empty(EngineHost.Exceptions);
 		PacketManager.Instance.DisConnect(true);
 	}
+
+	[Fact]
+	public void AnEventRewardIsGivenOnceAndAddsTheItem()
+	{
+		var golden = new CommonExpansionEventData { eventType = ExpansionEventType.GoldenTime, beginTime = DateTime.Now.AddDays(-1),
+			itemList = new List<EventItemInfo> { new EventItemInfo { referenceIndex = 301, itemCount = 2 } } };
+		using var server = Harness.LogIn(a => a.expansionEvents.Add(golden));
+		MainCamera();
+		GameServer.Account account = server.FindAccount(App.Instance.m_userData.m_uuid);
+		PacketManager.Instance.gameClient.RequestExpansionEventList(1, (int)LocalizationManager.Instance.Language);
+		Settle();
+
+		var item = new GameObject("GoldenTime").AddComponent<ItemEventRewardGoldenTime>();
+		item.Set(0, GameEvent.Instance.GetExpansionEvent(ExpansionEventType.GoldenTime).itemList[0], true);
+		item.OnClickReward();
+		Settle();
+		Assert.Equal(2, App.Instance.GetItemData(301).ItemCount);
+		Assert.True(GameEvent.Instance.GetExpansionEvent(ExpansionEventType.GoldenTime).itemList[0].accept);
+		Assert.Equal(2, account.items.Single(i => i.referenceIndex == 301).itemCount);
+
+		// a second claim is refused: the wait ends and nothing more is given
+		item.OnClickReward();
+		Settle();
+		Assert.False(GameEvent.Instance.IsProgressExpansionEventReward);
+		Assert.Equal(2, App.Instance.GetItemData(301).ItemCount);
+		Assert.Equal(2, account.items.Single(i => i.referenceIndex == 301).itemCount);
+		Assert.Empty(EngineHost.Exceptions);
+		PacketManager.Instance.DisConnect(true);
+	}
+
+	[Fact]
+	public void AStorePurchaseGivesNothingWithoutAPaidVerify()
+	{
+		using var server = Harness.LogIn(a => a.jewel = 10);
+		MainCamera();
+		// this desktop build has no store: a gem purchase never starts
+		Billing.Instance.Connect();
+		Billing.Instance.RequestBillingInitialize("gem_100", 0);
+		Assert.False(Billing.Instance.IsActive);
+		Assert.False(PopupManager.Instance.IsInstancedInputBlockPopup());
+
+		// the store steps a phone sends: the billing service answers unpaid, and a paid verify the client
+		// did not start is not consumed
+		var init = new BillingInitializeData { storeType = "", itemID = "gem_100", userType = "fenreto", userKey = "", userPhone = "0",
+			purchaseType = "IAP", userIP = "", countryCode = "US", languageCode = "en-us", giftReceiveUserKey = "" };
+		PacketManager.Instance.gameClient.RequestBillingInitialize(init);
+		Settle();
+		server.BillingPaid = true;
+		var verify = new BillingVerifyData { verifyType = "PU", storeType = "", applicationID = "", userType = "fenreto", userKey = "", userPhone = "0",
+			purchases = "[]", transactionID = "1", isPurchase = true, itemID = new int[4], itemCount = new int[4] };
+		PacketManager.Instance.gameClient.RequestBillingVerify(verify);
+		Settle();
+		Assert.Equal(10, App.Instance.m_userData.Jewel);
+		Assert.Equal(10, server.FindAccount(App.Instance.m_userData.m_uuid).jewel);
+		Assert.Empty(EngineHost.Exceptions);
+		PacketManager.Instance.DisConnect(true);
+	}
 }
