@@ -81,6 +81,24 @@ namespace GameServer
 			}
 		}
 
+		/// <summary>Adds experience to an account, as a clear or a reward does, and tells its client if it is logged in.</summary>
+		public void GiveExp(Guid uuid, int exp)
+		{
+			Account account = FindAccount(uuid);
+			if (account == null)
+				return;
+			account.exp += exp;
+			List<HostID> sessions = new List<HostID>();
+			lock (m_accounts)
+			{
+				foreach (KeyValuePair<HostID, Account> session in m_sessions)
+					if (session.Value == account)
+						sessions.Add(session.Key);
+			}
+			foreach (HostID session in sessions)
+				m_proxy.GC_NotifyUserExpUpdate(session, m_reply, account.exp);
+		}
+
 		/// <summary>An item result the marshaler can write (its option arrays filled).</summary>
 		static ItemResultInfo ItemResult(ItemType type, int itemId, int count)
 		{

@@ -319,4 +319,26 @@ public class AccountTests
 		Assert.Empty(EngineHost.Exceptions);
 		PacketManager.Instance.DisConnect(true);
 	}
+
+	[Fact]
+	public void TheLobbyTopShowsTheStaminaAndExperienceTheServerSends()
+	{
+		using var server = Harness.LogIn(a => { a.nickname = "Tester"; a.exp = 150; a.stamina = 12; a.staminaLimit = 40; });
+		Lobby lobby = EnterLobby();
+		var top = new GameObject("PageTopInfo").AddComponent<PageTopInfo>();
+		lobby.PacketStart();
+		Settle();
+		lobby.UpdateTopInfos();
+		Assert.Equal("Tester", top.m_userName.text);
+		Assert.Equal("2", top.m_userLevel.text);
+		Assert.Equal("40", top.m_maxStamina.text);
+		Assert.Equal("25.0%", top.m_userExpPer.text);
+
+		// experience from elsewhere arrives as a notice
+		server.GiveExp(App.Instance.m_userData.m_uuid, 100);
+		Harness.Pump(() => App.Instance.m_userData.Exp == 250);
+		Assert.Equal("75.0%", top.m_userExpPer.text);
+		Assert.Empty(EngineHost.Exceptions);
+		PacketManager.Instance.DisConnect(true);
+	}
 }
