@@ -341,4 +341,25 @@ public class AccountTests
 		Assert.Empty(EngineHost.Exceptions);
 		PacketManager.Instance.DisConnect(true);
 	}
+
+	[Fact]
+	public void SettingsAreKeptOnTheDevice()
+	{
+		Harness.Boot();
+		EngineHost.UseTemporaryFolders();
+		new GameObject("PrivateDBManager").AddComponent<PrivateDBManager>();
+		new GameObject("EveryplayController").AddComponent<EveryplayController>();
+		var page = new GameObject("Setting").AddComponent<PageSetting>();
+		page.OnShow();
+		page.OffBackgroundMusic();
+		page.OnFrameRateHigh();
+
+		// read back from the save file, as the next start does
+		PrivateDBManager.Instance.m_gameSetting.m_isOnBGM = true;
+		PrivateDBManager.Instance.m_gameSetting.Load();
+		Assert.False(PrivateDBManager.Instance.m_gameSetting.m_isOnBGM);
+		Assert.Equal((int)PrivateDBManager.PDBGameSetting.FrameRateLevel.High, PrivateDBManager.Instance.m_gameSetting.m_frameRateLevel);
+		Assert.Equal(60, Util.GetTargetFrameRate());
+		Assert.Empty(EngineHost.Exceptions);
+	}
 }
