@@ -362,4 +362,22 @@ public class AccountTests
 		Assert.Equal(60, Util.GetTargetFrameRate());
 		Assert.Empty(EngineHost.Exceptions);
 	}
+
+	[Fact]
+	public void TheGuidePagesPageRoundAndShowOneGuideAtATime()
+	{
+		Harness.Boot();
+		new GameObject("GameGuideMain").AddComponent<PageGameGuideMain>();
+		var page = new GameObject("GameGuide01").AddComponent<PageGameGuide01>();
+		page.m_toggleButtons = Widgets<UIToggle>(5);
+		page.OnShow();
+		page.OnClickPrevGuide();
+
+		Assert.Equal(1, page.m_pagePositionObject.transform.childCount);
+		Assert.StartsWith("Guide01_HeroSell5", page.m_pagePositionObject.transform.GetChild(0).name);
+		Assert.Equal(new[] { false, false, false, false, true }, page.m_toggleButtons.Select(t => t.value).ToArray());
+		page.OnClickNextGuide();
+		Assert.StartsWith("Guide01_FoodGetting4", page.m_pagePositionObject.transform.GetChild(0).name);
+		Assert.Empty(EngineHost.Exceptions);
+	}
 }
