@@ -380,4 +380,21 @@ public class AccountTests
 		Assert.StartsWith("Guide01_FoodGetting4", page.m_pagePositionObject.transform.GetChild(0).name);
 		Assert.Empty(EngineHost.Exceptions);
 	}
+
+	[Fact]
+	public void SkippingTheOpeningCutSceneGoesToTheLobby()
+	{
+		using var server = Harness.LogIn(a => a.tutorialSeq = (short)TUTORIAL_SEQ_PLAY.NickNameComplete);
+		EngineHost.RegisterScene("Loading");
+		// the skip panel's button, without the scripted scene (that needs its characters' rows and art)
+		var scene = new GameObject("CutScene_Tutorial1");
+		scene.SetActive(false);
+		scene.AddComponent<CutSceneTutorial1>().OnClickSkip();
+		Settle();
+		Assert.Equal(SCENE_STATE.Lobby, App.Instance.SCENE);
+		Assert.Equal((short)TUTORIAL_SEQ_PLAY.CutSceneComplete, server.FindAccount(App.Instance.m_userData.m_uuid).tutorialSeq);
+		Assert.Equal(TUTORIAL_SEQ_PLAY.CutSceneComplete, App.Instance.m_userData.m_tutorialSeqPlay);
+		Assert.Empty(EngineHost.Exceptions);
+		PacketManager.Instance.DisConnect(true);
+	}
 }
