@@ -81,6 +81,24 @@ namespace GameServer
 			}
 		}
 
+		/// <summary>Adds experience to an account, as a clear or a reward does, and tells its client if it is logged in.</summary>
+		public void GiveExp(Guid uuid, int exp)
+		{
+			Account account = FindAccount(uuid);
+			if (account == null)
+				return;
+			account.exp += exp;
+			List<HostID> sessions = new List<HostID>();
+			lock (m_accounts)
+			{
+				foreach (KeyValuePair<HostID, Account> session in m_sessions)
+					if (session.Value == account)
+						sessions.Add(session.Key);
+			}
+			foreach (HostID session in sessions)
+				m_proxy.GC_NotifyUserExpUpdate(session, m_reply, account.exp);
+		}
+
 		bool AccountExpansionEventList(HostID remote, RmiContext rmiContext, int country_code, int language_code)
 		{
 			Account account = Own(remote);
@@ -294,7 +312,7 @@ namespace GameServer
 			return m_proxy.CG_RequestEquipmentMissionNotifiyOK(remote, m_reply, EquipmentMission(account));
 		}
 
-		// Newbie and comeback missions open one a day from the account's start; each is rewarded once, in order.
+		// Newbie and comeback missions open one a day from the account's start; each complete one is rewarded once, in order.
 		short OpenDays(Account account, List<EtcMissionData> missions)
 		{
 			return (short)Math.Min(missions.Count, (DateTime.UtcNow - account.created).Days + 1);
@@ -310,8 +328,10 @@ namespace GameServer
 			int index = missions.FindIndex(m => m.missionID == missionID);
 			if (index < 0 || index >= OpenDays(account, missions))
 				return NotFound;
-			if (missions[index].completeStatus == AchievementCompleteStatus.Rewarded || index != Rewarded(missions))
+			if (missions[index].completeStatus == AchievementCompleteStatus.Rewarded)
 				return AlreadyRewarded;
+			if (missions[index].completeStatus != AchievementCompleteStatus.Complete || index != Rewarded(missions))
+				return NotFound;
 			EtcMissionData mission = missions[index];
 			mission.completeStatus = AchievementCompleteStatus.Rewarded;
 			missions[index] = mission;

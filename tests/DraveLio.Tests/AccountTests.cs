@@ -32,6 +32,24 @@ public class AccountTests
 
 	static void Settle() { Harness.Settle(); }
 
+	// The camera the lobby's screens and dialogs hang under.
+	static void MainCamera()
+	{
+		var camera = new GameObject("Main Camera");
+		camera.tag = "MainCamera";
+		camera.AddComponent<Camera>();
+	}
+
+	// The lobby the content pages open over.
+	static Lobby EnterLobby()
+	{
+		MainCamera();
+		new GameObject("PrivateDBManager").AddComponent<PrivateDBManager>();
+		Lobby lobby = new GameObject("Lobby").AddComponent<Lobby>();
+		EngineHost.RunFrames(2);
+		return lobby;
+	}
+
 	[Fact]
 	public void LoggingInFromTheLoginSceneLoadsTheUserAndEntersTheLobby()
 	{
@@ -100,6 +118,282 @@ public class AccountTests
 		Assert.Equal(SystemLanguage.English, LocalizationManager.Instance.Language);
 		Assert.True(GameEvent.Instance.IsExpansionEventValid(ExpansionEventType.GoldenTime));
 		Assert.Equal(301, GameEvent.Instance.GetExpansionEvent(ExpansionEventType.GoldenTime).itemList[0].referenceIndex);
+		Assert.Empty(EngineHost.Exceptions);
+		PacketManager.Instance.DisConnect(true);
+	}
+
+	[Fact]
+	public void LoggingInElsewhereEndsThisSession()
+	{
+		Guid uuid = Guid.Empty;
+		using var server = Harness.LogIn(a => uuid = a.uuid);
+		MainCamera();
+		Assert.True(PacketManager.Instance.IsConnected);
+
+		// the same account logs in from another device
+		using var other = new Nettention.Proud.NetClient();
+		var proxy = new TorriRa.Proxy();
+		other.AttachProxy(proxy);
+		bool joined = false;
+		other.JoinServerCompleteHandler = (info, reply) => joined = true;
+		var param = new Nettention.Proud.NetConnectionParam { serverIP = "127.0.0.1", serverPort = (ushort)server.Port };
+		param.protocolVersion.Set(ClientBase.PROTOCOLVERSION);
+		Assert.True(other.Connect(param));
+		Harness.Pump(() => { other.FrameMove(); return joined; });
+		proxy.CG_Login(Nettention.Proud.HostID.HostID_Server, Nettention.Proud.RmiContext.ReliableSend, uuid, Version.CurrentVersionNumber, 1, 0, 0, 0);
+
+		Harness.Pump(() => { other.FrameMove(); return !PacketManager.Instance.IsConnected; });
+		// nothing more goes out from here; the message's OK leads back to log-in
+		PacketManager.Instance.gameClient.RequestHeartBeat();
+		EngineHost.RunFrames(10);
+		Assert.False(PacketManager.Instance.IsConnected);
+		Assert.Empty(EngineHost.Exceptions);
+		PacketManager.Instance.DisConnect(true);
+	}
+
+	[Fact]
+	public void TheLobbyTutorialMovesOnFromTheCutScene()
+	{
+		using var server = Harness.LogIn(a => a.tutorialSeq = (short)TUTORIAL_SEQ_PLAY.CutSceneComplete);
+		MainCamera();
+		Assert.Equal(TUTORIAL_SEQ_PLAY.CutSceneComplete, App.Instance.m_userData.m_tutorialSeqPlay);
+		Assert.True(App.Instance.StartTutorialSequence());
+		Settle();
+		Assert.Equal(TUTORIAL_SEQ_PLAY.StartTrainingGroundStep1, App.Instance.m_userData.m_tutorialSeqPlay);
+		Assert.Equal((short)TUTORIAL_SEQ_PLAY.StartTrainingGroundStep1, server.FindAccount(App.Instance.m_userData.m_uuid).tutorialSeq);
+		Assert.Empty(EngineHost.Exceptions);
+		PacketManager.Instance.DisConnect(true);
+	}
+
+	[Fact]
+	public void TheUnitCheatWorksOnlyOnADevelopmentServer()
+	{
+		using var server = Harness.LogIn();
+		MainCamera();
+		GameServer.Account account = server.FindAccount(App.Instance.m_userData.m_uuid);
+		var console = new GameObject("DebugCreateUnit").AddComponent<DebugCreateUnit>();
+		console.OnShow();
+		console.m_input.value = "uc111011";
+		console.OnSubmit();
+		Settle();
+		Assert.Empty(account.units);
+		Assert.Empty(App.Instance.m_gameUnitList);
+
+		server.AcceptTestPackets = true;
+		console.OnSubmit();
+		Settle();
+		Assert.Single(account.units);
+		Assert.Equal(1110, App.Instance.m_gameUnitList[account.units[0].uuid.ToString()].BaseID);
+		Assert.Empty(EngineHost.Exceptions);
+		PacketManager.Instance.DisConnect(true);
+	}
+
+	[Fact]
+	public void AClearedAchievementIsListedFirstAndRewardedOnce()
+	{
+		using var server = Harness.LogIn(a =>
+		{
+			a.achievements.Add(new AchievementData { achievementID = 6, type = AchievementType.Gold, completeStatus = AchievementCompleteStatus.Playing });
+			a.achievements.Add(new AchievementData { achievementID = 5, type = AchievementType.Adventure, completeStatus = AchievementCompleteStatus.Complete, progressValue = 10 });
+		});
+		EnterLobby();
+		GameServer.Account account = server.FindAccount(App.Instance.m_userData.m_uuid);
+		App.Instance.m_missionState = MISSION_STATE.Achievements;
+		var page = new GameObject("Achievement").AddComponent<PageAchievement>();
+		page.m_ListView = new GameObject("List").AddComponent<CUIListView>();
+		page.m_ListView.m_Item.AddComponent<ItemAchievement>();
+		page.OnShow();
+		Settle();
+		Assert.Equal(2, page.OnGetItemCount());
+		Assert.True(page.m_achievementRed.activeSelf);
+		var first = page.m_ListView.m_ItemListScroll.GetComponentsInChildren<ItemAchievement>(true)[0];
+		Assert.Equal("Adventure 1", first.m_missionName.text);
+
+		first.ClickAchievement();
+		Settle();
+		EngineHost.RunFrames(3);
+		Assert.Equal(AchievementCompleteStatus.Rewarded, account.achievements[1].completeStatus);
+		Assert.False(App.Instance.m_userData.m_missionDataList.achievementData.ContainsKey(5));
+		Assert.False(page.m_achievementRed.activeSelf);
+		Assert.Empty(EngineHost.Exceptions);
+		PacketManager.Instance.DisConnect(true);
+	}
+
+	static T[] Widgets<T>(int count) where T : Component
+	{
+		return Enumerable.Range(0, count).Select(i => new GameObject(typeof(T).Name + i).AddComponent<T>()).ToArray();
+	}
+
+	[Fact]
+	public void ANewbieTakesTheRewardOfEachOpenDayInTurn()
+	{
+		using var server = Harness.LogIn(a =>
+		{
+			a.created = DateTime.UtcNow.AddDays(-1);
+			a.newbieMissions.Add(new EtcMissionData { missionID = 201, completeStatus = AchievementCompleteStatus.Complete });
+			a.newbieMissions.Add(new EtcMissionData { missionID = 202, completeStatus = AchievementCompleteStatus.Complete });
+		});
+		EnterLobby();
+		GameServer.Account account = server.FindAccount(App.Instance.m_userData.m_uuid);
+		Assert.Equal(LoginUserType.Newbi, App.Instance.m_userData.m_userType);
+		var page = new GameObject("CalendarNewReturn").AddComponent<PageCalendarNewReturn>();
+		page.m_missionName = Widgets<UILabel>(7);
+		page.m_rewardIconTex = Widgets<UITexture>(7);
+		page.m_rewardItemCount = Widgets<UILabel>(7);
+		page.m_rewardOKLabel = Widgets<UILabel>(7);
+		page.m_rewardIng = Widgets<Transform>(7).Select(t => t.gameObject).ToArray();
+		page.m_rewardOK = Widgets<Transform>(7).Select(t => t.gameObject).ToArray();
+		page.OnShow();
+		Settle();
+		Assert.Equal("x2", page.m_rewardItemCount[1].text);
+		Assert.True(page.m_rewardIng[0].activeSelf);
+		Assert.True(page.m_rewardButton.isEnabled);
+
+		page.OnClickOKItem();
+		Settle();
+		Assert.Equal(AchievementCompleteStatus.Rewarded, account.newbieMissions[0].completeStatus);
+		Assert.False(page.m_rewardIng[0].activeSelf);
+		Assert.True(page.m_rewardIng[1].activeSelf);
+
+		page.OnClickOKItem();
+		Settle();
+		Assert.Equal(AchievementCompleteStatus.Rewarded, account.newbieMissions[1].completeStatus);
+		Assert.False(page.m_rewardButton.isEnabled);
+		Assert.Empty(EngineHost.Exceptions);
+		PacketManager.Instance.DisConnect(true);
+	}
+
+	[Fact]
+	public void AnEventRewardIsGivenOnceAndAddsTheItem()
+	{
+		var golden = new CommonExpansionEventData { eventType = ExpansionEventType.GoldenTime, beginTime = DateTime.Now.AddDays(-1),
+			itemList = new List<EventItemInfo> { new EventItemInfo { referenceIndex = 301, itemCount = 2 } } };
+		using var server = Harness.LogIn(a => a.expansionEvents.Add(golden));
+		MainCamera();
+		GameServer.Account account = server.FindAccount(App.Instance.m_userData.m_uuid);
+		PacketManager.Instance.gameClient.RequestExpansionEventList(1, (int)LocalizationManager.Instance.Language);
+		Settle();
+
+		var item = new GameObject("GoldenTime").AddComponent<ItemEventRewardGoldenTime>();
+		item.Set(0, GameEvent.Instance.GetExpansionEvent(ExpansionEventType.GoldenTime).itemList[0], true);
+		item.OnClickReward();
+		Settle();
+		Assert.Equal(2, App.Instance.GetItemData(301).ItemCount);
+		Assert.True(GameEvent.Instance.GetExpansionEvent(ExpansionEventType.GoldenTime).itemList[0].accept);
+		Assert.Equal(2, account.items.Single(i => i.referenceIndex == 301).itemCount);
+
+		// a second claim is refused: the wait ends and nothing more is given
+		item.OnClickReward();
+		Settle();
+		Assert.False(GameEvent.Instance.IsProgressExpansionEventReward);
+		Assert.Equal(2, App.Instance.GetItemData(301).ItemCount);
+		Assert.Equal(2, account.items.Single(i => i.referenceIndex == 301).itemCount);
+		Assert.Empty(EngineHost.Exceptions);
+		PacketManager.Instance.DisConnect(true);
+	}
+
+	[Fact]
+	public void AStorePurchaseGivesNothingWithoutAPaidVerify()
+	{
+		using var server = Harness.LogIn(a => a.jewel = 10);
+		MainCamera();
+		// this desktop build has no store: a gem purchase never starts
+		Billing.Instance.Connect();
+		Billing.Instance.RequestBillingInitialize("gem_100", 0);
+		Assert.False(Billing.Instance.IsActive);
+		Assert.False(PopupManager.Instance.IsInstancedInputBlockPopup());
+
+		// the store steps a phone sends: the billing service answers unpaid, and a paid verify the client
+		// did not start is not consumed
+		var init = new BillingInitializeData { storeType = "", itemID = "gem_100", userType = "fenreto", userKey = "", userPhone = "0",
+			purchaseType = "IAP", userIP = "", countryCode = "US", languageCode = "en-us", giftReceiveUserKey = "" };
+		PacketManager.Instance.gameClient.RequestBillingInitialize(init);
+		Settle();
+		server.BillingPaid = true;
+		var verify = new BillingVerifyData { verifyType = "PU", storeType = "", applicationID = "", userType = "fenreto", userKey = "", userPhone = "0",
+			purchases = "[]", transactionID = "1", isPurchase = true, itemID = new int[4], itemCount = new int[4] };
+		PacketManager.Instance.gameClient.RequestBillingVerify(verify);
+		Settle();
+		Assert.Equal(10, App.Instance.m_userData.Jewel);
+		Assert.Equal(10, server.FindAccount(App.Instance.m_userData.m_uuid).jewel);
+		Assert.Empty(EngineHost.Exceptions);
+		PacketManager.Instance.DisConnect(true);
+	}
+
+	[Fact]
+	public void TheLobbyTopShowsTheStaminaAndExperienceTheServerSends()
+	{
+		using var server = Harness.LogIn(a => { a.nickname = "Tester"; a.exp = 150; a.stamina = 12; a.staminaLimit = 40; });
+		Lobby lobby = EnterLobby();
+		var top = new GameObject("PageTopInfo").AddComponent<PageTopInfo>();
+		lobby.PacketStart();
+		Settle();
+		lobby.UpdateTopInfos();
+		Assert.Equal("Tester", top.m_userName.text);
+		Assert.Equal("2", top.m_userLevel.text);
+		Assert.Equal("40", top.m_maxStamina.text);
+		Assert.Equal("25.0%", top.m_userExpPer.text);
+
+		// experience from elsewhere arrives as a notice
+		server.GiveExp(App.Instance.m_userData.m_uuid, 100);
+		Harness.Pump(() => App.Instance.m_userData.Exp == 250);
+		Assert.Equal("75.0%", top.m_userExpPer.text);
+		Assert.Empty(EngineHost.Exceptions);
+		PacketManager.Instance.DisConnect(true);
+	}
+
+	[Fact]
+	public void SettingsAreKeptOnTheDevice()
+	{
+		Harness.Boot();
+		EngineHost.UseTemporaryFolders();
+		new GameObject("PrivateDBManager").AddComponent<PrivateDBManager>();
+		new GameObject("EveryplayController").AddComponent<EveryplayController>();
+		var page = new GameObject("Setting").AddComponent<PageSetting>();
+		page.OnShow();
+		page.OffBackgroundMusic();
+		page.OnFrameRateHigh();
+
+		// read back from the save file, as the next start does
+		PrivateDBManager.Instance.m_gameSetting.m_isOnBGM = true;
+		PrivateDBManager.Instance.m_gameSetting.Load();
+		Assert.False(PrivateDBManager.Instance.m_gameSetting.m_isOnBGM);
+		Assert.Equal((int)PrivateDBManager.PDBGameSetting.FrameRateLevel.High, PrivateDBManager.Instance.m_gameSetting.m_frameRateLevel);
+		Assert.Equal(60, Util.GetTargetFrameRate());
+		Assert.Empty(EngineHost.Exceptions);
+	}
+
+	[Fact]
+	public void TheGuidePagesPageRoundAndShowOneGuideAtATime()
+	{
+		Harness.Boot();
+		new GameObject("GameGuideMain").AddComponent<PageGameGuideMain>();
+		var page = new GameObject("GameGuide01").AddComponent<PageGameGuide01>();
+		page.m_toggleButtons = Widgets<UIToggle>(5);
+		page.OnShow();
+		page.OnClickPrevGuide();
+
+		Assert.Equal(1, page.m_pagePositionObject.transform.childCount);
+		Assert.StartsWith("Guide01_HeroSell5", page.m_pagePositionObject.transform.GetChild(0).name);
+		Assert.Equal(new[] { false, false, false, false, true }, page.m_toggleButtons.Select(t => t.value).ToArray());
+		page.OnClickNextGuide();
+		Assert.StartsWith("Guide01_FoodGetting4", page.m_pagePositionObject.transform.GetChild(0).name);
+		Assert.Empty(EngineHost.Exceptions);
+	}
+
+	[Fact]
+	public void SkippingTheOpeningCutSceneGoesToTheLobby()
+	{
+		using var server = Harness.LogIn(a => a.tutorialSeq = (short)TUTORIAL_SEQ_PLAY.NickNameComplete);
+		EngineHost.RegisterScene("Loading");
+		// the skip panel's button, without the scripted scene (that needs its characters' rows and art)
+		var scene = new GameObject("CutScene_Tutorial1");
+		scene.SetActive(false);
+		scene.AddComponent<CutSceneTutorial1>().OnClickSkip();
+		Settle();
+		Assert.Equal(SCENE_STATE.Lobby, App.Instance.SCENE);
+		Assert.Equal((short)TUTORIAL_SEQ_PLAY.CutSceneComplete, server.FindAccount(App.Instance.m_userData.m_uuid).tutorialSeq);
+		Assert.Equal(TUTORIAL_SEQ_PLAY.CutSceneComplete, App.Instance.m_userData.m_tutorialSeqPlay);
 		Assert.Empty(EngineHost.Exceptions);
 		PacketManager.Instance.DisConnect(true);
 	}
