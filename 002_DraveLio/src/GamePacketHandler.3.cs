@@ -352,7 +352,8 @@ public partial class GamePacketHandler
 	void SetGoodsShop(ShopProduct[] products, int unlockCount, int disappearRemainSec)
 	{
 		if (PageShopGoods.Instance == null) return;
-		if (products == null) products = new ShopProduct[0];
+		// 빈 슬롯(itemId 0)은 목록에서 뺀다
+		products = System.Array.FindAll(products ?? new ShopProduct[0], p => p.itemId > 0);
 		PageShopGoods.Instance.SetShopList(products);
 		PageShopGoods.Instance.SetUnlockCount(Mathf.Min(unlockCount, products.Length), products.Length);
 		PageShopGoods.Instance.SetDisappratRemainSec(disappearRemainSec);

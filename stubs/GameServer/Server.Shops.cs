@@ -132,8 +132,8 @@ namespace GameServer
 			info.itemId = itemId;
 			info.content = itemId;
 			info.itemCount = count;
-			info.addEquipmentPassiveSKillID = new short[7];
-			info.addEquipmentOption = new short[7];
+			info.addEquipmentPassiveSKillID = new short[EvvaTec.Marshaler.MAX_EQUIPMENT_OPTION];
+			info.addEquipmentOption = new short[EvvaTec.Marshaler.MAX_EQUIPMENT_OPTION];
 			return info;
 		}
 
@@ -142,8 +142,12 @@ namespace GameServer
 			GameUnitInfo unit = new GameUnitInfo();
 			unit.uuid = Guid.NewGuid();
 			unit.referenceIndex = referenceIndex;
-			unit.activeSkillLevel = new short[] { 1, 1 };
-			unit.equipmentList = new EquipmentInfo[0];
+			unit.unitRating = (RatingLevel)1;
+			unit.unitPromotion = (PromotionLevel)1;
+			unit.activeSkillLevel = new short[EvvaTec.Marshaler.Soul_ActiveSkill_Pos_TotalCount];
+			unit.equipmentList = new EquipmentInfo[EvvaTec.Marshaler.EquipmentSlot_TotalCount];
+			for (int i = 0; i < unit.equipmentList.Length; ++i)
+				unit.equipmentList[i] = new EquipmentInfo { addPassiveID = new short[EvvaTec.Marshaler.MAX_EQUIPMENT_OPTION], addOptionValue = new short[EvvaTec.Marshaler.MAX_EQUIPMENT_OPTION] };
 			return unit;
 		}
 
@@ -284,8 +288,9 @@ namespace GameServer
 
 		static ShopProduct[] Products(Account.GoodsShop shop)
 		{
-			ShopProduct[] products = new ShopProduct[shop.products.Count];
-			for (int i = 0; i < products.Length; ++i)
+			// the wire always carries SHOP_PRODUCT_MAX slots; the unused ones are empty (itemId 0)
+			ShopProduct[] products = new ShopProduct[EvvaTec.Marshaler.SHOP_PRODUCT_MAX];
+			for (int i = 0; i < shop.products.Count && i < products.Length; ++i)
 			{
 				Account.Goods goods = shop.products[i];
 				products[i] = new ShopProduct { buyableVipLevel = goods.vipLevel, itemId = goods.itemId, itemCount = goods.count, priceType = goods.priceType, price = goods.price, bSoldOut = goods.soldOut };
