@@ -1,0 +1,314 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using GameServer;
+using UnityEngine;
+using Xunit;
+
+// The shops and economy (J41, J42, J44, J45, J47, J48, J49, material combine) through their pages and the game-server stand-in.
+[Collection("Engine")]
+public class ShopsTests
+{
+	static T Page<T>() where T : Component
+	{
+		return new GameObject(typeof(T).Name).AddComponent<T>();
+	}
+
+	// A grid under parent whose slots carry the item component T, as the page's scene wiring gives it.
+	static GridManager Grid<T>(GameObject parent) where T : Component
+	{
+		var grid = new GameObject("Grid").AddComponent<GridManager>();
+		grid.transform.parent = parent.transform;
+		grid.m_prefab = new GameObject("Slot");
+		grid.m_prefab.AddComponent<T>();
+		return grid;
+	}
+
+	// The client's balances as the log-in gave them (its handler belongs to another slice).
+	static void Mirror(Account account)
+	{
+		UserData user = App.Instance.m_userData;
+		user.Gold = account.gold;
+		user.UpdateJewel(account.jewel, true);
+		user.Ruby = account.ruby;
+		user.Topaz = account.topaz;
+		user.ArcaneStone = account.multiPiece;
+		user.m_unitLimitCount = account.unitLimit;
+	}
+
+	// The lobby's cameras the pages' popups hang under.
+	static void Watch()
+	{
+		var camera = new GameObject("Main Camera").AddComponent<Camera>();
+		camera.gameObject.tag = "MainCamera";
+		new GameObject("Camera_EffectSpace").tag = "Camera_EffectSpace";
+		EngineHost.RegisterPrefab("ui/prefabs/Lobby/Common/InputBlockPopup", typeof(UIPanel));
+		Hook();
+	}
+
+	static readonly List<System.Exception> s_thrown = new List<System.Exception>();
+	static void Hook()
+	{
+		var client = (Nettention.Proud.NetClient)typeof(ClientBase).GetField("m_client", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(PacketManager.Instance.gameClient);
+		client.ExceptionHandler += (r, e) => s_thrown.Add(e);
+	}
+
+	static readonly FieldInfo s_lastQueued = typeof(PacketManager).GetField("m_lastSendPacket", BindingFlags.NonPublic | BindingFlags.Instance);
+
+	// When the client last queued a request.
+	static System.DateTime LastQueued() { return (System.DateTime)s_lastQueued.GetValue(PacketManager.Instance); }
+
+	// Harness.Settle, naming what the scripts threw when a reply's handler never finished.
+	static void Settle()
+	{
+		try { Harness.Settle(); }
+		catch (Xunit.Sdk.XunitException) { Assert.Fail(string.Join("\n", EngineHost.Exceptions) + string.Join("\n", s_thrown)); }
+	}
+
+	static void End()
+	{
+		Assert.Empty(EngineHost.Exceptions);
+		PacketManager.Instance.DisConnect(true);
+	}
+
+	[Fact]
+	public void NormalShopShowsItsSlotsAndSellsAnUnlockedOne()
+	{
+		Account account = null;
+		using var server = Harness.LogIn(a =>
+		{
+			account = a;
+			a.gold = 10000;
+			var shop = new Account.GoodsShop { unlockCount = 2 };
+			shop.products.Add(new Account.Goods { type = ItemType.Item, itemId = 301, count = 2, priceType = PriceType.Gold, price = 3000 });
+			shop.products.Add(new Account.Goods { type = ItemType.Item, itemId = 301, count = 5, priceType = PriceType.Gold, price = 7000 });
+			shop.products.Add(new Account.Goods { type = ItemType.Item, itemId = 301, count = 9, priceType = PriceType.Jewel, price = 50 });
+			a.goodsShops["Normal"] = shop;
+		});
+		Mirror(account);
+		Watch();
+		Page<PrivateDBManager>();
+		var page = Page<PageShopGoods>();
+		page.m_buyPanel = Page<PageShopBuyGoods>();
+		GridManager grid = Grid<ItemShopGoods>(page.m_gridShopPanel);
+
+		page.OnShow();
+		Settle();
+		Assert.Equal(3, grid.Count);
+		Assert.False(grid.Get(1).GetComponent<ItemShopGoods>().m_lockTex.gameObject.activeSelf);
+		Assert.True(grid.Get(2).GetComponent<ItemShopGoods>().m_lockTex.gameObject.activeSelf);
+		Assert.Equal("7,000", grid.Get(1).GetComponent<ItemShopGoods>().m_price.text);
+
+		grid.Get(0).GetComponent<ItemShopGoods>().BuyItem();
+		Settle();
+		Assert.Equal(7000, App.Instance.m_userData.Gold);
+		Assert.Equal(2, App.Instance.GetItemData(301).ItemCount);
+		Assert.True(grid.Get(0).GetComponent<ItemShopGoods>().m_sellTex.gameObject.activeSelf);
+		Assert.Equal(7000, account.gold);
+		Assert.True(account.goodsShops["Normal"].products[0].soldOut);
+		End();
+	}
+
+	[Fact]
+	public void GoneSecretMerchantSellsNothingWithoutTheVipPrivilege()
+	{
+		Account account = null;
+		using var server = Harness.LogIn(a =>
+		{
+			account = a;
+			a.gold = 10000;
+			var shop = new Account.GoodsShop { unlockCount = 1 };
+			shop.products.Add(new Account.Goods { type = ItemType.Item, itemId = 301, priceType = PriceType.Gold, price = 3000 });
+			a.goodsShops["Secret"] = shop;
+		});
+		Mirror(account);
+		Watch();
+		var page = Page<PageShopGoods>();
+		page.m_shopKind = PageShopGoods.ShopKind.Secret;
+		App.Instance.m_userData.m_secretStoreCloseTime = System.DateTime.Now.AddMinutes(-1);
+
+		System.DateTime queued = LastQueued();
+		page.BuyItem(0);
+		Settle();
+		Assert.Equal(queued, LastQueued());
+
+		// the stand-in refuses a gone merchant too (its Cancel ends the wait), leaving the account as it was
+		PacketManager.Instance.gameClient.BuySecretShopProduct(0);
+		Settle();
+		Assert.Equal(10000, account.gold);
+		Assert.Null(App.Instance.GetItemData(301));
+		Assert.False(account.goodsShops["Secret"].products[0].soldOut);
+		End();
+	}
+
+	[Fact]
+	public void MoneyShopSellsGoldForJewels()
+	{
+		Account account = null;
+		using var server = Harness.LogIn(a =>
+		{
+			account = a;
+			a.jewel = 100;
+			a.moneyShop[201] = new Account.Goods { type = ItemType.Gold, count = 10000, priceType = PriceType.Jewel, price = 10 };
+		});
+		Mirror(account);
+		Watch();
+		var page = Page<PageShopMoney>();
+
+		page.OnSelectShopItem(201, "gemicon", "", "gold", "", "shop_gold_01", 10, "", SHOP_RESULT_TYPE.GOLD, 10000);
+		page.SetSelectedItemCount(2);
+		page.OnClickBuyItem();
+		Settle();
+		Assert.Equal(20000, App.Instance.m_userData.Gold);
+		Assert.Equal(80, App.Instance.m_userData.Jewel);
+		Assert.Equal(20000, account.gold);
+		Assert.Equal(80, account.jewel);
+		End();
+	}
+
+	[Fact]
+	public void MonthlyServiceIsOfferedAgainOnlyInItsLastThreeDays()
+	{
+		Account account = null;
+		using var server = Harness.LogIn(a => { account = a; a.premiumDays = 5; a.jewel = 100; });
+		Mirror(account);
+		Watch();
+		var page = Page<PageShopMoney>();
+		App.Instance.m_userData.m_vipData.MonthVipDay = 5;
+
+		System.DateTime queued = LastQueued();
+		page.OnSelectShopItem(101, "Won", "", "month", "", "shop_gem_month", 5500, "gem_month", SHOP_RESULT_TYPE.GEM, 0);
+		Settle();
+		Assert.Equal(queued, LastQueued());
+
+		// with three days left the request goes out, and the stand-in, which never gets a store receipt, refuses it
+		App.Instance.m_userData.m_vipData.MonthVipDay = 3;
+		account.premiumDays = 3;
+		page.OnClickBuyItem();
+		Assert.NotEqual(queued, LastQueued());
+		Settle();
+		Assert.Equal(3, App.Instance.m_userData.m_vipData.MonthVipDay);
+		Assert.Equal(3, account.premiumDays);
+		Assert.Equal(100, account.jewel);
+		End();
+	}
+
+	[Fact]
+	public void SoulGambleDrawsAUnitForGold()
+	{
+		Account account = null;
+		using var server = Harness.LogIn(a =>
+		{
+			account = a;
+			a.gold = 5000;
+			a.gambleShop[601] = new Account.Goods { itemId = 10010, priceType = PriceType.Gold, price = 1000 };
+		});
+		Mirror(account);
+		Watch();
+		Page<PrivateDBManager>();
+		// the gamble screen the lobby shows it on
+		var screen = new GameObject("SoulGamble").AddComponent<sgs_Screen>();
+		screen.m_screenName = "SoulGamble";
+		screen.transform.parent = Camera.main.transform;
+		var panel = new GameObject("SoulGamble");
+		panel.AddComponent<UIPanel>();
+		panel.AddComponent<sgs_Panel>();
+		panel.transform.parent = screen.transform;
+		var page = panel.AddComponent<PageSoulGamble>();
+		Assert.NotNull(sgs_PanelManager.Instance);
+		EngineHost.RunFrame();
+		Assert.True(sgs_PanelManager.ShowScreen("SoulGamble", "SoulGamble"));
+
+		page.OnShow();
+		Settle();
+		page.OnClickNormalOne();
+		Settle();
+		CardData unit = Assert.Single(App.Instance.m_gameUnitList.Values);
+		Assert.Equal(10010, unit.BaseID);
+		Assert.Equal(4000, App.Instance.m_userData.Gold);
+		Assert.Equal(unit.UUID, Assert.Single(account.units).uuid.ToString());
+		End();
+	}
+
+	[Fact]
+	public void MoneyItemsSellForTheirPrice()
+	{
+		Account account = null;
+		using var server = Harness.LogIn(a =>
+		{
+			account = a;
+			a.gold = 100;
+			a.items.Add(new GameItemInfo { uuid = System.Guid.NewGuid(), referenceIndex = 301, itemType = ItemType.Item, itemCount = 3 });
+			a.sellPrices[301] = 5000;
+		});
+		Mirror(account);
+		Watch();
+		App.Instance.SetItemCount(301, 3);
+		var page = Page<PageSellMoneyItem>();
+		page.m_gridManager = Grid<ItemSellMoneyItem>(page.gameObject);
+
+		page.OnShow();
+		Assert.Equal("15,000", page.m_totalGetGold.text);
+		page.OnClickConfirm();
+		Settle();
+		Assert.Equal(15100, App.Instance.m_userData.Gold);
+		Assert.Null(App.Instance.GetItemData(301));
+		Assert.Equal(15100, account.gold);
+		Assert.Empty(account.items);
+		End();
+	}
+
+	[Fact]
+	public void MaterialCombineTurnsMaterialsAndGoldIntoTheReward()
+	{
+		Account account = null;
+		using var server = Harness.LogIn(a =>
+		{
+			account = a;
+			a.gold = 1000;
+			a.items.Add(new GameItemInfo { uuid = System.Guid.NewGuid(), referenceIndex = 301, itemType = ItemType.Item, itemCount = 4 });
+			a.combineRecipes[301] = new Account.CombineRecipe { count = 3, rewardItem = 302, rewardCount = 1, costType = ItemType.Gold, cost = 500 };
+		});
+		Mirror(account);
+		Watch();
+		App.Instance.SetItemCount(301, 4);
+		var page = Page<PageMaterialCombine>();
+		page.OnShow();
+
+		page.OnClickMaterial(301, 4, 3, 302, 1, 500, ITEM_INFO_TYPE.GOLD);
+		page.OnClickCombine();
+		Settle();
+		Assert.Equal(1, App.Instance.GetItemData(301).ItemCount);
+		Assert.Equal(1, App.Instance.GetItemData(302).ItemCount);
+		Assert.Equal(500, App.Instance.m_userData.Gold);
+		Assert.Equal(500, account.gold);
+
+		// a second combine lacks materials: the page stops it before any request
+		page.OnClickMaterial(301, 1, 3, 302, 1, 500, ITEM_INFO_TYPE.GOLD);
+		page.OnClickCombine();
+		Settle();
+		Assert.Equal(1, App.Instance.GetItemData(301).ItemCount);
+		End();
+	}
+
+	[Fact]
+	public void RefusedCombineClearsTheWaitAndLeavesTheAccount()
+	{
+		Account account = null;
+		using var server = Harness.LogIn(a => { account = a; a.gold = 100; });
+		Mirror(account);
+		Watch();
+		var page = Page<PageMaterialCombine>();
+		page.OnShow();
+
+		App.Instance.SetItemCount(301, 3);
+		page.OnClickMaterial(301, 3, 3, 302, 1, 50, ITEM_INFO_TYPE.GOLD);
+		page.OnClickCombine();
+		Settle();
+		Assert.False(PopupManager.Instance.IsInstancedInputBlockPopup());
+		Assert.Equal(3, App.Instance.GetItemData(301).ItemCount);
+		Assert.Equal(100, App.Instance.m_userData.Gold);
+		Assert.Equal(100, account.gold);
+		End();
+	}
+}
