@@ -46,6 +46,24 @@ public class ShopsTests
 		Hook();
 	}
 
+	// A lobby screen named name with one panel carrying the page T, shown as the lobby shows it (result screens hide it).
+	static T ShowOnScreen<T>(string name, bool show = true) where T : Component
+	{
+		var screen = new GameObject(name).AddComponent<sgs_Screen>();
+		screen.m_screenName = name;
+		screen.transform.parent = Camera.main.transform;
+		var panel = new GameObject(name);
+		panel.AddComponent<UIPanel>();
+		panel.AddComponent<sgs_Panel>();
+		panel.transform.parent = screen.transform;
+		T page = panel.AddComponent<T>();
+		Assert.NotNull(sgs_PanelManager.Instance);
+		EngineHost.RunFrame();
+		sgs_PanelManager.Instance.FindScreens();
+		Assert.True(!show || sgs_PanelManager.ShowScreen(name, name));
+		return page;
+	}
+
 	static readonly List<System.Exception> s_thrown = new List<System.Exception>();
 	static void Hook()
 	{
@@ -206,18 +224,7 @@ public class ShopsTests
 		Mirror(account);
 		Watch();
 		Page<PrivateDBManager>();
-		// the gamble screen the lobby shows it on
-		var screen = new GameObject("SoulGamble").AddComponent<sgs_Screen>();
-		screen.m_screenName = "SoulGamble";
-		screen.transform.parent = Camera.main.transform;
-		var panel = new GameObject("SoulGamble");
-		panel.AddComponent<UIPanel>();
-		panel.AddComponent<sgs_Panel>();
-		panel.transform.parent = screen.transform;
-		var page = panel.AddComponent<PageSoulGamble>();
-		Assert.NotNull(sgs_PanelManager.Instance);
-		EngineHost.RunFrame();
-		Assert.True(sgs_PanelManager.ShowScreen("SoulGamble", "SoulGamble"));
+		var page = ShowOnScreen<PageSoulGamble>("SoulGamble");
 
 		page.OnShow();
 		Settle();
@@ -227,6 +234,85 @@ public class ShopsTests
 		Assert.Equal(10010, unit.BaseID);
 		Assert.Equal(4000, App.Instance.m_userData.Gold);
 		Assert.Equal(unit.UUID, Assert.Single(account.units).uuid.ToString());
+		End();
+	}
+
+	[Fact]
+	public void SoulStoneBuildsFromPiecesAndHandsOverItsUnit()
+	{
+		Account account = null;
+		using var server = Harness.LogIn(a =>
+		{
+			account = a;
+			a.soulPieces.Add(new SoulPieceInfo { soulPieceIndex = 501, soulPieceCount = 12 });
+			a.soulPieceUnits[501] = 10010;
+			a.soulBuildSeconds = 0;
+		});
+		Mirror(account);
+		Watch();
+		Page<PrivateDBManager>();
+		Page<Lobby>();
+		Page<PageSoulStone>();
+		ShowOnScreen<PageUnitCreatedConfirm>("UnitCreatedConfirm", false);
+		var normal = ShowOnScreen<PageSoulStoneNormal>("SoulStone_NormalSummon");
+		normal.OnShow();
+		Settle();
+
+		// ItemSoulStoneNormal's create and receive buttons
+		PacketManager.Instance.gameClient.RequestBuildSoulWithPiece(501);
+		Settle();
+		Assert.Equal(2, account.soulPieces[0].soulPieceCount);
+		Assert.True(account.soulPieces[0].isBuilding);
+		PacketManager.Instance.gameClient.RequestBuildSoulCondition(501);
+		Settle();
+		CardData unit = Assert.Single(App.Instance.m_gameUnitList.Values);
+		Assert.Equal(10010, unit.BaseID);
+		Assert.Equal(unit.UUID, Assert.Single(account.units).uuid.ToString());
+		Assert.False(account.soulPieces[0].isBuilding);
+		End();
+	}
+
+	[Fact]
+	public void GoldMineEmptiesIntoTheLobby()
+	{
+		Account account = null;
+		using var server = Harness.LogIn(a => { account = a; a.gatherSince[ItemType.Gold] = System.DateTime.UtcNow.AddDays(-1); });
+		Mirror(account);
+		Watch();
+		Page<PrivateDBManager>();
+		var lobby = Page<Lobby>();
+
+		// what Lobby.OnClickGoldmine sends once the mine shows its collect button
+		PacketManager.Instance.gameClient.RequestGatherStart(ItemType.Gold);
+		Settle();
+		Assert.Equal(8640, App.Instance.m_userData.Gold);
+		Assert.Equal("8,640", lobby.m_getGoldMineTex.text);
+		Assert.False(lobby.m_getGoldMine.gameObject.activeSelf);
+		Assert.Equal(8640, account.gold);
+		End();
+	}
+
+	[Fact]
+	public void RouletteShowsTodaysBlanksAndStopsABoard()
+	{
+		Account account = null;
+		using var server = Harness.LogIn(a => { account = a; a.rouletteSkulls = 2; });
+		Mirror(account);
+		Watch();
+		var page = Page<PageRoulette>();
+		page.m_board = new List<SpinManager>();
+		for (int i = 0; i < 3; ++i) page.m_drawBlank.Add(new GameObject("blank").AddComponent<UIToggle>());
+
+		page.OnShow();
+		Settle();
+		Assert.True(page.m_drawBlank[1].value);
+		Assert.False(page.m_drawBlank[2].value);
+
+		// what OnClickStop sends while the boards spin
+		PacketManager.Instance.gameClient.RequestRoulettePlay();
+		Settle();
+		Assert.InRange(account.roulette[0], 0, 9);
+		Assert.Equal(1, App.Instance.m_userData.m_vipData.RoulettePlayCount);
 		End();
 	}
 
