@@ -94,7 +94,7 @@ public partial class GamePacketHandler
 	}
 	bool CG_RequestPremiumServiceRewardOK(HostID remote, RmiContext rmiContext, int ownJewel)
 	{
-		// 오늘 받은 월간 다이아는 보상 버튼을 숨긴다 (MonthVipJewel 100)
+		// Today's monthly jewels are taken: MonthVipJewel 100 hides the reward button.
 		int getJewel = ownJewel - App.Instance.m_userData.Jewel;
 		App.Instance.m_userData.UpdateJewel(ownJewel);
 		App.Instance.m_userData.m_vipData.MonthVipJewel = 100;
@@ -252,7 +252,7 @@ public partial class GamePacketHandler
 	bool CG_RequestSecretShopSlotUnlockCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestSecretShopSlotUnlockCancel", error); return true; }
 	bool GC_NotifySecretShopAppear(HostID remote, RmiContext rmiContext, bool firstAppear, int remainDisappearSec)
 	{
-		// 떠돌이 상인 등장: 로비의 AutoShowScreen 이 첫 등장을 알린다
+		// The wandering merchant appears; the lobby's AutoShowScreen announces a first appearance.
 		App.Instance.m_userData.m_secretStoreCloseTime = System.DateTime.Now.AddSeconds(remainDisappearSec);
 		if (firstAppear) App.Instance.m_secretStoreFirstFind = true;
 		return true;
@@ -348,11 +348,11 @@ public partial class GamePacketHandler
 		return true;
 	}
 
-	// 상점 목록을 다시 만든 뒤에 슬롯 잠금과 떠돌이 상인의 남은 시간을 적용한다
+	// Rebuilds the shown shop, then applies the slot locks and the merchant's remaining time.
 	void SetGoodsShop(ShopProduct[] products, int unlockCount, int disappearRemainSec)
 	{
 		if (PageShopGoods.Instance == null) return;
-		// 빈 슬롯(itemId 0)은 목록에서 뺀다
+		// The wire always carries SHOP_PRODUCT_MAX slots; the empty ones (itemId 0) are dropped.
 		products = System.Array.FindAll(products ?? new ShopProduct[0], p => p.itemId > 0);
 		PageShopGoods.Instance.SetShopList(products);
 		PageShopGoods.Instance.SetUnlockCount(Mathf.Min(unlockCount, products.Length), products.Length);
@@ -370,7 +370,7 @@ public partial class GamePacketHandler
 		userData.m_freePremiunCouponClientCurrentTime = Time.time;
 	}
 
-	// 새로 만든 유닛을 보유 목록에 넣는다 (uuid 가 비었으면 없음)
+	// Adds a newly made unit to the owned list; an empty uuid means none was made.
 	CardData AddNewUnit(GameUnitInfo unitInfo)
 	{
 		if (unitInfo.uuid == System.Guid.Empty) return null;
@@ -477,7 +477,7 @@ public partial class GamePacketHandler
 	bool CG_SellItemCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_SellItemCancel", error); return true; }
 	bool CG_SellGameItemOK(HostID remote, RmiContext rmiContext, long ownGold, int referenceIndex, int count)
 	{
-		// count 는 판매하고 남은 개수
+		// count is what is left after the sale.
 		long prevGold = App.Instance.m_userData.Gold;
 		App.Instance.m_userData.Gold = ownGold;
 		if (PageInventory.Instance != null) PageInventory.Instance.SuccessSellItem(referenceIndex, count, prevGold);

@@ -345,6 +345,35 @@ public class ShopsTests
 	}
 
 	[Fact]
+	public void InventorySellsTheChosenItem()
+	{
+		Account account = null;
+		using var server = Harness.LogIn(a =>
+		{
+			account = a;
+			a.items.Add(new GameItemInfo { uuid = System.Guid.NewGuid(), referenceIndex = 301, itemType = ItemType.Item, itemCount = 3 });
+			a.sellPrices[301] = 5000;
+		});
+		Mirror(account);
+		Watch();
+		App.Instance.SetItemCount(301, 3);
+		var inventory = Page<PageInventory>();
+		inventory.SelectItem(301, 3);
+		var sell = Page<PageInventorySellItem>();
+
+		sell.SetItemData(301, 3);
+		sell.OnClickSetMaxCount();
+		sell.OnClickSell();
+		Settle();
+		Assert.Null(App.Instance.GetItemData(301));
+		Assert.Equal(15000, App.Instance.m_userData.Gold);
+		Assert.False(App.Instance.m_isBlockedEscapeKey);
+		Assert.Empty(account.items);
+		Assert.Equal(15000, account.gold);
+		End();
+	}
+
+	[Fact]
 	public void MaterialCombineTurnsMaterialsAndGoldIntoTheReward()
 	{
 		Account account = null;
