@@ -154,6 +154,8 @@ namespace GameServer
 		public int roulettePlayCost = 1000;
 		public Dictionary<int, int> sellPrices = new Dictionary<int, int>();
 		public Dictionary<int, CombineRecipe> combineRecipes = new Dictionary<int, CombineRecipe>();
+		public short skillPoints;
+		public int skillPointCost = 50;
 		// units
 		public List<HeroInfo> heroes = new List<HeroInfo>();
 		public int currentHero;

@@ -24,6 +24,7 @@ namespace GameServer
 			m_stub.CG_BuyGold = CG_BuyGold;
 			m_stub.CG_BuyStamina = CG_BuyStamina;
 			m_stub.CG_BuyNormalProduct = CG_BuyNormalProduct;
+			m_stub.CG_BuyUnitSkillPoint = CG_BuyUnitSkillPoint;
 			m_stub.CG_BuyRandomUnit = CG_BuyRandomUnit;
 			m_stub.CG_RequestRandomSoulFreeCouponInfo = CG_RequestRandomSoulFreeCouponInfo;
 			m_stub.CG_RequestNormalShopList = (remote, ctx) => ShopList(remote, "Normal");
@@ -209,6 +210,16 @@ namespace GameServer
 			ItemResultInfo result;
 			if (!BuyFromMoneyShop(account, buyID, 1, out result)) return m_proxy.CG_BuyNormalProductCancel(remote, m_reply, ShopRefused);
 			return m_proxy.CG_BuyNormalProductOK(remote, m_reply, buyID);
+		}
+
+		/// <summary>One skill point for skillPointCost jewels (PageUnitSkillPointBuy).</summary>
+		bool CG_BuyUnitSkillPoint(HostID remote, RmiContext rmiContext)
+		{
+			Account account = Own(remote);
+			if (account == null) return m_proxy.CG_BuyUnitSkillPointCancel(remote, m_reply, NotLoggedIn);
+			if (!Pay(account, PriceType.Jewel, account.skillPointCost)) return m_proxy.CG_BuyUnitSkillPointCancel(remote, m_reply, ShopRefused);
+			account.skillPoints++;
+			return m_proxy.CG_BuyUnitSkillPointOK(remote, m_reply, account.skillPoints, account.jewel);
 		}
 
 		// ---- soul gamble (J44) ----

@@ -212,6 +212,40 @@ public class ShopsTests
 	}
 
 	[Fact]
+	public void StaminaSellsOnlyUpToTheVipDailyLimit()
+	{
+		Account account = null;
+		using var server = Harness.LogIn(a =>
+		{
+			account = a;
+			a.jewel = 100;
+			a.moneyShop[301] = new Account.Goods { type = ItemType.PlayPoint, count = 30, priceType = PriceType.Jewel, price = 50 };
+		});
+		Mirror(account);
+		Watch();
+		var page = Page<PageShopMoney>();
+		int limit = DB.GetInt(DF.TABLE.DB_VIP_Service, DF.DB_VIP_Service.stamina_buy_limit, App.Instance.m_userData.m_vipData.VipLevel);
+
+		App.Instance.m_userData.m_vipData.StaminaBuyCount = limit - 1;
+		page.OnSelectShopItem(301, "gemicon", "", "stamina", "", "shop_stamina_01", 50, "", SHOP_RESULT_TYPE.STAMINA, 30);
+		page.SetSelectedItemCount(1);
+		page.OnClickBuyItem();
+		Settle();
+		Assert.Equal(limit, App.Instance.m_userData.m_vipData.StaminaBuyCount);
+		Assert.Equal(50, App.Instance.m_userData.Jewel);
+		Assert.Equal(50, account.jewel);
+
+		// at the limit the page offers no more
+		System.DateTime queued = LastQueued();
+		page.OnSelectShopItem(301, "gemicon", "", "stamina", "", "shop_stamina_01", 50, "", SHOP_RESULT_TYPE.STAMINA, 30);
+		page.OnClickBuyItem();
+		Settle();
+		Assert.Equal(queued, LastQueued());
+		Assert.Equal(50, account.jewel);
+		End();
+	}
+
+	[Fact]
 	public void SoulGambleDrawsAUnitForGold()
 	{
 		Account account = null;
