@@ -126,9 +126,28 @@ namespace GameServer
 			public ItemType costType;
 			public int cost;
 		}
-		public Dictionary<int, Goods> moneyShop = new Dictionary<int, Goods>();
-		public Dictionary<int, Goods> gambleShop = new Dictionary<int, Goods>();
-		public Dictionary<string, GoodsShop> goodsShops = new Dictionary<string, GoodsShop>();
+		/// <summary>The catalogs start as the client's DB_shop_money, DB_shop_gamble, DB_item_info and DB_material_combine rows list them.</summary>
+		public Dictionary<int, Goods> moneyShop = new Dictionary<int, Goods>
+		{
+			{ 201, new Goods { type = ItemType.Gold, count = 10000, priceType = PriceType.Jewel, price = 10 } },
+			{ 301, new Goods { type = ItemType.PlayPoint, count = 30, priceType = PriceType.Jewel, price = 50 } },
+		};
+		public Dictionary<int, Goods> gambleShop = new Dictionary<int, Goods>
+		{
+			{ 601, new Goods { itemId = 10010, count = 1, priceType = PriceType.Gold, price = 1000 } },
+			{ 602, new Goods { itemId = 10010, count = 10, priceType = PriceType.Gold, price = 9000 } },
+			{ 603, new Goods { itemId = 10010, count = 1, priceType = PriceType.Jewel, price = 300 } },
+			{ 604, new Goods { itemId = 10010, count = 10, priceType = PriceType.Jewel, price = 2700 } },
+		};
+		public Dictionary<string, GoodsShop> goodsShops = new Dictionary<string, GoodsShop>
+		{
+			{ "Normal", new GoodsShop { unlockCount = 2, refreshCost = 10, products = new List<Goods>
+			{
+				new Goods { type = ItemType.Item, itemId = 301, count = 1, priceType = PriceType.Gold, price = 6000 },
+				new Goods { type = ItemType.Item, itemId = 301, count = 5, priceType = PriceType.Gold, price = 28000 },
+				new Goods { type = ItemType.Item, itemId = 301, count = 10, priceType = PriceType.Jewel, price = 50 },
+			} } },
+		};
 		public DateTime secretShopCloses;
 		public bool secretShopKept;
 		public short premiumDays;
@@ -152,8 +171,11 @@ namespace GameServer
 		public short[] roulette = { -1, -1, -1 };
 		public short rouletteSkulls;
 		public int roulettePlayCost = 1000;
-		public Dictionary<int, int> sellPrices = new Dictionary<int, int>();
-		public Dictionary<int, CombineRecipe> combineRecipes = new Dictionary<int, CombineRecipe>();
+		public Dictionary<int, int> sellPrices = new Dictionary<int, int> { { 301, 5000 } };
+		public Dictionary<int, CombineRecipe> combineRecipes = new Dictionary<int, CombineRecipe>
+		{
+			{ 301, new CombineRecipe { count = 3, rewardItem = 302, rewardCount = 1, costType = ItemType.Gold, cost = 500 } },
+		};
 		public short skillPoints;
 		public int skillPointCost = 50;
 		// units
