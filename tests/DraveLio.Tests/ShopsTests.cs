@@ -24,20 +24,8 @@ public class ShopsTests
 		return grid;
 	}
 
-	// The client's balances as the log-in gave them (its handler belongs to another slice).
-	static void Mirror(Account account)
-	{
-		UserData user = App.Instance.m_userData;
-		user.Gold = account.gold;
-		user.UpdateJewel(account.jewel, true);
-		user.Ruby = account.ruby;
-		user.Topaz = account.topaz;
-		user.ArcaneStone = account.multiPiece;
-		user.m_unitLimitCount = account.unitLimit;
-	}
-
-	// The lobby's cameras the pages' popups hang under.
-	static void Watch()
+	// The lobby's cameras the pages' popups hang under; the client's swallowed handler exceptions are kept for Settle.
+	static void Cameras()
 	{
 		var camera = new GameObject("Main Camera").AddComponent<Camera>();
 		camera.gameObject.tag = "MainCamera";
@@ -103,8 +91,7 @@ public class ShopsTests
 			shop.products.Add(new Account.Goods { type = ItemType.Item, itemId = 301, count = 9, priceType = PriceType.Jewel, price = 50 });
 			a.goodsShops["Normal"] = shop;
 		});
-		Mirror(account);
-		Watch();
+		Cameras();
 		Page<PrivateDBManager>();
 		var page = Page<PageShopGoods>();
 		page.m_buyPanel = Page<PageShopBuyGoods>();
@@ -139,8 +126,7 @@ public class ShopsTests
 			shop.products.Add(new Account.Goods { type = ItemType.Item, itemId = 301, priceType = PriceType.Gold, price = 3000 });
 			a.goodsShops["Secret"] = shop;
 		});
-		Mirror(account);
-		Watch();
+		Cameras();
 		var page = Page<PageShopGoods>();
 		page.m_shopKind = PageShopGoods.ShopKind.Secret;
 		App.Instance.m_userData.m_secretStoreCloseTime = System.DateTime.Now.AddMinutes(-1);
@@ -169,8 +155,7 @@ public class ShopsTests
 			a.jewel = 100;
 			a.moneyShop[201] = new Account.Goods { type = ItemType.Gold, count = 10000, priceType = PriceType.Jewel, price = 10 };
 		});
-		Mirror(account);
-		Watch();
+		Cameras();
 		var page = Page<PageShopMoney>();
 
 		page.OnSelectShopItem(201, "gemicon", "", "gold", "", "shop_gold_01", 10, "", SHOP_RESULT_TYPE.GOLD, 10000);
@@ -189,8 +174,7 @@ public class ShopsTests
 	{
 		Account account = null;
 		using var server = Harness.LogIn(a => { account = a; a.premiumDays = 5; a.jewel = 100; });
-		Mirror(account);
-		Watch();
+		Cameras();
 		var page = Page<PageShopMoney>();
 		App.Instance.m_userData.m_vipData.MonthVipDay = 5;
 
@@ -221,8 +205,7 @@ public class ShopsTests
 			a.jewel = 100;
 			a.moneyShop[301] = new Account.Goods { type = ItemType.PlayPoint, count = 30, priceType = PriceType.Jewel, price = 50 };
 		});
-		Mirror(account);
-		Watch();
+		Cameras();
 		var page = Page<PageShopMoney>();
 		int limit = DB.GetInt(DF.TABLE.DB_VIP_Service, DF.DB_VIP_Service.stamina_buy_limit, App.Instance.m_userData.m_vipData.VipLevel);
 
@@ -255,10 +238,11 @@ public class ShopsTests
 			a.gold = 5000;
 			a.gambleShop[601] = new Account.Goods { itemId = 10010, priceType = PriceType.Gold, price = 1000 };
 		});
-		Mirror(account);
-		Watch();
+		Cameras();
 		Page<PrivateDBManager>();
 		var page = ShowOnScreen<PageSoulGamble>("SoulGamble");
+		// the unit list the lobby requests on entry gives the limit
+		App.Instance.m_userData.m_unitLimitCount = account.unitLimit;
 
 		page.OnShow();
 		Settle();
@@ -282,8 +266,7 @@ public class ShopsTests
 			a.soulPieceUnits[501] = 10010;
 			a.soulBuildSeconds = 0;
 		});
-		Mirror(account);
-		Watch();
+		Cameras();
 		Page<PrivateDBManager>();
 		Page<Lobby>();
 		Page<PageSoulStone>();
@@ -311,8 +294,7 @@ public class ShopsTests
 	{
 		Account account = null;
 		using var server = Harness.LogIn(a => { account = a; a.gatherSince[ItemType.Gold] = System.DateTime.UtcNow.AddDays(-1); });
-		Mirror(account);
-		Watch();
+		Cameras();
 		Page<PrivateDBManager>();
 		var lobby = Page<Lobby>();
 
@@ -331,8 +313,7 @@ public class ShopsTests
 	{
 		Account account = null;
 		using var server = Harness.LogIn(a => { account = a; a.rouletteSkulls = 2; });
-		Mirror(account);
-		Watch();
+		Cameras();
 		var page = Page<PageRoulette>();
 		page.m_board = new List<SpinManager>();
 		for (int i = 0; i < 3; ++i) page.m_drawBlank.Add(new GameObject("blank").AddComponent<UIToggle>());
@@ -361,8 +342,7 @@ public class ShopsTests
 			a.items.Add(new GameItemInfo { uuid = System.Guid.NewGuid(), referenceIndex = 301, itemType = ItemType.Item, itemCount = 3 });
 			a.sellPrices[301] = 5000;
 		});
-		Mirror(account);
-		Watch();
+		Cameras();
 		App.Instance.SetItemCount(301, 3);
 		var page = Page<PageSellMoneyItem>();
 		page.m_gridManager = Grid<ItemSellMoneyItem>(page.gameObject);
@@ -388,8 +368,7 @@ public class ShopsTests
 			a.items.Add(new GameItemInfo { uuid = System.Guid.NewGuid(), referenceIndex = 301, itemType = ItemType.Item, itemCount = 3 });
 			a.sellPrices[301] = 5000;
 		});
-		Mirror(account);
-		Watch();
+		Cameras();
 		App.Instance.SetItemCount(301, 3);
 		var inventory = Page<PageInventory>();
 		inventory.SelectItem(301, 3);
@@ -418,8 +397,7 @@ public class ShopsTests
 			a.items.Add(new GameItemInfo { uuid = System.Guid.NewGuid(), referenceIndex = 301, itemType = ItemType.Item, itemCount = 4 });
 			a.combineRecipes[301] = new Account.CombineRecipe { count = 3, rewardItem = 302, rewardCount = 1, costType = ItemType.Gold, cost = 500 };
 		});
-		Mirror(account);
-		Watch();
+		Cameras();
 		App.Instance.SetItemCount(301, 4);
 		var page = Page<PageMaterialCombine>();
 		page.OnShow();
@@ -445,8 +423,7 @@ public class ShopsTests
 	{
 		Account account = null;
 		using var server = Harness.LogIn(a => { account = a; a.gold = 100; });
-		Mirror(account);
-		Watch();
+		Cameras();
 		var page = Page<PageMaterialCombine>();
 		page.OnShow();
 
