@@ -895,13 +895,13 @@ public partial class GamePacketHandler
 		if (index >= 0) stages[index] = currentStageInfo;
 		for (int i = 0; i < clearInfoList.Count; ++i)
 		{
+			// the user's exp arrives with GC_NotifyUserExpUpdate
 			user.Gold += clearInfoList[i].ingameGold;
-			user.Exp += clearInfoList[i].userExp;
 			AddItems(clearInfoList[i].resultCard);
 		}
 		PageStoryStage stagePage = Object.FindObjectOfType<PageStoryStage>();
 		if (stagePage != null) stagePage.UpdateClearTicketCount();
-		PageStoryClearTicketReward rewardPage = ShowPage<PageStoryClearTicketReward>("StoryClearTicketReward");
+		PageStoryClearTicketReward rewardPage = ShowPage<PageStoryClearTicketReward>("StoryStageClearTicket");
 		if (rewardPage != null) rewardPage.SetStoryRewardList(prevStamina, clearInfoList);
 		return true;
 	}
@@ -940,7 +940,7 @@ public partial class GamePacketHandler
 			AddItems(clearInfoList[i].resultCard);
 		PageStoryStage stagePage = Object.FindObjectOfType<PageStoryStage>();
 		if (stagePage != null) stagePage.UpdateClearTicketCount();
-		PageStoryClearTicketReward rewardPage = ShowPage<PageStoryClearTicketReward>("StoryClearTicketReward");
+		PageStoryClearTicketReward rewardPage = ShowPage<PageStoryClearTicketReward>("StoryStageClearTicket");
 		if (rewardPage != null) rewardPage.SetExplorerRewardList(prevStaminaKey, clearInfoList);
 		return true;
 	}
@@ -1117,6 +1117,7 @@ public partial class GamePacketHandler
 		unit.unitPromotion = info.unitPromotion;
 		unit.lockFlag = info.isSafeLocked ? 1 : 0;
 		unit.activeSkillLevel = info.activeSkillLevel;
+		unit.equipmentList = new EquipmentInfo[0];
 		return new TowerData(new CardData(CardData.PLAYER_TYPE.CURRENT_PLAYER, unit), 0);
 	}
 	// The piece in the inventory or in a unit's slot.
@@ -1512,7 +1513,12 @@ public partial class GamePacketHandler
 	bool CG_RequestCurrentRandomMatchStartCancel(HostID remote, RmiContext rmiContext, PacketError error) { return StartCancel("CG_RequestCurrentRandomMatchStartCancel", error); }
 	bool CG_RequestCurrentRandomMatchClearOK(HostID remote, RmiContext rmiContext, PVPStageClearResult clearResult) { IngameResult.i.AckClearOKPvp(clearResult); return true; }
 	bool CG_RequestCurrentRandomMatchClearCancel(HostID remote, RmiContext rmiContext, PacketError error) { return ClearCancel("CG_RequestCurrentRandomMatchClearCancel", error); }
-	bool GC_NotifyLeagueReward(HostID remote, RmiContext rmiContext) { Debug.Log("GC_NotifyLeagueReward"); return true; }
+	bool GC_NotifyLeagueReward(HostID remote, RmiContext rmiContext)
+	{
+		// the league was settled: the PvP page shows the new league and points
+		if (PagePvp.Instance != null) PacketManager.Instance.gameClient.RequestOwnRank();
+		return true;
+	}
 	bool CG_RequestOwnGameTowerListOK(HostID remote, RmiContext rmiContext, List<GameTowerInfo> unitList, short towerLimitCount)
 	{
 		App.Instance.m_towerList.Clear();
@@ -2223,9 +2229,42 @@ public partial class GamePacketHandler
 		return true;
 	}
 	bool CG_RequestGuideBoardDeleteCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGuideBoardDeleteCancel", error); return true; }
-	bool CG_RequestLobbyRedDotOK(HostID remote, RmiContext rmiContext, LobbyRedDotData lobbyRedDotData) { Debug.Log("CG_RequestLobbyRedDotOK"); return true; }
+	bool CG_RequestLobbyRedDotOK(HostID remote, RmiContext rmiContext, LobbyRedDotData lobbyRedDotData)
+	{
+		UserData user = App.Instance.m_userData;
+		user.m_misstionCheck = lobbyRedDotData.leftTopMenu;
+		user.m_equipmentMissionAchievement = lobbyRedDotData.equipmentMissionInfo;
+		user.FreeCouponCount = lobbyRedDotData.freeCouponInfo.free;
+		user.FreePremiumCountCouponCount = lobbyRedDotData.freeCouponInfo.premiumFree;
+		user.m_freeCouponServerRemainTime = lobbyRedDotData.freeCouponInfo.remainSec;
+		user.m_freePremiunCouponServerRemainTime = lobbyRedDotData.freeCouponInfo.premiumRemainSec;
+		if (Lobby.Instance != null)
+		{
+			Lobby.Instance.CheckAchieveButtonState();
+			Lobby.Instance.CheckCalenderButtonState(lobbyRedDotData.leftTopMenu.bAttendance);
+			Lobby.Instance.CheckSoulGambleButtonState();
+		}
+		return true;
+	}
 	bool CG_RequestLobbyRedDotCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestLobbyRedDotCancel", error); return true; }
-	bool CG_RequestOwnSpecialStageInfosOK(HostID remote, RmiContext rmiContext, List<StageInfo> weekStageList, BattleStageLevel weekStageLevel, short weektotalPlayCount, List<StageInfo> unityStageList, BattleStageLevel unityStageLevel, short unitytotalPlayCount, List<ExplorerStageInfo> explorerStageList, BattleStageLevel explorerStageLevel, short explorertotalPlayCount) { Debug.Log("CG_RequestOwnSpecialStageInfosOK"); return true; }
+	bool CG_RequestOwnSpecialStageInfosOK(HostID remote, RmiContext rmiContext, List<StageInfo> weekStageList, BattleStageLevel weekStageLevel, short weektotalPlayCount, List<StageInfo> unityStageList, BattleStageLevel unityStageLevel, short unitytotalPlayCount, List<ExplorerStageInfo> explorerStageList, BattleStageLevel explorerStageLevel, short explorertotalPlayCount)
+	{
+		App.Instance.m_weekStageInfoList = weekStageList;
+		App.Instance.m_weekStagePossibleLevel = weekStageLevel;
+		App.Instance.m_unityStageInfoList = unityStageList;
+		App.Instance.m_unityStagePossibleLevel = unityStageLevel;
+		App.Instance.m_explorerStageInfoList = explorerStageList;
+		if (PageMapSpecialWeek.Instance != null) PageMapSpecialWeek.Instance.UpdateSpecialWeekMap();
+		if (PageMapSpecialUnityStone.Instance != null) PageMapSpecialUnityStone.Instance.UpdateSpecialUnityMap();
+		if (PageMapSpecialExplorer.Instance != null) PageMapSpecialExplorer.Instance.UpdateSpecialExplorerMap();
+		if (Lobby.Instance != null)
+		{
+			Lobby.Instance.CheckSpecialWeekButtonState();
+			Lobby.Instance.CheckSpecialUnityButtonState();
+			Lobby.Instance.CheckSpecialExplorerButtonState();
+		}
+		return true;
+	}
 	bool CG_RequestOwnSpecialStageInfosCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestOwnSpecialStageInfosCancel", error); return true; }
 	bool CG_RequestGuildBattleLobbyInfoOK(HostID remote, RmiContext rmiContext, GuildBattleLobbyInfo lobbyInfo)
 	{
@@ -2498,7 +2537,7 @@ public partial class GamePacketHandler
 		return true;
 	}
 	bool CG_RequestPvpHistoryRewardCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestPvpHistoryRewardCancel", error); return true; }
-	bool CG_RequestLeagueJoinDummyOK(HostID remote, RmiContext rmiContext) { Debug.Log("CG_RequestLeagueJoinDummyOK"); return true; }
+	bool CG_RequestLeagueJoinDummyOK(HostID remote, RmiContext rmiContext) { return CG_RequestLeagueJoinOK(remote, rmiContext); }
 	bool CG_RequestLeagueJoinDummyCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestLeagueJoinDummyCancel", error); return true; }
 	bool CG_RequestFriendListOK(HostID remote, RmiContext rmiContext, List<FriendInfo> friendInfoList)
 	{

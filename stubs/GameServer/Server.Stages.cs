@@ -57,6 +57,8 @@ namespace GameServer
 			m_stub.CG_RequestPvpHistory = CG_RequestPvpHistory;
 			m_stub.CG_RequestRandomOpponent = CG_RequestRandomOpponent;
 			m_stub.CG_RequestLeagueJoin = CG_RequestLeagueJoin;
+			m_stub.CG_RequestLeagueJoinDummy = CG_RequestLeagueJoinDummy;
+			m_stub.CG_RequestPvpHistoryReward = CG_RequestPvpHistoryReward;
 			m_stub.CG_RequestCurrentRandomMatchStart = CG_RequestCurrentRandomMatchStart;
 			m_stub.CG_RequestCurrentRandomMatchClear = CG_RequestCurrentRandomMatchClear;
 			m_stub.CG_RequestPvpOpponentVisit = CG_RequestPvpOpponentVisit;
@@ -87,8 +89,9 @@ namespace GameServer
 		}
 
 		#region Shared steps
-		void BeginBattle(Account account, string battle, int area, int stage, BattleStageLevel level, Guid opponent = default(Guid))
+		void BeginBattle(Account account, string battle, int area, int stage, BattleStageLevel level, Guid opponent = default(Guid), List<Guid> team = null)
 		{
+			account.battleTeam = team != null ? new List<Guid>(team) : new List<Guid>();
 			account.battle = battle;
 			account.battleArea = area;
 			account.battleStage = stage;
@@ -106,11 +109,29 @@ namespace GameServer
 			return true;
 		}
 
-		/// <summary>Pays a cleared stage: the account's stage gold and exp, and its reward cards into the item list.</summary>
-		static ItemResultInfo[] PayClear(Account account, bool goldAsRuby = false)
+		/// <summary>Pays a cleared stage: the account's stage gold, its exp and the team units' exp (both told to the client), and its reward cards into the item list.</summary>
+		ItemResultInfo[] PayClear(HostID remote, Account account, bool goldAsRuby = false)
 		{
 			if (goldAsRuby) account.ruby += account.stageGold; else account.gold += account.stageGold;
-			account.exp += account.stageExp;
+			if (account.stageExp > 0)
+			{
+				account.exp += account.stageExp;
+				m_proxy.GC_NotifyUserExpUpdate(remote, m_reply, account.exp);
+			}
+			if (account.stageUnitExp > 0)
+			{
+				List<GameUnitLevelUpInfo> grown = new List<GameUnitLevelUpInfo>();
+				for (int i = 0; i < account.units.Count; ++i)
+				{
+					if (!account.battleTeam.Contains(account.units[i].uuid))
+						continue;
+					GameUnitInfo unit = account.units[i];
+					unit.unitExp += account.stageUnitExp;
+					account.units[i] = unit;
+					grown.Add(new GameUnitLevelUpInfo { unitUUID = unit.uuid, resultUnitExp = unit.unitExp });
+				}
+				m_proxy.GC_NotifyGameUnitLevelUp(remote, m_reply, grown);
+			}
 			foreach (ItemResultInfo reward in account.stageRewards)
 				AddReward(account, reward);
 			return Cards(account.stageRewards);
@@ -265,7 +286,7 @@ namespace GameServer
 			if (account.stamina < account.storyStaminaCost)
 				return m_proxy.CG_RequestStoryStageStartCancel(remote, m_reply, StaminaLow);
 			account.stamina -= account.storyStaminaCost;
-			BeginBattle(account, "story", area, stage, stageLevel);
+			BeginBattle(account, "story", area, stage, stageLevel, default(Guid), teamUnitList);
 			return m_proxy.CG_RequestStoryStageStartOK(remote, m_reply, area, stage, stageLevel, account.stageGold, account.StaminaInfo());
 		}
 
@@ -285,7 +306,7 @@ namespace GameServer
 				info.clearResult = 1;
 				info.getStageGold = account.stageGold;
 				info.getStageExp = account.stageExp;
-				info.resultCard = PayClear(account);
+				info.resultCard = PayClear(remote, account);
 			}
 			if (specialtyType == PacketSpecialtyType.Tutorial)
 				account.tutorialSeq = (short)specialtyValue;
@@ -308,7 +329,7 @@ namespace GameServer
 			account.stamina -= (short)(account.storyStaminaCost * ticketCount);
 			List<StoryStageClearByTicketInfo> clears = new List<StoryStageClearByTicketInfo>();
 			for (int i = 0; i < ticketCount; ++i)
-				clears.Add(new StoryStageClearByTicketInfo { ingameGold = account.stageGold, userExp = account.stageExp, resultCard = PayClear(account) });
+				clears.Add(new StoryStageClearByTicketInfo { ingameGold = account.stageGold, userExp = account.stageExp, resultCard = PayClear(remote, account) });
 			return m_proxy.CG_RequestStoryStageClearByClearTicketOK(remote, m_reply, clears, account.storyStages[n], account.clearTicket, account.jewel, account.StaminaInfo());
 		}
 
@@ -367,7 +388,7 @@ namespace GameServer
 				return m_proxy.CG_RequestExplorerStageStartCancel(remote, m_reply, StageLocked);
 			if (!TakeKeys(account))
 				return m_proxy.CG_RequestExplorerStageStartCancel(remote, m_reply, PacketError.StaminaKeyLow);
-			BeginBattle(account, "explorer", area, stage, stageLevel);
+			BeginBattle(account, "explorer", area, stage, stageLevel, default(Guid), teamUnitList);
 			return m_proxy.CG_RequestExplorerStageStartOK(remote, m_reply, area, stage, stageLevel, account.stageGold, account.StaminaInfo());
 		}
 
@@ -393,13 +414,17 @@ namespace GameServer
 				return m_proxy.CG_RequestExplorerStageClearCancel(remote, m_reply, NotLoggedIn);
 			if (!EndBattle(account, "explorer", area, stage, stageLevel))
 				return m_proxy.CG_RequestExplorerStageClearCancel(remote, m_reply, PacketError.CannotBattleAlreadyEnd);
-			ExplorerStageClearInfo info = new ExplorerStageClearInfo { resultCard = Cards(new ItemResultInfo[0]), currentStageLevel = account.explorerLevel };
+			ExplorerStageInfo none = new ExplorerStageInfo { clearStarCount = new short[(int)BattleStageLevel.TotalCount] };
+			ExplorerStageClearInfo info = new ExplorerStageClearInfo
+			{
+				resultCard = Cards(new ItemResultInfo[0]), currentStageLevel = account.explorerLevel, clearStageInfo = none, nextStageInfo = none,
+			};
 			if (isClear)
 			{
 				info.clearStarCount = Stars(4 - dieUnitCnt);
 				info.clearStageInfo = ClearExplorer(account, area, stage, stageLevel, info.clearStarCount, out info.nextStageInfo);
 				info.getStageExp = account.stageExp;
-				info.resultCard = PayClear(account);
+				info.resultCard = PayClear(remote, account);
 			}
 			return m_proxy.CG_RequestExplorerStageClearOK(remote, m_reply, info, account.StaminaInfo());
 		}
@@ -419,7 +444,7 @@ namespace GameServer
 			account.staminaKey -= (short)(SpecialKeyCost * ticketCount);
 			List<ExplorerStageClearByTicketInfo> clears = new List<ExplorerStageClearByTicketInfo>();
 			for (int i = 0; i < ticketCount; ++i)
-				clears.Add(new ExplorerStageClearByTicketInfo { resultCard = PayClear(account) });
+				clears.Add(new ExplorerStageClearByTicketInfo { resultCard = PayClear(remote, account) });
 			return m_proxy.CG_RequestExplorerStageClearByClearTicketOK(remote, m_reply, clears, account.StaminaInfo(), account.clearTicket, account.jewel);
 		}
 
@@ -481,7 +506,7 @@ namespace GameServer
 				return m_proxy.CG_RequestWeekStageStartCancel(remote, m_reply, StageLocked);
 			if (!TakeKeys(account))
 				return m_proxy.CG_RequestWeekStageStartCancel(remote, m_reply, PacketError.StaminaKeyLow);
-			BeginBattle(account, "week", area, stage, stageLevel);
+			BeginBattle(account, "week", area, stage, stageLevel, default(Guid), teamUnitList);
 			return m_proxy.CG_RequestWeekStageStartOK(remote, m_reply, area, stage, stageLevel, account.stageGold, account.StaminaInfo());
 		}
 
@@ -499,7 +524,7 @@ namespace GameServer
 				info.clearStarCount = Stars(4 - dieUnitCnt);
 				info.getStageGold = account.stageGold;
 				info.getStageExp = account.stageExp;
-				info.resultCard = PayClear(account);
+				info.resultCard = PayClear(remote, account);
 			}
 			return m_proxy.CG_RequestWeekStageClearOK(remote, m_reply, info, account.StaminaInfo());
 		}
@@ -533,7 +558,7 @@ namespace GameServer
 				return m_proxy.CG_RequestUnityStageStartCancel(remote, m_reply, StageLocked);
 			if (!TakeKeys(account))
 				return m_proxy.CG_RequestUnityStageStartCancel(remote, m_reply, PacketError.StaminaKeyLow);
-			BeginBattle(account, "unity", area, stage, stageLevel);
+			BeginBattle(account, "unity", area, stage, stageLevel, default(Guid), teamUnitList);
 			return m_proxy.CG_RequestUnityStageStartOK(remote, m_reply, area, stage, stageLevel, account.stageGold, account.StaminaInfo());
 		}
 
@@ -552,7 +577,7 @@ namespace GameServer
 				info.clearStarCount = Stars(4 - dieUnitCnt);
 				info.getStageRuby = account.stageGold;
 				info.getStageExp = account.stageExp;
-				info.resultCard = PayClear(account, true);
+				info.resultCard = PayClear(remote, account, true);
 			}
 			return m_proxy.CG_RequestUnityStageClearOK(remote, m_reply, info, account.StaminaInfo());
 		}
@@ -576,7 +601,7 @@ namespace GameServer
 			Account account = Own(remote);
 			if (account == null)
 				return m_proxy.CG_RequestHeroStageStartCancel(remote, m_reply, NotLoggedIn);
-			BeginBattle(account, "hero", area, stage, BattleStageLevel.None);
+			BeginBattle(account, "hero", area, stage, BattleStageLevel.None, default(Guid), teamUnitList);
 			return m_proxy.CG_RequestHeroStageStartOK(remote, m_reply, area, stage, account.StaminaInfo());
 		}
 
@@ -609,7 +634,7 @@ namespace GameServer
 				return m_proxy.CG_RequestInfiniteTowerStartCancel(remote, m_reply, StageLocked);
 			if (!TakeKeys(account))
 				return m_proxy.CG_RequestInfiniteTowerStartCancel(remote, m_reply, PacketError.StaminaKeyLow);
-			BeginBattle(account, "tower", (int)prop, stage, BattleStageLevel.None);
+			BeginBattle(account, "tower", (int)prop, stage, BattleStageLevel.None, default(Guid), teamUnitList);
 			return m_proxy.CG_RequestInfiniteTowerStartOK(remote, m_reply, prop, stage, account.StaminaInfo());
 		}
 
@@ -628,7 +653,7 @@ namespace GameServer
 				// the client sends its surviving units in this field
 				info.clearStarCount = Stars(dieUnitCnt);
 				info.getStageExp = account.stageExp;
-				info.resultCard = PayClear(account);
+				info.resultCard = PayClear(remote, account);
 			}
 			return m_proxy.CG_RequestInfiniteTowerClearOK(remote, m_reply, info);
 		}
@@ -673,6 +698,37 @@ namespace GameServer
 				account.leagueRating = LeagueRating._1;
 			}
 			return m_proxy.CG_RequestLeagueJoinOK(remote, m_reply);
+		}
+
+		/// <summary>The test menu's join (DebugCreateUnit): joins with the given ranking points.</summary>
+		bool CG_RequestLeagueJoinDummy(HostID remote, RmiContext rmiContext, int rankingPoint)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestLeagueJoinDummyCancel(remote, m_reply, NotLoggedIn);
+			if (account.league == LeagueType.InvalidType)
+				account.league = LeagueType.Bronze;
+			account.rankingPoint = rankingPoint;
+			return m_proxy.CG_RequestLeagueJoinDummyOK(remote, m_reply);
+		}
+
+		/// <summary>An avenged history entry gives back what its attacker looted, once.</summary>
+		bool CG_RequestPvpHistoryReward(HostID remote, RmiContext rmiContext, Guid logUUID)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestPvpHistoryRewardCancel(remote, m_reply, NotLoggedIn);
+			int n = account.pvpHistory.FindIndex(h => h.uuid == logUUID);
+			if (n < 0 || account.pvpHistory[n].isWin != PvpResultType.RevengeWin)
+				return m_proxy.CG_RequestPvpHistoryRewardCancel(remote, m_reply, NoOpponent);
+			PvpHistoryInfo log = account.pvpHistory[n];
+			int gold = log.lootedGold, jewel = log.lootedJewel;
+			account.gold += gold;
+			account.jewel += jewel;
+			log.lootedGold = 0;
+			log.lootedJewel = 0;
+			account.pvpHistory[n] = log;
+			return m_proxy.CG_RequestPvpHistoryRewardOK(remote, m_reply, gold, account.gold, jewel, account.jewel, log);
 		}
 
 		/// <summary>The league member nearest in ranking points; the search costs gold.</summary>
