@@ -349,10 +349,11 @@ public partial class GamePacketHandler
 	}
 	bool CG_BuyNormalShopProductOK(HostID remote, RmiContext rmiContext, ItemResultInfo itemResultInfo, int slotIdx, int ownJewel, long ownGold)
 	{
-		App.Instance.m_userData.UpdateJewel(ownJewel);
-		App.Instance.m_userData.Gold = ownGold;
+		// The goods are added first; the balances the server reports already hold them.
 		if (PageShopGoods.Instance != null) PageShopGoods.Instance.SetShopProduct(itemResultInfo, slotIdx);
 		else App.Instance.ProcessItemResultInfo(itemResultInfo);
+		App.Instance.m_userData.UpdateJewel(ownJewel);
+		App.Instance.m_userData.Gold = ownGold;
 		return true;
 	}
 	bool CG_BuyNormalShopProductCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_BuyNormalShopProductCancel", error); return true; }
@@ -385,10 +386,11 @@ public partial class GamePacketHandler
 	}
 	bool CG_BuySecretShopProductOK(HostID remote, RmiContext rmiContext, ItemResultInfo itemResultInfo, int slotIdx, int ownJewel, long ownGold)
 	{
-		App.Instance.m_userData.UpdateJewel(ownJewel);
-		App.Instance.m_userData.Gold = ownGold;
+		// The goods are added first; the balances the server reports already hold them.
 		if (PageShopGoods.Instance != null) PageShopGoods.Instance.SetShopProduct(itemResultInfo, slotIdx);
 		else App.Instance.ProcessItemResultInfo(itemResultInfo);
+		App.Instance.m_userData.UpdateJewel(ownJewel);
+		App.Instance.m_userData.Gold = ownGold;
 		return true;
 	}
 	bool CG_BuySecretShopProductCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_BuySecretShopProductCancel", error); return true; }
@@ -428,13 +430,10 @@ public partial class GamePacketHandler
 	}
 	bool CG_BuyArenaShopProductOK(HostID remote, RmiContext rmiContext, ItemResultInfo itemResultInfo, int slotIdx, int ownTopaz)
 	{
-		App.Instance.m_userData.Topaz = ownTopaz;
-		if (PageShopGoods.Instance != null)
-		{
-			PageShopGoods.Instance.SetShopProduct(itemResultInfo, slotIdx);
-			PageShopGoods.Instance.SetShopTopaz(App.Instance.m_userData.Topaz);
-		}
+		if (PageShopGoods.Instance != null) PageShopGoods.Instance.SetShopProduct(itemResultInfo, slotIdx);
 		else App.Instance.ProcessItemResultInfo(itemResultInfo);
+		App.Instance.m_userData.Topaz = ownTopaz;
+		if (PageShopGoods.Instance != null) PageShopGoods.Instance.SetShopTopaz(ownTopaz);
 		return true;
 	}
 	bool CG_BuyArenaShopProductCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_BuyArenaShopProductCancel", error); return true; }
@@ -467,13 +466,10 @@ public partial class GamePacketHandler
 	}
 	bool CG_BuyRubyShopProductOK(HostID remote, RmiContext rmiContext, ItemResultInfo itemResultInfo, int slotIdx, int ownRuby)
 	{
-		App.Instance.m_userData.Ruby = ownRuby;
-		if (PageShopGoods.Instance != null)
-		{
-			PageShopGoods.Instance.SetShopProduct(itemResultInfo, slotIdx);
-			PageShopGoods.Instance.SetShopRuby(App.Instance.m_userData.Ruby);
-		}
+		if (PageShopGoods.Instance != null) PageShopGoods.Instance.SetShopProduct(itemResultInfo, slotIdx);
 		else App.Instance.ProcessItemResultInfo(itemResultInfo);
+		App.Instance.m_userData.Ruby = ownRuby;
+		if (PageShopGoods.Instance != null) PageShopGoods.Instance.SetShopRuby(ownRuby);
 		return true;
 	}
 	bool CG_BuyRubyShopProductCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_BuyRubyShopProductCancel", error); return true; }
@@ -2002,8 +1998,8 @@ public partial class GamePacketHandler
 	bool CG_RequestSpecialSummonSoulInfoCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestSpecialSummonSoulInfoCancel", error); return true; }
 	bool CG_BuySpecialSummonSoulOK(HostID remote, RmiContext rmiContext, ItemResultInfo itemResultInfo, SpecialSummonInfo info, int ownArcaneStone, short pickIndex)
 	{
-		App.Instance.m_userData.ArcaneStone = ownArcaneStone;
 		App.Instance.ProcessItemResultInfo(itemResultInfo);
+		App.Instance.m_userData.ArcaneStone = ownArcaneStone;
 		if (PageSoulStone.Instance != null) PageSoulStone.Instance.SuccessSpecialSummon(info, pickIndex, itemResultInfo);
 		return true;
 	}
