@@ -56,6 +56,7 @@ public class ShopsTests
 	static void Hook()
 	{
 		var client = (Nettention.Proud.NetClient)typeof(ClientBase).GetField("m_client", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(PacketManager.Instance.gameClient);
+		s_thrown.Clear();
 		client.ExceptionHandler += (r, e) => s_thrown.Add(e);
 	}
 
