@@ -252,7 +252,7 @@ public partial class GamePacketHandler
 	}
 	bool CG_RequestPremiumServiceRewardOK(HostID remote, RmiContext rmiContext, int ownJewel)
 	{
-		// 오늘 받은 월간 다이아는 보상 버튼을 숨긴다 (MonthVipJewel 100)
+		// Today's monthly jewels are taken: MonthVipJewel 100 hides the reward button.
 		int getJewel = ownJewel - App.Instance.m_userData.Jewel;
 		App.Instance.m_userData.UpdateJewel(ownJewel);
 		App.Instance.m_userData.m_vipData.MonthVipJewel = 100;
@@ -349,10 +349,11 @@ public partial class GamePacketHandler
 	}
 	bool CG_BuyNormalShopProductOK(HostID remote, RmiContext rmiContext, ItemResultInfo itemResultInfo, int slotIdx, int ownJewel, long ownGold)
 	{
-		App.Instance.m_userData.UpdateJewel(ownJewel);
-		App.Instance.m_userData.Gold = ownGold;
+		// The goods are added first; the balances the server reports already hold them.
 		if (PageShopGoods.Instance != null) PageShopGoods.Instance.SetShopProduct(itemResultInfo, slotIdx);
 		else App.Instance.ProcessItemResultInfo(itemResultInfo);
+		App.Instance.m_userData.UpdateJewel(ownJewel);
+		App.Instance.m_userData.Gold = ownGold;
 		return true;
 	}
 	bool CG_BuyNormalShopProductCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_BuyNormalShopProductCancel", error); return true; }
@@ -385,10 +386,11 @@ public partial class GamePacketHandler
 	}
 	bool CG_BuySecretShopProductOK(HostID remote, RmiContext rmiContext, ItemResultInfo itemResultInfo, int slotIdx, int ownJewel, long ownGold)
 	{
-		App.Instance.m_userData.UpdateJewel(ownJewel);
-		App.Instance.m_userData.Gold = ownGold;
+		// The goods are added first; the balances the server reports already hold them.
 		if (PageShopGoods.Instance != null) PageShopGoods.Instance.SetShopProduct(itemResultInfo, slotIdx);
 		else App.Instance.ProcessItemResultInfo(itemResultInfo);
+		App.Instance.m_userData.UpdateJewel(ownJewel);
+		App.Instance.m_userData.Gold = ownGold;
 		return true;
 	}
 	bool CG_BuySecretShopProductCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_BuySecretShopProductCancel", error); return true; }
@@ -410,7 +412,7 @@ public partial class GamePacketHandler
 	bool CG_RequestSecretShopSlotUnlockCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestSecretShopSlotUnlockCancel", error); return true; }
 	bool GC_NotifySecretShopAppear(HostID remote, RmiContext rmiContext, bool firstAppear, int remainDisappearSec)
 	{
-		// 떠돌이 상인 등장: 로비의 AutoShowScreen 이 첫 등장을 알린다
+		// The wandering merchant appears; the lobby's AutoShowScreen announces a first appearance.
 		App.Instance.m_userData.m_secretStoreCloseTime = System.DateTime.Now.AddSeconds(remainDisappearSec);
 		if (firstAppear) App.Instance.m_secretStoreFirstFind = true;
 		return true;
@@ -428,13 +430,10 @@ public partial class GamePacketHandler
 	}
 	bool CG_BuyArenaShopProductOK(HostID remote, RmiContext rmiContext, ItemResultInfo itemResultInfo, int slotIdx, int ownTopaz)
 	{
-		App.Instance.m_userData.Topaz = ownTopaz;
-		if (PageShopGoods.Instance != null)
-		{
-			PageShopGoods.Instance.SetShopProduct(itemResultInfo, slotIdx);
-			PageShopGoods.Instance.SetShopTopaz(App.Instance.m_userData.Topaz);
-		}
+		if (PageShopGoods.Instance != null) PageShopGoods.Instance.SetShopProduct(itemResultInfo, slotIdx);
 		else App.Instance.ProcessItemResultInfo(itemResultInfo);
+		App.Instance.m_userData.Topaz = ownTopaz;
+		if (PageShopGoods.Instance != null) PageShopGoods.Instance.SetShopTopaz(ownTopaz);
 		return true;
 	}
 	bool CG_BuyArenaShopProductCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_BuyArenaShopProductCancel", error); return true; }
@@ -467,13 +466,10 @@ public partial class GamePacketHandler
 	}
 	bool CG_BuyRubyShopProductOK(HostID remote, RmiContext rmiContext, ItemResultInfo itemResultInfo, int slotIdx, int ownRuby)
 	{
-		App.Instance.m_userData.Ruby = ownRuby;
-		if (PageShopGoods.Instance != null)
-		{
-			PageShopGoods.Instance.SetShopProduct(itemResultInfo, slotIdx);
-			PageShopGoods.Instance.SetShopRuby(App.Instance.m_userData.Ruby);
-		}
+		if (PageShopGoods.Instance != null) PageShopGoods.Instance.SetShopProduct(itemResultInfo, slotIdx);
 		else App.Instance.ProcessItemResultInfo(itemResultInfo);
+		App.Instance.m_userData.Ruby = ownRuby;
+		if (PageShopGoods.Instance != null) PageShopGoods.Instance.SetShopRuby(ownRuby);
 		return true;
 	}
 	bool CG_BuyRubyShopProductCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_BuyRubyShopProductCancel", error); return true; }
@@ -530,11 +526,12 @@ public partial class GamePacketHandler
 		GameTeamType teamType = Util.GetEnumType<GameTeamType>(dbType.ToString(), false);
 		App.Instance.m_gameTeamList[teamType] = new GameTeamManager(teamType, members);
 	}
-	// 상점 목록을 다시 만든 뒤에 슬롯 잠금과 떠돌이 상인의 남은 시간을 적용한다
+	// Rebuilds the shown shop, then applies the slot locks and the merchant's remaining time.
 	void SetGoodsShop(ShopProduct[] products, int unlockCount, int disappearRemainSec)
 	{
 		if (PageShopGoods.Instance == null) return;
-		if (products == null) products = new ShopProduct[0];
+		// The wire always carries SHOP_PRODUCT_MAX slots; the empty ones (itemId 0) are dropped.
+		products = System.Array.FindAll(products ?? new ShopProduct[0], p => p.itemId > 0);
 		PageShopGoods.Instance.SetShopList(products);
 		PageShopGoods.Instance.SetUnlockCount(Mathf.Min(unlockCount, products.Length), products.Length);
 		PageShopGoods.Instance.SetDisappratRemainSec(disappearRemainSec);
@@ -642,7 +639,7 @@ public partial class GamePacketHandler
 		App.Instance.m_gameUnitList[cardData.UUID] = cardData;
 		return cardData;
 	}
-	// 새로 만든 유닛을 보유 목록에 넣는다 (uuid 가 비었으면 없음)
+	// Adds a newly made unit to the owned list; an empty uuid means none was made.
 	CardData AddNewUnit(GameUnitInfo unitInfo)
 	{
 		if (unitInfo.uuid == System.Guid.Empty) return null;
@@ -1228,7 +1225,7 @@ public partial class GamePacketHandler
 	bool CG_SellItemCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_SellItemCancel", error); return true; }
 	bool CG_SellGameItemOK(HostID remote, RmiContext rmiContext, long ownGold, int referenceIndex, int count)
 	{
-		// count 는 판매하고 남은 개수
+		// count is what is left after the sale.
 		long prevGold = App.Instance.m_userData.Gold;
 		App.Instance.m_userData.Gold = ownGold;
 		if (PageInventory.Instance != null) PageInventory.Instance.SuccessSellItem(referenceIndex, count, prevGold);
@@ -2007,8 +2004,8 @@ public partial class GamePacketHandler
 	bool CG_RequestSpecialSummonSoulInfoCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestSpecialSummonSoulInfoCancel", error); return true; }
 	bool CG_BuySpecialSummonSoulOK(HostID remote, RmiContext rmiContext, ItemResultInfo itemResultInfo, SpecialSummonInfo info, int ownArcaneStone, short pickIndex)
 	{
-		App.Instance.m_userData.ArcaneStone = ownArcaneStone;
 		App.Instance.ProcessItemResultInfo(itemResultInfo);
+		App.Instance.m_userData.ArcaneStone = ownArcaneStone;
 		if (PageSoulStone.Instance != null) PageSoulStone.Instance.SuccessSpecialSummon(info, pickIndex, itemResultInfo);
 		return true;
 	}

@@ -24,6 +24,7 @@ namespace GameServer
 			m_stub.CG_BuyGold = CG_BuyGold;
 			m_stub.CG_BuyStamina = CG_BuyStamina;
 			m_stub.CG_BuyNormalProduct = CG_BuyNormalProduct;
+			m_stub.CG_BuyUnitSkillPoint = CG_BuyUnitSkillPoint;
 			m_stub.CG_BuyRandomUnit = CG_BuyRandomUnit;
 			m_stub.CG_RequestRandomSoulFreeCouponInfo = CG_RequestRandomSoulFreeCouponInfo;
 			m_stub.CG_RequestNormalShopList = (remote, ctx) => ShopList(remote, "Normal");
@@ -117,8 +118,8 @@ namespace GameServer
 			info.itemId = itemId;
 			info.content = itemId;
 			info.itemCount = count;
-			info.addEquipmentPassiveSKillID = new short[7];
-			info.addEquipmentOption = new short[7];
+			info.addEquipmentPassiveSKillID = new short[EvvaTec.Marshaler.MAX_EQUIPMENT_OPTION];
+			info.addEquipmentOption = new short[EvvaTec.Marshaler.MAX_EQUIPMENT_OPTION];
 			return info;
 		}
 
@@ -127,8 +128,12 @@ namespace GameServer
 			GameUnitInfo unit = new GameUnitInfo();
 			unit.uuid = Guid.NewGuid();
 			unit.referenceIndex = referenceIndex;
-			unit.activeSkillLevel = new short[] { 1, 1 };
-			unit.equipmentList = new EquipmentInfo[0];
+			unit.unitRating = (RatingLevel)1;
+			unit.unitPromotion = (PromotionLevel)1;
+			unit.activeSkillLevel = new short[EvvaTec.Marshaler.Soul_ActiveSkill_Pos_TotalCount];
+			unit.equipmentList = new EquipmentInfo[EvvaTec.Marshaler.EquipmentSlot_TotalCount];
+			for (int i = 0; i < unit.equipmentList.Length; ++i)
+				unit.equipmentList[i] = new EquipmentInfo { addPassiveID = new short[EvvaTec.Marshaler.MAX_EQUIPMENT_OPTION], addOptionValue = new short[EvvaTec.Marshaler.MAX_EQUIPMENT_OPTION] };
 			return unit;
 		}
 
@@ -207,6 +212,16 @@ namespace GameServer
 			return m_proxy.CG_BuyNormalProductOK(remote, m_reply, buyID);
 		}
 
+		/// <summary>One skill point for skillPointCost jewels (PageUnitSkillPointBuy).</summary>
+		bool CG_BuyUnitSkillPoint(HostID remote, RmiContext rmiContext)
+		{
+			Account account = Own(remote);
+			if (account == null) return m_proxy.CG_BuyUnitSkillPointCancel(remote, m_reply, NotLoggedIn);
+			if (!Pay(account, PriceType.Jewel, account.skillPointCost)) return m_proxy.CG_BuyUnitSkillPointCancel(remote, m_reply, ShopRefused);
+			account.skillPoints++;
+			return m_proxy.CG_BuyUnitSkillPointOK(remote, m_reply, account.skillPoints, account.jewel);
+		}
+
 		// ---- soul gamble (J44) ----
 
 		int CouponRemainSec(DateTime at)
@@ -269,8 +284,9 @@ namespace GameServer
 
 		static ShopProduct[] Products(Account.GoodsShop shop)
 		{
-			ShopProduct[] products = new ShopProduct[shop.products.Count];
-			for (int i = 0; i < products.Length; ++i)
+			// the wire always carries SHOP_PRODUCT_MAX slots; the unused ones are empty (itemId 0)
+			ShopProduct[] products = new ShopProduct[EvvaTec.Marshaler.SHOP_PRODUCT_MAX];
+			for (int i = 0; i < shop.products.Count && i < products.Length; ++i)
 			{
 				Account.Goods goods = shop.products[i];
 				products[i] = new ShopProduct { buyableVipLevel = goods.vipLevel, itemId = goods.itemId, itemCount = goods.count, priceType = goods.priceType, price = goods.price, bSoldOut = goods.soldOut };
