@@ -95,11 +95,22 @@ namespace UnityEngine
         public override Bounds bounds { get { return SphereCollider.Round(transform, center, radius, height); } }
         public bool isGrounded { get; internal set; }
         public Vector3 velocity { get; internal set; }
+        // A downward move stops on the top of a solid (non-trigger) collider under the controller: the ground.
         public CollisionFlags Move(Vector3 motion)
         {
-            transform.position += motion;
-            velocity = Time.deltaTime > 0 ? motion / Time.deltaTime : Vector3.zero;
-            return CollisionFlags.None;
+            Vector3 from = transform.position, to = from + motion;
+            isGrounded = false;
+            if (motion.y < 0f)
+                foreach (Collider c in Object.FindObjectsOfType<Collider>())
+                {
+                    Bounds b = c.bounds;
+                    if (c == this || !c.enabled || c.isTrigger || c is CharacterController || to.x < b.min.x || to.x > b.max.x || from.y < b.max.y - 0.001f || to.y > b.max.y) continue;
+                    to.y = b.max.y;
+                    isGrounded = true;
+                }
+            transform.position = to;
+            velocity = Time.deltaTime > 0 ? (to - from) / Time.deltaTime : Vector3.zero;
+            return isGrounded ? CollisionFlags.Below : CollisionFlags.None;
         }
         public bool SimpleMove(Vector3 speed) { Move(speed * Time.deltaTime); return false; }
     }

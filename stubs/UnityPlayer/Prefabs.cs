@@ -26,6 +26,113 @@ namespace UnityPlayer
 			EngineHost.RegisterPrefab("ui/prefabs/Ingame/IngameUnitBuffGrid", typeof(UIGrid));
 			EngineHost.RegisterPrefab("ui/prefabs/Ingame/IngameUnitBuffIcon", typeof(tk2dSprite));
 			EngineHost.RegisterPrefab("ui/prefabs/Ingame/skill_time_gauge", typeof(UISprite));
+			EngineHost.RegisterPrefab("ui/prefabs/Ingame/UnitLifeBar_2d", typeof(LifeBar));
+			EngineHost.RegisterPrefab("ui/prefabs/Ingame/IngameSkillBtns", typeof(SkillButtons));
+			foreach (string text in new[] { "BuffText", "HealText", "DamageText", "DamageText_Critical", "SkillDamageText", "SkillDamageText_Critical", "AttributeDamageText", "AttributeDamageText_Critical" })
+				EngineHost.RegisterPrefab("Prefabs/IngameCustom/" + text, typeof(tk2dTextMesh), typeof(StatText));
+			foreach (string title in new[] { "", "_infinitytower", "_pvp", "_soulquest", "_week", "_special" })
+				EngineHost.RegisterPrefab("ui/prefabs/Ingame/ingame_stage_title" + title, typeof(Animation));
+			foreach (string field in new[] { "Field_Arena", "Field_BrightAbbey", "Field_Campsite", "Field_Forest", "Field_OutCastle", "Field_Volcano", "guildbattle_west_ally" })
+				EngineHost.RegisterPrefab("BackGrounds/Prefabs/" + field, typeof(Background));
+			// the units of the battle tables' rows: a Spine skeleton (Resources Spine/unit.json)
+			foreach (string unit in new[] { "White/unit_4010", "Dark/unit_5010", "Green/unit_5020" })
+				EngineHost.RegisterPrefab("SpinePrefabs/" + unit, typeof(UnitSkeleton), typeof(MeshRenderer));
+			foreach (string zone in new[] { "zone_pvp", "zone_infinity_tower", "zone_guildwar", "zone_tutorial", "zone_adventure", "zone_tutorial_cutscene", "zone_cutscene" })
+				EngineHost.RegisterPrefab("Prefabs/IngameCustom/" + zone, typeof(Zone));
+		}
+	}
+
+	/// <summary>A battle background prefab whose layers are blank: no scrolling layers and no materials.</summary>
+	public class Background : ParallaxScroller
+	{
+		public Background()
+		{
+			m_backgrounds = new BackgroundObject[0];
+			m_mats = new Material[0];
+		}
+	}
+
+	/// <summary>A unit's Spine skeleton: the bones, clips and hit/skill events every unit of the tables shares.</summary>
+	public class UnitSkeleton : SkeletonAnimation
+	{
+		public override void Awake()
+		{
+			if (skeletonJSON == null) skeletonJSON = Resources.Load<TextAsset>("Spine/unit");
+			base.Awake();
+		}
+	}
+
+	/// <summary>A unit's life bar: each bar's sliced sprite is the bar object itself.</summary>
+	public class LifeBar : UnitLifeBar
+	{
+		void Awake()
+		{
+			foreach (tk2dUIProgressBar bar in new[] { m_lifeBar, m_damageBar, m_shieldBar })
+				if (bar != null && bar.slicedSpriteBar == null) bar.slicedSpriteBar = bar.gameObject.AddComponent<tk2dSlicedSprite>();
+		}
+	}
+
+	/// <summary>A battle zone: the spawn points ZoneManager finds by name, allies on the left of the centre, enemies on the right.</summary>
+	public class Zone : MonoBehaviour
+	{
+		void Awake()
+		{
+			if (GetComponent<BoxCollider>() == null)
+			{
+				// the ground the units stand on
+				BoxCollider ground = gameObject.AddComponent<BoxCollider>();
+				ground.center = new Vector3(0f, -0.5f, 0f);
+				ground.size = new Vector3(1000f, 1f, 10f);
+			}
+			Point("zone_center", 0f);
+			for (int i = 0; i < 8; ++i)
+			{
+				Point("zone_ally_" + i, -2f - 1.5f * i);
+				Point("zone_ally_expansion_" + i, -3f - 1.5f * i);
+				Point("zone_enemy_" + i, 2f + 1.5f * i);
+				Point("zone_enemy_expansion_" + i, 3f + 1.5f * i);
+				Point("zone_reward_" + i, 1f * i);
+			}
+		}
+
+		void Point(string name, float x)
+		{
+			if (transform.FindChild(name) != null) return;
+			Transform point = new GameObject(name).transform;
+			point.parent = transform;
+			point.localPosition = new Vector3(x, 0f, 0f);
+		}
+	}
+
+	/// <summary>A guardian's face and its two skill buttons (each with its overload sliders) in the battle's skill grid.</summary>
+	public class SkillButtons : IngameSkillBtns
+	{
+		void Awake()
+		{
+			if (m_skills != null) return;
+			m_skills = new System.Collections.Generic.List<IngameSkillButton>();
+			for (int i = 0; i < 2; ++i)
+			{
+				GameObject button = new GameObject("skill" + (i + 1));
+				button.transform.parent = transform;
+				IngameSkillButton skill = button.AddComponent<IngameSkillButton>();
+				skill.m_overloadObjectYellow.AddComponent<UISlider>();
+				skill.m_overloadObjectBlue.AddComponent<UISlider>();
+				m_skills.Add(skill);
+			}
+		}
+	}
+
+	/// <summary>A damage/heal/buff number: its text and the half-second clips that float it.</summary>
+	public class StatText : MonoBehaviour
+	{
+		void Awake()
+		{
+			if (GetComponent<Animation>() != null) return;
+			Animation animation = gameObject.AddComponent<Animation>();
+			animation.clip = new AnimationClip { name = "DamageText_2d", length = 0.5f };
+			foreach (string clip in new[] { "DamageText_2d", "DamageText_Skill_2d", "DamageText_attribute" })
+				animation.AddClip(animation.clip, clip);
 		}
 	}
 }

@@ -10,9 +10,9 @@ namespace UnityPlayer
 		/// <summary>The managers every battle scene carries besides its IngameBase subclass.</summary>
 		static readonly Type[] Battle =
 		{
-			typeof(UICameras), typeof(BattleCameras), typeof(UnitManager), typeof(WaveSystemManager), typeof(ZoneManager), typeof(BattleCamera), typeof(IngameUIMain),
+			typeof(UICameras), typeof(BattleCameras), typeof(BattleUIObjects), typeof(BattleTalkManager), typeof(UnitManager), typeof(WaveSystemManager), typeof(ZoneManager), typeof(BattleCamera), typeof(IngameUIMain),
 			typeof(SkillTimeScaler), typeof(ParticlePlayer), typeof(AutoPlaySkillSystem), typeof(MonsterCostManager), typeof(SoulChangeButton),
-			typeof(IngameUISub), typeof(IngameStatistics), typeof(ItemDropEffecter),
+			typeof(IngameUISub), typeof(IngameStatistics), typeof(ItemDropEffecter), typeof(IngameLooting),
 		};
 
 		public static void Register()
@@ -129,6 +129,35 @@ namespace UnityPlayer
 			Tagged("Camera_IngameUIMain", typeof(Camera), typeof(CameraAspectSetter));
 			ItemDropEffecter drop = FindObjectOfType<ItemDropEffecter>();
 			if (drop != null && drop.m_cameraObject.GetComponent<Camera>() == null) drop.m_cameraObject.AddComponent<Camera>();
+		}
+	}
+
+	/// <summary>The components the battle UI's wired objects carry besides the one their field names.</summary>
+	public class BattleUIObjects : SceneObjects
+	{
+		void Awake()
+		{
+			SoulChangeButton souls = FindObjectOfType<SoulChangeButton>();
+			if (souls != null) Add<UIToggle>(souls.gameObject);
+			IngameUIMain ui = FindObjectOfType<IngameUIMain>();
+			if (ui == null) return;
+			Add<Animation>(ui.m_field_top_info);
+			Add<UIPlayAnimation>(ui.m_toggle_auto_play.gameObject);
+			Add<TweenColor>(ui.m_lbl_playtime.gameObject);
+			Add<TweenScale>(ui.m_lbl_playtime.gameObject);
+			Add<TweenColor>(ui.m_textSystemMsg.gameObject);
+			if (ui.m_grid_unit_skills == null)
+			{
+				GameObject grid = new GameObject("grid_unit_skills");
+				grid.transform.parent = ui.transform;
+				ui.m_grid_unit_skills = grid.AddComponent<GridManager>();
+				ui.m_grid_unit_skills.m_prefab = Resources.Load("ui/prefabs/Ingame/IngameSkillBtns", typeof(GameObject)) as GameObject;
+			}
+		}
+
+		static void Add<T>(GameObject go) where T : Component
+		{
+			if (go != null && go.GetComponent<T>() == null) go.AddComponent<T>();
 		}
 	}
 }
