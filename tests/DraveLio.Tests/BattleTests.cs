@@ -1,41 +1,131 @@
 using System;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
-using Xunit.Abstractions;
 
+// Battles (section 3 of the jobs inventory): started from the team setting page, run by the battle scene under the frame
+// loop, ended by IngameBase's rules and reported to the game-server stand-in.
 [Collection("Engine")]
 public class BattleTests
 {
-	readonly ITestOutputHelper m_out;
-	public BattleTests(ITestOutputHelper output) { m_out = output; }
+	// the stage table rows: 1-2 is one weak monster, 1-3 one far stronger
+	const int WeakStage = 2, StrongStage = 3;
 
-	[Fact]
-	public void Probe()
+	// logged in with the battle scenes and prefabs of the player, and the Patch scene's saved data
+	static GameServer.Server LogIn(Action<GameServer.Account> setup)
 	{
-		using var server = Harness.LogIn();
+		GameServer.Server server = Harness.LogIn(setup);
+		App.Instance.m_userData.StaminaInfo = server.FindAccount(App.Instance.m_userData.m_uuid).StaminaInfo();
 		UnityPlayer.Scenes.Register();
 		UnityPlayer.Prefabs.Register();
 		new GameObject("PrivateDBManager").AddComponent<PrivateDBManager>();
+		new GameObject("Main Camera", typeof(Camera)).tag = "MainCamera";
+		new GameObject("Camera_EffectSpace", typeof(Camera)).tag = "Camera_EffectSpace";
+		return server;
+	}
+
+	// a team of one auto-playing guardian of the tables (soul 4010)
+	static CardData Team(GameTeamType type)
+	{
 		App app = App.Instance;
 		var card = new CardData(CardData.PLAYER_TYPE.CURRENT_PLAYER, Guid.NewGuid().ToString(), 4010, 0, 1, 1);
 		app.m_gameUnitList[card.UUID] = card;
+		app.m_userData.m_unitLimitCount = 50;
+		app.m_userData.m_equipmentLimitCount = 100;
+		app.m_currentTeamType = type;
 		var team = new GameTeamManager();
 		team.SetUnit(card);
-		app.m_currentTeamType = GameTeamType.Story1;
-		app.m_gameTeamList[app.m_currentTeamType] = team;
-		app.GameMode = GAME_MODE.FRIEND_BATTLE;
-		app.m_selected_area = 1; app.m_selected_stage = 1; app.m_selectedStageLevel = BattleStageLevel.Easy;
-		app.GameMode = GAME_MODE.STORY_EP1;
-		app.LoadLevel(SCENE_STATE.Game_Adventure);
-		EngineHost.RunFrames(3000);
-		foreach (var u in UnitManager.i.GetListAllInOne()) m_out.WriteLine("U " + u.tag + " hp=" + u.HP + "/" + u.HP_MAX + " pos=" + u.transform.position + " ai=" + u.m_state_manager.STATE);
-		m_out.WriteLine("RESULT cleared=" + IngameResult.i.IsCleared + " last=" + app.m_last_battle_result_at_lobby + " t=" + Time.time);
-		m_out.WriteLine("STATE " + IngameBase.i?.STATE + " wave=" + WaveSystemManager.i?.m_wave_count + " finished=" + IngameBase.i?.IsFinishedGame + " scene=" + EngineHost.LoadedScene + " units=" + UnitManager.i?.GetListAllInOne().Count);
-		var up = Util.LoadCharacterObject(4010, 4011); m_out.WriteLine("UNIT " + up + " " + up?.GetComponent<SkeletonAnimation>() + " path=" + Util.GetCharacterPath(false, 4010) + Util.GetCharacterName(false, 4011));
-		var bgi = Util.InstPrefab("Field_Forest", "BackGrounds/Prefabs/", false); m_out.WriteLine("INST " + bgi + " " + ParallaxScroller.Instance + " " + bgi.GetComponent<ParallaxScroller>()); var bg = Resources.Load("BackGrounds/Prefabs/Field_Forest", typeof(GameObject)) as GameObject; m_out.WriteLine("BG " + bg + " " + bg?.GetComponent<ParallaxScroller>() + " n=" + UnityEngine.Object.FindObjectsOfType<ParallaxScroller>().Length);
-		foreach (var l in EngineHost.Lines) if (!l.StartsWith("Exception")) m_out.WriteLine(l.Length > 200 ? l.Substring(0, 200) : l);
-		var seen = new System.Collections.Generic.HashSet<string>();
-		foreach (var e in EngineHost.Exceptions) { string t = e.ToString(); string[] ls = t.Split('\n'); string k = ls[0] + (ls.Length > 1 ? ls[1] : ""); if (seen.Add(k)) m_out.WriteLine(string.Join("\n", ls, 0, Math.Min(ls.Length, 6))); }
+		app.m_gameTeamList[type] = team;
+		return card;
+	}
+
+	// the team setting page as the lobby shows it, its Start button clicked
+	static void ClickStart()
+	{
+		App.Instance.m_isEnoughTeamPower = true;
+		PageTeamSetting page = new GameObject("PageTeamSetting").AddComponent<PageTeamSetting>();
+		typeof(PageTeamSetting).GetField("m_teamManager", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(page, App.Instance.GetCurrentTeam());
+		page.OnClickStart();
+	}
+
+	// runs the battle until IngameBase ends it and the result is shown
+	static IngameBase Fight(SCENE_STATE scene)
+	{
+		for (int frames = 0; EngineHost.LoadedScene != scene.ToString(); ++frames)
+		{
+			Assert.True(frames < 600, "not loaded: " + string.Join("\n", EngineHost.Exceptions) + string.Join("\n", EngineHost.Lines));
+			EngineHost.RunFrame();
+			System.Threading.Thread.Sleep(2);
+		}
+		IngameBase battle = IngameBase.i;
+		Assert.NotNull(battle);
+		for (int frames = 0; !battle.IsFinishedGame; ++frames)
+		{
+			Assert.True(frames < 30 * 300, "the battle did not end");
+			EngineHost.RunFrame();
+		}
+		Harness.Settle();
+		return battle;
+	}
+
+	static void StoryStage(int stage)
+	{
+		App.Instance.GameMode = GAME_MODE.STORY_EP1;
+		App.Instance.m_selected_area = 1;
+		App.Instance.m_selected_stage = stage;
+		App.Instance.m_selectedStageLevel = BattleStageLevel.Easy;
+	}
+
+	static void Opened(GameServer.Account account)
+	{
+		account.storyStages.Add(new StoryStageInfo { area_index = 1, stage_index = WeakStage, stageLevel = (short)BattleStageLevel.Easy });
+		account.storyStages.Add(new StoryStageInfo { area_index = 1, stage_index = StrongStage, stageLevel = (short)BattleStageLevel.Easy });
+		account.storyStaminaCost = 5;
+		account.stageGold = 700;
+		account.stageExp = 20;
+	}
+
+	static void End()
+	{
+		Assert.Empty(EngineHost.Exceptions);
 		PacketManager.Instance.DisConnect(true);
+	}
+
+	[Fact]
+	public void AStoryBattleWonByTheAutoPlayedTeamIsClearedAndRewarded()
+	{
+		using var server = LogIn(Opened);
+		GameServer.Account account = server.FindAccount(App.Instance.m_userData.m_uuid);
+		Team(GameTeamType.Story1);
+		StoryStage(WeakStage);
+		long gold = App.Instance.m_userData.Gold;
+
+		ClickStart();
+		IngameBase battle = Fight(SCENE_STATE.Game_Adventure);
+
+		Assert.True(IngameResult.i.IsCleared);
+		Assert.Equal(LAST_BATTLE_RESULT_AT_LOBBY.WIN, App.Instance.m_last_battle_result_at_lobby);
+		Assert.Equal(1, IngameResult.i.m_clearInfoStory.clearResult);
+		Assert.Equal(gold + 700, App.Instance.m_userData.Gold);
+		Assert.Equal(25, account.stamina);
+		End();
+	}
+
+	[Fact]
+	public void AStoryBattleAgainstAFarStrongerWaveIsLost()
+	{
+		using var server = LogIn(Opened);
+		Team(GameTeamType.Story1);
+		StoryStage(StrongStage);
+		long gold = App.Instance.m_userData.Gold;
+
+		ClickStart();
+		Fight(SCENE_STATE.Game_Adventure);
+
+		Assert.All(UnitManager.i.GetListFromTag("Guardian", true), unit => Assert.Equal(0f, unit.HP));
+		Assert.False(IngameResult.i.IsCleared);
+		Assert.Equal(LAST_BATTLE_RESULT_AT_LOBBY.LOSE, App.Instance.m_last_battle_result_at_lobby);
+		Assert.Equal(gold, App.Instance.m_userData.Gold);
+		End();
 	}
 }
