@@ -143,8 +143,11 @@ namespace UnityPlayer
 			if (ui == null) return;
 			Add<Animation>(ui.m_field_top_info);
 			Add<UIPlayAnimation>(ui.m_toggle_auto_play.gameObject);
-			Add<TweenColor>(ui.m_lbl_playtime.gameObject);
-			Add<TweenScale>(ui.m_lbl_playtime.gameObject);
+			foreach (UILabel time in new[] { ui.m_lbl_playtime, ui.m_arenaPlayTime })
+			{
+				Add<TweenColor>(time.gameObject);
+				Add<TweenScale>(time.gameObject);
+			}
 			Add<TweenColor>(ui.m_textSystemMsg.gameObject);
 			if (ui.m_grid_unit_skills == null)
 			{

@@ -61,7 +61,7 @@ public class BattleTests
 		Assert.NotNull(battle);
 		for (int frames = 0; !battle.IsFinishedGame; ++frames)
 		{
-			Assert.True(frames < 30 * 300, "the battle did not end");
+			Assert.True(frames < 30 * 300, "the battle did not end: " + battle.STATE + " " + battle.m_total_wave_time + string.Join("\n", EngineHost.Exceptions));
 			EngineHost.RunFrame();
 		}
 		Harness.Settle();
@@ -126,6 +126,29 @@ public class BattleTests
 		Assert.False(IngameResult.i.IsCleared);
 		Assert.Equal(LAST_BATTLE_RESULT_AT_LOBBY.LOSE, App.Instance.m_last_battle_result_at_lobby);
 		Assert.Equal(gold, App.Instance.m_userData.Gold);
+		End();
+	}
+
+	[Fact]
+	public void AnArenaBattleNeitherSideCanWinIsLostWhenThePvpTimerRunsOut()
+	{
+		Guid rival = Guid.NewGuid();
+		using var server = LogIn(account => account.arenaOpponent = rival);
+		server.CreateAccount(rival).nickname = "rival";
+		Team(GameTeamType.Arena_Offensive);
+		// the rival's wall: no attack, a defence the guardian barely scratches (soul 6010)
+		var wall = new GameUnitInfo { uuid = Guid.NewGuid(), referenceIndex = 6010, unitRating = (RatingLevel)1, unitPromotion = (PromotionLevel)1, activeSkillLevel = new short[3], equipmentList = new EquipmentInfo[6] };
+		App.Instance.m_arenaEnemyInfo = new OpponentData(new OpponentInfo { rankerInfo = new RankerInfo { loginID = rival, nickName = "rival" }, leaderUnitUUID = wall.uuid, gameUnitInfoList = new System.Collections.Generic.List<GameUnitInfo> { wall } });
+		App.Instance.GameMode = GAME_MODE.ARENA;
+
+		ClickStart();
+		IngameBase battle = Fight(SCENE_STATE.Game_PVP);
+
+		Assert.True(battle.m_total_wave_time >= DB.GetFloat(DF.TABLE.DB_system_game, DF.DB_system_game.f_time_pvp, 1));
+		Assert.All(UnitManager.i.GetListAllInOne(), unit => Assert.True(unit.HP > 0));
+		Assert.False(IngameResult.i.IsCleared);
+		Assert.Equal(LAST_BATTLE_RESULT_AT_LOBBY.LOSE, App.Instance.m_last_battle_result_at_lobby);
+		Assert.Equal(1, server.FindAccount(App.Instance.m_userData.m_uuid).arenaRecords.Count);
 		End();
 	}
 }
