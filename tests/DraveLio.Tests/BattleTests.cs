@@ -24,11 +24,11 @@ public class BattleTests
 		return server;
 	}
 
-	// a team of one auto-playing guardian of the tables (soul 4010)
-	static CardData Team(GameTeamType type)
+	// a team of one auto-playing guardian of the tables
+	static CardData Team(GameTeamType type, int soul = 4010)
 	{
 		App app = App.Instance;
-		var card = new CardData(CardData.PLAYER_TYPE.CURRENT_PLAYER, Guid.NewGuid().ToString(), 4010, 0, 1, 1);
+		var card = new CardData(CardData.PLAYER_TYPE.CURRENT_PLAYER, Guid.NewGuid().ToString(), soul, 0, 1, 1);
 		app.m_gameUnitList[card.UUID] = card;
 		app.m_userData.m_unitLimitCount = 50;
 		app.m_userData.m_equipmentLimitCount = 100;
@@ -137,8 +137,7 @@ public class BattleTests
 		server.CreateAccount(rival).nickname = "rival";
 		Team(GameTeamType.Arena_Offensive);
 		// the rival's wall: no attack, a defence the guardian barely scratches (soul 6010)
-		var wall = new GameUnitInfo { uuid = Guid.NewGuid(), referenceIndex = 6010, unitRating = (RatingLevel)1, unitPromotion = (PromotionLevel)1, activeSkillLevel = new short[3], equipmentList = new EquipmentInfo[6] };
-		App.Instance.m_arenaEnemyInfo = new OpponentData(new OpponentInfo { rankerInfo = new RankerInfo { loginID = rival, nickName = "rival" }, leaderUnitUUID = wall.uuid, gameUnitInfoList = new System.Collections.Generic.List<GameUnitInfo> { wall } });
+		App.Instance.m_arenaEnemyInfo = Opponent(rival, 6010);
 		App.Instance.GameMode = GAME_MODE.ARENA;
 
 		ClickStart();
@@ -148,7 +147,86 @@ public class BattleTests
 		Assert.All(UnitManager.i.GetListAllInOne(), unit => Assert.True(unit.HP > 0));
 		Assert.False(IngameResult.i.IsCleared);
 		Assert.Equal(LAST_BATTLE_RESULT_AT_LOBBY.LOSE, App.Instance.m_last_battle_result_at_lobby);
-		Assert.Equal(1, server.FindAccount(App.Instance.m_userData.m_uuid).arenaRecords.Count);
+		Assert.Single(server.FindAccount(App.Instance.m_userData.m_uuid).arenaRecords);
 		End();
+	}
+
+	// a guardian of the team and the opponent's unit facing it in a friendly battle's field, their AI stopped
+	static Unit[] Duel(int attackerSoul, int targetSoul)
+	{
+		Harness.Boot();
+		UnityPlayer.Scenes.Register();
+		UnityPlayer.Prefabs.Register();
+		new GameObject("PrivateDBManager").AddComponent<PrivateDBManager>();
+		Team(GameTeamType.Arena_Offensive, attackerSoul);
+		App.Instance.m_arenaEnemyInfo = Opponent(Guid.NewGuid(), targetSoul);
+		App.Instance.GameMode = GAME_MODE.FRIEND_BATTLE;
+		EngineHost.LoadScene(SCENE_STATE.Game_PVP.ToString());
+		EngineHost.RunFrames(2);
+		Unit attacker = UnitManager.i.GetListFromTag("Guardian")[0], target = UnitManager.i.GetListFromTag("Monster")[0];
+		attacker.m_state_manager.ACTIVE = target.m_state_manager.ACTIVE = false;
+		return new[] { attacker, target };
+	}
+
+	static OpponentData Opponent(Guid rival, int soul)
+	{
+		var unit = new GameUnitInfo { uuid = Guid.NewGuid(), referenceIndex = soul, unitRating = (RatingLevel)1, unitPromotion = (PromotionLevel)1, activeSkillLevel = new short[3], equipmentList = new EquipmentInfo[6] };
+		return new OpponentData(new OpponentInfo { rankerInfo = new RankerInfo { loginID = rival, nickName = "rival" }, leaderUnitUUID = unit.uuid, gameUnitInfoList = new System.Collections.Generic.List<GameUnitInfo> { unit } });
+	}
+
+	[Fact]
+	public void ABasicAttackIsTheAttackPowerTimesOnePointSixToOnePointNineCutByThePhysicalDefence()
+	{
+		Unit[] duel = Duel(4010, 4010);
+		bool critical = false;
+		for (int n = 0; n < 20; ++n)
+		{
+			float damage = duel[1].UnitDamageCalculatorComp.CalcBasicAttack(1000f, SOUL_DAMAGE_TYPE.PHYSICAL, SKILL_COST_TYPE.NONE, duel[0], ref critical);
+			// 300 / (300 + 200 physical defence)
+			Assert.InRange(damage, 1000f * 1.6f * 0.6f - 0.01f, 1000f * 1.9f * 0.6f + 0.01f);
+		}
+		Assert.False(critical);
+		Assert.Empty(EngineHost.Exceptions);
+	}
+
+	[Fact]
+	public void AMagicalSkillAttackIsCutByTheMagicalDefence()
+	{
+		Unit[] duel = Duel(4010, 4010);
+		ActiveSkillObject skill = duel[0].m_skill_mgr.Get(1);
+		bool critical = false;
+		for (int n = 0; n < 20; ++n)
+		{
+			float damage = duel[1].UnitDamageCalculatorComp.CalcSkillAttack(1000f, SOUL_DAMAGE_TYPE.MAGICAL, skill.COST_TYPE, duel[0], skill, ref critical, 0f);
+			// 300 / (300 + 100 magical defence)
+			Assert.InRange(damage, 1000f * 1.6f * 0.75f - 0.01f, 1000f * 1.9f * 0.75f + 0.01f);
+		}
+		Assert.False(critical);
+		Assert.Empty(EngineHost.Exceptions);
+	}
+
+	[Fact]
+	public void AHealIsScaledByTheTargetsRecoverRate()
+	{
+		Unit[] duel = Duel(5010, 4010);
+		float heal = 500f;
+		bool critical = false;
+		// the caster is no supporter: the target's recover (120%) alone scales it
+		duel[1].UnitDamageCalculatorComp.CalcHeal(ref heal, duel[0], HEAL_TYPE.SKILL, ref critical);
+		Assert.Equal(600f, heal, 3);
+		Assert.False(critical);
+		Assert.Empty(EngineHost.Exceptions);
+	}
+
+	[Fact]
+	public void ASureCriticalMultipliesTheHitByTheCriticalDamage()
+	{
+		Unit[] duel = Duel(7010, 4010);
+		bool critical = false;
+		float damage = duel[1].UnitDamageCalculatorComp.CalcBasicAttack(1000f, SOUL_DAMAGE_TYPE.PHYSICAL, SKILL_COST_TYPE.NONE, duel[0], ref critical);
+		Assert.True(critical);
+		// critical damage 150%, then 1.6..1.9 and 300 / (300 + 200)
+		Assert.InRange(damage, 1500f * 1.6f * 0.6f - 0.01f, 1500f * 1.9f * 0.6f + 0.01f);
+		Assert.Empty(EngineHost.Exceptions);
 	}
 }
