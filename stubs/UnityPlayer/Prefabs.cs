@@ -28,6 +28,10 @@ namespace UnityPlayer
 			EngineHost.RegisterPrefab("ui/prefabs/Ingame/skill_time_gauge", typeof(UISprite));
 			EngineHost.RegisterPrefab("ui/prefabs/Ingame/UnitLifeBar_2d", typeof(LifeBar));
 			EngineHost.RegisterPrefab("ui/prefabs/Ingame/IngameSkillBtns", typeof(SkillButtons));
+			foreach (string failed in new[] { "Finish_Failed", "Finish_Failed_GuildWar", "Finish_Failed_PVP" })
+				EngineHost.RegisterPrefab("ui/prefabs/Ingame/" + failed, typeof(IngameUIFailed));
+			for (int guide = 0; guide < 40; ++guide)
+				EngineHost.RegisterPrefab("ui/prefabs/Ingame/FailGuide/" + Util.GetGridItemName("FailGuide", guide), typeof(FailGuide));
 			foreach (string text in new[] { "BuffText", "HealText", "DamageText", "DamageText_Critical", "SkillDamageText", "SkillDamageText_Critical", "AttributeDamageText", "AttributeDamageText_Critical" })
 				EngineHost.RegisterPrefab("Prefabs/IngameCustom/" + text, typeof(tk2dTextMesh), typeof(StatText));
 			foreach (string title in new[] { "", "_infinitytower", "_pvp", "_soulquest", "_week", "_special" })
@@ -133,6 +137,21 @@ namespace UnityPlayer
 			animation.clip = new AnimationClip { name = "DamageText_2d", length = 0.5f };
 			foreach (string clip in new[] { "DamageText_2d", "DamageText_Skill_2d", "DamageText_attribute" })
 				animation.AddClip(animation.clip, clip);
+		}
+	}
+
+	/// <summary>A defeat screen's growth guide: its guide and shortcut buttons.</summary>
+	public class FailGuide : MonoBehaviour
+	{
+		void Awake()
+		{
+			foreach (string name in new[] { "Button_Guide", "Button_Continue" })
+			{
+				if (transform.FindChild(name) != null) continue;
+				GameObject button = new GameObject(name);
+				button.transform.parent = transform;
+				button.AddComponent<UIButton>();
+			}
 		}
 	}
 }

@@ -141,6 +141,7 @@ namespace UnityPlayer
 			if (souls != null) Add<UIToggle>(souls.gameObject);
 			IngameUIMain ui = FindObjectOfType<IngameUIMain>();
 			if (ui == null) return;
+			Add<UIPanel>(ui.gameObject);
 			Add<Animation>(ui.m_field_top_info);
 			Add<UIPlayAnimation>(ui.m_toggle_auto_play.gameObject);
 			foreach (UILabel time in new[] { ui.m_lbl_playtime, ui.m_arenaPlayTime })

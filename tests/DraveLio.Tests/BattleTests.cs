@@ -68,6 +68,22 @@ public class BattleTests
 		return battle;
 	}
 
+	// runs the result actions to their buttons, then clicks back to the lobby
+	static void BackToLobby(Action click)
+	{
+		for (int frames = 0; !IngameResult.i.m_actions.m_isFinishedActions; ++frames)
+		{
+			Assert.True(frames < 30 * 60, "the result did not show: " + string.Join("\n", EngineHost.Exceptions));
+			EngineHost.RunFrame();
+		}
+		click();
+		for (int frames = 0; EngineHost.LoadedScene != SCENE_STATE.Lobby.ToString(); ++frames)
+		{
+			Assert.True(frames < 300, "the lobby did not load");
+			EngineHost.RunFrame();
+		}
+	}
+
 	static void StoryStage(int stage)
 	{
 		App.Instance.GameMode = GAME_MODE.STORY_EP1;
@@ -108,6 +124,7 @@ public class BattleTests
 		Assert.Equal(1, IngameResult.i.m_clearInfoStory.clearResult);
 		Assert.Equal(gold + 700, App.Instance.m_userData.Gold);
 		Assert.Equal(25, account.stamina);
+		BackToLobby(IngameResult.i.OnClickClearGameToLobby);
 		End();
 	}
 
@@ -126,6 +143,7 @@ public class BattleTests
 		Assert.False(IngameResult.i.IsCleared);
 		Assert.Equal(LAST_BATTLE_RESULT_AT_LOBBY.LOSE, App.Instance.m_last_battle_result_at_lobby);
 		Assert.Equal(gold, App.Instance.m_userData.Gold);
+		BackToLobby(IngameResult.i.OnClickFailedToLobby);
 		End();
 	}
 
