@@ -30,7 +30,7 @@ namespace UnityPlayer
 			Register(SCENE_STATE.CutScene.ToString(), typeof(UICameras), typeof(CutScene));
 			Register(SCENE_STATE.CutScene_Ending.ToString(), typeof(UICameras), typeof(CutSceneEnding));
 			Register(SCENE_STATE.Game_Tutorial.ToString(), With(Battle, typeof(GameTutorial)));
-			Register(SCENE_STATE.Game_TrainingGround.ToString(), With(Battle, typeof(TrainingGroundUserScript), typeof(GameTrainingGround)));
+			Register(SCENE_STATE.Game_TrainingGround.ToString(), With(Battle, typeof(GameTrainingGround), typeof(TrainingGroundObjects)));
 			Register(SCENE_STATE.Game_GuildWar.ToString(), With(Battle, typeof(GameGuildWar)));
 			Register("Game_BattleTest", With(Battle, typeof(GameBattleTest)));
 			Register("_Launcher_BattleTest", typeof(GameTrainingLauncher));
@@ -132,6 +132,16 @@ namespace UnityPlayer
 		}
 	}
 
+	/// <summary>The training ground's script sits on the field's own object, where GameTrainingGround finds it.</summary>
+	public class TrainingGroundObjects : SceneObjects
+	{
+		void Awake()
+		{
+			GameTrainingGround field = FindObjectOfType<GameTrainingGround>();
+			if (field != null && field.GetComponent<TrainingGroundUserScript>() == null) field.gameObject.AddComponent<TrainingGroundUserScript>();
+		}
+	}
+
 	/// <summary>The components the battle UI's wired objects carry besides the one their field names.</summary>
 	public class BattleUIObjects : SceneObjects
 	{
@@ -142,6 +152,7 @@ namespace UnityPlayer
 			IngameUIMain ui = FindObjectOfType<IngameUIMain>();
 			if (ui == null) return;
 			Add<UIPanel>(ui.gameObject);
+			Add<UILabel>(ui.m_buttonSkipTrainingGround);
 			Add<Animation>(ui.m_field_top_info);
 			Add<UIPlayAnimation>(ui.m_toggle_auto_play.gameObject);
 			foreach (UILabel time in new[] { ui.m_lbl_playtime, ui.m_arenaPlayTime })
