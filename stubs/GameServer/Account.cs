@@ -85,11 +85,89 @@ namespace GameServer
 			return info;
 		}
 
+		// account
+		public string fenretoPlayerID = "";
+		public DateTime created = DateTime.UtcNow;
+		public bool[] trainingCleared = new bool[3];
+		public short attendanceDays;
+		public short attendanceContinueDays;
+		public DateTime lastAttendance;
+		public bool attendanceVipGiven;
+		public List<MissionData> missions = new List<MissionData>();
+		public List<EtcMissionData> newbieMissions = new List<EtcMissionData>();
+		public List<EtcMissionData> comebackMissions = new List<EtcMissionData>();
+		public List<CommonExpansionEventData> expansionEvents = new List<CommonExpansionEventData>();
+		public List<LevelArrivalEventData> levelArrivalEvents = new List<LevelArrivalEventData>();
+		public LobbyRedDot_EquipmentMissionInfo equipmentMission;
+		public int heroQuestIndex;
+		// shops
+		/// <summary>What one shop slot or catalog entry sells: count of item (type, id) for price of priceType.</summary>
+		public class Goods
+		{
+			public ItemType type;
+			public int itemId;
+			public int count = 1;
+			public PriceType priceType;
+			public int price;
+			public bool soldOut;
+			public int vipLevel;
+		}
+		public class GoodsShop
+		{
+			public List<Goods> products = new List<Goods>();
+			public int unlockCount;
+			public int refreshCost;
+		}
+		public class CombineRecipe
+		{
+			public int count;
+			public int rewardItem;
+			public int rewardCount;
+			public ItemType costType;
+			public int cost;
+		}
+		public Dictionary<int, Goods> moneyShop = new Dictionary<int, Goods>();
+		public Dictionary<int, Goods> gambleShop = new Dictionary<int, Goods>();
+		public Dictionary<string, GoodsShop> goodsShops = new Dictionary<string, GoodsShop>();
+		public DateTime secretShopCloses;
+		public bool secretShopKept;
+		public short premiumDays;
+		public int premiumDailyJewel = 100;
+		public short freeCoupons, freePremiumCoupons;
+		public DateTime freeCouponAt, freePremiumCouponAt;
+		public List<SoulPieceInfo> soulPieces = new List<SoulPieceInfo>();
+		public Dictionary<int, int> soulPieceUnits = new Dictionary<int, int>();
+		public Dictionary<int, DateTime> soulBuildsReady = new Dictionary<int, DateTime>();
+		public int soulPieceNeed = 10;
+		public int soulBuildSeconds = 3600;
+		public int secPerArcaneStone = 600;
+		public SpecialSummonInfo specialSummon;
+		public List<Goods> specialSummonRewards = new List<Goods>();
+		public int specialSummonCost = 100;
+		public int specialSummonResetCost = 500;
+		public Dictionary<ItemType, short> gatherLevels = new Dictionary<ItemType, short>();
+		public Dictionary<ItemType, DateTime> gatherSince = new Dictionary<ItemType, DateTime>();
+		public int gatherPerDayPerLevel = 8640;
+		public int gatherLevelUpGold = 10000;
+		public short[] roulette = { -1, -1, -1 };
+		public short rouletteSkulls;
+		public int roulettePlayCost = 1000;
+		public Dictionary<int, int> sellPrices = new Dictionary<int, int>();
+		public Dictionary<int, CombineRecipe> combineRecipes = new Dictionary<int, CombineRecipe>();
+		// units
+		public List<HeroInfo> heroes = new List<HeroInfo>();
+		public int currentHero;
+		public MainQuestInfo mainQuest;
+		public int lastMainQuest;
+		public HeroQuestInfo heroQuest;
+		public Dictionary<int, int> lastHeroQuest = new Dictionary<int, int>();
+		public List<UserMailInfo> mails = new List<UserMailInfo>();
 		// stages
-		/// <summary>What this server's stage data gives: a story start's stamina, and each clear's gold, exp and reward cards.</summary>
+		/// <summary>What this server's stage data gives: a story start's stamina, and each clear's gold, user exp, exp for each team unit and reward cards.</summary>
 		public short storyStaminaCost;
 		public int stageGold;
 		public int stageExp;
+		public int stageUnitExp;
 		public List<ItemResultInfo> stageRewards = new List<ItemResultInfo>();
 		public List<ExplorerStageInfo> explorerStages = new List<ExplorerStageInfo>();
 		public List<StageInfo> weekStages = new List<StageInfo>();
@@ -104,6 +182,7 @@ namespace GameServer
 		public int battleArea, battleStage;
 		public BattleStageLevel battleLevel;
 		public Guid battleOpponent;
+		public List<Guid> battleTeam = new List<Guid>();
 		public LeagueType league = LeagueType.InvalidType;
 		public LeagueRating leagueRating;
 		public int rankingPoint;
@@ -117,5 +196,21 @@ namespace GameServer
 		public List<GameTowerInfo> towers = new List<GameTowerInfo>();
 		public Dictionary<Guid, short> towerEnhance = new Dictionary<Guid, short>();
 		public Guid[] towerSlots = new Guid[9];
+		// social
+		public Guid guildUUID;
+		public GuildMemberGrade guildGrade;
+		public int guildContribPoint;
+		public int guildAccumMoney;
+		public DateTime guildAttendance;
+		public List<Guid> friendApplicants = new List<Guid>();
+		public Dictionary<Guid, DateTime> friendPointSent = new Dictionary<Guid, DateTime>();
+		public Guid mercenaryUUID;
+		public short mercenaryUseCount;
+		public int mercenaryEarnedGold;
+		public Dictionary<Guid, DateTime> mercenaryUsed = new Dictionary<Guid, DateTime>();
+		public Dictionary<int, DateTime> restaurantReady = new Dictionary<int, DateTime>();
+		public long openContentValue;
+		public sbyte soulListTutorialSeq;
+		public short chatChannel;
 	}
 }

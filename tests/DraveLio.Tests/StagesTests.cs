@@ -106,8 +106,13 @@ public class StagesTests
 	[Fact]
 	public void StoryBattleStartsAndItsClearPaysTheRewards()
 	{
-		using var server = LogIn(a => { a.storyStaminaCost = 6; a.stageGold = 100; a.stageExp = 30; a.stageRewards.Add(Potion); });
+		GameUnitInfo unit = Unit();
+		using var server = LogIn(a => { a.units.Add(unit); a.storyStaminaCost = 6; a.stageGold = 100; a.stageExp = 30; a.stageUnitExp = 50; a.stageRewards.Add(Potion); });
 		App app = App.Instance;
+		PacketManager.Instance.gameClient.RequestOwnGameUnitList();
+		Harness.Settle();
+		app.m_currentTeamType = GameTeamType.Story1;
+		app.m_gameTeamList[GameTeamType.Story1] = new GameTeamManager(GameTeamType.Story1, new List<KeyValuePair<Guid, bool>> { new KeyValuePair<Guid, bool>(unit.uuid, true) });
 		SelectStory(1, 1);
 		Assert.True(StartBattle());
 		Assert.Equal(24, app.m_userData.Stamina);
@@ -117,6 +122,8 @@ public class StagesTests
 		Assert.Equal(100L, app.m_userData.Gold);
 		Assert.Equal(2, app.GetItemData(301).ItemCount);
 		Assert.Equal(30, result.m_clearInfoStory.getStageExp);
+		Assert.Equal(30, app.m_userData.Exp);
+		Assert.Equal(700, app.m_gameUnitList[unit.uuid.ToString()].Exp);
 		Assert.Equal(1, app.GetStoryStageInfo(1, 1, BattleStageLevel.Easy).clearStarCount);
 		Assert.True(app.IsExistStoryStage(1, 2));
 		var shown = (List<ItemResultInfo>)typeof(IngameResultActions).GetField("m_rewardInfoItems", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(result.m_actions);
@@ -238,6 +245,7 @@ public class StagesTests
 		PageArena page = new GameObject("Arena").AddComponent<PageArena>();
 		ItemArenaEnemy enemy = new GameObject("Enemy").AddComponent<ItemArenaEnemy>();
 		page.m_arenaEnemy = new[] { enemy };
+		page.m_arenaTeamUnit = new ItemTeamUnit[0];
 		page.OnShow();
 		Harness.Settle();
 		Assert.Equal("2", page.m_ranking.text);
@@ -261,14 +269,20 @@ public class StagesTests
 	[Fact]
 	public void LeagueMatchAgainstARandomOpponent()
 	{
-		using var server = LogIn(a => { a.league = LeagueType.Bronze; a.gold = 500; });
-		GameServer.Account rival = Rival(server, r => { r.league = LeagueType.Bronze; r.rankingPoint = 20; });
+		using var server = LogIn(a => { a.league = LeagueType.Bronze; a.rankingPoint = 30; a.gold = 500; });
+		GameServer.Account rival = Rival(server, r => { r.league = LeagueType.Bronze; r.rankingPoint = 40; });
 		App app = App.Instance;
 		GameClient client = PacketManager.Instance.gameClient;
+		PagePvp page = new GameObject("Pvp").AddComponent<PagePvp>();
 		client.RequestOwnRank();
-		client.RequestRandomOpponent();
 		Harness.Settle();
 		Assert.True(app.m_userData.m_isJoinedLeague);
+		Assert.True(page.m_rankView.activeSelf);
+		Assert.Equal("30", page.m_pvpScore.text);
+		// the opponent shows on its own screen (PVPPlayerInfo)
+		UnityEngine.Object.DestroyImmediate(page.gameObject);
+		client.RequestRandomOpponent();
+		Harness.Settle();
 		Assert.Equal(300L, app.m_userData.Gold);
 		Assert.Equal(rival.uuid, app.m_pvpEnemyInfo.m_rankerInfo.loginID);
 		Assert.Single(app.m_pvpEnemyInfo.m_gameUnits);
@@ -277,8 +291,8 @@ public class StagesTests
 		Assert.True(StartBattle());
 		Assert.Equal(0, app.m_userData.StaminaSword);
 		FinishBattle(true);
-		Assert.Equal(10, Account(server).rankingPoint);
-		Assert.Equal(10, rival.rankingPoint);
+		Assert.Equal(40, Account(server).rankingPoint);
+		Assert.Equal(30, rival.rankingPoint);
 		Assert.Equal(PvpResultType.Lose, Assert.Single(rival.pvpHistory).isWin);
 		End();
 	}
