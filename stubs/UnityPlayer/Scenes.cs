@@ -10,9 +10,9 @@ namespace UnityPlayer
 		/// <summary>The managers every battle scene carries besides its IngameBase subclass.</summary>
 		static readonly Type[] Battle =
 		{
-			typeof(UICameras), typeof(BattleCameras), typeof(UnitManager), typeof(WaveSystemManager), typeof(ZoneManager), typeof(BattleCamera), typeof(IngameUIMain),
+			typeof(UICameras), typeof(BattleCameras), typeof(BattleUIObjects), typeof(BattleTalkManager), typeof(UnitManager), typeof(WaveSystemManager), typeof(ZoneManager), typeof(BattleCamera), typeof(IngameUIMain),
 			typeof(SkillTimeScaler), typeof(ParticlePlayer), typeof(AutoPlaySkillSystem), typeof(MonsterCostManager), typeof(SoulChangeButton),
-			typeof(IngameUISub), typeof(IngameStatistics), typeof(ItemDropEffecter),
+			typeof(IngameUISub), typeof(IngameStatistics), typeof(ItemDropEffecter), typeof(IngameLooting),
 		};
 
 		public static void Register()
@@ -30,7 +30,7 @@ namespace UnityPlayer
 			Register(SCENE_STATE.CutScene.ToString(), typeof(UICameras), typeof(CutScene));
 			Register(SCENE_STATE.CutScene_Ending.ToString(), typeof(UICameras), typeof(CutSceneEnding));
 			Register(SCENE_STATE.Game_Tutorial.ToString(), With(Battle, typeof(GameTutorial)));
-			Register(SCENE_STATE.Game_TrainingGround.ToString(), With(Battle, typeof(TrainingGroundUserScript), typeof(GameTrainingGround)));
+			Register(SCENE_STATE.Game_TrainingGround.ToString(), With(Battle, typeof(GameTrainingGround), typeof(TrainingGroundObjects)));
 			Register(SCENE_STATE.Game_GuildWar.ToString(), With(Battle, typeof(GameGuildWar)));
 			Register("Game_BattleTest", With(Battle, typeof(GameBattleTest)));
 			Register("_Launcher_BattleTest", typeof(GameTrainingLauncher));
@@ -148,6 +148,50 @@ namespace UnityPlayer
 			Tagged("Camera_IngameUIMain", typeof(Camera), typeof(CameraAspectSetter));
 			ItemDropEffecter drop = FindObjectOfType<ItemDropEffecter>();
 			if (drop != null && drop.m_cameraObject.GetComponent<Camera>() == null) drop.m_cameraObject.AddComponent<Camera>();
+		}
+	}
+
+	/// <summary>The training ground's script sits on the field's own object, where GameTrainingGround finds it.</summary>
+	public class TrainingGroundObjects : SceneObjects
+	{
+		void Awake()
+		{
+			GameTrainingGround field = FindObjectOfType<GameTrainingGround>();
+			if (field != null && field.GetComponent<TrainingGroundUserScript>() == null) field.gameObject.AddComponent<TrainingGroundUserScript>();
+		}
+	}
+
+	/// <summary>The components the battle UI's wired objects carry besides the one their field names.</summary>
+	public class BattleUIObjects : SceneObjects
+	{
+		void Awake()
+		{
+			SoulChangeButton souls = FindObjectOfType<SoulChangeButton>();
+			if (souls != null) Add<UIToggle>(souls.gameObject);
+			IngameUIMain ui = FindObjectOfType<IngameUIMain>();
+			if (ui == null) return;
+			Add<UIPanel>(ui.gameObject);
+			Add<UILabel>(ui.m_buttonSkipTrainingGround);
+			Add<Animation>(ui.m_field_top_info);
+			Add<UIPlayAnimation>(ui.m_toggle_auto_play.gameObject);
+			foreach (UILabel time in new[] { ui.m_lbl_playtime, ui.m_arenaPlayTime })
+			{
+				Add<TweenColor>(time.gameObject);
+				Add<TweenScale>(time.gameObject);
+			}
+			Add<TweenColor>(ui.m_textSystemMsg.gameObject);
+			if (ui.m_grid_unit_skills == null)
+			{
+				GameObject grid = new GameObject("grid_unit_skills");
+				grid.transform.parent = ui.transform;
+				ui.m_grid_unit_skills = grid.AddComponent<GridManager>();
+				ui.m_grid_unit_skills.m_prefab = Resources.Load("ui/prefabs/Ingame/IngameSkillBtns", typeof(GameObject)) as GameObject;
+			}
+		}
+
+		static void Add<T>(GameObject go) where T : Component
+		{
+			if (go != null && go.GetComponent<T>() == null) go.AddComponent<T>();
 		}
 	}
 }
