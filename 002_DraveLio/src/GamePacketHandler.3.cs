@@ -2402,7 +2402,18 @@ public partial class GamePacketHandler
 		return true;
 	}
 	bool CG_RequestRoulettePlayCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestRoulettePlayCancel", error); return true; }
-	bool CG_RequestCrossPromotionOK(HostID remote, RmiContext rmiContext, string targetPID, string achievementCode) { Debug.Log("CG_RequestCrossPromotionOK"); return true; }
+	bool CG_RequestCrossPromotionOK(HostID remote, RmiContext rmiContext, string targetPID, string achievementCode)
+	{
+		// The events of the reported code are recorded as completed, so GameEvent.RequestCrossPromotion skips them.
+		PrivateDBManager.PDBAccountLocalStatus status = PrivateDBManager.Instance.m_accountLocalStatus;
+		foreach (EventData eventData in GameEvent.Instance.CrossPromotionEvents)
+		{
+			if (eventData.desc.Equals(achievementCode))
+				status.m_crossPromotionAchievements.Add(eventData.title);
+		}
+		status.Save();
+		return true;
+	}
 	bool CG_RequestCrossPromotionCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestCrossPromotionCancel", error); return true; }
 	bool CG_RequestOpenContentSaveOK(HostID remote, RmiContext rmiContext) { Debug.Log("CG_RequestOpenContentSaveOK"); return true; }
 	bool CG_RequestOpenContentSaveCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestOpenContentSaveCancel", error); return true; }
