@@ -35,11 +35,23 @@ static class Harness
 	static readonly FieldInfo s_queue = typeof(PacketManager).GetField("m_sendMessageQueue", BindingFlags.NonPublic | BindingFlags.Instance);
 	static readonly FieldInfo s_waiting = typeof(PacketManager).GetField("m_lastSentMessage", BindingFlags.NonPublic | BindingFlags.Instance);
 
+	// What the reply handlers threw: the client's exception handler only calls the game's empty Debug, and the
+	// request a handler failed on is never marked answered.
+	public static readonly List<Exception> HandlerErrors = new List<Exception>();
+
+	public static void HookHandlerErrors()
+	{
+		var client = (Nettention.Proud.NetClient)typeof(ClientBase).GetField("m_client", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(PacketManager.Instance.gameClient);
+		HandlerErrors.Clear();
+		client.ExceptionHandler += (remote, e) => HandlerErrors.Add(e);
+	}
+
 	// Runs frames until every queued request has gone out and been answered.
 	public static void Settle()
 	{
 		PacketManager packets = PacketManager.Instance;
-		Pump(() => ((LinkedList<PacketManager.SendMessage>)s_queue.GetValue(packets)).Count == 0 && s_waiting.GetValue(packets) == null);
+		try { Pump(() => ((LinkedList<PacketManager.SendMessage>)s_queue.GetValue(packets)).Count == 0 && s_waiting.GetValue(packets) == null); }
+		catch (Xunit.Sdk.XunitException) { Assert.Fail("no answer; handlers threw: " + string.Join("\n", HandlerErrors)); }
 	}
 
 	// Boots, starts the game-server stand-in with a fresh account (setup fills it first) and connects the client, which
@@ -54,6 +66,7 @@ static class Harness
 		if (setup != null) setup(account);
 		App.Instance.m_userData.m_uuid = uuid;
 		Assert.True(PacketManager.Instance.ConnectToGameServer("127.0.0.1", (ushort)server.Port));
+		HookHandlerErrors();
 		Pump(() => account.lastLogin != default(DateTime));
 		Settle();
 		return server;

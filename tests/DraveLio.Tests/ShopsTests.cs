@@ -24,14 +24,13 @@ public class ShopsTests
 		return grid;
 	}
 
-	// The lobby's cameras the pages' popups hang under; the client's swallowed handler exceptions are kept for Settle.
+	// The lobby's cameras the pages' popups hang under.
 	static void Cameras()
 	{
 		var camera = new GameObject("Main Camera").AddComponent<Camera>();
 		camera.gameObject.tag = "MainCamera";
 		new GameObject("Camera_EffectSpace").tag = "Camera_EffectSpace";
 		EngineHost.RegisterPrefab("ui/prefabs/Lobby/Common/InputBlockPopup", typeof(UIPanel));
-		Hook();
 	}
 
 	// A lobby screen named name with one panel carrying the page T, shown as the lobby shows it (result screens hide it).
@@ -52,25 +51,12 @@ public class ShopsTests
 		return page;
 	}
 
-	static readonly List<System.Exception> s_thrown = new List<System.Exception>();
-	static void Hook()
-	{
-		var client = (Nettention.Proud.NetClient)typeof(ClientBase).GetField("m_client", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(PacketManager.Instance.gameClient);
-		s_thrown.Clear();
-		client.ExceptionHandler += (r, e) => s_thrown.Add(e);
-	}
-
 	static readonly FieldInfo s_lastQueued = typeof(PacketManager).GetField("m_lastSendPacket", BindingFlags.NonPublic | BindingFlags.Instance);
 
 	// When the client last queued a request.
 	static System.DateTime LastQueued() { return (System.DateTime)s_lastQueued.GetValue(PacketManager.Instance); }
 
-	// Harness.Settle, naming what the scripts threw when a reply's handler never finished.
-	static void Settle()
-	{
-		try { Harness.Settle(); }
-		catch (Xunit.Sdk.XunitException) { Assert.Fail(string.Join("\n", EngineHost.Exceptions) + string.Join("\n", s_thrown)); }
-	}
+	static void Settle() { Harness.Settle(); }
 
 	static void End()
 	{
