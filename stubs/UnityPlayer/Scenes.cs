@@ -32,7 +32,7 @@ namespace UnityPlayer
 			Register(SCENE_STATE.Game_Tutorial.ToString(), With(Battle, typeof(GameTutorial)));
 			Register(SCENE_STATE.Game_TrainingGround.ToString(), With(Battle, typeof(GameTrainingGround), typeof(TrainingGroundObjects)));
 			Register(SCENE_STATE.Game_GuildWar.ToString(), With(Battle, typeof(GameGuildWar)));
-			Register("Game_BattleTest", With(Battle, typeof(GameBattleTest)));
+			Register("Game_BattleTest", With(Battle, typeof(BattleTestObjects), typeof(GameBattleTest)));
 			Register("_Launcher_BattleTest", typeof(GameTrainingLauncher));
 		}
 
@@ -129,6 +129,32 @@ namespace UnityPlayer
 			Tagged("Camera_IngameUIMain", typeof(Camera), typeof(CameraAspectSetter));
 			ItemDropEffecter drop = FindObjectOfType<ItemDropEffecter>();
 			if (drop != null && drop.m_cameraObject.GetComponent<Camera>() == null) drop.m_cameraObject.AddComponent<Camera>();
+		}
+	}
+
+	/// <summary>The battle test room's eight unit slots (four guardians, four monsters): id, level and promotion inputs.</summary>
+	public class BattleTestObjects : SceneObjects
+	{
+		void Awake()
+		{
+			GameBattleTest room = FindObjectOfType<GameBattleTest>();
+			if (room == null || room.m_lbl_unit_id.Length > 0) return;
+			room.m_lbl_unit_id = Inputs(room, "unit_id", "0");
+			room.m_lbl_unit_level = Inputs(room, "unit_level", "1");
+			room.m_lbl_unit_promotion = Inputs(room, "unit_promotion", "1");
+		}
+
+		static UILabel[] Inputs(GameBattleTest room, string name, string text)
+		{
+			UILabel[] labels = new UILabel[8];
+			for (int i = 0; i < labels.Length; ++i)
+			{
+				GameObject input = new GameObject(name + i);
+				input.transform.parent = room.m_training_ui.transform;
+				labels[i] = input.AddComponent<UILabel>();
+				labels[i].text = text;
+			}
+			return labels;
 		}
 	}
 

@@ -247,4 +247,33 @@ public class BattleTests
 		Assert.InRange(damage, 1500f * 1.6f * 0.6f - 0.01f, 1500f * 1.9f * 0.6f + 0.01f);
 		Assert.Empty(EngineHost.Exceptions);
 	}
+
+	[Fact]
+	public void TheBattleTestRoomPlaysTheUnitsEnteredAndStopsBackToItsLauncher()
+	{
+		Harness.Boot();
+		UnityPlayer.Scenes.Register();
+		UnityPlayer.Prefabs.Register();
+		new GameObject("PrivateDBManager").AddComponent<PrivateDBManager>();
+		EngineHost.LoadScene("_Launcher_BattleTest");
+		Harness.Pump(() => EngineHost.LoadedScene == "Game_BattleTest");
+		EngineHost.RunFrames(2);
+		GameBattleTest room = UnityEngine.Object.FindObjectOfType<GameBattleTest>();
+		room.m_lbl_unit_id[0].text = "4010";
+		room.m_lbl_unit_id[4].text = "5010";
+
+		room.TogglePlay();
+		EngineHost.RunFrames(30 * 10);
+
+		// immortal by default: both fight on
+		Assert.Equal(GAME_STATE.BATTLE_FIELD, room.STATE);
+		Assert.Single(UnitManager.i.GetListFromTag("Guardian"));
+		Assert.Single(UnitManager.i.GetListFromTag("Monster"));
+		Assert.Equal(9999999f, UnitManager.i.GetListFromTag("Guardian")[0].HP_MAX);
+		Assert.Equal(4010, PrivateDBManager.Instance.m_training_mode.m_seqs[0]);
+
+		room.TogglePlay();
+		Harness.Pump(() => EngineHost.LoadedScene == "_Launcher_BattleTest");
+		Assert.Empty(EngineHost.Exceptions);
+	}
 }
