@@ -51,17 +51,12 @@ public class BattleTests
 	// runs the battle until IngameBase ends it and the result is shown
 	static IngameBase Fight(SCENE_STATE scene)
 	{
-		for (int frames = 0; EngineHost.LoadedScene != scene.ToString(); ++frames)
-		{
-			Assert.True(frames < 600, "not loaded: " + string.Join("\n", EngineHost.Exceptions) + string.Join("\n", EngineHost.Lines));
-			EngineHost.RunFrame();
-			System.Threading.Thread.Sleep(2);
-		}
+		Harness.Pump(() => EngineHost.LoadedScene == scene.ToString());
 		IngameBase battle = IngameBase.i;
 		Assert.NotNull(battle);
 		for (int frames = 0; !battle.IsFinishedGame; ++frames)
 		{
-			Assert.True(frames < 30 * 300, "the battle did not end: " + battle.STATE + " " + battle.m_total_wave_time + string.Join("\n", EngineHost.Exceptions));
+			Assert.True(frames < 30 * 300, "the battle did not end: " + string.Join("\n", EngineHost.Exceptions));
 			EngineHost.RunFrame();
 		}
 		Harness.Settle();
