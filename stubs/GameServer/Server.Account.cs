@@ -1,5 +1,5 @@
 // Stand-in for the game server: session upkeep, tutorial, attendance, missions, events, platform sign-in and billing,
-// and the test-only cheats (J3-J12, J43, J53-J55, J60), answered from the account.
+// and the test-only cheats (J3-J12, J18, J43, J53-J55, J60), answered from the account.
 using System;
 using System.Collections.Generic;
 using Nettention.Proud;
@@ -48,6 +48,7 @@ namespace GameServer
 			m_stub.CG_RequestDailyMissionReward = CG_RequestDailyMissionReward;
 			m_stub.CG_RequestAchievementReward = CG_RequestAchievementReward;
 			m_stub.CG_RequestEquipmentMissionInfo = CG_RequestEquipmentMissionInfo;
+			m_stub.CG_RequestEquipmentMissionReward = CG_RequestEquipmentMissionReward;
 			m_stub.CG_RequestEquipmentMissionNotifiy = CG_RequestEquipmentMissionNotifiy;
 			m_stub.CG_RequestNewbieInfo = CG_RequestNewbieInfo;
 			m_stub.CG_RequestNewbieReward = CG_RequestNewbieReward;
@@ -286,7 +287,27 @@ namespace GameServer
 			data.completeStatus = AchievementCompleteStatus.Rewarded;
 			account.achievements[index] = data;
 			bool more = account.achievements.Exists(a => a.completeStatus == AchievementCompleteStatus.Complete);
-			return m_proxy.CG_RequestAchievementRewardOK(remote, m_reply, ItemResult(ItemType.None, 0, 0), data, more, 0);
+			ItemResultInfo reward;
+			account.achievementRewards.TryGetValue(type, out reward);
+			AddReward(account, reward);
+			return m_proxy.CG_RequestAchievementRewardOK(remote, m_reply, ItemResult(reward.type, reward.itemId, reward.itemCount), data, more, ClaimPerfectClear(account, type));
+		}
+
+		/// <summary>A perfect-clear box claimed leaves its area and level (numbered as StoryPerfectClearInfo numbers them) nothing to claim.</summary>
+		static int ClaimPerfectClear(Account account, AchievementType type)
+		{
+			int offset = type - AchievementType.PerfectClear_1;
+			if (offset < 0 || type > AchievementType.PerfectClear_30)
+				return 0;
+			BattleStageLevel level = new[] { BattleStageLevel.Hard, BattleStageLevel.Easy, BattleStageLevel.Normal }[offset / 10];
+			int n = account.perfectClears.FindIndex(p => p.areaIndex == offset % 10 + 1 && p.stageLevel == level);
+			if (n >= 0)
+			{
+				PerfectClearInfo info = account.perfectClears[n];
+				info.rewardLevel = 0;
+				account.perfectClears[n] = info;
+			}
+			return (int)type;
 		}
 
 		LobbyRedDot_EquipmentMissionInfo EquipmentMission(Account account)
@@ -302,6 +323,28 @@ namespace GameServer
 			if (account == null)
 				return m_proxy.CG_RequestEquipmentMissionInfoCancel(remote, m_reply, NotLoggedIn);
 			return m_proxy.CG_RequestEquipmentMissionInfoOK(remote, m_reply, equipmentMissionID, EquipmentMission(account).collectionList.Count);
+		}
+
+		/// <summary>An equipment mission (area, plus 10 per difficulty step) pays once its area's progress bit is set.</summary>
+		bool CG_RequestEquipmentMissionReward(HostID remote, RmiContext rmiContext, int equipmentMissionID)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestEquipmentMissionRewardCancel(remote, m_reply, NotLoggedIn);
+			LobbyRedDot_EquipmentMissionInfo info = EquipmentMission(account);
+			int level = (equipmentMissionID - 1) / 10, bit = 1 << ((equipmentMissionID - 1) % 10 + 1);
+			int[] progress = { info.progressStageLevel1, info.progressStageLevel2, info.progressStageLevel3 };
+			int[] rewarded = { info.rewardStageLevel1, info.rewardStageLevel2, info.rewardStageLevel3 };
+			if (equipmentMissionID < 1 || level > 2 || (progress[level] & bit) == 0)
+				return m_proxy.CG_RequestEquipmentMissionRewardCancel(remote, m_reply, NotFound);
+			if ((rewarded[level] & bit) != 0)
+				return m_proxy.CG_RequestEquipmentMissionRewardCancel(remote, m_reply, AlreadyRewarded);
+			if (level == 0) info.rewardStageLevel1 |= bit; else if (level == 1) info.rewardStageLevel2 |= bit; else info.rewardStageLevel3 |= bit;
+			account.equipmentMission = info;
+			ItemResultInfo reward;
+			account.equipmentMissionRewards.TryGetValue(equipmentMissionID, out reward);
+			AddReward(account, reward);
+			return m_proxy.CG_RequestEquipmentMissionRewardOK(remote, m_reply, equipmentMissionID, info, ItemResult(reward.type, reward.itemId, reward.itemCount));
 		}
 
 		bool CG_RequestEquipmentMissionNotifiy(HostID remote, RmiContext rmiContext)
