@@ -39,9 +39,12 @@ namespace UnityPlayer
 				EngineHost.RegisterPrefab("ui/prefabs/Ingame/ingame_stage_title" + title, typeof(Animation));
 			foreach (string field in new[] { "Field_Arena", "Field_BrightAbbey", "Field_Campsite", "Field_Forest", "Field_OutCastle", "Field_Volcano", "guildbattle_west_ally" })
 				EngineHost.RegisterPrefab("BackGrounds/Prefabs/" + field, typeof(Background));
-			// the units of the battle tables' rows: a Spine skeleton (Resources Spine/unit.json)
-			foreach (string unit in new[] { "White/unit_4010", "Dark/unit_5010", "Green/unit_5020", "Blue/unit_6010", "White/unit_7010" })
+			// the units of the battle tables' rows and the tutorial cut-scene's: a Spine skeleton (Resources Spine/unit.json)
+			foreach (string unit in new[] { "White/unit_4010", "Dark/unit_5010", "Green/unit_5020", "Blue/unit_6010", "White/unit_7010",
+				"Blue/unit_6210", "Blue/unit_6310", "Blue/unit_6450", "Blue/unit_6330", "Dark/unit_2230", "Dark/unit_2270", "Dark/unit_2310", "Dark/unit_2320", "npc/cn_moruk", "npc/cn_girl" })
 				EngineHost.RegisterPrefab("SpinePrefabs/" + unit, typeof(UnitSkeleton), typeof(MeshRenderer));
+			foreach (string bubble in new[] { "TalkTextBubble", "TalkTextBubble_Enermy", "SkillTextBubble", "SkillTextBubble_Enemy", "CenterTextBubble_Enemy", "TalkTextBubble_Goddess" })
+				EngineHost.RegisterPrefab("ui/prefabs/ingame/" + bubble, typeof(UILabel));
 			foreach (string zone in new[] { "zone_pvp", "zone_infinity_tower", "zone_guildwar", "zone_tutorial", "zone_adventure", "zone_tutorial_cutscene", "zone_cutscene" })
 				EngineHost.RegisterPrefab("Prefabs/IngameCustom/" + zone, typeof(Zone));
 		}

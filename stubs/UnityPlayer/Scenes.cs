@@ -26,7 +26,7 @@ namespace UnityPlayer
 			Register(SCENE_STATE.Game_PVP.ToString(), With(Battle, typeof(GamePVP)));
 			// No class of its own: boss raids run in the adventure field, IngameBase takes the BOSS_RAID branches.
 			Register(SCENE_STATE.Game_Boss.ToString(), With(Battle, typeof(GameField)));
-			Register(SCENE_STATE.CutScene_Tutorial1.ToString(), typeof(UICameras), typeof(CutSceneTutorial1));
+			Register(SCENE_STATE.CutScene_Tutorial1.ToString(), typeof(UICameras), typeof(ZoneManager), typeof(BattleCamera), typeof(CutSceneTutorial1), typeof(CutSceneTutorialObjects));
 			Register(SCENE_STATE.CutScene.ToString(), typeof(UICameras), typeof(CutScene));
 			Register(SCENE_STATE.CutScene_Ending.ToString(), typeof(UICameras), typeof(CutSceneEnding));
 			Register(SCENE_STATE.Game_Tutorial.ToString(), With(Battle, typeof(GameTutorial)));
@@ -174,6 +174,44 @@ namespace UnityPlayer
 				labels[i].text = text;
 			}
 			return labels;
+		}
+	}
+
+	/// <summary>
+	/// The tutorial cut-scene's title clip (two seconds, played on entry) and its five skill-list slots, each with the unit's
+	/// face and two skills (icon, cost, cost sprite).
+	/// </summary>
+	public class CutSceneTutorialObjects : SceneObjects
+	{
+		void Awake()
+		{
+			CutSceneTutorial1 cutScene = FindObjectOfType<CutSceneTutorial1>();
+			if (cutScene == null || cutScene.m_SkillList.Length > 0) return;
+			GameObject title = Child(cutScene.m_tutorialSceneAni, "Title");
+			Animation clip = title.AddComponent<Animation>();
+			clip.clip = new AnimationClip { name = "TutorialTitle", length = 2f };
+			clip.Play();
+			cutScene.m_SkillList = new GameObject[5];
+			for (int i = 0; i < cutScene.m_SkillList.Length; ++i)
+			{
+				GameObject slot = Child(cutScene.gameObject, "SkillList" + i);
+				Child(slot, "Texture_Unit").AddComponent<UITexture>();
+				foreach (string skill in new[] { "Skill1", "Skill2" })
+				{
+					GameObject button = Child(slot, skill);
+					Child(button, "Texture_Skillicon").AddComponent<UITexture>();
+					Child(button, "Label_SoulStack").AddComponent<UILabel>();
+					Child(button, "Sprite_SoulYellowS").AddComponent<UISprite>();
+				}
+				cutScene.m_SkillList[i] = slot;
+			}
+		}
+
+		static GameObject Child(GameObject parent, string name)
+		{
+			GameObject child = new GameObject(name);
+			child.transform.parent = parent.transform;
+			return child;
 		}
 	}
 
