@@ -353,6 +353,12 @@ namespace Spine
 						next.OnStart(this, i);
 					}
 				}
+				// A clip that does not loop and has nothing queued leaves its track once it has played through.
+				else if (next == null && !current.Loop && last >= current.Animation.Duration)
+				{
+					tracks[i] = null;
+					current.OnEnd(this, i);
+				}
 			}
 		}
 
