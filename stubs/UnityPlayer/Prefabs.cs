@@ -29,6 +29,9 @@ namespace UnityPlayer
 			EngineHost.RegisterPrefab("ui/prefabs/Ingame/skill_time_gauge", typeof(UISprite));
 			EngineHost.RegisterPrefab("ui/prefabs/Ingame/UnitLifeBar_2d", typeof(LifeBar));
 			EngineHost.RegisterPrefab("ui/prefabs/Ingame/IngameSkillBtns", typeof(SkillButtons));
+			EngineHost.RegisterPrefab("ui/prefabs/Ingame/Dialogue_BattleTalk", typeof(Dialogue));
+			foreach (string bubble in new[] { "SkillTextBubble", "SkillTextBubble_Enemy" })
+				EngineHost.RegisterPrefab("ui/prefabs/Ingame/" + bubble, typeof(UILabel));
 			foreach (string failed in new[] { "Finish_Failed", "Finish_Failed_GuildWar", "Finish_Failed_PVP" })
 				EngineHost.RegisterPrefab("ui/prefabs/Ingame/" + failed, typeof(IngameUIFailed));
 			for (int guide = 0; guide < 40; ++guide)
@@ -40,7 +43,7 @@ namespace UnityPlayer
 			foreach (string field in new[] { "Field_Arena", "Field_BrightAbbey", "Field_Campsite", "Field_Forest", "Field_OutCastle", "Field_Volcano", "guildbattle_west_ally" })
 				EngineHost.RegisterPrefab("BackGrounds/Prefabs/" + field, typeof(Background));
 			// the units of the battle tables' rows: a Spine skeleton (Resources Spine/unit.json)
-			foreach (string unit in new[] { "White/unit_4010", "Dark/unit_5010", "Green/unit_5020", "Blue/unit_6010", "White/unit_7010" })
+			foreach (string unit in new[] { "White/unit_4010", "Dark/unit_5010", "Green/unit_5020", "Blue/unit_6010", "White/unit_7010", "White/unit_6210", "White/unit_2130", "White/unit_1130" })
 				EngineHost.RegisterPrefab("SpinePrefabs/" + unit, typeof(UnitSkeleton), typeof(MeshRenderer));
 			foreach (string zone in new[] { "zone_pvp", "zone_infinity_tower", "zone_guildwar", "zone_tutorial", "zone_adventure", "zone_tutorial_cutscene", "zone_cutscene" })
 				EngineHost.RegisterPrefab("Prefabs/IngameCustom/" + zone, typeof(Zone));
@@ -123,8 +126,30 @@ namespace UnityPlayer
 				IngameSkillButton skill = button.AddComponent<IngameSkillButton>();
 				skill.m_overloadObjectYellow.AddComponent<UISlider>();
 				skill.m_overloadObjectBlue.AddComponent<UISlider>();
+				skill.m_effect_click.AddComponent<UISpriteAnimation>();
 				m_skills.Add(skill);
 			}
+		}
+	}
+
+	/// <summary>A battle talk: its text box and the three places a speaker stands.</summary>
+	public class Dialogue : PageDialogue
+	{
+		new void Awake()
+		{
+			if (m_dialogLabelObject == null)
+			{
+				GameObject label = new GameObject("DialogueLabel");
+				label.transform.parent = transform;
+				m_dialogLabelObject = label.AddComponent<DialogueLabelObject>();
+				m_npcTransforms = new Transform[3];
+				for (int i = 0; i < m_npcTransforms.Length; ++i)
+				{
+					m_npcTransforms[i] = new GameObject("npc" + i).transform;
+					m_npcTransforms[i].parent = transform;
+				}
+			}
+			base.Awake();
 		}
 	}
 
