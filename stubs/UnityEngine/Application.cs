@@ -285,6 +285,7 @@ namespace UnityEngine
             string file = FindFile(EngineHost.ResourcesPath, path);
             if (file != null && Wanted(t)) r = new TextAsset(Path.GetFileNameWithoutExtension(file), File.ReadAllBytes(file));
             else if (IsArtType(t)) r = Placeholder(Path.GetFileName(path.TrimEnd('/')), t, path);
+            else if (t == typeof(Object) && Engine.S.prefabs.ContainsKey(path.Trim('/'))) r = Placeholder(Path.GetFileName(path.TrimEnd('/')), typeof(GameObject), path);
             if (r != null) Engine.S.assets[key] = r;
             return r;
         }
