@@ -177,13 +177,26 @@ namespace UnityPlayer
 		}
 	}
 
-	/// <summary>The training ground's script sits on the field's own object, where GameTrainingGround finds it.</summary>
+	/// <summary>
+	/// The training ground's script sits on the field's own object, where GameTrainingGround finds it; the complete
+	/// screen holds the five reward slots.
+	/// </summary>
 	public class TrainingGroundObjects : SceneObjects
 	{
 		void Awake()
 		{
 			GameTrainingGround field = FindObjectOfType<GameTrainingGround>();
-			if (field != null && field.GetComponent<TrainingGroundUserScript>() == null) field.gameObject.AddComponent<TrainingGroundUserScript>();
+			if (field == null) return;
+			if (field.GetComponent<TrainingGroundUserScript>() == null) field.gameObject.AddComponent<TrainingGroundUserScript>();
+			if (field.m_rewardItems != null && field.m_rewardItems.Length > 0) return;
+			field.m_completeScreen.SetActive(false);
+			field.m_rewardItems = new ItemRewardInfo[5];
+			for (int i = 0; i < field.m_rewardItems.Length; ++i)
+			{
+				GameObject slot = new GameObject("reward" + i);
+				slot.transform.parent = field.m_completeScreen.transform;
+				field.m_rewardItems[i] = slot.AddComponent<ItemRewardInfo>();
+			}
 		}
 	}
 

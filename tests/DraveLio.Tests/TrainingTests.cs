@@ -1,0 +1,50 @@
+using System;
+using UnityEngine;
+using Xunit;
+
+// The training ground (jobs J11): the hall of heroes starts a step, the scene plays its scripted fight with the player's
+// clicks, reports the step to the game-server stand-in and goes back to the lobby.
+[Collection("Engine")]
+public class TrainingTests
+{
+	// one frame of the player: reads each line of a battle talk, presses the skill the script points at
+	static void Play(TrainingGroundUserScript script)
+	{
+		PageDialogue talk = UnityEngine.Object.FindObjectOfType<PageDialogue>();
+		if (talk != null && Time.frameCount % 10 == 0) talk.OnClickNextDialogue();
+		if (GameTrainingGround.InstanceChild.m_isEnabledSkillButton && script.m_reservedActiveSkill != null)
+			script.m_reservedActiveSkill.m_skill_btn_link.gameObject.SendMessage("OnPress", false);
+		EngineHost.RunFrame();
+	}
+
+	[Fact]
+	public void TheFirstTrainingStepIsPlayedReportedAndEndsInTheLobby()
+	{
+		using var server = Harness.LogIn(account => { });
+		GameServer.Account account = server.FindAccount(App.Instance.m_userData.m_uuid);
+		UnityPlayer.Scenes.Register();
+		UnityPlayer.Prefabs.Register();
+		new GameObject("PrivateDBManager").AddComponent<PrivateDBManager>();
+		new GameObject("Main Camera", typeof(Camera)).tag = "MainCamera";
+		new GameObject("Camera_EffectSpace", typeof(Camera)).tag = "Camera_EffectSpace";
+		App.Instance.m_userData.m_tutorialSeqPlay = TUTORIAL_SEQ_PLAY.StartTrainingGroundStep1;
+
+		App.Instance.StartTrainingGround(TRAINING_GROUND_STEP.FIRST);
+		Harness.Pump(() => GameTrainingGround.InstanceChild != null);
+		TrainingGroundUserScript script = GameTrainingGround.InstanceChild.GetComponent<TrainingGroundUserScript>();
+		for (int frames = 0; !account.trainingCleared[0]; ++frames)
+		{
+			Assert.True(frames < 30 * 300, "the training did not end: " + string.Join("\n", EngineHost.Exceptions));
+			Play(script);
+		}
+		Harness.Settle();
+		Assert.True(GameTrainingGround.InstanceChild.m_completeScreen.activeSelf);
+
+		GameTrainingGround.InstanceChild.OnFinishTraining();
+		Harness.Pump(() => EngineHost.LoadedScene == SCENE_STATE.Lobby.ToString());
+		Assert.Equal(TUTORIAL_SEQ_PLAY.EndTrainingGroundStep1, App.Instance.m_userData.m_tutorialSeqPlay);
+		Assert.Equal(TRAINING_GROUND_STEP.SECOND, App.Instance.TrainingGroundStep);
+		Assert.Empty(EngineHost.Exceptions);
+		PacketManager.Instance.DisConnect(true);
+	}
+}
