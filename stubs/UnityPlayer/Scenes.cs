@@ -29,7 +29,7 @@ namespace UnityPlayer
 			Register(SCENE_STATE.CutScene_Tutorial1.ToString(), typeof(UICameras), typeof(CutSceneTutorial1));
 			Register(SCENE_STATE.CutScene.ToString(), typeof(UICameras), typeof(CutScene));
 			Register(SCENE_STATE.CutScene_Ending.ToString(), typeof(UICameras), typeof(CutSceneEnding));
-			Register(SCENE_STATE.Game_Tutorial.ToString(), With(Battle, typeof(GameTutorial)));
+			Register(SCENE_STATE.Game_Tutorial.ToString(), With(Battle, typeof(GameTutorial), typeof(TutorialObjects)));
 			Register(SCENE_STATE.Game_TrainingGround.ToString(), With(Battle, typeof(GameTrainingGround), typeof(TrainingGroundObjects)));
 			Register(SCENE_STATE.Game_GuildWar.ToString(), With(Battle, typeof(GameGuildWar)));
 			Register("Game_BattleTest", With(Battle, typeof(BattleTestObjects), typeof(GameBattleTest)));
@@ -197,6 +197,19 @@ namespace UnityPlayer
 				slot.transform.parent = field.m_completeScreen.transform;
 				field.m_rewardItems[i] = slot.AddComponent<ItemRewardInfo>();
 			}
+		}
+	}
+
+	/// <summary>The tutorial battle's cast: the hero and an ally of the player's side against one monster.</summary>
+	public class TutorialObjects : SceneObjects
+	{
+		void Awake()
+		{
+			GameTutorial field = FindObjectOfType<GameTutorial>();
+			if (field == null || field.m_tutorifal_units.Count > 0) return;
+			field.m_tutorifal_units.Add(new TutorialUnitInfo { is_hero = true, m_promotion_id = 6211, m_level = 10, m_zone_id = 0 });
+			field.m_tutorifal_units.Add(new TutorialUnitInfo { m_promotion_id = 4011, m_level = 10, m_zone_id = 1 });
+			field.m_tutorifal_units.Add(new TutorialUnitInfo { m_promotion_id = 5011, m_level = 1, m_is_enemy = true, m_zone_id = 0 });
 		}
 	}
 

@@ -47,4 +47,32 @@ public class TrainingTests
 		Assert.Empty(EngineHost.Exceptions);
 		PacketManager.Instance.DisConnect(true);
 	}
+
+	[Fact]
+	public void TheTutorialBattleIsTalkedThroughFoughtAndEndsInTheLobby()
+	{
+		using var server = Harness.LogIn(account => { });
+		UnityPlayer.Scenes.Register();
+		UnityPlayer.Prefabs.Register();
+		new GameObject("PrivateDBManager").AddComponent<PrivateDBManager>();
+		new GameObject("Main Camera", typeof(Camera)).tag = "MainCamera";
+		new GameObject("Camera_EffectSpace", typeof(Camera)).tag = "Camera_EffectSpace";
+
+		App.Instance.GameMode = GAME_MODE.TUTORIAL;
+		App.Instance.LoadLevel(SCENE_STATE.Game_Tutorial);
+		Harness.Pump(() => EngineHost.LoadedScene == SCENE_STATE.Game_Tutorial.ToString());
+		GameTutorial tutorial = (GameTutorial)IngameBase.i;
+		EngineHost.RunFrames(2);
+		for (int talk = 0; talk < 3; ++talk) tutorial.OnClickTutorialTalk();
+		Assert.Equal(3, UnitManager.i.GetListAllInOne().Count);
+		Unit monster = UnitManager.i.GetListFromTag("Monster")[0];
+		for (int frames = 0; EngineHost.LoadedScene != SCENE_STATE.Lobby.ToString(); ++frames)
+		{
+			Assert.True(frames < 30 * 300, "the tutorial did not end: " + string.Join("\n", EngineHost.Exceptions));
+			EngineHost.RunFrame();
+		}
+		Assert.Equal(0f, monster.HP);
+		Assert.Empty(EngineHost.Exceptions);
+		PacketManager.Instance.DisConnect(true);
+	}
 }
