@@ -43,7 +43,7 @@ namespace UnityPlayer
 			foreach (string field in new[] { "Field_Arena", "Field_BrightAbbey", "Field_Campsite", "Field_Forest", "Field_OutCastle", "Field_Volcano", "guildbattle_west_ally" })
 				EngineHost.RegisterPrefab("BackGrounds/Prefabs/" + field, typeof(Background));
 			// the units of the battle tables' rows: a Spine skeleton (Resources Spine/unit.json)
-			foreach (string unit in new[] { "White/unit_4010", "Dark/unit_5010", "Green/unit_5020", "Blue/unit_6010", "White/unit_7010", "White/unit_6210", "White/unit_2130", "White/unit_1130" })
+			foreach (string unit in new[] { "White/unit_4010", "Dark/unit_5010", "Green/unit_5020", "Blue/unit_6010", "White/unit_7010", "White/unit_6210", "White/unit_2130", "White/unit_1130", "White/unit_5320" })
 				EngineHost.RegisterPrefab("SpinePrefabs/" + unit, typeof(UnitSkeleton), typeof(MeshRenderer));
 			foreach (string zone in new[] { "zone_pvp", "zone_infinity_tower", "zone_guildwar", "zone_tutorial", "zone_adventure", "zone_tutorial_cutscene", "zone_cutscene" })
 				EngineHost.RegisterPrefab("Prefabs/IngameCustom/" + zone, typeof(Zone));

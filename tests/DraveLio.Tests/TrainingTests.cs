@@ -12,13 +12,19 @@ public class TrainingTests
 	{
 		PageDialogue talk = UnityEngine.Object.FindObjectOfType<PageDialogue>();
 		if (talk != null && Time.frameCount % 10 == 0) talk.OnClickNextDialogue();
-		if (GameTrainingGround.InstanceChild.m_isEnabledSkillButton && script.m_reservedActiveSkill != null)
+		if (GameTrainingGround.InstanceChild.m_isEnabledSkillButton && GameTrainingGround.InstanceChild.m_isStealSkillButtonClick)
+		{
+			foreach (IngameSkillBtns face in IngameUIMain.Instance.SkillButtons)
+				foreach (IngameSkillButton button in face.m_skills)
+					if (!button.IsTrainingGroundSkillDisabled) button.gameObject.SendMessage("OnPress", false);
+		}
+		else if (GameTrainingGround.InstanceChild.m_isEnabledSkillButton && script.m_reservedActiveSkill != null)
 			script.m_reservedActiveSkill.m_skill_btn_link.gameObject.SendMessage("OnPress", false);
 		EngineHost.RunFrame();
 	}
 
-	[Fact]
-	public void TheFirstTrainingStepIsPlayedReportedAndEndsInTheLobby()
+	// starts a training step of the tutorial, plays it until the stand-in records it, then leaves for the lobby
+	static void Train(TRAINING_GROUND_STEP step, TUTORIAL_SEQ_PLAY seq)
 	{
 		using var server = Harness.LogIn(account => { });
 		GameServer.Account account = server.FindAccount(App.Instance.m_userData.m_uuid);
@@ -27,12 +33,12 @@ public class TrainingTests
 		new GameObject("PrivateDBManager").AddComponent<PrivateDBManager>();
 		new GameObject("Main Camera", typeof(Camera)).tag = "MainCamera";
 		new GameObject("Camera_EffectSpace", typeof(Camera)).tag = "Camera_EffectSpace";
-		App.Instance.m_userData.m_tutorialSeqPlay = TUTORIAL_SEQ_PLAY.StartTrainingGroundStep1;
+		App.Instance.m_userData.m_tutorialSeqPlay = seq;
 
-		App.Instance.StartTrainingGround(TRAINING_GROUND_STEP.FIRST);
+		App.Instance.StartTrainingGround(step);
 		Harness.Pump(() => GameTrainingGround.InstanceChild != null);
 		TrainingGroundUserScript script = GameTrainingGround.InstanceChild.GetComponent<TrainingGroundUserScript>();
-		for (int frames = 0; !account.trainingCleared[0]; ++frames)
+		for (int frames = 0; !account.trainingCleared[(int)step]; ++frames)
 		{
 			Assert.True(frames < 30 * 300, "the training did not end: " + string.Join("\n", EngineHost.Exceptions));
 			Play(script);
@@ -42,10 +48,22 @@ public class TrainingTests
 
 		GameTrainingGround.InstanceChild.OnFinishTraining();
 		Harness.Pump(() => EngineHost.LoadedScene == SCENE_STATE.Lobby.ToString());
-		Assert.Equal(TUTORIAL_SEQ_PLAY.EndTrainingGroundStep1, App.Instance.m_userData.m_tutorialSeqPlay);
-		Assert.Equal(TRAINING_GROUND_STEP.SECOND, App.Instance.TrainingGroundStep);
+		Assert.Equal(seq + 1, App.Instance.m_userData.m_tutorialSeqPlay);
 		Assert.Empty(EngineHost.Exceptions);
 		PacketManager.Instance.DisConnect(true);
+	}
+
+	[Fact]
+	public void TheFirstTrainingStepIsPlayedReportedAndEndsInTheLobby()
+	{
+		Train(TRAINING_GROUND_STEP.FIRST, TUTORIAL_SEQ_PLAY.StartTrainingGroundStep1);
+		Assert.Equal(TRAINING_GROUND_STEP.SECOND, App.Instance.TrainingGroundStep);
+	}
+
+	[Fact]
+	public void TheSecondTrainingStepIsPlayedReportedAndEndsInTheLobby()
+	{
+		Train(TRAINING_GROUND_STEP.SECOND, TUTORIAL_SEQ_PLAY.StartTrainingGroundStep2);
 	}
 
 	[Fact]
