@@ -7,7 +7,7 @@ using Xunit;
 [Collection("Engine")]
 public class TrainingTests
 {
-	// one frame of the player: reads each line of a battle talk, presses the skill the script points at
+	// one frame of the player: reads each line of a battle talk, presses the lit skill button the script points at
 	static void Play(TrainingGroundUserScript script)
 	{
 		PageDialogue talk = UnityEngine.Object.FindObjectOfType<PageDialogue>();
@@ -16,9 +16,9 @@ public class TrainingTests
 		{
 			foreach (IngameSkillBtns face in IngameUIMain.Instance.SkillButtons)
 				foreach (IngameSkillButton button in face.m_skills)
-					if (!button.IsTrainingGroundSkillDisabled) button.gameObject.SendMessage("OnPress", false);
+					if (!button.IsTrainingGroundSkillDisabled && button.IsAvail()) button.gameObject.SendMessage("OnPress", false);
 		}
-		else if (GameTrainingGround.InstanceChild.m_isEnabledSkillButton && script.m_reservedActiveSkill != null)
+		else if (GameTrainingGround.InstanceChild.m_isEnabledSkillButton && script.m_reservedActiveSkill != null && script.m_reservedActiveSkill.m_skill_btn_link.IsAvail())
 			script.m_reservedActiveSkill.m_skill_btn_link.gameObject.SendMessage("OnPress", false);
 		EngineHost.RunFrame();
 	}
