@@ -45,7 +45,8 @@ namespace UnityPlayer
 			// the units of the battle tables' rows and the tutorial scenes': a Spine skeleton (Resources Spine/unit.json)
 			foreach (string unit in new[] { "White/unit_4010", "Dark/unit_5010", "Green/unit_5020", "Blue/unit_6010", "White/unit_7010",
 				"Blue/unit_6210", "Blue/unit_6310", "Blue/unit_6450", "Blue/unit_6330", "Dark/unit_2230", "Dark/unit_2270", "Dark/unit_2310", "Dark/unit_2320", "npc/cn_moruk", "npc/cn_girl",
-				"White/unit_6210", "White/unit_2130", "White/unit_1130", "White/unit_5320" })
+				"White/unit_6210", "White/unit_2130", "White/unit_1130", "White/unit_5320",
+				"White/unit_6440", "White/unit_5220", "White/unit_2210", "White/unit_4210", "White/unit_3250" })
 				EngineHost.RegisterPrefab("SpinePrefabs/" + unit, typeof(UnitSkeleton), typeof(MeshRenderer));
 			foreach (string bubble in new[] { "TalkTextBubble", "TalkTextBubble_Enermy", "SkillTextBubble", "SkillTextBubble_Enemy", "CenterTextBubble_Enemy", "TalkTextBubble_Goddess" })
 				EngineHost.RegisterPrefab("ui/prefabs/ingame/" + bubble, typeof(UILabel));

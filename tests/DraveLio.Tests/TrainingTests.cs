@@ -12,6 +12,8 @@ public class TrainingTests
 	{
 		PageDialogue talk = UnityEngine.Object.FindObjectOfType<PageDialogue>();
 		if (talk != null && Time.frameCount % 10 == 0) talk.OnClickNextDialogue();
+		if (GameTrainingGround.InstanceChild.m_isWaitPropertyButtonClick) IngameUIMain.Instance.m_propertyGuide.SendMessage("OnPress", true);
+		EngineHost.MouseButton(0, IngameUIMain.Instance.m_propertyGuideExplain.activeSelf && Time.frameCount % 2 == 0);
 		if (GameTrainingGround.InstanceChild.m_isEnabledSkillButton && GameTrainingGround.InstanceChild.m_isStealSkillButtonClick)
 		{
 			foreach (IngameSkillBtns face in IngameUIMain.Instance.SkillButtons)
@@ -37,6 +39,7 @@ public class TrainingTests
 
 		App.Instance.StartTrainingGround(step);
 		Harness.Pump(() => GameTrainingGround.InstanceChild != null);
+		IngameUIMain.Instance.m_propertyGuide.AddComponent<UIButton>(); // the battle UI's wiring (Scenes.cs) leaves it out
 		TrainingGroundUserScript script = GameTrainingGround.InstanceChild.GetComponent<TrainingGroundUserScript>();
 		for (int frames = 0; !account.trainingCleared[(int)step]; ++frames)
 		{
@@ -64,6 +67,12 @@ public class TrainingTests
 	public void TheSecondTrainingStepIsPlayedReportedAndEndsInTheLobby()
 	{
 		Train(TRAINING_GROUND_STEP.SECOND, TUTORIAL_SEQ_PLAY.StartTrainingGroundStep2);
+	}
+
+	[Fact]
+	public void TheThirdTrainingStepIsPlayedReportedAndEndsInTheLobby()
+	{
+		Train(TRAINING_GROUND_STEP.THIRD, TUTORIAL_SEQ_PLAY.StartTrainingGroundStep3);
 	}
 
 	[Fact]
