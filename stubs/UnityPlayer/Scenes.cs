@@ -264,6 +264,7 @@ namespace UnityPlayer
 			Add<UILabel>(ui.m_buttonSkipTrainingGround);
 			Add<Animation>(ui.m_field_top_info);
 			Add<UIPlayAnimation>(ui.m_toggle_auto_play.gameObject);
+			Add<UIButton>(ui.m_propertyGuide);
 			foreach (UILabel time in new[] { ui.m_lbl_playtime, ui.m_arenaPlayTime })
 			{
 				Add<TweenColor>(time.gameObject);

@@ -39,7 +39,6 @@ public class TrainingTests
 
 		App.Instance.StartTrainingGround(step);
 		Harness.Pump(() => GameTrainingGround.InstanceChild != null);
-		IngameUIMain.Instance.m_propertyGuide.AddComponent<UIButton>(); // the battle UI's wiring (Scenes.cs) leaves it out
 		TrainingGroundUserScript script = GameTrainingGround.InstanceChild.GetComponent<TrainingGroundUserScript>();
 		for (int frames = 0; !account.trainingCleared[(int)step]; ++frames)
 		{
