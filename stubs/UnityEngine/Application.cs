@@ -260,6 +260,12 @@ namespace UnityEngine
                         comps = byName != null ? new[] { byName } : new Type[0];
                     }
                     foreach (var c in comps) Engine.AddComponent(go, c, false);
+                    Action<GameObject> build;
+                    if (path != null && Engine.S.prefabBuilders.TryGetValue(path.Trim('/'), out build))
+                    {
+                        Engine.S.buildingPrefab++;
+                        try { build(go); } finally { Engine.S.buildingPrefab--; }
+                    }
                     return go;
                 }
                 return t == typeof(Transform) ? go.transform : (Object)Engine.AddComponent(go, t, false);

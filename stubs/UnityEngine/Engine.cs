@@ -31,6 +31,8 @@ namespace UnityEngine
             public string prefsPath;
             public readonly Dictionary<string, Object> assets = new Dictionary<string, Object>();
             public readonly Dictionary<string, Type[]> prefabs = new Dictionary<string, Type[]>(StringComparer.OrdinalIgnoreCase);
+            public readonly Dictionary<string, Action<GameObject>> prefabBuilders = new Dictionary<string, Action<GameObject>>(StringComparer.OrdinalIgnoreCase);
+            public int buildingPrefab;
             public readonly InputState input = new InputState();
             public HashSet<(Collider, Collider)> contacts = new HashSet<(Collider, Collider)>();
         }

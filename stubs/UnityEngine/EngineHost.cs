@@ -14,6 +14,8 @@
 //   Prefabs   Resources.Load of a GameObject that the data lacks gives a blank asset GameObject (named after the file) carrying
 //             the components RegisterPrefab(resourcePath, types...) names for that path, else the script class whose full name
 //             equals the file name (the game names prefabs after their class), else none. Instantiate copies it.
+//             RegisterPrefab(resourcePath, build) has build(root) lay out the prefab's content once, on the first load: the
+//             objects it makes are part of the asset (no Awake, not in the scene) until Instantiate copies them.
 //   Wiring    AddComponent (also for a scene's root components) gives each null serialized field (public or [SerializeField])
 //             that a game class declares, of type GameObject or of an engine/plug-in component type, a new blank child object
 //             carrying that component, before Awake; arrays/Lists of such types become empty. Plug-in classes' own fields and
@@ -80,6 +82,11 @@ namespace UnityEngine
         public static void RegisterPrefab(string resourcePath, params Type[] components)
         {
             Engine.S.prefabs[resourcePath.Trim('/')] = components ?? new Type[0];
+        }
+        public static void RegisterPrefab(string resourcePath, Action<GameObject> build)
+        {
+            RegisterPrefab(resourcePath);
+            Engine.S.prefabBuilders[resourcePath.Trim('/')] = build;
         }
         public static IList<string> Scenes { get { return Engine.S.sceneOrder.AsReadOnly(); } }
         public static bool LoadScene(string name) { return Engine.LoadScene(name); }

@@ -143,11 +143,12 @@ namespace UnityEngine
         internal GameObject(string name, bool asset)
         {
             m_name = name ?? "";
-            m_asset = asset;
+            // a prefab's builder (EngineHost.RegisterPrefab with a build action) makes asset objects
+            m_asset = asset || Engine.S.buildingPrefab > 0;
             m_transform = new Transform();
             m_transform.m_go = this;
             m_components.Add(m_transform);
-            if (!asset) Engine.Register(this);
+            if (!m_asset) Engine.Register(this);
         }
 
         public Transform transform { get { return m_transform; } }

@@ -1,5 +1,6 @@
 // Stand-in for the Unity player's input: a line `Type.Method [args]` calls that public method on the live
-// component of that type, adding the component to the scene first when the scene has none.
+// component of that type, adding the component to the scene first when the scene has none; `Type#N.Method` calls it on
+// the Nth live component of that type (a list's row), counted from 0.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -31,21 +32,38 @@ namespace UnityPlayer
 
 		public static object Invoke(string typeName, string methodName, string[] args)
 		{
+			// Type#N: the Nth live component of that type (a row of a list), counted from 0
+			int index = -1, hash = typeName.IndexOf('#');
+			if (hash > 0)
+			{
+				index = int.Parse(typeName.Substring(hash + 1));
+				typeName = typeName.Substring(0, hash);
+			}
 			Type type = FindType(typeName);
 			if (type == null) throw new ArgumentException("no component type " + typeName);
 			MethodInfo method = type.GetMethods(BindingFlags.Public | BindingFlags.Instance)
 				.FirstOrDefault(m => m.Name == methodName && m.GetParameters().Length == args.Length);
 			if (method == null) throw new ArgumentException("no public " + typeName + "." + methodName + " taking " + args.Length + " argument(s)");
 
-			Component target = UnityEngine.Object.FindObjectOfType(type) as Component;
-			if (target == null)
-				target = new GameObject(type.Name).AddComponent(type);
+			Component target;
+			if (index >= 0)
+			{
+				UnityEngine.Object[] live = UnityEngine.Object.FindObjectsOfType(type);
+				if (index >= live.Length) throw new ArgumentException("only " + live.Length + " live " + typeName);
+				target = (Component)live[index];
+			}
+			else
+			{
+				target = UnityEngine.Object.FindObjectOfType(type) as Component;
+				if (target == null)
+					target = new GameObject(type.Name).AddComponent(type);
+			}
 
 			ParameterInfo[] parameters = method.GetParameters();
 			object[] values = new object[args.Length];
 			for (int i = 0; i < args.Length; i++)
 				values[i] = Convert(args[i], parameters[i].ParameterType);
-			Console.WriteLine("[UnityPlayer] " + typeName + "." + methodName + "(" + string.Join(", ", args) + ")");
+			Console.WriteLine("[UnityPlayer] " + target.name + ": " + typeName + "." + methodName + "(" + string.Join(", ", args) + ")");
 			return method.Invoke(target, values);
 		}
 
@@ -67,6 +85,8 @@ namespace UnityPlayer
 			if (type == typeof(string)) return text;
 			if (type.IsEnum) return Enum.Parse(type, text, true);
 			if (type == typeof(Guid)) return Guid.Parse(text);
+			// a button or row handed by name
+			if (type == typeof(GameObject)) return GameObject.Find(text);
 			return System.Convert.ChangeType(text, type, System.Globalization.CultureInfo.InvariantCulture);
 		}
 	}

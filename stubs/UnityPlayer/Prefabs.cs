@@ -1,5 +1,5 @@
 // Stand-in for the Unity project's prefabs: the components a prefab carries where its file name is not its class
-// name (class-named prefabs the engine stand-in fills by itself).
+// name (class-named prefabs the engine stand-in fills by itself); the lobby's screens are laid out in Screens.cs.
 using UnityEngine;
 
 namespace UnityPlayer
@@ -8,6 +8,7 @@ namespace UnityPlayer
 	{
 		public static void Register()
 		{
+			Screens.Register();
 			EngineHost.RegisterPrefab("ui/prefabs/Login/AccessTerms", typeof(AccessTermsPopup));
 			EngineHost.RegisterPrefab("ui/prefabs/Login/PatchSimpleMessagePopup", typeof(SimpleMessagePopup));
 			EngineHost.RegisterPrefab("ui/prefabs/Login/PatchStoryScreen", typeof(PatchStoryScene));

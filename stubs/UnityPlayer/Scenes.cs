@@ -109,12 +109,14 @@ namespace UnityPlayer
 		void Awake() { Tagged("Camera_EffectSpace", typeof(Camera)); }
 	}
 
-	/// <summary>The lobby's unit-space camera and its top-info bar, which the lobby finds by tag.</summary>
+	/// <summary>The lobby's unit-space camera with its units' root, and its top-info bar, which the lobby finds by tag.</summary>
 	public class LobbyCameras : SceneObjects
 	{
 		void Awake()
 		{
-			Tagged("Camera_UnitSpace", typeof(Camera));
+			// the units the lobby's pages show stand under its CharacterAnimations
+			GameObject unitSpace = Tagged("Camera_UnitSpace", typeof(Camera));
+			new GameObject("CharacterAnimations").transform.parent = unitSpace.transform;
 			PageTopInfo topInfo = FindObjectOfType<PageTopInfo>();
 			if (topInfo != null) topInfo.gameObject.tag = "PageTopInfo";
 		}

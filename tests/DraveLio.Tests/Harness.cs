@@ -71,4 +71,23 @@ static class Harness
 		Settle();
 		return server;
 	}
+
+	// Logs in as LogIn does (a full tutorial skip unless setup says otherwise) and loads the player's Lobby scene, with
+	// the player's scenes and prefabs, as a log-in does: the jobs' tests start from its buttons.
+	public static GameServer.Server EnterLobby(Action<GameServer.Account> setup = null)
+	{
+		EngineHost.UseTemporaryFolders();
+		GameServer.Server server = LogIn(account =>
+		{
+			account.tutorialSeq = (short)TUTORIAL_SEQ_PLAY.DevelopmentFullSkip;
+			if (setup != null) setup(account);
+		});
+		UnityPlayer.Scenes.Register();
+		UnityPlayer.Prefabs.Register();
+		new GameObject("PrivateDBManager").AddComponent<PrivateDBManager>();
+		EngineHost.LoadScene(SCENE_STATE.Lobby.ToString());
+		EngineHost.RunFrames(2);
+		Settle();
+		return server;
+	}
 }

@@ -136,4 +136,21 @@ public class StartTests
 		// (no Assert.Empty(Exceptions): PacketManager.SendMessageMonitor's RemoveFirst then meets the queue the hang-up emptied)
 		PacketManager.Instance.DisConnect(true);
 	}
+
+	[Fact]
+	public void TheLobbyBackKeyAsksToQuitAndTheDialogsOkQuits()
+	{
+		using var server = Harness.EnterLobby();
+		EngineHost.KeyDown(KeyCode.Escape);
+		EngineHost.KeyUp(KeyCode.Escape);
+		EngineHost.RunFrames(30);
+
+		PageReport dialog = Util.GetPanelComponent<PageReport>("Report2");
+		Assert.True(dialog.gameObject.activeInHierarchy);
+		Assert.False(EngineHost.QuitRequested);
+		dialog.OnOK();
+		Assert.True(EngineHost.QuitRequested);
+		Assert.False(PacketManager.Instance.IsConnected);
+		Assert.Empty(EngineHost.Exceptions);
+	}
 }

@@ -1,0 +1,92 @@
+// Stand-in for the Unity project's lobby screen prefabs (ui/prefabs/Lobby/Screen/<name>), which sgs_PanelManager and
+// PopupManager load by name: each is a root named after the screen with its sgs_Screen, one object per panel with its
+// UIPanel, sgs_Panel (calling the panel's own page) and page component, and the sub-views the page's code reaches on its
+// jobs' paths, in their plainest form. Engine and plug-in fields the engine stand-in fills with blank objects by itself.
+// Each group of screens is laid out in its own partial file (Screens.Units.cs, Screens.Stages.cs, ...).
+using System;
+using UnityEngine;
+
+namespace UnityPlayer
+{
+	public static partial class Screens
+	{
+		public const string Path = "ui/prefabs/Lobby/Screen/";
+
+		public static void Register()
+		{
+			Screen("Report", Panel<PageReport>("Report"));
+			Screen("Report2", Panel<PageReport>("Report2"));
+			RegisterAccount();
+			RegisterUnits();
+			RegisterStages();
+			RegisterSocial();
+			RegisterShops();
+		}
+
+		static partial void RegisterAccount();
+		static partial void RegisterUnits();
+		static partial void RegisterStages();
+		static partial void RegisterSocial();
+		static partial void RegisterShops();
+
+		/// <summary>A screen prefab: its root with the sgs_Screen named name and the panels laid out under it.</summary>
+		static void Screen(string name, params Action<GameObject>[] panels)
+		{
+			EngineHost.RegisterPrefab(Path + name, root =>
+			{
+				root.AddComponent<sgs_Screen>().m_screenName = name;
+				foreach (Action<GameObject> panel in panels)
+					panel(root);
+			});
+		}
+
+		/// <summary>A panel named name carrying the page T, which its sgs_Panel calls; wire lays out the page's sub-views.</summary>
+		static Action<GameObject> Panel<T>(string name, Action<T> wire = null) where T : UIBasePage
+		{
+			return screen =>
+			{
+				GameObject go = Child(screen, name);
+				go.AddComponent<UIPanel>();
+				go.AddComponent<sgs_Panel>().m_callTarget = go;
+				go.AddComponent<ShownPanel>();
+				T page = go.AddComponent<T>();
+				if (wire != null) wire(page);
+			};
+		}
+
+		/// <summary>A child object named name under parent.</summary>
+		static GameObject Child(GameObject parent, string name)
+		{
+			GameObject child = new GameObject(name);
+			child.transform.parent = parent.transform;
+			return child;
+		}
+
+		/// <summary>A child object named name under parent carrying T.</summary>
+		static T Add<T>(GameObject parent, string name) where T : Component
+		{
+			return Child(parent, name).AddComponent<T>();
+		}
+
+		/// <summary>A grid under parent whose rows are copies of a row carrying TRow (wired by row); a row's click calls callback.</summary>
+		static GridManager Grid<TRow>(GameObject parent, string name, GameObject callback = null, Action<TRow> row = null) where TRow : Component
+		{
+			GridManager grid = Add<GridManager>(parent, name);
+			grid.m_callback_object = callback;
+			grid.m_prefab = new GameObject(typeof(TRow).Name);
+			TRow item = grid.m_prefab.AddComponent<TRow>();
+			if (row != null) row(item);
+			return grid;
+		}
+	}
+
+	/// <summary>Logs each panel as it shows, so the player's log tells which screen the next input line clicks on.</summary>
+	public class ShownPanel : MonoBehaviour
+	{
+		void OnShow()
+		{
+			sgs_Screen screen = GetComponentInParent<sgs_Screen>();
+			EngineHost.Log("[UnityPlayer] shows " + (screen != null ? screen.m_screenName + "/" : "") + name);
+		}
+	}
+}
