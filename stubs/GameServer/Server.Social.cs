@@ -42,9 +42,6 @@ namespace GameServer
 		readonly List<GuideBoardData> m_guideBoard = new List<GuideBoardData>();
 		long m_chatSeq;
 
-		/// <summary>Where the game's DB tables are read from (the recipes and food values); by default the copy beside the program.</summary>
-		public string TablePath = Path.Combine(AppContext.BaseDirectory, "Resources", "DB");
-
 		partial void InitSocial()
 		{
 			m_stub.CG_RequestGuildOwnUserInfo = CG_RequestGuildOwnUserInfo_Social;
@@ -707,11 +704,11 @@ namespace GameServer
 			lock (m_guilds)
 			{
 				Guild guild = OwnGuild(account, guildUUID);
-				string[] row = ReadRow("DB_guild_battle_sell_skill", guildBattleBuffIndex);
+				string[] row = Tables.Row("DB_guild_battle_sell_skill", guildBattleBuffIndex);
 				if (guild == null || !IsManager(account) || row == null)
 					return m_proxy.CG_RequestGuildBattleBuyBuffCancel(remote, m_reply, NotAllowed);
 				List<int> buffs = row[0] == "Attack" ? guild.attackBuffs : guild.defenceBuffs;
-				int price = CellInt(row, 3);
+				int price = Tables.Int(row, 3);
 				if (buffs.Contains(guildBattleBuffIndex) || buffs.Count >= 3)
 					return m_proxy.CG_RequestGuildBattleBuyBuffCancel(remote, m_reply, AlreadyDone);
 				if (guild.info.guildMoney < price)
@@ -787,32 +784,13 @@ namespace GameServer
 		#endregion
 
 		#region Restaurant and food
-		/// <summary>Reads one row of a game DB table (Resources/DB/&lt;table&gt;.json, Base64 cells), or null.</summary>
-		string[] ReadRow(string table, int seq)
-		{
-			string file = Path.Combine(TablePath, table + ".json");
-			if (!File.Exists(file)) return null;
-			using (JsonDocument doc = JsonDocument.Parse(File.ReadAllText(file)))
-			{
-				JsonElement row;
-				if (!doc.RootElement.TryGetProperty(seq.ToString(), out row)) return null;
-				return row.EnumerateArray().Select(c => c.ValueKind == JsonValueKind.String ? Encoding.UTF8.GetString(Convert.FromBase64String(c.GetString())) : null).ToArray();
-			}
-		}
-
 		/// <summary>The user level DB_exp gives this exp: the first level whose user_exp is above it.</summary>
 		int UserLevel(int exp)
 		{
 			int level = 1;
-			for (string[] row; (row = ReadRow("DB_exp", level)) != null; level++)
-				if (exp < CellInt(row, 1)) return level;
+			for (string[] row; (row = Tables.Row("DB_exp", level)) != null; level++)
+				if (exp < Tables.Int(row, 1)) return level;
 			return Math.Max(1, level - 1);
-		}
-
-		static int CellInt(string[] row, int column)
-		{
-			int value;
-			return row != null && column < row.Length && int.TryParse(row[column], out value) ? value : 0;
 		}
 
 		bool CG_RequestRestaurantInfo(HostID remote, RmiContext rmiContext)
@@ -833,10 +811,10 @@ namespace GameServer
 			Account account = Own(remote);
 			if (account == null)
 				return m_proxy.CG_RequestRestaurantMakeCancel(remote, m_reply, NotLoggedIn);
-			string[] recipe = ReadRow("DB_restaurant", itemID);
+			string[] recipe = Tables.Row("DB_restaurant", itemID);
 			if (recipe == null || account.restaurantReady.ContainsKey(itemID))
 				return m_proxy.CG_RequestRestaurantMakeCancel(remote, m_reply, NotAllowed);
-			account.restaurantReady[itemID] = DateTime.UtcNow.AddSeconds(CellInt(recipe, 3));
+			account.restaurantReady[itemID] = DateTime.UtcNow.AddSeconds(Tables.Int(recipe, 3));
 			return m_proxy.CG_RequestRestaurantMakeOK(remote, m_reply);
 		}
 
@@ -846,7 +824,7 @@ namespace GameServer
 			Account account = Own(remote);
 			if (account == null)
 				return immediately ? m_proxy.CG_RequestRestaurantImmediatelyRewardCancel(remote, m_reply, NotLoggedIn) : m_proxy.CG_RequestRestaurantRewardCancel(remote, m_reply, NotLoggedIn);
-			string[] recipe = ReadRow("DB_restaurant", itemID);
+			string[] recipe = Tables.Row("DB_restaurant", itemID);
 			DateTime ready;
 			int jewels = 0;
 			bool allowed = recipe != null && account.restaurantReady.TryGetValue(itemID, out ready);
@@ -854,7 +832,7 @@ namespace GameServer
 			{
 				double left = (account.restaurantReady[itemID] - DateTime.UtcNow).TotalSeconds;
 				if (left > 0 && !immediately) allowed = false;
-				else if (left > 0) jewels = (int)Math.Ceiling(left / Math.Max(1, CellInt(recipe, 4)));
+				else if (left > 0) jewels = (int)Math.Ceiling(left / Math.Max(1, Tables.Int(recipe, 4)));
 			}
 			if (!allowed || account.jewel < jewels)
 				return immediately ? m_proxy.CG_RequestRestaurantImmediatelyRewardCancel(remote, m_reply, allowed ? NotEnoughMoney : NotAllowed)
@@ -864,8 +842,8 @@ namespace GameServer
 			account.restaurantReady.Remove(itemID);
 			ItemResultInfo result = new ItemResultInfo();
 			result.type = ItemType.Item;
-			result.itemId = CellInt(recipe, 5);
-			result.itemCount = Math.Max(1, CellInt(recipe, 6));
+			result.itemId = Tables.Int(recipe, 5);
+			result.itemCount = Math.Max(1, Tables.Int(recipe, 6));
 			AddItem(account, result.itemId, result.itemCount);
 			return immediately ? m_proxy.CG_RequestRestaurantImmediatelyRewardOK(remote, m_reply, result, account.jewel) : m_proxy.CG_RequestRestaurantRewardOK(remote, m_reply, result);
 		}

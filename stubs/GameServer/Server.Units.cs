@@ -180,49 +180,11 @@ namespace GameServer
 		#endregion
 
 		#region the game's tables
-		static readonly Dictionary<string, Dictionary<int, string[]>> s_tables = new Dictionary<string, Dictionary<int, string[]>>();
-
-		/// <summary>A cell of the game's DB table (Resources/DB/<table>.json beside the program), or null.</summary>
-		static string TableCell(string table, int seq, int column)
-		{
-			Dictionary<int, string[]> rows;
-			lock (s_tables)
-			{
-				if (!s_tables.TryGetValue(table, out rows))
-				{
-					rows = new Dictionary<int, string[]>();
-					string path = Path.Combine(AppContext.BaseDirectory, "Resources", "DB", table + ".json");
-					if (File.Exists(path))
-					{
-						using (JsonDocument doc = JsonDocument.Parse(File.ReadAllText(path)))
-						{
-							foreach (JsonProperty row in doc.RootElement.EnumerateObject())
-							{
-								List<string> cells = new List<string>();
-								foreach (JsonElement cell in row.Value.EnumerateArray())
-									cells.Add(cell.ValueKind == JsonValueKind.String ? Encoding.UTF8.GetString(Convert.FromBase64String(cell.GetString())) : null);
-								rows[int.Parse(row.Name)] = cells.ToArray();
-							}
-						}
-					}
-					s_tables[table] = rows;
-				}
-			}
-			string[] found;
-			return rows.TryGetValue(seq, out found) && column < found.Length ? found[column] : null;
-		}
-
-		static int TableInt(string table, int seq, int column)
-		{
-			int value;
-			return int.TryParse(TableCell(table, seq, column), out value) ? value : 0;
-		}
-
 		/// <summary>The slot a piece goes in: its DB_equipment part (column 5), else the unit's first free slot.</summary>
 		static int EquipmentSlotOf(EquipmentInfo equipment, EquipmentInfo[] slots)
 		{
 			EquipmentSlot slot;
-			if (Enum.TryParse(TableCell("DB_equipment", equipment.referenceIndex, 5), true, out slot) && (int)slot >= 0 && (int)slot < slots.Length)
+			if (Enum.TryParse(Tables.Cell("DB_equipment", equipment.referenceIndex, 5), true, out slot) && (int)slot >= 0 && (int)slot < slots.Length)
 				return (int)slot;
 			int free = Array.FindIndex(slots, e => e.referenceIndex <= 0);
 			return free >= 0 ? free : 0;
@@ -535,8 +497,8 @@ namespace GameServer
 		/// <summary>A quest's reward: its DB_quest item columns (17-20) as items.</summary>
 		ItemResultInfo QuestReward(Account account, int questIndex, int column)
 		{
-			int itemId = TableInt("DB_quest", questIndex, column);
-			int count = TableInt("DB_quest", questIndex, column + 1);
+			int itemId = Tables.Int("DB_quest", questIndex, column);
+			int count = Tables.Int("DB_quest", questIndex, column + 1);
 			if (itemId <= 0 || count <= 0)
 				return ItemResult(ItemType.Item, 0, 0);
 			SetItemCount(account, itemId, ItemCount(account, itemId) + count);
@@ -568,7 +530,7 @@ namespace GameServer
 				return m_proxy.CG_RequestMainQuestStatusUpdateCancel(remote, m_reply, account == null ? NotLoggedIn : QuestNotReady);
 			account.mainQuest.conditionValue1 = conditionValue1;
 			account.mainQuest.conditionValue2 = conditionValue2;
-			account.mainQuest.isCleared = conditionValue1 >= TableInt("DB_quest", questIndex, 14) && conditionValue2 >= TableInt("DB_quest", questIndex, 16);
+			account.mainQuest.isCleared = conditionValue1 >= Tables.Int("DB_quest", questIndex, 14) && conditionValue2 >= Tables.Int("DB_quest", questIndex, 16);
 			return m_proxy.CG_RequestMainQuestStatusUpdateOK(remote, m_reply, questIndex, conditionValue1, conditionValue2, account.mainQuest.isCleared);
 		}
 
@@ -581,7 +543,7 @@ namespace GameServer
 			ItemResultInfo reward1 = QuestReward(account, questIndex, 17);
 			ItemResultInfo reward2 = QuestReward(account, questIndex, 19);
 			account.lastMainQuest = questIndex;
-			account.mainQuest = new MainQuestInfo { questIndex = TableInt("DB_quest", questIndex, 24) };
+			account.mainQuest = new MainQuestInfo { questIndex = Tables.Int("DB_quest", questIndex, 24) };
 			return m_proxy.CG_RequestMainQuestRewardOK(remote, m_reply, account.mainQuest.questIndex, reward1, reward2);
 		}
 
@@ -617,7 +579,7 @@ namespace GameServer
 				return m_proxy.CG_RequestCurrentHeroQuestStatusUpdateCancel(remote, m_reply, account == null ? NotLoggedIn : QuestNotReady);
 			account.heroQuest.conditionValue1 = conditionValue1;
 			account.heroQuest.conditionValue2 = conditionValue2;
-			account.heroQuest.isCleared = conditionValue1 >= TableInt("DB_quest", questIndex, 14) && conditionValue2 >= TableInt("DB_quest", questIndex, 16);
+			account.heroQuest.isCleared = conditionValue1 >= Tables.Int("DB_quest", questIndex, 14) && conditionValue2 >= Tables.Int("DB_quest", questIndex, 16);
 			return m_proxy.CG_RequestCurrentHeroQuestStatusUpdateOK(remote, m_reply, questIndex, conditionValue1, conditionValue2, account.heroQuest.isCleared);
 		}
 
@@ -630,7 +592,7 @@ namespace GameServer
 			ItemResultInfo reward1 = QuestReward(account, questIndex, 17);
 			ItemResultInfo reward2 = QuestReward(account, questIndex, 19);
 			account.lastHeroQuest[account.currentHero] = questIndex;
-			account.heroQuest = new HeroQuestInfo { questIndex = TableInt("DB_quest", questIndex, 24) };
+			account.heroQuest = new HeroQuestInfo { questIndex = Tables.Int("DB_quest", questIndex, 24) };
 			return m_proxy.CG_RequestCurrentHeroQuestRewardOK(remote, m_reply, true, false, new List<sbyte>(), reward1, reward2);
 		}
 
