@@ -364,8 +364,6 @@ public partial class GamePacketHandler
 		m_s2cStub.CG_RequestOwnLeagueRankCancel = CG_RequestOwnLeagueRankCancel;
 		m_s2cStub.CG_RequestPvpHistoryOK = CG_RequestPvpHistoryOK;
 		m_s2cStub.CG_RequestPvpHistoryCancel = CG_RequestPvpHistoryCancel;
-		m_s2cStub.CG_RequestPvpHistoryRewardOK = CG_RequestPvpHistoryRewardOK;
-		m_s2cStub.CG_RequestPvpHistoryRewardCancel = CG_RequestPvpHistoryRewardCancel;
 		m_s2cStub.CG_RequestRandomOpponentOK = CG_RequestRandomOpponentOK;
 		m_s2cStub.CG_RequestRandomOpponentCancel = CG_RequestRandomOpponentCancel;
 		m_s2cStub.CG_RequestLeagueJoinOK = CG_RequestLeagueJoinOK;
@@ -578,8 +576,6 @@ public partial class GamePacketHandler
 		m_s2cStub.CG_RequestGuildCheerUpCancel = CG_RequestGuildCheerUpCancel;
 		m_s2cStub.CG_RequestGuildCheerUpResetOK = CG_RequestGuildCheerUpResetOK;
 		m_s2cStub.CG_RequestGuildCheerUpResetCancel = CG_RequestGuildCheerUpResetCancel;
-		m_s2cStub.CG_RequestGuildShopBuyOK = CG_RequestGuildShopBuyOK;
-		m_s2cStub.CG_RequestGuildShopBuyCancel = CG_RequestGuildShopBuyCancel;
 		m_s2cStub.CG_RequestGuildChatEnterOK = CG_RequestGuildChatEnterOK;
 		m_s2cStub.CG_RequestGuildChatEnterCancel = CG_RequestGuildChatEnterCancel;
 		m_s2cStub.CG_RequestGuildChatListOK = CG_RequestGuildChatListOK;
@@ -690,8 +686,6 @@ public partial class GamePacketHandler
 
 		m_s2cStub.CG_RequestChannelChatEnterOK = CG_RequestChannelChatEnterOK;
 		m_s2cStub.CG_RequestChannelChatEnterCancel = CG_RequestChannelChatEnterCancel;
-		m_s2cStub.CG_RequestChannelJoinOK = CG_RequestChannelJoinOK;
-		m_s2cStub.CG_RequestChannelJoinCancel = CG_RequestChannelJoinCancel;
 
 		// Friend replies, covering list, recommend, search, apply, approve, refuse, remove and
 		// point exchange.

@@ -7,7 +7,9 @@ using UnityEngine;
 
 /// <summary>
 /// The handlers Initialize assigns to the stub. A Cancel shows its error through ClientErrorMessage
-/// (and tells the waiting page where there is one); an OK or notice is only logged for now.
+/// (and tells the waiting page where there is one); an OK or notice keeps the reply's data where the game
+/// holds it (App, the user's data, the systems) and calls the page that shows it. The few that only log
+/// answer requests the game never sends or carry nothing it keeps.
 /// Every handler returns true, so the reply counts as handled.
 /// </summary>
 public partial class GamePacketHandler
@@ -2182,14 +2184,6 @@ public partial class GamePacketHandler
 		return true;
 	}
 	bool CG_RequestGuildCheerUpResetCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGuildCheerUpResetCancel", error); return true; }
-	bool CG_RequestGuildShopBuyOK(HostID remote, RmiContext rmiContext, int productId, ItemResultInfo itemResultInfo, long ownGold)
-	{
-		App.Instance.m_userData.Gold = ownGold;
-		App.Instance.ProcessItemResultInfo(itemResultInfo);
-		if (Lobby.Instance != null) Lobby.Instance.UpdateTopInfos();
-		return true;
-	}
-	bool CG_RequestGuildShopBuyCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGuildShopBuyCancel", error); return true; }
 	bool CG_RequestGuildChatEnterOK(HostID remote, RmiContext rmiContext, GuildChat chat)
 	{
 		if (PageChatting.Instance != null) PageChatting.Instance.m_chatView.AddChat(chat);
@@ -2530,16 +2524,6 @@ public partial class GamePacketHandler
 	bool CG_RequestMercenaryReleaseCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestMercenaryReleaseCancel", error); return true; }
 	bool CG_RequestChannelChatEnterOK(HostID remote, RmiContext rmiContext, List<ChannelChatInfo> chatList) { Debug.Log("CG_RequestChannelChatEnterOK"); return true; }
 	bool CG_RequestChannelChatEnterCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestChannelChatEnterCancel", error); return true; }
-	bool CG_RequestChannelJoinOK(HostID remote, RmiContext rmiContext, short channel) { Debug.Log("CG_RequestChannelJoinOK " + channel); return true; }
-	bool CG_RequestChannelJoinCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestChannelJoinCancel", error); return true; }
-	bool CG_RequestPvpHistoryRewardOK(HostID remote, RmiContext rmiContext, int rewardGold, long ownedGold, int rewardJewel, int ownedJewel, PvpHistoryInfo PvpHistoryInfo)
-	{
-		App.Instance.m_userData.Gold = ownedGold;
-		App.Instance.m_userData.UpdateJewel(ownedJewel);
-		if (Lobby.Instance != null) Lobby.Instance.UpdateTopInfos();
-		return true;
-	}
-	bool CG_RequestPvpHistoryRewardCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestPvpHistoryRewardCancel", error); return true; }
 	bool CG_RequestLeagueJoinDummyOK(HostID remote, RmiContext rmiContext) { return CG_RequestLeagueJoinOK(remote, rmiContext); }
 	bool CG_RequestLeagueJoinDummyCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestLeagueJoinDummyCancel", error); return true; }
 	bool CG_RequestFriendListOK(HostID remote, RmiContext rmiContext, List<FriendInfo> friendInfoList)
