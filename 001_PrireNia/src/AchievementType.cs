@@ -67,7 +67,7 @@ public enum AchievementType : int
 	Infinite_5 = 60,
 	/// <summary>
 	/// Max equals the count of entries, 61 from None through Infinite_5, so arrays sized by it
-	/// cover every value.
+	/// cover those; PROMOTION lies past Max and has no slot in them.
 	/// </summary>
 	Max = 61,
 	PROMOTION,

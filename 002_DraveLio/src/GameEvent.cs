@@ -261,7 +261,7 @@ public class GameEvent
       switch (eventData.type)
       {
         case GameEventType.HotTime:
-          // Buff events marked cross_promotion go to their own list for RequestCrossPromotion and
+          // HotTime events marked cross_promotion go to their own list for RequestCrossPromotion and
           // never appear among the buffs.
           if (eventData.event_attr.Equals("cross_promotion"))
           {
@@ -275,8 +275,8 @@ public class GameEvent
         case GameEventType.SeasonPackages:
           m_seasonalEvents.Add(eventData);
           break;
-        // Every type that is not Buff or Seasonal lands here, including FirstPurchase and
-        // Condition. The popup and purchase-count code looks them up in this list.
+        // Every type that is not HotTime or SeasonPackages lands here, including FirstPurchasePackages and
+        // ConditionPackages. The popup and purchase-count code looks them up in this list.
         default:
           m_packageEvents.Add(eventData);
           break;

@@ -203,7 +203,7 @@ public class GuildMemberListView : MonoBehaviour
 		// 등급업은 길드장만 가능
 		if (App.Instance.m_ownGuildMemberInfo.userGrade == GuildMemberGrade.Master)
 		{
-			// 부길드장으로 임명시에는 길드장 임명 요청인 GradeUpSubMaster 로 바꿔줌
+			// 부길드장으로 임명시에는 길드장 임명 요청인 GuildMasterAppoint 로 바꿔줌
 			if(m_clickedMemberGrade == GuildMemberGrade.SubMaster)
 			{
 				PacketManager.Instance.gameClient.RequestGuildMemberManage(GuildMemberManageAction.GuildMasterAppoint, m_clickedMemberUUID);
@@ -219,7 +219,7 @@ public class GuildMemberListView : MonoBehaviour
 	{
 		m_memberManage.SetActive(false);
 
-		// Only a Master can demote. A Regular has no lower grade.
+		// Only a Master can demote. A NormalMember has no lower grade.
 		if (App.Instance.m_ownGuildMemberInfo.userGrade == GuildMemberGrade.Master)
 		{
 			// 타겟이 일반 길드원일시 등급을 내릴수 없음

@@ -715,7 +715,7 @@ public class PageUnitEnhance : UIBasePage
         resultGold = fodderExp;
         if ((CardData.CalculateAvail(DB.GetInt(DF.TABLE.DB_soul_base, DB_soul_base.avail, material.BaseID)) & LobbyValues.SOUL_AVAIL_MULTIPLE_EXP) > 0)
         {
-            // LIMITED_ENHANCE material gives five times the base exp, e.g. 200 becomes 1000.
+            // SOUL_AVAIL_MULTIPLE_EXP material gives five times the base exp, e.g. 200 becomes 1000.
             fodderExp *= 5;
         }
 

@@ -2979,7 +2979,7 @@ public static class Util
         case GAME_MODE.INFINITE_TOWER: requireStamina = 3; break;
         case GAME_MODE.EXPLORER:
             {
-                // Explorer cost grows with difficulty: 5, 10 or 15. Difficulties above LUNATIC
+                // Explorer cost grows with difficulty: 5, 10 or 15. Difficulties above Hard
                 // fall through to 0.
                 if (App.Instance.m_selectedStageLevel == BattleStageLevel.Easy)
                 {
