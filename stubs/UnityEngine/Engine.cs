@@ -695,7 +695,10 @@ namespace UnityEngine
                     if (p.Value <= S.time) { S.pendingDestroy.Remove(p); DestroyNow(p.Key); }
             }
             finally { S.inFrame = false; }
-            if (S.pendingScene != null)
+            // An async load reads its scene in one frame (progress 0.9, where Unity's loader stops before activation)
+            // and switches over at the end of the next.
+            if (S.pendingOp != null && S.pendingOp.m_progress < 0.9f) S.pendingOp.m_progress = 0.9f;
+            else if (S.pendingScene != null)
             {
                 string name = S.pendingScene; var op = S.pendingOp;
                 S.pendingScene = null; S.pendingOp = null;

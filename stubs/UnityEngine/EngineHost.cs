@@ -9,7 +9,8 @@
 //             destroys every object not marked DontDestroyOnLoad, then makes one GameObject per type (named after the type) with
 //             that component (typeof(Camera) gives "Main Camera" tagged MainCamera), then runs Awake/OnEnable on all of them
 //             (Start comes with the next frame).
-//             LoadScene(name) loads now; Application.LoadLevel/LoadLevelAsync load at the end of the current (or next) frame.
+//             LoadScene(name) loads now; Application.LoadLevel loads at the end of the current (or next) frame, LoadLevelAsync
+//             a frame later (its progress reads 0.9 in between).
 //             SceneLoaded event and a log line "[Engine] scene loaded: <name>" for each load. LoadedScene = Application.loadedLevelName.
 //   Prefabs   Resources.Load of a GameObject that the data lacks gives a blank asset GameObject (named after the file) carrying
 //             the components RegisterPrefab(resourcePath, types...) names for that path, else the script class whose full name
