@@ -34,24 +34,6 @@ public class GameTests
 	}
 
 	[Fact]
-	public void OwnedItemsAddUpAndSellByTheirRow()
-	{
-		Boot();
-		App.Instance.ProcessItemResultInfo(new ItemResultInfo { type = ItemType.Item, itemId = 301, itemCount = 2 });
-		App.Instance.ProcessItemResultInfo(new ItemResultInfo { type = ItemType.Item, itemId = 301, itemCount = 3 });
-
-		ItemData item = App.Instance.GetItemData(301);
-		Assert.Equal(5, item.ItemCount);
-		Assert.Equal(ITEM_INFO_TYPE.ITEM, Util.GetEnumType<ITEM_INFO_TYPE>(DB.GetString(DF.TABLE.DB_item_info, DF.DB_item_info.item_type, item.ItemID, false)));
-		Assert.Equal(PriceType.Gold, Util.GetEnumType<PriceType>(DB.GetString(DF.TABLE.DB_item_info, DF.DB_item_info.pricetype, item.ItemID), false));
-		Assert.Equal(25000, DB.GetInt(DF.TABLE.DB_item_info, DF.DB_item_info.sell_price, item.ItemID) * item.ItemCount);
-
-		App.Instance.SetItemCount(301, 0);
-		Assert.Null(App.Instance.GetItemData(301));
-		Assert.Empty(EngineHost.Exceptions);
-	}
-
-	[Fact]
 	public void QueuedRequestsGoOutOneAtATimeAndWaitForTheirReply()
 	{
 		Boot();

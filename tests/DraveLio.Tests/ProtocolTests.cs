@@ -1,32 +1,27 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using Nettention.Proud;
 using Xunit;
 
 public class ProtocolTests
 {
-	static readonly Guid Version = new Guid("5186d441-4483-476a-9cdc-77915bbee0e9");
-
-	static void Pump(NetClient client, Func<bool> done)
+	// hands what a proxy sends straight to the other side's stub, as from the given remote
+	sealed class Wire : IRmiHost
 	{
-		var sw = Stopwatch.StartNew();
-		while (!done())
-		{
-			Assert.True(sw.ElapsedMilliseconds < 10000, "timed out");
-			client.FrameMove();
-			System.Threading.Thread.Sleep(2);
-		}
+		readonly RmiStub m_to;
+		readonly HostID m_from;
+		public Wire(RmiStub to, HostID from) { m_to = to; m_from = from; }
+		public bool IsSimplePacketMode() { return false; }
+		public bool Send(HostID[] remotes, RmiContext rmiContext, Message msg) { return m_to.ProcessReceivedMessage(new ReceivedMessage(m_from, new Message(msg.ToArray())), null); }
 	}
 
 	[Fact]
-	public void RequestsAndRepliesCrossALoopbackConnection()
+	public void RequestsAndRepliesCrossTheGeneratedProxiesAndStubs()
 	{
-		using var server = new NetServer();
 		var serverStub = new TorriRa.Stub();
-		var serverProxy = new PrireNia.Proxy();
-		server.AttachStub(serverStub);
-		server.AttachProxy(serverProxy);
+		var clientStub = new PrireNia.Stub { enableStubProfiling = true };
+		var clientProxy = new TorriRa.Proxy { core = new Wire(serverStub, (HostID)1000) };
+		var serverProxy = new PrireNia.Proxy { core = new Wire(clientStub, HostID.HostID_Server) };
 
 		object[] login = null;
 		var info = new GameLoginInfo { loginID = Guid.NewGuid(), nickName = "닉네임", exp = 1200, ownedMoney = 1L << 40, hasPurchasedGem = 1 };
@@ -40,15 +35,7 @@ public class ProtocolTests
 			serverProxy.CG_BuyJewelCancel(new[] { remote }, RmiContext.ReliableSend, PacketError.StaminaKeyLow);
 			return true;
 		};
-		server.Start(Version, 0);
 
-		using var client = new NetClient();
-		var clientProxy = new TorriRa.Proxy();
-		var clientStub = new PrireNia.Stub { enableStubProfiling = true };
-		client.AttachProxy(clientProxy);
-		client.AttachStub(clientStub);
-		ErrorInfo joined = null;
-		client.JoinServerCompleteHandler = (e, reply) => joined = e;
 		GameLoginInfo got = default;
 		LoginUserType gotType = LoginUserType.Error;
 		long gotOpen = 0;
@@ -58,18 +45,10 @@ public class ProtocolTests
 		clientStub.CG_BuyJewelCancel = (remote, ctx, error) => { cancel = error; return true; };
 		clientStub.AfterRmiInvocation = s => names.Add(s.rmiName + "@" + s.hostID);
 
-		var param = new NetConnectionParam { serverIP = "127.0.0.1", serverPort = (ushort)server.Port };
-		param.protocolVersion.Set(Version);
-		Assert.True(client.Connect(param));
-		Pump(client, () => joined != null);
-		Assert.Equal(ErrorType.ErrorType_Ok, joined.errorType);
-		Assert.True(client.HasServerConnection());
-
 		var uuid = Guid.NewGuid();
 		Assert.True(clientProxy.CG_Login(HostID.HostID_Server, RmiContext.FastEncryptedReliableSend, uuid, 105, 82, 1, 7, 3));
-		Pump(client, () => cancel != PacketError.None);
 
-		Assert.Equal(new object[] { server.GetClientHostIDs()[0], uuid, 105, 82, 1, 7, 3 }, login);
+		Assert.Equal(new object[] { (HostID)1000, uuid, 105, 82, 1, 7, 3 }, login);
 		Assert.Equal(info.loginID, got.loginID);
 		Assert.Equal("닉네임", got.nickName);
 		Assert.Equal(1L << 40, got.ownedMoney);

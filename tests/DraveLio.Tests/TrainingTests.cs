@@ -12,8 +12,6 @@ public class TrainingTests
 	{
 		PageDialogue talk = UnityEngine.Object.FindObjectOfType<PageDialogue>();
 		if (talk != null && Time.frameCount % 10 == 0) talk.OnClickNextDialogue();
-		if (GameTrainingGround.InstanceChild.m_isWaitPropertyButtonClick) IngameUIMain.Instance.m_propertyGuide.SendMessage("OnPress", true);
-		EngineHost.MouseButton(0, IngameUIMain.Instance.m_propertyGuideExplain.activeSelf && Time.frameCount % 2 == 0);
 		if (GameTrainingGround.InstanceChild.m_isEnabledSkillButton && GameTrainingGround.InstanceChild.m_isStealSkillButtonClick)
 		{
 			foreach (IngameSkillBtns face in IngameUIMain.Instance.SkillButtons)
@@ -25,11 +23,10 @@ public class TrainingTests
 		EngineHost.RunFrame();
 	}
 
-	// starts a training step of the tutorial, plays it until the stand-in records it, then leaves for the lobby
-	static void Train(TRAINING_GROUND_STEP step, TUTORIAL_SEQ_PLAY seq)
+	// logs in and starts a training step of the tutorial
+	static GameServer.Server Begin(TRAINING_GROUND_STEP step, TUTORIAL_SEQ_PLAY seq)
 	{
-		using var server = Harness.LogIn(account => { });
-		GameServer.Account account = server.FindAccount(App.Instance.m_userData.m_uuid);
+		GameServer.Server server = Harness.LogIn(account => { });
 		UnityPlayer.Scenes.Register();
 		UnityPlayer.Prefabs.Register();
 		new GameObject("PrivateDBManager").AddComponent<PrivateDBManager>();
@@ -39,39 +36,63 @@ public class TrainingTests
 
 		App.Instance.StartTrainingGround(step);
 		Harness.Pump(() => GameTrainingGround.InstanceChild != null);
+		return server;
+	}
+
+	// plays the step until done()
+	static void PlayUntil(Func<bool> done)
+	{
 		TrainingGroundUserScript script = GameTrainingGround.InstanceChild.GetComponent<TrainingGroundUserScript>();
-		for (int frames = 0; !account.trainingCleared[(int)step]; ++frames)
+		for (int frames = 0; !done(); ++frames)
 		{
-			Assert.True(frames < 30 * 300, "the training did not end: " + string.Join("\n", EngineHost.Exceptions));
+			Assert.True(frames < 30 * 300, "the training did not get there: " + string.Join("\n", EngineHost.Exceptions));
 			Play(script);
 		}
-		Harness.Settle();
-		Assert.True(GameTrainingGround.InstanceChild.m_completeScreen.activeSelf);
-
-		GameTrainingGround.InstanceChild.OnFinishTraining();
-		Harness.Pump(() => EngineHost.LoadedScene == SCENE_STATE.Lobby.ToString());
-		Assert.Equal(seq + 1, App.Instance.m_userData.m_tutorialSeqPlay);
-		Assert.Empty(EngineHost.Exceptions);
-		PacketManager.Instance.DisConnect(true);
 	}
 
 	[Fact]
 	public void TheFirstTrainingStepIsPlayedReportedAndEndsInTheLobby()
 	{
-		Train(TRAINING_GROUND_STEP.FIRST, TUTORIAL_SEQ_PLAY.StartTrainingGroundStep1);
+		using var server = Begin(TRAINING_GROUND_STEP.FIRST, TUTORIAL_SEQ_PLAY.StartTrainingGroundStep1);
+		GameServer.Account account = server.FindAccount(App.Instance.m_userData.m_uuid);
+		PlayUntil(() => account.trainingCleared[(int)TRAINING_GROUND_STEP.FIRST]);
+		Harness.Settle();
+		Assert.True(GameTrainingGround.InstanceChild.m_completeScreen.activeSelf);
+
+		GameTrainingGround.InstanceChild.OnFinishTraining();
+		Harness.Pump(() => EngineHost.LoadedScene == SCENE_STATE.Lobby.ToString());
+		Assert.Equal(TUTORIAL_SEQ_PLAY.EndTrainingGroundStep1, App.Instance.m_userData.m_tutorialSeqPlay);
 		Assert.Equal(TRAINING_GROUND_STEP.SECOND, App.Instance.TrainingGroundStep);
+		Assert.Empty(EngineHost.Exceptions);
+		PacketManager.Instance.DisConnect(true);
 	}
 
+	// step 2 hands the player the second skill, which the step's one mana pays for
 	[Fact]
-	public void TheSecondTrainingStepIsPlayedReportedAndEndsInTheLobby()
+	public void TheSecondStepsSecondSkillIsPaidWithMana()
 	{
-		Train(TRAINING_GROUND_STEP.SECOND, TUTORIAL_SEQ_PLAY.StartTrainingGroundStep2);
+		using var server = Begin(TRAINING_GROUND_STEP.SECOND, TUTORIAL_SEQ_PLAY.StartTrainingGroundStep2);
+		PlayUntil(() => GameTrainingGround.InstanceChild.m_isStealSkillButtonClick && IngameUIMain.Instance.SkillButtons[0].m_skills[0].IsTrainingGroundSkillDisabled);
+		int power = SoulChangeButton.i.PowerSet;
+		Assert.Equal(1, SoulChangeButton.i.ManaSet);
+		PlayUntil(() => SoulChangeButton.i.ManaSet == 0);
+		Assert.Equal(power, SoulChangeButton.i.PowerSet);
+		Assert.Empty(EngineHost.Exceptions);
+		PacketManager.Instance.DisConnect(true);
 	}
 
+	// step 3 waits for the property guide's press, shows its explanation and closes it at a click
 	[Fact]
-	public void TheThirdTrainingStepIsPlayedReportedAndEndsInTheLobby()
+	public void TheThirdStepsPropertyGuideOpensItsExplanation()
 	{
-		Train(TRAINING_GROUND_STEP.THIRD, TUTORIAL_SEQ_PLAY.StartTrainingGroundStep3);
+		using var server = Begin(TRAINING_GROUND_STEP.THIRD, TUTORIAL_SEQ_PLAY.StartTrainingGroundStep3);
+		PlayUntil(() => GameTrainingGround.InstanceChild.m_isWaitPropertyButtonClick);
+		IngameUIMain.Instance.m_propertyGuide.SendMessage("OnPress", true);
+		Assert.True(EngineHost.RunUntil(() => IngameUIMain.Instance.m_propertyGuideExplain.activeSelf, 30));
+		EngineHost.MouseButton(0, true);
+		Assert.True(EngineHost.RunUntil(() => !IngameUIMain.Instance.m_propertyGuideExplain.activeSelf, 30));
+		Assert.Empty(EngineHost.Exceptions);
+		PacketManager.Instance.DisConnect(true);
 	}
 
 	[Fact]

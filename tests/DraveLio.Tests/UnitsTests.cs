@@ -300,7 +300,6 @@ public class UnitsTests
 	[Fact]
 	public void SmeltingAndPromotingEquipment()
 	{
-		GameUnitInfo unit = default(GameUnitInfo);
 		EquipmentInfo sword = default(EquipmentInfo), material = default(EquipmentInfo);
 		using var server = LogIn(account =>
 		{
