@@ -235,7 +235,6 @@ namespace GameServer
 		public Dictionary<int, DateTime> restaurantReady = new Dictionary<int, DateTime>();
 		public long openContentValue;
 		public sbyte soulListTutorialSeq;
-		public short chatChannel;
 		// j18
 		/// <summary>What this server's mission data pays: per achievement type, and per equipment mission (area, plus 10 per difficulty step).</summary>
 		public Dictionary<AchievementType, ItemResultInfo> achievementRewards = new Dictionary<AchievementType, ItemResultInfo>();

@@ -91,7 +91,6 @@ namespace GameServer
 			m_stub.CG_RequestMercenaryUse = CG_RequestMercenaryUse;
 			m_stub.CG_RequestMercenaryInfo = CG_RequestMercenaryInfo;
 			m_stub.CG_RequestMercenaryRelease = CG_RequestMercenaryRelease;
-			m_stub.CG_RequestChannelJoin = CG_RequestChannelJoin;
 
 			m_stub.CG_RequestFriendRecommendList = CG_RequestFriendRecommendList;
 			m_stub.CG_RequestFriendSearchName = CG_RequestFriendSearchName;
@@ -603,15 +602,6 @@ namespace GameServer
 				return m_proxy.CG_RequestTutorialSoulListSequcenceUpdateCancel(remote, m_reply, NotLoggedIn);
 			account.soulListTutorialSeq = sequenceIndex;
 			return m_proxy.CG_RequestTutorialSoulListSequcenceUpdateOK(remote, m_reply);
-		}
-
-		bool CG_RequestChannelJoin(HostID remote, RmiContext rmiContext, short channel)
-		{
-			Account account = Own(remote);
-			if (account == null)
-				return m_proxy.CG_RequestChannelJoinCancel(remote, m_reply, NotLoggedIn);
-			account.chatChannel = channel;
-			return m_proxy.CG_RequestChannelJoinOK(remote, m_reply, channel);
 		}
 		#endregion
 

@@ -58,7 +58,6 @@ namespace GameServer
 			m_stub.CG_RequestRandomOpponent = CG_RequestRandomOpponent;
 			m_stub.CG_RequestLeagueJoin = CG_RequestLeagueJoin;
 			m_stub.CG_RequestLeagueJoinDummy = CG_RequestLeagueJoinDummy;
-			m_stub.CG_RequestPvpHistoryReward = CG_RequestPvpHistoryReward;
 			m_stub.CG_RequestCurrentRandomMatchStart = CG_RequestCurrentRandomMatchStart;
 			m_stub.CG_RequestCurrentRandomMatchClear = CG_RequestCurrentRandomMatchClear;
 			m_stub.CG_RequestPvpOpponentVisit = CG_RequestPvpOpponentVisit;
@@ -710,25 +709,6 @@ namespace GameServer
 				account.league = LeagueType.Bronze;
 			account.rankingPoint = rankingPoint;
 			return m_proxy.CG_RequestLeagueJoinDummyOK(remote, m_reply);
-		}
-
-		/// <summary>An avenged history entry gives back what its attacker looted, once.</summary>
-		bool CG_RequestPvpHistoryReward(HostID remote, RmiContext rmiContext, Guid logUUID)
-		{
-			Account account = Own(remote);
-			if (account == null)
-				return m_proxy.CG_RequestPvpHistoryRewardCancel(remote, m_reply, NotLoggedIn);
-			int n = account.pvpHistory.FindIndex(h => h.uuid == logUUID);
-			if (n < 0 || account.pvpHistory[n].isWin != PvpResultType.RevengeWin)
-				return m_proxy.CG_RequestPvpHistoryRewardCancel(remote, m_reply, NoOpponent);
-			PvpHistoryInfo log = account.pvpHistory[n];
-			int gold = log.lootedGold, jewel = log.lootedJewel;
-			account.gold += gold;
-			account.jewel += jewel;
-			log.lootedGold = 0;
-			log.lootedJewel = 0;
-			account.pvpHistory[n] = log;
-			return m_proxy.CG_RequestPvpHistoryRewardOK(remote, m_reply, gold, account.gold, jewel, account.jewel, log);
 		}
 
 		/// <summary>The league member nearest in ranking points; the search costs gold.</summary>
