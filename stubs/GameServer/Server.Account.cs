@@ -2,6 +2,8 @@
 // and the test-only cheats (J3-J12, J18, J43, J53-J55, J60), answered from the account.
 using System;
 using System.Collections.Generic;
+using System.Text.Json;
+using System.Threading;
 using Nettention.Proud;
 
 namespace GameServer
@@ -13,8 +15,12 @@ namespace GameServer
 		const PacketError DuplicateLogin = (PacketError)105;
 		const PacketError TestPacketRefused = (PacketError)106;
 
-		/// <summary>What the billing service answers for a store purchase; it stands in unpaid unless set.</summary>
+		/// <summary>What the billing service's receipt check answers for a store purchase (CG_RequestBillingVerify); it stands in unpaid unless set.</summary>
 		public bool BillingPaid = false;
+		/// <summary>The application the billing service knows this game as, and its answer for a product it does not sell.</summary>
+		public string BillingApplicationId = "soulking";
+		const int UnknownProduct = 2;
+		long m_lastBillingTransaction;
 		/// <summary>A development server takes the test-only requests (unit insert, quest clear); a live one refuses them.</summary>
 		public bool AcceptTestPackets = false;
 
@@ -490,8 +496,10 @@ namespace GameServer
 		{
 			if (string.IsNullOrEmpty(fenretoPlayerID) || string.IsNullOrEmpty(gameToken))
 				return m_proxy.CG_RequestFenretoAuthCancel(remote, m_reply, PacketError.NotMatchPassword);
+			lock (m_accounts) m_platformPlayers[remote] = fenretoPlayerID;
 			AuthUserInfo user = new AuthUserInfo();
 			Account account = FindAccountByPlayerID(fenretoPlayerID);
+			Log("platform sign-in " + fenretoPlayerID + (account != null ? ": account " + account.uuid : ": no account yet"));
 			if (account != null)
 			{
 				user.userUUID = account.uuid;
@@ -515,6 +523,7 @@ namespace GameServer
 		// The billing service's answer code: 0 paid, 100 not paid.
 		int BillingCode { get { return BillingPaid ? 0 : 100; } }
 
+		/// <summary>The billing service's first step: a transaction for a product DB_shop_money sells (its price, column 9, by product_id, column 11).</summary>
 		bool CG_RequestBillingInitialize(HostID remote, RmiContext rmiContext, BillingInitializeData initData)
 		{
 			Account account = Own(remote);
@@ -523,8 +532,16 @@ namespace GameServer
 			BillingInitializeResult result = new BillingInitializeResult();
 			result.remote = remote;
 			result.userUUID = account.uuid;
-			result.resCode = BillingCode;
 			result.serverResponse = "";
+			foreach (string[] product in Table("DB_shop_money").Values)
+			{
+				if (product.Length <= 11 || product[11] != initData.itemID) continue;
+				long transaction = Interlocked.Increment(ref m_lastBillingTransaction);
+				result.serverResponse = JsonSerializer.Serialize(new Dictionary<string, object> { { "resCode", 0 }, { "transactionId", transaction },
+					{ "applicationId", BillingApplicationId }, { "productId", initData.itemID }, { "amount", int.Parse(product[9]) } });
+				break;
+			}
+			result.resCode = result.serverResponse.Length > 0 ? 0 : UnknownProduct;
 			return m_proxy.CG_RequestBillingInitializeOK(remote, m_reply, result);
 		}
 

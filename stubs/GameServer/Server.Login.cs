@@ -76,6 +76,8 @@ namespace GameServer
 		bool CG_RegisterUser(HostID remote, RmiContext rmiContext, string timezoneName, int utcOffset, string country)
 		{
 			Account account = CreateAccount(Guid.NewGuid());
+			lock (m_accounts) m_platformPlayers.TryGetValue(remote, out account.fenretoPlayerID);
+			account.fenretoPlayerID = account.fenretoPlayerID ?? "";
 			account.timezoneName = timezoneName ?? "";
 			account.utcOffset = utcOffset;
 			account.country = country ?? "";

@@ -185,6 +185,13 @@ namespace GameServer
 		/// <summary>A cell of the game's DB table (Resources/DB/<table>.json beside the program), or null.</summary>
 		static string TableCell(string table, int seq, int column)
 		{
+			string[] found;
+			return Table(table).TryGetValue(seq, out found) && column < found.Length ? found[column] : null;
+		}
+
+		/// <summary>The rows of the game's DB table by seq (empty when the table is not shipped), read once.</summary>
+		static Dictionary<int, string[]> Table(string table)
+		{
 			Dictionary<int, string[]> rows;
 			lock (s_tables)
 			{
@@ -208,8 +215,7 @@ namespace GameServer
 					s_tables[table] = rows;
 				}
 			}
-			string[] found;
-			return rows.TryGetValue(seq, out found) && column < found.Length ? found[column] : null;
+			return rows;
 		}
 
 		static int TableInt(string table, int seq, int column)

@@ -34,12 +34,14 @@ namespace GameServer
 
 		readonly Dictionary<Guid, Account> m_accounts = new Dictionary<Guid, Account>();
 		readonly Dictionary<HostID, Account> m_sessions = new Dictionary<HostID, Account>();
+		/// <summary>The platform player id each connection signed in with (CG_RequestFenretoAuth), for the account it registers.</summary>
+		readonly Dictionary<HostID, string> m_platformPlayers = new Dictionary<HostID, string>();
 
 		public Server()
 		{
 			m_net.AttachProxy(m_proxy);
 			m_net.AttachStub(m_stub);
-			m_net.ClientLeaveHandler = (host, error) => { lock (m_accounts) m_sessions.Remove(host); };
+			m_net.ClientLeaveHandler = (host, error) => { lock (m_accounts) { m_sessions.Remove(host); m_platformPlayers.Remove(host); } };
 			m_net.ExceptionHandler = (host, e) => Console.Error.WriteLine("[GameServer] " + host + ": " + e);
 
 			InitRefusals();

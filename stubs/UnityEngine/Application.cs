@@ -22,8 +22,8 @@ namespace UnityEngine
     public static class Application
     {
         public delegate void LogCallback(string condition, string stackTrace, LogType type);
-        public static RuntimePlatform platform { get { return RuntimePlatform.WindowsPlayer; } }
-        public static bool isMobilePlatform { get { return false; } }
+        public static RuntimePlatform platform { get { return EngineHost.Platform; } }
+        public static bool isMobilePlatform { get { return platform == RuntimePlatform.Android || platform == RuntimePlatform.IPhonePlayer; } }
         public static bool isEditor { get { return false; } }
         public static bool isWebPlayer { get { return false; } }
         public static bool isPlaying { get { return true; } }

@@ -33,6 +33,12 @@ namespace UnityEngine
             public readonly Dictionary<string, Type[]> prefabs = new Dictionary<string, Type[]>(StringComparer.OrdinalIgnoreCase);
             public readonly InputState input = new InputState();
             public HashSet<(Collider, Collider)> contacts = new HashSet<(Collider, Collider)>();
+            public RuntimePlatform platform = RuntimePlatform.WindowsPlayer;
+            public readonly Dictionary<string, object> javaClasses = new Dictionary<string, object>
+            {
+                { UnityPlayerActivity.PlayerClass, typeof(UnityPlayerActivity) }, { UnityPlayerActivity.ActivityClass, typeof(UnityPlayerActivity) },
+            };
+            public readonly List<string[]> javaMessages = new List<string[]>();
         }
         internal static State S = new State();
 
@@ -676,6 +682,7 @@ namespace UnityEngine
                 S.unscaledTime += dt;
                 S.realtime += dt;
                 S.input.BeginFrame();
+                DeliverJavaMessages();
                 RunStarts();
                 S.fixedAcc += S.deltaTime;
                 for (int i = 0; i < 8 && S.fixedAcc >= S.fixedDeltaTime && S.fixedDeltaTime > 0; i++)
@@ -701,6 +708,18 @@ namespace UnityEngine
                 S.pendingScene = null; S.pendingOp = null;
                 LoadScene(name);
                 if (op != null) op.m_done = true;
+            }
+        }
+
+        // What the Java side sent with UnitySendMessage since the last frame: object name, method, message.
+        static void DeliverJavaMessages()
+        {
+            string[][] messages;
+            lock (S.javaMessages) { messages = S.javaMessages.ToArray(); S.javaMessages.Clear(); }
+            foreach (var m in messages)
+            {
+                GameObject go = FindGameObject(m[0]);
+                if (go == null || !SendMessage(go, m[1], m[2])) EngineHost.Log("[Engine] UnitySendMessage " + m[0] + "." + m[1] + ": no receiver");
             }
         }
 

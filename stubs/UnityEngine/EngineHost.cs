@@ -30,10 +30,17 @@
 //   Input     KeyDown/KeyUp(KeyCode), MouseButton(int, bool), MousePosition, AddTouch(Touch): they take effect at the next frame.
 //   Logs      every Debug.Log* and engine line goes through Log(): LogLine event, Lines (last 2000), console echo when Echo (default true).
 //   Errors    Exceptions: what scripts threw inside engine calls (logged and swallowed, as Unity does).
+//   Platform  Platform: what Application.platform reports (default WindowsPlayer; Android or IPhonePlayer make isMobilePlatform
+//             true). The compile-time defines stay as they are. Reset() brings back the desktop.
+//   Java      RegisterJavaClass(className, standIn): on Android, AndroidJavaClass(className) calls reach standIn (an object, or a
+//             Type for static members): Call/CallStatic its public method of that name and argument count, GetStatic its field or
+//             property. Unity's own com.unity3d.player.UnityPlayer (currentActivity, runOnUiThread) is built in.
+//             UnitySendMessage(objectName, method, message): how a Java stand-in answers; the message reaches that object's method
+//             at the start of the next frame, as Unity delivers it.
 //   Hosts     MapHost(host, "127.0.0.1:port") adds to the DRAVELIO_HOSTS / DRAVELIO_HOSTS_FILE mapping that WWW uses.
 //   Threads   the engine state is one static world: scripts run on the thread that calls RunFrame/LoadScene; tests that use
 //             it belong in one xunit collection (not run in parallel). LogLine may also fire on WWW's worker threads.
-//   Reset()   drops every object, coroutine, scene and prefab registration, time, input, cached asset and the quit flag (folders stay).
+//   Reset()   drops every object, coroutine, scene, prefab and Java class registration, the platform, time, input, cached asset and the quit flag (folders stay).
 // Settings the engine reports: ScreenWidth/ScreenHeight (1280x720), SystemLanguage (Korean), InternetReachability
 // (ReachableViaLocalAreaNetwork), IsDebugBuild (false), Version, BundleIdentifier.
 using System;
@@ -130,6 +137,13 @@ namespace UnityEngine
             LogLine?.Invoke(line);
         }
         public static IList<Exception> Exceptions { get { return Engine.S.exceptions.AsReadOnly(); } }
+
+        public static RuntimePlatform Platform { get { return Engine.S.platform; } set { Engine.S.platform = value; } }
+        public static void RegisterJavaClass(string className, object standIn) { Engine.S.javaClasses[className] = standIn; }
+        public static void UnitySendMessage(string objectName, string methodName, string message)
+        {
+            lock (Engine.S.javaMessages) Engine.S.javaMessages.Add(new[] { objectName, methodName, message });
+        }
 
         public static void MapHost(string host, string loopbackTarget) { HostMap.Set(host, loopbackTarget); }
 

@@ -142,24 +142,68 @@ namespace UnityEngine
         public static void IgnoreLayerCollision(int a, int b, bool ignore) { }
     }
 
-    // The Android Java bridge: this player is not Android, so calls are logged and answer the default value.
+    // The Android Java bridge. On Android (EngineHost.Platform) the Java class the host registered under the class name
+    // (EngineHost.RegisterJavaClass) answers: Call and CallStatic run its public method of that name and argument count,
+    // GetStatic reads its field or property; a class or member nobody registered throws, as a missing Java one does.
+    // On other platforms a call is logged and answers the default value.
     public class AndroidJavaObject : IDisposable
     {
         protected readonly string m_className;
         public AndroidJavaObject(string className, params object[] args) { m_className = className; }
-        public void Call(string methodName, params object[] args) { EngineHost.Log("[Engine] AndroidJava " + m_className + "." + methodName); }
-        public ReturnType Call<ReturnType>(string methodName, params object[] args) { Call(methodName, args); return default(ReturnType); }
-        public void CallStatic(string methodName, params object[] args) { EngineHost.Log("[Engine] AndroidJava " + m_className + "." + methodName); }
-        public ReturnType CallStatic<ReturnType>(string methodName, params object[] args) { CallStatic(methodName, args); return default(ReturnType); }
+        public void Call(string methodName, params object[] args) { CallStatic<object>(methodName, args); }
+        public ReturnType Call<ReturnType>(string methodName, params object[] args) { return CallStatic<ReturnType>(methodName, args); }
+        public void CallStatic(string methodName, params object[] args) { CallStatic<object>(methodName, args); }
+        public ReturnType CallStatic<ReturnType>(string methodName, params object[] args)
+        {
+            if (Application.platform != RuntimePlatform.Android) { EngineHost.Log("[Engine] AndroidJava " + m_className + "." + methodName); return default(ReturnType); }
+            object result = Java(methodName, args ?? new object[0]);
+            return result == null ? default(ReturnType) : (ReturnType)result;
+        }
         public FieldType Get<FieldType>(string fieldName) { return default(FieldType); }
         public FieldType GetStatic<FieldType>(string fieldName)
         {
+            if (Application.platform == RuntimePlatform.Android) return (FieldType)Java(fieldName, null);
             if (typeof(FieldType) == typeof(AndroidJavaObject)) return (FieldType)(object)new AndroidJavaObject(m_className + "." + fieldName);
             return default(FieldType);
         }
         public void Set<FieldType>(string fieldName, FieldType val) { }
         public void SetStatic<FieldType>(string fieldName, FieldType val) { }
         public void Dispose() { }
+
+        // A method call (args) or a field read (args null) on the registered stand-in of this class.
+        object Java(string member, object[] args)
+        {
+            object target;
+            if (!Engine.S.javaClasses.TryGetValue(m_className, out target)) throw new AndroidJavaException("java.lang.ClassNotFoundException: " + m_className);
+            Type type = target as Type ?? target.GetType();
+            object instance = target is Type ? null : target;
+            const System.Reflection.BindingFlags Public = System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Instance;
+            if (args == null)
+            {
+                var property = type.GetProperty(member, Public);
+                if (property != null) return property.GetValue(instance);
+                var field = type.GetField(member, Public);
+                if (field != null) return field.GetValue(instance);
+            }
+            else
+            {
+                foreach (var method in type.GetMethods(Public))
+                {
+                    if (method.Name != member || method.GetParameters().Length != args.Length) continue;
+                    try { return method.Invoke(method.IsStatic ? null : instance, args); }
+                    catch (System.Reflection.TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); }
+                }
+            }
+            throw new AndroidJavaException("java.lang.NoSuchMethodError: " + m_className + "." + member);
+        }
+    }
+    public class AndroidJavaException : Exception { public AndroidJavaException(string message) : base(message) { } }
+    // Unity's own Java side: UnityPlayer.currentActivity, whose runOnUiThread runs the runnable (the frame thread is the UI thread here).
+    internal static class UnityPlayerActivity
+    {
+        public const string PlayerClass = "com.unity3d.player.UnityPlayer", ActivityClass = "com.unity3d.player.UnityPlayerActivity";
+        public static AndroidJavaObject currentActivity { get { return new AndroidJavaObject(ActivityClass); } }
+        public static void runOnUiThread(AndroidJavaRunnable runnable) { runnable(); }
     }
     public class AndroidJavaClass : AndroidJavaObject { public AndroidJavaClass(string className) : base(className) { } }
     public delegate void AndroidJavaRunnable();

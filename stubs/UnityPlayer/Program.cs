@@ -3,6 +3,8 @@
 // Each stdin line `Type.Method [args]` calls that public method on the live component of that type (a button's click).
 //   dotnet run --project stubs/UnityPlayer -- [--frames N] [--fast] [--no-servers]
 //   DRAVELIO_PATCH_PORT, DRAVELIO_GAME_PORT: the servers' ports (unset: free ports; with --no-servers: 18080, 19000).
+//   DRAVELIO_PLATFORM=Android: the player runs as an Android phone (AndroidDevice) with the push web service stand-in on a
+//   free port for the push hosts.
 using System;
 using System.Collections.Concurrent;
 using System.Diagnostics;
@@ -40,6 +42,15 @@ namespace UnityPlayer
 			}
 			foreach (string host in PatchHosts)
 				EngineHost.MapHost(host, "127.0.0.1:" + patchPort);
+			PushServer pushServer = null;
+			if (Environment.GetEnvironmentVariable("DRAVELIO_PLATFORM") == "Android")
+			{
+				AndroidDevice.Use();
+				pushServer = new PushServer();
+				pushServer.Start();
+				foreach (string host in PushServer.Hosts)
+					EngineHost.MapHost(host, "127.0.0.1:" + pushServer.Port);
+			}
 
 			ConcurrentQueue<string> input = new ConcurrentQueue<string>();
 			new Thread(() => { string line; while ((line = Console.In.ReadLine()) != null) input.Enqueue(line); }) { IsBackground = true, Name = "stdin" }.Start();
@@ -68,6 +79,7 @@ namespace UnityPlayer
 
 			if (patchServer != null) patchServer.Stop();
 			if (gameServer != null) gameServer.Stop();
+			if (pushServer != null) pushServer.Stop();
 			return 0;
 		}
 	}

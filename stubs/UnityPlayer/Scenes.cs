@@ -52,7 +52,8 @@ namespace UnityPlayer
 	}
 
 	/// <summary>
-	/// The Patch scene's content: the objects that live through every scene (saved data, logs, push) and the patch
+	/// The Patch scene's content: the objects that live through every scene (saved data, logs, push, the native bridge, the
+	/// crash and install trackers) and the patch
 	/// screen, whose PatchScene finds PatchSystem and ConnectionCheckWrapper on its own object.
 	/// </summary>
 	public class PatchSceneObjects : MonoBehaviour
@@ -61,9 +62,13 @@ namespace UnityPlayer
 		{
 			if (PrivateDBManager.Instance == null)
 			{
-				new GameObject("PrivateDBManager").AddComponent<PrivateDBManager>();
+				GameObject saved = new GameObject("PrivateDBManager");
+				saved.AddComponent<PrivateDBManager>();
 				new GameObject("SoulkingLogAPI").AddComponent<SoulkingLogAPI>();
-				new GameObject("PushNotificationManager").AddComponent<PushNotificationManager>();
+				// it keeps itself through no scene load: it lives under the saved data's object, which does
+				new GameObject("PushNotificationManager").AddComponent<PushNotificationManager>().transform.parent = saved.transform;
+				new GameObject("NativeUtil").AddComponent<NativeUtil>();
+				new GameObject("ThirdPartySDK").AddComponent<ThirdPartySDK>();
 			}
 
 			GameObject screen = new GameObject("PatchScene");

@@ -11,12 +11,14 @@ public class StartTests
 {
 	static void Pump(Func<bool> done) { Harness.Pump(done); }
 
-	// A fresh device (no saved data) with the player's scenes and prefabs, the patch server serving root for the code's
-	// host names, and scene Patch loaded.
-	static PatchServer.Server BootPlayer(GameServer.Server game, string root = null)
+	// A fresh device (no saved data; newDevice false: the one that ran last) with the player's scenes and prefabs, the
+	// patch server serving root for the code's host names, and scene Patch loaded; device (after the engine's reset)
+	// makes it another kind of device.
+	internal static PatchServer.Server BootPlayer(GameServer.Server game, string root = null, bool newDevice = true, Action device = null)
 	{
-		EngineHost.UseTemporaryFolders();
+		if (newDevice) EngineHost.UseTemporaryFolders();
 		Harness.Boot();
+		if (device != null) device();
 		WorldInfoManager.Reset();
 		NMStatus.Instance.m_isSignIn = false;
 		UnityPlayer.Scenes.Register();
@@ -37,8 +39,8 @@ public class StartTests
 		return scene;
 	}
 
-	// Accepts the access terms and the download, then waits for the Login scene's "tap to start".
-	static void PatchToLogin()
+	// Accepts the access terms and the download.
+	internal static void AcceptTermsAndDownload()
 	{
 		Pump(() => UnityEngine.Object.FindObjectOfType<AccessTermsPopup>() != null);
 		var terms = UnityEngine.Object.FindObjectOfType<AccessTermsPopup>();
@@ -47,6 +49,12 @@ public class StartTests
 		PatchScene patch = WaitForPatchPopup();
 		Assert.Equal(patch.m_patchLocalization.GetString("patch_need_download"), patch.m_lblPopupMessage.text);
 		patch.OnClickCenterBtn();
+	}
+
+	// Accepts the access terms and the download, then waits for the Login scene's "tap to start".
+	static void PatchToLogin()
+	{
+		AcceptTermsAndDownload();
 		Pump(() => LoginScene.Instance != null && LoginScene.Instance.m_lbl_notice.gameObject.activeSelf);
 	}
 
