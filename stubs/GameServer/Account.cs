@@ -116,7 +116,6 @@ namespace GameServer
 		{
 			public List<Goods> products = new List<Goods>();
 			public int unlockCount;
-			public int refreshCost;
 		}
 		public class CombineRecipe
 		{
@@ -141,7 +140,7 @@ namespace GameServer
 		};
 		public Dictionary<string, GoodsShop> goodsShops = new Dictionary<string, GoodsShop>
 		{
-			{ "Normal", new GoodsShop { unlockCount = 2, refreshCost = 10, products = new List<Goods>
+			{ "Normal", new GoodsShop { unlockCount = 2, products = new List<Goods>
 			{
 				new Goods { type = ItemType.Item, itemId = 301, count = 1, priceType = PriceType.Gold, price = 6000 },
 				new Goods { type = ItemType.Item, itemId = 301, count = 5, priceType = PriceType.Gold, price = 28000 },
@@ -162,7 +161,6 @@ namespace GameServer
 		public int secPerArcaneStone = 600;
 		public SpecialSummonInfo specialSummon;
 		public List<Goods> specialSummonRewards = new List<Goods>();
-		public int specialSummonCost = 100;
 		public int specialSummonResetCost = 500;
 		public Dictionary<ItemType, short> gatherLevels = new Dictionary<ItemType, short>();
 		public Dictionary<ItemType, DateTime> gatherSince = new Dictionary<ItemType, DateTime>();
@@ -170,14 +168,12 @@ namespace GameServer
 		public int gatherLevelUpGold = 10000;
 		public short[] roulette = { -1, -1, -1 };
 		public short rouletteSkulls;
-		public int roulettePlayCost = 1000;
 		public Dictionary<int, int> sellPrices = new Dictionary<int, int> { { 301, 5000 } };
 		public Dictionary<int, CombineRecipe> combineRecipes = new Dictionary<int, CombineRecipe>
 		{
 			{ 301, new CombineRecipe { count = 3, rewardItem = 302, rewardCount = 1, costType = ItemType.Gold, cost = 500 } },
 		};
 		public short skillPoints;
-		public int skillPointCost = 50;
 		// units
 		public List<HeroInfo> heroes = new List<HeroInfo>();
 		public int currentHero;

@@ -86,9 +86,40 @@ namespace GameServer
 		public void GiveExp(Guid uuid, int exp)
 		{
 			Account account = FindAccount(uuid);
-			if (account == null)
-				return;
+			if (account != null)
+				AddExp(account, exp);
+		}
+
+		/// <summary>
+		/// Every exp the account gains comes here. A DB_exp level crossed pays each reached level's stamina, keys and swords,
+		/// sets the limits to the new level's (plus the VIP level's DB_VIP_Service bonus) and reaches the client as a
+		/// level-up notice; other gains as an exp update.
+		/// </summary>
+		void AddExp(Account account, int exp)
+		{
+			int before = UserLevel(account.exp);
 			account.exp += exp;
+			int level = UserLevel(account.exp);
+			UserLevelUpInfo levelUp = null;
+			if (level > before)
+			{
+				short limit = account.staminaLimit;
+				int stamina = 0;
+				for (int reached = before + 1; reached <= level; ++reached)
+				{
+					string[] row = Tables.Row("DB_exp", reached);
+					stamina += Tables.Int(row, 3);
+					account.staminaKey += (short)Tables.Int(row, 7);
+					account.staminaSword += (short)Tables.Int(row, 9);
+				}
+				account.stamina += (short)stamina;
+				string[] levelRow = Tables.Row("DB_exp", level), vip = Tables.Row("DB_VIP_Service", VipLevel(account.vipExp));
+				account.staminaLimit = (short)(Tables.Int(levelRow, 2) + Tables.Int(vip, 20));
+				account.staminaKeyLimit = (short)(Tables.Int(levelRow, 6) + Tables.Int(vip, 21));
+				account.staminaSwordLimit = (short)(Tables.Int(levelRow, 8) + Tables.Int(vip, 22));
+				levelUp = new UserLevelUpInfo { userLevel = level, expIncrement = exp, resultExp = account.exp, rewardStamina = stamina,
+					staminaLimitIncrement = account.staminaLimit - limit, currentStaminaLimit = account.staminaLimit };
+			}
 			List<HostID> sessions = new List<HostID>();
 			lock (m_accounts)
 			{
@@ -97,7 +128,31 @@ namespace GameServer
 						sessions.Add(session.Key);
 			}
 			foreach (HostID session in sessions)
-				m_proxy.GC_NotifyUserExpUpdate(session, m_reply, account.exp);
+			{
+				if (levelUp != null)
+					m_proxy.GC_NotifyUserLevelUp(session, m_reply, levelUp, account.StaminaInfo());
+				else
+					m_proxy.GC_NotifyUserExpUpdate(session, m_reply, account.exp);
+			}
+		}
+
+		/// <summary>The user level DB_exp gives this exp: the first level whose user_exp is above it (the last level past them all).</summary>
+		static int UserLevel(int exp)
+		{
+			int level = 1;
+			for (string[] row; (row = Tables.Row("DB_exp", level)) != null; level++)
+				if (exp < Tables.Int(row, 1)) return level;
+			return Math.Max(1, level - 1);
+		}
+
+		/// <summary>The VIP level DB_VIP_Service gives this VIP exp: the last one whose exp it reaches.</summary>
+		static int VipLevel(int vipExp)
+		{
+			int level = 0;
+			foreach (KeyValuePair<int, string[]> row in Tables.Rows("DB_VIP_Service"))
+				if (vipExp >= Tables.Int(row.Value, 0))
+					level = row.Key;
+			return level;
 		}
 
 		bool AccountExpansionEventList(HostID remote, RmiContext rmiContext, int country_code, int language_code)

@@ -75,6 +75,16 @@ namespace GameServer
 			return 0;
 		}
 
+		/// <summary>DB_contents_cost's columns (the client's DF.DB_contents_cost).</summary>
+		enum Cost { NormalShopReset, SecretShopReset, TopazShopReset, RubyShopReset, SkillPointRefill, ArenaPlayRefill, ArenaPlaytimeReset,
+			PvpPlayRefill, GuildStaminaReset, WeekPlayRefill, UnityPlayRefill, ExplorerPlayRefill, EquipmentSlotBuy, UnitSlotBuy, SpecialSummon, RoulettePlay }
+
+		/// <summary>The DB_contents_cost price in column of the day's nth reset, refill, play or slot purchase (past the table's end, its last row's).</summary>
+		static int ContentsCost(Cost column, int nth)
+		{
+			return Tables.Int("DB_contents_cost", Math.Min(nth, Tables.Rows("DB_contents_cost").Count), (int)column);
+		}
+
 		/// <summary>Takes price of type from the account; false (and nothing taken) when it holds less.</summary>
 		static bool Pay(Account account, PriceType type, long price)
 		{
@@ -212,12 +222,12 @@ namespace GameServer
 			return m_proxy.CG_BuyNormalProductOK(remote, m_reply, buyID);
 		}
 
-		/// <summary>One skill point for skillPointCost jewels (PageUnitSkillPointBuy).</summary>
+		/// <summary>One skill point for DB_contents_cost's skill point refill price in jewels (PageUnitSkillPointBuy).</summary>
 		bool CG_BuyUnitSkillPoint(HostID remote, RmiContext rmiContext)
 		{
 			Account account = Own(remote);
 			if (account == null) return m_proxy.CG_BuyUnitSkillPointCancel(remote, m_reply, NotLoggedIn);
-			if (!Pay(account, PriceType.Jewel, account.skillPointCost)) return m_proxy.CG_BuyUnitSkillPointCancel(remote, m_reply, ShopRefused);
+			if (!Pay(account, PriceType.Jewel, ContentsCost(Cost.SkillPointRefill, 1))) return m_proxy.CG_BuyUnitSkillPointCancel(remote, m_reply, ShopRefused);
 			account.skillPoints++;
 			return m_proxy.CG_BuyUnitSkillPointOK(remote, m_reply, account.skillPoints, account.jewel);
 		}
@@ -353,7 +363,10 @@ namespace GameServer
 			}
 		}
 
-		/// <summary>A paid refresh (jewels; topaz in the arena shop, rubies in the ruby shop) restocks every slot.</summary>
+		/// <summary>
+		/// A paid refresh (jewels; topaz in the arena shop, rubies in the ruby shop) restocks every slot; it costs the shop's
+		/// DB_contents_cost price of the day's next reset (the client counts at most 30).
+		/// </summary>
 		bool ShopRefresh(HostID remote, string kind)
 		{
 			string request = kind == "Arena" ? "CG_Request*ShopRefreshByTopaz" : kind == "Ruby" ? "CG_Request*ShopRefreshByRuby" : "CG_Request*ShopRefreshByJewel";
@@ -361,7 +374,10 @@ namespace GameServer
 			if (account == null) return ShopCancel(remote, kind, request, NotLoggedIn);
 			Account.GoodsShop shop = GoodsShopOf(account, kind);
 			PriceType currency = kind == "Arena" ? PriceType.Topaz : kind == "Ruby" ? PriceType.Ruby : PriceType.Jewel;
-			if ((kind == "Secret" && !SecretShopOpen(account)) || !Pay(account, currency, shop.refreshCost))
+			DailyContentsUseInfo use = account.contentsUse;
+			int resets = kind == "Secret" ? use.shopSecretResetCount : kind == "Arena" ? use.shopArenaResetCount : kind == "Ruby" ? use.shopRubyResetCount : use.shopNormalResetCount;
+			Cost cost = kind == "Secret" ? Cost.SecretShopReset : kind == "Arena" ? Cost.TopazShopReset : kind == "Ruby" ? Cost.RubyShopReset : Cost.NormalShopReset;
+			if ((kind == "Secret" && !SecretShopOpen(account)) || !Pay(account, currency, ContentsCost(cost, Math.Min(resets, 30) + 1)))
 				return ShopCancel(remote, kind, request, ShopRefused);
 			foreach (Account.Goods goods in shop.products) goods.soldOut = false;
 			switch (kind)
@@ -493,15 +509,22 @@ namespace GameServer
 			return m_proxy.CG_RequestSpecialSummonSoulInfoOK(remote, m_reply, account.specialSummon);
 		}
 
-		/// <summary>Opens slot pickIndex (one bit of summonData) for specialSummonCost arcane stones and gives its reward.</summary>
+		/// <summary>
+		/// Opens slot pickIndex (one bit of summonData) and gives its reward: the day's first is free, each later one costs the
+		/// DB_contents_cost special summon price in the row of its number that day, in arcane stones.
+		/// </summary>
 		bool CG_BuySpecialSummonSoul(HostID remote, RmiContext rmiContext, short pickIndex)
 		{
 			Account account = Own(remote);
 			if (account == null) return m_proxy.CG_BuySpecialSummonSoulCancel(remote, m_reply, NotLoggedIn);
 			if (pickIndex < 0 || pickIndex >= 56 || (account.specialSummon.summonData & (1L << pickIndex)) != 0
-				|| account.specialSummon.summonCount >= account.specialSummonRewards.Count || account.multiPiece < account.specialSummonCost)
+				|| account.specialSummon.summonCount >= account.specialSummonRewards.Count)
 				return m_proxy.CG_BuySpecialSummonSoulCancel(remote, m_reply, ShopRefused);
-			account.multiPiece -= account.specialSummonCost;
+			int summons = account.contentsUse.specialSummonCount;
+			int cost = summons > 0 ? ContentsCost(Cost.SpecialSummon, summons + 1) : 0;
+			if (account.multiPiece < cost)
+				return m_proxy.CG_BuySpecialSummonSoulCancel(remote, m_reply, ShopRefused);
+			account.multiPiece -= cost;
 			ItemResultInfo result = Give(account, account.specialSummonRewards[account.specialSummon.summonCount], 1);
 			account.specialSummon.summonData |= 1L << pickIndex;
 			account.specialSummon.summonCount++;
@@ -589,7 +612,7 @@ namespace GameServer
 
 		/// <summary>
 		/// Stops the next board of the play on one of its 10 contents. A play is the boards in turn; every play after
-		/// the day's first costs roulettePlayCost gold, paid when its first board stops.
+		/// the day's first costs DB_contents_cost's roulette price of the plays made (in gold), paid when its first board stops.
 		/// </summary>
 		bool CG_RequestRoulettePlay(HostID remote, RmiContext rmiContext)
 		{
@@ -601,7 +624,7 @@ namespace GameServer
 				for (int i = 0; i < account.roulette.Length; ++i) account.roulette[i] = -1;
 				board = 0;
 			}
-			if (board == 0 && account.contentsUse.roulettePlayCount > 0 && !Pay(account, PriceType.Gold, account.roulettePlayCost))
+			if (board == 0 && account.contentsUse.roulettePlayCount > 0 && !Pay(account, PriceType.Gold, ContentsCost(Cost.RoulettePlay, account.contentsUse.roulettePlayCount)))
 				return m_proxy.CG_RequestRoulettePlayCancel(remote, m_reply, ShopRefused);
 			account.roulette[board] = (short)m_shopRandom.Next(10);
 			if (board == account.roulette.Length - 1) account.contentsUse.roulettePlayCount++;

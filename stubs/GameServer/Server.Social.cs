@@ -784,15 +784,6 @@ namespace GameServer
 		#endregion
 
 		#region Restaurant and food
-		/// <summary>The user level DB_exp gives this exp: the first level whose user_exp is above it.</summary>
-		int UserLevel(int exp)
-		{
-			int level = 1;
-			for (string[] row; (row = Tables.Row("DB_exp", level)) != null; level++)
-				if (exp < Tables.Int(row, 1)) return level;
-			return Math.Max(1, level - 1);
-		}
-
 		bool CG_RequestRestaurantInfo(HostID remote, RmiContext rmiContext)
 		{
 			Account account = Own(remote);

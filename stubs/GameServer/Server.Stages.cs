@@ -21,7 +21,6 @@ namespace GameServer
 		const short SpecialKeyCost = 3;
 		/// <summary>Gold a random opponent search takes (PagePvp.FindRandomUser asks for 200).</summary>
 		const long OpponentSearchGold = 200;
-		const int RefillJewel = 50;
 		const int TicketJewel = 10;
 		const int TowerSellGold = 100;
 		const int PvpPoint = 10;
@@ -114,10 +113,7 @@ namespace GameServer
 		{
 			if (goldAsRuby) account.ruby += account.stageGold; else account.gold += account.stageGold;
 			if (account.stageExp > 0)
-			{
-				account.exp += account.stageExp;
-				m_proxy.GC_NotifyUserExpUpdate(remote, m_reply, account.exp);
-			}
+				AddExp(account, account.stageExp);
 			if (account.stageUnitExp > 0)
 			{
 				List<GameUnitLevelUpInfo> grown = new List<GameUnitLevelUpInfo>();
@@ -453,9 +449,9 @@ namespace GameServer
 			Account account = Own(remote);
 			if (account == null)
 				return m_proxy.CG_RequestExplorerStagePlayCountRefillByJewelCancel(remote, m_reply, NotLoggedIn);
-			if (account.jewel < RefillJewel)
+			if (!Pay(account, PriceType.Jewel, ContentsCost(Cost.ExplorerPlayRefill, account.contentsUse.explorerStagePlayRefillCount + 1)))
 				return m_proxy.CG_RequestExplorerStagePlayCountRefillByJewelCancel(remote, m_reply, NotEnoughJewel);
-			account.jewel -= RefillJewel;
+			account.contentsUse.explorerStagePlayRefillCount++;
 			for (int i = 0; i < account.explorerStages.Count; ++i)
 			{
 				ExplorerStageInfo s = account.explorerStages[i];
@@ -534,9 +530,8 @@ namespace GameServer
 			Account account = Own(remote);
 			if (account == null)
 				return m_proxy.CG_RequestWeekStagePlayCountRefillByJewelCancel(remote, m_reply, NotLoggedIn);
-			if (account.jewel < RefillJewel)
+			if (!Pay(account, PriceType.Jewel, ContentsCost(Cost.WeekPlayRefill, 1)))
 				return m_proxy.CG_RequestWeekStagePlayCountRefillByJewelCancel(remote, m_reply, NotEnoughJewel);
-			account.jewel -= RefillJewel;
 			ResetPlays(account.weekStages);
 			return m_proxy.CG_RequestWeekStagePlayCountRefillByJewelOK(remote, m_reply, account.jewel);
 		}
@@ -587,9 +582,8 @@ namespace GameServer
 			Account account = Own(remote);
 			if (account == null)
 				return m_proxy.CG_RequestUnityStagePlayCountRefillByJewelCancel(remote, m_reply, NotLoggedIn);
-			if (account.jewel < RefillJewel)
+			if (!Pay(account, PriceType.Jewel, ContentsCost(Cost.UnityPlayRefill, 1)))
 				return m_proxy.CG_RequestUnityStagePlayCountRefillByJewelCancel(remote, m_reply, NotEnoughJewel);
-			account.jewel -= RefillJewel;
 			ResetPlays(account.unityStages);
 			return m_proxy.CG_RequestUnityStagePlayCountRefillByJewelOK(remote, m_reply, account.jewel);
 		}
@@ -1116,9 +1110,8 @@ namespace GameServer
 			Account account = Own(remote);
 			if (account == null)
 				return m_proxy.CG_RequestArenaResetPlayableTimeCancel(remote, m_reply, NotLoggedIn);
-			if (account.jewel < RefillJewel)
+			if (!Pay(account, PriceType.Jewel, ContentsCost(Cost.ArenaPlaytimeReset, 1)))
 				return m_proxy.CG_RequestArenaResetPlayableTimeCancel(remote, m_reply, NotEnoughJewel);
-			account.jewel -= RefillJewel;
 			return m_proxy.CG_RequestArenaResetPlayableTimeOK(remote, m_reply, 0, account.jewel);
 		}
 
@@ -1128,9 +1121,8 @@ namespace GameServer
 			Account account = Own(remote);
 			if (account == null)
 				return m_proxy.CG_RequestArenaPlayCountRefillCancel(remote, m_reply, NotLoggedIn);
-			if (account.jewel < RefillJewel)
+			if (!Pay(account, PriceType.Jewel, ContentsCost(Cost.ArenaPlayRefill, 1)))
 				return m_proxy.CG_RequestArenaPlayCountRefillCancel(remote, m_reply, NotEnoughJewel);
-			account.jewel -= RefillJewel;
 			account.staminaSword = Math.Max(account.staminaSword, account.staminaSwordLimit);
 			return m_proxy.CG_RequestArenaPlayCountRefillOK(remote, m_reply, account.staminaSword, account.jewel);
 		}

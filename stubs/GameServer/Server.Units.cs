@@ -1,8 +1,8 @@
 // Stand-in for the game server: teams, units, equipment, quests, mail and heroes (groups 7, 8, 14-19 of
 // GamePacketHandler; jobs J15, J22, J23, J32-J40, J56, J57). It keeps the account consistent and charges only
 // what the client itself states; prices and growth the real server takes from its tables are plain here:
-// a sold unit, piece or item pays SellPrice, a slot purchase adds SlotStep slots, material units give their exp.
-// The equipment slot, the quest chain and quest rewards come from the game's own tables (Resources/DB) when present.
+// a sold unit, piece or item pays SellPrice, material units give their exp.
+// Slot purchases, the equipment slot, the quest chain and quest rewards come from the game's own tables (Resources/DB).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -344,13 +344,27 @@ namespace GameServer
 			return m_proxy.CG_SellUnitOK(remote, m_reply, unitUUID, SellPrice, account.gold, account.multiPiece);
 		}
 
+		/// <summary>
+		/// SlotStep more slots for the purchase's DB_contents_cost price in jewels (the client counts the purchases by the
+		/// steps above 50 slots), up to the VIP level's DB_VIP_Service limit.
+		/// </summary>
+		static bool BuySlots(Account account, ref short limit, Cost cost, int limitColumn)
+		{
+			if (limit >= Tables.Int("DB_VIP_Service", VipLevel(account.vipExp), limitColumn)
+				|| !Pay(account, PriceType.Jewel, ContentsCost(cost, (limit - 50) / SlotStep + 1)))
+				return false;
+			limit += SlotStep;
+			return true;
+		}
+
 		bool CG_BuyGameUnitSlot(HostID remote, RmiContext rmiContext)
 		{
 			Account account = Own(remote);
 			if (account == null)
 				return m_proxy.CG_BuyGameUnitSlotCancel(remote, m_reply, NotLoggedIn);
 			short prev = account.unitLimit;
-			account.unitLimit += SlotStep;
+			if (!BuySlots(account, ref account.unitLimit, Cost.UnitSlotBuy, 25))
+				return m_proxy.CG_BuyGameUnitSlotCancel(remote, m_reply, NotEnoughJewel);
 			return m_proxy.CG_BuyGameUnitSlotOK(remote, m_reply, prev, account.unitLimit, account.jewel);
 		}
 
@@ -488,7 +502,8 @@ namespace GameServer
 			if (account == null)
 				return m_proxy.CG_BuyEquipmentSlotCancel(remote, m_reply, NotLoggedIn);
 			short prev = account.equipmentLimit;
-			account.equipmentLimit += SlotStep;
+			if (!BuySlots(account, ref account.equipmentLimit, Cost.EquipmentSlotBuy, 24))
+				return m_proxy.CG_BuyEquipmentSlotCancel(remote, m_reply, NotEnoughJewel);
 			return m_proxy.CG_BuyEquipmentSlotOK(remote, m_reply, prev, account.equipmentLimit, account.jewel);
 		}
 		#endregion

@@ -16,11 +16,11 @@ public class GameTests
 		Boot();
 		Assert.Equal(1, CardData.CalculateLevel(0, 1));
 		Assert.Equal(2, CardData.CalculateLevel(100, 1));
-		Assert.Equal(5, CardData.CalculateLevel(99999, 1));
+		Assert.Equal(20, CardData.CalculateLevel(99999, 1));
 
 		var card = new CardData(CardData.PLAYER_TYPE.CURRENT_PLAYER, "unit-1", 10010, 650, 1, 1);
 		Assert.Equal(4, card.Level);
-		Assert.Equal(1000, card.m_expLimit);
+		Assert.Equal(19000, card.m_expLimit);
 		Assert.Equal(SOUL_DAMAGE_TYPE.PHYSICAL, card.AttackType);
 		Assert.Equal(12 * 3 + 300f, card.GetDefaultStat(CardData.Status.Attack));
 		Assert.Equal(5 * 3 + 120f, card.GetDefaultStat(CardData.Status.PhysicalDefence));

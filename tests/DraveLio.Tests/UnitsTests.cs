@@ -89,7 +89,8 @@ public class UnitsTests
 	public void LockSellAndSlotPurchaseChangeTheOwnedUnits()
 	{
 		GameUnitInfo a = default(GameUnitInfo), b = default(GameUnitInfo);
-		using var server = LogIn(account => { a = AddUnit(account); b = AddUnit(account); account.gold = 1000; });
+		// the first slot purchase's DB_contents_cost price
+		using var server = LogIn(account => { a = AddUnit(account); b = AddUnit(account); account.gold = 1000; account.jewel = 20; });
 		Assert.Equal(50, App.Instance.m_userData.m_unitLimitCount);
 
 		Client.RequestGameUnitSafeLockToggle(Card(a).UUID);
@@ -101,6 +102,7 @@ public class UnitsTests
 		Assert.False(App.Instance.m_gameUnitList.ContainsKey(b.uuid.ToString()));
 		Assert.Equal(1000 + Server.SellPrice, App.Instance.m_userData.Gold);
 		Assert.Equal(50 + Server.SlotStep, App.Instance.m_userData.m_unitLimitCount);
+		Assert.Equal(0, App.Instance.m_userData.Jewel);
 		Done();
 	}
 
@@ -137,7 +139,7 @@ public class UnitsTests
 		Harness.Settle();
 		Assert.Same(card, Card(target));
 		Assert.Equal(2, card.EvolutionRating);
-		Assert.Equal(10, card.LimitLevel);
+		Assert.Equal(30, card.LimitLevel);
 		Assert.Equal(400f, card.GetDefaultStat(CardData.Status.Attack));
 		Assert.Single(App.Instance.m_gameUnitList);
 		Done();
@@ -246,6 +248,8 @@ public class UnitsTests
 			unit = AddUnit(account);
 			sword = Server.NewEquipment(5001);
 			spare = Server.NewEquipment(5001);
+			// the price of the 11th purchase (100 slots are 50 and ten purchases)
+			account.jewel = 220;
 			account.equipment.Add(sword);
 			account.equipment.Add(spare);
 		});
@@ -272,6 +276,7 @@ public class UnitsTests
 		Assert.Equal(new[] { sword.uuid.ToString() }, App.Instance.m_equipmentList.Keys);
 		Assert.Equal(Server.SellPrice, App.Instance.m_userData.Gold);
 		Assert.Equal(100 + Server.SlotStep, App.Instance.m_userData.m_equipmentLimitCount);
+		Assert.Equal(0, App.Instance.m_userData.Jewel);
 		Done();
 	}
 
