@@ -125,7 +125,7 @@ namespace GameServer
 			public ItemType costType;
 			public int cost;
 		}
-		/// <summary>The catalogs start as the client's DB_shop_money, DB_shop_gamble, DB_item_info and DB_material_combine rows list them.</summary>
+		/// <summary>The catalogs start as the client's DB_shop_money, DB_shop_gamble and DB_material_combine rows list them.</summary>
 		public Dictionary<int, Goods> moneyShop = new Dictionary<int, Goods>
 		{
 			{ 201, new Goods { type = ItemType.Gold, count = 10000, priceType = PriceType.Jewel, price = 10 } },
@@ -168,7 +168,6 @@ namespace GameServer
 		public int gatherLevelUpGold = 10000;
 		public short[] roulette = { -1, -1, -1 };
 		public short rouletteSkulls;
-		public Dictionary<int, int> sellPrices = new Dictionary<int, int> { { 301, 5000 } };
 		public Dictionary<int, CombineRecipe> combineRecipes = new Dictionary<int, CombineRecipe>
 		{
 			{ 301, new CombineRecipe { count = 3, rewardItem = 302, rewardCount = 1, costType = ItemType.Gold, cost = 500 } },

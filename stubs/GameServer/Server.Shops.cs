@@ -633,7 +633,7 @@ namespace GameServer
 
 		// ---- selling (J49) and material combine ----
 
-		/// <summary>Sells the listed items for sellPrices each (gold); a listed count above the owned count refuses all.</summary>
+		/// <summary>Sells the listed items for their DB_item_info sell price each (gold); a listed count above the owned count refuses all.</summary>
 		bool CG_SellItem(HostID remote, RmiContext rmiContext, List<SellItemInfo> itemList)
 		{
 			Account account = Own(remote);
@@ -642,7 +642,7 @@ namespace GameServer
 			foreach (SellItemInfo item in itemList)
 			{
 				int price;
-				if (item.itemCount <= 0 || ItemCount(account, item.referenceIndex) < item.itemCount || !account.sellPrices.TryGetValue(item.referenceIndex, out price))
+				if (item.itemCount <= 0 || ItemCount(account, item.referenceIndex) < item.itemCount || (price = Tables.Int("DB_item_info", item.referenceIndex, 7)) <= 0)
 					return m_proxy.CG_SellItemCancel(remote, m_reply, ShopRefused);
 				sold += (long)price * item.itemCount;
 			}
@@ -663,7 +663,7 @@ namespace GameServer
 			if (account == null) return m_proxy.CG_SellGameItemCancel(remote, m_reply, NotLoggedIn);
 			int owned = ItemCount(account, referenceIndex);
 			int price;
-			if (count <= 0 || owned < count || !account.sellPrices.TryGetValue(referenceIndex, out price))
+			if (count <= 0 || owned < count || (price = Tables.Int("DB_item_info", referenceIndex, 7)) <= 0)
 				return m_proxy.CG_SellGameItemCancel(remote, m_reply, ShopRefused);
 			SetItemCount(account, referenceIndex, owned - count);
 			account.gold += (long)price * count;

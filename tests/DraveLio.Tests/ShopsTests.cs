@@ -327,7 +327,6 @@ public class ShopsTests
 			account = a;
 			a.gold = 100;
 			a.items.Add(new GameItemInfo { uuid = System.Guid.NewGuid(), referenceIndex = 301, itemType = ItemType.Item, itemCount = 3 });
-			a.sellPrices[301] = 5000;
 		});
 		Cameras();
 		App.Instance.SetItemCount(301, 3);
@@ -353,7 +352,6 @@ public class ShopsTests
 		{
 			account = a;
 			a.items.Add(new GameItemInfo { uuid = System.Guid.NewGuid(), referenceIndex = 301, itemType = ItemType.Item, itemCount = 3 });
-			a.sellPrices[301] = 5000;
 		});
 		Cameras();
 		App.Instance.SetItemCount(301, 3);
