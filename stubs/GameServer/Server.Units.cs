@@ -180,6 +180,16 @@ namespace GameServer
 		#endregion
 
 		#region the game's tables
+		/// <summary>The unit's level from its exp: the first DB_exp level whose soul_exp (less one) it does not pass, at most its rating's DB_soul_rating_info soul_maxlevel.</summary>
+		static int UnitLevel(GameUnitInfo unit)
+		{
+			int max = Tables.Int("DB_soul_rating_info", (int)unit.unitRating, 2);
+			int level = 1;
+			while (level < max && unit.unitExp > Tables.Int("DB_exp", level, 0) - 1)
+				level++;
+			return level;
+		}
+
 		/// <summary>The slot a piece goes in: its DB_equipment part (column 5), else the unit's first free slot.</summary>
 		static int EquipmentSlotOf(EquipmentInfo equipment, EquipmentInfo[] slots)
 		{
@@ -339,9 +349,13 @@ namespace GameServer
 			int index = account != null ? FindUnit(account, unitUUID) : -1;
 			if (index < 0 || (account.units[index].lockFlag & 1) == 1)
 				return m_proxy.CG_SellUnitCancel(remote, m_reply, account == null ? NotLoggedIn : NotOwned);
+			GameUnitInfo unit = account.units[index];
+			int rating = (int)unit.unitRating;
+			int gold = Tables.Int("DB_soul_rating_info", rating, 0) + UnitLevel(unit) * 100 * rating;
 			account.units.RemoveAt(index);
-			account.gold += SellPrice;
-			return m_proxy.CG_SellUnitOK(remote, m_reply, unitUUID, SellPrice, account.gold, account.multiPiece);
+			account.gold += gold;
+			account.multiPiece += Tables.Int("DB_soul_rating_info", rating, 1);
+			return m_proxy.CG_SellUnitOK(remote, m_reply, unitUUID, gold, account.gold, account.multiPiece);
 		}
 
 		/// <summary>

@@ -80,11 +80,15 @@ static class Harness
 		GameServer.Server server = LogIn(account =>
 		{
 			account.tutorialSeq = (short)TUTORIAL_SEQ_PLAY.DevelopmentFullSkip;
+			account.nickname = "Tester";
 			if (setup != null) setup(account);
 		});
 		UnityPlayer.Scenes.Register();
 		UnityPlayer.Prefabs.Register();
 		new GameObject("PrivateDBManager").AddComponent<PrivateDBManager>();
+		// from the Login scene: the named user's lobby asks for the own lists (Lobby.PacketStart)
+		App.Instance.SCENE_LAST = SCENE_STATE.Login;
+		App.Instance.SCENE = SCENE_STATE.Lobby;
 		EngineHost.LoadScene(SCENE_STATE.Lobby.ToString());
 		EngineHost.RunFrames(2);
 		Settle();

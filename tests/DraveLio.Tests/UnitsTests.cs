@@ -85,40 +85,76 @@ public class UnitsTests
 		Done();
 	}
 
-	[Fact]
-	public void LockSellAndSlotPurchaseChangeTheOwnedUnits()
+	// The lobby with the account's units (setup fills it), past the content-open levels the unit pages check.
+	static Server EnterLobby(Action<Account> setup)
 	{
-		GameUnitInfo a = default(GameUnitInfo), b = default(GameUnitInfo);
-		// the first slot purchase's DB_contents_cost price
-		using var server = LogIn(account => { a = AddUnit(account); b = AddUnit(account); account.gold = 1000; account.jewel = 20; });
-		Assert.Equal(50, App.Instance.m_userData.m_unitLimitCount);
-
-		Client.RequestGameUnitSafeLockToggle(Card(a).UUID);
-		Client.SellGameUnit(b.uuid.ToString());
-		Client.BuyGameUnitSlot();
-		Harness.Settle();
-
-		Assert.True(Card(a).IsUnitSafeLocked);
-		Assert.False(App.Instance.m_gameUnitList.ContainsKey(b.uuid.ToString()));
-		Assert.Equal(1000 + Server.SellPrice, App.Instance.m_userData.Gold);
-		Assert.Equal(50 + Server.SlotStep, App.Instance.m_userData.m_unitLimitCount);
-		Assert.Equal(0, App.Instance.m_userData.Jewel);
-		Done();
+		return Harness.EnterLobby(account => { account.exp = 100000; setup(account); });
 	}
 
-	[Fact]
-	public void SellingALockedUnitIsRefusedAndChangesNothing()
+	// Runs the frames a click's screens and replies take.
+	static void Frames(int frames = 30)
 	{
-		GameUnitInfo a = default(GameUnitInfo);
-		using var server = LogIn(account => { a = AddUnit(account); a.lockFlag = 1; account.units[0] = a; account.gold = 1000; });
-		long gold = App.Instance.m_userData.Gold;
-		Client.SellGameUnit(a.uuid.ToString());
-		// the refusal ends the wait for the reply
+		EngineHost.RunFrames(frames);
 		Harness.Settle();
+	}
 
-		Assert.True(App.Instance.m_gameUnitList.ContainsKey(a.uuid.ToString()));
-		Assert.Equal(gold, App.Instance.m_userData.Gold);
-		Assert.Single(server.FindAccount(App.Instance.m_userData.m_uuid).units);
+	// The shown dialog (Report: OK, Report2: OK/cancel), once it shows.
+	static PageReport Dialog(string name)
+	{
+		Harness.Pump(() => sgs_PanelManager.IsShowedPanel(name, name));
+		return Util.GetPanelComponent<PageReport>(name);
+	}
+
+	static Account Own(Server server) { return server.FindAccount(App.Instance.m_userData.m_uuid); }
+
+	[Fact]
+	public void UnitListLocksSellsAndBuysSlotsFromTheLobby()
+	{
+		using var server = EnterLobby(account =>
+		{
+			account.jewel = 20;
+			// the highest level first in the list, selected as the screen opens
+			account.units.Add(Server.NewUnit(10010, 1, 1, 1000));
+			account.units.Add(Server.NewUnit(10010, 1, 1, 500));
+			account.units.Add(Server.NewUnit(10010, 2, 1, 500));
+		});
+		Lobby.Instance.OnClickUnitScreen();
+		Frames();
+		PageUnitScreen page = PageUnitScreen.Instance;
+		CardData kept = page.SelectedUnit;
+		Assert.Equal("Lv." + kept.Level, page.m_unitInfoView.m_level.text);
+		page.OnClickDetailInfoView();
+		Assert.NotEqual("", page.m_unitDetailInfoView.m_typeName.text);
+		page.OnClickUnitInfomationView();
+
+		page.OnClickUnitSafeLock();
+		Frames();
+		Assert.True(kept.IsUnitSafeLocked);
+		Assert.Equal(1, Own(server).units.Single(u => u.uuid.ToString() == kept.UUID).lockFlag);
+
+		// sell mode: every unlocked unit (level 3, ratings 1 and 2) at the DB_soul_rating_info price
+		page.OnClickSellMode();
+		Frames();
+		foreach (ItemUnitScreen item in UnityEngine.Object.FindObjectsOfType<ItemUnitScreen>())
+			item.SelectItem();
+		int price = 100 + 3 * 100 * 1 + 200 + 3 * 100 * 2;
+		Assert.Equal(Util.GetNumberCommaString(price), page.m_sellUnitGold.text);
+		page.OnClickSellUnits();
+		Dialog("Report2").OnOK();
+		Dialog("Report").OnOK();
+		Assert.Equal(new[] { kept.UUID }, App.Instance.m_gameUnitList.Keys);
+		Assert.Equal(price, App.Instance.m_userData.Gold);
+		Assert.Equal(1 + 2, App.Instance.m_userData.ArcaneStone);
+		Assert.Equal(price, Own(server).gold);
+
+		// the first slot purchase's DB_contents_cost price
+		page.OnClickBuySlot();
+		Frames();
+		Util.GetPanelComponent<PageUnitSlotBuy>("Slotbuy").OnClickBuy();
+		Frames();
+		Assert.Equal(55, App.Instance.m_userData.m_unitLimitCount);
+		Assert.Equal(0, App.Instance.m_userData.Jewel);
+		Assert.Equal(55, Own(server).unitLimit);
 		Done();
 	}
 
