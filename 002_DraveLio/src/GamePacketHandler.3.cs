@@ -1886,8 +1886,12 @@ public partial class GamePacketHandler
 	bool CG_RequestArenaOpponentDetailInfoCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestArenaOpponentDetailInfoCancel", error); return true; }
 	bool CG_RequestInsertTestGameUnitOK(HostID remote, RmiContext rmiContext, GameUnitInfo newGameUnit, ItemResultInfo itemResultInfo)
 	{
-		CardData card = new CardData(CardData.PLAYER_TYPE.CURRENT_PLAYER, newGameUnit, true);
-		App.Instance.m_gameUnitList[card.UUID] = card;
+		// a unit comes only with the cheat that makes one
+		if (newGameUnit.uuid != System.Guid.Empty)
+		{
+			CardData card = new CardData(CardData.PLAYER_TYPE.CURRENT_PLAYER, newGameUnit, true);
+			App.Instance.m_gameUnitList[card.UUID] = card;
+		}
 		App.Instance.ProcessItemResultInfo(itemResultInfo);
 		return true;
 	}

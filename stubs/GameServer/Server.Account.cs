@@ -21,8 +21,8 @@ namespace GameServer
 		public string BillingApplicationId = "soulking";
 		const int UnknownProduct = 2;
 		long m_lastBillingTransaction;
-		/// <summary>A development server takes the test-only requests (unit insert, quest clear); a live one refuses them.</summary>
-		public bool AcceptTestPackets = false;
+		/// <summary>A development server (DRAVELIO_TEST_PACKETS=1) takes the test-only requests (cheat console, quest clear); a live one refuses them.</summary>
+		public bool AcceptTestPackets = Environment.GetEnvironmentVariable("DRAVELIO_TEST_PACKETS") == "1";
 
 		partial void InitAccount()
 		{
@@ -496,7 +496,11 @@ namespace GameServer
 			return m_proxy.CG_RequestFacebookPostingRewardOK(remote, m_reply, missionID, ItemResult(ItemType.None, 0, 0));
 		}
 
-		/// <summary>Test-only: adds the unit asked for (development servers only).</summary>
+		/// <summary>
+		/// Test-only (development servers only): the cheat console's commands (DebugCreateUnit) by cheatType: 0 "level N"
+		/// raises the user to level N, 2 "uc" adds the unit asked for at its level, 4 "item ID COUNT" and 6 "money TYPE COUNT"
+		/// (an ItemType number) give them. The others are not served.
+		/// </summary>
 		bool CG_RequestInsertTestGameUnit(HostID remote, RmiContext rmiContext, int cheatType, int unitReferenceIndex, int rating, int promotion, int unitLevel)
 		{
 			Account account = Own(remote);
@@ -504,23 +508,39 @@ namespace GameServer
 				return m_proxy.CG_RequestInsertTestGameUnitCancel(remote, m_reply, NotLoggedIn);
 			if (!AcceptTestPackets)
 				return m_proxy.CG_RequestInsertTestGameUnitCancel(remote, m_reply, TestPacketRefused);
-			GameUnitInfo unit = new GameUnitInfo();
-			unit.uuid = Guid.NewGuid();
-			unit.referenceIndex = unitReferenceIndex;
-			unit.unitRating = (RatingLevel)rating;
-			unit.unitPromotion = (PromotionLevel)promotion;
-			unit.activeSkillLevel = new short[3];
-			unit.equipmentList = new EquipmentInfo[6];
-			for (int i = 0; i < unit.equipmentList.Length; ++i)
+			// no unit but the "uc" one's
+			GameUnitInfo unit = NewUnit(0);
+			unit.uuid = Guid.Empty;
+			ItemResultInfo result;
+			switch (cheatType)
 			{
-				unit.equipmentList[i].addPassiveID = new short[7];
-				unit.equipmentList[i].addOptionValue = new short[7];
+			case 0:
+				AddExp(account, Math.Max(0, ExpForLevel(unitReferenceIndex, 1) - account.exp));
+				result = ItemResult(ItemType.None, 0, 0);
+				break;
+			case 2:
+				unit = NewUnit(unitReferenceIndex, rating, promotion, ExpForLevel(unitLevel, 0));
+				account.units.Add(unit);
+				result = ItemResult(ItemType.Soul, unitReferenceIndex, 1);
+				result.uuid = unit.uuid;
+				result.ratingLevel = unit.unitRating;
+				break;
+			case 4:
+				result = Give(account, new Account.Goods { type = ItemType.Item, itemId = unitReferenceIndex, count = rating }, 1);
+				break;
+			case 6:
+				result = Give(account, new Account.Goods { type = (ItemType)unitReferenceIndex, count = rating }, 1);
+				break;
+			default:
+				return m_proxy.CG_RequestInsertTestGameUnitCancel(remote, m_reply, NotServed);
 			}
-			account.units.Add(unit);
-			ItemResultInfo result = ItemResult(ItemType.Soul, unitReferenceIndex, 1);
-			result.uuid = unit.uuid;
-			result.ratingLevel = unit.unitRating;
 			return m_proxy.CG_RequestInsertTestGameUnitOK(remote, m_reply, unit, result);
+		}
+
+		/// <summary>The exp DB_exp's column (0 a unit's, 1 a user's) reaches level at.</summary>
+		static int ExpForLevel(int level, int column)
+		{
+			return level > 1 ? Tables.Int("DB_exp", level - 1, column) : 0;
 		}
 
 		/// <summary>Test-only: clears the current hero quest and moves to the next (development servers only).</summary>

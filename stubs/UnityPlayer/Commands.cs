@@ -1,6 +1,7 @@
 // Stand-in for the Unity player's input: a line `Type.Method [args]` calls that public method on the live
 // component of that type, adding the component to the scene first when the scene has none; `Type#N.Method` calls it on
-// the Nth live component of that type (a list's row), counted from 0.
+// the Nth live component of that type (a list's row), counted from 0, and `Type.m_field.Method` on one of its fields
+// (`PageX.m_input.set_value some text` types into a page's input).
 using System;
 using System.Linq;
 using System.Reflection;
@@ -32,38 +33,49 @@ namespace UnityPlayer
 
 		public static object Invoke(string typeName, string methodName, string[] args)
 		{
-			// Type#N: the Nth live component of that type (a row of a list), counted from 0
-			int index = -1, hash = typeName.IndexOf('#');
+			// Type.m_field...: a field of the component (an input on a page); Type#N: the Nth live component of that type
+			// (a row of a list), counted from 0
+			string[] path = typeName.Split('.');
+			int index = -1, hash = path[0].IndexOf('#');
 			if (hash > 0)
 			{
-				index = int.Parse(typeName.Substring(hash + 1));
-				typeName = typeName.Substring(0, hash);
+				index = int.Parse(path[0].Substring(hash + 1));
+				path[0] = path[0].Substring(0, hash);
 			}
-			Type type = FindType(typeName);
-			if (type == null) throw new ArgumentException("no component type " + typeName);
-			MethodInfo method = type.GetMethods(BindingFlags.Public | BindingFlags.Instance)
-				.FirstOrDefault(m => m.Name == methodName && m.GetParameters().Length == args.Length);
-			if (method == null) throw new ArgumentException("no public " + typeName + "." + methodName + " taking " + args.Length + " argument(s)");
+			Type type = FindType(path[0]);
+			if (type == null) throw new ArgumentException("no component type " + path[0]);
 
-			Component target;
+			Component component;
 			if (index >= 0)
 			{
 				UnityEngine.Object[] live = UnityEngine.Object.FindObjectsOfType(type);
-				if (index >= live.Length) throw new ArgumentException("only " + live.Length + " live " + typeName);
-				target = (Component)live[index];
+				if (index >= live.Length) throw new ArgumentException("only " + live.Length + " live " + path[0]);
+				component = (Component)live[index];
 			}
 			else
 			{
-				target = UnityEngine.Object.FindObjectOfType(type) as Component;
-				if (target == null)
-					target = new GameObject(type.Name).AddComponent(type);
+				component = UnityEngine.Object.FindObjectOfType(type) as Component;
+				if (component == null)
+					component = new GameObject(type.Name).AddComponent(type);
 			}
+			object target = component;
+			foreach (string field in path.Skip(1))
+				target = target.GetType().GetField(field, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
 
+			// the words past the method's other parameters make its last string parameter (a typed text)
+			MethodInfo method = target.GetType().GetMethods(BindingFlags.Public | BindingFlags.Instance)
+				.Where(m => m.Name == methodName)
+				.FirstOrDefault(m => m.GetParameters().Length == args.Length
+					|| m.GetParameters().Length > 0 && m.GetParameters().Length < args.Length && m.GetParameters().Last().ParameterType == typeof(string));
+			if (method == null) throw new ArgumentException("no public " + typeName + "." + methodName + " taking " + args.Length + " argument(s)");
 			ParameterInfo[] parameters = method.GetParameters();
+			if (parameters.Length < args.Length)
+				args = args.Take(parameters.Length - 1).Concat(new[] { string.Join(" ", args.Skip(parameters.Length - 1)) }).ToArray();
+
 			object[] values = new object[args.Length];
 			for (int i = 0; i < args.Length; i++)
 				values[i] = Convert(args[i], parameters[i].ParameterType);
-			Console.WriteLine("[UnityPlayer] " + target.name + ": " + typeName + "." + methodName + "(" + string.Join(", ", args) + ")");
+			Console.WriteLine("[UnityPlayer] " + component.name + ": " + typeName + "." + methodName + "(" + string.Join(", ", args) + ")");
 			return method.Invoke(target, values);
 		}
 

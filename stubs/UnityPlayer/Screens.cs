@@ -16,6 +16,10 @@ namespace UnityPlayer
 		{
 			Screen("Report", Panel<PageReport>("Report"));
 			Screen("Report2", Panel<PageReport>("Report2"));
+			// what the lobby shows by itself after a level-up or a find
+			Screen("UserLevelUP", Panel<PageUserLevelUp>("UserLevelUP"));
+			Screen("ContentsOpenLobby", Panel<PageContentsOpenLobby>("ContentsOpenLobby"));
+			Screen("ContentsOpenAlarm", Panel<PageContentsOpen>("ContentsOpenAlarm"));
 			RegisterAccount();
 			RegisterUnits();
 			RegisterStages();
