@@ -19,9 +19,9 @@ namespace GameServer
 
 		public const int SellPrice = 100;
 		public const short SlotStep = 5;
+		const int MaterialExp = 100;
 		/// <summary>What a passive skill reset costs (the client asks for 50 jewels before it sends one).</summary>
 		public const int SkillResetJewel = 50;
-		const int MaterialExp = 100;
 
 		partial void InitUnits()
 		{
@@ -180,6 +180,38 @@ namespace GameServer
 		#endregion
 
 		#region the game's tables
+		/// <summary>The most exp a unit of its rating holds: DB_exp's soul_exp of the level below the rating's soul_maxlevel.</summary>
+		static int ExpLimit(GameUnitInfo unit)
+		{
+			return Tables.Int("DB_exp", Tables.Int("DB_soul_rating_info", (int)unit.unitRating, 2) - 1, 0);
+		}
+
+		/// <summary>
+		/// What a material unit gives an enhance (as the client's PageUnitEnhance sums it): its rating's DB_soul_rating_info
+		/// soul_enhance_gold_exp (five times for a DB_soul_base avail with the multiple-exp digit) plus half its exp and its
+		/// MATERIAL_ADDED_EXP passives, half again for the target's element; the gold is the rating's amount.
+		/// </summary>
+		static int EnhanceMaterial(GameUnitInfo target, GameUnitInfo material, out int exp)
+		{
+			int gold = Tables.Int("DB_soul_rating_info", (int)material.unitRating, 3);
+			exp = gold;
+			if (Tables.Int("DB_soul_base", material.referenceIndex, 9) / 10 % 10 > 0)
+				exp *= 5;
+			exp += material.unitExp / 2;
+			foreach (int evolution in new[] { material.referenceIndex + (int)material.unitRating, material.inheritedSoulEvoIutionID_1, material.inheritedSoulEvoIutionID_2 })
+				if (Tables.Cell("DB_skill_passive", Tables.Int("DB_soul_evolution", evolution, 6), 0) == "MATERIAL_ADDED_EXP")
+					exp += Tables.Int("DB_soul_evolution", evolution, 7);
+			if (Tables.Int("DB_soul_base", target.referenceIndex, 0) == Tables.Int("DB_soul_base", material.referenceIndex, 0))
+				exp += exp / 2;
+			return gold;
+		}
+
+		/// <summary>The materials are other units the account owns, none of them locked.</summary>
+		static bool FreeMaterials(Account account, Guid target, List<Guid> materials)
+		{
+			return !materials.Contains(target) && materials.TrueForAll(uuid => { int i = FindUnit(account, uuid); return i >= 0 && account.units[i].lockFlag == 0; });
+		}
+
 		/// <summary>The unit's level from its exp: the first DB_exp level whose soul_exp (less one) it does not pass, at most its rating's DB_soul_rating_info soul_maxlevel.</summary>
 		static int UnitLevel(GameUnitInfo unit)
 		{
@@ -246,29 +278,50 @@ namespace GameServer
 			return m_proxy.CG_RequestGameUnitSafeLockToggleOK(remote, m_reply, unitUUID, (unit.lockFlag & 1) == 1);
 		}
 
-		/// <summary>The materials are used up and their exp (plus MaterialExp each) goes to the target.</summary>
+		/// <summary>
+		/// The materials are used up: the target gains their exp (up to its rating's last level) for their gold, and a skill level
+		/// for each copy of itself.
+		/// </summary>
 		bool CG_RequestGameUnitEnhance(HostID remote, RmiContext rmiContext, Guid targetUUID, List<Guid> materialList, PacketSpecialtyType specialtyType, int specialtyValue)
 		{
 			Account account = Own(remote);
 			int index = account != null ? FindUnit(account, targetUUID) : -1;
-			if (index < 0 || materialList.Contains(targetUUID) || !OwnsAll(account, materialList))
+			if (index < 0 || materialList.Count == 0 || !FreeMaterials(account, targetUUID, materialList))
 				return m_proxy.CG_RequestGameUnitEnhanceCancel(remote, m_reply, account == null ? NotLoggedIn : NotOwned);
-			int addExp = 0;
-			foreach (Guid material in materialList)
-				addExp += account.units[FindUnit(account, material)].unitExp + MaterialExp;
-			GameUnitInfo unit = UpdateUnit(account, index, u => { u.unitExp += addExp; return u; });
+			GameUnitInfo target = account.units[index];
+			int addExp = 0, gold = 0, skillUps = 0;
+			foreach (Guid uuid in materialList)
+			{
+				GameUnitInfo material = account.units[FindUnit(account, uuid)];
+				int exp;
+				gold += EnhanceMaterial(target, material, out exp);
+				addExp += exp;
+				if (material.referenceIndex == target.referenceIndex)
+					skillUps++;
+			}
+			if (!Pay(account, PriceType.Gold, gold))
+				return m_proxy.CG_RequestGameUnitEnhanceCancel(remote, m_reply, NotEnoughGold);
+			// each copy raises the first active skill below its DB_skill_active skill_max_lv
+			for (int skill; skillUps > 0 && (skill = Array.FindIndex(new[] { 0, 1 }, i => target.activeSkillLevel[i] < Tables.Int("DB_skill_active", target.referenceIndex + i + 1, 3))) >= 0; skillUps--)
+				target.activeSkillLevel[skill] += 1;
+			GameUnitInfo unit = UpdateUnit(account, index, u => { u.unitExp = Math.Min(u.unitExp + addExp, ExpLimit(u)); return u; });
 			RemoveUnits(account, materialList);
 			GameUnitLevelUpInfo levelUp = new GameUnitLevelUpInfo { unitUUID = targetUUID, resultUnitExp = unit.unitExp };
 			return m_proxy.CG_RequestGameUnitEnhanceOK(remote, m_reply, levelUp, materialList, account.gold, unit.activeSkillLevel[0], unit.activeSkillLevel[1], 1);
 		}
 
+		/// <summary>The target becomes the next rating of its kind for its DB_soul_rating_info soul_evolution_gold, using up materials of its rating.</summary>
 		bool CG_RequestGameUnitEvolve(HostID remote, RmiContext rmiContext, Guid targetUUID, List<Guid> materialList)
 		{
 			Account account = Own(remote);
 			int index = account != null ? FindUnit(account, targetUUID) : -1;
-			if (index < 0 || materialList.Contains(targetUUID) || !OwnsAll(account, materialList))
+			if (index < 0 || materialList.Count == 0 || !FreeMaterials(account, targetUUID, materialList)
+				|| !materialList.TrueForAll(uuid => account.units[FindUnit(account, uuid)].unitRating == account.units[index].unitRating)
+				|| Tables.Row("DB_soul_evolution", account.units[index].referenceIndex + (int)account.units[index].unitRating + 1) == null)
 				return m_proxy.CG_RequestGameUnitEvolveCancel(remote, m_reply, account == null ? NotLoggedIn : NotOwned);
-			GameUnitInfo unit = UpdateUnit(account, index, u => { u.unitRating += 1; u.unitExp = 0; return u; });
+			if (!Pay(account, PriceType.Gold, Tables.Int("DB_soul_rating_info", (int)account.units[index].unitRating + 1, 5)))
+				return m_proxy.CG_RequestGameUnitEvolveCancel(remote, m_reply, NotEnoughGold);
+			GameUnitInfo unit = UpdateUnit(account, index, u => { u.unitRating += 1; return u; });
 			RemoveUnits(account, materialList);
 			return m_proxy.CG_RequestGameUnitEvolveOK(remote, m_reply, unit, materialList, account.gold);
 		}

@@ -23,7 +23,9 @@ namespace UnityPlayer
 			}
 			try
 			{
-				Invoke(words[0].Substring(0, dot), words[0].Substring(dot + 1), words.Skip(1).ToArray());
+				// what a getter gives (`PageX.m_label.get_text`) is shown
+				object result = Invoke(words[0].Substring(0, dot), words[0].Substring(dot + 1), words.Skip(1).ToArray());
+				if (result != null) Console.WriteLine("[UnityPlayer]   = " + result);
 			}
 			catch (Exception e)
 			{

@@ -29,6 +29,47 @@ namespace UnityPlayer
 				page.m_unitEquipmentView = Add<UnitEquipmentView>(page.gameObject, "UnitEquipment");
 			}));
 			Screen("Slotbuy", Panel<PageUnitSlotBuy>("Slotbuy"));
+
+			// enhance: the target and ten material slots, its check, its result with the level marks 10, 20, 60, 120
+			Screen("UnitEnhance", Panel<PageUnitEnhance>("UnitEnhance", page =>
+			{
+				page.m_target = Add<ItemUnitPortrait>(page.gameObject, "Target");
+				page.m_materials = Many<ItemUnitPortrait>(page.gameObject, "Material", 10);
+			}));
+			Screen("UnitEnhanceCheck", Panel<PageUnitEnhanceCheck>("UnitEnhanceCheck", page => page.m_target = Add<ItemUnitPortrait>(page.gameObject, "Target")));
+			Screen("UnitEnhanceConfirm", Panel<PageUnitEnhanceConfirm>("UnitEnhanceConfirm", page =>
+			{
+				page.m_heroLevelEff = Children(page.gameObject, "LevelEffect", 4);
+				page.m_heroLevelLabel = Children(page.gameObject, "LevelLabel", 4);
+				foreach (GameObject label in page.m_heroLevelLabel)
+				{
+					Add<UILabel>(label, "Label_Lv");
+					Add<UILabel>(label, "Label");
+				}
+			}));
+			// evolve: the target, what it becomes and three materials of its rating; the result screen other pages share
+			Screen("UnitEvolution", Panel<PageUnitEvolution>("UnitEvolution", page =>
+			{
+				page.m_target = Add<ItemUnitPortrait>(page.gameObject, "Target");
+				page.m_evolution = Add<ItemUnitPortrait>(page.gameObject, "Evolution");
+				page.m_materials = Many<ItemUnitPortrait>(page.gameObject, "Material", 3);
+			}));
+			Screen("UnitEvolutionCheck", Panel<PageUnitEvolutionCheck>("UnitEvolutionCheck", page =>
+			{
+				page.m_target = Add<ItemUnitPortrait>(page.gameObject, "Target");
+				page.m_evolution = Add<ItemUnitPortrait>(page.gameObject, "Evolution");
+				page.m_screenSwitcher = Add<sgs_ScreenSwitcher>(page.gameObject, "ScreenSwitcher");
+			}));
+			Screen("UnitCreatedConfirm", Panel<PageUnitCreatedConfirm>("UnitCreatedConfirm", page => page.m_ratingTextAni = Many<Animation>(page.gameObject, "RatingText", 6)));
+		}
+
+		/// <summary>count children named name0, name1, ... under parent.</summary>
+		static GameObject[] Children(GameObject parent, string name, int count)
+		{
+			GameObject[] children = new GameObject[count];
+			for (int i = 0; i < count; ++i)
+				children[i] = Child(parent, name + i);
+			return children;
 		}
 
 		/// <summary>count children named name0, name1, ... under parent, each carrying T.</summary>

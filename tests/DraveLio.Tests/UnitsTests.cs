@@ -158,26 +158,72 @@ public class UnitsTests
 		Done();
 	}
 
+	// The rows of the unit list in its current mode.
+	static ItemUnitScreen[] Rows() { return UnityEngine.Object.FindObjectsOfType<ItemUnitScreen>(); }
+
+	static void Select(GameUnitInfo unit) { Rows().Single(row => row.CardData.UUID == unit.uuid.ToString()).SelectItem(); }
+
 	[Fact]
-	public void EnhanceAndEvolveGrowTheUnitAndUseUpTheMaterials()
+	public void EnhanceAndEvolveFromTheUnitInfoUseUpMaterialsForGold()
 	{
-		GameUnitInfo target = default(GameUnitInfo), m1 = default(GameUnitInfo), m2 = default(GameUnitInfo);
-		using var server = LogIn(account => { target = AddUnit(account); m1 = AddUnit(account, 150); m2 = AddUnit(account); });
+		GameUnitInfo target = Server.NewUnit(10010, 1, 1, 1000), copy1 = Server.NewUnit(10010, 1, 1, 19000), copy2 = Server.NewUnit(10010, 1, 1, 19000);
+		GameUnitInfo[] others = { Server.NewUnit(6210), Server.NewUnit(6210), Server.NewUnit(6210) };
+		using var server = EnterLobby(account =>
+		{
+			account.gold = 200 + 2000;
+			account.units.AddRange(new[] { target, copy1, copy2 });
+			account.units.AddRange(others);
+		});
+		Lobby.Instance.OnClickUnitScreen();
+		Frames();
+		PageUnitScreen page = PageUnitScreen.Instance;
+		Select(target);
+		page.m_unitInfoView.OnClickUnitEnhance();
+		Frames();
+		PageUnitEnhance enhance = Util.GetPanelComponent<PageUnitEnhance>("UnitEnhance");
+		// no material: nothing to check
+		enhance.ReadyUnitEnhance();
+		Frames();
+		Assert.False(sgs_PanelManager.IsShowedPanel("UnitEnhanceCheck", "UnitEnhanceCheck"));
 
-		Client.RequestGameUnitEnhance(target.uuid.ToString(), new List<Guid> { m1.uuid });
-		Harness.Settle();
-		CardData card = Card(target);
-		Assert.Equal(250, card.Exp);
-		Assert.Equal(2, card.Level);
-		Assert.False(App.Instance.m_gameUnitList.ContainsKey(m1.uuid.ToString()));
+		// two copies at their level's end: rating 1's soul_enhance_gold_exp each, half their exp, half again for the
+		// element; the exp stops at level 20's and each copy raises the first skill
+		Select(copy1);
+		Select(copy2);
+		Assert.Equal("200", enhance.m_price.text);
+		enhance.ReadyUnitEnhance();
+		Frames();
+		Util.GetPanelComponent<PageUnitEnhanceCheck>("UnitEnhanceCheck").m_startButton.OnClick();
+		Frames();
+		Util.GetPanelComponent<PageUnitEnhanceConfirm>("UnitEnhanceConfirm").OnConfirm();
+		Frames();
+		CardData card = page.SelectedUnit;
+		Assert.Equal(20, card.Level);
+		Assert.Equal(19000, card.Exp);
+		Assert.Equal(3, card.GetActiveSkillLevel(0));
+		Assert.Equal("Lv.20", page.m_unitInfoView.m_level.text);
+		Assert.Equal(2000, App.Instance.m_userData.Gold);
+		Assert.Equal(4, App.Instance.m_gameUnitList.Count);
 
-		Client.RequestGameUnitEvolve(target.uuid.ToString(), new List<Guid> { m2.uuid });
-		Harness.Settle();
-		Assert.Same(card, Card(target));
+		// three materials of its rating for rating 2's soul_evolution_gold
+		page.m_unitInfoView.OnClickUnitEvolution();
+		Frames();
+		PageUnitEvolution evolution = Util.GetPanelComponent<PageUnitEvolution>("UnitEvolution");
+		foreach (GameUnitInfo other in others)
+			Select(other);
+		evolution.ReadyUnitEvolution();
+		Frames();
+		Util.GetPanelComponent<PageUnitEvolutionCheck>("UnitEvolutionCheck").m_startButton.OnClick();
+		Frames();
+		Util.GetPanelComponent<PageUnitCreatedConfirm>("UnitCreatedConfirm").OnConfirm();
+		Frames();
+		Assert.Same(card, page.SelectedUnit);
 		Assert.Equal(2, card.EvolutionRating);
-		Assert.Equal(30, card.LimitLevel);
-		Assert.Equal(400f, card.GetDefaultStat(CardData.Status.Attack));
-		Assert.Single(App.Instance.m_gameUnitList);
+		Assert.Equal("30", page.m_unitInfoView.m_maxLevel.text);
+		Assert.Equal(0, App.Instance.m_userData.Gold);
+		GameUnitInfo evolved = Assert.Single(Own(server).units);
+		Assert.Equal((RatingLevel)2, evolved.unitRating);
+		Assert.Equal(0, Own(server).gold);
 		Done();
 	}
 
