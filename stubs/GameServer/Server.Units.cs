@@ -6,6 +6,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Text.Json;
 using Nettention.Proud;
@@ -195,7 +196,7 @@ namespace GameServer
 		{
 			int gold = Tables.Int("DB_soul_rating_info", (int)material.unitRating, 3);
 			exp = gold;
-			if (Tables.Int("DB_soul_base", material.referenceIndex, 9) / 10 % 10 > 0)
+			if ((Avail(Tables.Int("DB_soul_base", material.referenceIndex, 9)) & 2) != 0)
 				exp *= 5;
 			exp += material.unitExp / 2;
 			foreach (int evolution in new[] { material.referenceIndex + (int)material.unitRating, material.inheritedSoulEvoIutionID_1, material.inheritedSoulEvoIutionID_2 })
@@ -204,6 +205,15 @@ namespace GameServer
 			if (Tables.Int("DB_soul_base", target.referenceIndex, 0) == Tables.Int("DB_soul_base", material.referenceIndex, 0))
 				exp += exp / 2;
 			return gold;
+		}
+
+		/// <summary>DB_soul_base's avail as the client's CardData.CalculateAvail reads it: decimal digit i shifted left by i.</summary>
+		static int Avail(int avail)
+		{
+			int calc = 0;
+			for (int i = 0; avail > 0; ++i, avail /= 10)
+				calc |= avail % 10 << i;
+			return calc;
 		}
 
 		/// <summary>The materials are other units the account owns, none of them locked.</summary>
@@ -326,14 +336,32 @@ namespace GameServer
 			return m_proxy.CG_RequestGameUnitEvolveOK(remote, m_reply, unit, materialList, account.gold);
 		}
 
+		/// <summary>
+		/// A unit of the promotion's level (60, then 120) is promoted for its DB_soul_promotion_material items and its start
+		/// rating's DB_soul_rating_info arcane stones; the reply tells what is left of each item.
+		/// </summary>
 		bool CG_RequestGameUnitPromote(HostID remote, RmiContext rmiContext, Guid targetUUID, PacketSpecialtyType specialtyType, int specialtyValue)
 		{
 			Account account = Own(remote);
 			int index = account != null ? FindUnit(account, targetUUID) : -1;
 			if (index < 0)
 				return m_proxy.CG_RequestGameUnitPromoteCancel(remote, m_reply, account == null ? NotLoggedIn : NotOwned);
-			GameUnitInfo unit = UpdateUnit(account, index, u => { u.unitPromotion += 1; return u; });
+			GameUnitInfo target = account.units[index];
+			int promotion = (int)target.unitPromotion, promotionID = target.referenceIndex + promotion;
 			SoulPromotionResultData result = new SoulPromotionResultData { materialItemID = new int[4], itemCount = new int[4] };
+			for (int i = 0; i < 4; ++i)
+				result.materialItemID[i] = Tables.Int("DB_soul_promotion_material", promotionID, i * 2);
+			int stones = Tables.Int("DB_soul_rating_info", Tables.Int("DB_soul_base", target.referenceIndex, 4), promotion == 2 ? 8 : 7);
+			if (promotion >= 3 || UnitLevel(target) < (promotion == 2 ? 120 : 60) || Tables.Row("DB_soul_promotion", promotionID + 1) == null
+				|| Enumerable.Range(0, 4).Any(i => result.materialItemID[i] > 0 && ItemCount(account, result.materialItemID[i]) < Tables.Int("DB_soul_promotion_material", promotionID, i * 2 + 1)))
+				return m_proxy.CG_RequestGameUnitPromoteCancel(remote, m_reply, NotOwned);
+			if (account.multiPiece < stones)
+				return m_proxy.CG_RequestGameUnitPromoteCancel(remote, m_reply, NotEnoughMoney);
+			account.multiPiece -= stones;
+			for (int i = 0; i < 4; ++i)
+				if (result.materialItemID[i] > 0)
+					result.itemCount[i] = SetItemCount(account, result.materialItemID[i], ItemCount(account, result.materialItemID[i]) - Tables.Int("DB_soul_promotion_material", promotionID, i * 2 + 1));
+			GameUnitInfo unit = UpdateUnit(account, index, u => { u.unitPromotion += 1; return u; });
 			return m_proxy.CG_RequestGameUnitPromoteOK(remote, m_reply, unit, account.gold, account.multiPiece, result);
 		}
 

@@ -60,6 +60,14 @@ namespace UnityPlayer
 				page.m_evolution = Add<ItemUnitPortrait>(page.gameObject, "Evolution");
 				page.m_screenSwitcher = Add<sgs_ScreenSwitcher>(page.gameObject, "ScreenSwitcher");
 			}));
+			// promote: its check and result
+			Screen("UnitPromotionCheck", Panel<PageUnitPromotionCheck>("UnitPromotionCheck", page =>
+			{
+				page.m_target = Add<ItemUnitPortrait>(page.gameObject, "Target");
+				page.m_promotion = Add<ItemUnitPortrait>(page.gameObject, "Promotion");
+				page.m_screenSwitcher = Add<sgs_ScreenSwitcher>(page.gameObject, "ScreenSwitcher");
+			}));
+			Screen("UnitPromotionConfirm", Panel<PageUnitPromotionConfirm>("UnitPromotionConfirm"));
 			Screen("UnitCreatedConfirm", Panel<PageUnitCreatedConfirm>("UnitCreatedConfirm", page => page.m_ratingTextAni = Many<Animation>(page.gameObject, "RatingText", 6)));
 		}
 

@@ -227,20 +227,52 @@ public class UnitsTests
 		Done();
 	}
 
-	[Fact]
-	public void PromoteRaisesThePromotionAndItsGrowth()
-	{
-		GameUnitInfo target = default(GameUnitInfo);
-		using var server = LogIn(account => { target = Server.NewUnit(10010, 1, 1, 300); account.units.Add(target); account.multiPiece = 7; });
-		Client.RequestGameUnitPromote(target.uuid.ToString());
-		Harness.Settle();
+	static GameItemInfo Item(int id, int count) { return new GameItemInfo { uuid = Guid.NewGuid(), referenceIndex = id, itemType = ItemType.Item, itemCount = count }; }
 
-		CardData card = Card(target);
+	[Fact]
+	public void PromotionFromTheUnitScreenUsesItsMaterialsAndArcaneStones()
+	{
+		// rating 5 at level 59 and at level 60, the first promotion's level
+		GameUnitInfo short1 = Server.NewUnit(10010, 5, 1, 171100), target = Server.NewUnit(10010, 5, 1, 177000);
+		using var server = EnterLobby(account =>
+		{
+			account.multiPiece = 7;
+			account.units.Add(short1);
+			account.units.Add(target);
+			account.items.Add(Item(301, 4));
+			account.items.Add(Item(302, 1));
+		});
+		Lobby.Instance.OnClickUnitScreen();
+		Frames();
+		PageUnitScreen page = PageUnitScreen.Instance;
+		Select(short1);
+		page.OnClickUnitPromotionView();
+		UnitPromotionView view = page.m_unitPromotionView;
+		view.ReadyUnitPromotion();
+		Frames();
+		Assert.False(sgs_PanelManager.IsShowedPanel("UnitPromotionCheck", "UnitPromotionCheck"));
+
+		// 10011's DB_soul_promotion_material (302 once, 301 three times) and start rating 1's five stones
+		Select(target);
+		Assert.Equal("1/1", view.m_materials[0].m_count.text);
+		Assert.Equal("4/3", view.m_materials[1].m_count.text);
+		Assert.Equal("5", view.m_price.text);
+		view.ReadyUnitPromotion();
+		Frames();
+		Util.GetPanelComponent<PageUnitPromotionCheck>("UnitPromotionCheck").m_startButton.OnClick();
+		Frames();
+		Util.GetPanelComponent<PageUnitPromotionConfirm>("UnitPromotionConfirm").OnClickConfirm();
+		Frames();
+		CardData card = page.SelectedUnit;
+		Assert.Equal(target.uuid.ToString(), card.UUID);
 		Assert.Equal(2, card.PromotionRating);
 		Assert.Equal(10012, card.PromotionID);
-		// level 3: two levels of the promotion's attack growth on the evolution's base
-		Assert.Equal(15 * 2 + 300f, card.GetDefaultStat(CardData.Status.Attack));
-		Assert.Equal(7, App.Instance.m_userData.ArcaneStone);
+		Assert.Equal(2, App.Instance.m_userData.ArcaneStone);
+		Assert.Equal(1, App.Instance.GetItemData(301).ItemCount);
+		Assert.Null(App.Instance.GetItemData(302));
+		Account account = Own(server);
+		Assert.Equal((PromotionLevel)2, account.units.Single(u => u.uuid == target.uuid).unitPromotion);
+		Assert.Equal(new[] { 301 }, account.items.Select(i => i.referenceIndex));
 		Done();
 	}
 
