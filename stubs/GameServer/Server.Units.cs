@@ -378,21 +378,33 @@ namespace GameServer
 			return m_proxy.CG_RequestGameUnitCombineOK(remote, m_reply, unit, materialUUID1, materialUUID2, account.gold);
 		}
 
-		/// <summary>The material's evolution (base + rating) fills the base unit's first free inherited passive slot.</summary>
+		/// <summary>
+		/// A material of the base unit's job gives its evolution (base + rating) to the base unit's first free passive slot that
+		/// its promotion opens (the second from promotion 2, the third at 3), for the material rating's DB_soul_rating_info
+		/// soul_skillcombine_gold.
+		/// </summary>
 		bool CG_RequestGameUnitPassiveSkillMerge(HostID remote, RmiContext rmiContext, Guid baseUnitUUID, Guid materialUnitUUID)
 		{
 			Account account = Own(remote);
 			int index = account != null ? FindUnit(account, baseUnitUUID) : -1;
-			int material = account != null ? FindUnit(account, materialUnitUUID) : -1;
-			if (index < 0 || material < 0 || index == material)
+			List<Guid> materials = new List<Guid> { materialUnitUUID };
+			if (index < 0 || !FreeMaterials(account, baseUnitUUID, materials))
 				return m_proxy.CG_RequestGameUnitPassiveSkillMergeCancel(remote, m_reply, account == null ? NotLoggedIn : NotOwned);
-			short evolution = (short)(account.units[material].referenceIndex + (int)account.units[material].unitRating);
+			GameUnitInfo target = account.units[index], material = account.units[FindUnit(account, materialUnitUUID)];
+			int promotion = (int)target.unitPromotion;
+			bool second = target.inheritedSoulEvoIutionID_1 <= 0;
+			if (promotion < (second ? 2 : 3) || target.inheritedSoulEvoIutionID_2 > 0
+				|| Tables.Int("DB_soul_base", target.referenceIndex, 1) != Tables.Int("DB_soul_base", material.referenceIndex, 1))
+				return m_proxy.CG_RequestGameUnitPassiveSkillMergeCancel(remote, m_reply, NotOwned);
+			if (!Pay(account, PriceType.Gold, Tables.Int("DB_soul_rating_info", (int)material.unitRating, 6)))
+				return m_proxy.CG_RequestGameUnitPassiveSkillMergeCancel(remote, m_reply, NotEnoughGold);
+			short evolution = (short)(material.referenceIndex + (int)material.unitRating);
 			GameUnitInfo unit = UpdateUnit(account, index, u =>
 			{
-				if (u.inheritedSoulEvoIutionID_1 <= 0) u.inheritedSoulEvoIutionID_1 = evolution; else u.inheritedSoulEvoIutionID_2 = evolution;
+				if (second) u.inheritedSoulEvoIutionID_1 = evolution; else u.inheritedSoulEvoIutionID_2 = evolution;
 				return u;
 			});
-			account.units.RemoveAt(material);
+			RemoveUnits(account, materials);
 			return m_proxy.CG_RequestGameUnitPassiveSkillMergeOK(remote, m_reply, baseUnitUUID, materialUnitUUID, unit.inheritedSoulEvoIutionID_1, unit.inheritedSoulEvoIutionID_2, account.gold);
 		}
 

@@ -68,7 +68,20 @@ namespace UnityPlayer
 				page.m_screenSwitcher = Add<sgs_ScreenSwitcher>(page.gameObject, "ScreenSwitcher");
 			}));
 			Screen("UnitPromotionConfirm", Panel<PageUnitPromotionConfirm>("UnitPromotionConfirm"));
+			// passive skills: the merge with its check, the merge's clip and its result; the reset
+			Screen("SkillCombine", Panel<PageUnitSkillCombine>("SkillCombine", page => Portraits(page.gameObject, out page.m_target, out page.m_material)));
+			Screen("SkillCombineCheck", Panel<PageUnitFuntionCheck>("SkillCombineCheck", page => Portraits(page.gameObject, out page.m_target, out page.m_material)));
+			Screen("UnitFunctionAni", Panel<PageUnitFuntionAni>("UnitFunctionAni", page => Portraits(page.gameObject, out page.m_target, out page.m_material)));
+			Screen("SkillCombineConfirm", Panel<PageUnitSkillCombineConfirm>("SkillCombineConfirm"));
+			Screen("SkillReset", Panel<PageUnitSkillReset>("SkillReset"));
 			Screen("UnitCreatedConfirm", Panel<PageUnitCreatedConfirm>("UnitCreatedConfirm", page => page.m_ratingTextAni = Many<Animation>(page.gameObject, "RatingText", 6)));
+		}
+
+		/// <summary>A page's target and material portraits.</summary>
+		static void Portraits(GameObject page, out ItemUnitPortrait target, out ItemUnitPortrait material)
+		{
+			target = Add<ItemUnitPortrait>(page, "Target");
+			material = Add<ItemUnitPortrait>(page, "Material");
 		}
 
 		/// <summary>count children named name0, name1, ... under parent.</summary>

@@ -277,22 +277,58 @@ public class UnitsTests
 	}
 
 	[Fact]
-	public void PassiveSkillMergeAndResetFillAndEmptyASlot()
+	public void PassiveSkillMergeAndResetFromTheUnitInfo()
 	{
-		GameUnitInfo target = default(GameUnitInfo), material = default(GameUnitInfo);
-		using var server = LogIn(account => { target = AddUnit(account); material = AddUnit(account); account.jewel = 60; });
+		// promotion 2 opens the second passive slot; a rating 2 material of the same job
+		GameUnitInfo target = Server.NewUnit(10010, 1, 2, 1000), material = Server.NewUnit(6210, 2, 1, 0);
+		using var server = EnterLobby(account =>
+		{
+			account.gold = 1000;
+			account.jewel = 50;
+			account.units.Add(target);
+			account.units.Add(material);
+		});
+		Lobby.Instance.OnClickUnitScreen();
+		Frames();
+		PageUnitScreen page = PageUnitScreen.Instance;
+		UnitInfomationView info = page.m_unitInfoView;
+		Assert.True(info.m_skillCombineButton2.activeSelf);
+		info.OnClickSkillCombine();
+		Frames();
+		PageUnitSkillCombine combine = Util.GetPanelComponent<PageUnitSkillCombine>("SkillCombine");
+		// no material: the OK dialog says so
+		combine.ReadyUnitSkillCombine();
+		Dialog("Report").OnOK();
+		Assert.False(sgs_PanelManager.IsShowedPanel("SkillCombineCheck", "SkillCombineCheck"));
 
-		Client.RequestGameUnitPassiveSkillMerge(target.uuid.ToString(), material.uuid.ToString());
-		Harness.Settle();
-		CardData card = Card(target);
-		Assert.Equal(101, card.PassiveSkillID2);
-		Assert.Equal(1, card.PassiveSkillLevel2);
-		Assert.False(App.Instance.m_gameUnitList.ContainsKey(material.uuid.ToString()));
+		// rating 2's soul_skillcombine_gold; the clip's end leads to the result
+		Select(material);
+		Assert.Equal("1,000", combine.m_price.text);
+		combine.ReadyUnitSkillCombine();
+		Frames();
+		Util.GetPanelComponent<PageUnitFuntionCheck>("SkillCombineCheck").m_startButton.OnClick();
+		Frames();
+		Util.GetPanelComponent<PageUnitFuntionAni>("UnitFunctionAni").EndAnimation();
+		Frames();
+		Util.GetPanelComponent<PageUnitSkillCombineConfirm>("SkillCombineConfirm").OnConfirm();
+		Frames();
+		CardData card = page.SelectedUnit;
+		Assert.Equal(102, card.PassiveSkillID2);
+		Assert.Equal("Lv.2", info.m_passiveSkillLevel2.text);
+		Assert.Equal(0, App.Instance.m_userData.Gold);
+		Assert.Equal(new[] { card.UUID }, App.Instance.m_gameUnitList.Keys);
+		Assert.Equal(6212, Own(server).units.Single().inheritedSoulEvoIutionID_1);
 
-		Client.RequestGameUnitPassiveSkillReset(target.uuid.ToString(), Soul_PassiveSkill_Pos.PASSIVESKILL_POS2);
-		Harness.Settle();
+		// the reset of the skill shown, for the 50 jewels the page asks
+		info.OnClickPassiveSkill2();
+		info.OnClickSkillReset();
+		Frames();
+		Util.GetPanelComponent<PageUnitSkillReset>("SkillReset").OnClickReset();
+		Frames();
 		Assert.Equal(0, card.PassiveSkillID2);
-		Assert.Equal(60 - Server.SkillResetJewel, App.Instance.m_userData.Jewel);
+		Assert.False(sgs_PanelManager.IsShowedPanel("SkillReset", "SkillReset"));
+		Assert.Equal(0, App.Instance.m_userData.Jewel);
+		Assert.Equal(0, Own(server).units.Single().inheritedSoulEvoIutionID_1);
 		Done();
 	}
 
