@@ -486,22 +486,22 @@ namespace GameServer
 			return m_proxy.CG_RequestSoulCombineStartOK(remote, m_reply, unit, materialList, account.gold);
 		}
 
-		/// <summary>Each food eaten gives MaterialExp; the reply lists what is left of each food.</summary>
+		/// <summary>Each food eaten gives its DB_item_base result_val in exp (up to the unit's last level); the reply lists what is left of each food.</summary>
 		bool CG_RequestFoodEating(HostID remote, RmiContext rmiContext, Guid targetUnitUUID, List<FoodEatingInfo> eatingList, PacketSpecialtyType specialtyType, int specialtyValue)
 		{
 			Account account = Own(remote);
 			int index = account != null ? FindUnit(account, targetUnitUUID) : -1;
-			if (index < 0 || eatingList.Exists(f => f.eatingCount <= 0 || ItemCount(account, f.foodItemID) < f.eatingCount))
+			if (index < 0 || eatingList.Count == 0 || eatingList.Exists(f => f.eatingCount <= 0 || ItemCount(account, f.foodItemID) < f.eatingCount))
 				return m_proxy.CG_RequestFoodEatingCancel(remote, m_reply, account == null ? NotLoggedIn : NotOwned);
 			List<GameItemInfo> left = new List<GameItemInfo>();
 			int addExp = 0;
 			foreach (FoodEatingInfo food in eatingList)
 			{
-				addExp += food.eatingCount * MaterialExp;
+				addExp += food.eatingCount * Tables.Int("DB_item_base", food.foodItemID, 4);
 				int count = SetItemCount(account, food.foodItemID, ItemCount(account, food.foodItemID) - food.eatingCount);
 				left.Add(new GameItemInfo { referenceIndex = food.foodItemID, itemType = ItemType.Item, itemCount = count });
 			}
-			GameUnitInfo unit = UpdateUnit(account, index, u => { u.unitExp += addExp; return u; });
+			GameUnitInfo unit = UpdateUnit(account, index, u => { u.unitExp = Math.Min(u.unitExp + addExp, ExpLimit(u)); return u; });
 			return m_proxy.CG_RequestFoodEatingOK(remote, m_reply, new GameUnitLevelUpInfo { unitUUID = targetUnitUUID, resultUnitExp = unit.unitExp }, left);
 		}
 		#endregion

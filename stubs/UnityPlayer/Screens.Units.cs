@@ -47,6 +47,12 @@ namespace UnityPlayer
 					Add<UILabel>(label, "Label");
 				}
 			}));
+			// food: the target and a row for each food
+			Screen("UnitEnhanceFood", Panel<PageUnitEnhanceFood>("UnitEnhanceFood", page =>
+			{
+				page.m_target = Add<ItemUnitPortrait>(page.gameObject, "Target");
+				page.m_gridManager = Grid<ItemUnitEnhanceFood>(page.gameObject, "Grid");
+			}));
 			// evolve: the target, what it becomes and three materials of its rating; the result screen other pages share
 			Screen("UnitEvolution", Panel<PageUnitEvolution>("UnitEvolution", page =>
 			{

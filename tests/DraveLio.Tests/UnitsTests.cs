@@ -333,20 +333,42 @@ public class UnitsTests
 	}
 
 	[Fact]
-	public void EatingFoodGivesExpAndUsesTheFood()
+	public void FoodFromTheUnitInfoGivesItsExp()
 	{
-		GameUnitInfo target = default(GameUnitInfo);
-		using var server = LogIn(account =>
+		using var server = EnterLobby(account =>
 		{
-			target = AddUnit(account);
-			account.items.Add(new GameItemInfo { uuid = Guid.NewGuid(), referenceIndex = 301, itemType = ItemType.Item, itemCount = 3 });
+			account.units.Add(Server.NewUnit(10010, 1, 1, 1000));
+			account.items.Add(Item(500, 1));
+			account.items.Add(Item(502, 2));
 		});
-		App.Instance.SetItemCount(301, 3);
+		Lobby.Instance.OnClickUnitScreen();
+		Frames();
+		PageUnitScreen page = PageUnitScreen.Instance;
+		page.m_unitInfoView.OnClickEnhanceFood();
+		Frames();
+		PageUnitEnhanceFood food = Util.GetPanelComponent<PageUnitEnhanceFood>("UnitEnhanceFood");
+		// nothing picked: nothing is eaten
+		food.OnClickEnhanceFood();
+		Frames();
+		Assert.Equal(1000, Own(server).units.Single().unitExp);
 
-		Client.RequestFoodEating(target.uuid.ToString(), new List<FoodEatingInfo> { new FoodEatingInfo { foodItemID = 301, eatingCount = 2 } });
-		Harness.Settle();
-		Assert.Equal(200, Card(target).Exp);
-		Assert.Equal(1, App.Instance.GetItemData(301).ItemCount);
+		// one 500 (the second press finds no more) and one 502: DB_item_base's 100 and 1,000 exp
+		ItemUnitEnhanceFood[] rows = UnityEngine.Object.FindObjectsOfType<ItemUnitEnhanceFood>();
+		Assert.Equal(new[] { 500, 501, 502, 503, 504, 505 }, rows.Select(row => row.ItemInfoID).OrderBy(id => id));
+		ItemUnitEnhanceFood small = rows.Single(row => row.ItemInfoID == 500), big = rows.Single(row => row.ItemInfoID == 502);
+		small.OnClickIncreaseItemCount();
+		small.OnClickIncreaseItemCount();
+		big.OnClickIncreaseItemCount();
+		Assert.Equal(1, small.ItemUseCount);
+		food.OnClickEnhanceFood();
+		Frames();
+		Util.GetPanelComponent<PageUnitEnhanceConfirm>("UnitEnhanceConfirm").OnConfirm();
+		Frames();
+		Assert.Equal(2100, page.SelectedUnit.Exp);
+		Assert.Equal("Lv.7", page.m_unitInfoView.m_level.text);
+		Assert.Null(App.Instance.GetItemData(500));
+		Assert.Equal(1, App.Instance.GetItemData(502).ItemCount);
+		Assert.Equal(2100, Own(server).units.Single().unitExp);
 		Done();
 	}
 
