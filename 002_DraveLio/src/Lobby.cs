@@ -453,6 +453,7 @@ public class Lobby : UIBasePage
         PacketManager.Instance.gameClient.RequestOwnGameUnitList();
         PacketManager.Instance.gameClient.RequestOwnEquipmentList();
         PacketManager.Instance.gameClient.RequestOwnGameItemList();
+        PacketManager.Instance.gameClient.RequestOwnHeroList();
         PacketManager.Instance.gameClient.RequestOwnStoryStageList();
         PacketManager.Instance.gameClient.RequestFacebookPostingInfo();
 

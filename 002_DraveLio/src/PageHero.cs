@@ -161,7 +161,7 @@ public class PageHero : UIBasePage
                 
                 for (int j = 0; j < 5; j++)
                 {
-                    string desc = Util.GetHeroBuffText(baseID, Util.GetEnumType<DF.DB_hero>("buff_id" + (j + 1).ToString()), Util.GetEnumType<DF.DB_hero>("buff_val_" + (j + 1).ToString()));
+                    string desc = Util.GetHeroBuffText(baseID, Util.GetEnumType<DF.DB_hero>("buff_id" + (j + 1).ToString(), false), Util.GetEnumType<DF.DB_hero>("buff_val_" + (j + 1).ToString(), false));
 
                     if (desc != null)
                     {                        
@@ -571,7 +571,7 @@ public class PageHero : UIBasePage
         {
             m_cleardAwakeningSlots[j].gameObject.SetActive(true);
             
-            string desc = Util.GetHeroBuffText(baseID, Util.GetEnumType<DF.DB_hero>("buff_id" + (j + 1).ToString()), Util.GetEnumType<DF.DB_hero>("buff_val_" + (j + 1).ToString()));
+            string desc = Util.GetHeroBuffText(baseID, Util.GetEnumType<DF.DB_hero>("buff_id" + (j + 1).ToString(), false), Util.GetEnumType<DF.DB_hero>("buff_val_" + (j + 1).ToString(), false));
 
             if (desc != null)
             {

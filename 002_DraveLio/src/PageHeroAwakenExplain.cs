@@ -51,7 +51,7 @@ public class PageHeroAwakenExplain : UIBasePage
 			{
 				m_cleardAwakeningSlots[j].gameObject.SetActive(true);
 				
-				string desc = Util.GetHeroBuffText(heroData.HeroBaseID, Util.GetEnumType<DF.DB_hero>("buff_id" + (j + 1).ToString()), Util.GetEnumType<DF.DB_hero>("buff_val_" + (j + 1).ToString()));
+				string desc = Util.GetHeroBuffText(heroData.HeroBaseID, Util.GetEnumType<DF.DB_hero>("buff_id" + (j + 1).ToString(), false), Util.GetEnumType<DF.DB_hero>("buff_val_" + (j + 1).ToString(), false));
 
 				if (desc != null)
 				{

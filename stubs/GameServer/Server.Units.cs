@@ -216,6 +216,22 @@ namespace GameServer
 			return calc;
 		}
 
+		/// <summary>A hero unit (a DB_hero row) joins the account's heroes (five closed awakening slots) or raises its highest promotion.</summary>
+		static void GainHero(Account account, GameUnitInfo unit)
+		{
+			if (Tables.Row("DB_hero", unit.referenceIndex) == null)
+				return;
+			int index = account.heroes.FindIndex(h => h.heroRepIndex == unit.referenceIndex);
+			if (index < 0)
+				account.heroes.Add(new HeroInfo { heroRepIndex = unit.referenceIndex, highestSoulPromotion = unit.unitPromotion, slotStatusList = new List<bool>(new bool[5]) });
+			else if (account.heroes[index].highestSoulPromotion < unit.unitPromotion)
+			{
+				HeroInfo hero = account.heroes[index];
+				hero.highestSoulPromotion = unit.unitPromotion;
+				account.heroes[index] = hero;
+			}
+		}
+
 		/// <summary>The materials are other units the account owns, none of them locked.</summary>
 		static bool FreeMaterials(Account account, Guid target, List<Guid> materials)
 		{
@@ -362,6 +378,7 @@ namespace GameServer
 				if (result.materialItemID[i] > 0)
 					result.itemCount[i] = SetItemCount(account, result.materialItemID[i], ItemCount(account, result.materialItemID[i]) - Tables.Int("DB_soul_promotion_material", promotionID, i * 2 + 1));
 			GameUnitInfo unit = UpdateUnit(account, index, u => { u.unitPromotion += 1; return u; });
+			GainHero(account, unit);
 			return m_proxy.CG_RequestGameUnitPromoteOK(remote, m_reply, unit, account.gold, account.multiPiece, result);
 		}
 
@@ -475,14 +492,35 @@ namespace GameServer
 			return m_proxy.CG_BuyGameUnitSlotOK(remote, m_reply, prev, account.unitLimit, account.jewel);
 		}
 
+		/// <summary>
+		/// The hero of a DB_material row (its promotion id) is made from units meeting each of the row's base, rating, promotion and
+		/// level, for the row's price; a hero the account had not owned joins its hero list.
+		/// </summary>
 		bool CG_RequestSoulCombineStart(HostID remote, RmiContext rmiContext, int baseid, List<Guid> materialList)
 		{
 			Account account = Own(remote);
-			if (account == null || baseid <= 0 || !OwnsAll(account, materialList))
+			string[] row = Tables.Row("DB_material", baseid);
+			if (account == null || row == null || !FreeMaterials(account, Guid.Empty, materialList) || materialList.Distinct().Count() != materialList.Count)
 				return m_proxy.CG_RequestSoulCombineStartCancel(remote, m_reply, account == null ? NotLoggedIn : NotOwned);
+			for (int slot = 0; slot < 4; ++slot)
+			{
+				int need = Tables.Int(row, 2 + slot * 4);
+				if (need <= 0 && slot < materialList.Count || need > 0 && slot >= materialList.Count)
+					return m_proxy.CG_RequestSoulCombineStartCancel(remote, m_reply, NotOwned);
+				GameUnitInfo material = need > 0 ? account.units[FindUnit(account, materialList[slot])] : default(GameUnitInfo);
+				if (need > 0 && (material.referenceIndex != need || (int)material.unitRating < Tables.Int(row, 3 + slot * 4)
+					|| (int)material.unitPromotion < Tables.Int(row, 4 + slot * 4) || UnitLevel(material) < Tables.Int(row, 5 + slot * 4)))
+					return m_proxy.CG_RequestSoulCombineStartCancel(remote, m_reply, NotOwned);
+			}
+			PriceType priceType;
+			Enum.TryParse(Tables.Cell(row, 0), true, out priceType);
+			if (!Pay(account, priceType, Tables.Int(row, 1)))
+				return m_proxy.CG_RequestSoulCombineStartCancel(remote, m_reply, NotEnoughGold);
 			RemoveUnits(account, materialList);
-			GameUnitInfo unit = NewUnit(baseid, 1);
+			int hero = baseid / 10 * 10;
+			GameUnitInfo unit = NewUnit(hero, Tables.Int("DB_soul_base", hero, 4), baseid % 10);
 			account.units.Add(unit);
+			GainHero(account, unit);
 			return m_proxy.CG_RequestSoulCombineStartOK(remote, m_reply, unit, materialList, account.gold);
 		}
 

@@ -80,7 +80,44 @@ namespace UnityPlayer
 			Screen("UnitFunctionAni", Panel<PageUnitFuntionAni>("UnitFunctionAni", page => Portraits(page.gameObject, out page.m_target, out page.m_material)));
 			Screen("SkillCombineConfirm", Panel<PageUnitSkillCombineConfirm>("SkillCombineConfirm"));
 			Screen("SkillReset", Panel<PageUnitSkillReset>("SkillReset"));
+			// heroes: the hero screen and its hero list
+			Screen("Hero", Panel<PageHero>("Hero", Hero));
+			Screen("HeroChange", Panel<PageHeroChange>("HeroChange", page =>
+			{
+				page.m_gridPanel = Child(page.gameObject, "GridPanel");
+				Grid<ItemHero>(page.m_gridPanel, "Grid");
+			}));
 			Screen("UnitCreatedConfirm", Panel<PageUnitCreatedConfirm>("UnitCreatedConfirm", page => page.m_ratingTextAni = Many<Animation>(page.gameObject, "RatingText", 6)));
+		}
+
+		/// <summary>
+		/// The hero screen: the hero's awakening slots and its ability, quest, main quest and training views, and the hero combine
+		/// view (HeroMixView, whose tab button calls its Initialize) with its hero, material and recipe grids.
+		/// </summary>
+		static void Hero(PageHero page)
+		{
+			GameObject go = page.gameObject;
+			page.m_awakeningBackgrounds = Children(go, "AwakeningBackground", 5);
+			page.m_awakeningAnimations = Children(go, "AwakeningAnimation", 5);
+			foreach (GameObject animation in page.m_awakeningAnimations)
+				animation.AddComponent<Animation>();
+			page.m_awakeningActived = Children(go, "AwakeningActived", 5);
+			page.m_tranningClear = Children(go, "TrainingClear", 3);
+			page.m_abilityExplainList = Many<UILabel>(go, "AbilityExplain", 5);
+			page.m_cleardAwakeningSlots = Many<UISprite>(go, "AwakeningSlot", 5);
+			page.m_heroQuestView = Add<HeroQuestView>(go, "HeroQuest");
+			page.m_heroQuestView.m_gridPanel = Child(page.m_heroQuestView.gameObject, "GridPanel");
+			Grid<ItemQuestBoard>(page.m_heroQuestView.m_gridPanel, "Grid");
+			page.m_mainQuestView = Add<MainQuestView>(go, "MainQuest");
+			page.m_mainQuestView.m_gridPanel = Child(page.m_mainQuestView.gameObject, "GridPanel");
+			Grid<ItemQuestBoard>(page.m_mainQuestView.m_gridPanel, "Grid");
+
+			HeroMixView mix = Add<HeroMixView>(go, "HeroMix");
+			mix.m_heroSelectPanel = Child(mix.gameObject, "HeroSelectPanel");
+			Grid<ItemMixUnitRenderer>(mix.m_heroSelectPanel, "Grid", mix.gameObject, row => row.gameObject.AddComponent<UIToggle>()).m_callback_name = "SetClickMixUnit";
+			mix.m_materialSelectPanel = Child(mix.gameObject, "MaterialSelectPanel");
+			Grid<ItemMixUnitRenderer>(mix.m_materialSelectPanel, "Grid", mix.gameObject).m_callback_name = "SetClickMixUnitMaterial";
+			mix.m_mixMaterialSelectPanel = Grid<ItemMixUnitRenderer>(mix.gameObject, "MixMaterialSelectPanel", mix.gameObject).gameObject;
 		}
 
 		/// <summary>A page's target and material portraits.</summary>

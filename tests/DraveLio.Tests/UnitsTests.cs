@@ -372,41 +372,61 @@ public class UnitsTests
 		Done();
 	}
 
-	[Fact]
-	public void HeroesListChangeAndCombine()
-	{
-		GameUnitInfo m1 = default(GameUnitInfo), m2 = default(GameUnitInfo);
-		using var server = LogIn(account =>
-		{
-			m1 = AddUnit(account);
-			m2 = AddUnit(account);
-			account.heroes.Add(new HeroInfo { heroRepIndex = 10010, highestSoulPromotion = (PromotionLevel)1, slotStatusList = new List<bool> { true, false } });
-			account.heroes.Add(new HeroInfo { heroRepIndex = 10020, highestSoulPromotion = (PromotionLevel)2, slotStatusList = new List<bool>() });
-			account.currentHero = 10010;
-		});
-		Client.RequestOwnHeroList();
-		Harness.Settle();
-		Assert.Equal(2, App.Instance.m_heroInfoList.Count);
-		Assert.Equal(10010, App.Instance.m_equippedHero.HeroBaseID);
+	static HeroInfo Hero(int heroRepIndex) { return new HeroInfo { heroRepIndex = heroRepIndex, highestSoulPromotion = (PromotionLevel)1, slotStatusList = new List<bool>(new bool[5]) }; }
 
-		// the hero list page with 10020 picked over the equipped 10010
-		new GameObject("Main Camera").AddComponent<Camera>().tag = "MainCamera";
-		GameObject heroScreen = new GameObject("Hero");
-		heroScreen.SetActive(false);
-		PageHero page = heroScreen.AddComponent<PageHero>();
-		page.m_heroQuestView = new GameObject("HeroQuest").AddComponent<HeroQuestView>();
-		page.m_mainQuestView = new GameObject("MainQuest").AddComponent<MainQuestView>();
-		heroScreen.SetActive(true);
-		typeof(PageHero).GetField("m_prevHeroBaseID", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(page, 10010);
-		typeof(PageHero).GetField("m_curHeroBaseID", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(page, 10020);
-		page.ChangeHero();
-		Client.RequestSoulCombineStart(10010, new List<Guid> { m1.uuid, m2.uuid });
-		Harness.Settle();
-		Assert.Equal(10020, App.Instance.m_equippedHero.HeroBaseID);
-		Assert.Equal(2, App.Instance.m_equippedHero.HighestSoulPromotion);
+	[Fact]
+	public void HeroChangeAndCombineFromTheHeroScreen()
+	{
+		GameUnitInfo m1 = Server.NewUnit(10010), m2 = Server.NewUnit(10010);
+		using var server = EnterLobby(account =>
+		{
+			account.gold = 2000;
+			account.units.AddRange(new[] { m1, m2 });
+			account.heroes.Add(Hero(6210));
+			account.heroes.Add(Hero(6440));
+			account.currentHero = 6210;
+		});
+		// the lobby asked for the heroes
+		Assert.Equal(6210, App.Instance.m_equippedHero.HeroBaseID);
+		Lobby.Instance.OnClickHero();
+		Frames();
+		PageHero page = PageHero.Instance;
+		Assert.Equal("npc_name_6210", page.m_name.text);
+		Assert.False(string.IsNullOrEmpty(page.m_abilityExplainList[0].text));
+
+		// the list of DB_hero's heroes: pick 6440 and change
+		page.OnClickHeroList();
+		Frames();
+		UnityEngine.Object.FindObjectsOfType<ItemHero>().Single(row => row.name == Util.GetGridItemName("hero_item", 2)).SelectHero();
+		Assert.Equal(6440, page.CurHeroBaseID);
+		Util.GetPanelComponent<PageHeroChange>("HeroChange").OnChangeHero();
+		Frames();
+		Assert.Equal(6440, App.Instance.m_equippedHero.HeroBaseID);
+		Assert.False(sgs_PanelManager.IsShowedPanel("HeroChange", "HeroChange"));
+		Assert.Equal(6440, Own(server).currentHero);
+
+		// combine: DB_material's 6441 takes two 10010 for 2,000 gold
+		HeroMixView mix = UnityEngine.Object.FindObjectOfType<HeroMixView>();
+		mix.Initialize();
+		mix.SetClickMixUnit(6441);
+		Assert.Equal("2000", mix.m_price.text);
+		mix.OnClickSetHeroMix();
+		mix.OnClickMix();
+		Frames();
+		Assert.Equal(2, App.Instance.m_gameUnitList.Count);
+		// each of the two slots lists both units: the first of slot 1, the second of slot 2
+		mix.OnClickSetHeroMix();
+		mix.SetClickMixUnitMaterial(1001);
+		mix.SetClickMixUnitMaterial(2004);
+		mix.OnClickMix();
+		Frames();
+		Util.GetPanelComponent<PageUnitCreatedConfirm>("UnitCreatedConfirm").OnConfirm();
+		Frames();
 		CardData combined = Assert.Single(App.Instance.m_gameUnitList.Values);
-		Assert.Equal(10010, combined.BaseID);
+		Assert.Equal(6440, combined.BaseID);
 		Assert.True(combined.m_isNewArrival);
+		Assert.Equal(0, App.Instance.m_userData.Gold);
+		Assert.Equal(6440, Own(server).units.Single().referenceIndex);
 		Done();
 	}
 
