@@ -1182,10 +1182,13 @@ public partial class GamePacketHandler
 		UnitEquipmentView view = EquipmentView;
 		foreach (System.Guid uuid in soldEquipmentList)
 		{
-			if (view != null)
+			// the sell mode's sales count their replies; a single sale refreshes the view
+			if (view != null && view.IsSellMode)
 				view.SuccessEquipmentSell(soldGold, uuid);
 			App.Instance.m_equipmentList.Remove(uuid.ToString());
 		}
+		if (view != null && !view.IsSellMode)
+			view.Set(PageUnitScreen.Instance.SelectedUnit);
 		return true;
 	}
 	bool CG_SellEquipmentCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_SellEquipmentCancel", error); return true; }

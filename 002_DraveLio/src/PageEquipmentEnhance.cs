@@ -683,7 +683,7 @@ public class PageEquipmentEnhance : UIBasePage
 		m_priceValue 			= DB.GetInt
 		(
 			DF.TABLE.DB_equipment_upgrade,
-			Util.GetEnumType<DF.DB_equipment_upgrade>("gold_rating_" + m_equipmentRating.ToString()),
+			Util.GetEnumType<DF.DB_equipment_upgrade>("gold_rating_" + m_equipmentRating.ToString(), false),
 			m_equipData.Enhance + 1
 		);
 
@@ -709,7 +709,7 @@ public class PageEquipmentEnhance : UIBasePage
 		//돈계산
 		m_priceValue			= 0;
 
-		DF.DB_equipment_upgrade enumType 	= Util.GetEnumType<DF.DB_equipment_upgrade>("gold_rating_" + m_equipmentRating.ToString());
+		DF.DB_equipment_upgrade enumType 	= Util.GetEnumType<DF.DB_equipment_upgrade>("gold_rating_" + m_equipmentRating.ToString(), false);
 
 		for( int addEnhanceValue=0; addEnhanceValue < m_autoEnhanceCountValue; ++addEnhanceValue )
 		{

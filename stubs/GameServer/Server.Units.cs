@@ -1,8 +1,8 @@
 // Stand-in for the game server: teams, units, equipment, quests, mail and heroes (groups 7, 8, 14-19 of
-// GamePacketHandler; jobs J15, J22, J23, J32-J40, J56, J57). It keeps the account consistent and charges only
-// what the client itself states; prices and growth the real server takes from its tables are plain here:
-// a sold unit, piece or item pays SellPrice, material units give their exp.
-// Slot purchases, the equipment slot, the quest chain and quest rewards come from the game's own tables (Resources/DB).
+// GamePacketHandler; jobs J15, J22, J23, J32-J40, J56, J57). It answers from the request, the account and the game's
+// own tables (Resources/DB): unit growth, sale prices and costs from DB_soul_rating_info, DB_exp and the unit tables,
+// heroes from DB_hero and DB_material, equipment from DB_equipment and its rating, upgrade and option tables, slot
+// purchases from DB_contents_cost and DB_VIP_Service, the quest chain and rewards from DB_quest.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -18,9 +18,7 @@ namespace GameServer
 		const PacketError NotOwned = (PacketError)110;
 		const PacketError QuestNotReady = (PacketError)112;
 
-		public const int SellPrice = 100;
 		public const short SlotStep = 5;
-		const int MaterialExp = 100;
 		/// <summary>What a passive skill reset costs (the client asks for 50 jewels before it sends one).</summary>
 		public const int SkillResetJewel = 50;
 
@@ -181,6 +179,51 @@ namespace GameServer
 		#endregion
 
 		#region the game's tables
+		/// <summary>The highest enhance a piece takes (the client's PageEquipmentEnhance stops there too).</summary>
+		const int MaxEnhance = 20;
+		static readonly Random s_random = new Random();
+
+		/// <summary>A column of DB_equipment_rating_info for the piece's DB_equipment rating.</summary>
+		static int EquipmentRatingInfo(EquipmentInfo equipment, int column)
+		{
+			return Tables.Int("DB_equipment_rating_info", Tables.Int("DB_equipment", equipment.referenceIndex, 1), column);
+		}
+
+		/// <summary>
+		/// One enhance: the next level's DB_equipment_upgrade gold for the piece's rating is paid (false when the account can't), a
+		/// given hammer is used up, and it succeeds by the level's chance plus the hammer's DB_item_base result_val. Every fifth
+		/// level adds a random option of the piece's DB_equipment_option row.
+		/// </summary>
+		static bool EnhanceStep(Account account, ref EquipmentInfo equipment, int hammer, out bool success, out short passive, out short value)
+		{
+			passive = value = 0;
+			success = false;
+			int level = equipment.enhanceValue + 1;
+			if (equipment.enhanceValue >= MaxEnhance || hammer > 0 && ItemCount(account, hammer) <= 0
+				|| !Pay(account, PriceType.Gold, Tables.Int("DB_equipment_upgrade", level, 1 + Tables.Int("DB_equipment", equipment.referenceIndex, 1))))
+				return false;
+			int chance = Tables.Int("DB_equipment_upgrade", level, 0);
+			if (hammer > 0)
+			{
+				SetItemCount(account, hammer, ItemCount(account, hammer) - 1);
+				chance += Tables.Int("DB_item_base", hammer, 4);
+			}
+			if (s_random.Next(100) >= chance)
+				return true;
+			success = true;
+			equipment.enhanceValue = (short)level;
+			string[] options = Tables.Row("DB_equipment_option", Tables.Int("DB_equipment", equipment.referenceIndex, 10));
+			int free = Array.FindIndex(equipment.addPassiveID, id => id <= 0);
+			int[] groups = Enumerable.Range(0, 5).Where(g => Tables.Int(options, g * 4) > 0).ToArray();
+			if (level % 5 == 0 && free >= 0 && groups.Length > 0)
+			{
+				int group = groups[s_random.Next(groups.Length)] * 4;
+				passive = equipment.addPassiveID[free] = (short)Tables.Int(options, group);
+				value = equipment.addOptionValue[free] = (short)s_random.Next(Tables.Int(options, group + 1), Tables.Int(options, group + 2) + 1);
+			}
+			return true;
+		}
+
 		/// <summary>The most exp a unit of its rating holds: DB_exp's soul_exp of the level below the rating's soul_maxlevel.</summary>
 		static int ExpLimit(GameUnitInfo unit)
 		{
@@ -562,6 +605,7 @@ namespace GameServer
 			return m_proxy.CG_RequestInstallEquipmentOK(remote, m_reply, equipmentUUID, targetUnitUUID, (short)account.equipment.Count);
 		}
 
+		/// <summary>Taking a piece off costs its rating's DB_equipment_rating_info undress_gold.</summary>
 		bool CG_RequestUninstallEquipment(HostID remote, RmiContext rmiContext, Guid equipmentUUID, Guid targetUnitUUID)
 		{
 			Account account = Own(remote);
@@ -570,64 +614,94 @@ namespace GameServer
 			if (slot < 0)
 				return m_proxy.CG_RequestUninstallEquipmentCancel(remote, m_reply, account == null ? NotLoggedIn : NotOwned);
 			EquipmentInfo equipment = account.units[unit].equipmentList[slot];
+			if (!Pay(account, PriceType.Gold, EquipmentRatingInfo(equipment, 1)))
+				return m_proxy.CG_RequestUninstallEquipmentCancel(remote, m_reply, NotEnoughGold);
 			account.units[unit].equipmentList[slot] = NewEquipment(0);
 			account.equipment.Add(equipment);
 			return m_proxy.CG_RequestUninstallEquipmentOK(remote, m_reply, equipment, targetUnitUUID, (short)account.equipment.Count, account.gold);
 		}
 
-		/// <summary>A hammer (itemIdx) is used up if given; every enhance succeeds by one step.</summary>
+		/// <summary>One enhance of the piece (a hammer, itemIdx, used up if given) at its next level's DB_equipment_upgrade price and chance.</summary>
 		bool CG_RequestEnhanceEquipment(HostID remote, RmiContext rmiContext, Guid equipmentUUID, Guid targetUnitUUID, bool isEquiped, int itemIdx)
 		{
 			Account account = Own(remote);
 			int unit, index;
-			if (account == null || !FindEquipment(account, equipmentUUID, out unit, out index) || (itemIdx > 0 && ItemCount(account, itemIdx) <= 0))
+			if (account == null || !FindEquipment(account, equipmentUUID, out unit, out index) || (itemIdx > 0 && ItemCount(account, itemIdx) <= 0)
+				|| GetEquipment(account, unit, index).enhanceValue >= MaxEnhance)
 				return m_proxy.CG_RequestEnhanceEquipmentCancel(remote, m_reply, account == null ? NotLoggedIn : NotOwned);
-			int itemCount = itemIdx > 0 ? SetItemCount(account, itemIdx, ItemCount(account, itemIdx) - 1) : 0;
 			EquipmentInfo equipment = GetEquipment(account, unit, index);
-			equipment.enhanceValue += 1;
+			short passive, value;
+			bool success;
+			if (!EnhanceStep(account, ref equipment, itemIdx, out success, out passive, out value))
+				return m_proxy.CG_RequestEnhanceEquipmentCancel(remote, m_reply, NotEnoughGold);
 			SetEquipment(account, unit, index, equipment);
-			return m_proxy.CG_RequestEnhanceEquipmentOK(remote, m_reply, equipmentUUID, true, equipment.enhanceValue, account.gold, itemIdx, itemCount, 0, 0);
+			int itemCount = itemIdx > 0 ? ItemCount(account, itemIdx) : 0;
+			return m_proxy.CG_RequestEnhanceEquipmentOK(remote, m_reply, equipmentUUID, success, equipment.enhanceValue, account.gold, itemIdx, itemCount, passive, value);
 		}
 
+		/// <summary>enhanceCount enhances in a row, each as one enhance is (the hammers, if given, one each); the reply tells the gold they took.</summary>
 		bool CG_RequestAutoEnhancEquipment(HostID remote, RmiContext rmiContext, Guid equipmentUUID, Guid targetUnitUUID, bool isEquiped, int enhanceCount, int itemIdx)
 		{
 			Account account = Own(remote);
 			int unit, index;
-			if (account == null || enhanceCount <= 0 || !FindEquipment(account, equipmentUUID, out unit, out index) || (itemIdx > 0 && ItemCount(account, itemIdx) < enhanceCount))
+			if (account == null || enhanceCount <= 0 || !FindEquipment(account, equipmentUUID, out unit, out index) || (itemIdx > 0 && ItemCount(account, itemIdx) < enhanceCount)
+				|| GetEquipment(account, unit, index).enhanceValue + enhanceCount > MaxEnhance)
 				return m_proxy.CG_RequestAutoEnhancEquipmentCancel(remote, m_reply, account == null ? NotLoggedIn : NotOwned);
-			int itemCount = itemIdx > 0 ? SetItemCount(account, itemIdx, ItemCount(account, itemIdx) - enhanceCount) : 0;
 			EquipmentInfo equipment = GetEquipment(account, unit, index);
-			equipment.enhanceValue += (short)enhanceCount;
+			long before = account.gold;
+			for (int i = 0; i < enhanceCount; ++i)
+			{
+				short passive, value;
+				bool success;
+				if (!EnhanceStep(account, ref equipment, itemIdx, out success, out passive, out value))
+					break;
+			}
+			if (before == account.gold)
+				return m_proxy.CG_RequestAutoEnhancEquipmentCancel(remote, m_reply, NotEnoughGold);
 			SetEquipment(account, unit, index, equipment);
-			return m_proxy.CG_RequestAutoEnhancEquipmentOK(remote, m_reply, equipmentUUID, equipment, account.gold, 0, enhanceCount, itemIdx, itemCount);
+			return m_proxy.CG_RequestAutoEnhancEquipmentOK(remote, m_reply, equipmentUUID, equipment, account.gold, before - account.gold, enhanceCount, itemIdx, itemIdx > 0 ? ItemCount(account, itemIdx) : 0);
 		}
 
+		/// <summary>Unequipped pieces sell for their rating's DB_equipment_rating_info sell_gold.</summary>
 		bool CG_SellEquipment(HostID remote, RmiContext rmiContext, List<Guid> equipmentList)
 		{
 			Account account = Own(remote);
 			if (account == null || equipmentList.Count == 0 || !equipmentList.TrueForAll(uuid => account.equipment.Exists(e => e.uuid == uuid)))
 				return m_proxy.CG_SellEquipmentCancel(remote, m_reply, account == null ? NotLoggedIn : NotOwned);
+			int gold = account.equipment.Where(e => equipmentList.Contains(e.uuid)).Sum(e => EquipmentRatingInfo(e, 0));
 			account.equipment.RemoveAll(e => equipmentList.Contains(e.uuid));
-			account.gold += SellPrice * equipmentList.Count;
-			return m_proxy.CG_SellEquipmentOK(remote, m_reply, equipmentList, SellPrice * equipmentList.Count, account.gold);
+			account.gold += gold;
+			return m_proxy.CG_SellEquipmentOK(remote, m_reply, equipmentList, gold, account.gold);
 		}
 
-		/// <summary>The material pieces are used up; each gives MaterialExp to the target.</summary>
+		/// <summary>
+		/// Unequipped material pieces are used up: each gives the target its rating's DB_equipment_rating_info smelting_exp (up to
+		/// the target rating's required_exp) for its gold_cost.
+		/// </summary>
 		bool CG_RequestSmeltingEquipment(HostID remote, RmiContext rmiContext, Guid equipmentUUID, List<Guid> matrialUnitList, Guid targetUnitUUID, bool isEquiped)
 		{
 			Account account = Own(remote);
 			int unit, index;
-			if (account == null || matrialUnitList.Contains(equipmentUUID) || !FindEquipment(account, equipmentUUID, out unit, out index)
+			if (account == null || matrialUnitList.Count == 0 || matrialUnitList.Contains(equipmentUUID) || !FindEquipment(account, equipmentUUID, out unit, out index)
 				|| !matrialUnitList.TrueForAll(uuid => account.equipment.Exists(e => e.uuid == uuid)))
 				return m_proxy.CG_RequestSmeltingEquipmentCancel(remote, m_reply, account == null ? NotLoggedIn : NotOwned);
 			EquipmentInfo equipment = GetEquipment(account, unit, index);
-			equipment.requiredExp += (short)(MaterialExp * matrialUnitList.Count);
+			List<EquipmentInfo> materials = account.equipment.FindAll(e => matrialUnitList.Contains(e.uuid));
+			int required = EquipmentRatingInfo(equipment, 2);
+			if (equipment.requiredExp >= required)
+				return m_proxy.CG_RequestSmeltingEquipmentCancel(remote, m_reply, NotOwned);
+			if (!Pay(account, PriceType.Gold, materials.Sum(e => EquipmentRatingInfo(e, 3))))
+				return m_proxy.CG_RequestSmeltingEquipmentCancel(remote, m_reply, NotEnoughGold);
+			equipment.requiredExp = (short)Math.Min(required, equipment.requiredExp + materials.Sum(e => EquipmentRatingInfo(e, 5)));
 			SetEquipment(account, unit, index, equipment);
 			account.equipment.RemoveAll(e => matrialUnitList.Contains(e.uuid));
 			return m_proxy.CG_RequestSmeltingEquipmentOK(remote, m_reply, equipmentUUID, matrialUnitList, account.gold, equipment.requiredExp);
 		}
 
-		/// <summary>A promoted piece becomes the next piece of its line (referenceIndex + 1) with its exp spent.</summary>
+		/// <summary>
+		/// A piece smelted to its rating's required_exp becomes the next piece of its line (the DB_equipment row after it, one rating
+		/// up) for its rating's upgrade_gold; the new piece starts with no exp.
+		/// </summary>
 		bool CG_RequestPromotionEquipment(HostID remote, RmiContext rmiContext, Guid equipmentUUID, bool bPremium, Guid targetUnitUUID, bool isEquiped)
 		{
 			Account account = Own(remote);
@@ -635,7 +709,12 @@ namespace GameServer
 			if (account == null || !FindEquipment(account, equipmentUUID, out unit, out index))
 				return m_proxy.CG_RequestPromotionEquipmentCancel(remote, m_reply, account == null ? NotLoggedIn : NotOwned);
 			EquipmentInfo equipment = GetEquipment(account, unit, index);
-			equipment.referenceIndex += 1;
+			int next = equipment.referenceIndex + 1;
+			if (equipment.requiredExp < EquipmentRatingInfo(equipment, 2) || Tables.Int("DB_equipment", next, 1) != Tables.Int("DB_equipment", equipment.referenceIndex, 1) + 1)
+				return m_proxy.CG_RequestPromotionEquipmentCancel(remote, m_reply, NotOwned);
+			if (!Pay(account, PriceType.Gold, EquipmentRatingInfo(equipment, 4)))
+				return m_proxy.CG_RequestPromotionEquipmentCancel(remote, m_reply, NotEnoughGold);
+			equipment.referenceIndex = next;
 			equipment.requiredExp = 0;
 			SetEquipment(account, unit, index, equipment);
 			return m_proxy.CG_RequestPromotionEquipmentOK(remote, m_reply, equipmentUUID, equipment, bPremium, account.gold, account.jewel);

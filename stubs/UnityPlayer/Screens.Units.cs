@@ -27,6 +27,7 @@ namespace UnityPlayer
 				page.m_unitPromotionView.m_promotion = Add<ItemUnitPortrait>(page.m_unitPromotionView.gameObject, "Promotion");
 				page.m_unitPromotionView.m_materials = Many<ItemPromotionMaterial>(page.m_unitPromotionView.gameObject, "Material", 4);
 				page.m_unitEquipmentView = Add<UnitEquipmentView>(page.gameObject, "UnitEquipment");
+				Equipment(page.m_unitEquipmentView);
 			}));
 			Screen("Slotbuy", Panel<PageUnitSlotBuy>("Slotbuy"));
 
@@ -36,7 +37,13 @@ namespace UnityPlayer
 				page.m_target = Add<ItemUnitPortrait>(page.gameObject, "Target");
 				page.m_materials = Many<ItemUnitPortrait>(page.gameObject, "Material", 10);
 			}));
-			Screen("UnitEnhanceCheck", Panel<PageUnitEnhanceCheck>("UnitEnhanceCheck", page => page.m_target = Add<ItemUnitPortrait>(page.gameObject, "Target")));
+			// the check the equipment smelting and promotion ask on the same screen
+			Screen("UnitEnhanceCheck", Panel<PageUnitEnhanceCheck>("UnitEnhanceCheck", page =>
+			{
+				page.m_target = Add<ItemUnitPortrait>(page.gameObject, "Target");
+				PageUnitFuntionCheck check = Add<PageUnitFuntionCheck>(page.gameObject, "FunctionCheck");
+				Portraits(check.gameObject, out check.m_target, out check.m_material);
+			}));
 			Screen("UnitEnhanceConfirm", Panel<PageUnitEnhanceConfirm>("UnitEnhanceConfirm", page =>
 			{
 				page.m_heroLevelEff = Children(page.gameObject, "LevelEffect", 4);
@@ -80,6 +87,18 @@ namespace UnityPlayer
 			Screen("UnitFunctionAni", Panel<PageUnitFuntionAni>("UnitFunctionAni", page => Portraits(page.gameObject, out page.m_target, out page.m_material)));
 			Screen("SkillCombineConfirm", Panel<PageUnitSkillCombineConfirm>("SkillCombineConfirm"));
 			Screen("SkillReset", Panel<PageUnitSkillReset>("SkillReset"));
+			// equipment: enhance (its hammers are buttons with colliders) and the auto-enhance result, smelting and its result, the
+			// promoted piece, slot purchase
+			Screen("EquipmentEnhance", Panel<PageEquipmentEnhance>("EquipmentEnhance", page =>
+			{
+				foreach (UIToggle hammer in new[] { page.m_hammerButton, page.m_silverHammerButton, page.m_goldHammerButton })
+					hammer.gameObject.AddComponent<BoxCollider>();
+			}));
+			Screen("EquipmentAutoEnhanceResult", Panel<PageEquipmentAutoEnhanceResult>("EquipmentAutoEnhanceResult"));
+			Screen("EquipmentSmelting", Panel<PageEquipmentSmelting>("EquipmentSmelting"));
+			Screen("EquipmentSmeltingConfirm", Panel<PageEquipmentSmeltingConfirm>("EquipmentSmeltingConfirm"));
+			Screen("EquipmentConfirm", Panel<PageEquipmentConfirm>("EquipmentConfirm"));
+			Screen("EquipmentSlotbuy", Panel<PageEquipmentSlotBuy>("EquipmentSlotbuy"));
 			// heroes: the hero screen and its hero list
 			Screen("Hero", Panel<PageHero>("Hero", Hero));
 			Screen("HeroChange", Panel<PageHeroChange>("HeroChange", page =>
@@ -118,6 +137,25 @@ namespace UnityPlayer
 			mix.m_materialSelectPanel = Child(mix.gameObject, "MaterialSelectPanel");
 			Grid<ItemMixUnitRenderer>(mix.m_materialSelectPanel, "Grid", mix.gameObject).m_callback_name = "SetClickMixUnitMaterial";
 			mix.m_mixMaterialSelectPanel = Grid<ItemMixUnitRenderer>(mix.gameObject, "MixMaterialSelectPanel", mix.gameObject).gameObject;
+		}
+
+		/// <summary>
+		/// The unit's equipment view: its six slots, the set effects and the counts of the eleven sets, the list of pieces (a grid
+		/// of rows, one tab per slot and one for all) and the sell mode's rating buttons.
+		/// </summary>
+		static void Equipment(UnitEquipmentView view)
+		{
+			GameObject go = view.gameObject;
+			view.m_equipments = Many<ItemEquipment>(go, "Slot", 6);
+			view.m_activedSetIcon = Many<UITexture>(go, "ActivedSetIcon", 3);
+			view.m_activedSetName = Many<UILabel>(go, "ActivedSetName", 3);
+			view.m_activedSetExplain = Many<UILabel>(go, "ActivedSetExplain", 3);
+			view.m_setButtonSelectObject = Children(go, "SetSelect", 11);
+			view.m_setEquipmentCount = Many<UILabel>(go, "SetCount", 11);
+			view.m_equipmentGridPanel = Child(go, "EquipmentGridPanel");
+			Grid<ItemUnitEquipment>(view.m_equipmentGridPanel, "Grid");
+			view.m_equipmentTabs = Many<UIToggle>(go, "Tab", 7);
+			view.m_ratingBelowButtons = Many<UIToggle>(go, "RatingBelow", 4);
 		}
 
 		/// <summary>A page's target and material portraits.</summary>

@@ -430,89 +430,170 @@ public class UnitsTests
 		Done();
 	}
 
-	[Fact]
-	public void EquipUnequipAndSellEquipment()
+
+	// The unit screen's equipment view of the account's one unit.
+	static UnitEquipmentView EquipmentView()
 	{
-		GameUnitInfo unit = default(GameUnitInfo);
-		EquipmentInfo sword = default(EquipmentInfo), spare = default(EquipmentInfo);
-		using var server = LogIn(account =>
+		Lobby.Instance.OnClickUnitScreen();
+		Frames();
+		PageUnitScreen.Instance.OnClickEquipmentView();
+		Frames();
+		return PageUnitScreen.Instance.m_unitEquipmentView;
+	}
+
+	// The list's row of the first piece that fits.
+	static ItemUnitEquipment Piece(Func<EquipmentData, bool> fits)
+	{
+		return UnityEngine.Object.FindObjectsOfType<ItemUnitEquipment>().First(row => fits(row.EquipData));
+	}
+
+	static EquipmentInfo Equipment(int referenceIndex, short defaultOption = 0)
+	{
+		EquipmentInfo equipment = Server.NewEquipment(referenceIndex);
+		equipment.defaultOptionValue = defaultOption;
+		return equipment;
+	}
+
+	[Fact]
+	public void EquipmentIsInstalledTakenOffSoldAndGetsSlotsOnTheUnitScreen()
+	{
+		using var server = EnterLobby(account =>
 		{
-			unit = AddUnit(account);
-			sword = Server.NewEquipment(5001);
-			spare = Server.NewEquipment(5001);
-			// the price of the 11th purchase (100 slots are 50 and ten purchases)
-			account.jewel = 220;
-			account.equipment.Add(sword);
-			account.equipment.Add(spare);
+			account.gold = 100;
+			// the 11th purchase's DB_contents_cost price (100 slots are 50 and ten purchases) is 220
+			account.jewel = 219;
+			account.units.Add(Server.NewUnit(10010));
+			account.equipment.AddRange(new[] { Equipment(5001, 15), Equipment(5011), Equipment(5011), Equipment(5002) });
 		});
+		UnitEquipmentView view = EquipmentView();
+		CardData unit = PageUnitScreen.Instance.SelectedUnit;
+		Piece(e => e.ReferenceIndex == 5001).SelectItem();
+		view.OnClickInstallItem();
+		Frames(60);
+		Assert.Equal(5001, unit.m_equipments[(int)EquipmentSlot.Weapon].ReferenceIndex);
+		Assert.Equal("3", view.m_curTotalEquipCount.text);
+
+		// taking it off costs rating 1's undress_gold
+		view.m_equipments[(int)EquipmentSlot.Weapon].SelectItem();
+		view.OnClickUninstallItem();
+		Dialog("Report2").OnOK();
+		Frames(60);
+		Assert.Null(unit.m_equipments[(int)EquipmentSlot.Weapon]);
+		Assert.Equal(0, App.Instance.m_userData.Gold);
+
+		// one piece alone, then the rest in sell mode, at their ratings' sell_gold
+		view.OnClickAllList();
+		Piece(e => e.ReferenceIndex == 5001).SelectItem();
+		view.OnClickSellSingleEquipment();
+		Dialog("Report2").OnOK();
+		Frames();
+		Assert.Equal(100, App.Instance.m_userData.Gold);
+		Assert.Equal(3, UnityEngine.Object.FindObjectsOfType<ItemUnitEquipment>().Length);
+		view.OnClickSellMode();
+		foreach (ItemUnitEquipment row in UnityEngine.Object.FindObjectsOfType<ItemUnitEquipment>())
+			row.SelectItem();
+		Assert.Equal("400", view.m_sellItemPrice.text);
+		view.OnClickSellEquipment();
+		Dialog("Report2").OnOK();
+		Dialog("Report").OnOK();
+		Assert.Empty(App.Instance.m_equipmentList);
+		Assert.Equal(500, App.Instance.m_userData.Gold);
+		Assert.Equal(500, Own(server).gold);
+
+		// a jewel short of the slot price: the dialog offers the jewel shop and nothing is bought
+		view.OnClickBuySlot();
+		Dialog("Report2").OnCancel();
+		Assert.False(sgs_PanelManager.IsShowedPanel("EquipmentSlotbuy", "EquipmentSlotbuy"));
+		Assert.Equal(100, Own(server).equipmentLimit);
+		Done();
+	}
+
+	[Fact]
+	public void EquipmentEnhanceAndAutoEnhanceAtTheUpgradeTablesPrices()
+	{
+		using var server = EnterLobby(account =>
+		{
+			account.gold = 100 + 200 + 300 + 400;
+			account.units.Add(Server.NewUnit(10010));
+			account.equipment.Add(Equipment(5001, 15));
+			account.items.Add(Item(101, 1));
+		});
+		UnitEquipmentView view = EquipmentView();
+		Piece(e => true).SelectItem();
+		view.OnClickSelectedItemEnhance();
+		Frames();
+		PageEquipmentEnhance enhance = Util.GetPanelComponent<PageEquipmentEnhance>("EquipmentEnhance");
+		// the hammer takes a piece enhanced to 5
+		enhance.OnClickHammer();
+		Assert.False(enhance.m_hammerButton.value);
+		// level 1's DB_equipment_upgrade gold for rating 1, a sure success
+		Assert.Equal("100", enhance.m_price.text);
+		enhance.OnClickEnhance();
+		Frames(60);
+		EquipmentData piece = App.Instance.m_equipmentList.Values.Single();
+		Assert.Equal(1, piece.Enhance);
+		Assert.Equal(15 + 2, piece.DefaultOptionValue);
+
+		// three more in a row: levels 2 to 4
+		enhance.OnClickIncreaseAutoEnhanceCount();
+		enhance.OnClickIncreaseAutoEnhanceCount();
+		Assert.Equal("900", enhance.m_price.text);
+		enhance.OnClickEnhance();
+		Frames(60);
+		Util.GetPanelComponent<PageEquipmentAutoEnhanceResult>("EquipmentAutoEnhanceResult").OnClickOK();
+		Frames();
+		piece = App.Instance.m_equipmentList.Values.Single();
+		Assert.Equal(4, piece.Enhance);
+		Assert.Equal(0, App.Instance.m_userData.Gold);
+		Assert.Equal(4, Own(server).equipment.Single().enhanceValue);
+		Done();
+	}
+
+	[Fact]
+	public void EquipmentSmeltedToItsRatingsExpIsPromoted()
+	{
+		using var server = EnterLobby(account =>
+		{
+			account.gold = 200 + 1000;
+			account.units.Add(Server.NewUnit(10010));
+			account.equipment.AddRange(new[] { Equipment(5001, 15), Equipment(5001), Equipment(5001), Equipment(5011) });
+		});
+		UnitEquipmentView view = EquipmentView();
+		Piece(e => e.DefaultOptionValue == 15).SelectItem();
+		view.OnClickSelectedItemSmelting();
+		Frames();
+		PageEquipmentSmelting smelting = Util.GetPanelComponent<PageEquipmentSmelting>("EquipmentSmelting");
+		// no material: nothing to check
+		smelting.OnClickSmelting();
+		Assert.False(sgs_PanelManager.IsShowedPanel("UnitEnhanceCheck", "UnitEnhanceCheck"));
+		// two rating 1 pieces: 50 exp for 100 gold each, rating 1's required_exp of 100
+		foreach (ItemUnitEquipment row in UnityEngine.Object.FindObjectsOfType<ItemUnitEquipment>().Where(row => row.EquipData.ReferenceIndex == 5001))
+			row.SelectItem();
+		Assert.Equal("200", smelting.m_price.text);
+		smelting.OnClickSmelting();
+		Frames();
+		Util.GetPanelComponent<PageUnitFuntionCheck>("UnitEnhanceCheck").m_startButton.OnClick();
+		Frames();
+		Util.GetPanelComponent<PageEquipmentSmeltingConfirm>("EquipmentSmeltingConfirm").OnClickConfirm();
+		Frames();
+		EquipmentData target = App.Instance.m_equipmentList.Values.Single(e => e.DefaultOptionValue == 15);
+		Assert.Equal(100, target.Exp);
 		Assert.Equal(2, App.Instance.m_equipmentList.Count);
 
-		Client.RequestInstallEquipment(sword.uuid.ToString(), unit.uuid.ToString());
-		Harness.Settle();
-		CardData card = Card(unit);
-		Assert.Equal(sword.uuid.ToString(), card.m_equipments[(int)EquipmentSlot.Weapon].UUID);
-		Assert.False(App.Instance.m_equipmentList.ContainsKey(sword.uuid.ToString()));
-
-		// the lists the lobby loads next time show the piece on the unit
-		Client.RequestOwnGameUnitList();
-		Client.RequestOwnEquipmentList();
-		Harness.Settle();
-		Assert.Equal(sword.uuid.ToString(), Card(unit).m_equipments[(int)EquipmentSlot.Weapon].UUID);
-		Assert.Single(App.Instance.m_equipmentList);
-
-		Client.RequestUnistallEquipment(sword.uuid.ToString(), unit.uuid.ToString());
-		Client.SellEquipment(spare.uuid.ToString());
-		Client.BuyEquipmentSlot();
-		Harness.Settle();
-		Assert.Null(Card(unit).m_equipments[(int)EquipmentSlot.Weapon]);
-		Assert.Equal(new[] { sword.uuid.ToString() }, App.Instance.m_equipmentList.Keys);
-		Assert.Equal(Server.SellPrice, App.Instance.m_userData.Gold);
-		Assert.Equal(100 + Server.SlotStep, App.Instance.m_userData.m_equipmentLimitCount);
-		Assert.Equal(0, App.Instance.m_userData.Jewel);
-		Done();
-	}
-
-	[Fact]
-	public void EnhancingEquipmentUsesTheHammerAndRaisesTheLevel()
-	{
-		EquipmentInfo sword = default(EquipmentInfo);
-		using var server = LogIn(account =>
-		{
-			sword = Server.NewEquipment(5001);
-			account.equipment.Add(sword);
-			account.items.Add(new GameItemInfo { uuid = Guid.NewGuid(), referenceIndex = 301, itemType = ItemType.Item, itemCount = 4 });
-		});
-		Client.RequestEnhanceEquipment(sword.uuid.ToString(), Guid.Empty.ToString(), false, 301);
-		Harness.Settle();
-		Assert.Equal(1, App.Instance.m_equipmentList[sword.uuid.ToString()].Enhance);
-		Assert.Equal(3, App.Instance.GetItemData(301).ItemCount);
-
-		Client.RequestAutoEnhanceEquipment(sword.uuid.ToString(), Guid.Empty.ToString(), false, 3, 301);
-		Harness.Settle();
-		Assert.Equal(4, App.Instance.m_equipmentList[sword.uuid.ToString()].Enhance);
-		Assert.Null(App.Instance.GetItemData(301));
-		Done();
-	}
-
-	[Fact]
-	public void SmeltingAndPromotingEquipment()
-	{
-		EquipmentInfo sword = default(EquipmentInfo), material = default(EquipmentInfo);
-		using var server = LogIn(account =>
-		{
-			sword = Server.NewEquipment(5001);
-			material = Server.NewEquipment(5001);
-			account.equipment.Add(sword);
-			account.equipment.Add(material);
-		});
-		Client.RequestSmeltingEquipment(sword.uuid, new List<Guid> { material.uuid }, Guid.Empty, false);
-		Harness.Settle();
-		Assert.Equal(100, App.Instance.m_equipmentList[sword.uuid.ToString()].Exp);
-		Assert.False(App.Instance.m_equipmentList.ContainsKey(material.uuid.ToString()));
-
-		Client.RequestPromotionEquipment(sword.uuid, Guid.Empty, false);
-		Harness.Settle();
-		Assert.Equal(5002, App.Instance.m_equipmentList[sword.uuid.ToString()].ReferenceIndex);
+		// full: promoted to the next piece of its line for rating 1's upgrade_gold
+		view.OnClickWeaponList();
+		Piece(e => e.UUID == target.UUID).SelectItem();
+		Assert.True(view.m_selectedPromotionButton.gameObject.activeSelf);
+		view.OnClickSelectedItemPromotion();
+		Frames();
+		Util.GetPanelComponent<PageUnitFuntionCheck>("UnitEnhanceCheck").m_startButton.OnClick();
+		Frames();
+		Util.GetPanelComponent<PageEquipmentConfirm>("EquipmentConfirm").OnConfirm();
+		Frames();
+		Assert.Equal(5002, App.Instance.m_equipmentList[target.UUID].ReferenceIndex);
+		Assert.Equal(0, App.Instance.m_equipmentList[target.UUID].Exp);
+		Assert.Equal(0, App.Instance.m_userData.Gold);
+		Assert.Equal(new[] { 5002, 5011 }, Own(server).equipment.Select(e => e.referenceIndex).OrderBy(id => id));
 		Done();
 	}
 
