@@ -36,6 +36,7 @@ public class ItemMessage : MonoBehaviour
 			// and message templates.
 			int rewardIndex = (int)mailInfo.senderLogIndex;
 			m_itemID = mailInfo.attachedItemId;
+			m_itemTypeID = mailInfo.attachedItemId;
 
 			m_senderIcon.mainTexture = Util.LoadNonUnitIcon("Other", DB.GetString(DF.TABLE.DB_reward, DF.DB_reward.icon_name, rewardIndex, false), true);
 

@@ -181,6 +181,8 @@ namespace GameServer
 		public HeroQuestInfo heroQuest;
 		public Dictionary<int, int> lastHeroQuest = new Dictionary<int, int>();
 		public List<UserMailInfo> mails = new List<UserMailInfo>();
+		/// <summary>The notice-board posts this user has recommended (one "good" each).</summary>
+		public HashSet<long> guideBoardGoods = new HashSet<long>();
 		// stages
 		/// <summary>What this server's stage data gives: a story start's stamina, and each clear's gold, user exp, exp for each team unit and reward cards.</summary>
 		public short storyStaminaCost;

@@ -525,13 +525,16 @@ namespace GameServer
 
 		bool CG_RequestGuideBoardGood(HostID remote, RmiContext rmiContext, long boardIndex, int referenceIndex)
 		{
-			if (Own(remote) == null)
+			Account account = Own(remote);
+			if (account == null)
 				return m_proxy.CG_RequestGuideBoardGoodCancel(remote, m_reply, NotLoggedIn);
 			lock (m_guideBoard)
 			{
 				int i = m_guideBoard.FindIndex(b => b.boardIndex == boardIndex);
 				if (i < 0)
 					return m_proxy.CG_RequestGuideBoardGoodCancel(remote, m_reply, NotFound);
+				if (!account.guideBoardGoods.Add(boardIndex))
+					return m_proxy.CG_RequestGuideBoardGoodCancel(remote, m_reply, AlreadyDone);
 				GuideBoardData data = m_guideBoard[i];
 				data.goodCount++;
 				m_guideBoard[i] = data;

@@ -847,7 +847,7 @@ namespace GameServer
 		#endregion
 
 		#region guide book, mail, heroes (J56, J57, J37)
-		/// <summary>The units the account has owned, each with its highest promotion.</summary>
+		/// <summary>The kinds of unit the account owns, each with its highest promotion.</summary>
 		bool CG_RequestUnitGuideBookInfo(HostID remote, RmiContext rmiContext, SoulProperty unitProperty)
 		{
 			Account account = Own(remote);

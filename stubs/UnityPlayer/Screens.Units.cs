@@ -106,6 +106,31 @@ namespace UnityPlayer
 				page.m_gridPanel = Child(page.gameObject, "GridPanel");
 				Grid<ItemHero>(page.m_gridPanel, "Grid");
 			}));
+			// the soul book: a grid of units for each start rating (its rows show the three promotions), a toggle for each
+			// property; the unit's info it opens; the unit's notice board with its input
+			Screen("SoulBook", Panel<PageSoulBook>("SoulBook", page =>
+			{
+				page.m_topInfo = Add<PageTopInfo>(page.gameObject, "TopInfo");
+				page.m_propertyToggleMenu = Many<UIToggle>(page.gameObject, "Property", (int)SoulProperty.SOULLIST);
+				page.m_heroGridList = new GridManager[6];
+				for (int rating = 0; rating < page.m_heroGridList.Length; ++rating)
+					page.m_heroGridList[rating] = Grid<ItemSoulBook>(Child(page.gameObject, "Rating" + (rating + 1)), "Grid", null,
+						row => row.m_unitPortraits = Many<ItemUnitPortrait>(row.gameObject, "Promotion", 3));
+			}));
+			Screen("UnitInfoPopUp", Panel<PageUnitInfoPopup>("UnitInfoPopUp", page =>
+			{
+				page.m_soulbookInfo = Add<SoulBookUnitInfoObject>(page.gameObject, "SoulBookInfo");
+				page.m_soulbookInfo.m_skillToggles = Many<UIToggle>(page.m_soulbookInfo.gameObject, "Skill", 3);
+				page.m_soulbookInfo.m_promotionMaterial = Many<ItemPromotionMaterial>(page.m_soulbookInfo.gameObject, "Material", 4);
+				// the three promotions are toggles
+				foreach (UITexture promotion in new[] { page.m_soulbookInfo.m_promotionIcon1, page.m_soulbookInfo.m_promotionIcon2, page.m_soulbookInfo.m_promotionIcon3 })
+					promotion.gameObject.AddComponent<UIToggle>();
+			}));
+			Screen("SoulBookNoticeBoard", Panel<PageSoulBookNoticeBoard>("SoulBookNoticeBoard", page =>
+			{
+				page.m_gridPanel = Child(page.gameObject, "GridPanel");
+				Grid<ItemSoulBookNoticeBoard>(page.m_gridPanel, "Grid");
+			}));
 			Screen("UnitCreatedConfirm", Panel<PageUnitCreatedConfirm>("UnitCreatedConfirm", page => page.m_ratingTextAni = Many<Animation>(page.gameObject, "RatingText", 6)));
 		}
 

@@ -660,67 +660,67 @@ public class UnitsTests
 	}
 
 	[Fact]
-	public void ReceivingAMailGivesItsItemAndRemovesIt()
+	public void SoulBookShowsTheCollectionAndItsUnitsNoticeBoard()
 	{
-		UserMailInfo mail = new UserMailInfo { uuid = Guid.NewGuid(), senderName = "GM", senderLogIndex = MailSenderLogIndex.Quest, remainSeconds = -1, attachedItemId = 301, attachedItemCount = 4 };
-		using var server = LogIn(account => account.mails.Add(mail));
-		new GameObject("Camera_EffectSpace").tag = "Camera_EffectSpace";
-		EngineHost.RegisterPrefab("ui/prefabs/Lobby/Common/InputBlockPopup", typeof(UIPanel));
-		ItemMessage item = new GameObject("Message").AddComponent<ItemMessage>();
-		item.Set(mail);
-
-		item.OnClickReceive();
-		Harness.Settle();
-		Harness.Pump(() => item == null);
-		Assert.Equal(4, App.Instance.GetItemData(301).ItemCount);
-		Assert.False(PopupManager.Instance.IsInstancedInputBlockPopup());
-		Assert.Empty(server.FindAccount(App.Instance.m_userData.m_uuid).mails);
-		Done();
-	}
-
-	[Fact]
-	public void GuideBookListsTheOwnedUnitsOnTheSoulBook()
-	{
-		using var server = LogIn(account => { AddUnit(account); AddUnit(account); });
-		PageSoulBook page = new GameObject("SoulBook").AddComponent<PageSoulBook>();
-		// one grid (start rating 1) whose rows are soul book items
-		GameObject row = new GameObject("soul_book_item");
-		row.AddComponent<ItemSoulBook>().m_unitPortraits = Enumerable.Range(0, 3).Select(i =>
+		using var server = EnterLobby(account =>
 		{
-			GameObject portrait = new GameObject("Portrait" + i);
-			portrait.transform.parent = row.transform;
-			return portrait.AddComponent<ItemUnitPortrait>();
-		}).ToArray();
-		row.SetActive(false);
-		GridManager grid = new GameObject("Grid").AddComponent<GridManager>();
-		grid.transform.parent = new GameObject("Rating1").transform;
-		grid.m_prefab = row;
-		page.m_heroGridList = new[] { grid };
-		page.m_propertyToggleMenu = Enumerable.Range(0, 5).Select(i => new GameObject("Toggle").AddComponent<UIToggle>()).ToArray();
-		Client.RequestUnitGuideBookInfo(SoulProperty.LIGHT);
-		Harness.Settle();
+			account.units.Add(Server.NewUnit(10010, 1, 2));
+			account.units.Add(Server.NewUnit(6210));
+		});
+		Lobby.Instance.OnClickSoulBook();
+		Frames();
+		// the guide book units of the light property (10010, 6210, 6440), two of them owned
+		PageSoulBook book = PageSoulBook.Instance;
+		Assert.Equal("2", book.m_curSoulCount.text);
+		Assert.Equal("3", book.m_maxSoulCount.text);
+		Assert.False(PopupManager.Instance.IsInstancedInputBlockPopup());
 
-		Assert.Equal("1", page.m_curSoulCount.text);
-		Assert.Equal("1", page.m_maxSoulCount.text);
-		Assert.True(page.m_illustHolder.activeSelf);
+		// 10010's second promotion and its notice board: a post, one recommendation only
+		UnityEngine.Object.FindObjectsOfType<ItemSoulBook>().Single(row => row.m_name.text == "npc_name_10010").OnClickPromotion2();
+		Frames();
+		PageUnitInfoPopup info = Util.GetPanelComponent<PageUnitInfoPopup>("UnitInfoPopUp");
+		Assert.Equal("npc_name_10010", info.m_soulbookInfo.m_unitName.text);
+		info.OnClickSoulBookNoticeBoard();
+		Frames();
+		PageSoulBookNoticeBoard board = Util.GetPanelComponent<PageSoulBookNoticeBoard>("SoulBookNoticeBoard");
+		board.m_noticeInput.value = "Hello";
+		board.OnClickSendNotice();
+		Frames();
+		ItemSoulBookNoticeBoard post = UnityEngine.Object.FindObjectsOfType<ItemSoulBookNoticeBoard>().Single(row => row.m_noticeText.text == "Hello");
+		// the board's first post (its row's button); the second recommendation is refused
+		board.RequestRecommendNotice(1);
+		board.RequestRecommendNotice(1);
+		Frames();
+		Assert.Equal("1", post.m_recommendCount.text);
 		Done();
 	}
 
 	[Fact]
-	public void RefusedMailConfirmLiftsTheInputBlockAndGivesNothing()
+	public void MailReceiveGivesItsItemUnlessTheHammersAreFull()
 	{
-		using var server = LogIn(null);
-		new GameObject("Camera_EffectSpace").tag = "Camera_EffectSpace";
-		EngineHost.RegisterPrefab("ui/prefabs/Lobby/Common/InputBlockPopup", typeof(UIPanel));
-		ItemMessage item = new GameObject("Message").AddComponent<ItemMessage>();
-		item.Set(new UserMailInfo { uuid = Guid.NewGuid(), senderLogIndex = MailSenderLogIndex.Quest, attachedItemId = 301, attachedItemCount = 4 });
+		UserMailInfo hammers = new UserMailInfo { uuid = Guid.NewGuid(), senderName = "GM", senderLogIndex = MailSenderLogIndex.Quest, remainSeconds = -1, attachedItemId = 101, attachedItemCount = 5 };
+		UserMailInfo food = new UserMailInfo { uuid = Guid.NewGuid(), senderName = "GM", senderLogIndex = MailSenderLogIndex.Quest, remainSeconds = -1, attachedItemId = 500, attachedItemCount = 4 };
+		using var server = EnterLobby(account =>
+		{
+			account.mails.AddRange(new[] { hammers, food });
+			account.items.Add(Item(101, 99));
+		});
+		// the rows of a mail list (no screen of the first commit lists them)
+		ItemMessage[] rows = { new GameObject("Message1").AddComponent<ItemMessage>(), new GameObject("Message2").AddComponent<ItemMessage>() };
+		rows[0].Set(hammers);
+		rows[1].Set(food);
 
-		item.OnClickReceive();
-		Assert.True(PopupManager.Instance.IsInstancedInputBlockPopup());
+		// 99 hammers: the row says so and asks nothing
+		rows[0].OnClickReceive();
+		Frames();
+		Assert.Equal(2, Own(server).mails.Count);
+
+		rows[1].OnClickReceive();
 		Harness.Settle();
+		Harness.Pump(() => rows[1] == null);
+		Assert.Equal(4, App.Instance.GetItemData(500).ItemCount);
 		Assert.False(PopupManager.Instance.IsInstancedInputBlockPopup());
-		Assert.Null(App.Instance.GetItemData(301));
-		Assert.True(item != null);
+		Assert.Equal(new[] { hammers.uuid }, Own(server).mails.Select(m => m.uuid));
 		Done();
 	}
 }
