@@ -445,6 +445,13 @@ public class App : MonoBehaviour
 	{
 		switch (m_userData.m_tutorialSeqPlay)
 		{
+		case TUTORIAL_SEQ_PLAY.START:
+			sgs_PanelManager.ShowScreen("Opening03_Cutscene", "Opening03_Cutscene");
+			PageTutorialNickname.Instance.StartCutScene();
+			break;
+		case TUTORIAL_SEQ_PLAY.NickNameComplete:
+			LoadLevel(SCENE_STATE.CutScene_Tutorial1);
+			break;
 		case TUTORIAL_SEQ_PLAY.CutSceneComplete:
 			PacketManager.Instance.gameClient.RequestTutorialSequenceUpdate(TUTORIAL_SEQ_PLAY.StartTrainingGroundStep1);
 			Util.ShowPageNormalDialogMode("training01_start", null, TutorialTraining);

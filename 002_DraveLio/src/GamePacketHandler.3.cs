@@ -201,15 +201,18 @@ public partial class GamePacketHandler
 	bool CG_RequestOwnMoneyInfoCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestOwnMoneyInfoCancel", error); return true; }
 	bool CG_RegisterNicknameOK(HostID remote, RmiContext rmiContext)
 	{
-		// The page keeps the nickname it sent as the selected one.
+		// The page keeps the nickname it sent as the selected one. The shown nickname screen's page answers (the static
+		// Instance is cleared when the opening cut-scene's page, hidden before, is destroyed).
 		App.Instance.m_userData.m_nickName = PrivateDBManager.Instance.m_gameSetting.m_selected_nick;
-		if (PageTutorialNickname.Instance != null) PageTutorialNickname.Instance.NickNameComplete();
+		PageTutorialNickname page = Util.GetPanelComponent<PageTutorialNickname>("Opening04_NickName");
+		if (page != null) page.NickNameComplete();
 		return true;
 	}
 	bool CG_RegisterNicknameCancel(HostID remote, RmiContext rmiContext, PacketError error)
 	{
 		ClientErrorMessage.ServerErrorMessage("CG_RegisterNicknameCancel", error);
-		if (PageTutorialNickname.Instance != null) PageTutorialNickname.Instance.NickNameCancel();
+		PageTutorialNickname page = Util.GetPanelComponent<PageTutorialNickname>("Opening04_NickName");
+		if (page != null) page.NickNameCancel();
 		return true;
 	}
 	bool GC_NotifyUserExpUpdate(HostID remote, RmiContext rmiContext, int currentExp)

@@ -30,7 +30,7 @@ namespace UnityPlayer
 			EngineHost.RegisterPrefab("ui/prefabs/Ingame/skill_time_gauge", typeof(UISprite));
 			EngineHost.RegisterPrefab("ui/prefabs/Ingame/UnitLifeBar_2d", typeof(LifeBar));
 			EngineHost.RegisterPrefab("ui/prefabs/Ingame/IngameSkillBtns", typeof(SkillButtons));
-			EngineHost.RegisterPrefab("ui/prefabs/Ingame/Dialogue_BattleTalk", typeof(Dialogue));
+			EngineHost.RegisterPrefab("ui/prefabs/Ingame/Dialogue_BattleTalk", root => Screens.Talk(root.AddComponent<PageDialogue>()));
 			foreach (string bubble in new[] { "SkillTextBubble", "SkillTextBubble_Enemy" })
 				EngineHost.RegisterPrefab("ui/prefabs/Ingame/" + bubble, typeof(UILabel));
 			foreach (string failed in new[] { "Finish_Failed", "Finish_Failed_GuildWar", "Finish_Failed_PVP" })
@@ -135,27 +135,6 @@ namespace UnityPlayer
 				skill.m_effect_click.AddComponent<UISpriteAnimation>();
 				m_skills.Add(skill);
 			}
-		}
-	}
-
-	/// <summary>A battle talk: its text box and the three places a speaker stands.</summary>
-	public class Dialogue : PageDialogue
-	{
-		new void Awake()
-		{
-			if (m_dialogLabelObject == null)
-			{
-				GameObject label = new GameObject("DialogueLabel");
-				label.transform.parent = transform;
-				m_dialogLabelObject = label.AddComponent<DialogueLabelObject>();
-				m_npcTransforms = new Transform[3];
-				for (int i = 0; i < m_npcTransforms.Length; ++i)
-				{
-					m_npcTransforms[i] = new GameObject("npc" + i).transform;
-					m_npcTransforms[i].parent = transform;
-				}
-			}
-			base.Awake();
 		}
 	}
 

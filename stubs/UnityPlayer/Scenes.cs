@@ -17,11 +17,11 @@ namespace UnityPlayer
 
 		public static void Register()
 		{
-			Register(SCENE_STATE.Patch.ToString(), typeof(PatchSceneObjects));
+			Register(SCENE_STATE.Patch.ToString(), typeof(UICameras), typeof(PatchSceneObjects));
 			Register(SCENE_STATE.Login.ToString(), typeof(UICameras), typeof(LoginScene));
 			Register("Loading", typeof(Loading));
 			Register(SCENE_STATE.Lobby.ToString(), typeof(UICameras), typeof(LobbyCameras),
-				typeof(sgs_PanelManager), typeof(PageTopInfo), typeof(LobbyUnitConteManager), typeof(AutoShowScreen), typeof(LobbyScreen));
+				typeof(sgs_PanelManager), typeof(LobbyUnitConteManager), typeof(AutoShowScreen), typeof(LobbyScreen), typeof(EveryplayController), typeof(UnitAniForNGUI));
 			Register(SCENE_STATE.Game_Adventure.ToString(), With(Battle, typeof(GameField)));
 			Register(SCENE_STATE.Game_PVP.ToString(), With(Battle, typeof(GamePVP)));
 			// No class of its own: boss raids run in the adventure field, IngameBase takes the BOSS_RAID branches.
@@ -109,7 +109,7 @@ namespace UnityPlayer
 		void Awake() { Tagged("Camera_EffectSpace", typeof(Camera)); }
 	}
 
-	/// <summary>The lobby's unit-space camera with its units' root, and its top-info bar, which the lobby finds by tag.</summary>
+	/// <summary>The lobby's unit-space camera with its units' root.</summary>
 	public class LobbyCameras : SceneObjects
 	{
 		void Awake()
@@ -117,14 +117,12 @@ namespace UnityPlayer
 			// the units the lobby's pages show stand under its CharacterAnimations
 			GameObject unitSpace = Tagged("Camera_UnitSpace", typeof(Camera));
 			new GameObject("CharacterAnimations").transform.parent = unitSpace.transform;
-			PageTopInfo topInfo = FindObjectOfType<PageTopInfo>();
-			if (topInfo != null) topInfo.gameObject.tag = "PageTopInfo";
 		}
 	}
 
 	/// <summary>
-	/// The lobby's main screen "Lobby" under the main camera, whose panel "Lobby" carries the Lobby page: the panel
-	/// manager shows it first and sends it OnShow and AfterShow.
+	/// The lobby's main screen "Lobby" under the main camera, whose panels "Lobby" and "PageTopInfo" carry the Lobby page and
+	/// the top-info bar: the panel manager shows them first and sends each OnShow and AfterShow.
 	/// </summary>
 	public class LobbyScreen : SceneObjects
 	{
@@ -135,9 +133,12 @@ namespace UnityPlayer
 			sgs_Screen main = screen.AddComponent<sgs_Screen>();
 			main.m_screenName = "Lobby";
 			main.m_isMainScreen = true;
-			GameObject panel = new GameObject("Lobby", typeof(UIPanel), typeof(Lobby), typeof(sgs_Panel));
-			panel.transform.parent = screen.transform;
-			panel.GetComponent<sgs_Panel>().m_callTarget = panel;
+			foreach (Type page in new[] { typeof(Lobby), typeof(PageTopInfo) })
+			{
+				GameObject panel = new GameObject(page.Name, typeof(UIPanel), page, typeof(sgs_Panel));
+				panel.transform.parent = screen.transform;
+				panel.GetComponent<sgs_Panel>().m_callTarget = panel;
+			}
 		}
 	}
 

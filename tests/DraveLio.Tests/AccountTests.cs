@@ -71,33 +71,12 @@ public class AccountTests
 		PacketManager.Instance.DisConnect(true);
 	}
 
-	[Fact]
-	public void ANewPlayerIsCreatedAndRegistersANickname()
+	// The lobby's option button opens the user info screen.
+	static PageAccountInfo OpenUserInfo()
 	{
-		GameServer.Account unused;
-		using var server = StartLoginScene(false, null, out unused);
-		EngineHost.RunFrames(40);
-		LoginScene.Instance.OnClickStartOnline();
-		Harness.Pump(() => App.Instance.SCENE == SCENE_STATE.Lobby);
-		Settle();
-
-		UserData user = App.Instance.m_userData;
-		GameServer.Account created = server.FindAccount(user.m_uuid);
-		Assert.NotNull(created);
-		Assert.NotEqual(unused.uuid, created.uuid);
-		Assert.Equal(LoginUserType.Newbi, user.m_userType);
-		Assert.Equal(created.uuid.ToString(), PrivateDBManager.Instance.m_gameSetting.m_selected_uuid);
-
-		var page = new GameObject("Opening04_NickName").AddComponent<PageTutorialNickname>();
-		page.m_input_nickname.value = "Newbie";
-		page.OnClickCreateNickname();
-		Settle();
-		Assert.Equal("Newbie", created.nickname);
-		Assert.Equal("Newbie", user.m_nickName);
-		Assert.Equal(TUTORIAL_SEQ_PLAY.NickNameComplete, user.m_tutorialSeqPlay);
-		Assert.Equal((short)TUTORIAL_SEQ_PLAY.NickNameComplete, created.tutorialSeq);
-		Assert.Empty(EngineHost.Exceptions);
-		PacketManager.Instance.DisConnect(true);
+		Lobby.Instance.OnClickOption();
+		EngineHost.RunFrames(30);
+		return Util.GetPanelComponent<PageAccountInfo>("UserInfo");
 	}
 
 	[Fact]
@@ -105,13 +84,10 @@ public class AccountTests
 	{
 		var golden = new CommonExpansionEventData { eventType = ExpansionEventType.GoldenTime, beginTime = DateTime.Now.AddDays(-1),
 			itemList = new List<EventItemInfo> { new EventItemInfo { referenceIndex = 301, itemCount = 2 } } };
-		using var server = Harness.LogIn(a => a.expansionEvents.Add(golden));
+		using var server = Harness.EnterLobby(a => a.expansionEvents.Add(golden));
 		LocalizationManager.Instance.SetLanguage(SystemLanguage.Korean);
-		// the user info screen opened on its language page, as OnClickOpenLanguageChange opens it
-		PageAccountInfo.openSubPageParam = PageAccountInfo.SubPageType.Language;
-		var page = new GameObject("UserInfo").AddComponent<PageAccountInfo>();
-		page.m_subPages = Enumerable.Range(0, 5).Select(i => new GameObject("SubPage" + i)).ToArray();
-		EngineHost.RunFrames(2);
+		PageAccountInfo page = OpenUserInfo();
+		page.OnClickOpenLanguageChange();
 		page.OnClickLanguageEnglish();
 		Settle();
 
@@ -147,20 +123,6 @@ public class AccountTests
 		PacketManager.Instance.gameClient.RequestHeartBeat();
 		EngineHost.RunFrames(10);
 		Assert.False(PacketManager.Instance.IsConnected);
-		Assert.Empty(EngineHost.Exceptions);
-		PacketManager.Instance.DisConnect(true);
-	}
-
-	[Fact]
-	public void TheLobbyTutorialMovesOnFromTheCutScene()
-	{
-		using var server = Harness.LogIn(a => a.tutorialSeq = (short)TUTORIAL_SEQ_PLAY.CutSceneComplete);
-		MainCamera();
-		Assert.Equal(TUTORIAL_SEQ_PLAY.CutSceneComplete, App.Instance.m_userData.m_tutorialSeqPlay);
-		Assert.True(App.Instance.StartTutorialSequence());
-		Settle();
-		Assert.Equal(TUTORIAL_SEQ_PLAY.StartTrainingGroundStep1, App.Instance.m_userData.m_tutorialSeqPlay);
-		Assert.Equal((short)TUTORIAL_SEQ_PLAY.StartTrainingGroundStep1, server.FindAccount(App.Instance.m_userData.m_uuid).tutorialSeq);
 		Assert.Empty(EngineHost.Exceptions);
 		PacketManager.Instance.DisConnect(true);
 	}
@@ -323,12 +285,9 @@ public class AccountTests
 	[Fact]
 	public void TheLobbyTopShowsTheStaminaAndExperienceTheServerSends()
 	{
-		using var server = Harness.LogIn(a => { a.nickname = "Tester"; a.exp = 150; a.stamina = 12; a.staminaLimit = 40; });
-		Lobby lobby = EnterLobby();
-		var top = new GameObject("PageTopInfo").AddComponent<PageTopInfo>();
-		lobby.PacketStart();
-		Settle();
-		lobby.UpdateTopInfos();
+		using var server = Harness.EnterLobby(a => { a.nickname = "Tester"; a.exp = 150; a.stamina = 12; a.staminaLimit = 40; });
+		// the lobby's main screen shows its top-info bar on entry
+		var top = UnityEngine.Object.FindObjectOfType<PageTopInfo>();
 		Assert.Equal("Tester", top.m_userName.text);
 		Assert.Equal("2", top.m_userLevel.text);
 		Assert.Equal("40", top.m_maxStamina.text);
@@ -343,14 +302,14 @@ public class AccountTests
 	}
 
 	[Fact]
-	public void SettingsAreKeptOnTheDevice()
+	public void TheUserInfoShowsTheUserAndItsSettingsAreKeptOnTheDevice()
 	{
-		Harness.Boot();
-		EngineHost.UseTemporaryFolders();
-		new GameObject("PrivateDBManager").AddComponent<PrivateDBManager>();
-		new GameObject("EveryplayController").AddComponent<EveryplayController>();
-		var page = new GameObject("Setting").AddComponent<PageSetting>();
-		page.OnShow();
+		using var server = Harness.EnterLobby(a => a.nickname = "Tester");
+		PageAccountInfo info = OpenUserInfo();
+		Assert.StartsWith("Tester#", info.m_nickName.text);
+		Assert.Equal("1", info.m_userLevel.text);
+		info.OnClickOpenSetting();
+		PageSetting page = info.m_subPages[(int)PageAccountInfo.SubPageType.Setting].GetComponent<PageSetting>();
 		page.OffBackgroundMusic();
 		page.OnFrameRateHigh();
 
@@ -361,6 +320,7 @@ public class AccountTests
 		Assert.Equal((int)PrivateDBManager.PDBGameSetting.FrameRateLevel.High, PrivateDBManager.Instance.m_gameSetting.m_frameRateLevel);
 		Assert.Equal(60, Util.GetTargetFrameRate());
 		Assert.Empty(EngineHost.Exceptions);
+		PacketManager.Instance.DisConnect(true);
 	}
 
 	[Fact]
@@ -384,16 +344,14 @@ public class AccountTests
 	[Fact]
 	public void SkippingTheOpeningCutSceneGoesToTheLobby()
 	{
-		using var server = Harness.LogIn(a => a.tutorialSeq = (short)TUTORIAL_SEQ_PLAY.NickNameComplete);
-		EngineHost.RegisterScene("Loading");
-		// the skip panel's button, without the scripted scene (that needs its characters' rows and art)
-		var scene = new GameObject("CutScene_Tutorial1");
-		scene.SetActive(false);
-		scene.AddComponent<CutSceneTutorial1>().OnClickSkip();
+		// the lobby of a user who has just made the nickname sends it into the cut-scene
+		using var server = Harness.EnterLobby(a => a.tutorialSeq = (short)TUTORIAL_SEQ_PLAY.NickNameComplete);
+		Harness.Pump(() => EngineHost.LoadedScene == SCENE_STATE.CutScene_Tutorial1.ToString());
+		UnityEngine.Object.FindObjectOfType<CutSceneTutorial1>().OnClickSkip();
+		// past the cut-scene, the lobby opens the first training dialog
+		Harness.Pump(() => EngineHost.LoadedScene == SCENE_STATE.Lobby.ToString() && sgs_PanelManager.IsShowedPanel("Dialogue2", "Dialogue2"));
 		Settle();
-		Assert.Equal(SCENE_STATE.Lobby, App.Instance.SCENE);
-		Assert.Equal((short)TUTORIAL_SEQ_PLAY.CutSceneComplete, server.FindAccount(App.Instance.m_userData.m_uuid).tutorialSeq);
-		Assert.Equal(TUTORIAL_SEQ_PLAY.CutSceneComplete, App.Instance.m_userData.m_tutorialSeqPlay);
+		Assert.Equal((short)TUTORIAL_SEQ_PLAY.StartTrainingGroundStep1, server.FindAccount(App.Instance.m_userData.m_uuid).tutorialSeq);
 		Assert.Empty(EngineHost.Exceptions);
 		PacketManager.Instance.DisConnect(true);
 	}

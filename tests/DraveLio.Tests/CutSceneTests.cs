@@ -3,12 +3,13 @@ using UnityEngine;
 using Xunit;
 
 // The first-play cut-scene (J9): a player whose nickname is made is sent from log-in into CutScene_Tutorial1, which
-// plays its scripted scenes under the frame loop and reports the tutorial step before the lobby.
+// plays its scripted scenes under the frame loop and reports the tutorial step before the lobby, whose first training
+// dialog leads into the training ground.
 [Collection("Engine")]
 public class CutSceneTests
 {
 	[Fact]
-	public void TheFirstLoginPlaysTheTutorialCutSceneThroughItsTalksIntoTheLobby()
+	public void TheFirstLoginPlaysTheTutorialCutSceneThroughItsTalksIntoTheLobbysTrainingDialog()
 	{
 		Harness.Boot();
 		EngineHost.UseTemporaryFolders();
@@ -38,12 +39,21 @@ public class CutSceneTests
 			// an illustrated talk waits for the player's tap; bubbles and scripted scenes go on by themselves
 			if (!cutScene.m_tutorialSceneAni.activeSelf && cutScene.m_illustTalkObject.activeSelf) { cutScene.OnClickTalk(); ++talks; }
 		}
-		Harness.Pump(() => EngineHost.LoadedScene == SCENE_STATE.Lobby.ToString());
-		Harness.Settle();
-
 		Assert.Equal(4, talks);
-		Assert.Equal(TUTORIAL_SEQ_PLAY.CutSceneComplete, App.Instance.m_userData.m_tutorialSeqPlay);
 		Assert.Equal((short)TUTORIAL_SEQ_PLAY.CutSceneComplete, account.tutorialSeq);
+
+		// the lobby's training dialog: its talk read, the first training step starts
+		Harness.Pump(() => sgs_PanelManager.Instance != null && sgs_PanelManager.IsShowedPanel("Dialogue2", "Dialogue2"));
+		PageDialogue dialog = Util.GetPanelComponent<PageDialogue>("Dialogue2");
+		Harness.Pump(() =>
+		{
+			if (dialog != null && Time.frameCount % 10 == 0) dialog.OnClickNextDialogue();
+			return EngineHost.LoadedScene == SCENE_STATE.Game_TrainingGround.ToString();
+		});
+		Harness.Settle();
+		Assert.Equal(TRAINING_GROUND_STEP.FIRST, App.Instance.TrainingGroundStep);
+		Assert.Equal(TUTORIAL_SEQ_PLAY.StartTrainingGroundStep1, App.Instance.m_userData.m_tutorialSeqPlay);
+		Assert.Equal((short)TUTORIAL_SEQ_PLAY.StartTrainingGroundStep1, account.tutorialSeq);
 		Assert.Empty(EngineHost.Exceptions);
 		PacketManager.Instance.DisConnect(true);
 	}

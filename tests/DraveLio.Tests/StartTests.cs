@@ -87,6 +87,43 @@ public class StartTests
 	}
 
 	[Fact]
+	public void ANewDevicesUserIsCreatedNamedAndSentIntoTheCutScene()
+	{
+		using var game = new GameServer.Server();
+		game.Start(0);
+		using var patch = BootPlayer(game);
+		PatchToLogin();
+		LoginScene.Instance.OnClickStartOnline();
+		// the lobby plays the opening cut-scene, which gives way to the nickname screen
+		Pump(() => sgs_PanelManager.IsShowedPanel("Opening04_NickName", "Opening04_NickName"));
+		UserData user = App.Instance.m_userData;
+		GameServer.Account account = game.FindAccount(user.m_uuid);
+		Assert.Equal(LoginUserType.Newbi, user.m_userType);
+		Assert.Equal(account.uuid.ToString(), PrivateDBManager.Instance.m_gameSetting.m_selected_uuid);
+
+		// one letter is too short: the OK dialog says so and nothing is registered
+		PageTutorialNickname page = Util.GetPanelComponent<PageTutorialNickname>("Opening04_NickName");
+		page.m_input_nickname.value = "N";
+		page.OnClickCreateNickname();
+		EngineHost.RunFrames(30);
+		PageReport report = Util.GetPanelComponent<PageReport>("Report");
+		Assert.True(report.gameObject.activeInHierarchy);
+		Assert.Equal(LocalizationManager.Instance.GetString("SYS_create_name_01"), report.m_messageBox.text);
+		report.OnOK();
+		Assert.Equal("", account.nickname);
+
+		page.m_input_nickname.value = "Newbie";
+		page.OnClickCreateNickname();
+		Pump(() => EngineHost.LoadedScene == SCENE_STATE.CutScene_Tutorial1.ToString());
+		Harness.Settle();
+		Assert.Equal("Newbie", account.nickname);
+		Assert.Equal("Newbie", user.m_nickName);
+		Assert.Equal((short)TUTORIAL_SEQ_PLAY.NickNameComplete, account.tutorialSeq);
+		Assert.Empty(EngineHost.Exceptions);
+		PacketManager.Instance.DisConnect(true);
+	}
+
+	[Fact]
 	public void AnAppOutsideTheServedVersionRangeStopsAtTheVersionGate()
 	{
 		string root = Path.Combine(EngineHost.UseTemporaryFolders(), "www");
