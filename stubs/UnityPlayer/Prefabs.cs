@@ -12,7 +12,20 @@ namespace UnityPlayer
 			EngineHost.RegisterPrefab("ui/prefabs/Login/AccessTerms", typeof(AccessTermsPopup));
 			EngineHost.RegisterPrefab("ui/prefabs/Login/PatchSimpleMessagePopup", typeof(SimpleMessagePopup));
 			EngineHost.RegisterPrefab("ui/prefabs/Login/PatchStoryScreen", typeof(PatchStoryScene));
-			EngineHost.RegisterPrefab("ui/prefabs/Lobby/Common/SelectServer", typeof(SelectServerPopup));
+			// the world choice: a toggle in one group, with a label for the world's name, for each of up to three worlds
+			EngineHost.RegisterPrefab("ui/prefabs/Lobby/Common/SelectServer", root =>
+			{
+				SelectServerPopup popup = root.AddComponent<SelectServerPopup>();
+				popup.m_tglSevers = new UIToggle[3];
+				for (int i = 0; i < popup.m_tglSevers.Length; ++i)
+				{
+					GameObject toggle = new GameObject("World" + i);
+					toggle.transform.parent = root.transform;
+					new GameObject("Label", typeof(UILabel)).transform.parent = toggle.transform;
+					popup.m_tglSevers[i] = toggle.AddComponent<UIToggle>();
+					popup.m_tglSevers[i].group = 1;
+				}
+			});
 			EngineHost.RegisterPrefab("ui/prefabs/Lobby/Common/Everyplay", typeof(EveryplayManager));
 			EngineHost.RegisterPrefab("ui/prefabs/Lobby/Common/ReconnectionBlockPopup", typeof(UIPanel), typeof(ReconnectionBlockPopup));
 			EngineHost.RegisterPrefab("ui/prefabs/Lobby/Common/ReconnectionBlockPopup2", typeof(UIPanel), typeof(ReconnectionBlockPopup));
@@ -91,13 +104,7 @@ namespace UnityPlayer
 	{
 		void Awake()
 		{
-			if (GetComponent<BoxCollider>() == null)
-			{
-				// the ground the units stand on
-				BoxCollider ground = gameObject.AddComponent<BoxCollider>();
-				ground.center = new Vector3(0f, -0.5f, 0f);
-				ground.size = new Vector3(1000f, 1f, 10f);
-			}
+			Ground(gameObject);
 			Point("zone_center", 0f);
 			for (int i = 0; i < 8; ++i)
 			{
@@ -107,6 +114,15 @@ namespace UnityPlayer
 				Point("zone_enemy_expansion_" + i, 3f + 1.5f * i);
 				Point("zone_reward_" + i, 1f * i);
 			}
+		}
+
+		/// <summary>The ground the units stand on: a solid box whose top is the object's height.</summary>
+		public static void Ground(GameObject go)
+		{
+			if (go.GetComponent<BoxCollider>() != null) return;
+			BoxCollider ground = go.AddComponent<BoxCollider>();
+			ground.center = new Vector3(0f, -0.5f, 0f);
+			ground.size = new Vector3(1000f, 1f, 10f);
 		}
 
 		void Point(string name, float x)

@@ -219,8 +219,9 @@ namespace UnityPlayer
 	}
 
 	/// <summary>
-	/// The training ground's script sits on the field's own object, where GameTrainingGround finds it; the complete
-	/// screen holds the five reward slots.
+	/// The training ground's script sits on the field's own object, where GameTrainingGround finds it, on the field's
+	/// ground, where the units stand at the centre but step 1-2's new hero behind the first one, who fights on in front
+	/// (the enemy hits the nearest). The complete screen holds the five reward slots.
 	/// </summary>
 	public class TrainingGroundObjects : SceneObjects
 	{
@@ -228,7 +229,10 @@ namespace UnityPlayer
 		{
 			GameTrainingGround field = FindObjectOfType<GameTrainingGround>();
 			if (field == null) return;
-			if (field.GetComponent<TrainingGroundUserScript>() == null) field.gameObject.AddComponent<TrainingGroundUserScript>();
+			TrainingGroundUserScript script = field.GetComponent<TrainingGroundUserScript>();
+			if (script == null) script = field.gameObject.AddComponent<TrainingGroundUserScript>();
+			Zone.Ground(field.gameObject);
+			script.m_zoneS1_2Ally1Player.localPosition = new Vector3(-2f, 0f, 0f);
 			if (field.m_rewardItems != null && field.m_rewardItems.Length > 0) return;
 			field.m_completeScreen.SetActive(false);
 			field.m_rewardItems = new ItemRewardInfo[5];

@@ -7,8 +7,8 @@ using Xunit;
 [Collection("Engine")]
 public class AccountTests
 {
-	// The Login scene with the saved data object and one world: the game-server stand-in on loopback.
-	static GameServer.Server StartLoginScene(bool saved, Action<GameServer.Account> setup, out GameServer.Account account)
+	// The Login scene with the saved data object, the account saved on it, and one world: the game-server stand-in on loopback.
+	static GameServer.Server StartLoginScene(Action<GameServer.Account> setup, out GameServer.Account account)
 	{
 		Harness.Boot();
 		EngineHost.UseTemporaryFolders();
@@ -19,11 +19,8 @@ public class AccountTests
 		if (setup != null) setup(account);
 		WorldInfoManager.Reset();
 		WorldInfoManager.Instance.AddWorldInfo(server.Port, 1, "Loopback", "127.0.0.1", "live");
-		if (saved)
-		{
-			PrivateDBManager.Instance.m_gameSetting.m_selected_server = "Loopback";
-			PrivateDBManager.Instance.m_account.AddNick("Loopback", account.uuid.ToString(), account.nickname);
-		}
+		PrivateDBManager.Instance.m_gameSetting.m_selected_server = "Loopback";
+		PrivateDBManager.Instance.m_account.AddNick("Loopback", account.uuid.ToString(), account.nickname);
 		EngineHost.RegisterScene("Login", typeof(LoginScene));
 		EngineHost.RegisterScene("Loading");
 		EngineHost.LoadScene("Login");
@@ -54,7 +51,7 @@ public class AccountTests
 	public void LoggingInFromTheLoginSceneLoadsTheUserAndEntersTheLobby()
 	{
 		GameServer.Account account;
-		using var server = StartLoginScene(true, a => { a.nickname = "Tester"; a.gold = 1234; a.jewel = 56; a.exp = 350; a.tutorialSeq = (short)TUTORIAL_SEQ_PLAY.DevelopmentFullSkip; }, out account);
+		using var server = StartLoginScene(a => { a.nickname = "Tester"; a.gold = 1234; a.jewel = 56; a.exp = 350; a.tutorialSeq = (short)TUTORIAL_SEQ_PLAY.DevelopmentFullSkip; }, out account);
 		EngineHost.RunFrames(40);
 		LoginScene.Instance.OnClickStartOnline();
 		Harness.Pump(() => App.Instance.SCENE == SCENE_STATE.Lobby);

@@ -37,13 +37,19 @@ public class StartTests
 		return scene;
 	}
 
-	// Accepts the access terms and the download, then waits for the Login scene's "tap to start".
-	static void PatchToLogin()
+	// Accepts the access terms (then chooses the world if asked) and the download, then waits for the Login scene's
+	// "tap to start".
+	static void PatchToLogin(Action<SelectServerPopup> chooseWorld = null)
 	{
 		Pump(() => UnityEngine.Object.FindObjectOfType<AccessTermsPopup>() != null);
 		var terms = UnityEngine.Object.FindObjectOfType<AccessTermsPopup>();
 		terms.OnClickCheckAccessTerms();
 		terms.OnClickCheckPrivacyPolicy();
+		if (chooseWorld != null)
+		{
+			Pump(() => UnityEngine.Object.FindObjectOfType<SelectServerPopup>() != null);
+			chooseWorld(UnityEngine.Object.FindObjectOfType<SelectServerPopup>());
+		}
 		PatchScene patch = WaitForPatchPopup();
 		Assert.Equal(patch.m_patchLocalization.GetString("patch_need_download"), patch.m_lblPopupMessage.text);
 		patch.OnClickCenterBtn();
@@ -123,8 +129,8 @@ public class StartTests
 		PacketManager.Instance.DisConnect(true);
 	}
 
-	[Fact]
-	public void AnAppOutsideTheServedVersionRangeStopsAtTheVersionGate()
+	// A copy of the patch server's files whose Config.txt edit changes.
+	static string ServedConfig(Func<string, string> edit)
 	{
 		string root = Path.Combine(EngineHost.UseTemporaryFolders(), "www");
 		foreach (string file in Directory.GetFiles(PatchServer.Server.DefaultRoot, "*", SearchOption.AllDirectories))
@@ -133,10 +139,17 @@ public class StartTests
 			Directory.CreateDirectory(Path.GetDirectoryName(copy));
 			File.Copy(file, copy);
 		}
+		string config = Path.Combine(root, "game", "Live", "Config.txt");
+		File.WriteAllText(config, edit(File.ReadAllText(config)));
+		return root;
+	}
+
+	[Fact]
+	public void AnAppOutsideTheServedVersionRangeStopsAtTheVersionGate()
+	{
 		int v = Version.CurrentVersionNumber + 1;
 		string range = "{ \"major\": " + v / 10000 + ", \"minor\": " + v / 100 % 100 + ", \"build\": " + v % 100 + " }";
-		string config = Path.Combine(root, "game", "Live", "Config.txt");
-		File.WriteAllText(config, Regex.Replace(File.ReadAllText(config), "\"(lower|current|upper)_version\": \\{[^}]*\\}", m => "\"" + m.Groups[1].Value + "_version\": " + range));
+		string root = ServedConfig(config => Regex.Replace(config, "\"(lower|current|upper)_version\": \\{[^}]*\\}", m => "\"" + m.Groups[1].Value + "_version\": " + range));
 
 		using var game = new GameServer.Server();
 		game.Start(0);
@@ -148,6 +161,25 @@ public class StartTests
 		Assert.Equal(SCENE_STATE.Patch.ToString(), Application.loadedLevelName);
 		Assert.Null(UnityEngine.Object.FindObjectOfType<AccessTermsPopup>());
 		Assert.Equal(0, WorldInfoManager.Instance.GetWorldInfoCount());
+		Assert.Empty(EngineHost.Exceptions);
+	}
+
+	[Fact]
+	public void WithTwoWorldsTheNewDeviceChoosesOneBeforeThePatch()
+	{
+		string root = ServedConfig(config => Regex.Replace(config, "\\{ \"world_number\": 1, (.*) \"world_name\": \"Local\", (.*) \\}",
+			m => m.Value + ",\n{ \"world_number\": 2, " + m.Groups[1].Value + " \"world_name\": \"Second\", " + m.Groups[2].Value + " }"));
+		using var game = new GameServer.Server();
+		game.Start(0);
+		using var patch = BootPlayer(game, root);
+		PatchToLogin(worlds =>
+		{
+			Assert.Equal("Second", worlds.m_tglSevers[1].GetComponentInChildren<UILabel>().text);
+			worlds.m_tglSevers[1].OnClick();
+			worlds.OnClickConfirm();
+		});
+		Assert.Equal(2, PrivateDBManager.Instance.m_account.m_lastSelectedWorldNumber);
+		Assert.Equal("Second", PrivateDBManager.Instance.m_gameSetting.m_selected_server);
 		Assert.Empty(EngineHost.Exceptions);
 	}
 
