@@ -259,20 +259,27 @@ namespace GameServer
 			return calc;
 		}
 
-		/// <summary>A hero unit (a DB_hero row) joins the account's heroes (five closed awakening slots) or raises its highest promotion.</summary>
-		static void GainHero(Account account, GameUnitInfo unit)
+		/// <summary>
+		/// The account's heroes: every hero unit (a DB_hero row) it owns has joined them (five closed awakening slots), each at
+		/// the highest promotion of its units; the first is equipped while none is.
+		/// </summary>
+		static List<HeroInfo> Heroes(Account account)
 		{
-			if (Tables.Row("DB_hero", unit.referenceIndex) == null)
-				return;
-			int index = account.heroes.FindIndex(h => h.heroRepIndex == unit.referenceIndex);
-			if (index < 0)
-				account.heroes.Add(new HeroInfo { heroRepIndex = unit.referenceIndex, highestSoulPromotion = unit.unitPromotion, slotStatusList = new List<bool>(new bool[5]) });
-			else if (account.heroes[index].highestSoulPromotion < unit.unitPromotion)
+			foreach (GameUnitInfo unit in account.units.Where(u => Tables.Row("DB_hero", u.referenceIndex) != null))
 			{
-				HeroInfo hero = account.heroes[index];
-				hero.highestSoulPromotion = unit.unitPromotion;
-				account.heroes[index] = hero;
+				int index = account.heroes.FindIndex(h => h.heroRepIndex == unit.referenceIndex);
+				if (index < 0)
+					account.heroes.Add(new HeroInfo { heroRepIndex = unit.referenceIndex, highestSoulPromotion = unit.unitPromotion, slotStatusList = new List<bool>(new bool[5]) });
+				else if (account.heroes[index].highestSoulPromotion < unit.unitPromotion)
+				{
+					HeroInfo hero = account.heroes[index];
+					hero.highestSoulPromotion = unit.unitPromotion;
+					account.heroes[index] = hero;
+				}
 			}
+			if (account.currentHero == 0 && account.heroes.Count > 0)
+				account.currentHero = account.heroes[0].heroRepIndex;
+			return account.heroes;
 		}
 
 		/// <summary>The materials are other units the account owns, none of them locked.</summary>
@@ -421,7 +428,6 @@ namespace GameServer
 				if (result.materialItemID[i] > 0)
 					result.itemCount[i] = SetItemCount(account, result.materialItemID[i], ItemCount(account, result.materialItemID[i]) - Tables.Int("DB_soul_promotion_material", promotionID, i * 2 + 1));
 			GameUnitInfo unit = UpdateUnit(account, index, u => { u.unitPromotion += 1; return u; });
-			GainHero(account, unit);
 			return m_proxy.CG_RequestGameUnitPromoteOK(remote, m_reply, unit, account.gold, account.multiPiece, result);
 		}
 
@@ -537,7 +543,7 @@ namespace GameServer
 
 		/// <summary>
 		/// The hero of a DB_material row (its promotion id) is made from units meeting each of the row's base, rating, promotion and
-		/// level, for the row's price; a hero the account had not owned joins its hero list.
+		/// level, for the row's price.
 		/// </summary>
 		bool CG_RequestSoulCombineStart(HostID remote, RmiContext rmiContext, int baseid, List<Guid> materialList)
 		{
@@ -563,7 +569,6 @@ namespace GameServer
 			int hero = baseid / 10 * 10;
 			GameUnitInfo unit = NewUnit(hero, Tables.Int("DB_soul_base", hero, 4), baseid % 10);
 			account.units.Add(unit);
-			GainHero(account, unit);
 			return m_proxy.CG_RequestSoulCombineStartOK(remote, m_reply, unit, materialList, account.gold);
 		}
 
@@ -900,13 +905,13 @@ namespace GameServer
 			Account account = Own(remote);
 			if (account == null)
 				return m_proxy.CG_RequestOwnHeroListCancel(remote, m_reply, NotLoggedIn);
-			return m_proxy.CG_RequestOwnHeroListOK(remote, m_reply, new List<HeroInfo>(account.heroes), account.currentHero);
+			return m_proxy.CG_RequestOwnHeroListOK(remote, m_reply, new List<HeroInfo>(Heroes(account)), account.currentHero);
 		}
 
 		bool CG_RequestHeroEquip(HostID remote, RmiContext rmiContext, int heroRepIndex)
 		{
 			Account account = Own(remote);
-			if (account == null || !account.heroes.Exists(h => h.heroRepIndex == heroRepIndex))
+			if (account == null || !Heroes(account).Exists(h => h.heroRepIndex == heroRepIndex))
 				return m_proxy.CG_RequestHeroEquipCancel(remote, m_reply, account == null ? NotLoggedIn : NotOwned);
 			account.currentHero = heroRepIndex;
 			return m_proxy.CG_RequestHeroEquipOK(remote, m_reply, heroRepIndex);

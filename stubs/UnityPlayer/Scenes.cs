@@ -21,7 +21,7 @@ namespace UnityPlayer
 			Register(SCENE_STATE.Login.ToString(), typeof(UICameras), typeof(LoginScene));
 			Register("Loading", typeof(Loading));
 			Register(SCENE_STATE.Lobby.ToString(), typeof(UICameras), typeof(LobbyCameras),
-				typeof(sgs_PanelManager), typeof(LobbyUnitConteManager), typeof(AutoShowScreen), typeof(LobbyScreen), typeof(EveryplayController), typeof(UnitAniForNGUI));
+				typeof(sgs_PanelManager), typeof(LobbyHero), typeof(AutoShowScreen), typeof(LobbyScreen), typeof(EveryplayController), typeof(UnitAniForNGUI));
 			Register(SCENE_STATE.Game_Adventure.ToString(), With(Battle, typeof(GameField)));
 			Register(SCENE_STATE.Game_PVP.ToString(), With(Battle, typeof(GamePVP)));
 			// No class of its own: boss raids run in the adventure field, IngameBase takes the BOSS_RAID branches.

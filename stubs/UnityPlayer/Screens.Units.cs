@@ -10,9 +10,10 @@ namespace UnityPlayer
 	{
 		static partial void RegisterUnits()
 		{
-			Screen("UnitScreen", Panel<PageUnitScreen>("UnitScreen", page =>
+			// the screens with a top-info bar carry it as a panel of their own, which shows with them
+			Screen("UnitScreen", Panel<PageTopInfo>("TopInfo"), Panel<PageUnitScreen>("UnitScreen", page =>
 			{
-				page.m_topInfo = Add<PageTopInfo>(page.gameObject, "TopInfo");
+				page.m_topInfo = page.transform.parent.GetComponentInChildren<PageTopInfo>(true);
 				page.m_tabs = Many<UIToggle>(page.gameObject, "Tab", 3);
 				page.m_jobTabs = Many<UIToggle>(page.gameObject, "JobTab", (int)SoulJob.MAX);
 				page.m_ratingBelowButtons = Many<UIToggle>(page.gameObject, "RatingBelow", 4);
@@ -108,9 +109,9 @@ namespace UnityPlayer
 			}));
 			// the soul book: a grid of units for each start rating (its rows show the three promotions), a toggle for each
 			// property; the unit's info it opens; the unit's notice board with its input
-			Screen("SoulBook", Panel<PageSoulBook>("SoulBook", page =>
+			Screen("SoulBook", Panel<PageTopInfo>("TopInfo"), Panel<PageSoulBook>("SoulBook", page =>
 			{
-				page.m_topInfo = Add<PageTopInfo>(page.gameObject, "TopInfo");
+				page.m_topInfo = page.transform.parent.GetComponentInChildren<PageTopInfo>(true);
 				page.m_propertyToggleMenu = Many<UIToggle>(page.gameObject, "Property", (int)SoulProperty.SOULLIST);
 				page.m_heroGridList = new GridManager[6];
 				for (int rating = 0; rating < page.m_heroGridList.Length; ++rating)
@@ -206,6 +207,17 @@ namespace UnityPlayer
 			for (int i = 0; i < count; ++i)
 				items[i] = Add<T>(parent, name + i);
 			return items;
+		}
+	}
+
+	/// <summary>The lobby scene's equipped hero (LobbyUnitConteManager): it stands in its zone and now and then attacks.</summary>
+	public class LobbyHero : LobbyUnitConteManager
+	{
+		public LobbyHero()
+		{
+			m_playedAniList = new[] { TYPE_ANI_ACTION.stand, TYPE_ANI_ACTION.attack };
+			m_delaySecondsMin = 3f;
+			m_delaySecondsMax = 6f;
 		}
 	}
 }

@@ -372,22 +372,20 @@ public class UnitsTests
 		Done();
 	}
 
-	static HeroInfo Hero(int heroRepIndex) { return new HeroInfo { heroRepIndex = heroRepIndex, highestSoulPromotion = (PromotionLevel)1, slotStatusList = new List<bool>(new bool[5]) }; }
-
 	[Fact]
 	public void HeroChangeAndCombineFromTheHeroScreen()
 	{
-		GameUnitInfo m1 = Server.NewUnit(10010), m2 = Server.NewUnit(10010);
+		// the heroes are the account's DB_hero units: 6210 (two of them) and 6440
+		GameUnitInfo m1 = Server.NewUnit(6210), m2 = Server.NewUnit(6210), hero = Server.NewUnit(6440);
 		using var server = EnterLobby(account =>
 		{
 			account.gold = 2000;
-			account.units.AddRange(new[] { m1, m2 });
-			account.heroes.Add(Hero(6210));
-			account.heroes.Add(Hero(6440));
+			account.units.AddRange(new[] { m1, m2, hero });
 			account.currentHero = 6210;
 		});
 		// the lobby asked for the heroes
 		Assert.Equal(6210, App.Instance.m_equippedHero.HeroBaseID);
+		Assert.Equal(2, App.Instance.m_heroInfoList.Count);
 		Lobby.Instance.OnClickHero();
 		Frames();
 		PageHero page = PageHero.Instance;
@@ -405,7 +403,7 @@ public class UnitsTests
 		Assert.False(sgs_PanelManager.IsShowedPanel("HeroChange", "HeroChange"));
 		Assert.Equal(6440, Own(server).currentHero);
 
-		// combine: DB_material's 6441 takes two 10010 for 2,000 gold
+		// combine: DB_material's 6441 takes two 6210 for 2,000 gold; without them picked nothing is asked
 		HeroMixView mix = UnityEngine.Object.FindObjectOfType<HeroMixView>();
 		mix.Initialize();
 		mix.SetClickMixUnit(6441);
@@ -413,7 +411,7 @@ public class UnitsTests
 		mix.OnClickSetHeroMix();
 		mix.OnClickMix();
 		Frames();
-		Assert.Equal(2, App.Instance.m_gameUnitList.Count);
+		Assert.Equal(3, App.Instance.m_gameUnitList.Count);
 		// each of the two slots lists both units: the first of slot 1, the second of slot 2
 		mix.OnClickSetHeroMix();
 		mix.SetClickMixUnitMaterial(1001);
@@ -422,14 +420,13 @@ public class UnitsTests
 		Frames();
 		Util.GetPanelComponent<PageUnitCreatedConfirm>("UnitCreatedConfirm").OnConfirm();
 		Frames();
-		CardData combined = Assert.Single(App.Instance.m_gameUnitList.Values);
+		CardData combined = App.Instance.m_gameUnitList.Values.Single(card => card.m_isNewArrival);
 		Assert.Equal(6440, combined.BaseID);
-		Assert.True(combined.m_isNewArrival);
+		Assert.Equal(2, App.Instance.m_gameUnitList.Count);
 		Assert.Equal(0, App.Instance.m_userData.Gold);
-		Assert.Equal(6440, Own(server).units.Single().referenceIndex);
+		Assert.All(Own(server).units, unit => Assert.Equal(6440, unit.referenceIndex));
 		Done();
 	}
-
 
 	// The unit screen's equipment view of the account's one unit.
 	static UnitEquipmentView EquipmentView()
