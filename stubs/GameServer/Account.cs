@@ -41,7 +41,8 @@ namespace GameServer
 		public List<EquipmentInfo> equipment = new List<EquipmentInfo>();
 		public List<GameItemInfo> items = new List<GameItemInfo>();
 		public List<GameTeamInfoData> teams = new List<GameTeamInfoData>();
-		public List<StoryStageInfo> storyStages = new List<StoryStageInfo>();
+		/// <summary>The story stages reached (a new account has reached the first).</summary>
+		public List<StoryStageInfo> storyStages = new List<StoryStageInfo> { new StoryStageInfo { area_index = 1, stage_index = 1 } };
 		public List<AchievementData> achievements = new List<AchievementData>();
 		public List<EtcMissionData> postingMissions = new List<EtcMissionData>();
 		public List<FriendInfo> friends = new List<FriendInfo>();
@@ -60,7 +61,41 @@ namespace GameServer
 			info.stamina_Limit = staminaLimit;
 			info.stamina_key_Limit = staminaKeyLimit;
 			info.stamina_sword_Limit = staminaSwordLimit;
+			info.leftTimeToNextStamina = SecondsToGrow(0, stamina, staminaLimit);
+			info.leftTimeToNextStaminaKey = SecondsToGrow(1, staminaKey, staminaKeyLimit);
+			info.leftTimetoNextStaminaSword = SecondsToGrow(2, staminaSword, staminaSwordLimit);
 			return info;
+		}
+
+		// stages: stamina, keys and swords grow a point each 300, 1800 and 3600 s while under their limit, as PageTopInfo counts
+		static readonly int[] GrowSeconds = { 300, 1800, 3600 };
+		/// <summary>Since when each has been growing: the last point grown, or the last time it was seen full.</summary>
+		public DateTime[] growingSince = { DateTime.UtcNow, DateTime.UtcNow, DateTime.UtcNow };
+
+		/// <summary>Adds the points grown since they were last counted (the server calls it before each request is answered).</summary>
+		public void Grow()
+		{
+			stamina = Grow(0, stamina, staminaLimit);
+			staminaKey = Grow(1, staminaKey, staminaKeyLimit);
+			staminaSword = Grow(2, staminaSword, staminaSwordLimit);
+		}
+
+		short Grow(int n, short value, short limit)
+		{
+			DateTime now = DateTime.UtcNow;
+			if (value >= limit)
+			{
+				growingSince[n] = now;
+				return value;
+			}
+			int points = (int)((now - growingSince[n]).TotalSeconds / GrowSeconds[n]);
+			growingSince[n] = growingSince[n].AddSeconds(points * GrowSeconds[n]);
+			return (short)Math.Min(limit, value + points);
+		}
+
+		int SecondsToGrow(int n, short value, short limit)
+		{
+			return value >= limit ? 0 : GrowSeconds[n] - (int)(DateTime.UtcNow - growingSince[n]).TotalSeconds;
 		}
 
 		public GameLoginInfo LoginInfo()
@@ -182,25 +217,22 @@ namespace GameServer
 		public Dictionary<int, int> lastHeroQuest = new Dictionary<int, int>();
 		public List<UserMailInfo> mails = new List<UserMailInfo>();
 		// stages
-		/// <summary>What this server's stage data gives: a story start's stamina, and each clear's gold, user exp, exp for each team unit and reward cards.</summary>
-		public short storyStaminaCost;
-		public int stageGold;
-		public int stageExp;
-		public int stageUnitExp;
-		public List<ItemResultInfo> stageRewards = new List<ItemResultInfo>();
-		public List<ExplorerStageInfo> explorerStages = new List<ExplorerStageInfo>();
+		public List<ExplorerStageInfo> explorerStages = new List<ExplorerStageInfo> { new ExplorerStageInfo { area_index = 1, stage_index = 1, clearStarCount = new short[(int)BattleStageLevel.TotalCount] } };
 		public List<StageInfo> weekStages = new List<StageInfo>();
 		public List<StageInfo> unityStages = new List<StageInfo>();
 		public BattleStageLevel explorerLevel = BattleStageLevel.Easy;
 		public BattleStageLevel weekLevel = BattleStageLevel.Easy;
 		public BattleStageLevel unityLevel = BattleStageLevel.Easy;
-		public List<PerfectClearInfo> perfectClears = new List<PerfectClearInfo>();
+		/// <summary>The perfect-clear boxes claimed, per area and level (its AchievementType).</summary>
+		public Dictionary<AchievementType, int> perfectClearBoxes = new Dictionary<AchievementType, int>();
 		public short[] infiniteTowerFloors = new short[(int)InfiniteTowerProperty.Max];
 		/// <summary>The battle started and not yet cleared (its start request's name), with what it was started on.</summary>
 		public string battle;
 		public int battleArea, battleStage;
 		public BattleStageLevel battleLevel;
 		public Guid battleOpponent;
+		/// <summary>The gold (or other money) the battle started drops, rolled from its stage row.</summary>
+		public int battleGold;
 		public List<Guid> battleTeam = new List<Guid>();
 		public LeagueType league = LeagueType.InvalidType;
 		public LeagueRating leagueRating;
@@ -230,9 +262,5 @@ namespace GameServer
 		public Dictionary<int, DateTime> restaurantReady = new Dictionary<int, DateTime>();
 		public long openContentValue;
 		public sbyte soulListTutorialSeq;
-		// j18
-		/// <summary>What this server's mission data pays: per achievement type, and per equipment mission (area, plus 10 per difficulty step).</summary>
-		public Dictionary<AchievementType, ItemResultInfo> achievementRewards = new Dictionary<AchievementType, ItemResultInfo>();
-		public Dictionary<int, ItemResultInfo> equipmentMissionRewards = new Dictionary<int, ItemResultInfo>();
 	}
 }

@@ -341,6 +341,8 @@ namespace GameServer
 			Account account = Own(remote);
 			if (account == null)
 				return m_proxy.CG_RequestAchievementRewardCancel(remote, m_reply, NotLoggedIn);
+			if (type >= AchievementType.PerfectClear_1 && type <= AchievementType.PerfectClear_30)
+				return PerfectClearReward(remote, account, type);
 			int index = account.achievements.FindIndex(a => a.type == type && a.completeStatus == AchievementCompleteStatus.Complete);
 			if (index < 0)
 				return m_proxy.CG_RequestAchievementRewardCancel(remote, m_reply, NotFound);
@@ -348,33 +350,16 @@ namespace GameServer
 			data.completeStatus = AchievementCompleteStatus.Rewarded;
 			account.achievements[index] = data;
 			bool more = account.achievements.Exists(a => a.completeStatus == AchievementCompleteStatus.Complete);
-			ItemResultInfo reward;
-			account.achievementRewards.TryGetValue(type, out reward);
+			ItemResultInfo reward = InfoReward(Tables.Int("DB_achievement_mission", data.achievementID, 8), Tables.Int("DB_achievement_mission", data.achievementID, 9));
 			AddReward(account, reward);
-			return m_proxy.CG_RequestAchievementRewardOK(remote, m_reply, ItemResult(reward.type, reward.itemId, reward.itemCount), data, more, ClaimPerfectClear(account, type));
-		}
-
-		/// <summary>A perfect-clear box claimed leaves its area and level (numbered as StoryPerfectClearInfo numbers them) nothing to claim.</summary>
-		static int ClaimPerfectClear(Account account, AchievementType type)
-		{
-			int offset = type - AchievementType.PerfectClear_1;
-			if (offset < 0 || type > AchievementType.PerfectClear_30)
-				return 0;
-			BattleStageLevel level = new[] { BattleStageLevel.Hard, BattleStageLevel.Easy, BattleStageLevel.Normal }[offset / 10];
-			int n = account.perfectClears.FindIndex(p => p.areaIndex == offset % 10 + 1 && p.stageLevel == level);
-			if (n >= 0)
-			{
-				PerfectClearInfo info = account.perfectClears[n];
-				info.rewardLevel = 0;
-				account.perfectClears[n] = info;
-			}
-			return (int)type;
+			return m_proxy.CG_RequestAchievementRewardOK(remote, m_reply, reward, data, more, 0);
 		}
 
 		LobbyRedDot_EquipmentMissionInfo EquipmentMission(Account account)
 		{
 			if (account.equipmentMission.collectionList == null)
 				account.equipmentMission.collectionList = new List<int>();
+			EquipmentMissionProgress(account, ref account.equipmentMission);
 			return account.equipmentMission;
 		}
 
@@ -402,10 +387,9 @@ namespace GameServer
 				return m_proxy.CG_RequestEquipmentMissionRewardCancel(remote, m_reply, AlreadyRewarded);
 			if (level == 0) info.rewardStageLevel1 |= bit; else if (level == 1) info.rewardStageLevel2 |= bit; else info.rewardStageLevel3 |= bit;
 			account.equipmentMission = info;
-			ItemResultInfo reward;
-			account.equipmentMissionRewards.TryGetValue(equipmentMissionID, out reward);
+			ItemResultInfo reward = InfoReward(Tables.Int("DB_equipment_mission", equipmentMissionID, 6), Tables.Int("DB_equipment_mission", equipmentMissionID, 7));
 			AddReward(account, reward);
-			return m_proxy.CG_RequestEquipmentMissionRewardOK(remote, m_reply, equipmentMissionID, info, ItemResult(reward.type, reward.itemId, reward.itemCount));
+			return m_proxy.CG_RequestEquipmentMissionRewardOK(remote, m_reply, equipmentMissionID, info, reward);
 		}
 
 		bool CG_RequestEquipmentMissionNotifiy(HostID remote, RmiContext rmiContext)

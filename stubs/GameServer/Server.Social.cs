@@ -561,7 +561,7 @@ namespace GameServer
 				return m_proxy.CG_RequestLobbyRedDotCancel(remote, m_reply, NotLoggedIn);
 			LobbyRedDotData data = new LobbyRedDotData();
 			data.userGatherDatas = new List<UserGatherData>();
-			data.equipmentMissionInfo.collectionList = new List<int>();
+			data.equipmentMissionInfo = EquipmentMission(account);
 			data.decoration = new List<DecorationInfo>();
 			data.openContentValue = account.openContentValue;
 			data.restaurantReward = account.restaurantReady.Values.Any(t => t <= DateTime.UtcNow);
@@ -574,8 +574,8 @@ namespace GameServer
 			Account account = Own(remote);
 			if (account == null)
 				return m_proxy.CG_RequestOwnSpecialStageInfosCancel(remote, m_reply, NotLoggedIn);
-			return m_proxy.CG_RequestOwnSpecialStageInfosOK(remote, m_reply, new List<StageInfo>(account.weekStages), account.weekLevel, TotalPlays(account.weekStages),
-				new List<StageInfo>(account.unityStages), account.unityLevel, TotalPlays(account.unityStages), new List<ExplorerStageInfo>(account.explorerStages), account.explorerLevel, 0);
+			return m_proxy.CG_RequestOwnSpecialStageInfosOK(remote, m_reply, OpenStages("week", account.weekStages), account.weekLevel, TotalPlays(account.weekStages),
+				OpenStages("unity", account.unityStages), account.unityLevel, TotalPlays(account.unityStages), new List<ExplorerStageInfo>(account.explorerStages), account.explorerLevel, 0);
 		}
 
 		bool CG_RequestOpenContentSave(HostID remote, RmiContext rmiContext, long openContentValue)

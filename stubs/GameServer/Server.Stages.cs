@@ -1,6 +1,6 @@
 // Stand-in for the game server: stages and battles (story, explorer, week, unity stone, hero, infinite tower), the
 // arena, the PvP league with its defence towers, and the perfect-clear info (J14-J26). A battle's clear is taken only
-// after its start; what a clear pays comes from the account's stage fields.
+// after its start; what a start costs and a clear pays comes from the stage's rows of the game's tables.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -107,13 +107,52 @@ namespace GameServer
 			return true;
 		}
 
-		/// <summary>Pays a cleared stage: the account's stage gold, its exp and the team units' exp (both told to the client), and its reward cards into the item list.</summary>
-		ItemResultInfo[] PayClear(HostID remote, Account account, bool goldAsRuby = false)
+		/// <summary>The columns of a stage result table row (DB_stage_columns_result) the answers read.</summary>
+		const int QuestColumn = 0, AreaColumn = 1, StageColumn = 2, FirstClearColumn = 6, UserExpColumn = 7, UnitExpColumn = 8, GoldColumn = 9, GoldRangeColumn = 10, ResultListColumn = 11;
+
+		/// <summary>The result table of a family's stages on a level: story ep1_1..3, explorer, week and unity 1..6.</summary>
+		static string ResultTable(string family, BattleStageLevel level)
 		{
-			if (goldAsRuby) account.ruby += account.stageGold; else account.gold += account.stageGold;
-			if (account.stageExp > 0)
-				AddExp(account, account.stageExp);
-			if (account.stageUnitExp > 0)
+			return family == "story" ? "DB_stage_story_ep1_" + ((int)level + 1) + "_result" : "DB_stage_special_" + family + "_" + ((int)level + 1) + "_result";
+		}
+
+		/// <summary>
+		/// The stage's row of a result table, as the client picks it (Util.IsMatchStageCondition): the row of the account's
+		/// current main quest first, else the plain one; null when the table has neither.
+		/// </summary>
+		static string[] StageRow(Account account, string table, int area, int stage)
+		{
+			string[] plain = null;
+			foreach (string[] row in Tables.Rows(table).Values)
+			{
+				if (Tables.Int(row, AreaColumn) != area || Tables.Int(row, StageColumn) != stage)
+					continue;
+				if (row[QuestColumn] == null)
+					plain = plain ?? row;
+				else if (Tables.Int(row, QuestColumn) == account.mainQuest.questIndex)
+					return row;
+			}
+			return plain;
+		}
+
+		/// <summary>The gold a battle of the row drops: its ingame money plus up to its range more.</summary>
+		static int RollGold(string[] row)
+		{
+			return Tables.Int(row, GoldColumn) + Random.Shared.Next(Tables.Int(row, GoldRangeColumn) + 1);
+		}
+
+		/// <summary>
+		/// Pays a won battle from its stage row: the gold its start rolled (or the money it pays instead), the row's user exp, its
+		/// unit exp to each unit of the team (told to the client), and the drops of its result list, the first clear's
+		/// reward first; the drops are the clear's cards.
+		/// </summary>
+		ItemResultInfo[] PayClear(HostID remote, Account account, string[] row, bool firstClear, int resultList, ItemType money = ItemType.Gold)
+		{
+			AddReward(account, new ItemResultInfo { type = money, itemCount = account.battleGold });
+			if (Tables.Int(row, UserExpColumn) > 0)
+				AddExp(account, Tables.Int(row, UserExpColumn));
+			int unitExp = Tables.Int(row, UnitExpColumn);
+			if (unitExp > 0)
 			{
 				List<GameUnitLevelUpInfo> grown = new List<GameUnitLevelUpInfo>();
 				for (int i = 0; i < account.units.Count; ++i)
@@ -121,21 +160,58 @@ namespace GameServer
 					if (!account.battleTeam.Contains(account.units[i].uuid))
 						continue;
 					GameUnitInfo unit = account.units[i];
-					unit.unitExp += account.stageUnitExp;
+					unit.unitExp += unitExp;
 					account.units[i] = unit;
 					grown.Add(new GameUnitLevelUpInfo { unitUUID = unit.uuid, resultUnitExp = unit.unitExp });
 				}
 				m_proxy.GC_NotifyGameUnitLevelUp(remote, m_reply, grown);
 			}
-			foreach (ItemResultInfo reward in account.stageRewards)
-				AddReward(account, reward);
-			return Cards(account.stageRewards);
+			List<ItemResultInfo> drops = new List<ItemResultInfo>();
+			if (firstClear && Tables.Int(row, FirstClearColumn) > 0)
+				drops.Add(InfoReward(Tables.Int(row, FirstClearColumn), 1));
+			drops.AddRange(Drops(resultList));
+			return Cards(account, drops);
 		}
 
-		/// <summary>The result cards of a clear: always StageLotteryCard_TotalCount, the unused ones of type None.</summary>
-		static ItemResultInfo[] Cards(IEnumerable<ItemResultInfo> rewards)
+		/// <summary>What a DB_result_list row drops: each of its nine items (id, count, chance in percent) by its chance.</summary>
+		static List<ItemResultInfo> Drops(int resultList)
 		{
-			List<ItemResultInfo> cards = rewards.Take(EvvaTec.Marshaler.StageLotteryCard_TotalCount).Select(Card).ToList();
+			string[] row = Tables.Row("DB_result_list", resultList);
+			List<ItemResultInfo> drops = new List<ItemResultInfo>();
+			for (int i = 0; i < 9; ++i)
+			{
+				int itemInfo = Tables.Int(row, 3 * i);
+				if (itemInfo > 0 && Random.Shared.Next(100) < Tables.Int(row, 3 * i + 2))
+					drops.Add(InfoReward(itemInfo, Tables.Int(row, 3 * i + 1)));
+			}
+			return drops;
+		}
+
+		/// <summary>The kinds of DB_item_info's item_type (the client's ITEM_INFO_TYPE) a reward can pay.</summary>
+		static readonly Dictionary<string, ItemType> s_infoTypes = new Dictionary<string, ItemType>
+		{
+			{ "GOLD", ItemType.Gold }, { "GEM", ItemType.Jewel }, { "RUBY", ItemType.Ruby }, { "TOPAZ", ItemType.Topaz }, { "TICKET", ItemType.ClearTicket },
+			{ "STAMINA", ItemType.PlayPoint }, { "STAMINA_KEY", ItemType.Stamina_Key }, { "STAMINA_SWORD", ItemType.Stamina_Sword },
+			{ "SOULPIECE", ItemType.SoulPiece }, { "ITEM", ItemType.Item },
+		};
+
+		/// <summary>count of an item of DB_item_info as a reward, of the kind its item_type names.</summary>
+		static ItemResultInfo InfoReward(int itemInfo, int count)
+		{
+			ItemType type;
+			s_infoTypes.TryGetValue(Tables.Cell("DB_item_info", itemInfo, 4) ?? "", out type);
+			return Card(new ItemResultInfo { type = type, itemId = itemInfo, content = Tables.Int("DB_item_info", itemInfo, 5), itemCount = count });
+		}
+
+		/// <summary>
+		/// The result cards of a clear, always StageLotteryCard_TotalCount (the unused ones of type None): the first rewards,
+		/// which are paid; the others are not won.
+		/// </summary>
+		static ItemResultInfo[] Cards(Account account, IEnumerable<ItemResultInfo> rewards)
+		{
+			List<ItemResultInfo> cards = rewards.Take(EvvaTec.Marshaler.StageLotteryCard_TotalCount).ToList();
+			foreach (ItemResultInfo card in cards)
+				AddReward(account, card);
 			while (cards.Count < EvvaTec.Marshaler.StageLotteryCard_TotalCount)
 				cards.Add(Card(new ItemResultInfo { type = ItemType.None }));
 			return cards.ToArray();
@@ -157,7 +233,11 @@ namespace GameServer
 			case ItemType.Jewel: account.jewel += reward.itemCount; break;
 			case ItemType.Ruby: account.ruby += reward.itemCount; break;
 			case ItemType.Topaz: account.topaz += reward.itemCount; break;
+			case ItemType.ArcaneStone: account.multiPiece += reward.itemCount; break;
 			case ItemType.ClearTicket: account.clearTicket += reward.itemCount; break;
+			case ItemType.PlayPoint: account.stamina += (short)reward.itemCount; break;
+			case ItemType.Stamina_Key: account.staminaKey += (short)reward.itemCount; break;
+			case ItemType.Stamina_Sword: account.staminaSword += (short)reward.itemCount; break;
 			case ItemType.Item:
 			case ItemType.SoulPiece:
 				{
@@ -170,10 +250,10 @@ namespace GameServer
 			}
 		}
 
-		/// <summary>Stars of a cleared stage: one per surviving unit, one to three.</summary>
-		static short Stars(int survivors)
+		/// <summary>Stars of a won battle: three, one fewer for each unit lost, at least one.</summary>
+		static short Stars(int lost)
 		{
-			return (short)Math.Max(1, Math.Min(3, survivors));
+			return (short)Math.Max(1, 3 - lost);
 		}
 
 		Account FindOther(Account account, Guid uuid)
@@ -237,11 +317,9 @@ namespace GameServer
 			return account.storyStages.FindIndex(s => s.area_index == area && s.stage_index == stage);
 		}
 
-		/// <summary>1-1 is open on the easy level from the start; any other stage once its record reaches the level.</summary>
+		/// <summary>A stage is open on a level once its record reaches the level.</summary>
 		static bool IsStoryOpen(Account account, int area, int stage, BattleStageLevel level)
 		{
-			if (area == 1 && stage == 1 && level == BattleStageLevel.Easy)
-				return true;
 			int n = StoryIndex(account, area, stage);
 			return n >= 0 && account.storyStages[n].stageLevel >= (short)level;
 		}
@@ -251,38 +329,49 @@ namespace GameServer
 			return level == BattleStageLevel.Hard ? info.clearStarCount_hard : level == BattleStageLevel.Normal ? info.clearStarCount_normal : info.clearStarCount;
 		}
 
-		/// <summary>Keeps the best stars of the stage on the level and opens the next stage (ten to an area) on it.</summary>
+		/// <summary>
+		/// Keeps the best stars of the stage on the level and opens the next stage (ten to an area) on it; a stage's first
+		/// clear on easy or normal also opens it on the level above.
+		/// </summary>
 		static List<StoryStageInfo> ClearStory(Account account, int area, int stage, BattleStageLevel level, short stars)
 		{
 			int n = StoryIndex(account, area, stage);
 			StoryStageInfo info = n >= 0 ? account.storyStages[n] : new StoryStageInfo { area_index = (short)area, stage_index = (short)stage };
-			info.stageLevel = Math.Max(info.stageLevel, (short)level);
+			if (level < BattleStageLevel.Hard && StoryStars(info, level) == 0)
+				info.stageLevel = Math.Max(info.stageLevel, (short)(level + 1));
 			if (level == BattleStageLevel.Hard) info.clearStarCount_hard = Math.Max(info.clearStarCount_hard, stars);
 			else if (level == BattleStageLevel.Normal) info.clearStarCount_normal = Math.Max(info.clearStarCount_normal, stars);
 			else info.clearStarCount = Math.Max(info.clearStarCount, stars);
 			if (n >= 0) account.storyStages[n] = info; else account.storyStages.Add(info);
+			List<StoryStageInfo> changed = new List<StoryStageInfo> { info };
 
 			int nextArea = stage >= 10 ? area + 1 : area;
 			int nextStage = stage >= 10 ? 1 : stage + 1;
+			if (StageRow(account, ResultTable("story", level), nextArea, nextStage) == null)
+				return changed;
 			int m = StoryIndex(account, nextArea, nextStage);
 			StoryStageInfo next = m >= 0 ? account.storyStages[m] : new StoryStageInfo { area_index = (short)nextArea, stage_index = (short)nextStage, stageLevel = (short)level };
 			next.stageLevel = Math.Max(next.stageLevel, (short)level);
 			if (m >= 0) account.storyStages[m] = next; else account.storyStages.Add(next);
-			return new List<StoryStageInfo> { info, next };
+			changed.Add(next);
+			return changed;
 		}
 
+		/// <summary>An open stage of the tables starts for its stamina (the result row's user exp column, which Util.GetRequireStamina reads).</summary>
 		bool CG_RequestStoryStageStart(HostID remote, RmiContext rmiContext, short area, short stage, BattleStageLevel stageLevel, List<Guid> teamUnitList)
 		{
 			Account account = Own(remote);
 			if (account == null)
 				return m_proxy.CG_RequestStoryStageStartCancel(remote, m_reply, NotLoggedIn);
-			if (!IsStoryOpen(account, area, stage, stageLevel))
+			string[] row = StageRow(account, ResultTable("story", stageLevel), area, stage);
+			if (row == null || !IsStoryOpen(account, area, stage, stageLevel))
 				return m_proxy.CG_RequestStoryStageStartCancel(remote, m_reply, StageLocked);
-			if (account.stamina < account.storyStaminaCost)
+			if (account.stamina < Tables.Int(row, UserExpColumn))
 				return m_proxy.CG_RequestStoryStageStartCancel(remote, m_reply, StaminaLow);
-			account.stamina -= account.storyStaminaCost;
+			account.stamina -= (short)Tables.Int(row, UserExpColumn);
 			BeginBattle(account, "story", area, stage, stageLevel, default(Guid), teamUnitList);
-			return m_proxy.CG_RequestStoryStageStartOK(remote, m_reply, area, stage, stageLevel, account.stageGold, account.StaminaInfo());
+			account.battleGold = RollGold(row);
+			return m_proxy.CG_RequestStoryStageStartOK(remote, m_reply, area, stage, stageLevel, account.battleGold, account.StaminaInfo());
 		}
 
 		bool CG_RequestStoryStageClear(HostID remote, RmiContext rmiContext, short area, short stage, BattleStageLevel stageLevel, bool isClear, short dieUnitCnt, int killMonsterCount, PacketSpecialtyType specialtyType, int specialtyValue)
@@ -292,43 +381,77 @@ namespace GameServer
 				return m_proxy.CG_RequestStoryStageClearCancel(remote, m_reply, NotLoggedIn);
 			if (!EndBattle(account, "story", area, stage, stageLevel))
 				return m_proxy.CG_RequestStoryStageClearCancel(remote, m_reply, PacketError.CannotBattleAlreadyEnd);
-			StoryStageClearInfo info = new StoryStageClearInfo { stageInfoList = new List<StoryStageInfo>(), resultCard = Cards(new ItemResultInfo[0]) };
+			StoryStageClearInfo info = new StoryStageClearInfo { stageInfoList = new List<StoryStageInfo>(), resultCard = Cards(account, new ItemResultInfo[0]) };
 			if (isClear)
 			{
+				string[] row = StageRow(account, ResultTable("story", stageLevel), area, stage);
+				int n = StoryIndex(account, area, stage);
+				bool first = n < 0 || StoryStars(account.storyStages[n], stageLevel) == 0;
 				// the client sends its surviving units in this field
-				info.currentClearStarCount = Stars(dieUnitCnt);
+				info.currentClearStarCount = Stars(account.battleTeam.Count - dieUnitCnt);
 				info.stageInfoList = ClearStory(account, area, stage, stageLevel, info.currentClearStarCount);
 				info.clearResult = 1;
-				info.getStageGold = account.stageGold;
-				info.getStageExp = account.stageExp;
-				info.resultCard = PayClear(remote, account);
+				info.getStageGold = account.battleGold;
+				info.getStageExp = Tables.Int(row, UserExpColumn);
+				info.resultCard = PayClear(remote, account, row, first, Tables.Int(row, ResultListColumn));
 			}
 			if (specialtyType == PacketSpecialtyType.Tutorial)
 				account.tutorialSeq = (short)specialtyValue;
 			return m_proxy.CG_RequestStoryStageClearOK(remote, m_reply, info, account.StaminaInfo());
 		}
 
-		/// <summary>A stage cleared before is cleared again once per ticket, each taking the start's stamina.</summary>
+		/// <summary>A stage cleared before is cleared again once per ticket, each taking the start's stamina and paying as a won battle (no team, no unit exp).</summary>
 		bool CG_RequestStoryStageClearByClearTicket(HostID remote, RmiContext rmiContext, short area, short stage, BattleStageLevel stageLevel, short ticketCount)
 		{
 			Account account = Own(remote);
 			if (account == null)
 				return m_proxy.CG_RequestStoryStageClearByClearTicketCancel(remote, m_reply, NotLoggedIn);
 			int n = StoryIndex(account, area, stage);
-			if (n < 0 || StoryStars(account.storyStages[n], stageLevel) == 0 || ticketCount < 1)
+			string[] row = StageRow(account, ResultTable("story", stageLevel), area, stage);
+			if (n < 0 || row == null || StoryStars(account.storyStages[n], stageLevel) == 0 || ticketCount < 1)
 				return m_proxy.CG_RequestStoryStageClearByClearTicketCancel(remote, m_reply, StageLocked);
-			if (account.stamina < account.storyStaminaCost * ticketCount)
+			int stamina = Tables.Int(row, UserExpColumn);
+			if (account.stamina < stamina * ticketCount)
 				return m_proxy.CG_RequestStoryStageClearByClearTicketCancel(remote, m_reply, StaminaLow);
 			if (!TakeTickets(account, ticketCount, stageLevel))
 				return m_proxy.CG_RequestStoryStageClearByClearTicketCancel(remote, m_reply, NotEnoughJewel);
-			account.stamina -= (short)(account.storyStaminaCost * ticketCount);
+			account.stamina -= (short)(stamina * ticketCount);
 			List<StoryStageClearByTicketInfo> clears = new List<StoryStageClearByTicketInfo>();
 			for (int i = 0; i < ticketCount; ++i)
-				clears.Add(new StoryStageClearByTicketInfo { ingameGold = account.stageGold, userExp = account.stageExp, resultCard = PayClear(remote, account) });
+			{
+				BeginBattle(account, null, area, stage, stageLevel);
+				account.battleGold = RollGold(row);
+				clears.Add(new StoryStageClearByTicketInfo { ingameGold = account.battleGold, userExp = stamina, resultCard = PayClear(remote, account, row, false, Tables.Int(row, ResultListColumn)) });
+			}
 			return m_proxy.CG_RequestStoryStageClearByClearTicketOK(remote, m_reply, clears, account.storyStages[n], account.clearTicket, account.jewel, account.StaminaInfo());
 		}
 
-		/// <summary>One entry per area and level the account has reached, with the perfect-clear reward step taken there.</summary>
+		/// <summary>The stars at which an area's three perfect-clear boxes open (StoryPerfectClearInfo).</summary>
+		static readonly int[] PerfectClearStars = { 15, 21, 30 };
+
+		/// <summary>An area's perfect-clear achievement on a level: PerfectClear_1..10 on hard, 11..20 on easy, 21..30 on normal, as StoryPerfectClearInfo numbers them.</summary>
+		static AchievementType PerfectClearType(int area, BattleStageLevel level)
+		{
+			return AchievementType.PerfectClear_1 + (level == BattleStageLevel.Hard ? 0 : level == BattleStageLevel.Easy ? 10 : 20) + area - 1;
+		}
+
+		/// <summary>The next box of the area on the level its stars open, 0 when none waits.</summary>
+		static int PerfectClearBox(Account account, int area, BattleStageLevel level)
+		{
+			int claimed;
+			account.perfectClearBoxes.TryGetValue(PerfectClearType(area, level), out claimed);
+			int stars = account.storyStages.Where(s => s.area_index == area).Sum(s => StoryStars(s, level));
+			return claimed < PerfectClearStars.Length && stars >= PerfectClearStars[claimed] ? claimed + 1 : 0;
+		}
+
+		/// <summary>A box's DB_achievement_mission row: three rows an area and level, in the achievement types' order, from the first PerfectClear_1 row.</summary>
+		static int PerfectClearRow(AchievementType type, int box)
+		{
+			int first = Tables.Rows("DB_achievement_mission").First(r => Tables.Cell(r.Value, 1) == AchievementType.PerfectClear_1.ToString()).Key;
+			return first + (type - AchievementType.PerfectClear_1) * 3 + box - 1;
+		}
+
+		/// <summary>One entry per area and level the account has reached, with the box that waits there.</summary>
 		bool CG_RequestPerfectClearInfo(HostID remote, RmiContext rmiContext)
 		{
 			Account account = Own(remote);
@@ -337,27 +460,54 @@ namespace GameServer
 			List<PerfectClearInfo> list = new List<PerfectClearInfo>();
 			foreach (StoryStageInfo stage in account.storyStages)
 			{
-				for (int level = 0; level <= stage.stageLevel; ++level)
+				for (BattleStageLevel level = BattleStageLevel.Easy; level <= (BattleStageLevel)stage.stageLevel; ++level)
 				{
-					if (list.Exists(p => p.areaIndex == stage.area_index && (int)p.stageLevel == level))
-						continue;
-					PerfectClearInfo info = account.perfectClears.Find(p => p.areaIndex == stage.area_index && (int)p.stageLevel == level);
-					info.areaIndex = stage.area_index;
-					info.stageLevel = (BattleStageLevel)level;
-					list.Add(info);
+					if (!list.Exists(p => p.areaIndex == stage.area_index && p.stageLevel == level))
+						list.Add(new PerfectClearInfo { areaIndex = stage.area_index, stageLevel = level, rewardLevel = PerfectClearBox(account, stage.area_index, level) });
 				}
 			}
 			return m_proxy.CG_RequestPerfectClearInfoOK(remote, m_reply, list);
 		}
+
+		/// <summary>The achievement reward of a perfect-clear box (CG_RequestAchievementReward of a PerfectClear type): the waiting box pays its row.</summary>
+		bool PerfectClearReward(HostID remote, Account account, AchievementType type)
+		{
+			int offset = type - AchievementType.PerfectClear_1;
+			int box = PerfectClearBox(account, offset % 10 + 1, new[] { BattleStageLevel.Hard, BattleStageLevel.Easy, BattleStageLevel.Normal }[offset / 10]);
+			if (box == 0)
+				return m_proxy.CG_RequestAchievementRewardCancel(remote, m_reply, NotFound);
+			account.perfectClearBoxes[type] = box;
+			int row = PerfectClearRow(type, box);
+			ItemResultInfo reward = InfoReward(Tables.Int("DB_achievement_mission", row, 8), Tables.Int("DB_achievement_mission", row, 9));
+			AddReward(account, reward);
+			AchievementData data = new AchievementData { achievementID = row, type = type, completeStatus = AchievementCompleteStatus.Rewarded, achievementLevel = box };
+			return m_proxy.CG_RequestAchievementRewardOK(remote, m_reply, reward, data, account.achievements.Exists(a => a.completeStatus == AchievementCompleteStatus.Complete), (int)type);
+		}
+
+		/// <summary>
+		/// The equipment missions' progress: a DB_equipment_mission row (area, plus 10 per level) is done once the account
+		/// owns needCount of the pieces it lists, which sets its area's bit (1 &lt;&lt; area) of its level.
+		/// </summary>
+		static void EquipmentMissionProgress(Account account, ref LobbyRedDot_EquipmentMissionInfo info)
+		{
+			int[] progress = new int[3];
+			foreach (KeyValuePair<int, string[]> mission in Tables.Rows("DB_equipment_mission"))
+			{
+				HashSet<int> pieces = new HashSet<int>(Enumerable.Range(10, 10).Select(c => Tables.Int("DB_item_info", Tables.Int(mission.Value, c), 5)).Where(p => p > 0));
+				if (account.equipment.Select(e => e.referenceIndex).Where(pieces.Contains).Distinct().Count() >= Tables.Int(mission.Value, 5))
+					progress[(mission.Key - 1) / 10] |= 1 << ((mission.Key - 1) % 10 + 1);
+			}
+			info.progressStageLevel1 = progress[0];
+			info.progressStageLevel2 = progress[1];
+			info.progressStageLevel3 = progress[2];
+		}
 		#endregion
 
 		#region Explorer, week and unity stone
-		bool TakeKeys(Account account)
+		/// <summary>Keys an explorer stage takes on its level (Util.GetRequireStamina: 5, 10, 15).</summary>
+		static short ExplorerKeys(BattleStageLevel level)
 		{
-			if (account.staminaKey < SpecialKeyCost)
-				return false;
-			account.staminaKey -= SpecialKeyCost;
-			return true;
+			return (short)(5 * ((int)level + 1));
 		}
 
 		static int ExplorerIndex(Account account, int area, int stage)
@@ -373,35 +523,57 @@ namespace GameServer
 			return m_proxy.CG_RequestOwnExplorerStageListOK(remote, m_reply, new List<ExplorerStageInfo>(account.explorerStages), account.explorerLevel);
 		}
 
+		/// <summary>A stage of the tables open on the level (its record reaches it) starts for its keys.</summary>
 		bool CG_RequestExplorerStageStart(HostID remote, RmiContext rmiContext, short area, short stage, BattleStageLevel stageLevel, List<Guid> teamUnitList)
 		{
 			Account account = Own(remote);
 			if (account == null)
 				return m_proxy.CG_RequestExplorerStageStartCancel(remote, m_reply, NotLoggedIn);
 			int n = ExplorerIndex(account, area, stage);
-			if (!(area == 1 && stage == 1) && (n < 0 || account.explorerStages[n].stageLevel < (short)stageLevel))
+			string[] row = StageRow(account, ResultTable("explorer", stageLevel), area, stage);
+			if (row == null || n < 0 || account.explorerStages[n].stageLevel < (short)stageLevel)
 				return m_proxy.CG_RequestExplorerStageStartCancel(remote, m_reply, StageLocked);
-			if (!TakeKeys(account))
+			if (account.staminaKey < ExplorerKeys(stageLevel))
 				return m_proxy.CG_RequestExplorerStageStartCancel(remote, m_reply, PacketError.StaminaKeyLow);
+			account.staminaKey -= ExplorerKeys(stageLevel);
 			BeginBattle(account, "explorer", area, stage, stageLevel, default(Guid), teamUnitList);
-			return m_proxy.CG_RequestExplorerStageStartOK(remote, m_reply, area, stage, stageLevel, account.stageGold, account.StaminaInfo());
+			account.battleGold = RollGold(row);
+			return m_proxy.CG_RequestExplorerStageStartOK(remote, m_reply, area, stage, stageLevel, account.battleGold, account.StaminaInfo());
 		}
 
-		ExplorerStageInfo ClearExplorer(Account account, int area, int stage, BattleStageLevel level, short stars, out ExplorerStageInfo next)
+		/// <summary>
+		/// Keeps the best stars of the stage on the level and opens the next stage of the tables on it; the last stage's
+		/// first clear opens the first stage on the level above.
+		/// </summary>
+		void ClearExplorer(Account account, ref ExplorerStageClearInfo info, int area, int stage, BattleStageLevel level)
 		{
 			int n = ExplorerIndex(account, area, stage);
-			ExplorerStageInfo info = n >= 0 ? account.explorerStages[n] : new ExplorerStageInfo { area_index = (short)area, stage_index = (short)stage, clearStarCount = new short[(int)BattleStageLevel.TotalCount] };
-			info.stageLevel = Math.Max(info.stageLevel, (short)level);
-			info.play_count++;
-			info.clearStarCount[(int)level] = Math.Max(info.clearStarCount[(int)level], stars);
-			if (n >= 0) account.explorerStages[n] = info; else account.explorerStages.Add(info);
-
-			int m = ExplorerIndex(account, area, stage + 1);
-			next = m >= 0 ? account.explorerStages[m] : new ExplorerStageInfo { area_index = (short)area, stage_index = (short)(stage + 1), stageLevel = (short)level, clearStarCount = new short[(int)BattleStageLevel.TotalCount] };
-			if (m < 0) account.explorerStages.Add(next);
-			return info;
+			ExplorerStageInfo cleared = account.explorerStages[n];
+			bool first = cleared.clearStarCount[(int)level] == 0;
+			cleared.play_count++;
+			cleared.clearStarCount[(int)level] = Math.Max(cleared.clearStarCount[(int)level], info.clearStarCount);
+			account.explorerStages[n] = cleared;
+			info.clearStageInfo = cleared;
+			info.nextStageInfo = new ExplorerStageInfo { clearStarCount = new short[(int)BattleStageLevel.TotalCount] };
+			int nextStage = stage + 1;
+			BattleStageLevel nextLevel = level;
+			if (StageRow(account, ResultTable("explorer", level), area, nextStage) == null)
+			{
+				if (!first || level >= BattleStageLevel.Hard)
+					return;
+				nextStage = 1;
+				nextLevel = level + 1;
+				account.explorerLevel = (BattleStageLevel)Math.Max((int)account.explorerLevel, (int)nextLevel);
+				info.currentStageLevel = account.explorerLevel;
+			}
+			int m = ExplorerIndex(account, area, nextStage);
+			ExplorerStageInfo next = m >= 0 ? account.explorerStages[m] : new ExplorerStageInfo { area_index = (short)area, stage_index = (short)nextStage, clearStarCount = new short[(int)BattleStageLevel.TotalCount] };
+			next.stageLevel = Math.Max(next.stageLevel, (short)nextLevel);
+			if (m >= 0) account.explorerStages[m] = next; else account.explorerStages.Add(next);
+			info.nextStageInfo = next;
 		}
 
+		/// <summary>A won explorer stage pays its gold as arcane stones (multi pieces).</summary>
 		bool CG_RequestExplorerStageClear(HostID remote, RmiContext rmiContext, short area, short stage, BattleStageLevel stageLevel, bool isClear, short dieUnitCnt, int killMonsterCount)
 		{
 			Account account = Own(remote);
@@ -412,14 +584,17 @@ namespace GameServer
 			ExplorerStageInfo none = new ExplorerStageInfo { clearStarCount = new short[(int)BattleStageLevel.TotalCount] };
 			ExplorerStageClearInfo info = new ExplorerStageClearInfo
 			{
-				resultCard = Cards(new ItemResultInfo[0]), currentStageLevel = account.explorerLevel, clearStageInfo = none, nextStageInfo = none,
+				resultCard = Cards(account, new ItemResultInfo[0]), currentStageLevel = account.explorerLevel, clearStageInfo = none, nextStageInfo = none,
 			};
 			if (isClear)
 			{
-				info.clearStarCount = Stars(4 - dieUnitCnt);
-				info.clearStageInfo = ClearExplorer(account, area, stage, stageLevel, info.clearStarCount, out info.nextStageInfo);
-				info.getStageExp = account.stageExp;
-				info.resultCard = PayClear(remote, account);
+				string[] row = StageRow(account, ResultTable("explorer", stageLevel), area, stage);
+				bool first = account.explorerStages[ExplorerIndex(account, area, stage)].clearStarCount[(int)stageLevel] == 0;
+				info.clearStarCount = Stars(dieUnitCnt);
+				ClearExplorer(account, ref info, area, stage, stageLevel);
+				info.getStageMultiPiece = account.battleGold;
+				info.getStageExp = Tables.Int(row, UserExpColumn);
+				info.resultCard = PayClear(remote, account, row, first, Tables.Int(row, ResultListColumn), ItemType.ArcaneStone);
 			}
 			return m_proxy.CG_RequestExplorerStageClearOK(remote, m_reply, info, account.StaminaInfo());
 		}
@@ -430,16 +605,21 @@ namespace GameServer
 			if (account == null)
 				return m_proxy.CG_RequestExplorerStageClearByClearTicketCancel(remote, m_reply, NotLoggedIn);
 			int n = ExplorerIndex(account, area, stage);
-			if (n < 0 || account.explorerStages[n].clearStarCount[(int)stageLevel] == 0 || ticketCount < 1)
+			string[] row = StageRow(account, ResultTable("explorer", stageLevel), area, stage);
+			if (n < 0 || row == null || account.explorerStages[n].clearStarCount[(int)stageLevel] == 0 || ticketCount < 1)
 				return m_proxy.CG_RequestExplorerStageClearByClearTicketCancel(remote, m_reply, StageLocked);
-			if (account.staminaKey < SpecialKeyCost * ticketCount)
+			if (account.staminaKey < ExplorerKeys(stageLevel) * ticketCount)
 				return m_proxy.CG_RequestExplorerStageClearByClearTicketCancel(remote, m_reply, PacketError.StaminaKeyLow);
 			if (!TakeTickets(account, ticketCount, stageLevel))
 				return m_proxy.CG_RequestExplorerStageClearByClearTicketCancel(remote, m_reply, NotEnoughJewel);
-			account.staminaKey -= (short)(SpecialKeyCost * ticketCount);
+			account.staminaKey -= (short)(ExplorerKeys(stageLevel) * ticketCount);
 			List<ExplorerStageClearByTicketInfo> clears = new List<ExplorerStageClearByTicketInfo>();
 			for (int i = 0; i < ticketCount; ++i)
-				clears.Add(new ExplorerStageClearByTicketInfo { resultCard = PayClear(remote, account) });
+			{
+				BeginBattle(account, null, area, stage, stageLevel);
+				account.battleGold = RollGold(row);
+				clears.Add(new ExplorerStageClearByTicketInfo { getStageMultiPiece = account.battleGold, resultCard = PayClear(remote, account, row, false, Tables.Int(row, ResultListColumn), ItemType.ArcaneStone) });
+			}
 			return m_proxy.CG_RequestExplorerStageClearByClearTicketOK(remote, m_reply, clears, account.StaminaInfo(), account.clearTicket, account.jewel);
 		}
 
@@ -458,6 +638,27 @@ namespace GameServer
 				account.explorerStages[i] = s;
 			}
 			return m_proxy.CG_RequestExplorerStagePlayCountRefillByJewelOK(remote, m_reply, account.jewel);
+		}
+
+		/// <summary>
+		/// The week or unity stages open today: each stage of the family's first result table that its setup table opens on
+		/// this day of the week (mon, tus, wed, thu, fri, sat, sun), with the plays counted today.
+		/// </summary>
+		static List<StageInfo> OpenStages(string family, List<StageInfo> played)
+		{
+			string today = new[] { "sun", "mon", "tus", "wed", "thu", "fri", "sat" }[(int)DateTime.Now.DayOfWeek];
+			HashSet<int> open = new HashSet<int>(Tables.Rows("DB_stage_special_" + family + "_setup").Values.Where(r => Tables.Cell(r, 1) == today).Select(r => Tables.Int(r, 0)));
+			List<StageInfo> stages = new List<StageInfo>();
+			foreach (string[] row in Tables.Rows(ResultTable(family, BattleStageLevel.Easy)).Values)
+			{
+				if (!open.Contains(Tables.Int(row, StageColumn)))
+					continue;
+				StageInfo info = played.Find(s => s.area_index == Tables.Int(row, AreaColumn) && s.stage_index == Tables.Int(row, StageColumn));
+				info.area_index = (short)Tables.Int(row, AreaColumn);
+				info.stage_index = (short)Tables.Int(row, StageColumn);
+				stages.Add(info);
+			}
+			return stages;
 		}
 
 		/// <summary>Counts one more play of a week or unity stage.</summary>
@@ -484,12 +685,41 @@ namespace GameServer
 			return (short)stages.Sum(s => s.play_count);
 		}
 
+		/// <summary>
+		/// A week or unity stage open today starts on a level up to the family's open one for the keys Util.GetRequireStamina
+		/// names (3).
+		/// </summary>
+		bool StartSpecial(Account account, string family, List<StageInfo> played, BattleStageLevel open, int area, int stage, BattleStageLevel level, List<Guid> team, out PacketError error)
+		{
+			string[] row = StageRow(account, ResultTable(family, level), area, stage);
+			error = StageLocked;
+			if (row == null || level > open || !OpenStages(family, played).Exists(s => s.area_index == area && s.stage_index == stage))
+				return false;
+			error = PacketError.StaminaKeyLow;
+			if (account.staminaKey < SpecialKeyCost)
+				return false;
+			account.staminaKey -= SpecialKeyCost;
+			BeginBattle(account, family, area, stage, level, default(Guid), team);
+			account.battleGold = RollGold(row);
+			return true;
+		}
+
+		/// <summary>A won week or unity stage counts its play, opens the level above (up to top) and pays its row.</summary>
+		ItemResultInfo[] ClearSpecial(HostID remote, Account account, string family, List<StageInfo> played, ref BattleStageLevel open, BattleStageLevel top, int area, int stage, BattleStageLevel level, ItemType money)
+		{
+			string[] row = StageRow(account, ResultTable(family, level), area, stage);
+			CountPlay(played, area, stage);
+			if (level == open && open < top)
+				open = level + 1;
+			return PayClear(remote, account, row, false, Tables.Int(row, ResultListColumn), money);
+		}
+
 		bool CG_RequestOwnWeekStageList(HostID remote, RmiContext rmiContext)
 		{
 			Account account = Own(remote);
 			if (account == null)
 				return m_proxy.CG_RequestOwnWeekStageListCancel(remote, m_reply, NotLoggedIn);
-			return m_proxy.CG_RequestOwnWeekStageListOK(remote, m_reply, new List<StageInfo>(account.weekStages), account.weekLevel, TotalPlays(account.weekStages));
+			return m_proxy.CG_RequestOwnWeekStageListOK(remote, m_reply, OpenStages("week", account.weekStages), account.weekLevel, TotalPlays(account.weekStages));
 		}
 
 		bool CG_RequestWeekStageStart(HostID remote, RmiContext rmiContext, short area, short stage, BattleStageLevel stageLevel, List<Guid> teamUnitList)
@@ -497,12 +727,10 @@ namespace GameServer
 			Account account = Own(remote);
 			if (account == null)
 				return m_proxy.CG_RequestWeekStageStartCancel(remote, m_reply, NotLoggedIn);
-			if (stageLevel > account.weekLevel)
-				return m_proxy.CG_RequestWeekStageStartCancel(remote, m_reply, StageLocked);
-			if (!TakeKeys(account))
-				return m_proxy.CG_RequestWeekStageStartCancel(remote, m_reply, PacketError.StaminaKeyLow);
-			BeginBattle(account, "week", area, stage, stageLevel, default(Guid), teamUnitList);
-			return m_proxy.CG_RequestWeekStageStartOK(remote, m_reply, area, stage, stageLevel, account.stageGold, account.StaminaInfo());
+			PacketError error;
+			if (!StartSpecial(account, "week", account.weekStages, account.weekLevel, area, stage, stageLevel, teamUnitList, out error))
+				return m_proxy.CG_RequestWeekStageStartCancel(remote, m_reply, error);
+			return m_proxy.CG_RequestWeekStageStartOK(remote, m_reply, area, stage, stageLevel, account.battleGold, account.StaminaInfo());
 		}
 
 		bool CG_RequestWeekStageClear(HostID remote, RmiContext rmiContext, short area, short stage, BattleStageLevel stageLevel, bool isClear, short dieUnitCnt, int killMonsterCount)
@@ -512,14 +740,13 @@ namespace GameServer
 				return m_proxy.CG_RequestWeekStageClearCancel(remote, m_reply, NotLoggedIn);
 			if (!EndBattle(account, "week", area, stage, stageLevel))
 				return m_proxy.CG_RequestWeekStageClearCancel(remote, m_reply, PacketError.CannotBattleAlreadyEnd);
-			WeekStageClearInfo info = new WeekStageClearInfo { resultCard = Cards(new ItemResultInfo[0]) };
+			WeekStageClearInfo info = new WeekStageClearInfo { resultCard = Cards(account, new ItemResultInfo[0]) };
 			if (isClear)
 			{
-				CountPlay(account.weekStages, area, stage);
-				info.clearStarCount = Stars(4 - dieUnitCnt);
-				info.getStageGold = account.stageGold;
-				info.getStageExp = account.stageExp;
-				info.resultCard = PayClear(remote, account);
+				info.clearStarCount = Stars(dieUnitCnt);
+				info.getStageGold = account.battleGold;
+				info.getStageExp = Tables.Int(StageRow(account, ResultTable("week", stageLevel), area, stage), UserExpColumn);
+				info.resultCard = ClearSpecial(remote, account, "week", account.weekStages, ref account.weekLevel, BattleStageLevel.Inferno, area, stage, stageLevel, ItemType.Gold);
 			}
 			return m_proxy.CG_RequestWeekStageClearOK(remote, m_reply, info, account.StaminaInfo());
 		}
@@ -540,7 +767,7 @@ namespace GameServer
 			Account account = Own(remote);
 			if (account == null)
 				return m_proxy.CG_RequestOwnUnityStageListCancel(remote, m_reply, NotLoggedIn);
-			return m_proxy.CG_RequestOwnUnityStageListOK(remote, m_reply, new List<StageInfo>(account.unityStages), account.unityLevel, TotalPlays(account.unityStages));
+			return m_proxy.CG_RequestOwnUnityStageListOK(remote, m_reply, OpenStages("unity", account.unityStages), account.unityLevel, TotalPlays(account.unityStages));
 		}
 
 		bool CG_RequestUnityStageStart(HostID remote, RmiContext rmiContext, short area, short stage, BattleStageLevel stageLevel, List<Guid> teamUnitList)
@@ -548,15 +775,13 @@ namespace GameServer
 			Account account = Own(remote);
 			if (account == null)
 				return m_proxy.CG_RequestUnityStageStartCancel(remote, m_reply, NotLoggedIn);
-			if (stageLevel > account.unityLevel)
-				return m_proxy.CG_RequestUnityStageStartCancel(remote, m_reply, StageLocked);
-			if (!TakeKeys(account))
-				return m_proxy.CG_RequestUnityStageStartCancel(remote, m_reply, PacketError.StaminaKeyLow);
-			BeginBattle(account, "unity", area, stage, stageLevel, default(Guid), teamUnitList);
-			return m_proxy.CG_RequestUnityStageStartOK(remote, m_reply, area, stage, stageLevel, account.stageGold, account.StaminaInfo());
+			PacketError error;
+			if (!StartSpecial(account, "unity", account.unityStages, account.unityLevel, area, stage, stageLevel, teamUnitList, out error))
+				return m_proxy.CG_RequestUnityStageStartCancel(remote, m_reply, error);
+			return m_proxy.CG_RequestUnityStageStartOK(remote, m_reply, area, stage, stageLevel, account.battleGold, account.StaminaInfo());
 		}
 
-		/// <summary>A unity stone stage pays its stage gold as ruby.</summary>
+		/// <summary>A unity stone stage pays its gold as ruby; its levels go up to hard (PageSpecialDifficulty opens no more).</summary>
 		bool CG_RequestUnityStageClear(HostID remote, RmiContext rmiContext, short area, short stage, BattleStageLevel stageLevel, bool isClear, short dieUnitCnt, int killMonsterCount)
 		{
 			Account account = Own(remote);
@@ -564,14 +789,13 @@ namespace GameServer
 				return m_proxy.CG_RequestUnityStageClearCancel(remote, m_reply, NotLoggedIn);
 			if (!EndBattle(account, "unity", area, stage, stageLevel))
 				return m_proxy.CG_RequestUnityStageClearCancel(remote, m_reply, PacketError.CannotBattleAlreadyEnd);
-			UnityStageClearInfo info = new UnityStageClearInfo { resultCard = Cards(new ItemResultInfo[0]) };
+			UnityStageClearInfo info = new UnityStageClearInfo { resultCard = Cards(account, new ItemResultInfo[0]) };
 			if (isClear)
 			{
-				CountPlay(account.unityStages, area, stage);
-				info.clearStarCount = Stars(4 - dieUnitCnt);
-				info.getStageRuby = account.stageGold;
-				info.getStageExp = account.stageExp;
-				info.resultCard = PayClear(remote, account, true);
+				info.clearStarCount = Stars(dieUnitCnt);
+				info.getStageRuby = account.battleGold;
+				info.getStageExp = Tables.Int(StageRow(account, ResultTable("unity", stageLevel), area, stage), UserExpColumn);
+				info.resultCard = ClearSpecial(remote, account, "unity", account.unityStages, ref account.unityLevel, BattleStageLevel.Hard, area, stage, stageLevel, ItemType.Ruby);
 			}
 			return m_proxy.CG_RequestUnityStageClearOK(remote, m_reply, info, account.StaminaInfo());
 		}
@@ -589,11 +813,18 @@ namespace GameServer
 		#endregion
 
 		#region Hero stages and the infinite tower
+		/// <summary>A hero (soul quest) stage of DB_stage_hero_result starts for its stamina, which the team setting page reads from the same column.</summary>
 		bool CG_RequestHeroStageStart(HostID remote, RmiContext rmiContext, short area, short stage, List<Guid> teamUnitList)
 		{
 			Account account = Own(remote);
 			if (account == null)
 				return m_proxy.CG_RequestHeroStageStartCancel(remote, m_reply, NotLoggedIn);
+			string[] row = StageRow(account, "DB_stage_hero_result", area, stage);
+			if (row == null)
+				return m_proxy.CG_RequestHeroStageStartCancel(remote, m_reply, StageLocked);
+			if (account.stamina < Tables.Int(row, UserExpColumn))
+				return m_proxy.CG_RequestHeroStageStartCancel(remote, m_reply, StaminaLow);
+			account.stamina -= (short)Tables.Int(row, UserExpColumn);
 			BeginBattle(account, "hero", area, stage, BattleStageLevel.None, default(Guid), teamUnitList);
 			return m_proxy.CG_RequestHeroStageStartOK(remote, m_reply, area, stage, account.StaminaInfo());
 		}
@@ -617,20 +848,24 @@ namespace GameServer
 			return m_proxy.CG_RequestOwnInfiniteTowerInfoOK(remote, m_reply, info, account.StaminaInfo());
 		}
 
-		/// <summary>A tower's floors open one above the highest cleared.</summary>
+		/// <summary>A tower's floor (a row of its result table, area the tower) opens one above the highest cleared; it takes the keys Util.GetRequireStamina names (3).</summary>
 		bool CG_RequestInfiniteTowerStart(HostID remote, RmiContext rmiContext, InfiniteTowerProperty prop, short stage, List<Guid> teamUnitList)
 		{
 			Account account = Own(remote);
 			if (account == null)
 				return m_proxy.CG_RequestInfiniteTowerStartCancel(remote, m_reply, NotLoggedIn);
-			if (prop <= InfiniteTowerProperty.None || prop >= InfiniteTowerProperty.Max || stage < 1 || stage > account.infiniteTowerFloors[(int)prop] + 1)
+			if (prop <= InfiniteTowerProperty.None || prop >= InfiniteTowerProperty.Max || stage > account.infiniteTowerFloors[(int)prop] + 1
+				|| StageRow(account, "DB_stage_infinite_tower_" + (int)prop + "_result", (int)prop, stage) == null)
 				return m_proxy.CG_RequestInfiniteTowerStartCancel(remote, m_reply, StageLocked);
-			if (!TakeKeys(account))
+			if (account.staminaKey < SpecialKeyCost)
 				return m_proxy.CG_RequestInfiniteTowerStartCancel(remote, m_reply, PacketError.StaminaKeyLow);
+			account.staminaKey -= SpecialKeyCost;
 			BeginBattle(account, "tower", (int)prop, stage, BattleStageLevel.None, default(Guid), teamUnitList);
+			account.battleGold = 0;
 			return m_proxy.CG_RequestInfiniteTowerStartOK(remote, m_reply, prop, stage, account.StaminaInfo());
 		}
 
+		/// <summary>A won floor pays its row; a floor cleared before drops the first floor's result list, as PageInfiniteTower shows it.</summary>
 		bool CG_RequestInfiniteTowerClear(HostID remote, RmiContext rmiContext, InfiniteTowerProperty prop, short stage, bool isClear, short dieUnitCnt, int killMonsterCount)
 		{
 			Account account = Own(remote);
@@ -638,15 +873,18 @@ namespace GameServer
 				return m_proxy.CG_RequestInfiniteTowerClearCancel(remote, m_reply, NotLoggedIn);
 			if (!EndBattle(account, "tower", (int)prop, stage))
 				return m_proxy.CG_RequestInfiniteTowerClearCancel(remote, m_reply, PacketError.CannotBattleAlreadyEnd);
-			InfiniteTowerStageClearInfo info = new InfiniteTowerStageClearInfo { resultCard = Cards(new ItemResultInfo[0]), clearProperty = prop };
+			InfiniteTowerStageClearInfo info = new InfiniteTowerStageClearInfo { resultCard = Cards(account, new ItemResultInfo[0]), clearProperty = prop };
 			if (isClear)
 			{
+				string table = "DB_stage_infinite_tower_" + (int)prop + "_result";
+				string[] row = StageRow(account, table, (int)prop, stage);
+				bool first = stage > account.infiniteTowerFloors[(int)prop];
 				account.infiniteTowerFloors[(int)prop] = Math.Max(account.infiniteTowerFloors[(int)prop], stage);
 				info.clearFloor = stage;
 				// the client sends its surviving units in this field
-				info.clearStarCount = Stars(dieUnitCnt);
-				info.getStageExp = account.stageExp;
-				info.resultCard = PayClear(remote, account);
+				info.clearStarCount = Stars(account.battleTeam.Count - dieUnitCnt);
+				info.getStageExp = Tables.Int(row, UserExpColumn);
+				info.resultCard = PayClear(remote, account, row, first, Tables.Int(first ? row : Tables.Row(table, 1), ResultListColumn));
 			}
 			return m_proxy.CG_RequestInfiniteTowerClearOK(remote, m_reply, info);
 		}

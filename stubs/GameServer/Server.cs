@@ -109,7 +109,10 @@ namespace GameServer
 			lock (m_accounts)
 			{
 				Account account;
-				return m_sessions.TryGetValue(remote, out account) ? account : null;
+				if (!m_sessions.TryGetValue(remote, out account))
+					return null;
+				account.Grow();
+				return account;
 			}
 		}
 

@@ -91,9 +91,6 @@ public class BattleTests
 	{
 		account.storyStages.Add(new StoryStageInfo { area_index = 1, stage_index = WeakStage, stageLevel = (short)BattleStageLevel.Easy });
 		account.storyStages.Add(new StoryStageInfo { area_index = 1, stage_index = StrongStage, stageLevel = (short)BattleStageLevel.Easy });
-		account.storyStaminaCost = 5;
-		account.stageGold = 700;
-		account.stageExp = 20;
 	}
 
 	static void End()
@@ -117,8 +114,9 @@ public class BattleTests
 		Assert.True(IngameResult.i.IsCleared);
 		Assert.Equal(LAST_BATTLE_RESULT_AT_LOBBY.WIN, App.Instance.m_last_battle_result_at_lobby);
 		Assert.Equal(1, IngameResult.i.m_clearInfoStory.clearResult);
-		Assert.Equal(gold + 700, App.Instance.m_userData.Gold);
-		Assert.Equal(25, account.stamina);
+		// the stage row's gold and stamina
+		Assert.Equal(gold + 100, App.Instance.m_userData.Gold);
+		Assert.Equal(20, account.stamina);
 		BackToLobby(IngameResult.i.OnClickClearGameToLobby);
 		End();
 	}

@@ -1,15 +1,14 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using Xunit;
 
-// Stages, battles' start and clear, arena, PvP league and towers (J14-J26) against the game-server stand-in.
+// Stages run from the lobby (J14-J23) against the game-server stand-in, and the arena, PvP league and towers (J24-J26).
 [Collection("Engine")]
 public class StagesTests
 {
-	static readonly ItemResultInfo Potion = new ItemResultInfo { type = ItemType.Item, itemId = 301, itemCount = 2 };
-
 	// logged in, in a lobby with its camera (the panel manager's screens hang under it)
 	static GameServer.Server LogIn(Action<GameServer.Account> setup = null)
 	{
@@ -18,30 +17,86 @@ public class StagesTests
 		return server;
 	}
 
-	static GameServer.Account Account(GameServer.Server server)
+	// a named user with one guardian in the lobby the player loads after a log-in
+	internal static GameServer.Server EnterLobby(Action<GameServer.Account> setup = null)
+	{
+		return Harness.EnterLobby(a =>
+		{
+			a.nickname = "tester";
+			a.units.Add(Unit(4010));
+			if (setup != null) setup(a);
+		});
+	}
+
+	internal static GameServer.Account Account(GameServer.Server server)
 	{
 		return server.FindAccount(App.Instance.m_userData.m_uuid);
 	}
 
-	static void SelectStory(int area, int stage)
+	// frames until the requests a click sent are answered and the screens they open have shown
+	internal static void Frames()
 	{
-		App.Instance.GameMode = GAME_MODE.STORY_EP1;
-		App.Instance.m_selected_area = area;
-		App.Instance.m_selected_stage = stage;
-		App.Instance.m_selectedStageLevel = BattleStageLevel.Easy;
+		EngineHost.RunFrames(3);
+		Harness.Settle();
+		EngineHost.RunFrames(3);
 	}
 
-	static StoryStageInfo Story(short area, short stage, int stars)
+	internal static T Shown<T>() where T : Component
 	{
-		return new StoryStageInfo { area_index = area, stage_index = stage, clearStarCount = stars };
+		return UnityEngine.Object.FindObjectsOfType<T>().Single(page => page.gameObject.activeInHierarchy);
+	}
+
+	internal static ItemStoryStage StageButton(int stage)
+	{
+		return UnityEngine.Object.FindObjectsOfType<ItemStoryStage>().Single(button => button.StageID == stage);
+	}
+
+	internal static StoryStageInfo Story(short area, short stage, int stars)
+	{
+		return new StoryStageInfo { area_index = area, stage_index = stage, stageLevel = (short)BattleStageLevel.Normal, clearStarCount = stars };
+	}
+
+	// the team setting page's first unit of the list joins the team, then its Start button
+	internal static void StartWithFirstUnit()
+	{
+		UnityEngine.Object.FindObjectsOfType<ItemUnitSetting>()[0].SelectItem();
+		PageTeamSetting.Instance.OnClickStart();
+		Frames();
+	}
+
+	// runs the battle by frames until it ends and its result shows its buttons
+	internal static IngameResult Fight(SCENE_STATE scene = SCENE_STATE.Game_Adventure)
+	{
+		Harness.Pump(() => EngineHost.LoadedScene == scene.ToString());
+		IngameBase battle = IngameBase.i;
+		for (int frames = 0; !battle.IsFinishedGame; ++frames)
+		{
+			Assert.True(frames < 30 * 300, "the battle did not end: " + string.Join("\n", EngineHost.Exceptions));
+			EngineHost.RunFrame();
+		}
+		Harness.Settle();
+		for (int frames = 0; !IngameResult.i.m_actions.m_isFinishedActions; ++frames)
+		{
+			Assert.True(frames < 30 * 60, "the result did not show: " + string.Join("\n", EngineHost.Exceptions));
+			EngineHost.RunFrame();
+		}
+		return IngameResult.i;
+	}
+
+	// a result button that goes back to the lobby, and the frames until the screen it reserves shows
+	internal static void BackToLobby(Action click)
+	{
+		click();
+		Harness.Pump(() => EngineHost.LoadedScene == SCENE_STATE.Lobby.ToString());
+		Frames();
 	}
 
 	// a unit as the game server sends it (fixed-size skill and equipment arrays)
-	static GameUnitInfo Unit()
+	internal static GameUnitInfo Unit(int soul = 10010)
 	{
 		var slots = new EquipmentInfo[6];
 		for (int i = 0; i < slots.Length; ++i) slots[i] = new EquipmentInfo { addPassiveID = new short[7], addOptionValue = new short[7] };
-		return new GameUnitInfo { uuid = Guid.NewGuid(), referenceIndex = 10010, unitExp = 650, unitRating = (RatingLevel)1, unitPromotion = (PromotionLevel)1, activeSkillLevel = new short[3], equipmentList = slots };
+		return new GameUnitInfo { uuid = Guid.NewGuid(), referenceIndex = soul, unitExp = 650, unitRating = (RatingLevel)1, unitPromotion = (PromotionLevel)1, activeSkillLevel = new short[3], equipmentList = slots };
 	}
 
 	// another player on the same server, to be met in the arena or the league
@@ -72,154 +127,98 @@ public class StagesTests
 		return result;
 	}
 
-	static void End()
+	internal static void End()
 	{
 		Assert.Empty(EngineHost.Exceptions);
 		PacketManager.Instance.DisConnect(true);
 	}
 
-	// J14: the map's stage records and perfect-clear marks come from the requests the lobby and the map send
+	// J14, J16: the map's first stage, its page (the stage rows' rewards and stamina), the team, a battle won by frames;
+	// the clear pays the stage rows and opens the next stage on the map the result goes back to
 	[Fact]
-	public void StoryMapShowsTheReachedStagesAndPerfectClears()
+	public void AStoryStageWonFromTheMapPaysItsRowsAndOpensTheNext()
 	{
-		using var server = LogIn(a =>
-		{
-			a.storyStages.Add(Story(1, 1, 3));
-			a.storyStages.Add(Story(1, 2, 0));
-			a.perfectClears.Add(new PerfectClearInfo { areaIndex = 1, stageLevel = BattleStageLevel.Easy, rewardLevel = 1 });
-		});
-		GameClient client = PacketManager.Instance.gameClient;
-		client.RequestOwnStoryStageList();
-		client.RequestPerfectClear();
-		Harness.Settle();
-		App app = App.Instance;
-		Assert.True(app.IsExistStoryStage(1, 2));
-		Assert.False(app.IsExistStoryStage(1, 3));
-		Assert.False(app.IsExistStoryStage(1, 1, BattleStageLevel.Normal));
-		Assert.Equal(3, app.GetStoryStageInfo(1, 1, BattleStageLevel.Easy).clearStarCount);
-		Assert.Equal(1, app.GetMaxAreaIndex(BattleStageLevel.Easy));
-		Assert.Equal(1, app.m_userData.GetPerfectClearInfo(1, BattleStageLevel.Easy).rewardLevel);
+		using var server = EnterLobby();
+		GameServer.Account account = Account(server);
+		Lobby.Instance.OnClickStory();
+		Frames();
+		Assert.True(StageButton(1).IsEnable);
+		Assert.False(StageButton(2).IsEnable);
+		StageButton(1).SelectStoryStage();
+		Frames();
+		PageStoryStage stage = Shown<PageStoryStage>();
+		Assert.Equal("6", stage.m_requireStamina.text);
+		Assert.Equal(301, stage.m_rewardList[0].ItemInfoID);
+
+		stage.StartClick();
+		Frames();
+		StartWithFirstUnit();
+		IngameResult result = Fight();
+
+		Assert.True(result.IsCleared);
+		// stage 1-1's row: 6 stamina and exp, 100 gold and up to 10 more, 30 exp to each unit, its result list's item 301
+		Assert.Equal(24, account.stamina);
+		Assert.InRange(account.gold, 100, 110);
+		Assert.Equal(account.gold, App.Instance.m_userData.Gold);
+		Assert.Equal(6, App.Instance.m_userData.Exp);
+		Assert.Equal(1, App.Instance.GetItemData(301).ItemCount);
+		Assert.Equal(680, account.units[0].unitExp);
+		Assert.Equal(3, result.m_clearInfoStory.currentClearStarCount);
+		BackToLobby(result.OnClickClearGameToStageSelect);
+		Assert.True(StageButton(2).IsEnable);
+		Assert.Equal(3, StageButton(1).StarCount);
 		End();
 	}
 
-	// J16: the start request answers TempWaitServerGameStart; the clear request's reply pays the rewards
+	// J14, J16: a locked stage opens no page, an empty team and too little stamina start nothing
 	[Fact]
-	public void StoryBattleStartsAndItsClearPaysTheRewards()
+	public void AStoryStageIsNotStartedLockedWithNoTeamOrWithoutStamina()
 	{
-		GameUnitInfo unit = Unit();
-		using var server = LogIn(a => { a.units.Add(unit); a.storyStaminaCost = 6; a.stageGold = 100; a.stageExp = 30; a.stageUnitExp = 50; a.stageRewards.Add(Potion); });
-		App app = App.Instance;
-		PacketManager.Instance.gameClient.RequestOwnGameUnitList();
-		Harness.Settle();
-		app.m_currentTeamType = GameTeamType.Story1;
-		app.m_gameTeamList[GameTeamType.Story1] = new GameTeamManager(GameTeamType.Story1, new List<KeyValuePair<Guid, bool>> { new KeyValuePair<Guid, bool>(unit.uuid, true) });
-		SelectStory(1, 1);
-		Assert.True(StartBattle());
-		Assert.Equal(24, app.m_userData.Stamina);
-		Assert.Equal(100, app.m_ingame_result_drop_money);
-
-		IngameResult result = FinishBattle(true);
-		Assert.Equal(100L, app.m_userData.Gold);
-		Assert.Equal(2, app.GetItemData(301).ItemCount);
-		Assert.Equal(30, result.m_clearInfoStory.getStageExp);
-		Assert.Equal(30, app.m_userData.Exp);
-		Assert.Equal(700, app.m_gameUnitList[unit.uuid.ToString()].Exp);
-		Assert.Equal(1, app.GetStoryStageInfo(1, 1, BattleStageLevel.Easy).clearStarCount);
-		Assert.True(app.IsExistStoryStage(1, 2));
-		var shown = (List<ItemResultInfo>)typeof(IngameResultActions).GetField("m_rewardInfoItems", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(result.m_actions);
-		Assert.Equal(301, Assert.Single(shown).itemId);
-		Assert.Equal(100L, Account(server).gold);
+		using var server = EnterLobby(a => a.stamina = 5);
+		Lobby.Instance.OnClickStory();
+		Frames();
+		StageButton(2).SelectStoryStage();
+		Frames();
+		Assert.False(sgs_PanelManager.IsShowedPanel("StoryStage", "StoryStage"));
+		StageButton(1).SelectStoryStage();
+		Frames();
+		Shown<PageStoryStage>().StartClick();
+		Frames();
+		PageTeamSetting.Instance.OnClickStart();
+		Frames();
+		StartWithFirstUnit();
+		Assert.True(Util.GetPanelComponent<PageReport>("Report2").gameObject.activeInHierarchy);
+		Assert.Equal(SCENE_STATE.Lobby.ToString(), EngineHost.LoadedScene);
+		Assert.Equal(5, Account(server).stamina);
 		Assert.Null(Account(server).battle);
 		End();
 	}
 
-	// a locked stage's start is refused: the page's cancel path runs and the account keeps its stamina
+	// J17: the stage page's clear ticket clears a cleared stage again from its rows and shows the results; ten at once needs VIP
 	[Fact]
-	public void RefusedStartRunsTheCancelPathAndCostsNothing()
+	public void AClearTicketSweepsAClearedStage()
 	{
-		using var server = LogIn(a => a.storyStaminaCost = 6);
-		SelectStory(1, 5);
-		Assert.False(StartBattle());
-		Assert.False(App.Instance.IsIngameMode());
-		Assert.Equal(30, Account(server).stamina);
-		Assert.Null(Account(server).battle);
-		End();
-	}
+		using var server = EnterLobby(a => { a.storyStages[0] = Story(1, 1, 3); a.clearTicket = 2; });
+		GameServer.Account account = Account(server);
+		Lobby.Instance.OnClickStory();
+		Frames();
+		StageButton(1).SelectStoryStage();
+		Frames();
+		PageStoryStage stage = Shown<PageStoryStage>();
+		stage.OnClickUseClearTicket();
+		Frames();
+		Assert.True(sgs_PanelManager.IsShowedPanel("StoryStageClearTicket", "StoryStageClearTicket"));
+		Assert.Equal("1", stage.m_clearTicketCount.text);
+		Assert.Equal(1, account.clearTicket);
+		Assert.Equal(24, account.stamina);
+		Assert.InRange(account.gold, 100, 110);
+		Assert.Equal(account.gold, App.Instance.m_userData.Gold);
+		Assert.Equal(1, App.Instance.GetItemData(301).ItemCount);
 
-	// a clear with no battle started is refused, and the battle ends as lost
-	[Fact]
-	public void ClearWithoutStartEndsTheBattleLost()
-	{
-		using var server = LogIn(a => a.stageGold = 100);
-		SelectStory(1, 1);
-		IngameResult result = FinishBattle(true);
-		Assert.False(result.IsCleared);
-		Assert.Equal(LAST_BATTLE_RESULT_AT_LOBBY.LOSE, App.Instance.m_last_battle_result_at_lobby);
-		Assert.Equal(0L, Account(server).gold);
-		Assert.False(App.Instance.IsExistStoryStage(1, 2));
-		// the defeat actions then look for the battle scene's units, which this test has not made
-		Assert.All(EngineHost.Exceptions, e => Assert.Contains("IngameResultActions", e.StackTrace));
-		PacketManager.Instance.DisConnect(true);
-	}
-
-	// J17: the stage page's clear ticket clears a cleared stage again and shows the tickets left
-	[Fact]
-	public void ClearTicketSweepsAClearedStage()
-	{
-		using var server = LogIn(a => { a.storyStages.Add(Story(1, 1, 3)); a.clearTicket = 5; a.storyStaminaCost = 6; a.stageGold = 100; a.stageRewards.Add(Potion); });
-		App app = App.Instance;
-		// what the log-in and the lobby's lists give
-		app.m_userData.StaminaInfo = new StaminaInfo { stamina = 30, stamina_Limit = 30 };
-		app.m_userData.m_vipData.ClearTicket = 5;
-		app.m_userData.m_unitLimitCount = 50;
-		app.m_userData.m_equipmentLimitCount = 100;
-		SelectStory(1, 1);
-		PageStoryStage page = new GameObject("StoryStage").AddComponent<PageStoryStage>();
-		page.OnClickUseClearTicket();
-		Harness.Settle();
-		Assert.Equal("4", page.m_clearTicketCount.text);
-		Assert.Equal(24, app.m_userData.Stamina);
-		Assert.Equal(100L, app.m_userData.Gold);
-		Assert.Equal(2, app.GetItemData(301).ItemCount);
-		Assert.Equal(4, Account(server).clearTicket);
-		End();
-	}
-
-	// J19: a unity stone battle takes three keys and its clear pays ruby
-	[Fact]
-	public void UnityStoneBattlePaysRuby()
-	{
-		using var server = LogIn(a => { a.staminaKey = 3; a.stageGold = 40; });
-		App app = App.Instance;
-		app.GameMode = GAME_MODE.UNITY_STONE;
-		app.m_selected_area = 1;
-		app.m_selected_stage = 2;
-		app.m_selectedStageLevel = BattleStageLevel.Easy;
-		Assert.True(StartBattle());
-		Assert.Equal(0, app.m_userData.StaminaKey);
-		FinishBattle(true);
-		Assert.Equal(40, app.m_userData.Ruby);
-		Assert.Equal(40, Account(server).ruby);
-		Assert.Equal(1, Account(server).unityStages[0].play_count);
-		End();
-	}
-
-	// J20: an infinite tower floor opens above the highest cleared one
-	[Fact]
-	public void InfiniteTowerClearOpensTheNextFloor()
-	{
-		using var server = LogIn(a => a.staminaKey = 6);
-		App app = App.Instance;
-		app.GameMode = GAME_MODE.INFINITE_TOWER;
-		app.m_selected_area = (int)InfiniteTowerProperty.Dark;
-		app.m_selected_stage = 2;
-		Assert.False(StartBattle());
-		app.m_selected_stage = 1;
-		Assert.True(StartBattle());
-		IngameResult result = FinishBattle(true);
-		Assert.Equal(1, result.m_clearInfoInfiniteTower.clearFloor);
-		Assert.Equal(1, Account(server).infiniteTowerFloors[(int)InfiniteTowerProperty.Dark]);
-		Assert.Equal(3, Account(server).staminaKey);
+		stage.m_isAlreadyRequestClearTicket = false;
+		stage.OnClickUseClearTicketMax();
+		Frames();
+		Assert.Equal(1, account.clearTicket);
 		End();
 	}
 

@@ -1,69 +1,63 @@
-using System.Reflection;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// The story map's side rewards (J18) against the game-server stand-in.
+// The story map's side rewards (J18): the perfect-clear boxes and the equipment missions, from the map's buttons.
 [Collection("Engine")]
 public class StorySideRewardTests
 {
-	static void Set(object target, string field, object value)
-	{
-		target.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(target, value);
-	}
-
-	// J18: the first perfect-clear box of a legend area pays its item and closes the sub view
+	// J18: five stages at three stars open an area's first box, which pays its DB_achievement_mission row; the second box
+	// only shows what it holds
 	[Fact]
-	public void PerfectClearBoxPaysItsReward()
+	public void ThePerfectClearBoxOfFifteenStarsPaysItsRow()
 	{
-		using var server = Harness.LogIn(a =>
+		using var server = StagesTests.EnterLobby(a =>
 		{
-			a.storyStages.Add(new StoryStageInfo { area_index = 1, stage_index = 1, stageLevel = (short)BattleStageLevel.Hard, clearStarCount_hard = 3 });
-			a.perfectClears.Add(new PerfectClearInfo { areaIndex = 1, stageLevel = BattleStageLevel.Hard, rewardLevel = 1 });
-			a.achievements.Add(new AchievementData { achievementID = 7, type = AchievementType.PerfectClear_1, completeStatus = AchievementCompleteStatus.Complete });
-			a.achievementRewards[AchievementType.PerfectClear_1] = new ItemResultInfo { type = ItemType.Item, itemId = 301, itemCount = 3 };
+			for (short stage = 1; stage <= 5; ++stage)
+				a.storyStages.Add(StagesTests.Story(1, stage, 3));
+			a.storyStages.RemoveAt(0);
 		});
-		new GameObject("Main Camera").AddComponent<Camera>().tag = "MainCamera";
-		new GameObject("PrivateDBManager").AddComponent<PrivateDBManager>();
-		new GameObject("Lobby").AddComponent<Lobby>();
-		App.Instance.m_selectedStageLevel = BattleStageLevel.Hard;
-		// the stage records the lobby requests (the map's difficulty check reads them)
-		PacketManager.Instance.gameClient.RequestOwnStoryStageList();
-		Harness.Settle();
+		Lobby.Instance.OnClickStory();
+		StagesTests.Frames();
+		PageMapStory map = StagesTests.Shown<PageMapStory>();
+		Assert.Equal("15", map.m_currentStarCount.text);
+		map.OnClickPerfectClearInfo();
+		StoryPerfectClearInfo boxes = map.m_perfectClearInfoView;
+		boxes.OnClickReward2();
+		StagesTests.Frames();
+		Assert.True(boxes.m_rewardInfoView.activeSelf);
+		boxes.OnClickReward1();
+		StagesTests.Frames();
 
-		// the map page with its sub views; its area 1 as CreateArea leaves it (the area prefab's layout is not in the data)
-		PageMapStory page = new GameObject("MapStory").AddComponent<PageMapStory>();
-		page.m_dropInfoView = new GameObject("DropInfo").AddComponent<StoryDropInfo>();
-		page.m_mainQuestInfoView = new GameObject("MainQuestInfo").AddComponent<StoryMainQuestInfo>();
-		GameObject view = new GameObject("PerfectClearInfo");
-		view.SetActive(false);
-		StoryPerfectClearInfo info = page.m_perfectClearInfoView = view.AddComponent<StoryPerfectClearInfo>();
-		info.m_rewardConditionCount = new[] { Add<UILabel>(), Add<UILabel>(), Add<UILabel>() };
-		info.m_rewardButtons = new[] { Add<UIButton>(), Add<UIButton>(), Add<UIButton>() };
-		info.m_rewardIcons = new[] { Add<UISprite>(), Add<UISprite>(), Add<UISprite>() };
-		info.m_possibleReward = new[] { new GameObject(), new GameObject(), new GameObject() };
-		ItemStoryArea area = new GameObject("StoryArea1").AddComponent<ItemStoryArea>();
-		Set(area, "m_areaID", 1);
-		Set(area, "m_stageList", new ItemStoryStage[0]);
-		Set(page, "m_currentArea", area);
-
-		// what the map's OnShow requests; then OnClickPerfectClearInfo and the first box
-		PacketManager.Instance.gameClient.RequestPerfectClear();
-		Harness.Settle();
-		view.SetActive(true);
-		info.SetData(App.Instance.m_userData.GetPerfectClearInfo(1, BattleStageLevel.Hard), 15);
-		info.OnClickReward1();
-		Harness.Settle();
-
-		Assert.False(view.activeSelf);
+		Assert.False(boxes.gameObject.activeSelf);
 		Assert.Equal(3, App.Instance.GetItemData(301).ItemCount);
-		Assert.Equal(0, App.Instance.m_userData.GetPerfectClearInfo(1, BattleStageLevel.Hard).rewardLevel);
-		Assert.Equal(3, Assert.Single(server.FindAccount(App.Instance.m_userData.m_uuid).items).itemCount);
-		Assert.Empty(EngineHost.Exceptions);
-		PacketManager.Instance.DisConnect(true);
+		Assert.Equal(0, App.Instance.m_userData.GetPerfectClearInfo(1, BattleStageLevel.Easy).rewardLevel);
+		Assert.Equal(3, Assert.Single(StagesTests.Account(server).items).itemCount);
+		StagesTests.End();
 	}
 
-	static T Add<T>() where T : Component
+	// J18: owning both pieces of the area's set completes its equipment mission, whose reward the drop info pays once
+	[Fact]
+	public void TheEquipmentMissionOfACollectedSetPaysOnce()
 	{
-		return new GameObject(typeof(T).Name).AddComponent<T>();
+		using var server = StagesTests.EnterLobby(a =>
+		{
+			foreach (int piece in new[] { 5001, 5002 })
+				a.equipment.Add(new EquipmentInfo { uuid = System.Guid.NewGuid(), referenceIndex = piece, addPassiveID = new short[7], addOptionValue = new short[7] });
+		});
+		Lobby.Instance.OnClickStory();
+		StagesTests.Frames();
+		PageMapStory map = StagesTests.Shown<PageMapStory>();
+		map.OnClickDropInfo();
+		Assert.True(map.m_dropInfoView.m_receiveRewardButton.activeInHierarchy);
+		map.m_dropInfoView.OnClickEquipmentMissionReceiveReward();
+		StagesTests.Frames();
+
+		Assert.Equal(1, App.Instance.GetItemData(302).ItemCount);
+		Assert.Equal(1 << 1, StagesTests.Account(server).equipmentMission.rewardStageLevel1);
+		map.OnClickDropInfo();
+		Assert.False(map.m_dropInfoView.m_receiveRewardButton.activeInHierarchy);
+		Assert.True(map.m_dropInfoView.m_completeEquipmentMission.activeSelf);
+		StagesTests.End();
 	}
 }

@@ -1,0 +1,120 @@
+// Stand-in for the stage screens' prefabs: the story map with its area renderers and the stage-star mark, the stage page,
+// the team setting page, the clear-ticket results, the special-stage maps with their difficulty and stage pages, the
+// infinite tower with its floor renderers, the hero quest page, the quest dialogue and the main-quest clear page.
+using System;
+using UnityEngine;
+
+namespace UnityPlayer
+{
+	public static partial class Screens
+	{
+		const string Renderer = "ui/prefabs/Lobby/Renderer/";
+		const string Common = "ui/prefabs/Lobby/Common/";
+		const string Ingame = "ui/prefabs/Ingame/";
+
+		static partial void RegisterStages()
+		{
+			Screen("Story", Panel<PageMapStory>("Story", page =>
+			{
+				page.m_areaButtons = Objects(page.gameObject, "Button_Area", 10);
+				foreach (GameObject button in page.m_areaButtons)
+					Child(button, "CheckMark");
+				page.m_dropInfoView = Add<StoryDropInfo>(page.gameObject, "DropInfo");
+				page.m_dropInfoView.m_equipmentList = Many<ItemRewardInfo>(page.m_dropInfoView.gameObject, "Equipment", 4);
+				// the claim button stands in the mission's unfinished view
+				page.m_dropInfoView.m_receiveRewardButton.transform.parent = page.m_dropInfoView.m_nonCompleteEquipmentMission.transform;
+				page.m_perfectClearInfoView = Add<StoryPerfectClearInfo>(page.gameObject, "PerfectClearInfo");
+				StoryPerfectClearInfo boxes = page.m_perfectClearInfoView;
+				boxes.m_rewardButtons = Many<UIButton>(boxes.gameObject, "Button_Reward", 3);
+				boxes.m_rewardIcons = Many<UISprite>(boxes.gameObject, "Sprite_Reward", 3);
+				boxes.m_possibleReward = Objects(boxes.gameObject, "PossibleReward", 3);
+				boxes.m_rewardConditionCount = Many<UILabel>(boxes.gameObject, "Label_Condition", 3);
+				boxes.m_rewardItem = Add<ItemRewardInfo>(boxes.m_rewardInfoView, "RewardItem");
+				page.m_mainQuestInfoView = Add<StoryMainQuestInfo>(page.gameObject, "MainQuestInfo");
+				page.m_mainQuestInfoView.m_reward1 = Add<ItemRewardInfo>(page.m_mainQuestInfoView.gameObject, "Reward1");
+				page.m_mainQuestInfoView.m_reward2 = Add<ItemRewardInfo>(page.m_mainQuestInfoView.gameObject, "Reward2");
+			}));
+			// the map's areas, ten stage buttons each, and the stars a stage button shows
+			for (int area = 1; area <= 10; ++area)
+				EngineHost.RegisterPrefab(Renderer + "StoryArea/StoryArea" + area, StoryArea);
+			EngineHost.RegisterPrefab(Common + "StageStar", root =>
+			{
+				GameObject stars = Child(root, "Sprite_StageStar");
+				for (int i = 1; i <= 3; ++i)
+					Add<UISprite>(stars, "Sprite_Star" + i);
+			});
+			Screen("StoryStage", Panel<PageStoryStage>("StoryStage", page =>
+			{
+				page.m_stageStar = Objects(page.gameObject, "Star", 3);
+				page.m_rewardList = Many<ItemRewardInfo>(page.m_rewardGridObject, "Reward", 4);
+				page.m_enemyList = Many<ItemRewardInfo>(page.m_enemyGridObject, "Enemy", 5);
+			}));
+			Screen("StoryStageClearTicket", Panel<PageStoryClearTicketReward>("StoryStageClearTicket", page =>
+			{
+				page.m_background.AddComponent<BoxCollider>();
+				page.m_gridPanel.AddComponent<UIScrollView>();
+				Add<UIGrid>(page.m_gridPanel, "Grid");
+				Grid<ItemClearTicketReward>(page.m_gridPanel, "GridManager", null, row =>
+				{
+					int cards = EvvaTec.Marshaler.StageLotteryCard_TotalCount;
+					row.m_reward = Many<UITexture>(row.gameObject, "Reward", cards);
+					row.m_star = Many<UISprite>(row.gameObject, "Star", cards);
+					row.m_ratingFrame = Many<UISprite>(row.gameObject, "RatingFrame", cards);
+					row.m_amountLabel = Many<UILabel>(row.gameObject, "Amount", cards);
+				});
+			}));
+			// the clear screen's star for each reward card, and the cards (by their item's reward_chest level)
+			EngineHost.RegisterPrefab(Ingame + "Ingame_Clear", root =>
+			{
+				IngameUIClearLinks links = root.GetComponent<IngameUIClearLinks>() ?? root.AddComponent<IngameUIClearLinks>();
+				links.m_storyStarAnimations = Many<Animation>(root, "StarAnimation", EvvaTec.Marshaler.StageLotteryCard_TotalCount);
+			});
+			for (int level = 0; level <= 3; ++level)
+				EngineHost.RegisterPrefab(Ingame + "renderer_reward_item_level_" + level, root =>
+				{
+					Add<UISprite>(Child(root, "RewardBox"), "Cover_open");
+					root.AddComponent<IngameRewardCardObject>();
+				});
+			Screen("TeamSetting", Panel<PageTeamSetting>("TeamSetting", page =>
+			{
+				Grid<ItemUnitSetting>(page.m_unitListGridPanel, "GridManager", page.gameObject);
+				Grid<ItemFriendMercenaryUnitSetting>(page.m_friendMercenaryUnitListGridPanel, "GridManager", page.gameObject);
+				page.m_teamUnitGridManager = Grid<ItemTeamUnit>(page.gameObject, "TeamUnits", page.gameObject);
+				page.m_heroAwakenSlots = Many<UISprite>(page.m_heroAwakenInfo, "Awakening", 5);
+			}));
+		}
+
+		/// <summary>A story area: its background and the ten stage buttons ItemStoryArea finds by name, each with its sprites.</summary>
+		static void StoryArea(GameObject root)
+		{
+			Add<UITexture>(root, "Texture");
+			for (int stage = 1; stage <= 10; ++stage)
+			{
+				GameObject button = Child(root, string.Format("Button_Stage{0:000}", stage));
+				button.AddComponent<UIButton>();
+				GameObject background = Child(button, "Background");
+				GameObject on = Add<UISprite>(background, "Sprite_On").gameObject;
+				Add<UITexture>(Child(on, "Sprite_GetAbleUnit"), "Texture_Unit");
+				Add<UISprite>(background, "Sprite_Lock");
+				Child(background, "Sprite_StageStar");
+				button.AddComponent<ItemStoryStage>();
+			}
+			root.AddComponent<ItemStoryArea>();
+		}
+
+		/// <summary>n children of parent named name1..n.</summary>
+		static GameObject[] Objects(GameObject parent, string name, int n)
+		{
+			GameObject[] items = new GameObject[n];
+			for (int i = 0; i < n; ++i)
+				items[i] = Child(parent, name + (i + 1));
+			return items;
+		}
+
+		/// <summary>n children of parent named name1..n, each carrying T.</summary>
+		static T[] Many<T>(GameObject parent, string name, int n) where T : Component
+		{
+			return Array.ConvertAll(Objects(parent, name, n), item => item.AddComponent<T>());
+		}
+	}
+}
