@@ -261,6 +261,7 @@ public class IngameResult : MonoBehaviour
 	public void AckClearOKExplorer(ExplorerStageClearInfo clearInfo)
 	{
 		m_clearInfoExplorer = clearInfo;
+		App.Instance.m_userData.ArcaneStone += clearInfo.getStageMultiPiece;
 		AddRewards(clearInfo.resultCard);
 		RunActions();
 	}

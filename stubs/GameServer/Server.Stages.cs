@@ -95,6 +95,8 @@ namespace GameServer
 			account.battleStage = stage;
 			account.battleLevel = level;
 			account.battleOpponent = opponent;
+			if (battle != null)
+				Log(account.nickname + " starts " + battle + " " + area + "-" + stage + (level != BattleStageLevel.None ? " " + level : ""));
 		}
 
 		/// <summary>Ends the running battle if it is the one named (and on these numbers, when given).</summary>
@@ -170,7 +172,10 @@ namespace GameServer
 			if (firstClear && Tables.Int(row, FirstClearColumn) > 0)
 				drops.Add(InfoReward(Tables.Int(row, FirstClearColumn), 1));
 			drops.AddRange(Drops(resultList));
-			return Cards(account, drops);
+			ItemResultInfo[] cards = Cards(account, drops);
+			Log(account.nickname + " is paid " + account.battleGold + " " + money + ", " + Tables.Int(row, UserExpColumn) + " exp, " + unitExp + " unit exp, cards "
+				+ string.Join(" ", cards.Where(c => c.type != ItemType.None).Select(c => c.itemId + "x" + c.itemCount)));
+			return cards;
 		}
 
 		/// <summary>What a DB_result_list row drops: each of its nine items (id, count, chance in percent) by its chance.</summary>

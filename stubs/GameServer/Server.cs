@@ -87,6 +87,13 @@ namespace GameServer
 		public Account CreateAccount(Guid uuid)
 		{
 			Account account = new Account(uuid);
+			// DRAVELIO_NEW_ACCOUNT=1 (for trying the lobby's jobs in the player): a new account starts named, its tutorial
+			// skipped (the client's TUTORIAL_SEQ_PLAY.DevelopmentFullSkip)
+			if (Environment.GetEnvironmentVariable("DRAVELIO_NEW_ACCOUNT") == "1")
+			{
+				account.nickname = "player" + uuid.ToString("N").Substring(0, 6);
+				account.tutorialSeq = 1000;
+			}
 			lock (m_accounts) m_accounts[uuid] = account;
 			Log("new account " + uuid);
 			return account;

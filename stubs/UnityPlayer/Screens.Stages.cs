@@ -82,6 +82,53 @@ namespace UnityPlayer
 				page.m_teamUnitGridManager = Grid<ItemTeamUnit>(page.gameObject, "TeamUnits", page.gameObject);
 				page.m_heroAwakenSlots = Many<UISprite>(page.m_heroAwakenInfo, "Awakening", 5);
 			}));
+			RegisterSpecialStages();
+		}
+
+		/// <summary>The special stages' maps (week, unity stone, explorer), the week and unity stone difficulty page and their stage page.</summary>
+		static void RegisterSpecialStages()
+		{
+			Screen("Special_Week", Panel<PageMapSpecialWeek>("Special_Week", page =>
+			{
+				page.m_weekStageList = Many<ItemWeekStage>(page.gameObject, "Stage", 2);
+				foreach (ItemWeekStage stage in page.m_weekStageList)
+					stage.gameObject.AddComponent<UIButton>();
+				page.m_weekStageRewardList = Many<ItemRewardInfo>(page.gameObject, "Reward", 4);
+				page.m_itemIcons = Many<UITexture>(page.m_dropInfoView, "Icon", 2);
+				page.m_itemNames = Many<UILabel>(page.m_dropInfoView, "Name", 2);
+				page.m_itemExps = Many<UILabel>(page.m_dropInfoView, "Explain", 2);
+				page.m_rewardItems = Many<ItemRewardInfo>(page.m_dropInfoView, "Item", 2);
+			}));
+			Screen("Special_UnityStone", Panel<PageMapSpecialUnityStone>("Special_UnityStone", page =>
+			{
+				page.m_unityStageList = Many<ItemUnityStage>(page.gameObject, "Stage", 2);
+				page.m_unityStageRewardList = Many<ItemRewardInfo>(page.gameObject, "Reward", 4);
+				page.m_mainReward = Many<ItemRewardInfo>(page.m_dropInfoView, "MainReward", 2);
+				page.m_itemName = Many<UILabel>(page.m_dropInfoView, "Name", 2);
+				page.m_itemExp = Many<UILabel>(page.m_dropInfoView, "Explain", 2);
+				page.m_rewardItems = Many<ItemRewardInfo>(page.m_dropInfoView, "Item", 2);
+			}));
+			Screen("Special_explore", Panel<PageMapSpecialExplorer>("Special_explore", page =>
+			{
+				page.m_explorerStageList = Many<ItemExplorerStage>(page.gameObject, "Stage", 3);
+				foreach (ItemExplorerStage stage in page.m_explorerStageList)
+				{
+					stage.gameObject.AddComponent<UIButton>();
+					stage.m_star = Objects(stage.gameObject, "Star", 3);
+				}
+				page.m_rewardItems = Many<ItemRewardInfo>(page.m_dropInfoView, "Item", 2);
+			}));
+			Screen("Difficulty", Panel<PageSpecialDifficulty>("Difficulty", page =>
+			{
+				page.m_difficultyButtons = Many<ItemSpeicalDifficulty>(page.gameObject, "Difficulty", 6);
+				foreach (ItemSpeicalDifficulty difficulty in page.m_difficultyButtons)
+					difficulty.m_rewardList = Many<ItemRewardInfo>(difficulty.gameObject, "Reward", 3);
+			}));
+			Screen("SpecialStage", Panel<PageSpeicalStage>("SpecialStage", page =>
+			{
+				page.m_rewardList = Many<ItemRewardInfo>(page.m_rewardGridObject, "Reward", 4);
+				page.m_enemyList = Many<ItemRewardInfo>(page.m_enemyGridObject, "Enemy", 5);
+			}));
 		}
 
 		/// <summary>A story area: its background and the ten stage buttons ItemStoryArea finds by name, each with its sprites.</summary>

@@ -222,6 +222,99 @@ public class StagesTests
 		End();
 	}
 
+	// a user of the level DB_exp opens the special stages at (week 9, explorer 10, unity stone 11)
+	static void SpecialStagesOpen(GameServer.Account account)
+	{
+		account.exp = 50 * 11 * 12;
+	}
+
+	// J19: the week's first stage on the easy level, from its map, difficulty and stage pages, costs its keys and pays its
+	// row in gold; its clear opens the normal level
+	[Fact]
+	public void AWeekStageWonPaysItsRowAndTheKeysItTook()
+	{
+		using var server = EnterLobby(a => { SpecialStagesOpen(a); a.staminaKey = 3; });
+		GameServer.Account account = Account(server);
+		Lobby.Instance.OnClickSpecialWeek();
+		Frames();
+		UnityEngine.Object.FindObjectsOfType<ItemWeekStage>()[0].OnClickStage();
+		Frames();
+		UnityEngine.Object.FindObjectsOfType<ItemSpeicalDifficulty>()[0].OnClickStart();
+		Frames();
+		Shown<PageSpeicalStage>().OnClickStart();
+		Frames();
+		StartWithFirstUnit();
+		IngameResult result = Fight();
+		Assert.True(result.IsCleared);
+		Assert.Equal(120L, account.gold);
+		Assert.Equal(120L, App.Instance.m_userData.Gold);
+		Assert.Equal(0, account.staminaKey);
+		Assert.Equal(BattleStageLevel.Normal, account.weekLevel);
+		BackToLobby(result.OnClickClearGameToStageSelect);
+		Assert.True(sgs_PanelManager.IsShowedPanel("Special_Week", "Special_Week"));
+		End();
+	}
+
+	// the unity stone's first stage on the easy level, as its map, difficulty and stage pages start it
+	static void StartUnityStone()
+	{
+		// the doors open (an iTween of a second) before a stage can be picked
+		EngineHost.RunFrames(40);
+		UnityEngine.Object.FindObjectsOfType<ItemUnityStage>()[0].OnClickStage();
+		Frames();
+		UnityEngine.Object.FindObjectsOfType<ItemSpeicalDifficulty>()[0].OnClickStart();
+		Frames();
+		Shown<PageSpeicalStage>().OnClickStart();
+		Frames();
+	}
+
+	// J19: a unity stone stage pays its row in ruby; with its keys spent the stage page then starts nothing
+	[Fact]
+	public void AUnityStoneStageWonPaysRubyAndTheNextWantsKeys()
+	{
+		using var server = EnterLobby(a => { SpecialStagesOpen(a); a.staminaKey = 3; });
+		Lobby.Instance.OnClickSpecialUnityStone();
+		Frames();
+		StartUnityStone();
+		StartWithFirstUnit();
+		IngameResult result = Fight();
+		Assert.True(result.IsCleared);
+		Assert.Equal(20, Account(server).ruby);
+		Assert.Equal(20, App.Instance.m_userData.Ruby);
+		BackToLobby(result.OnClickClearGameToStageSelect);
+		StartUnityStone();
+		Assert.False(sgs_PanelManager.IsShowedPanel("TeamSetting", "TeamSetting"));
+		Assert.True(Util.GetPanelComponent<PageReport>("Report2").gameObject.activeInHierarchy);
+		End();
+	}
+
+	// J19: the explorer's first stage, from its map and the stage page, costs its keys, pays arcane stones and opens the
+	// second stage; the hard level stays locked
+	[Fact]
+	public void AnExplorerStageWonOpensTheNextAndPaysArcaneStones()
+	{
+		using var server = EnterLobby(a => { SpecialStagesOpen(a); a.staminaKey = 10; });
+		Lobby.Instance.OnClickSpecialExplorer();
+		Frames();
+		PageMapSpecialExplorer map = Shown<PageMapSpecialExplorer>();
+		Assert.False(map.m_explorerStageList[1].gameObject.activeSelf);
+		map.OnClickDifficultyLegend();
+		Assert.Equal(BattleStageLevel.Easy, App.Instance.m_selectedStageLevel);
+		map.m_explorerStageList[0].OnClickStage();
+		Frames();
+		Shown<PageStoryStage>().StartClick();
+		Frames();
+		StartWithFirstUnit();
+		IngameResult result = Fight();
+		Assert.True(result.IsCleared);
+		Assert.Equal(5, Account(server).staminaKey);
+		Assert.Equal(10, Account(server).multiPiece);
+		Assert.Equal(10, App.Instance.m_userData.ArcaneStone);
+		BackToLobby(result.OnClickClearGameToStageSelect);
+		Assert.True(Shown<PageMapSpecialExplorer>().m_explorerStageList[1].gameObject.activeSelf);
+		End();
+	}
+
 	// J21: a boss raid has no start or clear request; the result is kept for the lobby only
 	[Fact]
 	public void BossRaidStartsAndEndsWithoutTheServer()
