@@ -83,6 +83,21 @@ namespace UnityPlayer
 				page.m_heroAwakenSlots = Many<UISprite>(page.m_heroAwakenInfo, "Awakening", 5);
 			}));
 			RegisterSpecialStages();
+			Screen("InfinityTower", Panel<PageInfiniteTower>("InfinityTower", page =>
+			{
+				page.m_enemyGridMgr = Grid<ItemRewardInfo>(page.gameObject, "Enemies");
+				page.m_rewardItem = Add<ItemRewardInfo>(page.gameObject, "Reward");
+			}));
+			// the five towers, each a grid of its floors
+			foreach (string tower in new[] { "Tower_White", "Tower_Dark", "Tower_Green", "Tower_Blue", "Tower_Red" })
+				EngineHost.RegisterPrefab(Renderer + tower, root =>
+				{
+					ItemInfiniteTower item = root.AddComponent<ItemInfiniteTower>();
+					item.m_towerFloorBg.AddComponent<Animation>();
+					item.m_towerGridMgr = Grid<ItemInfiniteTowerFloor>(root, "Floors", null, floor => floor.gameObject.AddComponent<UIButton>());
+					item.m_towerGridMgr.gameObject.AddComponent<UIGrid>();
+					Add<UICenterOnChild>(root, "CenterOnChild");
+				});
 		}
 
 		/// <summary>The special stages' maps (week, unity stone, explorer), the week and unity stone difficulty page and their stage page.</summary>

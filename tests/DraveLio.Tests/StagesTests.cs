@@ -315,6 +315,43 @@ public class StagesTests
 		End();
 	}
 
+	static ItemInfiniteTowerFloor Floor(int floor)
+	{
+		return UnityEngine.Object.FindObjectsOfType<ItemInfiniteTowerFloor>().Single(item => item.Floor == floor);
+	}
+
+	// J20: the light tower's first floor, picked on the tower and started for its keys, pays its row once won; the next
+	// floor opens, and its entrance limit keeps the light unit out
+	[Fact]
+	public void AnInfiniteTowerFloorWonOpensTheNextWhoseLimitKeepsTheTeamOut()
+	{
+		using var server = EnterLobby(a => { a.exp = 50 * 15 * 14; a.staminaKey = 6; });
+		GameServer.Account account = Account(server);
+		Lobby.Instance.OnClickInfiniteTower();
+		Frames();
+		Floor(2).OnClickFloor();
+		Floor(1).OnClickFloor();
+		Shown<PageInfiniteTower>().OnClickStart();
+		Frames();
+		StartWithFirstUnit();
+		IngameResult result = Fight();
+		Assert.True(result.IsCleared);
+		Assert.Equal(1, result.m_clearInfoInfiniteTower.clearFloor);
+		Assert.Equal(1, account.infiniteTowerFloors[(int)InfiniteTowerProperty.Light]);
+		Assert.Equal(3, account.staminaKey);
+		Assert.Equal(500L, App.Instance.m_userData.Gold);
+		BackToLobby(result.OnClickClearGameToStageSelect);
+
+		Floor(2).OnClickFloor();
+		Shown<PageInfiniteTower>().OnClickStart();
+		Frames();
+		StartWithFirstUnit();
+		Assert.Equal(SCENE_STATE.Lobby.ToString(), EngineHost.LoadedScene);
+		Assert.Null(account.battle);
+		Assert.Equal(3, account.staminaKey);
+		End();
+	}
+
 	// J21: a boss raid has no start or clear request; the result is kept for the lobby only
 	[Fact]
 	public void BossRaidStartsAndEndsWithoutTheServer()
