@@ -1271,6 +1271,8 @@ public partial class GamePacketHandler
 		MainQuestData quest = App.Instance.m_mainQuestData;
 		if (quest != null && quest.QuestIndex == questIndex)
 			quest.SetData(questIndex, conditionValue1, conditionValue2, quest.m_isAccept, isCleared);
+		// a quest just cleared: the story map opens its talk (AutoShowScreen)
+		App.Instance.m_isFirstClearQuest |= isCleared;
 		return true;
 	}
 	bool CG_RequestMainQuestStatusUpdateCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestMainQuestStatusUpdateCancel", error); return true; }
@@ -1281,12 +1283,9 @@ public partial class GamePacketHandler
 		App.Instance.ProcessItemResultInfo(resultInfo2);
 		int clearedQuestIndex = App.Instance.m_mainQuestData != null ? App.Instance.m_mainQuestData.QuestIndex : 0;
 		App.Instance.m_mainQuestData = new MainQuestData(nextQuestIndex);
-		PageMainQuestClear page = HasPanels ? Util.GetPanelComponent<PageMainQuestClear>("MainQuestClear") : null;
+		PageMainQuestClear page = HasPanels ? ShowPage<PageMainQuestClear>("MainQuestClear") : null;
 		if (page != null)
-		{
-			sgs_PanelManager.ShowScreen("MainQuestClear", "MainQuestClear");
 			page.SetData(clearedQuestIndex, resultInfo, resultInfo2, nextQuestIndex <= 0);
-		}
 		return true;
 	}
 	bool CG_RequestMainQuestRewardCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestMainQuestRewardCancel", error); return true; }
@@ -1307,6 +1306,7 @@ public partial class GamePacketHandler
 	bool CG_RequestCurrentHeroQuestInfoOK(HostID remote, RmiContext rmiContext, HeroQuestInfo heroQuestInfo)
 	{
 		App.Instance.m_heroQuestData = new HeroQuestData(heroQuestInfo.questIndex, heroQuestInfo.conditionValue1, heroQuestInfo.conditionValue2, heroQuestInfo.isAccept, heroQuestInfo.isCleared);
+		if (Lobby.Instance != null) Lobby.Instance.CheckHeroQuest();
 		return true;
 	}
 	bool CG_RequestCurrentHeroQuestInfoCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestCurrentHeroQuestInfoCancel", error); return true; }
@@ -1328,6 +1328,8 @@ public partial class GamePacketHandler
 			quest.m_curCompleteCount2 = conditionValue2;
 			quest.m_isComplete = isCleared;
 		}
+		// a quest just cleared: the lobby opens its talk (AutoShowScreen)
+		App.Instance.m_isFirstClearQuest |= isCleared;
 		return true;
 	}
 	bool CG_RequestCurrentHeroQuestStatusUpdateCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestCurrentHeroQuestStatusUpdateCancel", error); return true; }

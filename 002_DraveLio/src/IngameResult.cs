@@ -241,6 +241,12 @@ public class IngameResult : MonoBehaviour
 			}
 		}
 		AddRewards(clearInfo.resultCard);
+		// a won battle on the main quest's stage counts toward the quest
+		if (clearInfo.clearResult == 1 && App.Instance.IsMatchMainQuestPlayingIngame())
+		{
+			MainQuestData quest = App.Instance.m_mainQuestData;
+			PacketManager.Instance.gameClient.RequestMainQuestStatusUpdate(quest.QuestIndex, quest.m_curCompleteCount1 + 1, quest.m_curCompleteCount2);
+		}
 		RunActions();
 	}
 
@@ -289,8 +295,14 @@ public class IngameResult : MonoBehaviour
 		RunActions();
 	}
 
+	/// <summary>
+	/// A won hero story counts toward the hero quest it was started for.
+	/// </summary>
 	public void AckClearOKHero(bool isCleared)
 	{
+		HeroQuestData quest = App.Instance.m_heroQuestData;
+		if (isCleared && quest != null && quest.m_isAccept && !quest.m_isComplete)
+			PacketManager.Instance.gameClient.RequestCurrentHeroQuestStatusUpdate(quest.QuestIndex, quest.m_curCompleteCount1 + 1, quest.m_curCompleteCount2);
 		RunActions();
 	}
 
@@ -350,7 +362,8 @@ public class IngameResult : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The lobby screen the mode's stages are picked on.
+	/// The lobby screen the mode's stages are picked on. A hero story goes back to the lobby itself,
+	/// which opens the hero quest's talk.
 	/// </summary>
 	static LOBBY_RESERVE_UI_TYPE GetStageSelectScreen()
 	{
@@ -361,7 +374,6 @@ public class IngameResult : MonoBehaviour
 		case GAME_MODE.WEEK:			return LOBBY_RESERVE_UI_TYPE.WEEK_STAGE;
 		case GAME_MODE.UNITY_STONE:		return LOBBY_RESERVE_UI_TYPE.UNITY_STONE;
 		case GAME_MODE.INFINITE_TOWER:	return LOBBY_RESERVE_UI_TYPE.INFINITY_TOWER;
-		case GAME_MODE.HERO_STORY:		return LOBBY_RESERVE_UI_TYPE.HERO;
 		case GAME_MODE.ARENA:			return LOBBY_RESERVE_UI_TYPE.ARENA;
 		case GAME_MODE.GUILDWAR:		return LOBBY_RESERVE_UI_TYPE.GUILDWAR;
 		}

@@ -478,6 +478,11 @@ public class Lobby : UIBasePage
 
         App.Instance.m_friendSystem.RequestGameFriendList();
         PacketManager.Instance.gameClient.RequestHeartBeat();
+
+        // The equipped hero first: the hero quest's data reads it.
+        PacketManager.Instance.gameClient.RequestCurrentEquippedHero();
+        PacketManager.Instance.gameClient.RequestMainQuestInfo();
+        PacketManager.Instance.gameClient.RequestCurrentHeroQuestInfo();
     }
 
     public override void OnShow()

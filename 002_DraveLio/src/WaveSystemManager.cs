@@ -144,7 +144,7 @@ public class WaveSystemManager : MonoBehaviour
     {
       List<object> row_result = pair.Value as List<object>;
 
-      if (Util.IsMatchStageCondition(row_result))
+      if (Util.IsMatchStageCondition(row_result, true))
         MakeWaveGroup(row_result);
     }
 

@@ -6,6 +6,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Text.Json;
 using Nettention.Proud;
@@ -520,11 +521,14 @@ namespace GameServer
 			return ItemResult(ItemType.Item, itemId, count);
 		}
 
+		/// <summary>A user who has finished no main quest is on the first of DB_quest's main chain (the main row that follows none).</summary>
 		bool CG_RequestMainQuestInfo(HostID remote, RmiContext rmiContext)
 		{
 			Account account = Own(remote);
 			if (account == null)
 				return m_proxy.CG_RequestMainQuestInfoCancel(remote, m_reply, NotLoggedIn);
+			if (account.mainQuest.questIndex == 0 && account.lastMainQuest == 0)
+				account.mainQuest.questIndex = Tables.Rows("DB_quest").FirstOrDefault(r => Tables.Cell(r.Value, 0) == "main" && Tables.Int(r.Value, 23) == 0).Key;
 			return m_proxy.CG_RequestMainQuestInfoOK(remote, m_reply, account.mainQuest);
 		}
 
@@ -570,11 +574,14 @@ namespace GameServer
 			return m_proxy.CG_RequestMainQuestReplayOK(remote, m_reply, account.lastMainQuest);
 		}
 
+		/// <summary>A hero who has finished none of its quests is on the first of its chain (DB_hero start_quest_id, column 16).</summary>
 		bool CG_RequestCurrentHeroQuestInfo(HostID remote, RmiContext rmiContext)
 		{
 			Account account = Own(remote);
 			if (account == null)
 				return m_proxy.CG_RequestCurrentHeroQuestInfoCancel(remote, m_reply, NotLoggedIn);
+			if (account.heroQuest.questIndex == 0 && !account.lastHeroQuest.ContainsKey(account.currentHero))
+				account.heroQuest.questIndex = Tables.Int("DB_hero", account.currentHero, 16);
 			return m_proxy.CG_RequestCurrentHeroQuestInfoOK(remote, m_reply, account.heroQuest);
 		}
 
@@ -688,13 +695,14 @@ namespace GameServer
 			return m_proxy.CG_RequestHeroEquipOK(remote, m_reply, heroRepIndex);
 		}
 
+		/// <summary>The hero equipped; one with no hero has none (an empty one, as the lobby reads it).</summary>
 		bool CG_RequestCurrentEquippedHero(HostID remote, RmiContext rmiContext)
 		{
 			Account account = Own(remote);
-			int index = account != null ? account.heroes.FindIndex(h => h.heroRepIndex == account.currentHero) : -1;
-			if (index < 0)
-				return m_proxy.CG_RequestCurrentEquippedHeroCancel(remote, m_reply, account == null ? NotLoggedIn : NotOwned);
-			return m_proxy.CG_RequestCurrentEquippedHeroOK(remote, m_reply, account.heroes[index]);
+			if (account == null)
+				return m_proxy.CG_RequestCurrentEquippedHeroCancel(remote, m_reply, NotLoggedIn);
+			int index = account.heroes.FindIndex(h => h.heroRepIndex == account.currentHero);
+			return m_proxy.CG_RequestCurrentEquippedHeroOK(remote, m_reply, index >= 0 ? account.heroes[index] : new HeroInfo { slotStatusList = new List<bool>() });
 		}
 		#endregion
 	}

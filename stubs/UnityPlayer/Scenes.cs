@@ -144,6 +144,8 @@ namespace UnityPlayer
 				panel.transform.parent = screen.transform;
 				panel.GetComponent<sgs_Panel>().m_callTarget = panel;
 			}
+			// the equipped hero standing in the lobby plays its stand clip
+			FindObjectOfType<LobbyUnitConteManager>().m_playedAniList = new[] { TYPE_ANI_ACTION.stand };
 		}
 	}
 

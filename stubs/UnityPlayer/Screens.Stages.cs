@@ -83,6 +83,24 @@ namespace UnityPlayer
 				page.m_heroAwakenSlots = Many<UISprite>(page.m_heroAwakenInfo, "Awakening", 5);
 			}));
 			RegisterSpecialStages();
+			// the quests: the talk, the hero quest page with the quest-start title, the main quest's clear
+			Screen("Dialogue", Panel<PageDialogue>("Dialogue", Talk));
+			EngineHost.RegisterPrefab(Common + "QuestStart", root =>
+			{
+				Add<UITexture>(root, "Texture");
+				Add<UILabel>(root, "Title");
+				root.AddComponent<Animation>();
+			});
+			Screen("SoulQuest", Panel<PageSoulQuest>("SoulQuest", page =>
+			{
+				page.m_reward1 = Add<ItemRewardInfo>(page.gameObject, "Reward1");
+				page.m_reward2 = Add<ItemRewardInfo>(page.gameObject, "Reward2");
+			}));
+			Screen("MainQuestClear", Panel<PageMainQuestClear>("MainQuestClear", page =>
+			{
+				page.m_reward1 = Add<ItemRewardInfo>(page.gameObject, "Reward1");
+				page.m_reward2 = Add<ItemRewardInfo>(page.gameObject, "Reward2");
+			}));
 			Screen("InfinityTower", Panel<PageInfiniteTower>("InfinityTower", page =>
 			{
 				page.m_enemyGridMgr = Grid<ItemRewardInfo>(page.gameObject, "Enemies");

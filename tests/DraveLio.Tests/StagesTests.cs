@@ -17,13 +17,14 @@ public class StagesTests
 		return server;
 	}
 
-	// a named user with one guardian in the lobby the player loads after a log-in
+	// a named user with one guardian, past the main quests, in the lobby the player loads after a log-in
 	internal static GameServer.Server EnterLobby(Action<GameServer.Account> setup = null)
 	{
 		return Harness.EnterLobby(a =>
 		{
 			a.nickname = "tester";
 			a.units.Add(Unit(4010));
+			a.lastMainQuest = 1002;
 			if (setup != null) setup(a);
 		});
 	}
@@ -239,10 +240,7 @@ public class StagesTests
 		Frames();
 		UnityEngine.Object.FindObjectsOfType<ItemWeekStage>()[0].OnClickStage();
 		Frames();
-		UnityEngine.Object.FindObjectsOfType<ItemSpeicalDifficulty>()[0].OnClickStart();
-		Frames();
-		Shown<PageSpeicalStage>().OnClickStart();
-		Frames();
+		StartEasySpecialStage();
 		StartWithFirstUnit();
 		IngameResult result = Fight();
 		Assert.True(result.IsCleared);
@@ -255,6 +253,15 @@ public class StagesTests
 		End();
 	}
 
+	// the easy level of the week or unity stone stage picked, and its stage page's start
+	static void StartEasySpecialStage()
+	{
+		UnityEngine.Object.FindObjectsOfType<ItemSpeicalDifficulty>()[0].OnClickStart();
+		Frames();
+		Shown<PageSpeicalStage>().OnClickStart();
+		Frames();
+	}
+
 	// the unity stone's first stage on the easy level, as its map, difficulty and stage pages start it
 	static void StartUnityStone()
 	{
@@ -262,10 +269,7 @@ public class StagesTests
 		EngineHost.RunFrames(40);
 		UnityEngine.Object.FindObjectsOfType<ItemUnityStage>()[0].OnClickStage();
 		Frames();
-		UnityEngine.Object.FindObjectsOfType<ItemSpeicalDifficulty>()[0].OnClickStart();
-		Frames();
-		Shown<PageSpeicalStage>().OnClickStart();
-		Frames();
+		StartEasySpecialStage();
 	}
 
 	// J19: a unity stone stage pays its row in ruby; with its keys spent the stage page then starts nothing
@@ -349,6 +353,109 @@ public class StagesTests
 		Assert.Equal(SCENE_STATE.Lobby.ToString(), EngineHost.LoadedScene);
 		Assert.Null(account.battle);
 		Assert.Equal(3, account.staminaKey);
+		End();
+	}
+
+	// the shown talk's lines clicked through to its end
+	static void TalkThrough()
+	{
+		PageDialogue talk = Shown<PageDialogue>();
+		for (int line = 0; talk.gameObject.activeInHierarchy; ++line)
+		{
+			Assert.True(line < 10, "the talk did not end");
+			talk.OnClickNextDialogue();
+			Frames();
+		}
+	}
+
+	// J23: a new user's first main quest: its stage's start opens its accept talk, the talk accepts it and leads to the
+	// team; the won battle on the quest's stage row clears it, and the story map it goes back to pays its DB_quest reward
+	// on the clear page
+	[Fact]
+	public void TheFirstMainQuestIsAcceptedOnItsStageAndPaidOnceItsBattleIsWon()
+	{
+		using var server = EnterLobby(a => a.lastMainQuest = 0);
+		GameServer.Account account = Account(server);
+		Assert.Equal(1001, App.Instance.m_mainQuestData.QuestIndex);
+		Lobby.Instance.OnClickStory();
+		Frames();
+		StageButton(1).SelectStoryStage();
+		Frames();
+		Shown<PageStoryStage>().StartClick();
+		Frames();
+		TalkThrough();
+		Assert.True(account.mainQuest.isAccept);
+		StartWithFirstUnit();
+		IngameResult result = Fight();
+		Assert.True(result.IsCleared);
+		Assert.True(account.mainQuest.isCleared);
+		BackToLobby(result.OnClickClearGameToStageSelect);
+
+		Assert.True(sgs_PanelManager.IsShowedPanel("MainQuestClear", "MainQuestClear"));
+		Assert.Equal(1002, account.mainQuest.questIndex);
+		Assert.Equal(1002, App.Instance.m_mainQuestData.QuestIndex);
+		Assert.Equal(3, App.Instance.GetItemData(301).ItemCount);
+		End();
+	}
+
+	// J23: the last main quest's reward leads from its clear page to the ending, whose skip goes back to the lobby
+	[Fact]
+	public void TheLastMainQuestsRewardLeadsToTheEnding()
+	{
+		using var server = EnterLobby(a =>
+		{
+			a.lastMainQuest = 1001;
+			a.mainQuest = new MainQuestInfo { questIndex = 1002, isAccept = true, isCleared = true, conditionValue1 = 1 };
+			a.storyStages.Add(new StoryStageInfo { area_index = 1, stage_index = 2 });
+		});
+		Lobby.Instance.OnClickStory();
+		Frames();
+		// the map's auto screens ask for the cleared quest's reward a few frames on
+		Frames();
+		PageMainQuestClear clear = Shown<PageMainQuestClear>();
+		Assert.Equal(1, App.Instance.GetItemData(302).ItemCount);
+		Assert.Equal(0, Account(server).mainQuest.questIndex);
+		clear.OnClickConfirm();
+		Harness.Pump(() => EngineHost.LoadedScene == SCENE_STATE.CutScene_Ending.ToString());
+		UnityEngine.Object.FindObjectOfType<CutSceneEnding>().OnClickSkip();
+		Harness.Pump(() => EngineHost.LoadedScene == SCENE_STATE.Lobby.ToString());
+		End();
+	}
+
+	// J22: the equipped hero's quest from the lobby: its start talk and page accept it and lead to the team (the hero must
+	// lead it); the won hero story completes the quest, whose page then pays its reward
+	[Fact]
+	public void TheHeroQuestIsAcceptedFoughtAndPaid()
+	{
+		using var server = EnterLobby(a =>
+		{
+			a.heroes.Add(new HeroInfo { heroRepIndex = 4010, slotStatusList = new List<bool>() });
+			a.currentHero = 4010;
+		});
+		GameServer.Account account = Account(server);
+		Assert.Equal(2001, App.Instance.m_heroQuestData.QuestIndex);
+		Lobby.Instance.OnClickHeroQuest();
+		Frames();
+		TalkThrough();
+		Shown<PageSoulQuest>().OnClickAcceptQuest();
+		Frames();
+		Assert.True(account.heroQuest.isAccept);
+		PageTeamSetting.Instance.OnClickTeamUnit(App.Instance.GetMainUnit());
+		Assert.Equal(1, PageTeamSetting.Instance.TeamUnits.GetDeployedUnitCount());
+		PageTeamSetting.Instance.OnClickStart();
+		Frames();
+		IngameResult result = Fight();
+		Assert.True(result.IsCleared);
+		Assert.True(account.heroQuest.isCleared);
+		BackToLobby(result.OnClickClearGameToStageSelect);
+
+		Shown<PageSoulQuest>().OnClickReceiveReward();
+		Frames();
+		Util.GetPanelComponent<PageReport>("Report2").OnOK();
+		Frames();
+		Assert.Equal(1, App.Instance.GetItemData(301).ItemCount);
+		Assert.Equal(2001, account.lastHeroQuest[4010]);
+		Assert.True(sgs_PanelManager.Instance.IsActivedLobbyMainScreen());
 		End();
 	}
 
