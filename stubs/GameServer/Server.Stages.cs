@@ -173,7 +173,7 @@ namespace GameServer
 				drops.Add(InfoReward(Tables.Int(row, FirstClearColumn), 1));
 			drops.AddRange(Drops(resultList));
 			ItemResultInfo[] cards = Cards(account, drops);
-			Log(account.nickname + " is paid " + account.battleGold + " " + money + ", " + Tables.Int(row, UserExpColumn) + " exp, " + unitExp + " unit exp, cards "
+			Log(account.nickname + " is paid " + account.battleGold + " " + money + ", " + Tables.Int(row, UserExpColumn) + " exp, " + unitExp + " exp to each of " + account.battleTeam.Count + " units, cards "
 				+ string.Join(" ", cards.Where(c => c.type != ItemType.None).Select(c => c.itemId + "x" + c.itemCount)));
 			return cards;
 		}

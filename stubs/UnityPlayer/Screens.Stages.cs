@@ -63,6 +63,8 @@ namespace UnityPlayer
 					row.m_amountLabel = Many<UILabel>(row.gameObject, "Amount", cards);
 				});
 			}));
+			// what a side reward of the map pays
+			Screen("MissionComplete", Panel<PageMissionComplete>("MissionComplete", page => page.m_reward = Add<ItemRewardInfo>(page.gameObject, "Reward")));
 			// the clear screen's star for each reward card, and the cards (by their item's reward_chest level)
 			EngineHost.RegisterPrefab(Ingame + "Ingame_Clear", root =>
 			{

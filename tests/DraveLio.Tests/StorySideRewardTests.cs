@@ -55,6 +55,8 @@ public class StorySideRewardTests
 
 		Assert.Equal(1, App.Instance.GetItemData(302).ItemCount);
 		Assert.Equal(1 << 1, StagesTests.Account(server).equipmentMission.rewardStageLevel1);
+		StagesTests.Shown<PageMissionComplete>().OnClickOk();
+		StagesTests.Frames();
 		map.OnClickDropInfo();
 		Assert.False(map.m_dropInfoView.m_receiveRewardButton.activeInHierarchy);
 		Assert.True(map.m_dropInfoView.m_completeEquipmentMission.activeSelf);
