@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text.Json;
+using System.Text.Json.Nodes;
 using System.Threading;
 using Nettention.Proud;
 
@@ -21,6 +22,8 @@ namespace GameServer
 		public string BillingApplicationId = "soulking";
 		const int UnknownProduct = 2;
 		long m_lastBillingTransaction;
+		/// <summary>The transactions the billing service opened: the account and the product each is for, and whether its goods were given.</summary>
+		readonly Dictionary<long, (Guid uuid, string productId, bool given)> m_billingTransactions = new Dictionary<long, (Guid, string, bool)>();
 		/// <summary>A development server (DRAVELIO_TEST_PACKETS=1) takes the test-only requests (cheat console, quest clear); a live one refuses them.</summary>
 		public bool AcceptTestPackets = Environment.GetEnvironmentVariable("DRAVELIO_TEST_PACKETS") == "1";
 
@@ -612,6 +615,7 @@ namespace GameServer
 			{
 				if (product.Length <= 11 || product[11] != initData.itemID) continue;
 				long transaction = Interlocked.Increment(ref m_lastBillingTransaction);
+				lock (m_billingTransactions) m_billingTransactions[transaction] = (account.uuid, initData.itemID, false);
 				result.serverResponse = JsonSerializer.Serialize(new Dictionary<string, object> { { "resCode", 0 }, { "transactionId", transaction },
 					{ "applicationId", BillingApplicationId }, { "productId", initData.itemID }, { "amount", int.Parse(product[9]) } });
 				break;
@@ -632,7 +636,43 @@ namespace GameServer
 			result.result = BillingCode;
 			result.serverResponse = "";
 			result.packageID = verifyData.packageID;
+			if (BillingPaid)
+			{
+				// each purchase of the receipt with the result the client consumes it by; one refused refuses the verify
+				JsonArray results = new JsonArray();
+				foreach (JsonNode purchase in JsonNode.Parse(verifyData.purchases).AsArray())
+				{
+					long transaction = long.Parse(purchase["transactionId"].ToString());
+					int given = GiveBillingProduct(account, transaction, purchase["productId"].ToString());
+					results.Add(new JsonObject { ["transactionId"] = transaction, ["result"] = given });
+					if (result.result == 0 || given == BillingRefused) result.result = given;
+				}
+				result.serverResponse = new JsonObject { ["resCode"] = 0, ["results"] = results }.ToJsonString();
+				// the client learns its jewels from its money info
+				CG_RequestOwnMoneyInfo(remote, rmiContext);
+			}
 			return m_proxy.CG_RequestBillingVerifyOK(remote, m_reply, result);
+		}
+
+		// A purchase's result: 0 its goods given now, 2 given before, 1 no transaction of this account for this product.
+		const int BillingGiven = 0, BillingRefused = 1, BillingGivenBefore = 2;
+
+		/// <summary>Gives a paid transaction's product once: the jewels its DB_shop_money row (product_id, column 11) sells, value_org and bonus (columns 5, 6).</summary>
+		int GiveBillingProduct(Account account, long transaction, string productId)
+		{
+			(Guid uuid, string productId, bool given) opened;
+			lock (m_billingTransactions)
+			{
+				if (!m_billingTransactions.TryGetValue(transaction, out opened) || opened.uuid != account.uuid || opened.productId != productId)
+					return BillingRefused;
+				if (opened.given)
+					return BillingGivenBefore;
+				m_billingTransactions[transaction] = (opened.uuid, opened.productId, true);
+			}
+			foreach (string[] product in Tables.Rows("DB_shop_money").Values)
+				if (Tables.Cell(product, 11) == productId)
+					account.jewel += Tables.Int(product, 5) + Tables.Int(product, 6);
+			return BillingGiven;
 		}
 
 		bool CG_RequestLeftTopMenuStatus(HostID remote, RmiContext rmiContext)

@@ -48,8 +48,6 @@ namespace UnityPlayer
 				AndroidDevice.Use();
 				pushServer = new PushServer();
 				pushServer.Start();
-				foreach (string host in PushServer.Hosts)
-					EngineHost.MapHost(host, "127.0.0.1:" + pushServer.Port);
 			}
 
 			ConcurrentQueue<string> input = new ConcurrentQueue<string>();

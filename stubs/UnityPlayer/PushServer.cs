@@ -1,7 +1,8 @@
 // Stand-in for the push web service PushNotificationManager calls (push.example, and dev-push.example for the dev zone):
 // GET /v1/push/allow?serviceCode=&registrationId=&userKey= answers that user's three flags, POST /v1/push/allow with the
 // JSON {serviceCode, registrationId, userKey, allowNoticePush, allowGamePush, allowNightNoticePush} saves them. The flags
-// are kept in memory per service and user; a user who never saved any is unknown ("success": false).
+// are kept in memory per service and user; a user who never saved any is unknown ("success": false). Once started, the
+// engine's WWW reaches it by the push hosts' names.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -11,13 +12,14 @@ using System.Text;
 using System.Text.Json;
 using System.Text.Json.Nodes;
 using System.Threading.Tasks;
+using UnityEngine;
 
 namespace UnityPlayer
 {
 	public class PushServer : IDisposable
 	{
 		/// <summary>The host names the game's push URLs name.</summary>
-		public static readonly string[] Hosts = { "push.example", "dev-push.example" };
+		static readonly string[] Hosts = { "push.example", "dev-push.example" };
 		static readonly string[] Flags = { "allowNoticePush", "allowGamePush", "allowNightNoticePush" };
 
 		readonly HttpListener m_listener = new HttpListener();
@@ -38,6 +40,8 @@ namespace UnityPlayer
 			m_listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
 			m_listener.Start();
 			Task.Run(AcceptLoop);
+			foreach (string host in Hosts)
+				EngineHost.MapHost(host, "127.0.0.1:" + port);
 			Console.WriteLine("[PushServer] listening on 127.0.0.1:" + port);
 		}
 

@@ -35,6 +35,24 @@ public class AndroidTests : IDisposable
 		return patch;
 	}
 
+	// The app started again on a phone whose player got past the tutorial, up to the lobby's main screen.
+	static PatchServer.Server StartAPlayerToTheLobby(GameServer.Server game)
+	{
+		using (StartToTheLobby(game, true)) PacketManager.Instance.DisConnect(true);
+		game.FindAccount(App.Instance.m_userData.m_uuid).tutorialSeq = (short)TUTORIAL_SEQ_PLAY.DevelopmentFullSkip;
+		NewProcess();
+		return StartToTheLobby(game, false);
+	}
+
+	// The lobby's option button opens the user info screen on its account page.
+	static PageAccountInfo OpenUserInfo()
+	{
+		Lobby.Instance.OnClickOption();
+		EngineHost.RunFrames(3);
+		Assert.True(sgs_PanelManager.IsShowedPanel("UserInfo", "UserInfo"));
+		return Util.GetPanelComponent<PageAccountInfo>("UserInfo");
+	}
+
 	[Fact]
 	public void ANewPhoneSignsInAsAGuestAndItsPlayerIdLogsInAgain()
 	{
@@ -99,6 +117,81 @@ public class AndroidTests : IDisposable
 		EngineHost.SendApplicationPause(false);
 		Assert.Empty(scheduled);
 		Assert.Empty(PrivateDBManager.Instance.m_deviceLocalStatus.m_localPushIds);
+		Assert.Empty(EngineHost.Exceptions);
+		PacketManager.Instance.DisConnect(true);
+	}
+
+	[Fact]
+	public void ThePushPagesSwitchesAreKeptByThePushServiceAndShownAtTheNextOpen()
+	{
+		using var game = new GameServer.Server();
+		game.Start(0);
+		using var push = new UnityPlayer.PushServer();
+		push.Start();
+		using var patch = StartAPlayerToTheLobby(game);
+		PageAccountInfo info = OpenUserInfo();
+		var page = info.m_subPages[(int)PageAccountInfo.SubPageType.PushNotification].GetComponent<PagePushNotification>();
+		var setting = PrivateDBManager.Instance.m_gameSetting;
+
+		// the service knows no flags of this player yet: the page says it could not read them
+		info.OnClickOpenPushNotification();
+		Harness.Pump(() => UnityEngine.Object.FindObjectOfType<SimpleMessagePopup>() != null);
+		Assert.Equal(LocalizationManager.Instance.GetString("UI_userinfo_alram_17"), UnityEngine.Object.FindObjectOfType<SimpleMessagePopup>().m_labelMessage.text);
+		Harness.Pump(() => !PopupManager.Instance.IsInstancedInputBlockPopup());
+
+		// game push off: the service saves the three flags and the page shows the game rows off
+		page.OnClickOffGamePushAlarm();
+		Harness.Pump(() => !PopupManager.Instance.IsInstancedInputBlockPopup() && !setting.m_isOnGamePushAlarm);
+		EngineHost.RunFrames(2);
+		Assert.True(page.m_offGamePushAlarm.value);
+		Assert.False(page.m_onStaminaAlarm01.GetComponent<BoxCollider>().enabled);
+
+		// at the next open the page shows what the service saved, over what the phone kept
+		setting.m_isOnGamePushAlarm = true;
+		info.OnClickOpenUserInfo();
+		info.OnClickOpenPushNotification();
+		Harness.Pump(() => !PopupManager.Instance.IsInstancedInputBlockPopup());
+		EngineHost.RunFrames(2);
+		Assert.False(setting.m_isOnGamePushAlarm);
+		Assert.True(page.m_onAppPushAlarm.value && page.m_onNoticePushAlarm.value && page.m_offGamePushAlarm.value);
+		Assert.Empty(EngineHost.Exceptions);
+		PacketManager.Instance.DisConnect(true);
+	}
+
+	[Fact]
+	public void TheCouponViewAndTheChannelLinksEndAsThePhoneAnswersAndThePageShowsNoLink()
+	{
+		using var game = new GameServer.Server();
+		game.Start(0);
+		using var patch = StartAPlayerToTheLobby(game);
+		PageAccountInfo info = OpenUserInfo();
+		int jewels = App.Instance.m_userData.Jewel;
+
+		// the coupon view closes with nothing entered; with a coupon entered the game server checks it (it holds none)
+		info.OnClickShowCouponView();
+		UnityPlayer.AndroidDevice.Sdk.CouponRewarded = true;
+		info.OnClickShowCouponView();
+		Harness.PumpUntilSent("CG_RequestCouponVerify");
+		Harness.Settle();
+		Assert.Equal(jewels, App.Instance.m_userData.Jewel);
+
+		// no channel is signed in on this phone: each link ends at once and the page redraws it unlinked
+		foreach (Action link in new Action[] { info.OnClickConnectFaceBook, info.OnClickConnectGooglePlus })
+		{
+			link();
+			Harness.Pump(() => NMStatus.Instance.m_connectingChannelName.Length > 0);
+			Harness.Pump(() => NMStatus.Instance.m_connectingChannelName.Length == 0);
+			Assert.False(PopupManager.Instance.IsInstancedInputBlockPopup());
+		}
+		string unlinked = LocalizationManager.Instance.GetString("SYS_account_connect_09");
+		Assert.Equal(new[] { unlinked, unlinked }, new[] { info.m_facebookStatus.text, info.m_googlePlusStatus.text });
+		Assert.True(info.m_facebookBtn.isEnabled && info.m_googlePlusBtn.isEnabled);
+		Assert.False(info.m_facebookInviteBtn.gameObject.activeSelf);
+
+		// the Facebook invite fails without a word
+		info.OnClickShowFacebookInviteFriends();
+		EngineHost.RunFrames(5);
+		Assert.False(sgs_PanelManager.IsShowedPanel("Report", "Report"));
 		Assert.Empty(EngineHost.Exceptions);
 		PacketManager.Instance.DisConnect(true);
 	}

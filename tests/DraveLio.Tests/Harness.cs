@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using Xunit;
@@ -46,6 +47,12 @@ static class Harness
 		var client = (Nettention.Proud.NetClient)typeof(ClientBase).GetField("m_client", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(PacketManager.Instance.gameClient);
 		HandlerErrors.Clear();
 		client.ExceptionHandler += (remote, e) => HandlerErrors.Add(e);
+	}
+
+	// Runs frames until the request rmiName is queued to go out (or awaits its answer).
+	public static void PumpUntilSent(string rmiName)
+	{
+		Pump(() => ((LinkedList<PacketManager.SendMessage>)s_queue.GetValue(PacketManager.Instance)).Any(m => m.rmiName == rmiName));
 	}
 
 	// Runs frames until every queued request has gone out and been answered.
