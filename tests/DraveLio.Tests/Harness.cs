@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using Xunit;
@@ -48,6 +49,12 @@ static class Harness
 		client.ExceptionHandler += (remote, e) => HandlerErrors.Add(e);
 	}
 
+	// Runs frames until the request rmiName is queued to go out (or awaits its answer).
+	public static void PumpUntilSent(string rmiName)
+	{
+		Pump(() => ((LinkedList<PacketManager.SendMessage>)s_queue.GetValue(PacketManager.Instance)).Any(m => m.rmiName == rmiName));
+	}
+
 	// Runs frames until every queued request has gone out and been answered.
 	public static void Settle()
 	{
@@ -82,13 +89,12 @@ static class Harness
 		GameServer.Server server = LogIn(account =>
 		{
 			account.tutorialSeq = (short)TUTORIAL_SEQ_PLAY.DevelopmentFullSkip;
-			account.nickname = "Tester";
 			if (setup != null) setup(account);
 		});
 		UnityPlayer.Scenes.Register();
 		UnityPlayer.Prefabs.Register();
 		new GameObject("PrivateDBManager").AddComponent<PrivateDBManager>();
-		// from the Login scene: the named user's lobby asks for the own lists (Lobby.PacketStart)
+		// from the Login scene, as LoginScene's App.LoadLevel leaves it: the lobby sends its entry requests
 		App.Instance.SCENE_LAST = SCENE_STATE.Login;
 		App.Instance.SCENE = SCENE_STATE.Lobby;
 		EngineHost.LoadScene(SCENE_STATE.Lobby.ToString());
