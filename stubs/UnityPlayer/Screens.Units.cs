@@ -47,8 +47,8 @@ namespace UnityPlayer
 			}));
 			Screen("UnitEnhanceConfirm", Panel<PageUnitEnhanceConfirm>("UnitEnhanceConfirm", page =>
 			{
-				page.m_heroLevelEff = Children(page.gameObject, "LevelEffect", 4);
-				page.m_heroLevelLabel = Children(page.gameObject, "LevelLabel", 4);
+				page.m_heroLevelEff = Objects(page.gameObject, "LevelEffect", 4);
+				page.m_heroLevelLabel = Objects(page.gameObject, "LevelLabel", 4);
 				foreach (GameObject label in page.m_heroLevelLabel)
 				{
 					Add<UILabel>(label, "Label_Lv");
@@ -142,12 +142,12 @@ namespace UnityPlayer
 		static void Hero(PageHero page)
 		{
 			GameObject go = page.gameObject;
-			page.m_awakeningBackgrounds = Children(go, "AwakeningBackground", 5);
-			page.m_awakeningAnimations = Children(go, "AwakeningAnimation", 5);
+			page.m_awakeningBackgrounds = Objects(go, "AwakeningBackground", 5);
+			page.m_awakeningAnimations = Objects(go, "AwakeningAnimation", 5);
 			foreach (GameObject animation in page.m_awakeningAnimations)
 				animation.AddComponent<Animation>();
-			page.m_awakeningActived = Children(go, "AwakeningActived", 5);
-			page.m_tranningClear = Children(go, "TrainingClear", 3);
+			page.m_awakeningActived = Objects(go, "AwakeningActived", 5);
+			page.m_tranningClear = Objects(go, "TrainingClear", 3);
 			page.m_abilityExplainList = Many<UILabel>(go, "AbilityExplain", 5);
 			page.m_cleardAwakeningSlots = Many<UISprite>(go, "AwakeningSlot", 5);
 			page.m_heroQuestView = Add<HeroQuestView>(go, "HeroQuest");
@@ -176,7 +176,7 @@ namespace UnityPlayer
 			view.m_activedSetIcon = Many<UITexture>(go, "ActivedSetIcon", 3);
 			view.m_activedSetName = Many<UILabel>(go, "ActivedSetName", 3);
 			view.m_activedSetExplain = Many<UILabel>(go, "ActivedSetExplain", 3);
-			view.m_setButtonSelectObject = Children(go, "SetSelect", 11);
+			view.m_setButtonSelectObject = Objects(go, "SetSelect", 11);
 			view.m_setEquipmentCount = Many<UILabel>(go, "SetCount", 11);
 			view.m_equipmentGridPanel = Child(go, "EquipmentGridPanel");
 			Grid<ItemUnitEquipment>(view.m_equipmentGridPanel, "Grid");
@@ -189,24 +189,6 @@ namespace UnityPlayer
 		{
 			target = Add<ItemUnitPortrait>(page, "Target");
 			material = Add<ItemUnitPortrait>(page, "Material");
-		}
-
-		/// <summary>count children named name0, name1, ... under parent.</summary>
-		static GameObject[] Children(GameObject parent, string name, int count)
-		{
-			GameObject[] children = new GameObject[count];
-			for (int i = 0; i < count; ++i)
-				children[i] = Child(parent, name + i);
-			return children;
-		}
-
-		/// <summary>count children named name0, name1, ... under parent, each carrying T.</summary>
-		static T[] Many<T>(GameObject parent, string name, int count) where T : Component
-		{
-			T[] items = new T[count];
-			for (int i = 0; i < count; ++i)
-				items[i] = Add<T>(parent, name + i);
-			return items;
 		}
 	}
 

@@ -85,10 +85,11 @@ public class UnitsTests
 		Done();
 	}
 
-	// The lobby with the account's units (setup fills it), past the content-open levels the unit pages check.
+	// The named user's lobby (it asks for the own lists) with the account's units (setup fills it), past the content-open
+	// levels the unit pages check.
 	static Server EnterLobby(Action<Account> setup)
 	{
-		return Harness.EnterLobby(account => { account.exp = 100000; setup(account); });
+		return Harness.EnterLobby(account => { account.nickname = "Tester"; account.exp = 100000; setup(account); });
 	}
 
 	// Runs the frames a click's screens and replies take.
