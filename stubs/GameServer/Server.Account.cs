@@ -513,7 +513,8 @@ namespace GameServer
 				result.ratingLevel = unit.unitRating;
 				break;
 			case 4:
-				result = Give(account, new Account.Goods { type = ItemType.Item, itemId = unitReferenceIndex, count = rating }, 1);
+				result = Tables.Cell("DB_item_info", unitReferenceIndex, 4) == "EQUIPMENT" ? GiveEquipment(account, unitReferenceIndex)
+					: Give(account, new Account.Goods { type = ItemType.Item, itemId = unitReferenceIndex, count = rating }, 1);
 				break;
 			case 6:
 				result = Give(account, new Account.Goods { type = (ItemType)unitReferenceIndex, count = rating }, 1);

@@ -183,6 +183,23 @@ namespace GameServer
 		const int MaxEnhance = 20;
 		static readonly Random s_random = new Random();
 
+		/// <summary>
+		/// A piece of a DB_item_info EQUIPMENT item (its content the DB_equipment row) joins the account's pieces, its default
+		/// option rolled between the row's val_min1 and val_max1; the result tells the client of it.
+		/// </summary>
+		static ItemResultInfo GiveEquipment(Account account, int itemInfo)
+		{
+			int referenceIndex = Tables.Int("DB_item_info", itemInfo, 5);
+			EquipmentInfo equipment = NewEquipment(referenceIndex);
+			equipment.defaultOptionValue = (short)s_random.Next(Tables.Int("DB_equipment", referenceIndex, 7), Tables.Int("DB_equipment", referenceIndex, 8) + 1);
+			account.equipment.Add(equipment);
+			ItemResultInfo result = ItemResult(ItemType.Equipment, itemInfo, 1);
+			result.uuid = equipment.uuid;
+			result.content = referenceIndex;
+			result.defaultEquipmentOption = equipment.defaultOptionValue;
+			return result;
+		}
+
 		/// <summary>A column of DB_equipment_rating_info for the piece's DB_equipment rating.</summary>
 		static int EquipmentRatingInfo(EquipmentInfo equipment, int column)
 		{
