@@ -1,6 +1,6 @@
 // Stand-in for the unit screens' prefabs: the unit list with its info, detail, promotion and equipment views, the
-// pages its buttons open (enhance, evolve, promote, skills, food, slot purchase), the hero screens, the soul book
-// and its notice board, and the mail receipt.
+// pages its buttons open (enhance, evolve, promote, skills, food, slot purchases, the equipment's enhance, smelting and
+// promotion), the hero screens, the soul book with the unit info and notice board it opens; and the lobby scene's hero.
 using System;
 using UnityEngine;
 

@@ -6,23 +6,11 @@ using GameServer;
 using UnityEngine;
 using Xunit;
 
-// Teams, units, equipment, quests, mail and heroes (J15, J22, J23, J32-J40, J56, J57) against the game-server stand-in.
+// Units, heroes, equipment, soul book and mail (J32-J40, J56, J57), and the teams they stand in (J15), from the lobby
+// against the game-server stand-in.
 [Collection("Engine")]
 public class UnitsTests
 {
-	static GameClient Client { get { return PacketManager.Instance.gameClient; } }
-
-	// Logs in and loads the own lists as the lobby does on entry.
-	static Server LogIn(Action<Account> setup)
-	{
-		Server server = Harness.LogIn(setup);
-		Client.RequestOwnGameUnitList();
-		Client.RequestOwnEquipmentList();
-		Client.RequestOwnGameItemList();
-		Harness.Settle();
-		return server;
-	}
-
 	static GameUnitInfo AddUnit(Account account, int exp = 0)
 	{
 		GameUnitInfo unit = Server.NewUnit(10010, 1, 1, exp);
@@ -42,10 +30,8 @@ public class UnitsTests
 	public void DefensiveTeamSavedWithOkReachesTheServerAndTheArena()
 	{
 		GameUnitInfo a = default(GameUnitInfo), b = default(GameUnitInfo);
-		using var server = LogIn(account => { a = AddUnit(account); b = AddUnit(account); });
-		new GameObject("Main Camera").AddComponent<Camera>().tag = "MainCamera";
-		new GameObject("Camera_EffectSpace").tag = "Camera_EffectSpace";
-		EngineHost.RegisterPrefab("ui/prefabs/Lobby/Common/InputBlockPopup", typeof(UIPanel));
+		using var server = EnterLobby(account => { a = AddUnit(account); b = AddUnit(account); });
+		// the arena's defence team page (J15, J24: the arena screen is the social jobs')
 		new GameObject("Arena").AddComponent<PageArena>().m_arenaTeamUnit = new ItemTeamUnit[0];
 		PageTeamSetting page = new GameObject("TeamSetting").AddComponent<PageTeamSetting>();
 
@@ -68,17 +54,14 @@ public class UnitsTests
 	}
 
 	[Fact]
-	public void TeamsFromTheServerKeepOnlyOwnedUnitsWithALeader()
+	public void TeamsTheLobbyLoadsKeepOnlyOwnedUnitsWithALeader()
 	{
 		GameUnitInfo a = default(GameUnitInfo);
-		using var server = LogIn(account =>
+		using var server = EnterLobby(account =>
 		{
 			a = AddUnit(account);
 			account.teams.Add(new GameTeamInfoData { teamType = GameTeamDBType.PVP_Defensive, leaderUnit = Guid.NewGuid(), teamUnitList = new List<Guid> { a.uuid } });
 		});
-		Client.RequestAllGameTeamInfo();
-		Harness.Settle();
-
 		GameTeamManager team = App.Instance.GetTeam(GameTeamType.PVP_Defensive);
 		Assert.Equal(1, team.GetDeployedUnitCount());
 		Assert.Equal(a.uuid, team.GetLeaderUUID());
@@ -592,68 +575,6 @@ public class UnitsTests
 		Assert.Equal(0, App.Instance.m_equipmentList[target.UUID].Exp);
 		Assert.Equal(0, App.Instance.m_userData.Gold);
 		Assert.Equal(new[] { 5002, 5011 }, Own(server).equipment.Select(e => e.referenceIndex).OrderBy(id => id));
-		Done();
-	}
-
-	// The quest data keeps its talk state in the device save.
-	static void AddPrivateDB() { new GameObject("PrivateDB").AddComponent<PrivateDBManager>(); }
-
-	[Fact]
-	public void MainQuestIsAcceptedClearedAndRewardedWithTheNextQuest()
-	{
-		using var server = LogIn(account => account.mainQuest = new MainQuestInfo { questIndex = 1001 });
-		AddPrivateDB();
-		Client.RequestMainQuestInfo();
-		Harness.Settle();
-		Assert.Equal(1001, App.Instance.m_mainQuestData.QuestIndex);
-		Assert.False(App.Instance.m_mainQuestData.m_isAccept);
-
-		Client.RequestMainQuestAccept(1001, true);
-		Client.RequestMainQuestStatusUpdate(1001, 1, 0);
-		Harness.Settle();
-		Assert.True(App.Instance.m_mainQuestData.m_isAccept);
-		Assert.True(App.Instance.m_mainQuestData.m_isComplete);
-
-		Client.RequestMainQuestReward(1001);
-		Harness.Settle();
-		Assert.Equal(1002, App.Instance.m_mainQuestData.QuestIndex);
-		Assert.False(App.Instance.m_mainQuestData.m_isAccept);
-		Assert.Equal(2, App.Instance.GetItemData(301).ItemCount);
-		Done();
-	}
-
-	[Fact]
-	public void RewardForAnUnclearedQuestIsRefused()
-	{
-		using var server = LogIn(account => account.mainQuest = new MainQuestInfo { questIndex = 1001, isAccept = true });
-		AddPrivateDB();
-		App.Instance.m_mainQuestData = new MainQuestData(1001, 0, 0, true, false);
-		Client.RequestMainQuestReward(1001);
-		Harness.Settle();
-		Assert.Equal(1001, App.Instance.m_mainQuestData.QuestIndex);
-		Assert.Null(App.Instance.GetItemData(301));
-		Assert.Equal(1001, server.FindAccount(App.Instance.m_userData.m_uuid).mainQuest.questIndex);
-		Done();
-	}
-
-	[Fact]
-	public void HeroQuestIsAcceptedAndRewarded()
-	{
-		using var server = LogIn(account => { account.heroQuest = new HeroQuestInfo { questIndex = 2001 }; account.currentHero = 10010; });
-		AddPrivateDB();
-		Client.RequestCurrentHeroQuestInfo();
-		Client.RequestCurrentHeroQuestAccept(2001);
-		Client.RequestCurrentHeroQuestStatusUpdate(2001, 1, 0);
-		Harness.Settle();
-		HeroQuestData quest = App.Instance.m_heroQuestData;
-		Assert.Equal(2001, quest.QuestIndex);
-		Assert.True(quest.m_isAccept);
-		Assert.True(quest.m_isComplete);
-
-		Client.RequestCurrentHeroQuestReward(2001);
-		Harness.Settle();
-		Assert.True(quest.m_isReceiveReward);
-		Assert.Equal(1, App.Instance.GetItemData(301).ItemCount);
 		Done();
 	}
 
