@@ -66,6 +66,8 @@ public class PagePvp : UIBasePage
         // The rank and team replies arrive later and reach UpdateRankData and UpdatePvpUnits, so
         // those views can show old data until then.
         PacketManager.Instance.gameClient.RequestOwnRank();
+        PacketManager.Instance.gameClient.RequestOwnGameTowerList();
+        PacketManager.Instance.gameClient.RequestOwnGameTeamTowerInfo();
 
         UpdatePvpTower();
         PacketManager.Instance.gameClient.RequestCurrentGameTeamInfo(GameTeamDBType.PVP_Defensive);

@@ -228,6 +228,9 @@ namespace GameServer
 		public int mercenaryEarnedGold;
 		public Dictionary<Guid, DateTime> mercenaryUsed = new Dictionary<Guid, DateTime>();
 		public Dictionary<int, DateTime> restaurantReady = new Dictionary<int, DateTime>();
+		// social (arena, league): the arena rank the last week ended on, shown once; paid to play in the week's closing minutes
+		public int arenaLastWeekRank;
+		public bool arenaPlaytimeReset;
 		public long openContentValue;
 		public sbyte soulListTutorialSeq;
 		// j18

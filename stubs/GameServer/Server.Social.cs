@@ -44,6 +44,7 @@ namespace GameServer
 
 		partial void InitSocial()
 		{
+			InitSeason();
 			m_stub.CG_RequestGuildOwnUserInfo = CG_RequestGuildOwnUserInfo_Social;
 			m_stub.CG_RequestGuildInfo = (remote, ctx, uuid) => GuildInfoReply(remote, uuid, false);
 			m_stub.CG_RequestGuildPreview = (remote, ctx, uuid) => GuildInfoReply(remote, uuid, true);
@@ -105,6 +106,74 @@ namespace GameServer
 			m_stub.CG_RequestTutorialSoulListSequcence = CG_RequestTutorialSoulListSequcence;
 			m_stub.CG_RequestTutorialSoulListSequcenceUpdate = CG_RequestTutorialSoulListSequcenceUpdate;
 		}
+
+		#region Season: the arena week and the league period
+		/// <summary>When the running arena week and league period end: the next Monday 00:00 UTC, or every DRAVELIO_SEASON_SECONDS.</summary>
+		DateTime m_seasonEnds;
+		TimeSpan m_seasonLength;
+		System.Threading.Timer m_seasonTimer;
+
+		void InitSeason()
+		{
+			int seconds;
+			int.TryParse(Environment.GetEnvironmentVariable("DRAVELIO_SEASON_SECONDS"), out seconds);
+			m_seasonLength = TimeSpan.FromSeconds(seconds);
+			DateTime now = DateTime.UtcNow;
+			m_seasonEnds = seconds > 0 ? now + m_seasonLength : now.Date.AddDays(((int)DayOfWeek.Monday - (int)now.DayOfWeek + 7) % 7);
+			if (m_seasonEnds <= now) m_seasonEnds = m_seasonEnds.AddDays(7);
+			// a period ends on its own while users wait on their pages
+			m_seasonTimer = new System.Threading.Timer(_ => CheckSeason(), null, 1000, 1000);
+		}
+
+		int SeasonSecondsLeft()
+		{
+			return Math.Max(0, (int)Math.Ceiling((m_seasonEnds - DateTime.UtcNow).TotalSeconds));
+		}
+
+		void CheckSeason()
+		{
+			if (DateTime.UtcNow >= m_seasonEnds) EndSeason();
+		}
+
+		/// <summary>
+		/// Ends the arena week and the league period (tests end it early): every ranked arena account gets its rank's
+		/// DB_reward_arena row and sees that rank once; every league member gets its league's weekly_reward_gem
+		/// (DB_reward_pvp) and its place's gems in its league's DB_reward_rank column, moves to the league whose
+		/// score_min..score_max holds its ranking points, and is told (GC_NotifyLeagueReward) if logged in.
+		/// </summary>
+		public void EndSeason()
+		{
+			List<KeyValuePair<HostID, Account>> sessions;
+			lock (m_accounts)
+			{
+				m_seasonEnds = m_seasonLength > TimeSpan.Zero ? DateTime.UtcNow + m_seasonLength : m_seasonEnds.AddDays(7);
+				foreach (Account account in m_accounts.Values.Where(a => a.arenaRank > 0))
+				{
+					string[] row = ArenaReward(account.arenaRank);
+					account.arenaLastWeekRank = account.arenaRank;
+					account.arenaPlaytimeReset = false;
+					for (int i = 2; row != null && i <= 4; i += 2)
+						AddReward(account, new ItemResultInfo { type = Tables.Cell(row, i) == "topaz" ? ItemType.Topaz : ItemType.Jewel, itemCount = Tables.Int(row, i + 1) });
+				}
+				foreach (IGrouping<LeagueType, Account> league in m_accounts.Values.Where(a => a.league != LeagueType.InvalidType).GroupBy(a => a.league).ToList())
+				{
+					int place = 0;
+					foreach (Account account in league.OrderByDescending(a => a.rankingPoint))
+					{
+						++place;
+						string[] rank = Tables.Rows("DB_reward_rank").Values.FirstOrDefault(r => place >= Tables.Int(r, 0) && (Tables.Int(r, 1) == 0 || place <= Tables.Int(r, 1)));
+						account.jewel += Tables.Int("DB_reward_pvp", (int)account.league + 1, 9) + Tables.Int(rank, 2 + (int)account.league);
+						foreach (KeyValuePair<int, string[]> next in Tables.Rows("DB_reward_pvp"))
+							if (account.rankingPoint >= Tables.Int(next.Value, 10) && account.rankingPoint <= Tables.Int(next.Value, 11))
+								account.league = (LeagueType)(next.Key - 1);
+					}
+				}
+				sessions = m_sessions.Where(s => s.Value.league != LeagueType.InvalidType).ToList();
+			}
+			foreach (KeyValuePair<HostID, Account> session in sessions)
+				m_proxy.GC_NotifyLeagueReward(session.Key, m_reply);
+		}
+		#endregion
 
 		#region Guild
 		Guild GuildOf(Account account)

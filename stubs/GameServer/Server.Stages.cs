@@ -16,13 +16,13 @@ namespace GameServer
 		const PacketError NotEnoughJewel = (PacketError)114;
 		const PacketError BadSlot = (PacketError)115;
 		const PacketError NotEnoughGold = (PacketError)116;
+		const PacketError NotEnoughStones = (PacketError)118;
 
 		/// <summary>Keys a special stage or the infinite tower takes (PageStoryStage/Util.GetRequireStamina ask for 3).</summary>
 		const short SpecialKeyCost = 3;
 		/// <summary>Gold a random opponent search takes (PagePvp.FindRandomUser asks for 200).</summary>
 		const long OpponentSearchGold = 200;
 		const int TicketJewel = 10;
-		const int TowerSellGold = 100;
 		const int PvpPoint = 10;
 		const int ArenaHonor = 10;
 
@@ -207,13 +207,6 @@ namespace GameServer
 			return info;
 		}
 
-		static int SecondsToNextWeek()
-		{
-			DateTime now = DateTime.UtcNow;
-			DateTime next = now.Date.AddDays(((int)DayOfWeek.Monday - (int)now.DayOfWeek + 7) % 7);
-			if (next <= now) next = next.AddDays(7);
-			return (int)(next - now).TotalSeconds;
-		}
 		#endregion
 
 		#region Story
@@ -658,7 +651,8 @@ namespace GameServer
 			Account account = Own(remote);
 			if (account == null)
 				return m_proxy.CG_RequestOwnRankCancel(remote, m_reply, NotLoggedIn);
-			return m_proxy.CG_RequestOwnRankOK(remote, m_reply, account.league, account.leagueRating, account.rankingPoint, SecondsToNextWeek());
+			CheckSeason();
+			return m_proxy.CG_RequestOwnRankOK(remote, m_reply, account.league, account.leagueRating, account.rankingPoint, SeasonSecondsLeft());
 		}
 
 		/// <summary>The members of the account's league, best ranking points first.</summary>
@@ -847,6 +841,14 @@ namespace GameServer
 			return account.towers.FindIndex(t => t.uuid == uuid);
 		}
 
+		/// <summary>Takes arcane stones (the user's multiPiece); false (and nothing taken) when it holds fewer.</summary>
+		static bool PayStones(Account account, int stones)
+		{
+			if (account.multiPiece < stones) return false;
+			account.multiPiece -= stones;
+			return true;
+		}
+
 		static bool IsSlot(int slot)
 		{
 			return slot >= 0 && slot < 9;
@@ -913,23 +915,28 @@ namespace GameServer
 			Account account = Own(remote);
 			if (account == null)
 				return m_proxy.CG_RequestTowerEnhanceCancel(remote, m_reply, NotLoggedIn);
-			if (TowerIndex(account, targetUUID) < 0)
+			int n = TowerIndex(account, targetUUID);
+			if (n < 0)
 				return m_proxy.CG_RequestTowerEnhanceCancel(remote, m_reply, BadSlot);
+			if (!PayStones(account, Tables.Int("DB_soul_rating_info", (int)account.towers[n].unitRating, 11)))
+				return m_proxy.CG_RequestTowerEnhanceCancel(remote, m_reply, NotEnoughStones);
 			short enhance;
 			account.towerEnhance.TryGetValue(targetUUID, out enhance);
 			account.towerEnhance[targetUUID] = ++enhance;
 			return m_proxy.CG_RequestTowerEnhanceOK(remote, m_reply, targetUUID, enhance);
 		}
 
-		/// <summary>The tower becomes a new one a rating higher, in the same slot.</summary>
+		/// <summary>The tower becomes a new one a rating higher (one DB_tower_evolution has), in the same slot, for the new rating's tower_evolution_stone arcane stones.</summary>
 		bool CG_RequestTowerEvolve(HostID remote, RmiContext rmiContext, Guid targetUUID)
 		{
 			Account account = Own(remote);
 			if (account == null)
 				return m_proxy.CG_RequestTowerEvolveCancel(remote, m_reply, NotLoggedIn);
 			int n = TowerIndex(account, targetUUID);
-			if (n < 0)
+			if (n < 0 || Tables.Row("DB_tower_evolution", account.towers[n].referenceIndex + (int)account.towers[n].unitRating + 1) == null)
 				return m_proxy.CG_RequestTowerEvolveCancel(remote, m_reply, BadSlot);
+			if (!PayStones(account, Tables.Int("DB_soul_rating_info", (int)account.towers[n].unitRating + 1, 9)))
+				return m_proxy.CG_RequestTowerEvolveCancel(remote, m_reply, NotEnoughStones);
 			GameTowerInfo tower = account.towers[n];
 			tower.uuid = Guid.NewGuid();
 			tower.unitRating++;
@@ -956,13 +963,36 @@ namespace GameServer
 			int n = TowerIndex(account, towerUUID);
 			if (n < 0 || Array.IndexOf(account.towerSlots, towerUUID) >= 0)
 				return m_proxy.CG_RequestGameTowerSellCancel(remote, m_reply, BadSlot);
+			int gold = Tables.Int("DB_soul_rating_info", (int)account.towers[n].unitRating, 10);
 			account.towers.RemoveAt(n);
-			account.gold += TowerSellGold;
-			return m_proxy.CG_RequestGameTowerSellOK(remote, m_reply, towerUUID, TowerSellGold, account.gold);
+			account.gold += gold;
+			return m_proxy.CG_RequestGameTowerSellOK(remote, m_reply, towerUUID, gold, account.gold);
 		}
 		#endregion
 
 		#region Arena
+		/// <summary>Matches stop in the week's last minutes (PageArena blocks them 300 s before its reset) unless the account paid to play on.</summary>
+		const int ArenaClosingSec = 300;
+		const PacketError ArenaClosing = (PacketError)117;
+
+		bool ArenaBlocked(Account account)
+		{
+			return SeasonSecondsLeft() <= ArenaClosingSec && !account.arenaPlaytimeReset;
+		}
+
+		/// <summary>The DB_reward_arena row whose rank_min..rank_max (0: no upper end) holds rank.</summary>
+		static string[] ArenaReward(int rank)
+		{
+			return Tables.Rows("DB_reward_arena").Values.FirstOrDefault(r => rank >= Tables.Int(r, 0) && (Tables.Int(r, 1) == 0 || rank <= Tables.Int(r, 1)));
+		}
+
+		/// <summary>What a win over an opponent of this rank pays: the topaz of its rank's DB_reward_arena row.</summary>
+		static int ArenaTopaz(int rank)
+		{
+			string[] row = ArenaReward(rank);
+			return row == null ? 0 : Tables.Cell(row, 2) == "topaz" ? Tables.Int(row, 3) : Tables.Cell(row, 4) == "topaz" ? Tables.Int(row, 5) : 0;
+		}
+
 		/// <summary>The account's arena rank; one joins below every ranked account.</summary>
 		int ArenaRank(Account account)
 		{
@@ -987,7 +1017,11 @@ namespace GameServer
 			Account account = Own(remote);
 			if (account == null)
 				return m_proxy.CG_RequestArenaInfoCancel(remote, m_reply, NotLoggedIn);
-			return m_proxy.CG_RequestArenaInfoOK(remote, m_reply, ArenaUser(account), 0, account.StaminaInfo(), SecondsToNextWeek());
+			CheckSeason();
+			// last week's rank shows once, with the reward the week's end paid
+			int lastWeekRank = account.arenaLastWeekRank;
+			account.arenaLastWeekRank = 0;
+			return m_proxy.CG_RequestArenaInfoOK(remote, m_reply, ArenaUser(account), lastWeekRank, account.StaminaInfo(), SeasonSecondsLeft());
 		}
 
 		/// <summary>Up to three others with units, nearest in rank.</summary>
@@ -1034,9 +1068,11 @@ namespace GameServer
 				return m_proxy.CG_RequestArenaMatchStartCancel(remote, m_reply, NoOpponent);
 			if (account.staminaSword < 1)
 				return m_proxy.CG_RequestArenaMatchStartCancel(remote, m_reply, PacketError.StaminaSwordLow);
+			if (ArenaBlocked(account))
+				return m_proxy.CG_RequestArenaMatchStartCancel(remote, m_reply, ArenaClosing);
 			account.staminaSword--;
 			BeginBattle(account, "arena", 0, 0, BattleStageLevel.None, oppUserUUID);
-			return m_proxy.CG_RequestArenaMatchStartOK(remote, m_reply, 0, account.StaminaInfo());
+			return m_proxy.CG_RequestArenaMatchStartOK(remote, m_reply, ArenaTopaz(ArenaRank(FindAccount(oppUserUUID))), account.StaminaInfo());
 		}
 
 		/// <summary>A win over a better-ranked opponent takes its rank; either way the match is logged for both.</summary>
@@ -1049,8 +1085,11 @@ namespace GameServer
 			if (!EndBattle(account, "arena"))
 				return m_proxy.CG_RequestArenaMatchClearCancel(remote, m_reply, PacketError.CannotBattleAlreadyEnd);
 			int before = ArenaRank(account);
+			int topaz = 0;
 			if (youWin)
 			{
+				topaz = other != null ? ArenaTopaz(ArenaRank(other)) : 0;
+				account.topaz += topaz;
 				account.arenaWins++;
 				account.arenaExp += ArenaHonor;
 				if (other != null && ArenaRank(other) < before)
@@ -1064,7 +1103,7 @@ namespace GameServer
 				account.arenaRecords.Insert(0, new ArenaMatchRecord { oppNickName = other.nickname, oppExp = other.exp, oppArenaExp = other.arenaExp, changedRank = before - account.arenaRank, isWin = youWin });
 				other.arenaRecords.Insert(0, new ArenaMatchRecord { oppNickName = account.nickname, oppExp = account.exp, oppArenaExp = account.arenaExp, changedRank = before - other.arenaRank, isWin = !youWin });
 			}
-			return m_proxy.CG_RequestArenaMatchClearOK(remote, m_reply, account.arenaRank, youWin, 0, account.arenaExp);
+			return m_proxy.CG_RequestArenaMatchClearOK(remote, m_reply, account.arenaRank, youWin, topaz, account.arenaExp);
 		}
 
 		bool CG_RequestArenaTopRankerList(HostID remote, RmiContext rmiContext)
@@ -1090,9 +1129,12 @@ namespace GameServer
 			Account account = Own(remote);
 			if (account == null)
 				return m_proxy.CG_RequestArenaResetPlayableTimeCancel(remote, m_reply, NotLoggedIn);
+			if (!ArenaBlocked(account))
+				return m_proxy.CG_RequestArenaResetPlayableTimeCancel(remote, m_reply, AlreadyDone);
 			if (!Pay(account, PriceType.Jewel, ContentsCost(Cost.ArenaPlaytimeReset, 1)))
 				return m_proxy.CG_RequestArenaResetPlayableTimeCancel(remote, m_reply, NotEnoughJewel);
-			return m_proxy.CG_RequestArenaResetPlayableTimeOK(remote, m_reply, 0, account.jewel);
+			account.arenaPlaytimeReset = true;
+			return m_proxy.CG_RequestArenaResetPlayableTimeOK(remote, m_reply, SeasonSecondsLeft(), account.jewel);
 		}
 
 		/// <summary>Fills the swords an arena match takes.</summary>

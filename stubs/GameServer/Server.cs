@@ -70,7 +70,7 @@ namespace GameServer
 			Log("listening on 127.0.0.1:" + Port);
 		}
 
-		public void Stop() { m_net.Stop(); }
+		public void Stop() { m_net.Stop(); m_seasonTimer.Dispose(); }
 		public void Dispose() { Stop(); }
 
 		/// <summary>The account with this uuid, or null.</summary>
