@@ -1880,7 +1880,14 @@ public partial class GamePacketHandler
 	bool CG_RequestArenaPlayCountRefillCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestArenaPlayCountRefillCancel", error); return true; }
 	bool CG_RequestArenaOpponentDetailInfoOK(HostID remote, RmiContext rmiContext, OpponentInfo oppInfo)
 	{
-		if (PageArena.Instance != null) PageArena.Instance.SuccessEnemyDetailInfo(oppInfo);
+		// in a friend's lobby the friend is the friendly battle's opponent
+		if (App.Instance.IsVisitFriendLobby)
+		{
+			App.Instance.m_arenaEnemyInfo = new OpponentData(oppInfo);
+			App.Instance.m_currentTeamType = GameTeamType.Arena_Offensive;
+			if (Lobby.Instance != null) Lobby.Instance.OpenFightFriendPage(oppInfo);
+		}
+		else if (PageArena.Instance != null) PageArena.Instance.SuccessEnemyDetailInfo(oppInfo);
 		return true;
 	}
 	bool CG_RequestArenaOpponentDetailInfoCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestArenaOpponentDetailInfoCancel", error); return true; }
@@ -2491,6 +2498,9 @@ public partial class GamePacketHandler
 		App.Instance.m_userData.Gold += rewardGold;
 		App.Instance.m_friendSystem.OnResSucceedRegisterMercenary(MercenaryUUID.ToString());
 		if (Lobby.Instance != null) Lobby.Instance.UpdateTopInfos();
+		// the gold the last mercenary earned is settled
+		if (rewardGold > 0 && sgs_PanelManager.ShowScreen("MercenaryRegistrationPopup", "MercenarySettlementCosts"))
+			sgs_PanelManager.GetPanel("MercenaryRegistrationPopup", "MercenarySettlementCosts").GetComponent<PageSettlementCostsMercenaryPopup>().SetData(rewardGold);
 		return true;
 	}
 	bool CG_RequestMercenarySubmitCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestMercenarySubmitCancel", error); return true; }

@@ -1558,6 +1558,8 @@ public class PageTeamSetting : UIBasePage
 	private void AckStartOK()
 	{
 		App.Instance.m_isBlockedEscapeKey = false;
+		// a friend's mercenary in the started team is paid for
+		App.Instance.m_friendSystem.RequestUseFriendMercenary(m_teamManager.GetFriendMercenaryUUID());
 
 		if (App.Instance.GameMode == GAME_MODE.BOSS_RAID)
 		{

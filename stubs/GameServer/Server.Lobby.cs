@@ -1,5 +1,6 @@
 // Stand-in for the game server: the requests the lobby sends on entry (Lobby.PacketStart, J12).
 using System.Collections.Generic;
+using System.Linq;
 using Nettention.Proud;
 
 namespace GameServer
@@ -104,7 +105,7 @@ namespace GameServer
 			Account account = Own(remote);
 			if (account == null)
 				return m_proxy.CG_RequestFriendListCancel(remote, m_reply, NotLoggedIn);
-			return m_proxy.CG_RequestFriendListOK(remote, m_reply, new List<FriendInfo>(account.friends));
+			return m_proxy.CG_RequestFriendListOK(remote, m_reply, account.friends.Select(f => CurrentFriend(account, f)).ToList());
 		}
 	}
 }

@@ -31,6 +31,7 @@ namespace GameServer
 		class Guild
 		{
 			public GuildInfo info;
+			public DateTime cheerUpEnds;
 			public readonly List<GuildChat> chat = new List<GuildChat>();
 			public GuildBattleMatchStatus battleStatus;
 			public readonly List<int> attackBuffs = new List<int>();
@@ -215,6 +216,7 @@ namespace GameServer
 			info.guildMasterName = master != null ? master.nickname : "";
 			info.memberCount = (short)members.Count;
 			info.applicantCount = (short)Members(guild, true).Count;
+			info.cheerUpRemainSec = Math.Max(0, (int)Math.Ceiling((guild.cheerUpEnds - DateTime.UtcNow).TotalSeconds));
 			return info;
 		}
 
@@ -471,6 +473,7 @@ namespace GameServer
 			}
 		}
 
+		/// <summary>An attendance adds one to the guild's exp and gives the member the DB_guild_attendance_reward item of its contribution points' range.</summary>
 		bool CG_RequestGuildAttendance(HostID remote, RmiContext rmiContext)
 		{
 			Account account = Own(remote);
@@ -485,11 +488,27 @@ namespace GameServer
 					return m_proxy.CG_RequestGuildAttendanceCancel(remote, m_reply, AlreadyDone);
 				account.guildAttendance = DateTime.UtcNow;
 				guild.info.exp += 1;
+				string[] reward = Tables.Rows("DB_guild_attendance_reward").Values.FirstOrDefault(r => account.guildContribPoint >= Tables.Int(r, 0)
+					&& (Tables.Int(r, 1) < 0 || account.guildContribPoint <= Tables.Int(r, 1)));
+				if (reward != null)
+					AddItem(account, Tables.Int(reward, 2), Tables.Int(reward, 3));
 				return m_proxy.CG_RequestGuildAttendanceOK(remote, m_reply, 0, guild.info.exp);
 			}
 		}
 
-		/// <summary>A cheer-up lasts a day; only a manager starts or resets it, and the guild's money is not spent on a free one.</summary>
+		/// <summary>The guild's level: the first DB_exp level whose guild_exp is above its exp (Util.CalculateGuildLevel).</summary>
+		static int GuildLevel(int exp)
+		{
+			for (int level = 1; level <= 100; ++level)
+				if (exp < Tables.Int("DB_exp", level, 5)) return level;
+			return 100;
+		}
+
+		/// <summary>
+		/// A manager's cheer-up lasts a day and gives every member the stamina and keys of the guild level's
+		/// DB_guild_cheerup_reward row: the first of a day is free, another while one runs costs the guild 200 money per
+		/// five members (GuildInfoView's price).
+		/// </summary>
 		bool CG_RequestGuildCheerUp(HostID remote, RmiContext rmiContext, bool useFree)
 		{
 			Account account = Own(remote);
@@ -498,14 +517,23 @@ namespace GameServer
 			lock (m_guilds)
 			{
 				Guild guild = GuildOf(account);
-				if (guild == null || !IsManager(account) || guild.info.cheerUpRemainSec > 0)
+				bool running = guild != null && guild.cheerUpEnds > DateTime.UtcNow;
+				if (guild == null || !IsManager(account) || useFree == running)
 					return m_proxy.CG_RequestGuildCheerUpCancel(remote, m_reply, NotAllowed);
-				int cost = useFree ? 0 : Members(guild).Count;
+				List<Account> members = Members(guild);
+				int cost = useFree || members.Count > GuildMaxMembers ? 0 : 200 * ((members.Count + 4) / 5);
 				if (guild.info.guildMoney < cost)
 					return m_proxy.CG_RequestGuildCheerUpCancel(remote, m_reply, PacketError.DoNotEnoughtGuildAssets);
 				guild.info.guildMoney -= cost;
-				guild.info.cheerUpRemainSec = 86400;
-				return m_proxy.CG_RequestGuildCheerUpOK(remote, m_reply, guild.info.cheerUpRemainSec, guild.info.guildMoney);
+				guild.cheerUpEnds = DateTime.UtcNow.AddDays(1);
+				int level = GuildLevel(guild.info.exp);
+				string[] reward = Tables.Rows("DB_guild_cheerup_reward").Values.FirstOrDefault(r => level >= Tables.Int(r, 0) && level <= Tables.Int(r, 1));
+				foreach (Account member in members)
+				{
+					member.stamina += (short)Tables.Int(reward, 2);
+					member.staminaKey += (short)Tables.Int(reward, 3);
+				}
+				return m_proxy.CG_RequestGuildCheerUpOK(remote, m_reply, Info(guild).cheerUpRemainSec, guild.info.guildMoney);
 			}
 		}
 
@@ -519,7 +547,7 @@ namespace GameServer
 				Guild guild = GuildOf(account);
 				if (guild == null || !IsManager(account))
 					return m_proxy.CG_RequestGuildCheerUpResetCancel(remote, m_reply, NotAllowed);
-				guild.info.cheerUpRemainSec = 0;
+				guild.cheerUpEnds = DateTime.UtcNow;
 				return m_proxy.CG_RequestGuildCheerUpResetOK(remote, m_reply, guild.info.guildMoney, 0);
 			}
 		}
@@ -963,6 +991,16 @@ namespace GameServer
 			return info;
 		}
 
+		/// <summary>A stored friend as the friend's account stands now (level, last log-in, mercenary), keeping whether a point waits.</summary>
+		FriendInfo CurrentFriend(Account viewer, FriendInfo stored)
+		{
+			Account other = Other(stored.friendUUID);
+			if (other == null) return stored;
+			FriendInfo current = FriendOf(other, viewer);
+			current.friendReceived = stored.friendReceived;
+			return current;
+		}
+
 		static int FriendIndex(Account account, Guid uuid) { return account.friends.FindIndex(f => f.friendUUID == uuid); }
 
 		static void AddFriend(Account account, FriendInfo friend)
@@ -1092,8 +1130,9 @@ namespace GameServer
 			info.Exp = target.exp;
 			info.VipExp = target.vipExp;
 			info.decoration = new List<DecorationInfo>();
-			info.gatherGoldLevel = 1;
-			info.gatherJewelLevel = 1;
+			short level;
+			info.gatherGoldLevel = target.gatherLevels.TryGetValue(ItemType.Gold, out level) ? level : 1;
+			info.gatherJewelLevel = target.gatherLevels.TryGetValue(ItemType.Jewel, out level) ? level : 1;
 			return m_proxy.CG_RequestVisitLobbyInfoOK(remote, m_reply, info);
 		}
 

@@ -1,5 +1,6 @@
 // Stand-in for the Unity project's screen prefabs of the arena, the PvP league and its defence towers, the guild and
 // guild war, friends, mercenaries and friend visits (jobs J13, J24-J31, J50-J52), and the popups and rows they load.
+using System.Linq;
 using UnityEngine;
 
 namespace UnityPlayer
@@ -60,6 +61,47 @@ namespace UnityPlayer
 				page.m_unitDetailInfoView.m_specialStatGridManager = Grid<ItemUnitDetailInfo>(page.m_unitDetailInfoView.gameObject, "SpecialStat");
 				Grid<ItemPvpUnitInfo>(page.m_gridPanel, "Grid");
 			}));
+
+			// the guild: search, create/change, info, members and applicants, with its chat box as a second panel
+			Screen("Guild", Panel<PageGuild>("Guild", page =>
+			{
+				page.m_searchGuild = Add<GuildSearchView>(page.gameObject, "Search");
+				Grid<ItemGuildInfoRecommend>(page.m_searchGuild.m_gridPanel, "Grid");
+				page.m_createAndChangeGuild = Add<GuildCreateAndChangeView>(page.gameObject, "CreateAndChange");
+				page.m_createAndChangeGuild.m_guildName.gameObject.AddComponent<BoxCollider>();
+				page.m_createAndChangeGuild.m_guildDescription.gameObject.AddComponent<UILabel>();
+				page.m_createAndChangeGuild.m_guildNotice.gameObject.AddComponent<UILabel>();
+				page.m_guildInfo = Add<GuildInfoView>(page.gameObject, "Info");
+				page.m_guildMemberList = Add<GuildMemberListView>(page.gameObject, "Members");
+				Grid<ItemGuildMemberInfo>(page.m_guildMemberList.m_gridPanel, "Grid");
+				page.m_guildJoinRequestListView = Add<GuildJoinRequestListView>(page.gameObject, "Applicants");
+				Grid<ItemGuildJoinRequestMember>(page.m_guildJoinRequestListView.m_gridPanel, "Grid");
+			}), Panel<PageChatting>("Chatting", page =>
+			{
+				page.m_menuObjects = Enumerable.Range(0, 3).Select(i => Child(page.gameObject, "Menu" + i)).ToArray();
+				page.m_toggleMenu = Slots<UIToggle>(page.gameObject, "Tab", 3);
+				page.m_chatView = Add<ChatView>(page.gameObject, "Chat");
+				Grid<ItemChat>(page.m_chatView.m_gridPanel, "Grid");
+				page.m_gridMgrGameFriend = Grid<ItemChatFriend>(page.gameObject, "Friends");
+			}));
+			Screen("GuildMark", Panel<PageGuildMark>("GuildMark"));
+			Screen("GuildDonation", Panel<PageGuildDonation>("GuildDonation"));
+
+			// friends: the Facebook, game, recommend and mercenary tabs (in FRIEND_MENU's order), each list's rows; the
+			// friendship point summary, the mercenary choice and its confirmation, a friend's units and the friendly battle
+			Screen("FriendSystem", Panel<PageFriend>("FriendSystem", page =>
+			{
+				page.m_menuObjects = Enumerable.Range(0, 4).Select(i => Child(page.gameObject, "Menu" + i)).ToArray();
+				page.m_toggleMenu = Slots<UIToggle>(page.gameObject, "Tab", 4);
+				page.m_gridMgrFacebookFriends = Grid<ItemFriend>(page.m_menuObjects[(int)FRIEND_MENU.FACEBOOK], "Friends");
+				page.m_gridMgrGameFriends = Grid<ItemFriend>(page.m_menuObjects[(int)FRIEND_MENU.GAME], "Friends");
+				page.m_gridMgrRequestFriends = Grid<ItemFriend>(page.m_menuObjects[(int)FRIEND_MENU.RECOMMEND], "Requests");
+				page.m_gridMgrRecommendFriends = Grid<ItemFriend>(page.m_menuObjects[(int)FRIEND_MENU.RECOMMEND], "Recommended");
+			}));
+			Screen("FriendPopup", Panel<PageFriendshipPointInOut>("FriendPopup"));
+			Screen("MercenarySelectPopup", Panel<PageRegistMercenaryPopup>("MercenarySelectPopup", page => page.m_gridMgrUnit = Grid<ItemRegistMercenary>(page.gameObject, "Units")));
+			Screen("MercenaryRegistrationPopup", Panel<PageRegistConfirmMercenaryPopup>("MercenaryRegistration"), Panel<PageSettlementCostsMercenaryPopup>("MercenarySettlementCosts"));
+			Screen("FriendlyBattle", Panel<PageFriendBattle>("FriendlyBattle", page => page.m_unitList = Slots<ItemUnitPortrait>(page.gameObject, "Unit", 5)));
 		}
 
 		/// <summary>n children of parent named name0..n-1, each carrying T (a page's fixed slots).</summary>

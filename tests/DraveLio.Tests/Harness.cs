@@ -85,6 +85,9 @@ static class Harness
 		UnityPlayer.Scenes.Register();
 		UnityPlayer.Prefabs.Register();
 		new GameObject("PrivateDBManager").AddComponent<PrivateDBManager>();
+		// from the Login scene, as LoginScene's App.LoadLevel leaves it: the lobby sends its entry requests
+		App.Instance.SCENE_LAST = SCENE_STATE.Login;
+		App.Instance.SCENE = SCENE_STATE.Lobby;
 		EngineHost.LoadScene(SCENE_STATE.Lobby.ToString());
 		EngineHost.RunFrames(2);
 		Settle();
