@@ -120,8 +120,9 @@ public class HeroAwakenSkillManager
 				}
 			}
 
-			// The enemy's honour level is derived from its arena exp; exp 0 means no rank.
-			if (App.Instance.m_arenaEnemyInfo.m_rankerInfo.arenaExp > 0)
+			// The enemy's honour level is derived from its arena exp; exp 0 means no rank. Like the PvP enemy above, an
+			// arena enemy is there only once one was met (a PvP battle has none).
+			if (App.Instance.m_arenaEnemyInfo != null && App.Instance.m_arenaEnemyInfo.m_rankerInfo.arenaExp > 0)
 			{
 				int level = Util.GetArenaHonorLevel(App.Instance.m_arenaEnemyInfo.m_rankerInfo.arenaExp);
 				int passiveSkillId = DF.TABLE.DB_honor.GetInt(DF.DB_honor.passive_skill_id, level);

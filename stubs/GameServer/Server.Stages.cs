@@ -969,12 +969,20 @@ namespace GameServer
 			return m_proxy.CG_RequestCurrentRandomMatchStartOK(remote, m_reply, account.StaminaInfo());
 		}
 
-		/// <summary>Moves ranking points between the two and logs the match in the defender's history.</summary>
-		PVPStageClearResult SettlePvp(Account account, bool youWin, PvpResultType defenderResult)
+		/// <summary>
+		/// Moves ranking points between the two, pays a win the gold and jewels of the league's DB_reward_pvp row (its game
+		/// or revenge columns) and logs the match in the defender's history.
+		/// </summary>
+		PVPStageClearResult SettlePvp(Account account, bool youWin, PvpResultType defenderResult, bool revenge = false)
 		{
 			Account defender = FindAccount(account.battleOpponent);
 			int points = youWin ? PvpPoint : -Math.Min(PvpPoint, account.rankingPoint);
 			account.rankingPoint += points;
+			if (youWin)
+			{
+				account.gold += Tables.Int("DB_reward_pvp", (int)account.league + 1, revenge ? 7 : 5);
+				account.jewel += Tables.Int("DB_reward_pvp", (int)account.league + 1, revenge ? 8 : 6);
+			}
 			if (defender != null)
 			{
 				defender.rankingPoint = Math.Max(0, defender.rankingPoint - points);
@@ -1056,7 +1064,7 @@ namespace GameServer
 			PvpHistoryInfo log = account.pvpHistory[account.battleArea];
 			log.isWin = youWin ? PvpResultType.RevengeWin : PvpResultType.RevengeLose;
 			account.pvpHistory[account.battleArea] = log;
-			PVPStageClearResult result = SettlePvp(account, youWin, youWin ? PvpResultType.Lose : PvpResultType.Win);
+			PVPStageClearResult result = SettlePvp(account, youWin, youWin ? PvpResultType.Lose : PvpResultType.Win, true);
 			EndBattle(account, "revenge");
 			return m_proxy.CG_RequestPvpRevengeMatchClearOK(remote, m_reply, result);
 		}

@@ -155,6 +155,17 @@ namespace UnityPlayer
 			Tagged("Camera_IngameUIMain", typeof(Camera), typeof(CameraAspectSetter));
 			ItemDropEffecter drop = FindObjectOfType<ItemDropEffecter>();
 			if (drop != null && drop.m_cameraObject.GetComponent<Camera>() == null) drop.m_cameraObject.AddComponent<Camera>();
+			// the money counter pops as coins reach it; a dropped coin: its collider and the model ItemDropObject spins (child 0 of child 0)
+			IngameUIMain ui = FindObjectOfType<IngameUIMain>();
+			if (ui != null && ui.m_userResourceLabel.GetComponent<UITweener>() == null) ui.m_userResourceLabel.gameObject.AddComponent<TweenScale>();
+			foreach (GameObject coin in drop != null ? new[] { drop.m_item_gold, drop.m_item_ruby, drop.m_item_topaz } : new GameObject[0])
+				if (coin.transform.childCount == 0)
+				{
+					coin.AddComponent<BoxCollider>();
+					GameObject model = new GameObject("Coin");
+					model.transform.parent = coin.transform;
+					new GameObject("Model").transform.parent = model.transform;
+				}
 		}
 	}
 
