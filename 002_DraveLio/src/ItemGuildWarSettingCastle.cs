@@ -187,7 +187,7 @@ public class ItemGuildWarSettingCastle : MonoBehaviour
 			{
 				string key = "Extand_" + m_castleCount;
 
-				int idx = (int)Util.GetEnumType<GuildBattle_Contents>(key);
+				int idx = (int)Util.GetEnumType<GuildBattle_Contents>(key, false);
 				
 				m_openLockPrice.text = Util.GetNumberCommaString(DF.TABLE.DB_guild_battle_contents_cost.GetInt(DF.DB_guild_battle_contents_cost.price, idx));
 			}
@@ -211,7 +211,7 @@ public class ItemGuildWarSettingCastle : MonoBehaviour
 		{
 			string key = "Extand_" + m_castleCount;
 			
-			int idx = (int)Util.GetEnumType<GuildBattle_Contents>(key);
+			int idx = (int)Util.GetEnumType<GuildBattle_Contents>(key, false);
 			
 			int price = DF.TABLE.DB_guild_battle_contents_cost.GetInt(DF.DB_guild_battle_contents_cost.price, idx);
 			

@@ -263,6 +263,9 @@ namespace GameServer
 		// social (arena, league): the arena rank the last week ended on, shown once; paid to play in the week's closing minutes
 		public int arenaLastWeekRank;
 		public bool arenaPlaytimeReset;
+		// social (guild war): the attacks made and the castles taken in the running war
+		public short guildBattleAttacks;
+		public int guildBattleCastles;
 		public long openContentValue;
 		public sbyte soulListTutorialSeq;
 	}

@@ -34,6 +34,9 @@ namespace GameServer
 			public DateTime cheerUpEnds;
 			public readonly List<GuildChat> chat = new List<GuildChat>();
 			public GuildBattleMatchStatus battleStatus;
+			public GuildWar war;
+			public int battlePoint, wins, losses, draws;
+			public readonly List<GuildBattleHistoryInfo> history = new List<GuildBattleHistoryInfo>();
 			public readonly List<int> attackBuffs = new List<int>();
 			public readonly List<int> defenceBuffs = new List<int>();
 			public readonly List<short> openSlots = new List<short>();
@@ -79,6 +82,10 @@ namespace GameServer
 			m_stub.CG_RequestGuildBattleOpenSlot = CG_RequestGuildBattleOpenSlot;
 			m_stub.CG_RequestGuildBattleMemberUnitInfo = CG_RequestGuildBattleMemberUnitInfo;
 			m_stub.CG_RequestGuildBattleJoin = CG_RequestGuildBattleJoin;
+			m_stub.CG_RequestGuildBattleDefenseInfo = CG_RequestGuildBattleDefenseInfo;
+			m_stub.CG_RequestGuildBattleDefenseRoughInfo = CG_RequestGuildBattleDefenseRoughInfo;
+			m_stub.CG_RequestGuildBattleMatchStart = CG_RequestGuildBattleMatchStart;
+			m_stub.CG_RequestGuildBattleMatchClear = CG_RequestGuildBattleMatchClear;
 			m_stub.CG_RequestGuildBattleContribute = CG_RequestGuildBattleContribute;
 
 			m_stub.CG_RequestCrossPromotion = (remote, ctx, pid, code) => Own(remote) == null
@@ -137,7 +144,7 @@ namespace GameServer
 		}
 
 		/// <summary>
-		/// Ends the arena week and the league period (tests end it early): every ranked arena account gets its rank's
+		/// Ends the arena week, the league period and the guild wars (tests end it early): every ranked arena account gets its rank's
 		/// DB_reward_arena row and sees that rank once; every league member gets its league's weekly_reward_gem
 		/// (DB_reward_pvp) and its place's gems in its league's DB_reward_rank column, moves to the league whose
 		/// score_min..score_max holds its ranking points, and is told (GC_NotifyLeagueReward) if logged in.
@@ -173,6 +180,7 @@ namespace GameServer
 			}
 			foreach (KeyValuePair<HostID, Account> session in sessions)
 				m_proxy.GC_NotifyLeagueReward(session.Key, m_reply);
+			EndWars();
 		}
 		#endregion
 
@@ -195,6 +203,8 @@ namespace GameServer
 			member.userExp = account.exp;
 			member.contribPoint = account.guildContribPoint;
 			member.accumGuildMoney = account.guildAccumMoney;
+			member.battleAttackCount = account.guildBattleAttacks;
+			member.battleContriPoint = account.guildBattleCastles;
 			// Never attended reads as a day ago.
 			member.lastAttendanceMinAgo = account.guildAttendance == default(DateTime) ? 1440 : (int)(DateTime.UtcNow - account.guildAttendance).TotalMinutes;
 			return member;
@@ -703,7 +713,28 @@ namespace GameServer
 		#endregion
 
 		#region Guild war
-		/// <summary>This server matches no guilds, so a joined war waits for an opponent that never comes.</summary>
+		/// <summary>
+		/// The war map (the client's GuildWarSetting_Map1/GuildWar_Map1): territories of three castles each, the first
+		/// territory open, the others opened with guild money (DB_guild_battle_contents_cost's Extand_3 row). A castle is
+		/// worth its territory's number in points.
+		/// </summary>
+		const int WarTerritories = 2;
+		const int WarCastlesPerTerritory = 3;
+		const int WarContentsExtand3 = 11;
+		const int WarAttacks = 2;
+
+		/// <summary>A guild's war: its castles' defenders, the enemy guild, the castles taken from it and the points.</summary>
+		class GuildWar
+		{
+			public readonly Dictionary<short, Guid> defenders = new Dictionary<short, Guid>();
+			public Guid enemy;
+			public readonly HashSet<short> lost = new HashSet<short>();
+			public readonly HashSet<int> attacked = new HashSet<int>();
+			public int points;
+		}
+
+		static int Territory(int castle) { return castle / WarCastlesPerTerritory; }
+
 		GuildBattleBaseInfo BattleBase(Guild guild)
 		{
 			GuildBattleBaseInfo info = new GuildBattleBaseInfo();
@@ -713,6 +744,10 @@ namespace GameServer
 			info.guildUserCount = Members(guild).Count;
 			info.guildUserMaxCount = GuildMaxMembers;
 			info.emblem = guild.info.emblemIdx;
+			info.battlePoint = guild.battlePoint;
+			info.winCount = guild.wins;
+			info.loseCount = guild.losses;
+			info.drawCount = guild.draws;
 			info.buffInfo.attackBuffList = new List<int>(guild.attackBuffs);
 			info.buffInfo.defenceBuffList = new List<int>(guild.defenceBuffs);
 			return info;
@@ -722,10 +757,17 @@ namespace GameServer
 		{
 			GuildBattleLobbyInfo lobby = new GuildBattleLobbyInfo();
 			lobby.myGuildBaseInfo = BattleBase(guild);
-			lobby.targetGuildBaseinfo.guildName = "";
-			lobby.targetGuildBaseinfo.buffInfo.attackBuffList = new List<int>();
-			lobby.targetGuildBaseinfo.buffInfo.defenceBuffList = new List<int>();
+			Guild enemy;
+			if (guild.war != null && m_guilds.TryGetValue(guild.war.enemy, out enemy))
+				lobby.targetGuildBaseinfo = BattleBase(enemy);
+			else
+			{
+				lobby.targetGuildBaseinfo.guildName = "";
+				lobby.targetGuildBaseinfo.buffInfo.attackBuffList = new List<int>();
+				lobby.targetGuildBaseinfo.buffInfo.defenceBuffList = new List<int>();
+			}
 			lobby.battleStatus = guild.battleStatus;
+			lobby.battleRemainTime = guild.battleStatus == GuildBattleMatchStatus.Battle ? SeasonSecondsLeft() : 0;
 			return lobby;
 		}
 
@@ -736,8 +778,21 @@ namespace GameServer
 			return guild != null && guild.info.guildUUID == guildUUID && account.guildGrade >= GuildMemberGrade.NormalMember ? guild : null;
 		}
 
+		/// <summary>The caller's guild and, when the other guild asked about is its war's enemy (or itself), that one.</summary>
+		Guild WarGuild(Account account, Guid guildUUID, out Guild own)
+		{
+			own = account == null ? null : GuildOf(account);
+			if (own == null || account.guildGrade < GuildMemberGrade.NormalMember)
+				return null;
+			if (guildUUID == own.info.guildUUID)
+				return own;
+			Guild other;
+			return own.war != null && own.war.enemy == guildUUID && m_guilds.TryGetValue(guildUUID, out other) ? other : null;
+		}
+
 		bool CG_RequestGuildBattleLobbyInfo(HostID remote, RmiContext rmiContext, Guid guildUUID)
 		{
+			CheckSeason();
 			lock (m_guilds)
 			{
 				Guild guild = OwnGuild(Own(remote), guildUUID);
@@ -750,8 +805,9 @@ namespace GameServer
 		{
 			lock (m_guilds)
 			{
-				return OwnGuild(Own(remote), guildUUID) == null ? m_proxy.CG_RequestGuildBattleHistoryCancel(remote, m_reply, PacketError.NotExistGuildWarInfo)
-					: m_proxy.CG_RequestGuildBattleHistoryOK(remote, m_reply, new List<GuildBattleHistoryInfo>());
+				Guild guild = OwnGuild(Own(remote), guildUUID);
+				return guild == null ? m_proxy.CG_RequestGuildBattleHistoryCancel(remote, m_reply, PacketError.NotExistGuildWarInfo)
+					: m_proxy.CG_RequestGuildBattleHistoryOK(remote, m_reply, new List<GuildBattleHistoryInfo>(guild.history));
 			}
 		}
 
@@ -761,13 +817,18 @@ namespace GameServer
 				return m_proxy.CG_RequestGuildBattleTopRankerListCancel(remote, m_reply, NotLoggedIn);
 			lock (m_guilds)
 			{
-				List<GuildBattleRankInfo> ranks = m_guilds.Values.OrderByDescending(g => g.info.exp).Select((g, i) => new GuildBattleRankInfo
+				List<GuildBattleRankInfo> ranks = m_guilds.Values.OrderByDescending(g => g.battlePoint).ThenByDescending(g => g.info.exp).Select((g, i) => new GuildBattleRankInfo
 				{
-					guildEmblem = g.info.emblemIdx, guildName = g.info.guildName, guildMemberCount = Members(g).Count,
-					guildMaxMemberCount = GuildMaxMembers, guildExp = g.info.exp, ranking = i + 1
+					guildEmblem = g.info.emblemIdx, guildName = g.info.guildName, guildMemberCount = Members(g).Count, guildMaxMemberCount = GuildMaxMembers,
+					guildExp = g.info.exp, guildBattlePoint = g.battlePoint, guildBattleWinCount = g.wins, guildBattleLoseCount = g.losses, guildBattleDrawCount = g.draws, ranking = i + 1
 				}).ToList();
 				return m_proxy.CG_RequestGuildBattleTopRankerListOK(remote, m_reply, isTop, ranks);
 			}
+		}
+
+		bool CastleLocked(Guild guild, short castle)
+		{
+			return Territory(castle) > 0 && !guild.openSlots.Contains(castle);
 		}
 
 		bool CG_RequestGuildBattleReadyInfo(HostID remote, RmiContext rmiContext, Guid guildUUID)
@@ -779,7 +840,10 @@ namespace GameServer
 					return m_proxy.CG_RequestGuildBattleReadyInfoCancel(remote, m_reply, PacketError.NotExistGuildWarInfo);
 				GuildBattleReadyInfo ready = new GuildBattleReadyInfo();
 				ready.guildBuff = BattleBase(guild).buffInfo;
-				ready.defenseReadyInfos = guild.openSlots.Select(s => new GuildBattleDefenseReadyInfo { stageIndex = s }).ToList();
+				ready.defenseReadyInfos = Enumerable.Range(0, WarTerritories * WarCastlesPerTerritory).Select(c => new GuildBattleDefenseReadyInfo
+				{
+					stageIndex = (short)c, stageSlot = (short)Territory(c), isVision = true, isLock = CastleLocked(guild, (short)c)
+				}).ToList();
 				return m_proxy.CG_RequestGuildBattleReadyInfoOK(remote, m_reply, ready);
 			}
 		}
@@ -806,40 +870,60 @@ namespace GameServer
 			}
 		}
 
+		/// <summary>A locked castle opens for its territory size's DB_guild_battle_contents_cost price in guild money.</summary>
 		bool CG_RequestGuildBattleOpenSlot(HostID remote, RmiContext rmiContext, Guid guildUUID, short stageIndex)
 		{
 			Account account = Own(remote);
 			lock (m_guilds)
 			{
 				Guild guild = OwnGuild(account, guildUUID);
-				if (guild == null || !IsManager(account) || guild.openSlots.Contains(stageIndex))
+				if (guild == null || !IsManager(account) || stageIndex < 0 || stageIndex >= WarTerritories * WarCastlesPerTerritory || !CastleLocked(guild, stageIndex))
 					return m_proxy.CG_RequestGuildBattleOpenSlotCancel(remote, m_reply, NotAllowed);
+				int price = Tables.Int("DB_guild_battle_contents_cost", WarContentsExtand3 + WarCastlesPerTerritory - 3, 1);
+				if (guild.info.guildMoney < price)
+					return m_proxy.CG_RequestGuildBattleOpenSlotCancel(remote, m_reply, PacketError.DoNotEnoughtGuildAssets);
+				guild.info.guildMoney -= price;
 				guild.openSlots.Add(stageIndex);
-				return m_proxy.CG_RequestGuildBattleOpenSlotOK(remote, m_reply, stageIndex, 0, guild.info.guildMoney);
+				return m_proxy.CG_RequestGuildBattleOpenSlotOK(remote, m_reply, stageIndex, price, guild.info.guildMoney);
 			}
 		}
 
-		/// <summary>A member's defence team is its Guild_Defensive team.</summary>
+		/// <summary>A member's defence team: its Guild_Defensive team's units.</summary>
+		static List<GameUnitInfo> DefenceUnits(Account member, out Guid leader)
+		{
+			GameTeamInfoData team = member.teams.FirstOrDefault(t => t.teamType == GameTeamDBType.Guild_Defensive);
+			leader = team.leaderUnit;
+			List<Guid> uuids = team.teamUnitList ?? new List<Guid>();
+			return member.units.Where(u => uuids.Contains(u.uuid)).ToList();
+		}
+
+		static int TeamPower(List<GameUnitInfo> units)
+		{
+			return units.Sum(u => Tables.Int("DB_soul_evolution", u.referenceIndex + (int)u.unitRating, 2) + Tables.Int("DB_soul_evolution", u.referenceIndex + (int)u.unitRating, 5) / 10);
+		}
+
 		bool CG_RequestGuildBattleMemberUnitInfo(HostID remote, RmiContext rmiContext, Guid guildUUID, Guid memberUUID)
 		{
 			lock (m_guilds)
 			{
-				Guild guild = OwnGuild(Own(remote), guildUUID);
+				Guild own;
+				Guild guild = WarGuild(Own(remote), guildUUID, out own);
 				Account member = guild == null ? null : Members(guild).FirstOrDefault(m => m.uuid == memberUUID);
 				if (member == null)
 					return m_proxy.CG_RequestGuildBattleMemberUnitInfoCancel(remote, m_reply, NotFound);
 				GuildBattleMemberDefenceTeamInfo team = new GuildBattleMemberDefenceTeamInfo();
 				team.memberUUID = memberUUID;
-				team.unitTeamInfos = new List<GuildBattleMemberDefenceTeamData>();
-				foreach (GameTeamInfoData data in member.teams.Where(t => t.teamType == GameTeamDBType.Guild_Defensive))
-					foreach (Guid unitUUID in data.teamUnitList ?? new List<Guid>())
-						foreach (GameUnitInfo unit in member.units.Where(u => u.uuid == unitUUID))
-							team.unitTeamInfos.Add(new GuildBattleMemberDefenceTeamData { isLeader = unitUUID == data.leaderUnit, unitRefIndex = unit.referenceIndex,
-								unitExp = unit.unitExp, unitRating = unit.unitRating, unitPromotion = unit.unitPromotion, unitHealthPercent = 100 });
+				Guid leader;
+				team.unitTeamInfos = DefenceUnits(member, out leader).Select(unit => new GuildBattleMemberDefenceTeamData
+				{
+					isLeader = unit.uuid == leader, unitRefIndex = unit.referenceIndex, unitExp = unit.unitExp, unitRating = unit.unitRating,
+					unitPromotion = unit.unitPromotion, unitHealthPercent = 100
+				}).ToList();
 				return m_proxy.CG_RequestGuildBattleMemberUnitInfoOK(remote, m_reply, memberUUID, team);
 			}
 		}
 
+		/// <summary>The guild joins with its castles' defenders and is matched with another guild that waits.</summary>
 		bool CG_RequestGuildBattleJoin(HostID remote, RmiContext rmiContext, Guid guildUUID, List<GuildBattleDefenseUserData> defenseUsers)
 		{
 			Account account = Own(remote);
@@ -848,11 +932,210 @@ namespace GameServer
 				Guild guild = OwnGuild(account, guildUUID);
 				if (guild == null || !IsManager(account) || guild.battleStatus == GuildBattleMatchStatus.Join || guild.battleStatus == GuildBattleMatchStatus.Battle)
 					return m_proxy.CG_RequestGuildBattleJoinCancel(remote, m_reply, NotAllowed);
-				if (defenseUsers.Count == 0 || defenseUsers.Any(d => !Members(guild).Any(m => m.uuid == d.userUUID)))
+				if (defenseUsers.Count == 0 || defenseUsers.Any(d => !Members(guild).Any(m => m.uuid == d.userUUID) || CastleLocked(guild, d.stageIndex)))
 					return m_proxy.CG_RequestGuildBattleJoinCancel(remote, m_reply, PacketError.GuildNotEnough_GuildMember);
-				guild.battleStatus = GuildBattleMatchStatus.Join;
+				JoinWar(guild, defenseUsers);
 				return m_proxy.CG_RequestGuildBattleJoinOK(remote, m_reply, guild.battleStatus, BattleLobby(guild));
 			}
+		}
+
+		/// <summary>Puts the guild's defenders in their castles and matches it with the first other guild waiting; tests and seeded guilds join here.</summary>
+		public void JoinWar(Guid guildUUID, List<GuildBattleDefenseUserData> defenseUsers)
+		{
+			lock (m_guilds) JoinWar(m_guilds[guildUUID], defenseUsers);
+		}
+
+		void JoinWar(Guild guild, List<GuildBattleDefenseUserData> defenseUsers)
+		{
+			guild.war = new GuildWar();
+			foreach (GuildBattleDefenseUserData defender in defenseUsers)
+				guild.war.defenders[defender.stageIndex] = defender.userUUID;
+			foreach (Account member in Members(guild))
+				{ member.guildBattleAttacks = 0; member.guildBattleCastles = 0; }
+			guild.battleStatus = GuildBattleMatchStatus.Join;
+			Guild enemy = m_guilds.Values.FirstOrDefault(g => g != guild && g.battleStatus == GuildBattleMatchStatus.Join);
+			if (enemy == null)
+				return;
+			guild.war.enemy = enemy.info.guildUUID;
+			enemy.war.enemy = guild.info.guildUUID;
+			guild.battleStatus = enemy.battleStatus = GuildBattleMatchStatus.Battle;
+		}
+
+		/// <summary>The castles of view's map as a guild at war with it sees them.</summary>
+		List<GuildBattleDefenseStageInfo> Castles(Guild view)
+		{
+			List<GuildBattleDefenseStageInfo> castles = new List<GuildBattleDefenseStageInfo>();
+			for (short c = 0; c < WarTerritories * WarCastlesPerTerritory; ++c)
+			{
+				GuildBattleDefenseStageInfo castle = new GuildBattleDefenseStageInfo();
+				castle.guildStage_Index = c;
+				castle.guildStage_Slot = (short)Territory(c);
+				castle.isLock = CastleLocked(view, c);
+				castle.point = (short)(Territory(c) + 1);
+				castle.vision = true;
+				castle.defenceUserName = castle.attack_Nickname = "";
+				Guid uuid;
+				Account defender = view.war != null && view.war.defenders.TryGetValue(c, out uuid) ? Other(uuid) : null;
+				if (defender != null)
+				{
+					Guid leader;
+					castle.defenceUserUUID = defender.uuid;
+					castle.defenceUserName = defender.nickname;
+					castle.DefenceExp = defender.exp;
+					castle.DefenceTeamPower = TeamPower(DefenceUnits(defender, out leader));
+				}
+				castle.clear_status = view.war != null && view.war.lost.Contains(c);
+				castle.attack_Condition = (short)(view.war != null && view.war.attacked.Contains(Territory(c)) ? 1 : 0);
+				castles.Add(castle);
+			}
+			return castles;
+		}
+
+		bool CG_RequestGuildBattleDefenseInfo(HostID remote, RmiContext rmiContext, Guid myGuildUUID, Guid viewGuilddUUID)
+		{
+			lock (m_guilds)
+			{
+				Guild own;
+				Guild view = WarGuild(Own(remote), viewGuilddUUID, out own);
+				if (view == null || own.info.guildUUID != myGuildUUID || own.war == null)
+					return m_proxy.CG_RequestGuildBattleDefenseInfoCancel(remote, m_reply, PacketError.NotExistGuildWarInfo);
+				GuildBattleDefenseInfo info = new GuildBattleDefenseInfo();
+				info.guildUUID = view.info.guildUUID;
+				info.defenseInfos = Castles(view);
+				Guild enemy;
+				info.bulletinData.myGuildPoint = own.war.points;
+				info.bulletinData.targetGuildPoint = m_guilds.TryGetValue(own.war.enemy, out enemy) && enemy.war != null ? enemy.war.points : 0;
+				info.bulletinData.remainTime = SeasonSecondsLeft();
+				return m_proxy.CG_RequestGuildBattleDefenseInfoOK(remote, m_reply, info);
+			}
+		}
+
+		bool CG_RequestGuildBattleDefenseRoughInfo(HostID remote, RmiContext rmiContext, Guid viewGuilddUUID)
+		{
+			lock (m_guilds)
+			{
+				Guild own;
+				Guild view = WarGuild(Own(remote), viewGuilddUUID, out own);
+				if (view == null || view.war == null)
+					return m_proxy.CG_RequestGuildBattleDefenseRoughInfoCancel(remote, m_reply, PacketError.NotExistGuildWarInfo);
+				GuildBattleRoughStatusInfo rough = new GuildBattleRoughStatusInfo();
+				foreach (GuildBattleDefenseStageInfo castle in Castles(view))
+				{
+					if (castle.clear_status) rough.clear_status |= (short)(1 << castle.guildStage_Index);
+					if (castle.attack_Condition > 0) rough.attack_status |= (short)(1 << castle.guildStage_Index);
+				}
+				return m_proxy.CG_RequestGuildBattleDefenseRoughInfoOK(remote, m_reply, rough);
+			}
+		}
+
+		/// <summary>An attack on a territory of the enemy fights every defender of its castles not yet taken; a member attacks twice a war.</summary>
+		bool CG_RequestGuildBattleMatchStart(HostID remote, RmiContext rmiContext, Guid guildUUID, Guid oppGuildUUID, short oppStageSlot, int attackTeamPower)
+		{
+			Account account = Own(remote);
+			lock (m_guilds)
+			{
+				Guild own;
+				Guild enemy = WarGuild(account, oppGuildUUID, out own);
+				if (enemy == null || enemy == own || own.info.guildUUID != guildUUID || own.battleStatus != GuildBattleMatchStatus.Battle)
+					return m_proxy.CG_RequestGuildBattleMatchStartCancel(remote, m_reply, PacketError.NotExistGuildWarInfo);
+				List<short> castles = Enumerable.Range(oppStageSlot * WarCastlesPerTerritory, WarCastlesPerTerritory).Select(c => (short)c)
+					.Where(c => enemy.war.defenders.ContainsKey(c) && !enemy.war.lost.Contains(c)).ToList();
+				if (account.guildBattleAttacks >= WarAttacks || castles.Count == 0 || enemy.war.attacked.Contains(oppStageSlot))
+					return m_proxy.CG_RequestGuildBattleMatchStartCancel(remote, m_reply, NotAllowed);
+				account.guildBattleAttacks++;
+				enemy.war.attacked.Add(oppStageSlot);
+				BeginBattle(account, "guildwar", oppStageSlot, 0, BattleStageLevel.None, enemy.info.guildUUID);
+				List<GuildBattleOpponentInfo> teams = castles.Select(c =>
+				{
+					Guid leader;
+					List<GameUnitInfo> units = DefenceUnits(Other(enemy.war.defenders[c]), out leader);
+					return new GuildBattleOpponentInfo
+					{
+						index = c, slot = oppStageSlot, unit_1_HealthPercent = 100, unit_2_HealthPercent = 100, unit_3_HealthPercent = 100, unit_4_HealthPercent = 100,
+						LeaderUnitUUID = leader, gameUnitInfoList = units, currentHeroSlotStatus = new List<bool>()
+					};
+				}).ToList();
+				return m_proxy.CG_RequestGuildBattleMatchStartOK(remote, m_reply, teams);
+			}
+		}
+
+		/// <summary>A won attack takes the territory's castles: their points go to the guild and the castles to the attacker's contribution.</summary>
+		bool CG_RequestGuildBattleMatchClear(HostID remote, RmiContext rmiContext, bool youWin, Guid guildUUID, short stageIndex, short unit1_alive, short unit2_alive, short unit3_alive, short unit4_alive)
+		{
+			Account account = Own(remote);
+			lock (m_guilds)
+			{
+				Guild own = account == null ? null : GuildOf(account);
+				Guild enemy = null;
+				if (own == null || own.info.guildUUID != guildUUID || account.battle != "guildwar" || account.battleArea != stageIndex
+					|| !m_guilds.TryGetValue(account.battleOpponent, out enemy) || enemy.war == null)
+					return m_proxy.CG_RequestGuildBattleMatchClearCancel(remote, m_reply, PacketError.CannotBattleAlreadyEnd);
+				EndBattle(account, "guildwar");
+				enemy.war.attacked.Remove(stageIndex);
+				short point = 0;
+				if (youWin)
+				{
+					foreach (short castle in Enumerable.Range(stageIndex * WarCastlesPerTerritory, WarCastlesPerTerritory).Select(c => (short)c)
+						.Where(c => enemy.war.defenders.ContainsKey(c) && enemy.war.lost.Add(c)).ToList())
+					{
+						point += (short)(Territory(castle) + 1);
+						account.guildBattleCastles++;
+					}
+					own.war.points += point;
+				}
+				return m_proxy.CG_RequestGuildBattleMatchClearOK(remote, m_reply, point);
+			}
+		}
+
+		/// <summary>
+		/// The war ends with the season: the guild with more points wins; each guild gets its score's DB_reward_guild_battle_victory
+		/// guild money and battle points, each member the DB_reward_guild_battle_contribution gold of the castles it took.
+		/// </summary>
+		void EndWars()
+		{
+			lock (m_guilds)
+			{
+				foreach (Guild guild in m_guilds.Values.Where(g => g.battleStatus == GuildBattleMatchStatus.Battle).ToList())
+				{
+					Guild enemy = m_guilds[guild.war.enemy];
+					int mine = guild.war.points, theirs = enemy.war.points;
+					guild.battleStatus = mine > theirs ? GuildBattleMatchStatus.Win : mine < theirs ? GuildBattleMatchStatus.Lose : GuildBattleMatchStatus.Draw;
+					if (guild.battleStatus == GuildBattleMatchStatus.Win) guild.wins++; else if (guild.battleStatus == GuildBattleMatchStatus.Lose) guild.losses++; else guild.draws++;
+					string[] victory = Tables.Rows("DB_reward_guild_battle_victory").Values.FirstOrDefault(r => mine >= Tables.Int(r, 0) && mine <= Tables.Int(r, 1));
+					int money = Tables.Int(victory, 2);
+					guild.info.guildMoney += money;
+					guild.battlePoint += mine;
+					foreach (Account member in Members(guild))
+					{
+						member.gold += Tables.Int("DB_reward_guild_battle_contribution", member.guildBattleCastles, 0);
+						member.guildBattleAttacks = 0;
+					}
+					guild.history.Insert(0, new GuildBattleHistoryInfo
+					{
+						guildBattleHistorySeq = guild.history.Count + 1, rewardBattlePoint = mine, rewardGuildMoney = money,
+						myGuildData = History(guild, enemy), targetGuildData = History(enemy, guild)
+					});
+				}
+				foreach (Guild guild in m_guilds.Values.Where(g => g.battleStatus >= GuildBattleMatchStatus.Win))
+					guild.war = null;
+			}
+		}
+
+		GuildBattleHistoryData History(Guild guild, Guild enemy)
+		{
+			GuildBattleHistoryData data = new GuildBattleHistoryData();
+			data.guildUUID = guild.info.guildUUID;
+			data.guildName = guild.info.guildName;
+			data.guildExp = guild.info.exp;
+			data.guildMemberCount = Members(guild).Count;
+			data.guildMemberMaxCount = GuildMaxMembers;
+			data.guildEmblem = guild.info.emblemIdx;
+			data.guildBattleStatus = guild.battleStatus;
+			data.guildGetBattlePoint = guild.war.points;
+			data.guildGetStageCount = enemy.war.lost.Count;
+			data.guildMaxStageCount = enemy.war.defenders.Count;
+			data.guildAttackUserCount = Members(guild).Count(m => m.guildBattleCastles > 0);
+			return data;
 		}
 
 		bool CG_RequestGuildBattleContribute(HostID remote, RmiContext rmiContext, Guid guildUUID)
@@ -864,7 +1147,7 @@ namespace GameServer
 					return m_proxy.CG_RequestGuildBattleContributeCancel(remote, m_reply, PacketError.NotExistGuildWarInfo);
 				return m_proxy.CG_RequestGuildBattleContributeOK(remote, m_reply, guildUUID, Members(guild).Select(m => new GuildBattleMemberContributeData
 				{
-					userName = m.nickname, userGrade = m.guildGrade, userExp = m.exp
+					userName = m.nickname, userGrade = m.guildGrade, userExp = m.exp, battleContriPoint = m.guildBattleCastles, battleCurrentContirPoint = m.guildBattleCastles
 				}).ToList());
 			}
 		}

@@ -1,5 +1,6 @@
 // Stand-in for the Unity project's screen prefabs of the arena, the PvP league and its defence towers, the guild and
 // guild war, friends, mercenaries and friend visits (jobs J13, J24-J31, J50-J52), and the popups and rows they load.
+using System;
 using System.Linq;
 using UnityEngine;
 
@@ -87,6 +88,68 @@ namespace UnityPlayer
 			Screen("GuildMark", Panel<PageGuildMark>("GuildMark"));
 			Screen("GuildDonation", Panel<PageGuildDonation>("GuildDonation"));
 
+			// the guild war: its lobby, the defenders' setting on the map, the buffs, the war map, contribution, fight log,
+			// ranking and rewards
+			Screen("Guildwars_Lobby", Panel<PageGuildWarLobby>("Guildwars_Lobby"));
+			Screen("Guildwars_MemberSetting", Panel<PageGuildWarMemberSetting>("Guildwars_MemberSetting", page =>
+			{
+				page.m_attackBuffGridManager = Grid<ItemGuildWarBuff>(page.gameObject, "AttackBuffs");
+				page.m_defenceBuffGridManager = Grid<ItemGuildWarBuff>(page.gameObject, "DefenceBuffs");
+				Grid<ItemGuildWarMember>(page.m_memberGridPanel, "Grid");
+				page.m_unitList = Slots<ItemUnitPortrait>(page.m_memberDetailInfoView, "Unit", 4);
+			}));
+			EngineHost.RegisterPrefab("ui/prefabs/Lobby/Renderer/Guild/GuildWarSetting_Map1", root => WarMap<ItemGuildWarSettingMap, ItemGuildWarSettingTerritory>(root,
+				(map, n) => map.m_territoryCount = n, (territory, start, n) => { territory.m_startIndex = start; territory.m_castleCount = n; }, castle =>
+				{
+					castle.AddComponent<UIButton>();
+					GameObject user = Child(castle, "Castle_UserInfo");
+					Add<UILabel>(Add<UITexture>(user, "Texture_User").gameObject, "Label_Lv");
+					Add<UILabel>(user, "Label_Id");
+					Child(castle, "Sprite_Arrow");
+					Add<UILabel>(Child(castle, "Castle_Lock"), "Label_Price");
+					castle.AddComponent<ItemGuildWarSettingCastle>();
+				}));
+			Screen("Guildwars_BuffBuy", Panel<PageGuildWarBuyBuff>("Guildwars_BuffBuy", page => Grid<ItemGuildWarBuyBuff>(page.m_buffGridPanel, "Grid")));
+			Screen("Guildwars_Territory", Panel<PageGuildWarBattleMap>("Guildwars_Territory", page =>
+			{
+				page.m_myGuildAttackBuffGrid = Grid<ItemGuildWarBuff>(page.gameObject, "MyAttackBuffs");
+				page.m_myGuildDefenceBuffGrid = Grid<ItemGuildWarBuff>(page.gameObject, "MyDefenceBuffs");
+				page.m_enemyGuildAttackBuffGrid = Grid<ItemGuildWarBuff>(page.gameObject, "EnemyAttackBuffs");
+				page.m_enemyGuildDefenceBuffGrid = Grid<ItemGuildWarBuff>(page.gameObject, "EnemyDefenceBuffs");
+				page.m_unitList = Slots<ItemUnitPortrait>(page.m_castleDetailInfoView, "Unit", 4);
+			}));
+			EngineHost.RegisterPrefab("ui/prefabs/Lobby/Renderer/Guild/GuildWar_Map1", root => WarMap<ItemGuildWarBattleMap, ItemGuildWarBattleTerritory>(root,
+				(map, n) => map.m_territoryCount = n, (territory, start, n) => { territory.m_startIndex = start; territory.m_castleCount = n; }, castle =>
+				{
+					GameObject user = Child(castle, "Castle_UserInfo");
+					user.AddComponent<UISprite>();
+					user.AddComponent<UIButton>();
+					Child(user, "Combat_Effect");
+					Child(user, "AttackAbleMark");
+					GameObject face = Add<UITexture>(user, "Texture_User").gameObject;
+					Add<UILabel>(face, "Label_Lv");
+					Add<UILabel>(face, "Label_NickName");
+					foreach (string state in new[] { "Castle_Lock", "Castle_Hiden", "Castle_Destroy" })
+						Child(castle, state);
+					castle.AddComponent<ItemGuildWarBattleCastle>();
+				}));
+			Screen("Guildwars_Contribution", Panel<PageGuildWarContribution>("Guildwars_Contribution", page => Grid<ItemGuildWarContribution>(page.m_gridPanel, "Grid")));
+			Screen("Guildwars_FightLog", Panel<PageGuildWarFightLog>("Guildwars_FightLog", page => Grid<ItemGuildWarFightLog>(page.m_gridPanel, "Grid")));
+			Screen("Guildwars_Ranking", Panel<PageGuildWarRank>("Guildwars_Ranking", page => Grid<ItemGuildWarRank>(page.m_gridPanel, "Grid")));
+			Screen("Guildwars_Reward", Panel<PageGuildWarReward>("Guildwars_Reward", page =>
+			{
+				Grid<ItemGuildWarPersonalReward>(page.m_personalRewardGridPanel, "Grid", null, row =>
+				{
+					row.m_contribute = Slots<UILabel>(row.gameObject, "Contribute", 5);
+					row.m_reward = Slots<UILabel>(row.gameObject, "Reward", 5);
+				});
+				Grid<ItemGuildWarWinReward>(page.m_winRewardGridPanel, "Grid", null, row =>
+				{
+					row.m_scoreRange = Slots<UILabel>(row.gameObject, "Score", 4);
+					row.m_rewardMoney = Slots<UILabel>(row.gameObject, "Money", 4);
+				});
+			}));
+
 			// friends: the Facebook, game, recommend and mercenary tabs (in FRIEND_MENU's order), each list's rows; the
 			// friendship point summary, the mercenary choice and its confirmation, a friend's units and the friendly battle
 			Screen("FriendSystem", Panel<PageFriend>("FriendSystem", page =>
@@ -102,6 +165,24 @@ namespace UnityPlayer
 			Screen("MercenarySelectPopup", Panel<PageRegistMercenaryPopup>("MercenarySelectPopup", page => page.m_gridMgrUnit = Grid<ItemRegistMercenary>(page.gameObject, "Units")));
 			Screen("MercenaryRegistrationPopup", Panel<PageRegistConfirmMercenaryPopup>("MercenaryRegistration"), Panel<PageSettlementCostsMercenaryPopup>("MercenarySettlementCosts"));
 			Screen("FriendlyBattle", Panel<PageFriendBattle>("FriendlyBattle", page => page.m_unitList = Slots<ItemUnitPortrait>(page.gameObject, "Unit", 5)));
+		}
+
+		/// <summary>
+		/// A guild war map: its Texture_Map with two territories of three castles each (the game-server stand-in's map), each
+		/// territory carrying TTerritory and its castles laid out by castle.
+		/// </summary>
+		static void WarMap<TMap, TTerritory>(GameObject root, Action<TMap, int> map, Action<TTerritory, int, int> territory, Action<GameObject> castle)
+			where TMap : Component where TTerritory : Component
+		{
+			GameObject texture = Child(root, "Texture_Map");
+			for (int t = 0; t < 2; ++t)
+			{
+				GameObject area = Child(texture, "Territory_" + (t + 1));
+				for (int c = 0; c < 3; ++c)
+					castle(Child(area, "Castle_" + (c + 1)));
+				territory(area.AddComponent<TTerritory>(), t * 3, 3);
+			}
+			map(root.AddComponent<TMap>(), 2);
 		}
 
 		/// <summary>n children of parent named name0..n-1, each carrying T (a page's fixed slots).</summary>
