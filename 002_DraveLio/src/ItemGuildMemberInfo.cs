@@ -62,11 +62,10 @@ public class ItemGuildMemberInfo : MonoBehaviour
 		if (App.Instance.m_ownGuildMemberInfo.userUUID == m_memberUUID)
 			return;
 
-		// The member menu opens only for a user in a guild whose grade is neither MASTER nor
-		// VICEMASTER.
+		// The member menu opens for a user in a guild on any row but the master's; what the menu
+		// offers depends on the user's own grade (GuildMemberListView.OnClickMember).
 		if (App.Instance.m_ownGuildMemberInfo.guildUUID != System.Guid.Empty &&
-			App.Instance.m_ownGuildMemberInfo.userGrade != GuildMemberGrade.Master &&
-			App.Instance.m_ownGuildMemberInfo.userGrade != GuildMemberGrade.SubMaster)
+			m_memberGrade != GuildMemberGrade.Master)
 		{
 			PageGuild.Instance.m_guildMemberList.OnClickMember(m_memberUUID, m_memberGrade, m_memberNickName);
 		}

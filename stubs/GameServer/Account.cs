@@ -266,6 +266,8 @@ namespace GameServer
 		// social (guild war): the attacks made and the castles taken in the running war
 		public short guildBattleAttacks;
 		public int guildBattleCastles;
+		/// <summary>A seeded other user (DRAVELIO_OTHER_USERS): the users it has asked to be friends.</summary>
+		public HashSet<Guid> befriendAsked;
 		public long openContentValue;
 		public sbyte soulListTutorialSeq;
 	}

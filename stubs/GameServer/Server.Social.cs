@@ -49,6 +49,9 @@ namespace GameServer
 		partial void InitSocial()
 		{
 			InitSeason();
+			int others;
+			int.TryParse(Environment.GetEnvironmentVariable("DRAVELIO_OTHER_USERS"), out others);
+			SeedOtherUsers(others);
 			m_stub.CG_RequestGuildOwnUserInfo = CG_RequestGuildOwnUserInfo_Social;
 			m_stub.CG_RequestGuildInfo = (remote, ctx, uuid) => GuildInfoReply(remote, uuid, false);
 			m_stub.CG_RequestGuildPreview = (remote, ctx, uuid) => GuildInfoReply(remote, uuid, true);
@@ -181,6 +184,43 @@ namespace GameServer
 			foreach (KeyValuePair<HostID, Account> session in sessions)
 				m_proxy.GC_NotifyLeagueReward(session.Key, m_reply);
 			EndWars();
+		}
+		#endregion
+
+		#region Other users for the player
+		/// <summary>
+		/// DRAVELIO_OTHER_USERS=n: n other users User1..Usern for the player to meet: each at level 15 with two units (one
+		/// registered as its mercenary, one defending its guild), in the Bronze league with ranking points and an arena rank,
+		/// asking every user who looks at friend requests to be friends; User1 masters the guild Guild1 (free to join) with
+		/// User2, and User3 masters Guild2 with User4, which waits for a guild war with them defending its first castles.
+		/// </summary>
+		void SeedOtherUsers(int count)
+		{
+			List<Account> users = new List<Account>();
+			for (int i = 1; i <= count; ++i)
+			{
+				Account user = CreateAccount(Guid.NewGuid());
+				user.nickname = "User" + i;
+				user.exp = Tables.Int("DB_exp", 14, 1);
+				user.units.Add(NewUnit(6210, 1, 1, 650));
+				user.units.Add(NewUnit(i % 2 == 0 ? 1130 : 2130, 1, 1, 650));
+				user.mercenaryUUID = user.units[0].uuid;
+				user.teams.Add(new GameTeamInfoData { teamType = GameTeamDBType.Guild_Defensive, leaderUnit = user.units[1].uuid, teamUnitList = new List<Guid> { user.units[1].uuid } });
+				user.league = LeagueType.Bronze;
+				user.rankingPoint = 20 * i;
+				user.arenaRank = i;
+				user.befriendAsked = new HashSet<Guid>();
+				users.Add(user);
+			}
+			for (int g = 0; g + 1 < users.Count && g < 4; g += 2)
+			{
+				Guid guild = CreateGuild(users[g], new GuildSetupInfo { guildName = "Guild" + (g / 2 + 1), description = "", noticeMessage = "" });
+				users[g + 1].guildUUID = guild;
+				users[g + 1].guildGrade = GuildMemberGrade.NormalMember;
+				if (g == 2)
+					JoinWar(guild, new List<GuildBattleDefenseUserData> { new GuildBattleDefenseUserData { stageIndex = 0, userUUID = users[2].uuid },
+						new GuildBattleDefenseUserData { stageIndex = 1, userUUID = users[3].uuid } });
+			}
 		}
 		#endregion
 
@@ -1299,6 +1339,9 @@ namespace GameServer
 				return m_proxy.CG_RequestFriendRecommendListCancel(remote, m_reply, NotLoggedIn);
 			List<Account> others;
 			lock (m_accounts) others = m_accounts.Values.ToList();
+			// the seeded users ask once to be friends
+			foreach (Account asker in others.Where(o => o.befriendAsked != null && o.befriendAsked.Add(account.uuid) && FriendIndex(account, o.uuid) < 0 && !account.friendApplicants.Contains(o.uuid)))
+				account.friendApplicants.Add(asker.uuid);
 			List<FriendInfo> requested = requestFriend ? account.friendApplicants.Select(Other).Where(o => o != null).Select(o => FriendOf(o, account)).ToList() : new List<FriendInfo>();
 			List<FriendInfo> recommended = others.Where(o => o != account && o.nickname.Length > 0 && FriendIndex(account, o.uuid) < 0
 				&& !account.friendApplicants.Contains(o.uuid) && !o.friendApplicants.Contains(account.uuid)).Take(10).Select(o => FriendOf(o, account)).ToList();

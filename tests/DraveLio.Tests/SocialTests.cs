@@ -1,9 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Guilds, friends, mercenaries, lobby visits and the restaurant against the game-server stand-in (J13, J27-J31, J46, J50-J52).
+// The arena, the PvP league and its towers, guilds, guild chat and guild war, friends, mercenaries, friend visits and
+// Facebook (J13, J24-J31, J50-J52), each started from its lobby button, and the restaurant (J46), against the game-server
+// stand-in with other users it holds.
 [Collection("Engine")]
 public class SocialTests
 {
@@ -11,19 +14,6 @@ public class SocialTests
 
 	// The lobby scene's camera, which popups and the panel manager hang under.
 	static void Camera() { Add<UnityEngine.Camera>("Main Camera").tag = "MainCamera"; }
-
-	// Bob, another player of the same server, is already the user's friend on both sides.
-	static GameServer.Account Befriend(GameServer.Server server, GameServer.Account me)
-	{
-		if (PrivateDBManager.Instance == null) Add<PrivateDBManager>();
-		GameServer.Account bob = server.CreateAccount(Guid.NewGuid());
-		bob.nickname = "Bob";
-		me.friends.Add(new FriendInfo { friendUUID = bob.uuid, friendNickname = "Bob", friendFenretoID = "" });
-		bob.friends.Add(new FriendInfo { friendUUID = me.uuid, friendNickname = me.nickname, friendFenretoID = "" });
-		App.Instance.m_friendSystem.RequestGameFriendList();
-		Harness.Settle();
-		return bob;
-	}
 
 	// A grid whose rows are copies of a prefab carrying TItem, under the view's grid panel.
 	static GridManager Grid<TItem>(GameObject panel) where TItem : Component
@@ -35,236 +25,532 @@ public class SocialTests
 		return grid;
 	}
 
-	// The guild screen with its sub views, as the Guild prefab wires them.
-	static PageGuild GuildPage()
-	{
-		Camera();
-		var page = Add<PageGuild>();
-		page.m_searchGuild = Add<GuildSearchView>();
-		page.m_createAndChangeGuild = Add<GuildCreateAndChangeView>();
-		page.m_createAndChangeGuild.m_guildDescription.gameObject.AddComponent<UILabel>();
-		page.m_createAndChangeGuild.m_guildNotice.gameObject.AddComponent<UILabel>();
-		page.m_guildInfo = Add<GuildInfoView>();
-		page.m_guildMemberList = Add<GuildMemberListView>();
-		page.m_guildJoinRequestListView = Add<GuildJoinRequestListView>();
-		return page;
-	}
-
-	static Guid MakeGuild(GameServer.Server server, GameServer.Account master, GuildJoiningApprovalType approval = GuildJoiningApprovalType.Free)
-	{
-		return server.CreateGuild(master, new GuildSetupInfo { guildName = "Knights", description = "", noticeMessage = "", joiningApprovalType = approval });
-	}
-
 	static void Done()
 	{
 		Assert.Empty(EngineHost.Exceptions);
 		PacketManager.Instance.DisConnect(true);
 	}
 
-	[Fact]
-	public void SendingAFriendshipPointEarnsOneAndLetsTheFriendReceiveTwo()
+	// the user at level 15 (arena, league and guild are open) with one guardian, in the lobby after a log-in
+	static GameServer.Server EnterLobby(Action<GameServer.Account> setup = null)
 	{
-		GameServer.Account me = null;
-		using var server = Harness.LogIn(a => { me = a; a.nickname = "Me"; });
-		GameServer.Account bob = Befriend(server, me);
-		GameFriendData friend = App.Instance.m_friendSystem.GameFriends[bob.uuid.ToString()];
-
-		var item = Add<ItemFriend>();
-		item.Set(0, friend);
-		item.OnClickSendFriendshipPoint();
-		Harness.Settle();
-
-		Assert.Equal(1, App.Instance.m_userData.FriendshipPoint);
-		Assert.Equal(1, me.friendPoint);
-		Assert.True(friend.FriendshipPointResend > DateTime.UtcNow.AddHours(23));
-		Assert.True(bob.friends[0].friendReceived);
-		Done();
+		return StagesTests.EnterLobby(a =>
+		{
+			a.exp = 10500;
+			if (setup != null) setup(a);
+		});
 	}
 
-	[Fact]
-	public void ASecondPointTheSameDayIsRefusedAndLeavesThePointsAlone()
+	static GameServer.Account Me(GameServer.Server server) { return StagesTests.Account(server); }
+
+	// another user the stand-in holds, with one weak unit
+	static GameServer.Account Other(GameServer.Server server, string name, Action<GameServer.Account> setup = null)
 	{
-		GameServer.Account me = null;
-		using var server = Harness.LogIn(a => { me = a; a.nickname = "Me"; });
-		GameServer.Account bob = Befriend(server, me);
-		me.friendPointSent[bob.uuid] = DateTime.UtcNow;
-
-		App.Instance.m_friendSystem.RequestSendFriendshipPoint(bob.uuid, "Bob", 0);
-		Harness.Settle();
-
-		Assert.Equal(0, me.friendPoint);
-		Assert.Equal(0, App.Instance.m_userData.FriendshipPoint);
-		Assert.False(App.Instance.m_friendSystem.RequestStatusWait);
-		Assert.False(bob.friends[0].friendReceived);
-		Done();
+		GameServer.Account other = server.CreateAccount(Guid.NewGuid());
+		other.nickname = name;
+		other.exp = 10500;
+		other.units.Add(StagesTests.Unit(5010));
+		if (setup != null) setup(other);
+		return other;
 	}
 
-	[Fact]
-	public void VisitingAFriendsLobbyShowsTheirLobby()
+	// the account's first unit defends its guild in wars
+	static void Defends(GameServer.Account account)
 	{
-		GameServer.Account me = null;
-		using var server = Harness.LogIn(a => { me = a; a.nickname = "Me"; });
-		GameServer.Account bob = Befriend(server, me);
-		bob.exp = 1234;
-		Camera();
-		Add<AutoShowScreen>();
-		Add<sgs_PanelManager>();
-
-		var item = Add<ItemFriend>();
-		item.Set(0, App.Instance.m_friendSystem.GameFriends[bob.uuid.ToString()]);
-		item.OnClickVisitFriendLobby();
-		Harness.Settle();
-
-		Assert.True(App.Instance.IsVisitFriendLobby);
-		Assert.Equal("Bob", App.Instance.m_friendSystem.VisitFriendLobbyInfo.Nickname);
-		Assert.Equal(1234, App.Instance.m_friendSystem.VisitFriendLobbyInfo.Exp);
-		Done();
+		account.teams.Add(new GameTeamInfoData { teamType = GameTeamDBType.Guild_Defensive, leaderUnit = account.units[0].uuid, teamUnitList = new List<Guid> { account.units[0].uuid } });
 	}
 
-	[Fact]
-	public void CreatingAGuildMakesTheUserItsMasterForItsPrice()
+	static void Befriend(GameServer.Account a, GameServer.Account b)
 	{
-		GameServer.Account me = null;
-		using var server = Harness.LogIn(a => { me = a; a.nickname = "Me"; a.gold = 350000; });
-		App.Instance.m_userData.Gold = 350000;
-		PageGuild page = GuildPage();
+		a.friends.Add(new FriendInfo { friendUUID = b.uuid, friendNickname = b.nickname, friendFenretoID = "" });
+		b.friends.Add(new FriendInfo { friendUUID = a.uuid, friendNickname = a.nickname, friendFenretoID = "" });
+	}
 
-		page.m_createAndChangeGuild.m_guildName.value = "Knights";
-		page.m_createAndChangeGuild.m_guildDescription.value = "Brave";
-		page.m_createAndChangeGuild.m_guildNotice.value = "Hi";
+	// frames until a request sent past the queue (the guild war's) has its answer shown
+	static void Until(Func<bool> shown)
+	{
+		Harness.Pump(shown);
+		StagesTests.Frames();
+	}
+
+	static void Ok()
+	{
+		Util.GetPanelComponent<PageReport>("Report2").OnOK();
+		StagesTests.Frames();
+	}
+
+	static T Row<T>(GridManager grid, Func<T, bool> which = null) where T : Component
+	{
+		return grid.ITEMS.Select(item => item.GetComponent<T>()).First(row => which == null || which(row));
+	}
+
+	// J24: the arena lists the nearest-ranked users; beating a better-ranked one by frames takes its rank and pays its
+	// rank's topaz, and the arena log shows the match
+	[Fact]
+	public void AnArenaWinOverABetterRankedUserTakesItsRank()
+	{
+		using var server = EnterLobby();
+		GameServer.Account ann = Other(server, "Ann", a => a.arenaRank = 1);
+		Other(server, "Bob", a => a.arenaRank = 2);
+		Lobby.Instance.OnClickArena();
+		StagesTests.Frames();
+		PageArena arena = PageArena.Instance;
+		Assert.Equal("3", arena.m_ranking.text);
+		Assert.Equal(new[] { "Ann", "Bob" }, arena.m_arenaEnemy.Where(e => e.gameObject.activeSelf).Select(e => e.m_name.text).OrderBy(n => n));
+
+		arena.m_arenaEnemy.Single(e => e.m_name.text == "Ann").OnClickFight();
+		StagesTests.Frames();
+		StagesTests.StartWithFirstUnit();
+		IngameResult result = StagesTests.Fight(SCENE_STATE.Game_PVP);
+		Assert.True(result.IsCleared);
+		Assert.Equal(1, result.m_clearInfoColosseum.currentRank);
+		Assert.Equal(Tables("DB_reward_arena", 1, 3), result.m_clearInfoColosseum.topaz);
+		Assert.Equal((1, 3), (Me(server).arenaRank, ann.arenaRank));
+		Assert.Equal(Tables("DB_reward_arena", 1, 3), Me(server).topaz);
+
+		StagesTests.BackToLobby(result.OnClickClearGameToStageSelect);
+		PageArena.Instance.OnClickArenaLog();
+		StagesTests.Frames();
+		ItemArenaLog log = Row<ItemArenaLog>(Util.GetPanelComponent<PageArenaLog>("ArenaLog").m_gridPanel.GetComponentInChildren<GridManager>());
+		Assert.Equal("Ann", log.m_userName.text);
+		Assert.True(log.m_win.gameObject.activeSelf);
+		StagesTests.End();
+	}
+
+	static int Tables(string table, int row, int column) { return GameServer.Tables.Int(table, row, column); }
+
+	// J24: the week's end pays each ranked user its DB_reward_arena row and the arena shows last week's rank once; the
+	// play-time reset is refused outside the week's closing minutes
+	[Fact]
+	public void TheArenaWeeksEndPaysTheRanksRewardAndShowsIt()
+	{
+		using var server = EnterLobby(a => { a.arenaRank = 2; a.jewel = 100; });
+		Other(server, "Ann", a => a.arenaRank = 1);
+		server.EndSeason();
+		Lobby.Instance.OnClickArena();
+		StagesTests.Frames();
+		PageArenaResult week = Util.GetPanelComponent<PageArenaResult>("ArenaResult");
+		Assert.True(week.gameObject.activeInHierarchy);
+		Assert.Equal("2", week.m_lastWeekRank.text);
+		Assert.Equal(Tables("DB_reward_arena", 2, 3), Me(server).topaz);
+		Assert.Equal(100 + Tables("DB_reward_arena", 2, 5), Me(server).jewel);
+
+		PageArena.Instance.RequestWaitPlayTimeReset();
+		StagesTests.Frames();
+		Assert.Equal(100 + Tables("DB_reward_arena", 2, 5), Me(server).jewel);
+		StagesTests.End();
+	}
+
+	// J25: the league finds the nearest opponent for gold, a won match by frames moves ranking points, pays the league's
+	// game gold and logs the loss in the defender's history
+	[Fact]
+	public void ALeagueMatchAgainstTheNearestOpponentIsWon()
+	{
+		using var server = EnterLobby(a => { a.league = LeagueType.Bronze; a.rankingPoint = 30; a.gold = 500; a.staminaSword = 2; });
+		GameServer.Account ann = Other(server, "Ann", a => { a.league = LeagueType.Bronze; a.rankingPoint = 40; });
+		Other(server, "Bob", a => { a.league = LeagueType.Bronze; a.rankingPoint = 90; });
+		Lobby.Instance.OnClickPvp();
+		StagesTests.Frames();
+		Assert.Equal("30", PagePvp.Instance.m_pvpScore.text);
+		PagePvp.Instance.FindRandomUser();
+		StagesTests.Frames();
+		PagePvpPlayerInfo opponent = Util.GetPanelComponent<PagePvpPlayerInfo>("PVPPlayerInfo");
+		Assert.Equal("Ann", opponent.m_userName.text);
+		Assert.Equal(300L, App.Instance.m_userData.Gold);
+
+		opponent.StartPvp();
+		StagesTests.Frames();
+		StagesTests.StartWithFirstUnit();
+		Assert.True(StagesTests.Fight(SCENE_STATE.Game_PVP).IsCleared);
+		Assert.Equal((40, 30), (Me(server).rankingPoint, ann.rankingPoint));
+		Assert.Equal(300 + Tables("DB_reward_pvp", 1, 5), Me(server).gold);
+		Assert.Equal(PvpResultType.Lose, Assert.Single(ann.pvpHistory).isWin);
+		StagesTests.End();
+	}
+
+	// J25: a defence lost to another user is avenged from the battle log; the win pays the league's revenge gold
+	[Fact]
+	public void ALostDefenceIsAvengedFromTheLog()
+	{
+		GameServer.Account ann = null;
+		using var server = EnterLobby(a => a.league = LeagueType.Bronze);
+		ann = Other(server, "Ann", a => { a.league = LeagueType.Bronze; a.rankingPoint = 40; });
+		Me(server).pvpHistory.Add(new PvpHistoryInfo { uuid = Guid.NewGuid(), loginID = ann.uuid, nickname = "Ann", isWin = PvpResultType.Lose, rankingPoint = 40 });
+		Lobby.Instance.OnClickPvp();
+		StagesTests.Frames();
+		PagePvp.Instance.OnClickOpenLeagueInfo();
+		StagesTests.Frames();
+		Util.GetPanelComponent<PagePvpLeagueInfo>("PVPLeagueInfo").OpenPvpLog();
+		StagesTests.Frames();
+		ItemPvpLog log = UnityEngine.Object.FindObjectOfType<ItemPvpLog>();
+		Assert.True(log.m_revenge.activeSelf);
+		log.OnClickRevenge();
+		StagesTests.Frames();
+		StagesTests.StartWithFirstUnit();
+		Assert.True(StagesTests.Fight(SCENE_STATE.Game_PVP).IsCleared);
+		Assert.Equal(PvpResultType.RevengeWin, Me(server).pvpHistory[0].isWin);
+		Assert.Equal(Tables("DB_reward_pvp", 1, 7), Me(server).gold);
+		Assert.Equal(PvpResultType.Lose, Assert.Single(ann.pvpHistory).isWin);
+		StagesTests.End();
+	}
+
+	// J25: the league period's end pays the league's weekly gems and the place's DB_reward_rank gems, moves each member to
+	// the league its points reach and tells the user, whose PvP page shows it
+	[Fact]
+	public void TheLeaguePeriodsEndPaysAndMovesTheLeague()
+	{
+		using var server = EnterLobby(a => { a.league = LeagueType.Bronze; a.rankingPoint = 150; });
+		Other(server, "Ann", a => { a.league = LeagueType.Bronze; a.rankingPoint = 40; });
+		Lobby.Instance.OnClickPvp();
+		StagesTests.Frames();
+		server.EndSeason();
+		Harness.Pump(() => PagePvp.Instance.m_pvpRatingName.text.StartsWith(Util.GetLeagueName(LeagueType.Silver)));
+		Assert.Equal(LeagueType.Silver, Me(server).league);
+		Assert.Equal(Tables("DB_reward_pvp", 1, 9) + Tables("DB_reward_rank", 1, 2), Me(server).jewel);
+		StagesTests.End();
+	}
+
+	static GameTowerInfo Tower(int soul)
+	{
+		return new GameTowerInfo { uuid = Guid.NewGuid(), referenceIndex = soul, unitRating = (RatingLevel)1, unitPromotion = (PromotionLevel)1, activeSkillLevel = new short[3] };
+	}
+
+	// J26: the PvP page knows the user's towers; they deploy into a slot and move, evolve for DB_soul_rating_info's stones
+	// (refused where DB_tower_evolution has no next rating) and sell for its gold
+	[Fact]
+	public void DefenceTowersDeployMoveEvolveAndSell()
+	{
+		using var server = EnterLobby(a => { a.multiPiece = 30; a.towers.Add(Tower(1130)); a.towers.Add(Tower(2130)); });
+		Lobby.Instance.OnClickPvp();
+		StagesTests.Frames();
+		PagePvp.Instance.OnClickTowerEdit();
+		StagesTests.Frames();
+		PagePvpTowerEdit edit = PagePvp.Instance.m_pagePvpTowerEdit;
+		Assert.Equal(2, edit.m_gridPanel.GetComponentInChildren<GridManager>().Count);
+		Row<ItemTower>(edit.m_gridPanel.GetComponentInChildren<GridManager>(), t => t.TowerData.BaseID == 1130).SelectItem();
+		edit.OnClickJoin();
+		edit.m_equipedTowerList[4].SelectItem();
+		StagesTests.Frames();
+		edit.OnClickMove();
+		edit.m_equipedTowerList[0].SelectItem();
+		StagesTests.Frames();
+		GameServer.Account me = Me(server);
+		Assert.Equal(me.towers[0].uuid, me.towerSlots[0]);
+		Assert.Equal(Guid.Empty, me.towerSlots[4]);
+		edit.OnClickExit();
+		StagesTests.Frames();
+
+		edit.OnClickEvolution();
+		StagesTests.Frames();
+		Util.GetPanelComponent<PagePvpTowerEvolution>("TowerEvolution").RequestEvolutionTower();
+		StagesTests.Frames();
+		Assert.Equal((RatingLevel)2, me.towers[0].unitRating);
+		Assert.Equal(30 - Tables("DB_soul_rating_info", 2, 9), me.multiPiece);
+		Row<ItemTower>(edit.m_gridPanel.GetComponentInChildren<GridManager>(), t => t.TowerData.BaseID == 2130).SelectItem();
+		edit.OnClickEvolution();
+		StagesTests.Frames();
+		Util.GetPanelComponent<PagePvpTowerEvolution>("TowerEvolution").RequestEvolutionTower();
+		StagesTests.Frames();
+		Assert.Equal((RatingLevel)1, me.towers[1].unitRating);
+
+		edit.OnClickSell();
+		StagesTests.Frames();
+		Ok();
+		Assert.Single(me.towers);
+		Assert.Equal(Tables("DB_soul_rating_info", 1, 10), me.gold);
+		Assert.Equal(me.towers[0].uuid.ToString(), Row<ItemTower>(edit.m_gridPanel.GetComponentInChildren<GridManager>()).TowerData.Inst);
+		StagesTests.End();
+	}
+
+	// J27, J28: the guild page recommends the guilds there are; a new guild costs its price and makes the user its master,
+	// whose attendance pays DB_guild_attendance_reward, free cheer-up gives the members DB_guild_cheerup_reward's stamina,
+	// and donation turns gold and jewels into guild money
+	[Fact]
+	public void AGuildCreatedFromTheGuildPageIsRunByItsMaster()
+	{
+		using var server = EnterLobby(a => { a.gold = 350000; a.jewel = 100; });
+		GameServer.Account ann = Other(server, "Ann");
+		server.CreateGuild(ann, new GuildSetupInfo { guildName = "Knights", description = "", noticeMessage = "" });
+		Lobby.Instance.OnClickGuild();
+		StagesTests.Frames();
+		PageGuild page = PageGuild.Instance;
+		Assert.Equal("Knights", Row<ItemGuildInfoRecommend>(page.m_searchGuild.m_gridPanel.GetComponentInChildren<GridManager>()).m_guildName.text);
+
+		page.OnClickCreateGuild();
+		page.m_createAndChangeGuild.m_guildName.value = "Rangers";
 		page.m_createAndChangeGuild.OnClickCreateGuild();
-		Harness.Settle();
-
+		StagesTests.Frames();
+		GameServer.Account me = Me(server);
 		Assert.Equal(50000, me.gold);
-		Assert.Equal(50000, App.Instance.m_userData.Gold);
-		Assert.Equal(GuildMemberGrade.Master, App.Instance.m_ownGuildMemberInfo.userGrade);
-		Assert.Equal(me.guildUUID, App.Instance.m_ownGuildInfo.guildUUID);
-		Assert.Equal("Knights", page.m_guildInfo.m_guildName.text);
-		Assert.True(page.m_guildInfo.m_guildDisband.gameObject.activeSelf);
-		Done();
-	}
-
-	[Fact]
-	public void JoiningAGuildThatAsksForApprovalShowsItWithTheCancelButton()
-	{
-		GameServer.Account me = null;
-		using var server = Harness.LogIn(a => { me = a; a.nickname = "Me"; });
-		GameServer.Account bob = server.CreateAccount(Guid.NewGuid());
-		bob.nickname = "Bob";
-		Guid guild = MakeGuild(server, bob, GuildJoiningApprovalType.Request);
-		PageGuild page = GuildPage();
-		page.OnShow();
-		Harness.Settle();
-
-		page.m_guildInfo.m_guildInfo = new GuildInfo { guildUUID = guild };
-		page.m_guildInfo.RequestGuildJoin();
-		Harness.Settle();
-
-		Assert.Equal(GuildMemberGrade.Applicant, me.guildGrade);
-		Assert.Equal(GuildMemberGrade.Applicant, App.Instance.m_ownGuildMemberInfo.userGrade);
-		Assert.Equal("Bob", page.m_guildInfo.m_guildMasterName.text);
-		Assert.True(page.m_guildInfo.m_guildJoinCancel.gameObject.activeSelf);
-		Assert.False(page.m_guildInfo.m_guildJoin.gameObject.activeSelf);
-		Assert.Equal(Guid.Empty, App.Instance.m_ownGuildInfo.guildUUID);
-		Done();
-	}
-
-	[Fact]
-	public void AttendingTheGuildAddsToItsExp()
-	{
-		GameServer.Account me = null;
-		using var server = Harness.LogIn(a => { me = a; a.nickname = "Me"; });
-		MakeGuild(server, me);
-		PageGuild page = GuildPage();
-		page.OnShow();
-		Harness.Settle();
+		Assert.Equal(GuildMemberGrade.Master, me.guildGrade);
+		Assert.Equal("Rangers", page.m_guildInfo.m_guildName.text);
 
 		page.m_guildInfo.OnClickAttendance();
-		Harness.Settle();
-
-		Assert.Equal(1, App.Instance.m_ownGuildInfo.exp);
+		StagesTests.Frames();
 		Assert.Equal("1 EXP", page.m_guildInfo.m_guildExp.text);
-		Assert.Equal(0, App.Instance.m_ownGuildMemberInfo.lastAttendanceMinAgo);
-		Assert.Equal(DateTime.UtcNow.Date, me.guildAttendance.Date);
-		Done();
+		Assert.Equal(Tables("DB_guild_attendance_reward", 1, 3), me.items.Single(i => i.referenceIndex == Tables("DB_guild_attendance_reward", 1, 2)).itemCount);
+		short stamina = me.stamina;
+		page.m_guildInfo.OnClickCheerUp();
+		StagesTests.Frames();
+		Ok();
+		Assert.Equal(stamina + Tables("DB_guild_cheerup_reward", 1, 2), me.stamina);
+		Assert.True(App.Instance.m_ownGuildInfo.cheerUpRemainSec > 0);
+
+		page.m_guildInfo.OnClickDonation();
+		StagesTests.Frames();
+		PageGuildDonation donation = Util.GetPanelComponent<PageGuildDonation>("GuildDonation");
+		donation.OnClickIncreaseJewel();
+		donation.OnClickIncreaseGold();
+		donation.OnClickDonation();
+		StagesTests.Frames();
+		Ok();
+		Assert.Equal((90, 49000L), (me.jewel, me.gold));
+		Assert.Equal("6", page.m_guildInfo.m_guildMoney.text);
+		StagesTests.End();
 	}
 
+	// J27, J29: a guild asking for approval takes the joiner as an applicant; its master approves the applicant from the
+	// request list, raises a member's grade and kicks another out
 	[Fact]
-	public void AMasterApprovesAnApplicantFromTheRequestList()
+	public void AMasterApprovesAnApplicantAndManagesMembers()
 	{
-		GameServer.Account me = null;
-		using var server = Harness.LogIn(a => { me = a; a.nickname = "Me"; });
-		Guid guild = MakeGuild(server, me, GuildJoiningApprovalType.Request);
-		GameServer.Account bob = server.CreateAccount(Guid.NewGuid());
-		bob.nickname = "Bob";
-		bob.guildUUID = guild;
-		bob.guildGrade = GuildMemberGrade.Applicant;
-		PageGuild page = GuildPage();
-		GridManager grid = Grid<ItemGuildJoinRequestMember>(page.m_guildJoinRequestListView.m_gridPanel);
-		page.OnShow();
-		Harness.Settle();
-
+		using var server = EnterLobby();
+		GameServer.Account me = Me(server);
+		Guid guild = server.CreateGuild(me, new GuildSetupInfo { guildName = "Knights", description = "", noticeMessage = "", joiningApprovalType = GuildJoiningApprovalType.Request });
+		GameServer.Account ann = Other(server, "Ann", a => { a.guildUUID = guild; a.guildGrade = GuildMemberGrade.Applicant; });
+		GameServer.Account bob = Other(server, "Bob", a => { a.guildUUID = guild; a.guildGrade = GuildMemberGrade.NormalMember; });
+		Lobby.Instance.OnClickGuild();
+		StagesTests.Frames();
+		PageGuild page = PageGuild.Instance;
 		page.OnClickGuildJoinRequestListView();
-		Harness.Settle();
-		var row = grid.ITEMS.Single().GetComponent<ItemGuildJoinRequestMember>();
-		Assert.Equal(bob.uuid, row.UserUUID);
-		Assert.Equal("Bob", row.m_nickname.text);
+		StagesTests.Frames();
+		ItemGuildJoinRequestMember applicant = Row<ItemGuildJoinRequestMember>(page.m_guildJoinRequestListView.m_gridPanel.GetComponentInChildren<GridManager>());
+		Assert.Equal("Ann", applicant.m_nickname.text);
+		applicant.OnClickJoinAccept();
+		StagesTests.Frames();
+		Assert.Equal(GuildMemberGrade.NormalMember, ann.guildGrade);
 
-		row.OnClickJoinAccept();
-		Harness.Settle();
-
-		Assert.Equal(GuildMemberGrade.NormalMember, bob.guildGrade);
-		Assert.Equal(0, grid.Count);
-		Done();
+		page.OnClickGuildMemberList();
+		StagesTests.Frames();
+		GridManager members = page.m_guildMemberList.m_gridPanel.GetComponentInChildren<GridManager>();
+		Assert.Equal(3, members.Count);
+		Row<ItemGuildMemberInfo>(members, m => m.m_nickname.text == "Ann").OnSelect();
+		page.m_guildMemberList.OnClickGradeUp();
+		StagesTests.Frames();
+		Assert.Equal(GuildMemberGrade.SubMaster, ann.guildGrade);
+		Row<ItemGuildMemberInfo>(members, m => m.m_nickname.text == "Bob").OnSelect();
+		page.m_guildMemberList.OnClickKickOut();
+		StagesTests.Frames();
+		Assert.Equal(Guid.Empty, bob.guildUUID);
+		StagesTests.End();
 	}
 
+	// J30: the guild page's chat box sends a line, and the chat list brings it back with the sender's level and name
 	[Fact]
-	public void AGuildChatMessageComesBackIntoTheChatList()
+	public void AGuildChatLineComesBackIntoTheChat()
 	{
-		GameServer.Account me = null;
-		using var server = Harness.LogIn(a => { me = a; a.nickname = "Me"; });
-		MakeGuild(server, me);
-		PacketManager.Instance.gameClient.RequestGuildOwnUserInfo();
-		Harness.Settle();
-		Camera();
-		var chatting = Add<PageChatting>();
-		chatting.m_chatView = Add<ChatView>();
-		GridManager grid = Grid<ItemChat>(chatting.m_chatView.m_gridPanel);
-
-		chatting.m_chatView.m_messageInput.value = "hello \"all\"";
-		chatting.m_chatView.OnClickSendMessage();
-		Harness.Settle();
-
-		ItemChat line = grid.ITEMS.Single().GetComponent<ItemChat>();
-		Assert.Equal("Me", line.m_name.text);
-		Assert.Equal("hello all", line.m_message.text);
-		Assert.Equal("Lv.1", line.m_level.text);
-		Done();
+		using var server = EnterLobby(a => a.nickname = "Me");
+		server.CreateGuild(Me(server), new GuildSetupInfo { guildName = "Knights", description = "", noticeMessage = "" });
+		Lobby.Instance.OnClickGuild();
+		StagesTests.Frames();
+		ChatView chat = PageChatting.Instance.m_chatView;
+		chat.OpenChat();
+		chat.m_messageInput.value = "hello \"all\"";
+		chat.OnClickSendMessage();
+		StagesTests.Frames();
+		ItemChat line = Row<ItemChat>(chat.m_gridPanel.GetComponentInChildren<GridManager>());
+		Assert.Equal(("Me", "hello all", "Lv.15"), (line.m_name.text, line.m_message.text, line.m_level.text));
+		StagesTests.End();
 	}
 
+	// J31: the master sets the defenders on the war map and joins; the guild waiting is matched, one of its territories
+	// is attacked and won by frames for its castles' points, and the war's end pays the victory and contribution rewards
 	[Fact]
-	public void TheGuildWarLobbyShowsTheOwnGuild()
+	public void AGuildWarIsJoinedFoughtAndWon()
 	{
-		GameServer.Account me = null;
-		using var server = Harness.LogIn(a => { me = a; a.nickname = "Me"; });
-		MakeGuild(server, me);
-		GameServer.Account bob = server.CreateAccount(Guid.NewGuid());
-		bob.guildUUID = me.guildUUID;
-		bob.guildGrade = GuildMemberGrade.NormalMember;
-		PacketManager.Instance.gameClient.RequestGuildOwnUserInfo();
-		Harness.Settle();
-
-		Camera();
-		var lobby = Add<PageGuildWarLobby>();
-		lobby.OnShow();
-		Harness.Settle();
-
-		Assert.Equal(GAME_MODE.GUILDWAR, App.Instance.GameMode);
-		Assert.Equal("Knights", lobby.m_myGuildName.text);
-		Assert.Equal("2", lobby.m_myGuildCurMemberCount.text);
+		using var server = EnterLobby(Defends);
+		GameServer.Account me = Me(server);
+		Guid mine = server.CreateGuild(me, new GuildSetupInfo { guildName = "Knights", description = "", noticeMessage = "" });
+		Other(server, "Ann", a => { a.guildUUID = mine; a.guildGrade = GuildMemberGrade.NormalMember; Defends(a); });
+		GameServer.Account bob = Other(server, "Bob", Defends), cid = Other(server, "Cid", Defends);
+		Guid rangers = server.CreateGuild(bob, new GuildSetupInfo { guildName = "Rangers", description = "", noticeMessage = "" });
+		cid.guildUUID = rangers;
+		cid.guildGrade = GuildMemberGrade.NormalMember;
+		server.JoinWar(rangers, new List<GuildBattleDefenseUserData> { new GuildBattleDefenseUserData { stageIndex = 0, userUUID = bob.uuid }, new GuildBattleDefenseUserData { stageIndex = 1, userUUID = cid.uuid } });
+		Lobby.Instance.OnClickGuild();
+		StagesTests.Frames();
+		PageGuild.Instance.ShowGuildWarLobby();
+		StagesTests.Frames();
+		PageGuildWarLobby lobby = PageGuildWarLobby.Instance;
 		Assert.True(lobby.m_readyMode.activeSelf);
-		Assert.True(lobby.m_matchingButton.gameObject.activeSelf);
-		Done();
+
+		lobby.OnClickMatching();
+		StagesTests.Frames();
+		PageGuildWarMemberSetting setting = PageGuildWarMemberSetting.Instance;
+		Until(() => setting.m_maxEquipedMemberCount.text == "3");
+		setting.OnClickAutoDeploy();
+		Assert.Equal("2", setting.m_curEquipedMemberCount.text);
+		setting.OnClickStartBattle();
+		StagesTests.Frames();
+		Ok();
+		Until(() => lobby.m_guildWarMode.activeSelf);
+		Assert.Equal("Rangers", lobby.m_enemyGuildName.text);
+
+		lobby.OnClickBattleTerritory();
+		Until(() => UnityEngine.Object.FindObjectsOfType<ItemGuildWarBattleCastle>().Any(c => c.CastleIndex == 0));
+		UnityEngine.Object.FindObjectsOfType<ItemGuildWarBattleCastle>().Single(c => c.CastleIndex == 0).OnClickCastle();
+		Until(() => PageGuildWarBattleMap.Instance.m_castleDetailInfoView.activeSelf);
+		PageGuildWarBattleMap.Instance.OnClickAttack();
+		StagesTests.Frames();
+		StagesTests.StartWithFirstUnit();
+		IngameResult result = StagesTests.Fight(SCENE_STATE.Game_GuildWar);
+		Assert.True(result.IsCleared);
+		Assert.Equal(2, result.m_clearInfoGuildWarWinPoint);
+		Assert.Equal(1, me.guildBattleAttacks);
+
+		server.EndSeason();
+		Assert.Equal(Tables("DB_reward_guild_battle_contribution", 2, 0), me.gold);
+		StagesTests.BackToLobby(result.OnClickClearGameToStageSelect);
+		Until(() => PageGuildWarLobby.Instance != null && PageGuildWarLobby.Instance.m_win.activeSelf);
+		Assert.Equal(Tables("DB_reward_guild_battle_victory", 2, 2), App.Instance.m_ownGuildInfo.guildMoney);
+		StagesTests.End();
+	}
+
+	// J50: the friends page lists the friends as their accounts stand; a point sent earns one and lets the friend receive
+	// two, a second the same day is refused; a request from the recommend tab is accepted and another user is asked
+	[Fact]
+	public void FriendsArePointedAcceptedAndAsked()
+	{
+		using var server = EnterLobby(a => a.nickname = "Me");
+		GameServer.Account me = Me(server);
+		GameServer.Account ann = Other(server, "Ann"), bob = Other(server, "Bob"), cid = Other(server, "Cid");
+		Befriend(me, bob);
+		bob.exp = 20000;
+		me.friendApplicants.Add(ann.uuid);
+		Lobby.Instance.OnClickFriend();
+		StagesTests.Frames();
+		PageFriend page = PageFriend.Instance;
+		ItemFriend friend = Row<ItemFriend>(page.m_gridMgrGameFriends);
+		Assert.Equal(("Bob", "Lv. " + UserData.CalculateLevel(20000)), (friend.m_nickName.text, friend.m_level.text));
+		friend.OnClickSendFriendshipPoint();
+		StagesTests.Frames();
+		Assert.Equal(1, me.friendPoint);
+		Assert.True(bob.friends[0].friendReceived);
+		me.friendPointSent.Clear();
+		friend.OnClickSendFriendshipPoint();
+		StagesTests.Frames();
+		Assert.Equal(1, me.friendPoint);
+
+		page.OpenRecommendFriend();
+		StagesTests.Frames();
+		Row<ItemFriend>(page.m_gridMgrRequestFriends).OnClickRequestAccept();
+		StagesTests.Frames();
+		Assert.Contains(me.friends, f => f.friendUUID == ann.uuid);
+		Assert.Contains(ann.friends, f => f.friendUUID == me.uuid);
+		Row<ItemFriend>(page.m_gridMgrRecommendFriends, f => f.NickName == "Cid").OnClickRequest();
+		StagesTests.Frames();
+		Assert.Contains(me.uuid, cid.friendApplicants);
+		StagesTests.End();
+	}
+
+	// J51: a unit is chosen and registered as the user's mercenary; registering another settles the gold the first
+	// earned and shows it
+	[Fact]
+	public void AMercenaryIsRegisteredAndItsEarningsSettled()
+	{
+		using var server = EnterLobby(a => a.units.Add(StagesTests.Unit(1130)));
+		GameServer.Account me = Me(server);
+		Lobby.Instance.OnClickFriend();
+		StagesTests.Frames();
+		PageFriend.Instance.OpenRegistMercenary();
+		StagesTests.Frames();
+		PageFriend.Instance.OnClickRegistMercenary();
+		StagesTests.Frames();
+		Row<ItemRegistMercenary>(PageRegistMercenaryPopup.Instance.m_gridMgrUnit).OnClickSelect();
+		StagesTests.Frames();
+		sgs_PanelManager.GetPanel("MercenaryRegistrationPopup", "MercenaryRegistration").GetComponent<PageRegistConfirmMercenaryPopup>().OnClickRegistOK();
+		StagesTests.Frames();
+		Assert.NotEqual(Guid.Empty, me.mercenaryUUID);
+		Assert.True(App.Instance.m_friendSystem.IsRegisteredMercenaryUnit);
+
+		me.mercenaryEarnedGold = 20;
+		PageFriend.Instance.OnClickRegistMercenary();
+		StagesTests.Frames();
+		Assert.Equal(20, me.gold);
+		Assert.Equal(Guid.Empty, me.mercenaryUUID);
+		StagesTests.End();
+	}
+
+	// J51: a story battle started with a friend's mercenary in the team pays for it in friendship points, and its owner
+	// earns as much in gold
+	[Fact]
+	public void AFriendsMercenaryInAStartedBattleIsPaidFor()
+	{
+		using var server = EnterLobby(a => a.friendPoint = 30);
+		GameServer.Account bob = Other(server, "Bob", a => { a.units[0] = StagesTests.Unit(1130); a.mercenaryUUID = a.units[0].uuid; });
+		Befriend(Me(server), bob);
+		Lobby.Instance.OnClickFriend();
+		StagesTests.Frames();
+		PageFriend.Instance.OnEscape();
+		StagesTests.Frames();
+		Lobby.Instance.OnClickStory();
+		StagesTests.Frames();
+		StagesTests.StageButton(1).SelectStoryStage();
+		StagesTests.Frames();
+		StagesTests.Shown<PageStoryStage>().StartClick();
+		StagesTests.Frames();
+		UnityEngine.Object.FindObjectsOfType<ItemUnitSetting>()[0].SelectItem();
+		PageTeamSetting.Instance.OnClickFriendMercenary();
+		UnityEngine.Object.FindObjectOfType<ItemFriendMercenaryUnitSetting>().SelectItem();
+		PageTeamSetting.Instance.OnClickStart();
+		StagesTests.Frames();
+		Harness.Pump(() => bob.mercenaryUseCount == 1);
+		Assert.Equal(20, Me(server).friendPoint);
+		StagesTests.Fight();
+		StagesTests.End();
+	}
+
+	// J13: a friend's lobby is visited from the friends page; its units show, and its fight button leads to a friendly
+	// battle against the friend's team, fought by frames
+	[Fact]
+	public void AFriendsLobbyIsVisitedAndFoughtInAFriendlyBattle()
+	{
+		using var server = EnterLobby();
+		GameServer.Account bob = Other(server, "Bob", a => { a.units[0] = StagesTests.Unit(1130); a.units.Add(StagesTests.Unit(2130)); });
+		Befriend(Me(server), bob);
+		Lobby.Instance.OnClickFriend();
+		StagesTests.Frames();
+		Row<ItemFriend>(PageFriend.Instance.m_gridMgrGameFriends).OnClickVisitFriendLobby();
+		StagesTests.Frames();
+		Assert.Equal("Bob", Lobby.Instance.m_friendName.text);
+
+		Lobby.Instance.OnClickFriendUnitList();
+		StagesTests.Frames();
+		Assert.Equal(2, Util.GetPanelComponent<PageOtherPlayerUnitList>("OtherPlayerUnitList").m_gridPanel.GetComponentInChildren<GridManager>().Count);
+		Lobby.Instance.OnClickFightFriend();
+		StagesTests.Frames();
+		Util.GetPanelComponent<PageFriendBattle>("FriendlyBattle").OnClickFight();
+		StagesTests.Frames();
+		StagesTests.StartWithFirstUnit();
+		StagesTests.Fight(SCENE_STATE.Game_PVP);
+		Assert.Equal(GAME_MODE.FRIEND_BATTLE, App.Instance.GameMode);
+		Assert.Equal("Bob", App.Instance.m_arenaEnemyInfo.m_rankerInfo.nickName);
+		StagesTests.End();
+	}
+
+	// J52: on a desktop player no Facebook account is signed in: the friends page's Facebook tab offers the connection
+	[Fact]
+	public void TheFacebookTabOffersTheConnectionWithoutASignIn()
+	{
+		using var server = EnterLobby();
+		Lobby.Instance.OnClickFriend();
+		StagesTests.Frames();
+		PageFriend.Instance.OpenFacebookFriend();
+		PageFriend.Instance.OnClickFacebookInvite();
+		StagesTests.Frames();
+		Assert.True(PageFriend.Instance.m_btnGoFacebookConnection.gameObject.activeSelf);
+		Assert.Equal(0, App.Instance.m_friendSystem.GameFriendCount);
+		StagesTests.End();
 	}
 
 	[Fact]
@@ -289,43 +575,6 @@ public class SocialTests
 		Assert.True(dish.m_makeTime.activeSelf);
 		Assert.False(dish.m_makeFood.activeSelf);
 		Assert.False(page.GetPacketChack());
-		Done();
-	}
-
-	[Fact]
-	public void RegisteringAMercenaryLendsThatUnitToFriends()
-	{
-		GameServer.Account me = null;
-		Guid unit = Guid.NewGuid();
-		using var server = Harness.LogIn(a => { me = a; a.nickname = "Me"; a.units.Add(new GameUnitInfo { uuid = unit, referenceIndex = 10010, unitExp = 650, unitRating = (RatingLevel)1, unitPromotion = (PromotionLevel)1 }); });
-		Camera();
-		var popup = Add<PageRegistConfirmMercenaryPopup>();
-		popup.SetData(new CardData(CardData.PLAYER_TYPE.CURRENT_PLAYER, unit.ToString(), 10010, 650, 1, 1));
-
-		popup.OnClickRegistOK();
-		Harness.Settle();
-
-		Assert.Equal(unit, me.mercenaryUUID);
-		Assert.True(App.Instance.m_friendSystem.IsRegisteredMercenaryUnit);
-		Assert.Equal(unit.ToString(), App.Instance.m_friendSystem.RegisteredMercenaryUnitUUID);
-		Done();
-	}
-
-	[Fact]
-	public void FacebookInvitesNeedTheFacebookSignIn()
-	{
-		GameServer.Account me = null;
-		using var server = Harness.LogIn(a => { me = a; a.nickname = "Me"; });
-		Camera();
-		Add<PageFriend>().OnClickFacebookInvite();
-		Harness.Settle();
-
-		// a desktop player is signed in to no Facebook account, so no Facebook friend is known to the server
-		App.Instance.m_friendSystem.RequestRequestFacebookFriend("1000123", "Ann");
-		Harness.Settle();
-
-		Assert.Empty(me.friends);
-		Assert.Equal(0, App.Instance.m_friendSystem.GameFriendCount);
 		Done();
 	}
 

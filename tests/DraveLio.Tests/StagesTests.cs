@@ -5,7 +5,7 @@ using System.Reflection;
 using UnityEngine;
 using Xunit;
 
-// Stages run from the lobby (J14-J23) against the game-server stand-in, and the arena, PvP league and towers (J24-J26).
+// Stages run from the lobby (J14-J23) against the game-server stand-in.
 [Collection("Engine")]
 public class StagesTests
 {
@@ -97,16 +97,6 @@ public class StagesTests
 		var slots = new EquipmentInfo[6];
 		for (int i = 0; i < slots.Length; ++i) slots[i] = new EquipmentInfo { addPassiveID = new short[7], addOptionValue = new short[7] };
 		return new GameUnitInfo { uuid = Guid.NewGuid(), referenceIndex = soul, unitExp = 650, unitRating = (RatingLevel)1, unitPromotion = (PromotionLevel)1, activeSkillLevel = new short[3], equipmentList = slots };
-	}
-
-	// another player on the same server, to be met in the arena or the league
-	static GameServer.Account Rival(GameServer.Server server, Action<GameServer.Account> setup)
-	{
-		GameServer.Account rival = server.CreateAccount(Guid.NewGuid());
-		rival.nickname = "rival";
-		rival.units.Add(Unit());
-		setup(rival);
-		return rival;
 	}
 
 	// App.TempWaitServerGameStart as the team setting page runs it; true once the start was answered OK
@@ -232,96 +222,6 @@ public class StagesTests
 		FinishBattle(true);
 		Assert.Equal(LAST_BATTLE_RESULT_AT_LOBBY.WIN, App.Instance.m_last_battle_result_at_lobby);
 		Assert.Null(Account(server).battle);
-		End();
-	}
-
-	// J24: the arena page shows the own rank; fighting a better-ranked rival and winning takes its rank
-	[Fact]
-	public void ArenaWinTakesTheRivalsRank()
-	{
-		using var server = LogIn();
-		GameServer.Account rival = Rival(server, r => r.arenaRank = 1);
-		PageArena page = new GameObject("Arena").AddComponent<PageArena>();
-		ItemArenaEnemy enemy = new GameObject("Enemy").AddComponent<ItemArenaEnemy>();
-		page.m_arenaEnemy = new[] { enemy };
-		page.m_arenaTeamUnit = new ItemTeamUnit[0];
-		page.OnShow();
-		Harness.Settle();
-		Assert.Equal("2", page.m_ranking.text);
-
-		enemy.OnClickFight();
-		Harness.Settle();
-		Assert.Equal(rival.uuid, App.Instance.m_arenaEnemyInfo.m_rankerInfo.loginID);
-		Assert.Equal(GAME_MODE.ARENA, App.Instance.GameMode);
-
-		Assert.True(StartBattle());
-		IngameResult result = FinishBattle(true);
-		Assert.Equal(1, result.m_clearInfoColosseum.currentRank);
-		Assert.Equal(1, result.m_clearInfoColosseum.currentRankUp);
-		Assert.Equal(2, rival.arenaRank);
-		Assert.False(Assert.Single(rival.arenaRecords).isWin);
-		End();
-	}
-
-	// J25: the league finds an opponent for gold (the requests PagePvp sends), and a won match moves ranking points and
-	// logs it in the defender's history
-	[Fact]
-	public void LeagueMatchAgainstARandomOpponent()
-	{
-		using var server = LogIn(a => { a.league = LeagueType.Bronze; a.rankingPoint = 30; a.gold = 500; });
-		GameServer.Account rival = Rival(server, r => { r.league = LeagueType.Bronze; r.rankingPoint = 40; });
-		App app = App.Instance;
-		GameClient client = PacketManager.Instance.gameClient;
-		PagePvp page = new GameObject("Pvp").AddComponent<PagePvp>();
-		client.RequestOwnRank();
-		Harness.Settle();
-		Assert.True(app.m_userData.m_isJoinedLeague);
-		Assert.True(page.m_rankView.activeSelf);
-		Assert.Equal("30", page.m_pvpScore.text);
-		// the opponent shows on its own screen (PVPPlayerInfo)
-		UnityEngine.Object.DestroyImmediate(page.gameObject);
-		client.RequestRandomOpponent();
-		Harness.Settle();
-		Assert.Equal(300L, app.m_userData.Gold);
-		Assert.Equal(rival.uuid, app.m_pvpEnemyInfo.m_rankerInfo.loginID);
-		Assert.Single(app.m_pvpEnemyInfo.m_gameUnits);
-
-		app.GameMode = GAME_MODE.PVP;
-		Assert.True(StartBattle());
-		Assert.Equal(0, app.m_userData.StaminaSword);
-		FinishBattle(true);
-		Assert.Equal(40, Account(server).rankingPoint);
-		Assert.Equal(30, rival.rankingPoint);
-		Assert.Equal(PvpResultType.Lose, Assert.Single(rival.pvpHistory).isWin);
-		End();
-	}
-
-	// J26: towers deploy into the nine slots, move between them, and an undeployed one sells
-	[Fact]
-	public void DefenceTowersDeployMoveAndSell()
-	{
-		GameTowerInfo Tower() => new GameTowerInfo { uuid = Guid.NewGuid(), referenceIndex = 10010, unitRating = (RatingLevel)1, unitPromotion = (PromotionLevel)1, activeSkillLevel = new short[3] };
-		GameTowerInfo kept = Tower(), sold = Tower();
-		using var server = LogIn(a => { a.towers.Add(kept); a.towers.Add(sold); });
-		GameClient client = PacketManager.Instance.gameClient;
-		App app = App.Instance;
-		client.RequestOwnGameTowerList();
-		client.RequestOwnGameTeamTowerInfo();
-		Harness.Settle();
-		Assert.Equal(2, app.m_towerList.Count);
-		Assert.Equal(30, app.m_userData.m_towerLimitCount);
-
-		client.RequestDeployTowerUnit(kept.uuid.ToString(), 4);
-		Harness.Settle();
-		Assert.Same(app.m_towerList[kept.uuid.ToString()], app.m_equipedTowerList[4]);
-		client.RequestChangeTowerUnitDeployment(4, 0);
-		client.RequestGameTowerSell(sold.uuid.ToString());
-		Harness.Settle();
-		Assert.Null(app.m_equipedTowerList[4]);
-		Assert.Equal(kept.uuid.ToString(), app.m_equipedTowerList[0].Inst);
-		Assert.False(app.m_towerList.ContainsKey(sold.uuid.ToString()));
-		Assert.Equal(100L, app.m_userData.Gold);
-		Assert.Equal(kept.uuid, Account(server).towerSlots[0]);
 		End();
 	}
 }
