@@ -483,7 +483,7 @@ namespace GameServer
 		/// <summary>
 		/// Test-only (development servers only): the cheat console's commands (DebugCreateUnit) by cheatType: 0 "level N"
 		/// raises the user to level N, 2 "uc" adds the unit asked for at its level, 4 "item ID COUNT" and 6 "money TYPE COUNT"
-		/// (an ItemType number) give them. The others are not served.
+		/// (an ItemType number) give them, 10 "tower ID RATING" a defence tower. The others are not served.
 		/// </summary>
 		bool CG_RequestInsertTestGameUnit(HostID remote, RmiContext rmiContext, int cheatType, int unitReferenceIndex, int rating, int promotion, int unitLevel)
 		{
@@ -514,6 +514,9 @@ namespace GameServer
 				break;
 			case 6:
 				result = Give(account, new Account.Goods { type = (ItemType)unitReferenceIndex, count = rating }, 1);
+				break;
+			case 10:
+				result = GiveTower(account, unitReferenceIndex, rating);
 				break;
 			default:
 				return m_proxy.CG_RequestInsertTestGameUnitCancel(remote, m_reply, NotServed);

@@ -154,6 +154,7 @@ namespace GameServer
 		/// </summary>
 		public void EndSeason()
 		{
+			Log("the arena week, the league period and the guild wars end");
 			List<KeyValuePair<HostID, Account>> sessions;
 			lock (m_accounts)
 			{
@@ -189,8 +190,8 @@ namespace GameServer
 
 		#region Other users for the player
 		/// <summary>
-		/// DRAVELIO_OTHER_USERS=n: n other users User1..Usern for the player to meet: each at level 15 with two units (one
-		/// registered as its mercenary, one defending its guild), in the Bronze league with ranking points and an arena rank,
+		/// DRAVELIO_OTHER_USERS=n: n other users User1..Usern for the player to meet: each at level 15 with two units (the
+		/// stronger registered as its mercenary, the weaker defending its guild), in the Bronze league with ranking points and an arena rank,
 		/// asking every user who looks at friend requests to be friends; User1 masters the guild Guild1 (free to join) with
 		/// User2, and User3 masters Guild2 with User4, which waits for a guild war with them defending its first castles.
 		/// </summary>
@@ -202,8 +203,8 @@ namespace GameServer
 				Account user = CreateAccount(Guid.NewGuid());
 				user.nickname = "User" + i;
 				user.exp = Tables.Int("DB_exp", 14, 1);
-				user.units.Add(NewUnit(6210, 1, 1, 650));
 				user.units.Add(NewUnit(i % 2 == 0 ? 1130 : 2130, 1, 1, 650));
+				user.units.Add(NewUnit(5010));
 				user.mercenaryUUID = user.units[0].uuid;
 				user.teams.Add(new GameTeamInfoData { teamType = GameTeamDBType.Guild_Defensive, leaderUnit = user.units[1].uuid, teamUnitList = new List<Guid> { user.units[1].uuid } });
 				user.league = LeagueType.Bronze;

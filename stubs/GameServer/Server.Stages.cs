@@ -970,12 +970,15 @@ namespace GameServer
 		}
 
 		/// <summary>
-		/// Moves ranking points between the two, pays a win the gold and jewels of the league's DB_reward_pvp row (its game
+		/// Moves ranking points between the two (joining a user to the league with its first match), pays a win the gold and jewels of the league's DB_reward_pvp row (its game
 		/// or revenge columns) and logs the match in the defender's history.
 		/// </summary>
 		PVPStageClearResult SettlePvp(Account account, bool youWin, PvpResultType defenderResult, bool revenge = false)
 		{
 			Account defender = FindAccount(account.battleOpponent);
+			// a user's first league match joins it to the lowest league
+			if (account.league == LeagueType.InvalidType)
+				account.league = LeagueType.Bronze;
 			int points = youWin ? PvpPoint : -Math.Min(PvpPoint, account.rankingPoint);
 			account.rankingPoint += points;
 			if (youWin)
@@ -1098,6 +1101,15 @@ namespace GameServer
 		static bool IsSlot(int slot)
 		{
 			return slot >= 0 && slot < 9;
+		}
+
+		/// <summary>A new tower of DB_tower_base's id at the rating asked (at least its start rating), what the cheat console's "tower" gives.</summary>
+		static ItemResultInfo GiveTower(Account account, int id, int rating)
+		{
+			GameTowerInfo tower = new GameTowerInfo { uuid = Guid.NewGuid(), referenceIndex = id, unitPromotion = (PromotionLevel)1, activeSkillLevel = new short[EvvaTec.Marshaler.Soul_ActiveSkill_Pos_TotalCount] };
+			tower.unitRating = (RatingLevel)Math.Max(rating, Tables.Int("DB_tower_base", id, 2));
+			account.towers.Add(tower);
+			return ItemResult(ItemType.Tower, id, 1);
 		}
 
 		bool CG_RequestOwnGameTowerList(HostID remote, RmiContext rmiContext)

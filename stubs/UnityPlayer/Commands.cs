@@ -1,7 +1,7 @@
 // Stand-in for the Unity player's input: a line `Type.Method [args]` calls that public method on the live
 // component of that type, adding the component to the scene first when the scene has none; `Type#N.Method` calls it on
 // the Nth live component of that type (a list's row), counted from 0, and `Type.m_field.Method` on one of its fields
-// (`PageX.m_input.set_value some text` types into a page's input).
+// (`PageX.m_input.set_value some text` types into a page's input); what the method returns is logged.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -23,7 +23,9 @@ namespace UnityPlayer
 			}
 			try
 			{
-				Invoke(words[0].Substring(0, dot), words[0].Substring(dot + 1), words.Skip(1).ToArray());
+				// what a getter returns shows in the log (`PageX.m_label.get_text` reads a label)
+				object result = Invoke(words[0].Substring(0, dot), words[0].Substring(dot + 1), words.Skip(1).ToArray());
+				if (result != null) Console.WriteLine("[UnityPlayer] " + words[0] + " = " + result);
 			}
 			catch (Exception e)
 			{
