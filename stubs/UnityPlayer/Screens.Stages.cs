@@ -63,6 +63,8 @@ namespace UnityPlayer
 					row.m_amountLabel = Many<UILabel>(row.gameObject, "Amount", cards);
 				});
 			}));
+			// what a side reward of the map pays
+			Screen("MissionComplete", Panel<PageMissionComplete>("MissionComplete", page => page.m_reward = Add<ItemRewardInfo>(page.gameObject, "Reward")));
 			// the clear screen's star for each reward card, and the cards (by their item's reward_chest level)
 			EngineHost.RegisterPrefab(Ingame + "Ingame_Clear", root =>
 			{
@@ -81,6 +83,86 @@ namespace UnityPlayer
 				Grid<ItemFriendMercenaryUnitSetting>(page.m_friendMercenaryUnitListGridPanel, "GridManager", page.gameObject);
 				page.m_teamUnitGridManager = Grid<ItemTeamUnit>(page.gameObject, "TeamUnits", page.gameObject);
 				page.m_heroAwakenSlots = Many<UISprite>(page.m_heroAwakenInfo, "Awakening", 5);
+			}));
+			RegisterSpecialStages();
+			// the quests: the talk, the hero quest page with the quest-start title, the main quest's clear
+			Screen("Dialogue", Panel<PageDialogue>("Dialogue", Talk));
+			EngineHost.RegisterPrefab(Common + "QuestStart", root =>
+			{
+				Add<UITexture>(root, "Texture");
+				Add<UILabel>(root, "Title");
+				root.AddComponent<Animation>();
+			});
+			Screen("SoulQuest", Panel<PageSoulQuest>("SoulQuest", page =>
+			{
+				page.m_reward1 = Add<ItemRewardInfo>(page.gameObject, "Reward1");
+				page.m_reward2 = Add<ItemRewardInfo>(page.gameObject, "Reward2");
+			}));
+			Screen("MainQuestClear", Panel<PageMainQuestClear>("MainQuestClear", page =>
+			{
+				page.m_reward1 = Add<ItemRewardInfo>(page.gameObject, "Reward1");
+				page.m_reward2 = Add<ItemRewardInfo>(page.gameObject, "Reward2");
+			}));
+			Screen("InfinityTower", Panel<PageInfiniteTower>("InfinityTower", page =>
+			{
+				page.m_enemyGridMgr = Grid<ItemRewardInfo>(page.gameObject, "Enemies");
+				page.m_rewardItem = Add<ItemRewardInfo>(page.gameObject, "Reward");
+			}));
+			// the five towers, each a grid of its floors
+			foreach (string tower in new[] { "Tower_White", "Tower_Dark", "Tower_Green", "Tower_Blue", "Tower_Red" })
+				EngineHost.RegisterPrefab(Renderer + tower, root =>
+				{
+					ItemInfiniteTower item = root.AddComponent<ItemInfiniteTower>();
+					item.m_towerFloorBg.AddComponent<Animation>();
+					item.m_towerGridMgr = Grid<ItemInfiniteTowerFloor>(root, "Floors", null, floor => floor.gameObject.AddComponent<UIButton>());
+					item.m_towerGridMgr.gameObject.AddComponent<UIGrid>();
+					Add<UICenterOnChild>(root, "CenterOnChild");
+				});
+		}
+
+		/// <summary>The special stages' maps (week, unity stone, explorer), the week and unity stone difficulty page and their stage page.</summary>
+		static void RegisterSpecialStages()
+		{
+			Screen("Special_Week", Panel<PageMapSpecialWeek>("Special_Week", page =>
+			{
+				page.m_weekStageList = Many<ItemWeekStage>(page.gameObject, "Stage", 2);
+				foreach (ItemWeekStage stage in page.m_weekStageList)
+					stage.gameObject.AddComponent<UIButton>();
+				page.m_weekStageRewardList = Many<ItemRewardInfo>(page.gameObject, "Reward", 4);
+				page.m_itemIcons = Many<UITexture>(page.m_dropInfoView, "Icon", 2);
+				page.m_itemNames = Many<UILabel>(page.m_dropInfoView, "Name", 2);
+				page.m_itemExps = Many<UILabel>(page.m_dropInfoView, "Explain", 2);
+				page.m_rewardItems = Many<ItemRewardInfo>(page.m_dropInfoView, "Item", 2);
+			}));
+			Screen("Special_UnityStone", Panel<PageMapSpecialUnityStone>("Special_UnityStone", page =>
+			{
+				page.m_unityStageList = Many<ItemUnityStage>(page.gameObject, "Stage", 2);
+				page.m_unityStageRewardList = Many<ItemRewardInfo>(page.gameObject, "Reward", 4);
+				page.m_mainReward = Many<ItemRewardInfo>(page.m_dropInfoView, "MainReward", 2);
+				page.m_itemName = Many<UILabel>(page.m_dropInfoView, "Name", 2);
+				page.m_itemExp = Many<UILabel>(page.m_dropInfoView, "Explain", 2);
+				page.m_rewardItems = Many<ItemRewardInfo>(page.m_dropInfoView, "Item", 2);
+			}));
+			Screen("Special_explore", Panel<PageMapSpecialExplorer>("Special_explore", page =>
+			{
+				page.m_explorerStageList = Many<ItemExplorerStage>(page.gameObject, "Stage", 3);
+				foreach (ItemExplorerStage stage in page.m_explorerStageList)
+				{
+					stage.gameObject.AddComponent<UIButton>();
+					stage.m_star = Objects(stage.gameObject, "Star", 3);
+				}
+				page.m_rewardItems = Many<ItemRewardInfo>(page.m_dropInfoView, "Item", 2);
+			}));
+			Screen("Difficulty", Panel<PageSpecialDifficulty>("Difficulty", page =>
+			{
+				page.m_difficultyButtons = Many<ItemSpeicalDifficulty>(page.gameObject, "Difficulty", 6);
+				foreach (ItemSpeicalDifficulty difficulty in page.m_difficultyButtons)
+					difficulty.m_rewardList = Many<ItemRewardInfo>(difficulty.gameObject, "Reward", 3);
+			}));
+			Screen("SpecialStage", Panel<PageSpeicalStage>("SpecialStage", page =>
+			{
+				page.m_rewardList = Many<ItemRewardInfo>(page.m_rewardGridObject, "Reward", 4);
+				page.m_enemyList = Many<ItemRewardInfo>(page.m_enemyGridObject, "Enemy", 5);
 			}));
 		}
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using Xunit;
@@ -12,11 +13,13 @@ public class EngineCollection { }
 // Boots the game as the player does and runs it against the game-server stand-in on a free loopback port.
 static class Harness
 {
-	// A fresh engine with the game's singletons dropped; App wakes as the program's first object does and loads the DB tables.
+	// A fresh engine with the game's singletons dropped (and the newest world's index an earlier Config.txt set);
+	// App wakes as the program's first object does and loads the DB tables.
 	public static void Boot()
 	{
 		EngineHost.Echo = false;
 		EngineHost.Reset();
+		Version.NewLiveServerIndex = 0;
 		Assert.NotNull(App.Instance);
 	}
 
@@ -44,6 +47,12 @@ static class Harness
 		var client = (Nettention.Proud.NetClient)typeof(ClientBase).GetField("m_client", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(PacketManager.Instance.gameClient);
 		HandlerErrors.Clear();
 		client.ExceptionHandler += (remote, e) => HandlerErrors.Add(e);
+	}
+
+	// Runs frames until the request rmiName is queued to go out (or awaits its answer).
+	public static void PumpUntilSent(string rmiName)
+	{
+		Pump(() => ((LinkedList<PacketManager.SendMessage>)s_queue.GetValue(PacketManager.Instance)).Any(m => m.rmiName == rmiName));
 	}
 
 	// Runs frames until every queued request has gone out and been answered.

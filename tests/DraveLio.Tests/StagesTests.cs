@@ -17,13 +17,14 @@ public class StagesTests
 		return server;
 	}
 
-	// a named user with one guardian in the lobby the player loads after a log-in
+	// a named user with one guardian, past the main quests, in the lobby the player loads after a log-in
 	internal static GameServer.Server EnterLobby(Action<GameServer.Account> setup = null)
 	{
 		return Harness.EnterLobby(a =>
 		{
 			a.nickname = "tester";
 			a.units.Add(Unit(4010));
+			a.lastMainQuest = 1002;
 			if (setup != null) setup(a);
 		});
 	}
@@ -209,6 +210,242 @@ public class StagesTests
 		stage.OnClickUseClearTicketMax();
 		Frames();
 		Assert.Equal(1, account.clearTicket);
+		End();
+	}
+
+	// a user of the level DB_exp opens the special stages at (week 9, explorer 10, unity stone 11)
+	static void SpecialStagesOpen(GameServer.Account account)
+	{
+		account.exp = 50 * 11 * 12;
+	}
+
+	// J19: the week's first stage on the easy level, from its map, difficulty and stage pages, costs its keys and pays its
+	// row in gold; its clear opens the normal level
+	[Fact]
+	public void AWeekStageWonPaysItsRowAndTheKeysItTook()
+	{
+		using var server = EnterLobby(a => { SpecialStagesOpen(a); a.staminaKey = 3; });
+		GameServer.Account account = Account(server);
+		Lobby.Instance.OnClickSpecialWeek();
+		Frames();
+		UnityEngine.Object.FindObjectsOfType<ItemWeekStage>()[0].OnClickStage();
+		Frames();
+		StartEasySpecialStage();
+		StartWithFirstUnit();
+		IngameResult result = Fight();
+		Assert.True(result.IsCleared);
+		Assert.Equal(120L, account.gold);
+		Assert.Equal(120L, App.Instance.m_userData.Gold);
+		Assert.Equal(0, account.staminaKey);
+		Assert.Equal(BattleStageLevel.Normal, account.weekLevel);
+		BackToLobby(result.OnClickClearGameToStageSelect);
+		Assert.True(sgs_PanelManager.IsShowedPanel("Special_Week", "Special_Week"));
+		End();
+	}
+
+	// the easy level of the week or unity stone stage picked, and its stage page's start
+	static void StartEasySpecialStage()
+	{
+		UnityEngine.Object.FindObjectsOfType<ItemSpeicalDifficulty>()[0].OnClickStart();
+		Frames();
+		Shown<PageSpeicalStage>().OnClickStart();
+		Frames();
+	}
+
+	// the unity stone's first stage on the easy level, as its map, difficulty and stage pages start it
+	static void StartUnityStone()
+	{
+		// the doors open (an iTween of a second) before a stage can be picked
+		EngineHost.RunFrames(40);
+		UnityEngine.Object.FindObjectsOfType<ItemUnityStage>()[0].OnClickStage();
+		Frames();
+		StartEasySpecialStage();
+	}
+
+	// J19: a unity stone stage pays its row in ruby; with its keys spent the stage page then starts nothing
+	[Fact]
+	public void AUnityStoneStageWonPaysRubyAndTheNextWantsKeys()
+	{
+		using var server = EnterLobby(a => { SpecialStagesOpen(a); a.staminaKey = 3; });
+		Lobby.Instance.OnClickSpecialUnityStone();
+		Frames();
+		StartUnityStone();
+		StartWithFirstUnit();
+		IngameResult result = Fight();
+		Assert.True(result.IsCleared);
+		Assert.Equal(20, Account(server).ruby);
+		Assert.Equal(20, App.Instance.m_userData.Ruby);
+		BackToLobby(result.OnClickClearGameToStageSelect);
+		StartUnityStone();
+		Assert.False(sgs_PanelManager.IsShowedPanel("TeamSetting", "TeamSetting"));
+		Assert.True(Util.GetPanelComponent<PageReport>("Report2").gameObject.activeInHierarchy);
+		End();
+	}
+
+	// J19: the explorer's first stage, from its map and the stage page, costs its keys, pays arcane stones and opens the
+	// second stage; the hard level stays locked
+	[Fact]
+	public void AnExplorerStageWonOpensTheNextAndPaysArcaneStones()
+	{
+		using var server = EnterLobby(a => { SpecialStagesOpen(a); a.staminaKey = 10; });
+		Lobby.Instance.OnClickSpecialExplorer();
+		Frames();
+		PageMapSpecialExplorer map = Shown<PageMapSpecialExplorer>();
+		Assert.False(map.m_explorerStageList[1].gameObject.activeSelf);
+		map.OnClickDifficultyLegend();
+		Assert.Equal(BattleStageLevel.Easy, App.Instance.m_selectedStageLevel);
+		map.m_explorerStageList[0].OnClickStage();
+		Frames();
+		Shown<PageStoryStage>().StartClick();
+		Frames();
+		StartWithFirstUnit();
+		IngameResult result = Fight();
+		Assert.True(result.IsCleared);
+		Assert.Equal(5, Account(server).staminaKey);
+		Assert.Equal(10, Account(server).multiPiece);
+		Assert.Equal(10, App.Instance.m_userData.ArcaneStone);
+		BackToLobby(result.OnClickClearGameToStageSelect);
+		Assert.True(Shown<PageMapSpecialExplorer>().m_explorerStageList[1].gameObject.activeSelf);
+		End();
+	}
+
+	static ItemInfiniteTowerFloor Floor(int floor)
+	{
+		return UnityEngine.Object.FindObjectsOfType<ItemInfiniteTowerFloor>().Single(item => item.Floor == floor);
+	}
+
+	// J20: the light tower's first floor, picked on the tower and started for its keys, pays its row once won; the next
+	// floor opens, and its entrance limit keeps the light unit out
+	[Fact]
+	public void AnInfiniteTowerFloorWonOpensTheNextWhoseLimitKeepsTheTeamOut()
+	{
+		using var server = EnterLobby(a => { a.exp = 50 * 15 * 14; a.staminaKey = 6; });
+		GameServer.Account account = Account(server);
+		Lobby.Instance.OnClickInfiniteTower();
+		Frames();
+		Floor(2).OnClickFloor();
+		Floor(1).OnClickFloor();
+		Shown<PageInfiniteTower>().OnClickStart();
+		Frames();
+		StartWithFirstUnit();
+		IngameResult result = Fight();
+		Assert.True(result.IsCleared);
+		Assert.Equal(1, result.m_clearInfoInfiniteTower.clearFloor);
+		Assert.Equal(1, account.infiniteTowerFloors[(int)InfiniteTowerProperty.Light]);
+		Assert.Equal(3, account.staminaKey);
+		Assert.Equal(500L, App.Instance.m_userData.Gold);
+		BackToLobby(result.OnClickClearGameToStageSelect);
+
+		Floor(2).OnClickFloor();
+		Shown<PageInfiniteTower>().OnClickStart();
+		Frames();
+		StartWithFirstUnit();
+		Assert.Equal(SCENE_STATE.Lobby.ToString(), EngineHost.LoadedScene);
+		Assert.Null(account.battle);
+		Assert.Equal(3, account.staminaKey);
+		End();
+	}
+
+	// the shown talk's lines clicked through to its end
+	static void TalkThrough()
+	{
+		PageDialogue talk = Shown<PageDialogue>();
+		for (int line = 0; talk.gameObject.activeInHierarchy; ++line)
+		{
+			Assert.True(line < 10, "the talk did not end");
+			talk.OnClickNextDialogue();
+			Frames();
+		}
+	}
+
+	// J23: a new user's first main quest: its stage's start opens its accept talk, the talk accepts it and leads to the
+	// team; the won battle on the quest's stage row clears it, and the story map it goes back to pays its DB_quest reward
+	// on the clear page
+	[Fact]
+	public void TheFirstMainQuestIsAcceptedOnItsStageAndPaidOnceItsBattleIsWon()
+	{
+		using var server = EnterLobby(a => a.lastMainQuest = 0);
+		GameServer.Account account = Account(server);
+		Assert.Equal(1001, App.Instance.m_mainQuestData.QuestIndex);
+		Lobby.Instance.OnClickStory();
+		Frames();
+		StageButton(1).SelectStoryStage();
+		Frames();
+		Shown<PageStoryStage>().StartClick();
+		Frames();
+		TalkThrough();
+		Assert.True(account.mainQuest.isAccept);
+		StartWithFirstUnit();
+		IngameResult result = Fight();
+		Assert.True(result.IsCleared);
+		Assert.True(account.mainQuest.isCleared);
+		BackToLobby(result.OnClickClearGameToStageSelect);
+
+		Assert.True(sgs_PanelManager.IsShowedPanel("MainQuestClear", "MainQuestClear"));
+		Assert.Equal(1002, account.mainQuest.questIndex);
+		Assert.Equal(1002, App.Instance.m_mainQuestData.QuestIndex);
+		Assert.Equal(3, App.Instance.GetItemData(301).ItemCount);
+		End();
+	}
+
+	// J23: the last main quest's reward leads from its clear page to the ending, whose skip goes back to the lobby
+	[Fact]
+	public void TheLastMainQuestsRewardLeadsToTheEnding()
+	{
+		using var server = EnterLobby(a =>
+		{
+			a.lastMainQuest = 1001;
+			a.mainQuest = new MainQuestInfo { questIndex = 1002, isAccept = true, isCleared = true, conditionValue1 = 1 };
+			a.storyStages.Add(new StoryStageInfo { area_index = 1, stage_index = 2 });
+		});
+		Lobby.Instance.OnClickStory();
+		Frames();
+		// the map's auto screens ask for the cleared quest's reward a few frames on
+		Frames();
+		PageMainQuestClear clear = Shown<PageMainQuestClear>();
+		Assert.Equal(1, App.Instance.GetItemData(302).ItemCount);
+		Assert.Equal(0, Account(server).mainQuest.questIndex);
+		clear.OnClickConfirm();
+		Harness.Pump(() => EngineHost.LoadedScene == SCENE_STATE.CutScene_Ending.ToString());
+		UnityEngine.Object.FindObjectOfType<CutSceneEnding>().OnClickSkip();
+		Harness.Pump(() => EngineHost.LoadedScene == SCENE_STATE.Lobby.ToString());
+		End();
+	}
+
+	// J22: the equipped hero's quest from the lobby: its start talk and page accept it and lead to the team (the hero must
+	// lead it); the won hero story completes the quest, whose page then pays its reward
+	[Fact]
+	public void TheHeroQuestIsAcceptedFoughtAndPaid()
+	{
+		using var server = EnterLobby(a =>
+		{
+			a.heroes.Add(new HeroInfo { heroRepIndex = 4010, slotStatusList = new List<bool>() });
+			a.currentHero = 4010;
+		});
+		GameServer.Account account = Account(server);
+		Assert.Equal(2001, App.Instance.m_heroQuestData.QuestIndex);
+		Lobby.Instance.OnClickHeroQuest();
+		Frames();
+		TalkThrough();
+		Shown<PageSoulQuest>().OnClickAcceptQuest();
+		Frames();
+		Assert.True(account.heroQuest.isAccept);
+		PageTeamSetting.Instance.OnClickTeamUnit(App.Instance.GetMainUnit());
+		Assert.Equal(1, PageTeamSetting.Instance.TeamUnits.GetDeployedUnitCount());
+		PageTeamSetting.Instance.OnClickStart();
+		Frames();
+		IngameResult result = Fight();
+		Assert.True(result.IsCleared);
+		Assert.True(account.heroQuest.isCleared);
+		BackToLobby(result.OnClickClearGameToStageSelect);
+
+		Shown<PageSoulQuest>().OnClickReceiveReward();
+		Frames();
+		Util.GetPanelComponent<PageReport>("Report2").OnOK();
+		Frames();
+		Assert.Equal(1, App.Instance.GetItemData(301).ItemCount);
+		Assert.Equal(2001, account.lastHeroQuest[4010]);
+		Assert.True(sgs_PanelManager.Instance.IsActivedLobbyMainScreen());
 		End();
 	}
 
