@@ -138,17 +138,35 @@ namespace GameServer
 			{ 603, new Goods { itemId = 10010, count = 1, priceType = PriceType.Jewel, price = 300 } },
 			{ 604, new Goods { itemId = 10010, count = 10, priceType = PriceType.Jewel, price = 2700 } },
 		};
+		/// <summary>The goods shops' stock (this server's; the client's tables have none): slots past unlockCount are locked.</summary>
 		public Dictionary<string, GoodsShop> goodsShops = new Dictionary<string, GoodsShop>
 		{
 			{ "Normal", new GoodsShop { unlockCount = 2, products = new List<Goods>
 			{
 				new Goods { type = ItemType.Item, itemId = 301, count = 1, priceType = PriceType.Gold, price = 6000 },
-				new Goods { type = ItemType.Item, itemId = 301, count = 5, priceType = PriceType.Gold, price = 28000 },
+				new Goods { type = ItemType.Item, itemId = 502, count = 5, priceType = PriceType.Gold, price = 2000 },
 				new Goods { type = ItemType.Item, itemId = 301, count = 10, priceType = PriceType.Jewel, price = 50 },
+			} } },
+			{ "Secret", new GoodsShop { unlockCount = 2, products = new List<Goods>
+			{
+				new Goods { type = ItemType.Item, itemId = 302, count = 1, priceType = PriceType.Gold, price = 15000 },
+				new Goods { type = ItemType.Item, itemId = 503, count = 2, priceType = PriceType.Jewel, price = 30 },
+				new Goods { type = ItemType.Item, itemId = 504, count = 1, priceType = PriceType.Jewel, price = 60 },
+			} } },
+			{ "Arena", new GoodsShop { unlockCount = 2, products = new List<Goods>
+			{
+				new Goods { type = ItemType.Item, itemId = 102, count = 3, priceType = PriceType.Topaz, price = 100 },
+				new Goods { type = ItemType.Item, itemId = 103, count = 1, priceType = PriceType.Topaz, price = 200 },
+				new Goods { type = ItemType.Item, itemId = 505, count = 1, priceType = PriceType.Topaz, price = 500 },
+			} } },
+			{ "Ruby", new GoodsShop { unlockCount = 2, products = new List<Goods>
+			{
+				new Goods { type = ItemType.Item, itemId = 401, count = 5, priceType = PriceType.Ruby, price = 50 },
+				new Goods { type = ItemType.Item, itemId = 302, count = 1, priceType = PriceType.Ruby, price = 100 },
+				new Goods { type = ItemType.Item, itemId = 505, count = 2, priceType = PriceType.Ruby, price = 300 },
 			} } },
 		};
 		public DateTime secretShopCloses;
-		public bool secretShopKept;
 		public short premiumDays;
 		public int premiumDailyJewel = 100;
 		public short freeCoupons, freePremiumCoupons;

@@ -88,6 +88,21 @@ namespace GameServer
 			}
 		}
 
+		/// <summary>
+		/// The host setting DRAVELIO_NEW_ACCOUNT gives every new account a starting state for trying jobs in the player: account
+		/// fields by name, e.g. "tutorialSeq=1000 exp=1500 gold=100000 jewel=5000" (1000: the tutorial skipped).
+		/// </summary>
+		static void NewAccountSetting(Account account, string setting)
+		{
+			foreach (string pair in (setting ?? "").Split(new[] { ' ', ',', ';' }, StringSplitOptions.RemoveEmptyEntries))
+			{
+				string[] nameValue = pair.Split('=');
+				System.Reflection.FieldInfo field = typeof(Account).GetField(nameValue[0]);
+				if (field != null && nameValue.Length == 2)
+					field.SetValue(account, Convert.ChangeType(nameValue[1], field.FieldType));
+			}
+		}
+
 		/// <summary>Adds experience to an account, as a clear or a reward does, and tells its client if it is logged in.</summary>
 		public void GiveExp(Guid uuid, int exp)
 		{

@@ -304,10 +304,10 @@ namespace GameServer
 			return products;
 		}
 
-		/// <summary>The secret shop sells only while the merchant stays (or the account's VIP privilege keeps it).</summary>
+		/// <summary>The secret shop sells only while the merchant stays (or DB_VIP_Service's show_secret_store keeps it at the account's VIP level).</summary>
 		static bool SecretShopOpen(Account account)
 		{
-			return account.secretShopKept || account.secretShopCloses > DateTime.UtcNow;
+			return Tables.Int("DB_VIP_Service", VipLevel(account.vipExp), 15) == 1 || account.secretShopCloses > DateTime.UtcNow;
 		}
 
 		bool ShopReply(HostID remote, string kind, Account account, Account.GoodsShop shop, bool refreshed)
@@ -390,14 +390,21 @@ namespace GameServer
 			return ShopReply(remote, kind, account, shop, true);
 		}
 
-		/// <summary>Opens the next locked slot for the client's price (ItemShopGoods.UNLOCK_ITEM_JEWEL, 100 jewels).</summary>
+		/// <summary>The price of a slot unlock: no table holds it, the client's ItemShopGoods.UNLOCK_ITEM_JEWEL does.</summary>
+		const int SlotUnlockJewel = 100;
+
+		/// <summary>
+		/// Opens the next locked slot for SlotUnlockJewel jewels, up to the unlocks DB_VIP_Service allows the shop at the
+		/// account's VIP level (store, secret, ruby and topaz store unlock limits).
+		/// </summary>
 		bool ShopUnlock(HostID remote, string kind)
 		{
 			string request = "CG_Request*ShopSlotUnlock";
 			Account account = Own(remote);
 			if (account == null) return ShopCancel(remote, kind, request, NotLoggedIn);
 			Account.GoodsShop shop = GoodsShopOf(account, kind);
-			if (shop.unlockCount >= shop.products.Count || !Pay(account, PriceType.Jewel, 100))
+			int limit = Tables.Int("DB_VIP_Service", VipLevel(account.vipExp), kind == "Secret" ? 11 : kind == "Ruby" ? 12 : kind == "Arena" ? 13 : 10);
+			if (shop.unlockCount >= shop.products.Count || shop.unlockCount >= limit || !Pay(account, PriceType.Jewel, SlotUnlockJewel))
 				return ShopCancel(remote, kind, request, ShopRefused);
 			shop.unlockCount++;
 			short unlockCount = (short)shop.unlockCount;

@@ -87,6 +87,7 @@ namespace GameServer
 		public Account CreateAccount(Guid uuid)
 		{
 			Account account = new Account(uuid);
+			NewAccountSetting(account, Environment.GetEnvironmentVariable("DRAVELIO_NEW_ACCOUNT"));
 			lock (m_accounts) m_accounts[uuid] = account;
 			Log("new account " + uuid);
 			return account;

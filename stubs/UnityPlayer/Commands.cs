@@ -1,6 +1,7 @@
 // Stand-in for the Unity player's input: a line `Type.Method [args]` calls that public method on the live
 // component of that type, adding the component to the scene first when the scene has none; `Type#N.Method` calls it on
-// the Nth live component of that type (a list's row), counted from 0.
+// the Nth live component of that type (a list's row), counted from 0. `?Type[#N].member.member...` prints the value of
+// that path of public fields and properties (what a page shows: `?PageShopGoods.m_rubyCount.text`).
 using System;
 using System.Linq;
 using System.Reflection;
@@ -14,6 +15,12 @@ namespace UnityPlayer
 		{
 			string[] words = line.Trim().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 			if (words.Length == 0) return;
+			if (words[0].StartsWith("?"))
+			{
+				try { Show(line.Trim().Substring(1)); }
+				catch (Exception e) { Console.WriteLine("[UnityPlayer] " + line + " failed: " + e.Message); }
+				return;
+			}
 			int dot = words[0].LastIndexOf('.');
 			if (dot <= 0)
 			{
@@ -45,26 +52,46 @@ namespace UnityPlayer
 				.FirstOrDefault(m => m.Name == methodName && m.GetParameters().Length == args.Length);
 			if (method == null) throw new ArgumentException("no public " + typeName + "." + methodName + " taking " + args.Length + " argument(s)");
 
-			Component target;
-			if (index >= 0)
-			{
-				UnityEngine.Object[] live = UnityEngine.Object.FindObjectsOfType(type);
-				if (index >= live.Length) throw new ArgumentException("only " + live.Length + " live " + typeName);
-				target = (Component)live[index];
-			}
-			else
-			{
-				target = UnityEngine.Object.FindObjectOfType(type) as Component;
-				if (target == null)
-					target = new GameObject(type.Name).AddComponent(type);
-			}
-
+			Component target = Target(type, index, true);
 			ParameterInfo[] parameters = method.GetParameters();
 			object[] values = new object[args.Length];
 			for (int i = 0; i < args.Length; i++)
 				values[i] = Convert(args[i], parameters[i].ParameterType);
 			Console.WriteLine("[UnityPlayer] " + target.name + ": " + typeName + "." + methodName + "(" + string.Join(", ", args) + ")");
 			return method.Invoke(target, values);
+		}
+
+		static Component Target(Type type, int index, bool add)
+		{
+			if (index >= 0)
+			{
+				UnityEngine.Object[] live = UnityEngine.Object.FindObjectsOfType(type);
+				if (index >= live.Length) throw new ArgumentException("only " + live.Length + " live " + type.Name);
+				return (Component)live[index];
+			}
+			Component target = UnityEngine.Object.FindObjectOfType(type) as Component;
+			if (target == null && add)
+				target = new GameObject(type.Name).AddComponent(type);
+			return target;
+		}
+
+		static void Show(string path)
+		{
+			string[] parts = path.Split('.');
+			int index = -1, hash = parts[0].IndexOf('#');
+			if (hash > 0)
+			{
+				index = int.Parse(parts[0].Substring(hash + 1));
+				parts[0] = parts[0].Substring(0, hash);
+			}
+			Type type = FindType(parts[0]);
+			object value = type == null ? null : Target(type, index, false);
+			for (int i = 1; i < parts.Length && value != null; i++)
+			{
+				MemberInfo member = value.GetType().GetMember(parts[i], BindingFlags.Public | BindingFlags.Instance).FirstOrDefault();
+				value = member is FieldInfo ? ((FieldInfo)member).GetValue(value) : member is PropertyInfo ? ((PropertyInfo)member).GetValue(value) : null;
+			}
+			Console.WriteLine("[UnityPlayer] " + path + " = " + (value ?? "null"));
 		}
 
 		static Type FindType(string name)

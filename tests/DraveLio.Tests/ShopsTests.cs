@@ -56,7 +56,12 @@ public class ShopsTests
 	// When the client last queued a request.
 	static System.DateTime LastQueued() { return (System.DateTime)s_lastQueued.GetValue(PacketManager.Instance); }
 
-	static void Settle() { Harness.Settle(); }
+	// Runs the frames a shown screen takes to show (its OnShow sends its requests) and waits for the answers.
+	static void Settle()
+	{
+		EngineHost.RunFrames(5);
+		Harness.Settle();
+	}
 
 	static void End()
 	{
@@ -64,71 +69,54 @@ public class ShopsTests
 		PacketManager.Instance.DisConnect(true);
 	}
 
-	[Fact]
-	public void NormalShopShowsItsSlotsAndSellsAnUnlockedOne()
+	// The rows of the shown page's grid, in order.
+	static T[] Rows<T>(GridManager grid) where T : Component
 	{
-		Account account = null;
-		using var server = Harness.LogIn(a =>
-		{
-			account = a;
-			a.gold = 10000;
-			var shop = new Account.GoodsShop { unlockCount = 2 };
-			shop.products.Add(new Account.Goods { type = ItemType.Item, itemId = 301, count = 2, priceType = PriceType.Gold, price = 3000 });
-			shop.products.Add(new Account.Goods { type = ItemType.Item, itemId = 301, count = 5, priceType = PriceType.Gold, price = 7000 });
-			shop.products.Add(new Account.Goods { type = ItemType.Item, itemId = 301, count = 9, priceType = PriceType.Jewel, price = 50 });
-			a.goodsShops["Normal"] = shop;
-		});
-		Cameras();
-		Page<PrivateDBManager>();
-		var page = Page<PageShopGoods>();
-		page.m_buyPanel = Page<PageShopBuyGoods>();
-		GridManager grid = Grid<ItemShopGoods>(page.m_gridShopPanel);
+		return Enumerable.Range(0, grid.Count).Select(i => grid.Get(i).GetComponent<T>()).ToArray();
+	}
 
-		page.OnShow();
-		Settle();
-		Assert.Equal(3, grid.Count);
-		Assert.False(grid.Get(1).GetComponent<ItemShopGoods>().m_lockTex.gameObject.activeSelf);
-		Assert.True(grid.Get(2).GetComponent<ItemShopGoods>().m_lockTex.gameObject.activeSelf);
-		Assert.Equal("7,000", grid.Get(1).GetComponent<ItemShopGoods>().m_price.text);
-
-		grid.Get(0).GetComponent<ItemShopGoods>().BuyItem();
-		Settle();
-		Assert.Equal(7000, App.Instance.m_userData.Gold);
-		Assert.Equal(2, App.Instance.GetItemData(301).ItemCount);
-		Assert.True(grid.Get(0).GetComponent<ItemShopGoods>().m_sellTex.gameObject.activeSelf);
-		Assert.Equal(7000, account.gold);
-		Assert.True(account.goodsShops["Normal"].products[0].soldOut);
-		End();
+	static bool Shown(string dialog)
+	{
+		return sgs_PanelManager.IsShowedPanel(dialog, dialog);
 	}
 
 	[Fact]
-	public void GoneSecretMerchantSellsNothingWithoutTheVipPrivilege()
+	public void GoodsShopSellsAnUnlockedSlotRefusesWhatTheUserCannotPayAndUnlocksTheNext()
 	{
 		Account account = null;
-		using var server = Harness.LogIn(a =>
-		{
-			account = a;
-			a.gold = 10000;
-			var shop = new Account.GoodsShop { unlockCount = 1 };
-			shop.products.Add(new Account.Goods { type = ItemType.Item, itemId = 301, priceType = PriceType.Gold, price = 3000 });
-			a.goodsShops["Secret"] = shop;
-		});
-		Cameras();
-		var page = Page<PageShopGoods>();
-		page.m_shopKind = PageShopGoods.ShopKind.Secret;
-		App.Instance.m_userData.m_secretStoreCloseTime = System.DateTime.Now.AddMinutes(-1);
-
-		System.DateTime queued = LastQueued();
-		page.BuyItem(0);
+		using var server = Harness.EnterLobby(a => { account = a; a.exp = 6600; a.gold = 7000; a.jewel = 150; a.vipExp = 100; });
+		Lobby.Instance.OnClickNormalShop();
 		Settle();
-		Assert.Equal(queued, LastQueued());
+		PageShopGoods page = PageShopGoods.Instance;
+		ItemShopGoods[] slots = Rows<ItemShopGoods>(page.m_gridShopPanel.GetComponentInChildren<GridManager>());
+		Assert.Equal(3, slots.Length);
+		Assert.True(slots[2].m_lockTex.gameObject.activeSelf);
 
-		// the stand-in refuses a gone merchant too (its Cancel ends the wait), leaving the account as it was
-		PacketManager.Instance.gameClient.BuySecretShopProduct(0);
+		slots[0].SelectBuyItem();
+		page.m_buyPanel.OnClickBuy();
 		Settle();
-		Assert.Equal(10000, account.gold);
-		Assert.Null(App.Instance.GetItemData(301));
-		Assert.False(account.goodsShops["Secret"].products[0].soldOut);
+		Assert.True(slots[0].m_sellTex.gameObject.activeSelf);
+		Assert.Equal(1000, App.Instance.m_userData.Gold);
+		Assert.Equal(1, App.Instance.GetItemData(301).ItemCount);
+		Assert.Equal(1000, account.gold);
+
+		// the second slot costs more gold than is left: the page offers the gold shop instead
+		Util.HideOkDialog();
+		slots[1].SelectBuyItem();
+		page.m_buyPanel.OnClickBuy();
+		Settle();
+		Assert.True(Shown("Report2"));
+		Assert.False(slots[1].m_sellTex.gameObject.activeSelf);
+		Assert.Equal(1000, account.gold);
+
+		// VIP 2 allows a third slot, for jewels
+		Util.HideOkCancelDialog();
+		slots[2].SelectBuyItem();
+		Util.GetPanelComponent<PageReportUnlock>("ShopGoodsOpenConfirm").OnOK();
+		Settle();
+		Assert.False(slots[2].m_lockTex.gameObject.activeSelf);
+		Assert.Equal(3, page.m_storeUnlockCount);
+		Assert.Equal(50, account.jewel);
 		End();
 	}
 
