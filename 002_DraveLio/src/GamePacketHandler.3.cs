@@ -277,7 +277,8 @@ public partial class GamePacketHandler
 	}
 	bool CG_BuyShopItemOK(HostID remote, RmiContext rmiContext, int buyId, ItemResultInfo resultInfo, short bonusMultiplyValue, int ownJewel, int ownFriendPoint)
 	{
-		App.Instance.ProcessItemResultInfo(resultInfo);
+		// a decoration bought here is added (or lengthened) by PageShopMoney.SuccessBuyItem itself
+		if (resultInfo.type != ItemType.Decorate) App.Instance.ProcessItemResultInfo(resultInfo);
 		App.Instance.m_userData.UpdateJewel(ownJewel);
 		App.Instance.m_userData.FriendshipPoint = ownFriendPoint;
 		if (PageShopMoney.Instance != null) PageShopMoney.Instance.SuccessBuyItem(buyId, resultInfo, bonusMultiplyValue);

@@ -125,19 +125,6 @@ namespace GameServer
 			public ItemType costType;
 			public int cost;
 		}
-		/// <summary>The catalogs start as the client's DB_shop_money, DB_shop_gamble and DB_material_combine rows list them.</summary>
-		public Dictionary<int, Goods> moneyShop = new Dictionary<int, Goods>
-		{
-			{ 201, new Goods { type = ItemType.Gold, count = 10000, priceType = PriceType.Jewel, price = 10 } },
-			{ 301, new Goods { type = ItemType.PlayPoint, count = 30, priceType = PriceType.Jewel, price = 50 } },
-		};
-		public Dictionary<int, Goods> gambleShop = new Dictionary<int, Goods>
-		{
-			{ 601, new Goods { itemId = 10010, count = 1, priceType = PriceType.Gold, price = 1000 } },
-			{ 602, new Goods { itemId = 10010, count = 10, priceType = PriceType.Gold, price = 9000 } },
-			{ 603, new Goods { itemId = 10010, count = 1, priceType = PriceType.Jewel, price = 300 } },
-			{ 604, new Goods { itemId = 10010, count = 10, priceType = PriceType.Jewel, price = 2700 } },
-		};
 		/// <summary>The goods shops' stock (this server's; the client's tables have none): slots past unlockCount are locked.</summary>
 		public Dictionary<string, GoodsShop> goodsShops = new Dictionary<string, GoodsShop>
 		{
@@ -168,9 +155,10 @@ namespace GameServer
 		};
 		public DateTime secretShopCloses;
 		public short premiumDays;
-		public int premiumDailyJewel = 100;
+		/// <summary>The decorations bought (DB_item_decorate keys) and when each runs out.</summary>
+		public Dictionary<int, DateTime> decorations = new Dictionary<int, DateTime>();
 		public short freeCoupons, freePremiumCoupons;
-		public DateTime freeCouponAt, freePremiumCouponAt;
+		public DateTime freeCouponAt, freePremiumCouponAt, freeCouponDay;
 		public List<SoulPieceInfo> soulPieces = new List<SoulPieceInfo>();
 		public Dictionary<int, int> soulPieceUnits = new Dictionary<int, int>();
 		public Dictionary<int, DateTime> soulBuildsReady = new Dictionary<int, DateTime>();

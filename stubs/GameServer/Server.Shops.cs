@@ -115,9 +115,18 @@ namespace GameServer
 			case ItemType.PlayPoint: account.stamina += (short)count; account.contentsUse.staminaBuyCount += (short)times; break;
 			case ItemType.Stamina_Key: account.staminaKey += (short)count; account.contentsUse.staminaKeyBuyCount += (short)times; break;
 			case ItemType.Stamina_Sword: account.staminaSword += (short)count; account.contentsUse.staminaSwordBuyCount += (short)times; break;
+			case ItemType.Decorate: Decorate(account, goods.itemId, times); break;
 			default: SetItemCount(account, goods.itemId, ItemCount(account, goods.itemId) + count); break;
 			}
 			return ResultInfo(goods.type, goods.itemId, count);
+		}
+
+		/// <summary>A decoration bought times: its DB_item_decorate period_day each, past what is left of one owned.</summary>
+		static void Decorate(Account account, int itemIndex, int times)
+		{
+			DateTime until;
+			if (!account.decorations.TryGetValue(itemIndex, out until) || until < DateTime.UtcNow) until = DateTime.UtcNow;
+			account.decorations[itemIndex] = until.AddDays(Tables.Int("DB_item_decorate", itemIndex, 3) * times);
 		}
 
 		static ItemResultInfo ResultInfo(ItemType type, int itemId, int count)
@@ -157,7 +166,7 @@ namespace GameServer
 			return m_proxy.CG_BuyPremiumServiceCancel(remote, m_reply, account.premiumDays > 3 ? ShopRefused : ShopNotPaid);
 		}
 
-		/// <summary>The monthly service's jewels, once a day while it runs.</summary>
+		/// <summary>The monthly service's jewels (DB_shop_money 101's value_org), once a day while it runs.</summary>
 		bool CG_RequestPremiumServiceReward(HostID remote, RmiContext rmiContext)
 		{
 			Account account = Own(remote);
@@ -165,7 +174,7 @@ namespace GameServer
 			if (account.premiumDays <= 0 || account.contentsUse.premiumServiceDailyOffer > 0)
 				return m_proxy.CG_RequestPremiumServiceRewardCancel(remote, m_reply, ShopRefused);
 			account.contentsUse.premiumServiceDailyOffer = 1;
-			account.jewel += account.premiumDailyJewel;
+			account.jewel += Tables.Int("DB_shop_money", 101, 5);
 			return m_proxy.CG_RequestPremiumServiceRewardOK(remote, m_reply, account.jewel);
 		}
 
@@ -175,12 +184,47 @@ namespace GameServer
 			return m_proxy.CG_BuyJewelCancel(remote, m_reply, Own(remote) == null ? NotLoggedIn : ShopNotPaid);
 		}
 
-		/// <summary>Buys buyCount of the money-shop entry buyID (gold, stamina, keys, swords, decorations) at its price each.</summary>
+		/// <summary>
+		/// What the DB_shop_money row buyID sells for game money: value_org plus bonus (columns 5, 6) of its result type (3)
+		/// for its price (9) paid as its pay icon (8) names; null for a cash product (paid through the store) or no row.
+		/// </summary>
+		static Account.Goods MoneyShopGoods(int buyID)
+		{
+			string[] row = Tables.Row("DB_shop_money", buyID);
+			Account.Goods goods = new Account.Goods { itemId = buyID, count = Tables.Int(row, 5) + Tables.Int(row, 6), price = Tables.Int(row, 9) };
+			switch (Tables.Cell(row, 3))
+			{
+			case "GOLD": goods.type = ItemType.Gold; break;
+			case "STAMINA": goods.type = ItemType.PlayPoint; break;
+			case "KEY": goods.type = ItemType.Stamina_Key; break;
+			case "SWORD": goods.type = ItemType.Stamina_Sword; break;
+			case "DECORATE": goods.type = ItemType.Decorate; break;
+			default: return null;
+			}
+			switch (Tables.Cell(row, 8))
+			{
+			case "gemicon": goods.priceType = PriceType.Jewel; break;
+			case "goldIcon": goods.priceType = PriceType.Gold; break;
+			case "friendicon": goods.priceType = PriceType.Friendship; break;
+			default: return null;
+			}
+			return goods;
+		}
+
+		/// <summary>
+		/// Buys buyCount of the money-shop entry buyID (gold, stamina, keys, swords, decorations) at its price each; stamina,
+		/// keys and swords only up to the day's DB_VIP_Service buy limit of the account's VIP level.
+		/// </summary>
 		bool BuyFromMoneyShop(Account account, int buyID, int buyCount, out ItemResultInfo result)
 		{
 			result = new ItemResultInfo();
-			Account.Goods goods;
-			if (buyCount <= 0 || !account.moneyShop.TryGetValue(buyID, out goods)) return false;
+			Account.Goods goods = MoneyShopGoods(buyID);
+			if (buyCount <= 0 || goods == null) return false;
+			DailyContentsUseInfo use = account.contentsUse;
+			int bought = goods.type == ItemType.PlayPoint ? use.staminaBuyCount : goods.type == ItemType.Stamina_Key ? use.staminaKeyBuyCount : use.staminaSwordBuyCount;
+			int limit = Tables.Int("DB_VIP_Service", VipLevel(account.vipExp), goods.type == ItemType.PlayPoint ? 6 : goods.type == ItemType.Stamina_Key ? 7 : 8);
+			bool limited = goods.type == ItemType.PlayPoint || goods.type == ItemType.Stamina_Key || goods.type == ItemType.Stamina_Sword;
+			if (limited && bought + buyCount > limit) return false;
 			if (!Pay(account, goods.priceType, (long)goods.price * buyCount)) return false;
 			result = Give(account, goods, buyCount);
 			return true;
@@ -239,47 +283,69 @@ namespace GameServer
 			return Math.Max(0, (int)(at - DateTime.UtcNow).TotalSeconds);
 		}
 
+		/// <summary>The free draws a day: the page counts up to 5 normal and 1 premium (SYS_tarven_free_01), plus DB_VIP_Service's free_random_soul.</summary>
+		const short FreeDraws = 5, FreePremiumDraws = 1;
+
+		/// <summary>A new day hands out the day's free draws.</summary>
+		static void FreeCouponsOfToday(Account account)
+		{
+			if (account.freeCouponDay == DateTime.Now.Date) return;
+			account.freeCouponDay = DateTime.Now.Date;
+			account.freeCoupons = FreeDraws;
+			account.freePremiumCoupons = (short)(FreePremiumDraws + Tables.Int("DB_VIP_Service", VipLevel(account.vipExp), 5));
+		}
+
 		bool CG_RequestRandomSoulFreeCouponInfo(HostID remote, RmiContext rmiContext)
 		{
 			Account account = Own(remote);
 			if (account == null) return m_proxy.CG_RequestRandomSoulFreeCouponInfoCancel(remote, m_reply, NotLoggedIn);
+			FreeCouponsOfToday(account);
 			return m_proxy.CG_RequestRandomSoulFreeCouponInfoOK(remote, m_reply, account.freeCoupons, CouponRemainSec(account.freeCouponAt),
 				account.freePremiumCoupons, CouponRemainSec(account.freePremiumCouponAt), false, false);
 		}
 
 		/// <summary>
-		/// gambleShop[buyID] names the price and how many units one draw makes; each unit is one of the
-		/// account's gamble pool (the entry's itemId when the pool is empty). A free draw uses a due coupon instead of the price.
+		/// A draw of DB_shop_gamble's row buyID: value_org (column 5) units, each one of the DB_gamble_soul_list pool its
+		/// gamble_id (4) names (1: the normal list, soul12_id; 2: the premium list, soul24_id; as the page lists them) at its
+		/// DB_soul_base start rating, for its price (9) in gold or jewels (8). A free draw uses a due coupon instead.
 		/// </summary>
 		bool CG_BuyRandomUnit(HostID remote, RmiContext rmiContext, int buyID, bool useFree, PacketSpecialtyType specialtyType, int specialtyValue)
 		{
 			Account account = Own(remote);
 			if (account == null) return m_proxy.CG_BuyRandomUnitCancel(remote, m_reply, NotLoggedIn);
-			Account.Goods goods;
-			if (!account.gambleShop.TryGetValue(buyID, out goods) || account.units.Count + goods.count > account.unitLimit)
+			string[] row = Tables.Row("DB_shop_gamble", buyID);
+			int count = Tables.Int(row, 5), column = Tables.Int(row, 4) == 2 ? 6 : 1;
+			List<int> pool = new List<int>();
+			foreach (string[] soul in Tables.Rows("DB_gamble_soul_list").Values)
+				if (Tables.Int(soul, column) > 0) pool.Add(Tables.Int(soul, column));
+			if (count <= 0 || pool.Count == 0 || account.units.Count + count > account.unitLimit)
 				return m_proxy.CG_BuyRandomUnitCancel(remote, m_reply, ShopRefused);
-			bool premium = goods.priceType == PriceType.Jewel;
+			bool premium = Tables.Cell(row, 8) == "gemicon";
+			FreeCouponsOfToday(account);
 			if (useFree)
 			{
 				short coupons = premium ? account.freePremiumCoupons : account.freeCoupons;
 				DateTime at = premium ? account.freePremiumCouponAt : account.freeCouponAt;
-				if (goods.count != 1 || coupons <= 0 || at > DateTime.UtcNow)
+				if (count != 1 || coupons <= 0 || at > DateTime.UtcNow)
 					return m_proxy.CG_BuyRandomUnitCancel(remote, m_reply, ShopRefused);
 				if (premium) { account.freePremiumCoupons--; account.freePremiumCouponAt = DateTime.UtcNow.AddDays(1); }
 				else { account.freeCoupons--; account.freeCouponAt = DateTime.UtcNow.AddMinutes(10); }
 			}
-			else if (!Pay(account, goods.priceType, goods.price))
+			else if (!Pay(account, premium ? PriceType.Jewel : PriceType.Gold, Tables.Int(row, 9)))
 				return m_proxy.CG_BuyRandomUnitCancel(remote, m_reply, ShopRefused);
 
 			List<GameUnitInfo> made = new List<GameUnitInfo>();
-			for (int i = 0; i < goods.count; ++i)
+			int rare = 0;
+			for (int i = 0; i < count; ++i)
 			{
-				GameUnitInfo unit = NewUnit(goods.itemId);
+				GameUnitInfo unit = NewUnit(pool[m_shopRandom.Next(pool.Count)]);
+				unit.unitRating = (RatingLevel)Math.Max(1, Tables.Int("DB_soul_base", unit.referenceIndex, 4));
+				if (unit.unitRating >= (RatingLevel)3) rare++;
 				account.units.Add(unit);
 				made.Add(unit);
 			}
 			return m_proxy.CG_BuyRandomUnitOK(remote, m_reply, made, account.gold, account.jewel, account.freeCoupons, CouponRemainSec(account.freeCouponAt),
-				account.freePremiumCoupons, CouponRemainSec(account.freePremiumCouponAt), 0);
+				account.freePremiumCoupons, CouponRemainSec(account.freePremiumCouponAt), rare);
 		}
 
 		// ---- goods shops (J41) ----

@@ -16,6 +16,43 @@ namespace UnityPlayer
 				page.m_buyPanel = Add<PageShopBuyGoods>(page.gameObject, "BuyPanel");
 			}));
 			Screen("ShopGoodsOpenConfirm", Panel<PageReportUnlock>("ShopGoodsOpenConfirm"));
+
+			// J42 money shop: a tab for each SHOP_MENU list, its own top bar, the VIP benefit view; the buy dialogs
+			Screen("Shop", Panel<PageShopMoney>("Shop", page =>
+			{
+				page.m_gridPanel = Child(page.gameObject, "ShopPanel");
+				Grid<ItemShopMoney>(page.m_gridPanel, "Grid", null, item => item.m_plusChack.AddComponent<UILabel>());
+				page.m_toggleMenu = new UIToggle[(int)SHOP_MENU.PREMIUM];
+				for (int i = 0; i < page.m_toggleMenu.Length; ++i)
+					page.m_toggleMenu[i] = Add<UIToggle>(page.gameObject, "Tab" + (SHOP_MENU)(i + 1));
+				page.m_topInfo = Add<PageTopInfo>(page.gameObject, "TopInfo");
+				PageShopMoneyBenefit benefit = Add<PageShopMoneyBenefit>(page.gameObject, "VipBenefit");
+				page.m_vipBenefitView = benefit.gameObject;
+				benefit.m_gridPanel = Child(benefit.gameObject, "BenefitPanel");
+				Grid<ItemShopMoneyBenefit>(benefit.m_gridPanel, "Grid", null, item => Add<UILabel>(item.m_vipChackMark, "Label_VIPBenefitLevel"));
+			}));
+			Screen("Buy", Panel<PageShopBuy>("Buy"));
+			Screen("BuyConfirmation", Panel<PageShopBuyConfirmation>("BuyConfirmation"));
+
+			// J44 soul gamble: the unit list view; the result of one draw and of ten
+			Screen("SoulGamble", Panel<PageSoulGamble>("SoulGamble", page =>
+			{
+				page.m_gridPanel = Child(page.m_gambleUnitListView, "UnitListPanel");
+				Grid<ItemGambleUnit>(page.m_gridPanel, "Grid");
+			}));
+			Screen("UnitCreatedConfirm", Panel<PageUnitCreatedConfirm>("UnitCreatedConfirm", page =>
+			{
+				page.m_ratingTextAni = new Animation[5];
+				for (int i = 0; i < page.m_ratingTextAni.Length; ++i)
+					page.m_ratingTextAni[i] = Add<Animation>(page.gameObject, "RatingText" + (i + 1));
+			}));
+			Screen("Gamble10", Panel<PageSoulGambleTenConfirm>("Gamble10", page =>
+			{
+				page.m_gambleCardList = new ItemSoulGambleCard[10];
+				for (int i = 0; i < page.m_gambleCardList.Length; ++i)
+					page.m_gambleCardList[i] = Add<ItemSoulGambleCard>(page.gameObject, "Card" + i);
+			}));
+			Screen("MissionComplete", Panel<PageMissionComplete>("MissionComplete", page => page.m_reward = Add<ItemRewardInfo>(page.gameObject, "Reward")));
 		}
 	}
 }

@@ -56,11 +56,13 @@ public class ShopsTests
 	// When the client last queued a request.
 	static System.DateTime LastQueued() { return (System.DateTime)s_lastQueued.GetValue(PacketManager.Instance); }
 
-	// Runs the frames a shown screen takes to show (its OnShow sends its requests) and waits for the answers.
+	// Runs the frames a shown screen takes to show (its OnShow sends its requests), waits for the answers and lets the
+	// screens they open show.
 	static void Settle()
 	{
 		EngineHost.RunFrames(5);
 		Harness.Settle();
+		EngineHost.RunFrames(5);
 	}
 
 	static void End()
@@ -120,113 +122,87 @@ public class ShopsTests
 		End();
 	}
 
+	static T Row<T>(GameObject gridPanel, int index) where T : Component
+	{
+		return gridPanel.GetComponentInChildren<GridManager>().Get(index).GetComponent<T>();
+	}
+
 	[Fact]
-	public void MoneyShopSellsGoldForJewels()
+	public void MoneyShopSellsGoldAndStaminaUpToTheVipLimitAndAJewelPackEndsUnpaid()
 	{
 		Account account = null;
-		using var server = Harness.LogIn(a =>
-		{
-			account = a;
-			a.jewel = 100;
-			a.moneyShop[201] = new Account.Goods { type = ItemType.Gold, count = 10000, priceType = PriceType.Jewel, price = 10 };
-		});
-		Cameras();
-		var page = Page<PageShopMoney>();
-
-		page.OnSelectShopItem(201, "gemicon", "", "gold", "", "shop_gold_01", 10, "", SHOP_RESULT_TYPE.GOLD, 10000);
-		page.SetSelectedItemCount(2);
-		page.OnClickBuyItem();
+		using var server = Harness.EnterLobby(a => { account = a; a.jewel = 200; });
+		Object.FindObjectOfType<PageTopInfo>().OpenGold();
 		Settle();
-		Assert.Equal(20000, App.Instance.m_userData.Gold);
-		Assert.Equal(80, App.Instance.m_userData.Jewel);
-		Assert.Equal(20000, account.gold);
-		Assert.Equal(80, account.jewel);
+		PageShopMoney page = PageShopMoney.Instance;
+
+		Row<ItemShopMoney>(page.m_gridPanel, 0).SelectItem();
+		Util.GetPanelComponent<PageShopBuy>("Buy").OnClickBuy();
+		Settle();
+		Assert.Equal(10000, App.Instance.m_userData.Gold);
+		Assert.True(Shown("BuyConfirmation"));
+		Assert.Equal(190, App.Instance.m_userData.Jewel);
+		Assert.Equal(10000, account.gold);
+
+		// VIP 0 sells stamina twice a day
+		page.OpenProduct();
+		for (int i = 0; i < 2; ++i)
+		{
+			Row<ItemShopMoney>(page.m_gridPanel, 0).SelectItem();
+			Util.GetPanelComponent<PageShopBuy>("Buy").OnClickBuy();
+			Settle();
+		}
+		Assert.Equal(90, account.jewel);
+		Assert.Equal(90, account.stamina);
+		Assert.Equal(2, App.Instance.m_userData.m_vipData.StaminaBuyCount);
+		Util.GetPanelComponent<PageShopBuyConfirmation>("BuyConfirmation").OnClickClose();
+		Row<ItemShopMoney>(page.m_gridPanel, 0).SelectItem();
+		Assert.Equal("SYS_achievement_message_02", Object.FindObjectOfType<SimpleMessagePopup>().m_labelMessage.text);
+
+		// a jewel pack is paid through the store: on desktop the server answers it unpaid
+		page.OpenGem();
+		Row<ItemShopMoney>(page.m_gridPanel, 1).SelectItem();
+		Settle();
+		Assert.True(Shown("Report"));
+		Assert.Equal(90, account.jewel);
+		Assert.Equal(90, App.Instance.m_userData.Jewel);
 		End();
 	}
 
 	[Fact]
-	public void MonthlyServiceIsOfferedAgainOnlyInItsLastThreeDays()
+	public void SoulGambleDrawsOneUnitFreeAndTenForGoldButNotPastTheJewelsHeld()
 	{
 		Account account = null;
-		using var server = Harness.LogIn(a => { account = a; a.premiumDays = 5; a.jewel = 100; });
-		Cameras();
-		var page = Page<PageShopMoney>();
-		App.Instance.m_userData.m_vipData.MonthVipDay = 5;
-
-		System.DateTime queued = LastQueued();
-		page.OnSelectShopItem(101, "Won", "", "month", "", "shop_gem_month", 5500, "gem_month", SHOP_RESULT_TYPE.GEM, 0);
+		using var server = Harness.EnterLobby(a => { account = a; a.exp = 6600; a.gold = 10000; a.jewel = 100; });
+		// the lobby's requests after a log-in (the unit list gives the unit limit)
+		Lobby.Instance.PacketStart();
+		Lobby.Instance.OnClickSoulGamble();
 		Settle();
-		Assert.Equal(queued, LastQueued());
+		PageSoulGamble page = PageSoulGamble.Instance;
 
-		// with three days left the request goes out, and the stand-in, which never gets a store receipt, refuses it
-		App.Instance.m_userData.m_vipData.MonthVipDay = 3;
-		account.premiumDays = 3;
-		page.OnClickBuyItem();
-		Assert.NotEqual(queued, LastQueued());
-		Settle();
-		Assert.Equal(3, App.Instance.m_userData.m_vipData.MonthVipDay);
-		Assert.Equal(3, account.premiumDays);
-		Assert.Equal(100, account.jewel);
-		End();
-	}
-
-	[Fact]
-	public void StaminaSellsOnlyUpToTheVipDailyLimit()
-	{
-		Account account = null;
-		using var server = Harness.LogIn(a =>
-		{
-			account = a;
-			a.jewel = 100;
-			a.moneyShop[301] = new Account.Goods { type = ItemType.PlayPoint, count = 30, priceType = PriceType.Jewel, price = 50 };
-		});
-		Cameras();
-		var page = Page<PageShopMoney>();
-		int limit = DB.GetInt(DF.TABLE.DB_VIP_Service, DF.DB_VIP_Service.stamina_buy_limit, App.Instance.m_userData.m_vipData.VipLevel);
-
-		App.Instance.m_userData.m_vipData.StaminaBuyCount = limit - 1;
-		page.OnSelectShopItem(301, "gemicon", "", "stamina", "", "shop_stamina_01", 50, "", SHOP_RESULT_TYPE.STAMINA, 30);
-		page.SetSelectedItemCount(1);
-		page.OnClickBuyItem();
-		Settle();
-		Assert.Equal(limit, App.Instance.m_userData.m_vipData.StaminaBuyCount);
-		Assert.Equal(50, App.Instance.m_userData.Jewel);
-		Assert.Equal(50, account.jewel);
-
-		// at the limit the page offers no more
-		System.DateTime queued = LastQueued();
-		page.OnSelectShopItem(301, "gemicon", "", "stamina", "", "shop_stamina_01", 50, "", SHOP_RESULT_TYPE.STAMINA, 30);
-		page.OnClickBuyItem();
-		Settle();
-		Assert.Equal(queued, LastQueued());
-		Assert.Equal(50, account.jewel);
-		End();
-	}
-
-	[Fact]
-	public void SoulGambleDrawsAUnitForGold()
-	{
-		Account account = null;
-		using var server = Harness.LogIn(a =>
-		{
-			account = a;
-			a.gold = 5000;
-			a.gambleShop[601] = new Account.Goods { itemId = 10010, priceType = PriceType.Gold, price = 1000 };
-		});
-		Cameras();
-		Page<PrivateDBManager>();
-		var page = ShowOnScreen<PageSoulGamble>("SoulGamble");
-		// the unit list the lobby requests on entry gives the limit
-		App.Instance.m_userData.m_unitLimitCount = account.unitLimit;
-
-		page.OnShow();
-		Settle();
 		page.OnClickNormalOne();
 		Settle();
 		CardData unit = Assert.Single(App.Instance.m_gameUnitList.Values);
-		Assert.Equal(10010, unit.BaseID);
-		Assert.Equal(4000, App.Instance.m_userData.Gold);
-		Assert.Equal(unit.UUID, Assert.Single(account.units).uuid.ToString());
+		Assert.Equal(Util.GetPanelComponent<PageUnitCreatedConfirm>("UnitCreatedConfirm").m_name.text, DB.GetString(DF.TABLE.DB_soul_base, DF.DB_soul_base.npcname, unit.BaseID));
+		Assert.Equal(10000, account.gold);
+		Assert.Equal(4, account.freeCoupons);
+
+		sgs_PanelManager.ShowParentScreen();
+		Settle();
+		page.OnClickNormalTen();
+		Settle();
+		Assert.True(Shown("Gamble10"));
+		Assert.Equal(11, App.Instance.m_gameUnitList.Count);
+		Assert.Equal(11, account.units.Count);
+		Assert.Equal(1000, account.gold);
+
+		sgs_PanelManager.ShowParentScreen();
+		Settle();
+		page.OnClickPremiumTen();
+		Settle();
+		Assert.True(Shown("Report2"));
+		Assert.Equal(11, account.units.Count);
+		Assert.Equal(100, account.jewel);
 		End();
 	}
 
