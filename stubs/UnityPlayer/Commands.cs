@@ -1,6 +1,7 @@
 // Stand-in for the Unity player's input: a line `Type.Method [args]` calls that public method on the live
 // component of that type, adding the component to the scene first when the scene has none; `Type#N.Method` calls it on
-// the Nth live component of that type (a list's row), counted from 0. `?Type[#N].member.member...` prints the value of
+// the Nth live component of that type (a list's row), counted from 0, and `Type.m_field.Method` on one of its fields
+// (`PageX.m_input.set_value some text` types into a page's input). `?Type[#N].member.member...` prints the value of
 // that path of public fields and properties (what a page shows: `?PageShopGoods.m_rubyCount.text`).
 using System;
 using System.Linq;
@@ -39,30 +40,42 @@ namespace UnityPlayer
 
 		public static object Invoke(string typeName, string methodName, string[] args)
 		{
-			// Type#N: the Nth live component of that type (a row of a list), counted from 0
-			int index = -1, hash = typeName.IndexOf('#');
-			if (hash > 0)
-			{
-				index = int.Parse(typeName.Substring(hash + 1));
-				typeName = typeName.Substring(0, hash);
-			}
-			Type type = FindType(typeName);
-			if (type == null) throw new ArgumentException("no component type " + typeName);
-			MethodInfo method = type.GetMethods(BindingFlags.Public | BindingFlags.Instance)
-				.FirstOrDefault(m => m.Name == methodName && m.GetParameters().Length == args.Length);
-			if (method == null) throw new ArgumentException("no public " + typeName + "." + methodName + " taking " + args.Length + " argument(s)");
+			// Type.m_field...: a field of the component (an input on a page); Type#N: the Nth live component of that type
+			// (a row of a list), counted from 0
+			string[] path = typeName.Split('.');
+			Component component = Target(path[0], true);
+			object target = component;
+			foreach (string field in path.Skip(1))
+				target = target.GetType().GetField(field, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
 
-			Component target = Target(type, index, true);
+			// the words past the method's other parameters make its last string parameter (a typed text)
+			MethodInfo method = target.GetType().GetMethods(BindingFlags.Public | BindingFlags.Instance)
+				.Where(m => m.Name == methodName)
+				.FirstOrDefault(m => m.GetParameters().Length == args.Length
+					|| m.GetParameters().Length > 0 && m.GetParameters().Length < args.Length && m.GetParameters().Last().ParameterType == typeof(string));
+			if (method == null) throw new ArgumentException("no public " + typeName + "." + methodName + " taking " + args.Length + " argument(s)");
 			ParameterInfo[] parameters = method.GetParameters();
+			if (parameters.Length < args.Length)
+				args = args.Take(parameters.Length - 1).Concat(new[] { string.Join(" ", args.Skip(parameters.Length - 1)) }).ToArray();
+
 			object[] values = new object[args.Length];
 			for (int i = 0; i < args.Length; i++)
 				values[i] = Convert(args[i], parameters[i].ParameterType);
-			Console.WriteLine("[UnityPlayer] " + target.name + ": " + typeName + "." + methodName + "(" + string.Join(", ", args) + ")");
+			Console.WriteLine("[UnityPlayer] " + component.name + ": " + typeName + "." + methodName + "(" + string.Join(", ", args) + ")");
 			return method.Invoke(target, values);
 		}
 
-		static Component Target(Type type, int index, bool add)
+		/// <summary>The live component named Type or Type#N (added to the scene when add and the scene has none).</summary>
+		static Component Target(string name, bool add)
 		{
+			int index = -1, hash = name.IndexOf('#');
+			if (hash > 0)
+			{
+				index = int.Parse(name.Substring(hash + 1));
+				name = name.Substring(0, hash);
+			}
+			Type type = FindType(name);
+			if (type == null) throw new ArgumentException("no component type " + name);
 			if (index >= 0)
 			{
 				UnityEngine.Object[] live = UnityEngine.Object.FindObjectsOfType(type);
@@ -75,17 +88,11 @@ namespace UnityPlayer
 			return target;
 		}
 
+		/// <summary>`?Type[#N].member...`: prints that path of public fields and properties of the live component.</summary>
 		static void Show(string path)
 		{
 			string[] parts = path.Split('.');
-			int index = -1, hash = parts[0].IndexOf('#');
-			if (hash > 0)
-			{
-				index = int.Parse(parts[0].Substring(hash + 1));
-				parts[0] = parts[0].Substring(0, hash);
-			}
-			Type type = FindType(parts[0]);
-			object value = type == null ? null : Target(type, index, false);
+			object value = Target(parts[0], false);
 			for (int i = 1; i < parts.Length && value != null; i++)
 			{
 				MemberInfo member = value.GetType().GetMember(parts[i], BindingFlags.Public | BindingFlags.Instance).FirstOrDefault();
