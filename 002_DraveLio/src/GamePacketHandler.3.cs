@@ -1450,6 +1450,8 @@ public partial class GamePacketHandler
 	bool CG_RequestOwnSoulPieceInfoCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestOwnSoulPieceInfoCancel", error); return true; }
 	bool CG_RequestBuildSoulWithPieceOK(HostID remote, RmiContext rmiContext, SoulPieceInfo currentPieceInfo)
 	{
+		// the pieces the stone took are gone from the inventory too
+		App.Instance.SetItemCount(currentPieceInfo.soulPieceIndex, currentPieceInfo.soulPieceCount);
 		if (PageSoulStone.Instance != null) PageSoulStone.Instance.SuccessBuildSoul(currentPieceInfo);
 		return true;
 	}

@@ -159,12 +159,8 @@ namespace GameServer
 		public Dictionary<int, DateTime> decorations = new Dictionary<int, DateTime>();
 		public short freeCoupons, freePremiumCoupons;
 		public DateTime freeCouponAt, freePremiumCouponAt, freeCouponDay;
-		public List<SoulPieceInfo> soulPieces = new List<SoulPieceInfo>();
-		public Dictionary<int, int> soulPieceUnits = new Dictionary<int, int>();
+		/// <summary>The soul stones building (DB_soul_piece keys) and when each is ready.</summary>
 		public Dictionary<int, DateTime> soulBuildsReady = new Dictionary<int, DateTime>();
-		public int soulPieceNeed = 10;
-		public int soulBuildSeconds = 3600;
-		public int secPerArcaneStone = 600;
 		public SpecialSummonInfo specialSummon;
 		public List<Goods> specialSummonRewards = new List<Goods>();
 		public int specialSummonResetCost = 500;

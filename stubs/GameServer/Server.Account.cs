@@ -63,6 +63,7 @@ namespace GameServer
 			m_stub.CG_RequestFacebookPostingReward = CG_RequestFacebookPostingReward;
 			m_stub.CG_RequestInsertTestGameUnit = CG_RequestInsertTestGameUnit;
 			m_stub.CG_RequestCurrentHeroQuestCheatClear = CG_RequestCurrentHeroQuestCheatClear;
+			m_stub.CG_ForceMainQuestResetForTestUse = CG_ForceMainQuestResetForTestUse;
 			m_stub.CG_RequestFenretoAuth = CG_RequestFenretoAuth;
 			m_stub.CG_RequestBillingInitialize = CG_RequestBillingInitialize;
 			m_stub.CG_RequestBillingVerify = CG_RequestBillingVerify;
@@ -568,6 +569,20 @@ namespace GameServer
 				return m_proxy.CG_RequestCurrentHeroQuestCheatClearCancel(remote, m_reply, TestPacketRefused);
 			account.heroQuestIndex++;
 			return m_proxy.CG_RequestCurrentHeroQuestCheatClearOK(remote, m_reply, account.heroQuestIndex, false, new List<sbyte>());
+		}
+
+		/// <summary>Test-only: makes a DB_quest main quest the current one, not yet accepted (development servers only).</summary>
+		bool CG_ForceMainQuestResetForTestUse(HostID remote, RmiContext rmiContext, int questIndex)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_ForceMainQuestResetForTestUseCancel(remote, m_reply, NotLoggedIn);
+			if (!AcceptTestPackets)
+				return m_proxy.CG_ForceMainQuestResetForTestUseCancel(remote, m_reply, TestPacketRefused);
+			if (Tables.Cell("DB_quest", questIndex, 0) != "main")
+				return m_proxy.CG_ForceMainQuestResetForTestUseCancel(remote, m_reply, NotFound);
+			account.mainQuest = new MainQuestInfo { questIndex = questIndex };
+			return m_proxy.CG_ForceMainQuestResetForTestUseOK(remote, m_reply, account.mainQuest);
 		}
 
 		Account FindAccountByPlayerID(string playerID)

@@ -118,7 +118,7 @@ namespace GameServer
 			case ItemType.Decorate: Decorate(account, goods.itemId, times); break;
 			default: SetItemCount(account, goods.itemId, ItemCount(account, goods.itemId) + count); break;
 			}
-			return ResultInfo(goods.type, goods.itemId, count);
+			return ItemResult(goods.type, goods.itemId, count);
 		}
 
 		/// <summary>A decoration bought times: its DB_item_decorate period_day each, past what is left of one owned.</summary>
@@ -127,33 +127,6 @@ namespace GameServer
 			DateTime until;
 			if (!account.decorations.TryGetValue(itemIndex, out until) || until < DateTime.UtcNow) until = DateTime.UtcNow;
 			account.decorations[itemIndex] = until.AddDays(Tables.Int("DB_item_decorate", itemIndex, 3) * times);
-		}
-
-		static ItemResultInfo ResultInfo(ItemType type, int itemId, int count)
-		{
-			ItemResultInfo info = new ItemResultInfo();
-			info.uuid = Guid.NewGuid();
-			info.type = type;
-			info.itemId = itemId;
-			info.content = itemId;
-			info.itemCount = count;
-			info.addEquipmentPassiveSKillID = new short[EvvaTec.Marshaler.MAX_EQUIPMENT_OPTION];
-			info.addEquipmentOption = new short[EvvaTec.Marshaler.MAX_EQUIPMENT_OPTION];
-			return info;
-		}
-
-		static GameUnitInfo NewUnit(int referenceIndex)
-		{
-			GameUnitInfo unit = new GameUnitInfo();
-			unit.uuid = Guid.NewGuid();
-			unit.referenceIndex = referenceIndex;
-			unit.unitRating = (RatingLevel)1;
-			unit.unitPromotion = (PromotionLevel)1;
-			unit.activeSkillLevel = new short[EvvaTec.Marshaler.Soul_ActiveSkill_Pos_TotalCount];
-			unit.equipmentList = new EquipmentInfo[EvvaTec.Marshaler.EquipmentSlot_TotalCount];
-			for (int i = 0; i < unit.equipmentList.Length; ++i)
-				unit.equipmentList[i] = new EquipmentInfo { addPassiveID = new short[EvvaTec.Marshaler.MAX_EQUIPMENT_OPTION], addOptionValue = new short[EvvaTec.Marshaler.MAX_EQUIPMENT_OPTION] };
-			return unit;
 		}
 
 		// ---- money shop (J42) ----
@@ -485,66 +458,58 @@ namespace GameServer
 
 		// ---- soul stones (J45) ----
 
-		int SoulPieceAt(Account account, int pieceIndex)
+		/// <summary>
+		/// A soul stone of DB_soul_piece's row pieceIndex (an item the account holds, by the same id): its pieces, and while it
+		/// builds the seconds left and the arcane stones that finish it now (one per sec_per_arcanestone seconds left, plus one).
+		/// </summary>
+		static SoulPieceInfo SoulPiece(Account account, int pieceIndex)
 		{
-			return account.soulPieces.FindIndex(p => p.soulPieceIndex == pieceIndex);
-		}
-
-		/// <summary>The pieces with the seconds left on each build.</summary>
-		List<SoulPieceInfo> SoulPieces(Account account)
-		{
-			for (int i = 0; i < account.soulPieces.Count; ++i)
+			SoulPieceInfo piece = new SoulPieceInfo { soulPieceIndex = pieceIndex, soulPieceCount = ItemCount(account, pieceIndex) };
+			DateTime ready;
+			if (account.soulBuildsReady.TryGetValue(pieceIndex, out ready))
 			{
-				SoulPieceInfo piece = account.soulPieces[i];
-				DateTime ready;
-				if (piece.isBuilding && account.soulBuildsReady.TryGetValue(piece.soulPieceIndex, out ready))
-				{
-					piece.remainTimeToComplete = Math.Max(0, (int)Math.Ceiling((ready - DateTime.UtcNow).TotalSeconds));
-					piece.requiredArcaneStoneToBuildComplete = piece.remainTimeToComplete / account.secPerArcaneStone + 1;
-				}
-				account.soulPieces[i] = piece;
+				piece.isBuilding = true;
+				piece.remainTimeToComplete = Math.Max(0, (int)Math.Ceiling((ready - DateTime.UtcNow).TotalSeconds));
+				piece.requiredArcaneStoneToBuildComplete = piece.remainTimeToComplete / Math.Max(1, Tables.Int("DB_soul_piece", pieceIndex, 3)) + 1;
 			}
-			return account.soulPieces;
+			return piece;
 		}
 
 		bool CG_RequestOwnSoulPieceInfo(HostID remote, RmiContext rmiContext)
 		{
 			Account account = Own(remote);
 			if (account == null) return m_proxy.CG_RequestOwnSoulPieceInfoCancel(remote, m_reply, NotLoggedIn);
-			return m_proxy.CG_RequestOwnSoulPieceInfoOK(remote, m_reply, new List<SoulPieceInfo>(SoulPieces(account)));
+			List<SoulPieceInfo> pieces = new List<SoulPieceInfo>();
+			foreach (int pieceIndex in Tables.Rows("DB_soul_piece").Keys)
+				if (ItemCount(account, pieceIndex) > 0 || account.soulBuildsReady.ContainsKey(pieceIndex))
+					pieces.Add(SoulPiece(account, pieceIndex));
+			return m_proxy.CG_RequestOwnSoulPieceInfoOK(remote, m_reply, pieces);
 		}
 
-		/// <summary>Starts building a soul stone from soulPieceNeed pieces; it is ready after soulBuildSeconds.</summary>
+		/// <summary>Starts building a soul stone from DB_soul_piece's soul_counter pieces; it is ready after its complete_time.</summary>
 		bool CG_RequestBuildSoulWithPiece(HostID remote, RmiContext rmiContext, int pieceIndex)
 		{
 			Account account = Own(remote);
 			if (account == null) return m_proxy.CG_RequestBuildSoulWithPieceCancel(remote, m_reply, NotLoggedIn);
-			int at = SoulPieceAt(account, pieceIndex);
-			if (at < 0 || account.soulPieces[at].isBuilding || account.soulPieces[at].soulPieceCount < account.soulPieceNeed)
+			string[] row = Tables.Row("DB_soul_piece", pieceIndex);
+			int need = Tables.Int(row, 4);
+			if (row == null || account.soulBuildsReady.ContainsKey(pieceIndex) || ItemCount(account, pieceIndex) < need)
 				return m_proxy.CG_RequestBuildSoulWithPieceCancel(remote, m_reply, ShopRefused);
-			SoulPieceInfo piece = account.soulPieces[at];
-			piece.soulPieceCount -= account.soulPieceNeed;
-			piece.isBuilding = true;
-			account.soulPieces[at] = piece;
-			account.soulBuildsReady[pieceIndex] = DateTime.UtcNow.AddSeconds(account.soulBuildSeconds);
-			return m_proxy.CG_RequestBuildSoulWithPieceOK(remote, m_reply, SoulPieces(account)[at]);
+			SetItemCount(account, pieceIndex, ItemCount(account, pieceIndex) - need);
+			account.soulBuildsReady[pieceIndex] = DateTime.UtcNow.AddSeconds(Tables.Int(row, 2));
+			return m_proxy.CG_RequestBuildSoulWithPieceOK(remote, m_reply, SoulPiece(account, pieceIndex));
 		}
 
-		/// <summary>Hands over the unit of a finished build (soulPieceUnits names the unit each piece makes).</summary>
-		bool FinishSoulBuild(Account account, int at, out GameUnitInfo unit)
+		/// <summary>Hands over the unit of a finished build: DB_soul_piece's soul_id at its DB_soul_base start rating.</summary>
+		bool FinishSoulBuild(Account account, int pieceIndex, out GameUnitInfo unit)
 		{
 			unit = new GameUnitInfo();
-			SoulPieceInfo piece = account.soulPieces[at];
-			int reference;
-			if (!piece.isBuilding || !account.soulPieceUnits.TryGetValue(piece.soulPieceIndex, out reference) || account.units.Count >= account.unitLimit)
+			int soul = Tables.Int("DB_soul_piece", pieceIndex, 5);
+			if (!account.soulBuildsReady.ContainsKey(pieceIndex) || soul <= 0 || account.units.Count >= account.unitLimit)
 				return false;
-			unit = NewUnit(reference);
+			unit = NewUnit(soul, Math.Max(1, Tables.Int("DB_soul_base", soul, 4)));
 			account.units.Add(unit);
-			piece.isBuilding = false;
-			piece.remainTimeToComplete = 0;
-			piece.requiredArcaneStoneToBuildComplete = 0;
-			account.soulPieces[at] = piece;
-			account.soulBuildsReady.Remove(piece.soulPieceIndex);
+			account.soulBuildsReady.Remove(pieceIndex);
 			return true;
 		}
 
@@ -552,27 +517,23 @@ namespace GameServer
 		{
 			Account account = Own(remote);
 			if (account == null) return m_proxy.CG_RequestBuildSoulConditionCancel(remote, m_reply, NotLoggedIn);
-			int at = SoulPieceAt(account, pieceIndex);
 			GameUnitInfo unit;
-			if (at < 0 || SoulPieces(account)[at].remainTimeToComplete > 0 || !FinishSoulBuild(account, at, out unit))
+			if (SoulPiece(account, pieceIndex).remainTimeToComplete > 0 || !FinishSoulBuild(account, pieceIndex, out unit))
 				return m_proxy.CG_RequestBuildSoulConditionCancel(remote, m_reply, ShopRefused);
-			return m_proxy.CG_RequestBuildSoulConditionOK(remote, m_reply, account.soulPieces[at], unit);
+			return m_proxy.CG_RequestBuildSoulConditionOK(remote, m_reply, SoulPiece(account, pieceIndex), unit);
 		}
 
-		/// <summary>Finishes a build at once for one arcane stone per secPerArcaneStone seconds left (plus one).</summary>
+		/// <summary>Finishes a build at once for its arcane stones, where DB_VIP_Service's soul_piece_immed_makable allows it.</summary>
 		bool CG_RequestBuildSoulCompleteWithArcaneStone(HostID remote, RmiContext rmiContext, int pieceIndex)
 		{
 			Account account = Own(remote);
 			if (account == null) return m_proxy.CG_RequestBuildSoulCompleteWithArcaneStoneCancel(remote, m_reply, NotLoggedIn);
-			int at = SoulPieceAt(account, pieceIndex);
-			if (at < 0 || !account.soulPieces[at].isBuilding)
-				return m_proxy.CG_RequestBuildSoulCompleteWithArcaneStoneCancel(remote, m_reply, ShopRefused);
-			int cost = SoulPieces(account)[at].requiredArcaneStoneToBuildComplete;
+			int cost = SoulPiece(account, pieceIndex).requiredArcaneStoneToBuildComplete;
 			GameUnitInfo unit;
-			if (account.multiPiece < cost || !FinishSoulBuild(account, at, out unit))
+			if (Tables.Int("DB_VIP_Service", VipLevel(account.vipExp), 14) != 1 || account.multiPiece < cost || !FinishSoulBuild(account, pieceIndex, out unit))
 				return m_proxy.CG_RequestBuildSoulCompleteWithArcaneStoneCancel(remote, m_reply, ShopRefused);
 			account.multiPiece -= cost;
-			return m_proxy.CG_RequestBuildSoulCompleteWithArcaneStoneOK(remote, m_reply, account.soulPieces[at], unit, account.multiPiece);
+			return m_proxy.CG_RequestBuildSoulCompleteWithArcaneStoneOK(remote, m_reply, SoulPiece(account, pieceIndex), unit, account.multiPiece);
 		}
 
 		bool CG_RequestSpecialSummonSoulInfo(HostID remote, RmiContext rmiContext)

@@ -52,6 +52,18 @@ namespace UnityPlayer
 				for (int i = 0; i < page.m_gambleCardList.Length; ++i)
 					page.m_gambleCardList[i] = Add<ItemSoulGambleCard>(page.gameObject, "Card" + i);
 			}));
+
+			// J45 soul stones: the normal summon's list of stones
+			Screen("SoulStone", Panel<PageSoulStone>("SoulStone"));
+			Screen("SoulStone_NormalSummon", Panel<PageSoulStoneNormal>("SoulStone_NormalSummon", page =>
+			{
+				page.m_gridPanel = Child(page.gameObject, "StonePanel");
+				Grid<ItemSoulStoneNormal>(page.m_gridPanel, "Grid");
+			}));
+
+			// J60 the cheat consoles (a development build's screens; nothing in the game opens them)
+			Screen("DebugCreateUnit", Panel<DebugCreateUnit>("DebugCreateUnit"));
+			Screen("DebugChangeQuest", Panel<DebugChangeQuest>("DebugChangeQuest"));
 			Screen("MissionComplete", Panel<PageMissionComplete>("MissionComplete", page => page.m_reward = Add<ItemRewardInfo>(page.gameObject, "Reward")));
 		}
 	}

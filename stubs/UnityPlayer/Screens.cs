@@ -45,7 +45,7 @@ namespace UnityPlayer
 		}
 
 		/// <summary>A panel named name carrying the page T, which its sgs_Panel calls; wire lays out the page's sub-views.</summary>
-		static Action<GameObject> Panel<T>(string name, Action<T> wire = null) where T : UIBasePage
+		static Action<GameObject> Panel<T>(string name, Action<T> wire = null) where T : MonoBehaviour
 		{
 			return screen =>
 			{

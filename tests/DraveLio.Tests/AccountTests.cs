@@ -125,13 +125,13 @@ public class AccountTests
 	}
 
 	[Fact]
-	public void TheUnitCheatWorksOnlyOnADevelopmentServer()
+	public void TheCheatConsolesWorkOnlyOnADevelopmentServer()
 	{
-		using var server = Harness.LogIn();
-		MainCamera();
-		GameServer.Account account = server.FindAccount(App.Instance.m_userData.m_uuid);
-		var console = new GameObject("DebugCreateUnit").AddComponent<DebugCreateUnit>();
-		console.OnShow();
+		GameServer.Account account = null;
+		using var server = Harness.EnterLobby(a => account = a);
+		sgs_PanelManager.ShowScreen("DebugCreateUnit", "DebugCreateUnit");
+		EngineHost.RunFrames(5);
+		DebugCreateUnit console = Util.GetPanelComponent<DebugCreateUnit>("DebugCreateUnit");
 		console.m_input.value = "uc111011";
 		console.OnSubmit();
 		Settle();
@@ -140,9 +140,24 @@ public class AccountTests
 
 		server.AcceptTestPackets = true;
 		console.OnSubmit();
+		console.m_input.value = "item 2001 5";
+		console.OnSubmit();
 		Settle();
 		Assert.Single(account.units);
 		Assert.Equal(1110, App.Instance.m_gameUnitList[account.units[0].uuid.ToString()].BaseID);
+		Assert.Equal(5, App.Instance.GetItemData(2001).ItemCount);
+
+		// the quest console names the quest typed and makes it the current main quest
+		sgs_PanelManager.ShowScreen("DebugChangeQuest", "DebugChangeQuest");
+		EngineHost.RunFrames(5);
+		DebugChangeQuest quest = Util.GetPanelComponent<DebugChangeQuest>("DebugChangeQuest");
+		quest.m_input.value = "1002";
+		EngineHost.RunFrames(2);
+		Assert.Equal("quest_title_2: quest_subtitle_2", quest.m_lbl_result.text);
+		quest.OnSubmit();
+		Settle();
+		Assert.Equal(1002, account.mainQuest.questIndex);
+		Assert.Equal(1002, App.Instance.m_mainQuestData.QuestIndex);
 		Assert.Empty(EngineHost.Exceptions);
 		PacketManager.Instance.DisConnect(true);
 	}

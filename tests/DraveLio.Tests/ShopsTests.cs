@@ -207,36 +207,49 @@ public class ShopsTests
 	}
 
 	[Fact]
-	public void SoulStoneBuildsFromPiecesAndHandsOverItsUnit()
+	public void SoulStoneBuildsFromPiecesAndArcaneStonesFinishItNow()
 	{
 		Account account = null;
-		using var server = Harness.LogIn(a =>
+		using var server = Harness.EnterLobby(a =>
 		{
 			account = a;
-			a.soulPieces.Add(new SoulPieceInfo { soulPieceIndex = 501, soulPieceCount = 12 });
-			a.soulPieceUnits[501] = 10010;
-			a.soulBuildSeconds = 0;
+			a.exp = 6600;
+			a.vipExp = 300;
+			a.multiPiece = 30;
+			a.items.Add(new GameItemInfo { uuid = System.Guid.NewGuid(), referenceIndex = 2001, itemType = ItemType.SoulPiece, itemCount = 12 });
 		});
-		Cameras();
-		Page<PrivateDBManager>();
-		Page<Lobby>();
-		Page<PageSoulStone>();
-		ShowOnScreen<PageUnitCreatedConfirm>("UnitCreatedConfirm", false);
-		var normal = ShowOnScreen<PageSoulStoneNormal>("SoulStone_NormalSummon");
-		normal.OnShow();
+		Lobby.Instance.PacketStart();
+		Lobby.Instance.OnClickSoulStone();
 		Settle();
+		PageSoulStone.Instance.OnClickNormalSummon();
+		Settle();
+		PageSoulStoneNormal page = Util.GetPanelComponent<PageSoulStoneNormal>("SoulStone_NormalSummon");
+		Assert.Equal(Tables.Rows("DB_soul_piece").Count, page.m_gridPanel.GetComponentInChildren<GridManager>().Count);
+		Assert.Equal("12", Row<ItemSoulStoneNormal>(page.m_gridPanel, 0).m_currentSoulPieceCount.text);
 
-		// ItemSoulStoneNormal's create and receive buttons
-		PacketManager.Instance.gameClient.RequestBuildSoulWithPiece(501);
+		Row<ItemSoulStoneNormal>(page.m_gridPanel, 0).OnClickCreateSoulStone();
+		Util.GetPanelComponent<PageReport>("Report2").OnOK();
 		Settle();
-		Assert.Equal(2, account.soulPieces[0].soulPieceCount);
-		Assert.True(account.soulPieces[0].isBuilding);
-		PacketManager.Instance.gameClient.RequestBuildSoulCondition(501);
+		Assert.Equal(2, App.Instance.GetItemData(2001).ItemCount);
+		Assert.True(account.soulBuildsReady.ContainsKey(2001));
+
+		// VIP 3 finishes it at once: one arcane stone a minute left (ten), plus one
+		Util.GetPanelComponent<PageReport>("Report").OnOK();
+		Settle();
+		Row<ItemSoulStoneNormal>(page.m_gridPanel, 0).OnClickMakeArcaneStone();
+		Util.GetPanelComponent<PageReport>("Report2").OnOK();
 		Settle();
 		CardData unit = Assert.Single(App.Instance.m_gameUnitList.Values);
-		Assert.Equal(10010, unit.BaseID);
+		Assert.Equal(1130, unit.BaseID);
 		Assert.Equal(unit.UUID, Assert.Single(account.units).uuid.ToString());
-		Assert.False(account.soulPieces[0].isBuilding);
+		Assert.Equal(19, account.multiPiece);
+		Assert.Equal(19, App.Instance.m_userData.ArcaneStone);
+
+		// a stone of pieces the user has none of is not built
+		sgs_PanelManager.ShowParentScreen();
+		Settle();
+		Row<ItemSoulStoneNormal>(page.m_gridPanel, 1).OnClickCreateSoulStone();
+		Assert.Equal("SYS_soulpiece_need_01", Object.FindObjectOfType<SimpleMessagePopup>().m_labelMessage.text);
 		End();
 	}
 
