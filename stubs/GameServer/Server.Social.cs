@@ -821,10 +821,7 @@ namespace GameServer
 
 			account.jewel -= jewels;
 			account.restaurantReady.Remove(itemID);
-			ItemResultInfo result = new ItemResultInfo();
-			result.type = ItemType.Item;
-			result.itemId = Tables.Int(recipe, 5);
-			result.itemCount = Math.Max(1, Tables.Int(recipe, 6));
+			ItemResultInfo result = ItemResult(ItemType.Item, Tables.Int(recipe, 5), Math.Max(1, Tables.Int(recipe, 6)));
 			AddItem(account, result.itemId, result.itemCount);
 			return immediately ? m_proxy.CG_RequestRestaurantImmediatelyRewardOK(remote, m_reply, result, account.jewel) : m_proxy.CG_RequestRestaurantRewardOK(remote, m_reply, result);
 		}

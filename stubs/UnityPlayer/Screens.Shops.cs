@@ -61,6 +61,15 @@ namespace UnityPlayer
 				Grid<ItemSoulStoneNormal>(page.m_gridPanel, "Grid");
 			}));
 
+			// J46 restaurant: a row for each recipe (its make button under m_makeFood), the order and the food dialogs
+			Screen("Restautrant", Panel<PageRestaurant>("Restautrant", page =>
+			{
+				page.m_gridPanel = Child(page.gameObject, "RecipePanel");
+				Grid<ItemRestaurant>(page.m_gridPanel, "Grid", null, item => Add<UIButton>(item.m_makeFood, "Button_Make"));
+			}));
+			Screen("Restautrant_MakingItemList", Panel<PageRestaurantDialogue>("Restautrant_MakingItemList"));
+			Screen("Restautrant_FoodConfirm", Panel<PageRestaurantConfirmDialogue>("Restautrant_FoodConfirm"));
+
 			// J60 the cheat consoles (a development build's screens; nothing in the game opens them)
 			Screen("DebugCreateUnit", Panel<DebugCreateUnit>("DebugCreateUnit"));
 			Screen("DebugChangeQuest", Panel<DebugChangeQuest>("DebugChangeQuest"));

@@ -254,6 +254,40 @@ public class ShopsTests
 	}
 
 	[Fact]
+	public void RestaurantCooksARecipeOfTheUsersLevelAndServesItAtOnceForJewels()
+	{
+		Account account = null;
+		using var server = Harness.EnterLobby(a => { account = a; a.exp = 3600; a.jewel = 100; a.vipExp = 1000; });
+		Lobby.Instance.OnClickRestaurant();
+		Settle();
+		PageRestaurant page = PageRestaurant.Instance;
+		Assert.Equal(Tables.Rows("DB_restaurant").Count, page.m_gridPanel.GetComponentInChildren<GridManager>().Count);
+
+		// the third recipe wants level 10
+		Row<ItemRestaurant>(page.m_gridPanel, 2).OnClickMake();
+		Assert.Equal("UI_restaurang_menu_13", Util.GetPanelComponent<PageReport>("Report").m_messageBox.text);
+		Util.HideOkDialog();
+
+		Row<ItemRestaurant>(page.m_gridPanel, 0).OnClickMake();
+		Util.GetPanelComponent<PageRestaurantDialogue>("Restautrant_MakingItemList").OnClickOk();
+		Settle();
+		Assert.True(Row<ItemRestaurant>(page.m_gridPanel, 0).m_makeTime.activeSelf);
+		Assert.True(account.restaurantReady.ContainsKey(1));
+
+		// VIP 5 serves it now, a jewel a minute left
+		Row<ItemRestaurant>(page.m_gridPanel, 0).OnClickImmediately();
+		Util.GetPanelComponent<PageRestaurantDialogue>("Restautrant_MakingItemList").OnClickOk();
+		Settle();
+		Assert.True(Shown("Restautrant_FoodConfirm"));
+		int food = Tables.Int("DB_restaurant", 1, 5);
+		Assert.Equal(1, App.Instance.GetItemData(food).ItemCount);
+		Assert.Equal(90, App.Instance.m_userData.Jewel);
+		Assert.Equal(90, account.jewel);
+		Assert.Empty(account.restaurantReady);
+		End();
+	}
+
+	[Fact]
 	public void GoldMineEmptiesIntoTheLobby()
 	{
 		Account account = null;
