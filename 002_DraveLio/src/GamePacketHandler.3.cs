@@ -2240,15 +2240,23 @@ public partial class GamePacketHandler
 		UserData user = App.Instance.m_userData;
 		user.m_misstionCheck = lobbyRedDotData.leftTopMenu;
 		user.m_equipmentMissionAchievement = lobbyRedDotData.equipmentMissionInfo;
-		user.FreeCouponCount = lobbyRedDotData.freeCouponInfo.free;
-		user.FreePremiumCountCouponCount = lobbyRedDotData.freeCouponInfo.premiumFree;
-		user.m_freeCouponServerRemainTime = lobbyRedDotData.freeCouponInfo.remainSec;
-		user.m_freePremiunCouponServerRemainTime = lobbyRedDotData.freeCouponInfo.premiumRemainSec;
+		LobbyRedDot_SoulFreeCouponInfo coupons = lobbyRedDotData.freeCouponInfo;
+		SetFreeCoupon(coupons.free, coupons.remainSec, coupons.premiumFree, coupons.premiumRemainSec);
+		// the decorations owned, their time counted from now (Lobby.UpdateDecoration)
+		App.Instance.OwnDecorationInfoList = new List<DecorationInfo>(lobbyRedDotData.decoration);
+		App.Instance.m_decorationClientCurrentTime = Time.time;
+		App.Instance.m_decorationLevel = App.Instance.CalculateDecorationLevel(App.Instance.OwnDecorationInfoList);
 		if (Lobby.Instance != null)
 		{
 			Lobby.Instance.CheckAchieveButtonState();
 			Lobby.Instance.CheckCalenderButtonState(lobbyRedDotData.leftTopMenu.bAttendance);
 			Lobby.Instance.CheckSoulGambleButtonState();
+			Lobby.Instance.SetGatherInfoButton(lobbyRedDotData.userGatherDatas);
+			Lobby.Instance.CheckRestaurantButtonState(lobbyRedDotData.restaurantReward);
+			Lobby.Instance.CheckSoulStoneButtonState(lobbyRedDotData.soulBuildCompleteCount);
+			Lobby.Instance.CheckMessageButtonState(lobbyRedDotData.mailCount);
+			Lobby.Instance.UpdateDecorationInfo(App.Instance.OwnDecorationInfoList);
+			Lobby.Instance.CheckDecorationButtonState();
 		}
 		return true;
 	}

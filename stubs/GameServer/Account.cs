@@ -166,8 +166,6 @@ namespace GameServer
 		public int specialSummonResetCost = 500;
 		public Dictionary<ItemType, short> gatherLevels = new Dictionary<ItemType, short>();
 		public Dictionary<ItemType, DateTime> gatherSince = new Dictionary<ItemType, DateTime>();
-		public int gatherPerDayPerLevel = 8640;
-		public int gatherLevelUpGold = 10000;
 		public short[] roulette = { -1, -1, -1 };
 		public short rouletteSkulls;
 		public Dictionary<int, CombineRecipe> combineRecipes = new Dictionary<int, CombineRecipe>

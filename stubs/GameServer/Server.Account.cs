@@ -671,11 +671,46 @@ namespace GameServer
 			if (account == null)
 				return m_proxy.CG_RequestLeftTopMenuStatusCancel(remote, m_reply, NotLoggedIn);
 			bool eventReward = account.expansionEvents.Exists(e => e.itemList != null && e.itemList.Exists(i => !i.accept));
-			bool mission = account.missions.Exists(m => m.completeStatus == MissionCompleteStatus.Reward)
-				|| account.achievements.Exists(a => a.completeStatus == AchievementCompleteStatus.Complete);
-			bool newbieOrComeback = Rewarded(account.newbieMissions) < OpenDays(account, account.newbieMissions)
+			LobbyRedDot_LeftTop menu = LeftTopMenu(account);
+			bool mission = menu.bDailyMission || menu.bWeeklyMission || menu.bMonthlyMission || menu.bAchievement;
+			return m_proxy.CG_RequestLeftTopMenuStatusOK(remote, m_reply, eventReward, menu.bAttendance, mission, menu.bNewbiOrComeback, 0, 0);
+		}
+
+		/// <summary>The lobby's left-top red dots: attendance not yet taken today, missions and achievements to claim, newbie or comeback days open.</summary>
+		LobbyRedDot_LeftTop LeftTopMenu(Account account)
+		{
+			LobbyRedDot_LeftTop menu = new LobbyRedDot_LeftTop();
+			menu.bAttendance = !AttendedToday(account);
+			menu.bDailyMission = HasMissionToReward(account, MissionStatus.Daily);
+			menu.bWeeklyMission = HasMissionToReward(account, MissionStatus.Weekly);
+			menu.bMonthlyMission = HasMissionToReward(account, MissionStatus.Monthly);
+			menu.bAchievement = account.achievements.Exists(a => a.completeStatus == AchievementCompleteStatus.Complete);
+			menu.bNewbiOrComeback = Rewarded(account.newbieMissions) < OpenDays(account, account.newbieMissions)
 				|| Rewarded(account.comebackMissions) < OpenDays(account, account.comebackMissions);
-			return m_proxy.CG_RequestLeftTopMenuStatusOK(remote, m_reply, eventReward, !AttendedToday(account), mission, newbieOrComeback, 0, 0);
+			return menu;
+		}
+
+		/// <summary>
+		/// The lobby's red dots and states (CG_RequestLobbyRedDot): the left-top menu, the day's free draws, the gold mine and
+		/// soul spring, the equipment mission, the decorations owned with the seconds each has left, stones built and unread mail.
+		/// </summary>
+		LobbyRedDotData LobbyRedDot(Account account)
+		{
+			LobbyRedDotData data = new LobbyRedDotData();
+			data.leftTopMenu = LeftTopMenu(account);
+			FreeCouponsOfToday(account);
+			data.freeCouponInfo = new LobbyRedDot_SoulFreeCouponInfo { free = account.freeCoupons, remainSec = CouponRemainSec(account.freeCouponAt),
+				premiumFree = account.freePremiumCoupons, premiumRemainSec = CouponRemainSec(account.freePremiumCouponAt) };
+			data.userGatherDatas = Gathers(account);
+			data.equipmentMissionInfo = EquipmentMission(account);
+			data.decoration = new List<DecorationInfo>();
+			foreach (KeyValuePair<int, DateTime> decoration in account.decorations)
+				if (decoration.Value > DateTime.UtcNow)
+					data.decoration.Add(new DecorationInfo { ItemIndex = decoration.Key, remainTimeToComplete = (int)(decoration.Value - DateTime.UtcNow).TotalSeconds });
+			foreach (int pieceIndex in account.soulBuildsReady.Keys)
+				if (SoulPiece(account, pieceIndex).remainTimeToComplete <= 0) data.soulBuildCompleteCount++;
+			data.mailCount = account.mails.Count;
+			return data;
 		}
 	}
 }

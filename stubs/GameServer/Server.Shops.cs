@@ -580,25 +580,48 @@ namespace GameServer
 
 		// ---- gold mine and soul spring (J47) ----
 
-		/// <summary>What the gather of type has made since it was last emptied: gatherPerDayPerLevel a day per level.</summary>
+		/// <summary>The DB_gather row of the gold mine (100 + level) or the soul spring (200 + level).</summary>
+		static int GatherRow(ItemType type, int level)
+		{
+			return (type == ItemType.Gold ? 100 : 200) + level;
+		}
+
+		/// <summary>
+		/// What the gather of type has made since it was last emptied (or the account was made): its DB_gather recovery_speed a day, plus the speed over
+		/// the value of a decoration of its kind the account holds (goblins the gold mine, foxes the soul spring, as the lobby
+		/// counts it), up to its storage_volum. Status 2 is full, 1 something to collect.
+		/// </summary>
 		UserGatherData Gather(Account account, ItemType type, out int amount)
 		{
 			short level;
 			if (!account.gatherLevels.TryGetValue(type, out level)) account.gatherLevels[type] = level = 1;
 			DateTime since;
-			if (!account.gatherSince.TryGetValue(type, out since)) account.gatherSince[type] = since = DateTime.UtcNow;
-			int seconds = Math.Max(0, (int)(DateTime.UtcNow - since).TotalSeconds);
-			amount = (int)Math.Min(999999999L, (long)seconds * account.gatherPerDayPerLevel * level / 86400);
-			return new UserGatherData { type = type, level = level, gatherStatus = amount > 0 ? 1 : 0, nextGatherTime = seconds };
+			if (!account.gatherSince.TryGetValue(type, out since)) since = account.created;
+			string[] row = Tables.Row("DB_gather", GatherRow(type, level));
+			double perDay = Tables.Int(row, 0), storage = Tables.Int(row, 1);
+			string kind = type == ItemType.Gold ? "goblin" : "fox";
+			foreach (KeyValuePair<int, DateTime> decoration in account.decorations)
+			{
+				int value = Tables.Int("DB_item_decorate", decoration.Key, 2);
+				if (decoration.Value > DateTime.UtcNow && value > 0 && (Tables.Cell("DB_item_decorate", decoration.Key, 0) ?? "").Contains(kind))
+					perDay += perDay / value;
+			}
+			double seconds = Math.Min(Math.Max(0, (DateTime.UtcNow - since).TotalSeconds), perDay > 0 ? storage * 86400 / perDay : 0);
+			amount = (int)(seconds * perDay / 86400);
+			return new UserGatherData { type = type, level = level, gatherStatus = amount <= 0 ? 0 : amount >= storage ? 2 : 1, nextGatherTime = (int)seconds };
 		}
 
 		bool CG_RequestGatherInfo(HostID remote, RmiContext rmiContext)
 		{
 			Account account = Own(remote);
 			if (account == null) return m_proxy.CG_RequestGatherInfoCancel(remote, m_reply, NotLoggedIn);
+			return m_proxy.CG_RequestGatherInfoOK(remote, m_reply, Gathers(account));
+		}
+
+		List<UserGatherData> Gathers(Account account)
+		{
 			int amount;
-			List<UserGatherData> list = new List<UserGatherData> { Gather(account, ItemType.Gold, out amount), Gather(account, ItemType.Jewel, out amount) };
-			return m_proxy.CG_RequestGatherInfoOK(remote, m_reply, list);
+			return new List<UserGatherData> { Gather(account, ItemType.Gold, out amount), Gather(account, ItemType.Jewel, out amount) };
 		}
 
 		/// <summary>Empties the gold mine or soul spring into the account.</summary>
@@ -615,7 +638,7 @@ namespace GameServer
 			return m_proxy.CG_RequestGatherStartOK(remote, m_reply, type, amount);
 		}
 
-		/// <summary>A level costs gatherLevelUpGold times the current level.</summary>
+		/// <summary>A level costs the current level's DB_gather upgrade_price in the currency its pricetype names (1 gold, 2 jewels); the last row's level is the top.</summary>
 		bool CG_RequestGatherLevelUp(HostID remote, RmiContext rmiContext, ItemType type)
 		{
 			Account account = Own(remote);
@@ -623,7 +646,9 @@ namespace GameServer
 			int amount;
 			if (type != ItemType.Gold && type != ItemType.Jewel) return m_proxy.CG_RequestGatherLevelUpCancel(remote, m_reply, ShopRefused);
 			UserGatherData gather = Gather(account, type, out amount);
-			if (!Pay(account, PriceType.Gold, (long)account.gatherLevelUpGold * gather.level))
+			string[] row = Tables.Row("DB_gather", GatherRow(type, gather.level));
+			if (Tables.Row("DB_gather", GatherRow(type, gather.level + 1)) == null
+				|| !Pay(account, Tables.Int(row, 2) == 2 ? PriceType.Jewel : PriceType.Gold, Tables.Int(row, 3)))
 				return m_proxy.CG_RequestGatherLevelUpCancel(remote, m_reply, ShopRefused);
 			short level = (short)(gather.level + 1);
 			account.gatherLevels[type] = level;

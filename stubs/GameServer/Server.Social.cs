@@ -559,10 +559,7 @@ namespace GameServer
 			Account account = Own(remote);
 			if (account == null)
 				return m_proxy.CG_RequestLobbyRedDotCancel(remote, m_reply, NotLoggedIn);
-			LobbyRedDotData data = new LobbyRedDotData();
-			data.userGatherDatas = new List<UserGatherData>();
-			data.equipmentMissionInfo.collectionList = new List<int>();
-			data.decoration = new List<DecorationInfo>();
+			LobbyRedDotData data = LobbyRedDot(account);
 			data.openContentValue = account.openContentValue;
 			data.restaurantReward = account.restaurantReady.Values.Any(t => t <= DateTime.UtcNow);
 			return m_proxy.CG_RequestLobbyRedDotOK(remote, m_reply, data);

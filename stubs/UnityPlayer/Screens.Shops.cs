@@ -8,6 +8,13 @@ namespace UnityPlayer
 	{
 		static partial void RegisterShops()
 		{
+			// J12 the lobby's decorations
+			Screen("Decoration", Panel<PageDecoration>("Decoration", page =>
+			{
+				page.m_gridPanel = Child(page.gameObject, "DecorationPanel");
+				Grid<ItemDecoration>(page.m_gridPanel, "Grid");
+			}));
+
 			// J41 goods shops: the slot grid and the buy panel inside the page
 			Screen("Shop_goods", Panel<PageShopGoods>("Shop_goods", page =>
 			{
@@ -69,6 +76,10 @@ namespace UnityPlayer
 			}));
 			Screen("Restautrant_MakingItemList", Panel<PageRestaurantDialogue>("Restautrant_MakingItemList"));
 			Screen("Restautrant_FoodConfirm", Panel<PageRestaurantConfirmDialogue>("Restautrant_FoodConfirm"));
+
+			// J47 gold mine and soul spring: the page of either and its level-up confirm
+			Screen("Gather", Panel<PageGather>("Gather"));
+			Screen("GatherConfirm", Panel<PageGatherConfirm>("GatherConfirm"));
 
 			// J60 the cheat consoles (a development build's screens; nothing in the game opens them)
 			Screen("DebugCreateUnit", Panel<DebugCreateUnit>("DebugCreateUnit"));

@@ -83,6 +83,30 @@ public class ShopsTests
 	}
 
 	[Fact]
+	public void TheLobbyLightsItsRedDotsFromTheAccountAndShowsItsDecorations()
+	{
+		using var server = Harness.EnterLobby(a =>
+		{
+			a.exp = 3600;
+			a.decorations[5001] = System.DateTime.UtcNow.AddDays(2).AddMinutes(1);
+			a.restaurantReady[1] = System.DateTime.UtcNow.AddMinutes(-1);
+			a.soulBuildsReady[2001] = System.DateTime.UtcNow.AddMinutes(-1);
+		});
+		Lobby lobby = Lobby.Instance;
+		Assert.True(lobby.m_calenderButtonNew.activeSelf);
+		Assert.True(lobby.m_soulGambleButtonNew.activeSelf);
+		Assert.True(lobby.m_restaurantButtonNew.activeSelf);
+		Assert.True(lobby.m_soulStoneButtonNew.activeSelf);
+		Assert.True(lobby.m_decorationButton.activeSelf);
+
+		lobby.OnClickDecoration();
+		Settle();
+		ItemDecoration decoration = PageDecoration.Instance.m_gridPanel.GetComponentInChildren<ItemDecoration>();
+		Assert.StartsWith("2SYS_game_time_day_01", decoration.m_decoTime.text);
+		End();
+	}
+
+	[Fact]
 	public void GoodsShopSellsAnUnlockedSlotRefusesWhatTheUserCannotPayAndUnlocksTheNext()
 	{
 		Account account = null;
@@ -155,7 +179,7 @@ public class ShopsTests
 		Assert.Equal(90, account.jewel);
 		Assert.Equal(90, account.stamina);
 		Assert.Equal(2, App.Instance.m_userData.m_vipData.StaminaBuyCount);
-		Util.GetPanelComponent<PageShopBuyConfirmation>("BuyConfirmation").OnClickClose();
+		Util.GetPanelComponent<PageShopBuyConfirmation>("BuyConfirmation").OnClickBuy();
 		Row<ItemShopMoney>(page.m_gridPanel, 0).SelectItem();
 		Assert.Equal("SYS_achievement_message_02", Object.FindObjectOfType<SimpleMessagePopup>().m_labelMessage.text);
 
@@ -288,21 +312,38 @@ public class ShopsTests
 	}
 
 	[Fact]
-	public void GoldMineEmptiesIntoTheLobby()
+	public void GoldMineEmptiesIntoTheLobbyAndLevelsUpForItsPrice()
 	{
 		Account account = null;
-		using var server = Harness.LogIn(a => { account = a; a.gatherSince[ItemType.Gold] = System.DateTime.UtcNow.AddDays(-1); });
-		Cameras();
-		Page<PrivateDBManager>();
-		var lobby = Page<Lobby>();
+		using var server = Harness.EnterLobby(a => { account = a; a.exp = 3600; a.created = System.DateTime.UtcNow.AddDays(-3); });
+		Lobby lobby = Lobby.Instance;
+		Assert.True(lobby.m_getGoldMine.gameObject.activeSelf);
 
-		// what Lobby.OnClickGoldmine sends once the mine shows its collect button
-		PacketManager.Instance.gameClient.RequestGatherStart(ItemType.Gold);
+		// three days fill the first level's storage
+		int storage = Tables.Int("DB_gather", 101, 1);
+		lobby.OnClickGoldmine();
 		Settle();
-		Assert.Equal(8640, App.Instance.m_userData.Gold);
-		Assert.Equal("8,640", lobby.m_getGoldMineTex.text);
+		Assert.Equal(storage, App.Instance.m_userData.Gold);
+		Assert.Equal(Util.GetNumberCommaString(storage), lobby.m_getGoldMineTex.text);
 		Assert.False(lobby.m_getGoldMine.gameObject.activeSelf);
-		Assert.Equal(8640, account.gold);
+		Assert.Equal(storage, account.gold);
+
+		lobby.OnClickGoldmine();
+		Settle();
+		PageGather page = Util.GetPanelComponent<PageGather>("Gather");
+		page.OnClickLevelUp();
+		Util.GetPanelComponent<PageGatherConfirm>("GatherConfirm").OnClickUP();
+		Settle();
+		Assert.Equal("LV2", page.m_Level.text);
+		Assert.Equal(2, account.gatherLevels[ItemType.Gold]);
+		Assert.Equal(storage - Tables.Int("DB_gather", 101, 3), account.gold);
+
+		// the next level costs more gold than is left: the page offers the gold shop
+		page.OnClickLevelUp();
+		Util.GetPanelComponent<PageGatherConfirm>("GatherConfirm").OnClickUP();
+		Settle();
+		Assert.True(Shown("Report2"));
+		Assert.Equal(2, account.gatherLevels[ItemType.Gold]);
 		End();
 	}
 
