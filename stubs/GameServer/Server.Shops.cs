@@ -3,6 +3,7 @@
 // hold, charges and pays the account's balances and refuses what the account cannot afford.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Nettention.Proud;
 
 namespace GameServer
@@ -670,8 +671,10 @@ namespace GameServer
 		}
 
 		/// <summary>
-		/// Stops the next board of the play on one of its 10 contents. A play is the boards in turn; every play after
+		/// Stops the next board of the play on one of its 10 contents, drawn by the per_k weights of the board's DB_roulette row
+		/// (board + 1); a content with no item is a skull, counted for the day. A play is the boards in turn; every play after
 		/// the day's first costs DB_contents_cost's roulette price of the plays made (in gold), paid when its first board stops.
+		/// All boards stopped on the same item win it (the last board's item_count of it), sent by mail.
 		/// </summary>
 		bool CG_RequestRoulettePlay(HostID remote, RmiContext rmiContext)
 		{
@@ -685,9 +688,28 @@ namespace GameServer
 			}
 			if (board == 0 && account.contentsUse.roulettePlayCount > 0 && !Pay(account, PriceType.Gold, ContentsCost(Cost.RoulettePlay, account.contentsUse.roulettePlayCount)))
 				return m_proxy.CG_RequestRoulettePlayCancel(remote, m_reply, ShopRefused);
-			account.roulette[board] = (short)m_shopRandom.Next(10);
-			if (board == account.roulette.Length - 1) account.contentsUse.roulettePlayCount++;
+			string[] row = Tables.Row("DB_roulette", board + 1);
+			int draw = m_shopRandom.Next(Math.Max(1, Enumerable.Range(0, 10).Sum(k => Tables.Int(row, 3 * k + 2)))), content = 0;
+			while (content < 9 && (draw -= Tables.Int(row, 3 * content + 2)) >= 0) content++;
+			account.roulette[board] = (short)content;
+			int item = Tables.Int(row, 3 * content);
+			if (item == 0) account.rouletteSkulls++;
+			if (board == account.roulette.Length - 1)
+			{
+				account.contentsUse.roulettePlayCount++;
+				bool jackpot = item != 0;
+				for (int i = 0; i < board; ++i)
+					jackpot &= Tables.Int("DB_roulette", i + 1, 3 * account.roulette[i]) == item;
+				if (jackpot) Mail(account, MailSenderLogIndex.Roulette, item, Tables.Int(row, 3 * content + 1));
+			}
 			return m_proxy.CG_RequestRoulettePlayOK(remote, m_reply, (short)board, Roulette(account), account.gold);
+		}
+
+		/// <summary>A system mail to the account carrying count of the DB_item_info item, kept a week.</summary>
+		static void Mail(Account account, MailSenderLogIndex reason, int itemId, int count)
+		{
+			account.mails.Add(new UserMailInfo { uuid = Guid.NewGuid(), senderType = MailSenderType.System, senderName = "",
+				remainSeconds = 7 * 86400, attachedItemId = itemId, attachedItemCount = count, senderLogIndex = reason });
 		}
 
 		// ---- selling (J49) and material combine ----

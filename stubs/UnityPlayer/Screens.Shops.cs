@@ -1,5 +1,6 @@
 // Stand-in for the Unity project's prefabs of the shops and economy, missions, attendance, events, the game guide and the
 // cheat console (J12, J41-J49, J53-J55, J58, J60): each screen with the sub-views its page's code reaches on these jobs.
+using System.Collections.Generic;
 using UnityEngine;
 
 namespace UnityPlayer
@@ -81,10 +82,45 @@ namespace UnityPlayer
 			Screen("Gather", Panel<PageGather>("Gather"));
 			Screen("GatherConfirm", Panel<PageGatherConfirm>("GatherConfirm"));
 
+			// J48 roulette: three boards (their contents copies of one content), the day's three skull marks, the results
+			Screen("Roulette", Panel<PageRoulette>("Roulette", page =>
+			{
+				GameObject content = Child(page.gameObject, "RouletteContent");
+				content.AddComponent<SpinContent>();
+				content.AddComponent<ItemRouletteContent>();
+				page.m_board = new List<SpinManager>();
+				page.m_drawBlank = new List<UIToggle>();
+				for (int i = 0; i < 3; ++i)
+				{
+					SpinManager board = Add<SpinManager>(page.gameObject, "Board" + i);
+					board.m_content = content;
+					board.m_spinAxis = Vector3.forward;
+					board.m_speed = 10f;
+					page.m_board.Add(board);
+					page.m_drawBlank.Add(Add<UIToggle>(page.gameObject, "Skull" + i));
+				}
+				page.gameObject.AddComponent<RouletteBoards>();
+			}));
+			Screen("RouletteConfirm", Panel<PageRouletteConfirm>("RouletteJackpot"), Panel<PageRouletteConfirm>("RouletteBlankJackpot"));
+
 			// J60 the cheat consoles (a development build's screens; nothing in the game opens them)
 			Screen("DebugCreateUnit", Panel<DebugCreateUnit>("DebugCreateUnit"));
 			Screen("DebugChangeQuest", Panel<DebugChangeQuest>("DebugChangeQuest"));
 			Screen("MissionComplete", Panel<PageMissionComplete>("MissionComplete", page => page.m_reward = Add<ItemRewardInfo>(page.gameObject, "Reward")));
+		}
+	}
+
+	/// <summary>The roulette's boards tell its page when each starts and stops spinning (the prefab's notify wiring).</summary>
+	public class RouletteBoards : MonoBehaviour
+	{
+		void Awake()
+		{
+			PageRoulette page = GetComponent<PageRoulette>();
+			foreach (SpinManager board in page.m_board)
+			{
+				board.m_startNotify = new EventDelegate(page.OnSpinStart);
+				board.m_stopNotify = new EventDelegate(page.OnSpinStop);
+			}
 		}
 	}
 }

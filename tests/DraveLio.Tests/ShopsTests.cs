@@ -348,25 +348,34 @@ public class ShopsTests
 	}
 
 	[Fact]
-	public void RouletteShowsTodaysBlanksAndStopsABoard()
+	public void RouletteStopsItsBoardsOneByOneAndAPaidPlayWantsItsGold()
 	{
 		Account account = null;
-		using var server = Harness.LogIn(a => { account = a; a.rouletteSkulls = 2; });
-		Cameras();
-		var page = Page<PageRoulette>();
-		page.m_board = new List<SpinManager>();
-		for (int i = 0; i < 3; ++i) page.m_drawBlank.Add(new GameObject("blank").AddComponent<UIToggle>());
-
-		page.OnShow();
+		using var server = Harness.EnterLobby(a => { account = a; a.gold = 500; a.rouletteSkulls = 1; });
+		Lobby.Instance.OnClickRoulette();
 		Settle();
-		Assert.True(page.m_drawBlank[1].value);
-		Assert.False(page.m_drawBlank[2].value);
+		PageRoulette page = PageRoulette.Instance;
+		Assert.True(page.m_drawBlank[0].value);
+		Assert.False(page.m_drawBlank[1].value);
 
-		// what OnClickStop sends while the boards spin
-		PacketManager.Instance.gameClient.RequestRoulettePlay();
-		Settle();
-		Assert.InRange(account.roulette[0], 0, 9);
+		page.OnClickStart();
+		EngineHost.RunFrames(2);
+		Assert.True(page.m_board.TrueForAll(b => b.IsSpinning));
+		for (int board = 0; board < 3; ++board)
+		{
+			page.OnClickStop();
+			Settle();
+			Assert.False(page.m_board[board].IsSpinning);
+			Assert.InRange(account.roulette[board], 0, 9);
+		}
 		Assert.Equal(1, App.Instance.m_userData.m_vipData.RoulettePlayCount);
+		Assert.Equal(500, account.gold);
+
+		// the day's second play costs DB_contents_cost's first roulette price, more than the user holds
+		page.OnClickStart();
+		Settle();
+		Assert.True(Shown("Report2"));
+		Assert.False(page.m_board[0].IsSpinning);
 		End();
 	}
 
