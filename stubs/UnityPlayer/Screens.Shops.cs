@@ -103,6 +103,16 @@ namespace UnityPlayer
 			}));
 			Screen("RouletteConfirm", Panel<PageRouletteConfirm>("RouletteJackpot"), Panel<PageRouletteConfirm>("RouletteBlankJackpot"));
 
+			// J49 inventory and selling: the item grid, the sell dialog, and the money items' sale the normal shop offers
+			Screen("Inventory", Panel<PageInventory>("Inventory", page =>
+			{
+				page.m_addMoneySpeed = 2f;
+				page.m_gridPanel = Child(page.gameObject, "ItemPanel");
+				Grid<ItemRewardInfo>(page.m_gridPanel, "Grid");
+			}));
+			Screen("InventorySellItem", Panel<PageInventorySellItem>("InventorySellItem"));
+			Screen("SellMoneyItem", Panel<PageSellMoneyItem>("SellMoneyItem", page => page.m_gridManager = Grid<ItemSellMoneyItem>(page.gameObject, "Grid")));
+
 			// J60 the cheat consoles (a development build's screens; nothing in the game opens them)
 			Screen("DebugCreateUnit", Panel<DebugCreateUnit>("DebugCreateUnit"));
 			Screen("DebugChangeQuest", Panel<DebugChangeQuest>("DebugChangeQuest"));

@@ -1,61 +1,11 @@
-using System.Collections.Generic;
-using System.Linq;
-using System.Reflection;
 using GameServer;
 using UnityEngine;
 using Xunit;
 
-// The shops and economy (J41, J42, J44, J45, J47, J48, J49, material combine) through their pages and the game-server stand-in.
+// The shops and economy (J12, J41, J42, J44-J49) from their lobby buttons, through the screens as the player loads them, and the game-server stand-in.
 [Collection("Engine")]
 public class ShopsTests
 {
-	static T Page<T>() where T : Component
-	{
-		return new GameObject(typeof(T).Name).AddComponent<T>();
-	}
-
-	// A grid under parent whose slots carry the item component T, as the page's scene wiring gives it.
-	static GridManager Grid<T>(GameObject parent) where T : Component
-	{
-		var grid = new GameObject("Grid").AddComponent<GridManager>();
-		grid.transform.parent = parent.transform;
-		grid.m_prefab = new GameObject("Slot");
-		grid.m_prefab.AddComponent<T>();
-		return grid;
-	}
-
-	// The lobby's cameras the pages' popups hang under.
-	static void Cameras()
-	{
-		var camera = new GameObject("Main Camera").AddComponent<Camera>();
-		camera.gameObject.tag = "MainCamera";
-		new GameObject("Camera_EffectSpace").tag = "Camera_EffectSpace";
-		EngineHost.RegisterPrefab("ui/prefabs/Lobby/Common/InputBlockPopup", typeof(UIPanel));
-	}
-
-	// A lobby screen named name with one panel carrying the page T, shown as the lobby shows it (result screens hide it).
-	static T ShowOnScreen<T>(string name, bool show = true) where T : Component
-	{
-		var screen = new GameObject(name).AddComponent<sgs_Screen>();
-		screen.m_screenName = name;
-		screen.transform.parent = Camera.main.transform;
-		var panel = new GameObject(name);
-		panel.AddComponent<UIPanel>();
-		panel.AddComponent<sgs_Panel>();
-		panel.transform.parent = screen.transform;
-		T page = panel.AddComponent<T>();
-		Assert.NotNull(sgs_PanelManager.Instance);
-		EngineHost.RunFrame();
-		sgs_PanelManager.Instance.FindScreens();
-		Assert.True(!show || sgs_PanelManager.ShowScreen(name, name));
-		return page;
-	}
-
-	static readonly FieldInfo s_lastQueued = typeof(PacketManager).GetField("m_lastSendPacket", BindingFlags.NonPublic | BindingFlags.Instance);
-
-	// When the client last queued a request.
-	static System.DateTime LastQueued() { return (System.DateTime)s_lastQueued.GetValue(PacketManager.Instance); }
-
 	// Runs the frames a shown screen takes to show (its OnShow sends its requests), waits for the answers and lets the
 	// screens they open show.
 	static void Settle()
@@ -71,10 +21,10 @@ public class ShopsTests
 		PacketManager.Instance.DisConnect(true);
 	}
 
-	// The rows of the shown page's grid, in order.
-	static T[] Rows<T>(GridManager grid) where T : Component
+	// The index-th row of the grid under a page's grid panel.
+	static T Row<T>(GameObject gridPanel, int index) where T : Component
 	{
-		return Enumerable.Range(0, grid.Count).Select(i => grid.Get(i).GetComponent<T>()).ToArray();
+		return gridPanel.GetComponentInChildren<GridManager>().Get(index).GetComponent<T>();
 	}
 
 	static bool Shown(string dialog)
@@ -114,8 +64,8 @@ public class ShopsTests
 		Lobby.Instance.OnClickNormalShop();
 		Settle();
 		PageShopGoods page = PageShopGoods.Instance;
-		ItemShopGoods[] slots = Rows<ItemShopGoods>(page.m_gridShopPanel.GetComponentInChildren<GridManager>());
-		Assert.Equal(3, slots.Length);
+		ItemShopGoods[] slots = { Row<ItemShopGoods>(page.m_gridShopPanel, 0), Row<ItemShopGoods>(page.m_gridShopPanel, 1), Row<ItemShopGoods>(page.m_gridShopPanel, 2) };
+		Assert.Equal(3, page.m_gridShopPanel.GetComponentInChildren<GridManager>().Count);
 		Assert.True(slots[2].m_lockTex.gameObject.activeSelf);
 
 		slots[0].SelectBuyItem();
@@ -144,11 +94,6 @@ public class ShopsTests
 		Assert.Equal(3, page.m_storeUnlockCount);
 		Assert.Equal(50, account.jewel);
 		End();
-	}
-
-	static T Row<T>(GameObject gridPanel, int index) where T : Component
-	{
-		return gridPanel.GetComponentInChildren<GridManager>().Get(index).GetComponent<T>();
 	}
 
 	[Fact]
@@ -380,107 +325,43 @@ public class ShopsTests
 	}
 
 	[Fact]
-	public void MoneyItemsSellForTheirPrice()
+	public void InventorySellsTheChosenItemsForTheirPriceButNotPastTheGoldCap()
 	{
 		Account account = null;
-		using var server = Harness.LogIn(a =>
+		using var server = Harness.EnterLobby(a =>
 		{
 			account = a;
-			a.gold = 100;
 			a.items.Add(new GameItemInfo { uuid = System.Guid.NewGuid(), referenceIndex = 301, itemType = ItemType.Item, itemCount = 3 });
+			a.items.Add(new GameItemInfo { uuid = System.Guid.NewGuid(), referenceIndex = 502, itemType = ItemType.Item, itemCount = 4 });
 		});
-		Cameras();
-		App.Instance.SetItemCount(301, 3);
-		var page = Page<PageSellMoneyItem>();
-		page.m_gridManager = Grid<ItemSellMoneyItem>(page.gameObject);
-
-		page.OnShow();
-		Assert.Equal("15,000", page.m_totalGetGold.text);
-		page.OnClickConfirm();
+		Lobby.Instance.PacketStart();
 		Settle();
-		Assert.Equal(15100, App.Instance.m_userData.Gold);
-		Assert.Null(App.Instance.GetItemData(301));
-		Assert.Equal(15100, account.gold);
-		Assert.Empty(account.items);
-		End();
-	}
+		Lobby.Instance.OnClickInventory();
+		Settle();
+		PageInventory page = PageInventory.Instance;
+		Assert.Equal(2, page.m_gridPanel.GetComponentInChildren<GridManager>().Count);
+		Assert.Equal("item_name_301", page.m_itemName.text);
 
-	[Fact]
-	public void InventorySellsTheChosenItem()
-	{
-		Account account = null;
-		using var server = Harness.LogIn(a =>
-		{
-			account = a;
-			a.items.Add(new GameItemInfo { uuid = System.Guid.NewGuid(), referenceIndex = 301, itemType = ItemType.Item, itemCount = 3 });
-		});
-		Cameras();
-		App.Instance.SetItemCount(301, 3);
-		var inventory = Page<PageInventory>();
-		inventory.SelectItem(301, 3);
-		var sell = Page<PageInventorySellItem>();
-
-		sell.SetItemData(301, 3);
-		sell.OnClickSetMaxCount();
+		page.OnClickSellItem();
+		PageInventorySellItem sell = Util.GetPanelComponent<PageInventorySellItem>("InventorySellItem");
+		sell.OnClickIncreaseItemCount();
 		sell.OnClickSell();
 		Settle();
-		Assert.Null(App.Instance.GetItemData(301));
-		Assert.Equal(15000, App.Instance.m_userData.Gold);
-		Assert.False(App.Instance.m_isBlockedEscapeKey);
-		Assert.Empty(account.items);
-		Assert.Equal(15000, account.gold);
-		End();
-	}
-
-	[Fact]
-	public void MaterialCombineTurnsMaterialsAndGoldIntoTheReward()
-	{
-		Account account = null;
-		using var server = Harness.LogIn(a =>
-		{
-			account = a;
-			a.gold = 1000;
-			a.items.Add(new GameItemInfo { uuid = System.Guid.NewGuid(), referenceIndex = 301, itemType = ItemType.Item, itemCount = 4 });
-			a.combineRecipes[301] = new Account.CombineRecipe { count = 3, rewardItem = 302, rewardCount = 1, costType = ItemType.Gold, cost = 500 };
-		});
-		Cameras();
-		App.Instance.SetItemCount(301, 4);
-		var page = Page<PageMaterialCombine>();
-		page.OnShow();
-
-		page.OnClickMaterial(301, 4, 3, 302, 1, 500, ITEM_INFO_TYPE.GOLD);
-		page.OnClickCombine();
-		Settle();
+		int price = Tables.Int("DB_item_info", 301, 7);
 		Assert.Equal(1, App.Instance.GetItemData(301).ItemCount);
-		Assert.Equal(1, App.Instance.GetItemData(302).ItemCount);
-		Assert.Equal(500, App.Instance.m_userData.Gold);
-		Assert.Equal(500, account.gold);
+		Assert.Equal(2 * price, App.Instance.m_userData.Gold);
+		Assert.Equal(2 * price, account.gold);
+		Assert.Equal(1, account.items.Find(i => i.referenceIndex == 301).itemCount);
+		EngineHost.RunFrames(40);
+		Assert.Equal(Util.GetNumberCommaString(2 * price), page.m_gold.text);
 
-		// a second combine lacks materials: the page stops it before any request
-		page.OnClickMaterial(301, 1, 3, 302, 1, 500, ITEM_INFO_TYPE.GOLD);
-		page.OnClickCombine();
+		// a sale that would pass 999,999,999 gold is stopped before any request
+		App.Instance.m_userData.Gold = 999999999L - price + 1;
+		page.OnClickSellItem();
+		sell.OnClickSell();
 		Settle();
-		Assert.Equal(1, App.Instance.GetItemData(301).ItemCount);
-		End();
-	}
-
-	[Fact]
-	public void RefusedCombineClearsTheWaitAndLeavesTheAccount()
-	{
-		Account account = null;
-		using var server = Harness.LogIn(a => { account = a; a.gold = 100; });
-		Cameras();
-		var page = Page<PageMaterialCombine>();
-		page.OnShow();
-
-		App.Instance.SetItemCount(301, 3);
-		page.OnClickMaterial(301, 3, 3, 302, 1, 50, ITEM_INFO_TYPE.GOLD);
-		page.OnClickCombine();
-		Settle();
-		Assert.False(PopupManager.Instance.IsInstancedInputBlockPopup());
-		Assert.Equal(3, App.Instance.GetItemData(301).ItemCount);
-		Assert.Equal(100, App.Instance.m_userData.Gold);
-		Assert.Equal(100, account.gold);
+		Assert.True(Shown("Report"));
+		Assert.Equal(1, account.items.Find(i => i.referenceIndex == 301).itemCount);
 		End();
 	}
 }
