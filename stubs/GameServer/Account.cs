@@ -94,6 +94,8 @@ namespace GameServer
 		public DateTime lastAttendance;
 		public bool attendanceVipGiven;
 		public List<MissionData> missions = new List<MissionData>();
+		/// <summary>The day the daily missions were last started again.</summary>
+		public DateTime missionDay;
 		public List<EtcMissionData> newbieMissions = new List<EtcMissionData>();
 		public List<EtcMissionData> comebackMissions = new List<EtcMissionData>();
 		public List<CommonExpansionEventData> expansionEvents = new List<CommonExpansionEventData>();

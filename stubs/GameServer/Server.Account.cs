@@ -2,6 +2,7 @@
 // and the test-only cheats (J3-J12, J18, J43, J53-J55, J60), answered from the account.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Text.Json;
 using System.Threading;
 using Nettention.Proud;
@@ -284,17 +285,30 @@ namespace GameServer
 			return m_proxy.CG_RequestDailyAttendanceInfoOK(remote, m_reply, first, first ? false : account.attendanceVipGiven, (short)DateTime.Now.Month, day, account.attendanceContinueDays);
 		}
 
-		/// <summary>The first claim of the day attends; a second one is the day's VIP reward, given once.</summary>
+		/// <summary>The consecutive-days gold the calendar shows: PageCalendar's m_consecutivelyMoney a day, up to its MAXCONTINUEDAY days.</summary>
+		const int ContinueDayGold = 1000, MaxContinueDays = 10;
+
+		/// <summary>
+		/// The first claim of the day attends: the day's DB_daily_attendance item (item_id 0: the month's DB_daily_attendance_fix
+		/// hero) and the consecutive days' gold come by mail. A second one is the day's VIP reward, vip_bonus of the item, given
+		/// once to a VIP level of at least its vip_min_grade.
+		/// </summary>
 		bool CG_RequestDailyAttendanceReward(HostID remote, RmiContext rmiContext, short attendanceDay, PacketSpecialtyType specialtyType, int specialtyValue)
 		{
 			Account account = Own(remote);
 			if (account == null)
 				return m_proxy.CG_RequestDailyAttendanceRewardCancel(remote, m_reply, NotLoggedIn);
+			string[] row = Tables.Row("DB_daily_attendance", attendanceDay);
+			int item = Tables.Int(row, 0) > 0 ? Tables.Int(row, 0) : Tables.Int("DB_daily_attendance_fix", DateTime.Now.Month, 0);
 			if (AttendedToday(account))
 			{
+				int vipGrade = Tables.Int(row, 2);
 				if (attendanceDay != account.attendanceDays || account.attendanceVipGiven)
 					return m_proxy.CG_RequestDailyAttendanceRewardCancel(remote, m_reply, AlreadyRewarded);
+				if (vipGrade <= 0 || VipLevel(account.vipExp) < vipGrade)
+					return m_proxy.CG_RequestDailyAttendanceRewardCancel(remote, m_reply, NotFound);
 				account.attendanceVipGiven = true;
+				Mail(account, MailSenderLogIndex.DailyAttendance, item, Tables.Int(row, 3));
 				return m_proxy.CG_RequestDailyAttendanceRewardOK(remote, m_reply, attendanceDay, false, true);
 			}
 			if (attendanceDay != account.attendanceDays + 1)
@@ -303,6 +317,8 @@ namespace GameServer
 			account.attendanceDays = attendanceDay;
 			account.lastAttendance = DateTime.Now;
 			account.attendanceVipGiven = false;
+			if (row != null) Mail(account, MailSenderLogIndex.DailyAttendance, item, Tables.Int(row, 1));
+			Mail(account, MailSenderLogIndex.DailyAttendance, GoldItem, Math.Min((int)account.attendanceContinueDays, MaxContinueDays) * ContinueDayGold);
 			return m_proxy.CG_RequestDailyAttendanceRewardOK(remote, m_reply, attendanceDay, false, false);
 		}
 
@@ -323,15 +339,114 @@ namespace GameServer
 			return account.missions.Exists(m => IsMissionOf(m, status) && m.completeStatus == MissionCompleteStatus.Reward);
 		}
 
+		/// <summary>The DB_mission rows of a period, by their mission_cycle (daily, weekly, monthly).</summary>
+		static IEnumerable<KeyValuePair<int, string[]>> MissionRows(MissionStatus status)
+		{
+			return Tables.Rows("DB_mission").Where(r => string.Equals(Tables.Cell(r.Value, 1), status.ToString(), StringComparison.OrdinalIgnoreCase));
+		}
+
+		/// <summary>The account's record of the DB_mission row (a new one, not yet started, when it has none); a new day starts the daily ones again.</summary>
+		static MissionData Mission(Account account, int missionID)
+		{
+			if (account.missionDay != DateTime.Now.Date)
+			{
+				account.missionDay = DateTime.Now.Date;
+				account.missions.RemoveAll(m => IsMissionOf(m, MissionStatus.Daily));
+			}
+			int index = account.missions.FindIndex(m => m.missionID == missionID);
+			if (index >= 0) return account.missions[index];
+			MissionType type;
+			Enum.TryParse(Tables.Cell("DB_mission", missionID, 0), true, out type);
+			MissionData mission = new MissionData { missionID = missionID, type = type };
+			account.missions.Add(mission);
+			return mission;
+		}
+
+		static void SetMission(Account account, MissionData mission)
+		{
+			account.missions[account.missions.FindIndex(m => m.missionID == mission.missionID)] = mission;
+		}
+
 		bool CG_RequestDailyMissionInfo(HostID remote, RmiContext rmiContext, MissionStatus status)
 		{
 			Account account = Own(remote);
 			if (account == null)
 				return m_proxy.CG_RequestDailyMissionInfoCancel(remote, m_reply, NotLoggedIn);
-			return m_proxy.CG_RequestDailyMissionInfoOK(remote, m_reply, status, account.missions.FindAll(m => IsMissionOf(m, status)));
+			return m_proxy.CG_RequestDailyMissionInfoOK(remote, m_reply, status, MissionRows(status).Select(r => Mission(account, r.Key)).ToList());
 		}
 
-		/// <summary>Rewards the period's mission of that type that waits for its reward; it is then complete.</summary>
+		/// <summary>
+		/// Counts times towards the missions of type (DB_mission's mission_type) and amount towards the achievement; one that
+		/// reaches its condition waits for its reward, and the logged-in client hears of it.
+		/// </summary>
+		void Progress(Account account, MissionType type, int times, AchievementType achievement = AchievementType.None, int amount = 0)
+		{
+			List<MissionData> done = new List<MissionData>();
+			foreach (KeyValuePair<int, string[]> row in Tables.Rows("DB_mission"))
+			{
+				MissionStatus status;
+				if (!string.Equals(Tables.Cell(row.Value, 0), type.ToString(), StringComparison.OrdinalIgnoreCase) || !Enum.TryParse(Tables.Cell(row.Value, 1), true, out status))
+					continue;
+				MissionData mission = Mission(account, row.Key);
+				if (mission.completeStatus != MissionCompleteStatus.Playing) continue;
+				mission.progressValue += times;
+				if (mission.progressValue >= Tables.Int(row.Value, 6))
+				{
+					mission.completeStatus = MissionCompleteStatus.Reward;
+					done.Add(mission);
+				}
+				SetMission(account, mission);
+			}
+			List<AchievementData> achieved = new List<AchievementData>();
+			if (achievement != AchievementType.None && AchievementProgress(account, achievement, amount))
+				achieved.Add(account.achievements.Find(a => a.type == achievement && a.completeStatus == AchievementCompleteStatus.Complete));
+			if (done.Count > 0 || achieved.Count > 0)
+				foreach (HostID session in Sessions(account))
+					m_proxy.GC_NotifyAchievementComplete(session, m_reply, achieved, done, new List<EtcMissionData>());
+		}
+
+		/// <summary>
+		/// Counts amount towards the account's achievement of type: the lowest DB_achievement_mission row of the type not yet
+		/// rewarded; true when that reaches its condition.
+		/// </summary>
+		static bool AchievementProgress(Account account, AchievementType type, int amount)
+		{
+			int index = account.achievements.FindIndex(a => a.type == type && a.completeStatus == AchievementCompleteStatus.Playing);
+			if (index < 0)
+			{
+				if (account.achievements.Exists(a => a.type == type && a.completeStatus == AchievementCompleteStatus.Complete)) return false;
+				foreach (KeyValuePair<int, string[]> row in Tables.Rows("DB_achievement_mission"))
+				{
+					AchievementType rowType;
+					if (Enum.TryParse(Tables.Cell(row.Value, 1), out rowType) && rowType == type && !account.achievements.Exists(a => a.achievementID == row.Key))
+					{
+						account.achievements.Add(new AchievementData { achievementID = row.Key, type = type, achievementLevel = Tables.Int(row.Value, 2) });
+						index = account.achievements.Count - 1;
+						break;
+					}
+				}
+				if (index < 0) return false;
+			}
+			AchievementData data = account.achievements[index];
+			data.progressValue += amount;
+			if (data.progressValue >= Tables.Int("DB_achievement_mission", data.achievementID, 7))
+				data.completeStatus = AchievementCompleteStatus.Complete;
+			account.achievements[index] = data;
+			return data.completeStatus == AchievementCompleteStatus.Complete;
+		}
+
+		/// <summary>The sessions the account is logged in on.</summary>
+		List<HostID> Sessions(Account account)
+		{
+			lock (m_accounts)
+				return m_sessions.Where(s => s.Value == account).Select(s => s.Key).ToList();
+		}
+
+		/// <summary>
+		/// Rewards the period's mission of that type that waits for its reward, which is then complete: its DB_mission items
+		/// (item_id to item_id4 with their counts, the first one in the reply) and user exp. A daily one counts towards the
+		/// day's all-clear mission.
+		/// </summary>
 		bool CG_RequestDailyMissionReward(HostID remote, RmiContext rmiContext, MissionType type, MissionStatus status)
 		{
 			Account account = Own(remote);
@@ -343,15 +458,21 @@ namespace GameServer
 			MissionData mission = account.missions[index];
 			mission.completeStatus = MissionCompleteStatus.Complete;
 			account.missions[index] = mission;
+			string[] row = Tables.Row("DB_mission", mission.missionID);
 			MissionReward reward = new MissionReward();
 			reward.missionID = mission.missionID;
 			reward.type = type;
 			reward.status = status;
-			reward.itemResultInfo = ItemResult(ItemType.None, 0, 0);
+			reward.itemResultInfo = GiveItemInfo(account, Tables.Int(row, 7), Tables.Int(row, 8));
+			for (int item = 9; item <= 13; item += 2)
+				if (Tables.Int(row, item) > 0) GiveItemInfo(account, Tables.Int(row, item), Tables.Int(row, item + 1));
+			if (Tables.Int(row, 15) > 0) AddExp(account, Tables.Int(row, 15));
+			if (status == MissionStatus.Daily && type != MissionType.AllClear) Progress(account, MissionType.AllClear, 1);
 			return m_proxy.CG_RequestDailyMissionRewardOK(remote, m_reply, reward, HasMissionToReward(account, MissionStatus.Daily),
 				HasMissionToReward(account, MissionStatus.Weekly), HasMissionToReward(account, MissionStatus.Monthly), false);
 		}
 
+		/// <summary>Rewards a complete achievement of the type with its DB_achievement_mission row's item (item_id, item_count).</summary>
 		bool CG_RequestAchievementReward(HostID remote, RmiContext rmiContext, AchievementType type)
 		{
 			Account account = Own(remote);
@@ -364,10 +485,9 @@ namespace GameServer
 			data.completeStatus = AchievementCompleteStatus.Rewarded;
 			account.achievements[index] = data;
 			bool more = account.achievements.Exists(a => a.completeStatus == AchievementCompleteStatus.Complete);
-			ItemResultInfo reward;
-			account.achievementRewards.TryGetValue(type, out reward);
-			AddReward(account, reward);
-			return m_proxy.CG_RequestAchievementRewardOK(remote, m_reply, ItemResult(reward.type, reward.itemId, reward.itemCount), data, more, ClaimPerfectClear(account, type));
+			string[] row = Tables.Row("DB_achievement_mission", data.achievementID);
+			ItemResultInfo reward = GiveItemInfo(account, Tables.Int(row, 8), Tables.Int(row, 9));
+			return m_proxy.CG_RequestAchievementRewardOK(remote, m_reply, reward, data, more, ClaimPerfectClear(account, type));
 		}
 
 		/// <summary>A perfect-clear box claimed leaves its area and level (numbered as StoryPerfectClearInfo numbers them) nothing to claim.</summary>
@@ -432,7 +552,25 @@ namespace GameServer
 			return m_proxy.CG_RequestEquipmentMissionNotifiyOK(remote, m_reply, EquipmentMission(account));
 		}
 
-		// Newbie and comeback missions open one a day from the account's start; each complete one is rewarded once, in order.
+		// Newbie and comeback missions are DB_mission's rows of those cycles ("newbie", "oldbie"), in order: one opens a day from
+		// the account's start and is then complete; each complete one is rewarded once, in order, by mail.
+		List<EtcMissionData> EtcMissions(Account account, List<EtcMissionData> missions, string cycle)
+		{
+			List<int> rows = Tables.Rows("DB_mission").Where(r => Tables.Cell(r.Value, 1) == cycle).Select(r => r.Key).ToList();
+			if (missions.Count != rows.Count)
+			{
+				missions.Clear();
+				missions.AddRange(rows.Select(id => new EtcMissionData { missionID = id }));
+			}
+			for (int i = 0; i < OpenDays(account, missions); ++i)
+			{
+				EtcMissionData mission = missions[i];
+				if (mission.completeStatus == AchievementCompleteStatus.Playing) mission.completeStatus = AchievementCompleteStatus.Complete;
+				missions[i] = mission;
+			}
+			return missions;
+		}
+
 		short OpenDays(Account account, List<EtcMissionData> missions)
 		{
 			return (short)Math.Min(missions.Count, (DateTime.UtcNow - account.created).Days + 1);
@@ -443,7 +581,7 @@ namespace GameServer
 			return (short)missions.FindAll(m => m.completeStatus == AchievementCompleteStatus.Rewarded).Count;
 		}
 
-		PacketError RewardEtcMission(Account account, List<EtcMissionData> missions, int missionID)
+		PacketError RewardEtcMission(Account account, List<EtcMissionData> missions, int missionID, MailSenderLogIndex reason)
 		{
 			int index = missions.FindIndex(m => m.missionID == missionID);
 			if (index < 0 || index >= OpenDays(account, missions))
@@ -455,6 +593,7 @@ namespace GameServer
 			EtcMissionData mission = missions[index];
 			mission.completeStatus = AchievementCompleteStatus.Rewarded;
 			missions[index] = mission;
+			Mail(account, reason, Tables.Int("DB_mission", missionID, 7), Tables.Int("DB_mission", missionID, 8));
 			return PacketError.None;
 		}
 
@@ -463,8 +602,9 @@ namespace GameServer
 			Account account = Own(remote);
 			if (account == null)
 				return m_proxy.CG_RequestNewbieInfoCancel(remote, m_reply, NotLoggedIn);
-			short days = OpenDays(account, account.newbieMissions);
-			return m_proxy.CG_RequestNewbieInfoOK(remote, m_reply, days, Rewarded(account.newbieMissions), new List<EtcMissionData>(account.newbieMissions), days);
+			List<EtcMissionData> missions = EtcMissions(account, account.newbieMissions, "newbie");
+			short days = OpenDays(account, missions);
+			return m_proxy.CG_RequestNewbieInfoOK(remote, m_reply, days, Rewarded(missions), new List<EtcMissionData>(missions), days);
 		}
 
 		bool CG_RequestNewbieReward(HostID remote, RmiContext rmiContext, int missionID)
@@ -472,10 +612,11 @@ namespace GameServer
 			Account account = Own(remote);
 			if (account == null)
 				return m_proxy.CG_RequestNewbieRewardCancel(remote, m_reply, NotLoggedIn);
-			PacketError error = RewardEtcMission(account, account.newbieMissions, missionID);
+			List<EtcMissionData> missions = EtcMissions(account, account.newbieMissions, "newbie");
+			PacketError error = RewardEtcMission(account, missions, missionID, MailSenderLogIndex.Newbie);
 			if (error != PacketError.None)
 				return m_proxy.CG_RequestNewbieRewardCancel(remote, m_reply, error);
-			return m_proxy.CG_RequestNewbieRewardOK(remote, m_reply, missionID, OpenDays(account, account.newbieMissions), Rewarded(account.newbieMissions), new List<EtcMissionData>(account.newbieMissions));
+			return m_proxy.CG_RequestNewbieRewardOK(remote, m_reply, missionID, OpenDays(account, missions), Rewarded(missions), new List<EtcMissionData>(missions));
 		}
 
 		bool CG_RequestComebackInfo(HostID remote, RmiContext rmiContext)
@@ -483,8 +624,9 @@ namespace GameServer
 			Account account = Own(remote);
 			if (account == null)
 				return m_proxy.CG_RequestComebackInfoCancel(remote, m_reply, NotLoggedIn);
-			short days = OpenDays(account, account.comebackMissions);
-			return m_proxy.CG_RequestComebackInfoOK(remote, m_reply, days, Rewarded(account.comebackMissions), new List<EtcMissionData>(account.comebackMissions), days);
+			List<EtcMissionData> missions = EtcMissions(account, account.comebackMissions, "oldbie");
+			short days = OpenDays(account, missions);
+			return m_proxy.CG_RequestComebackInfoOK(remote, m_reply, days, Rewarded(missions), new List<EtcMissionData>(missions), days);
 		}
 
 		bool CG_RequestComebackReward(HostID remote, RmiContext rmiContext, int missionID)
@@ -492,10 +634,11 @@ namespace GameServer
 			Account account = Own(remote);
 			if (account == null)
 				return m_proxy.CG_RequestComebackRewardCancel(remote, m_reply, NotLoggedIn);
-			PacketError error = RewardEtcMission(account, account.comebackMissions, missionID);
+			List<EtcMissionData> missions = EtcMissions(account, account.comebackMissions, "oldbie");
+			PacketError error = RewardEtcMission(account, missions, missionID, MailSenderLogIndex.Comeback);
 			if (error != PacketError.None)
 				return m_proxy.CG_RequestComebackRewardCancel(remote, m_reply, error);
-			return m_proxy.CG_RequestComebackRewardOK(remote, m_reply, missionID, OpenDays(account, account.comebackMissions), Rewarded(account.comebackMissions), new List<EtcMissionData>(account.comebackMissions));
+			return m_proxy.CG_RequestComebackRewardOK(remote, m_reply, missionID, OpenDays(account, missions), Rewarded(missions), new List<EtcMissionData>(missions));
 		}
 
 		bool CG_RequestFacebookPostingReward(HostID remote, RmiContext rmiContext, int missionID)
@@ -685,8 +828,8 @@ namespace GameServer
 			menu.bWeeklyMission = HasMissionToReward(account, MissionStatus.Weekly);
 			menu.bMonthlyMission = HasMissionToReward(account, MissionStatus.Monthly);
 			menu.bAchievement = account.achievements.Exists(a => a.completeStatus == AchievementCompleteStatus.Complete);
-			menu.bNewbiOrComeback = Rewarded(account.newbieMissions) < OpenDays(account, account.newbieMissions)
-				|| Rewarded(account.comebackMissions) < OpenDays(account, account.comebackMissions);
+			List<EtcMissionData> newbie = EtcMissions(account, account.newbieMissions, "newbie");
+			menu.bNewbiOrComeback = Rewarded(newbie) < OpenDays(account, newbie);
 			return menu;
 		}
 

@@ -113,13 +113,40 @@ namespace GameServer
 			case ItemType.Topaz: account.topaz += count; break;
 			case ItemType.ArcaneStone: account.multiPiece += count; break;
 			case ItemType.Friend: account.friendPoint += count; break;
-			case ItemType.PlayPoint: account.stamina += (short)count; account.contentsUse.staminaBuyCount += (short)times; break;
-			case ItemType.Stamina_Key: account.staminaKey += (short)count; account.contentsUse.staminaKeyBuyCount += (short)times; break;
-			case ItemType.Stamina_Sword: account.staminaSword += (short)count; account.contentsUse.staminaSwordBuyCount += (short)times; break;
+			case ItemType.PlayPoint: account.stamina += (short)count; break;
+			case ItemType.Stamina_Key: account.staminaKey += (short)count; break;
+			case ItemType.Stamina_Sword: account.staminaSword += (short)count; break;
+			case ItemType.ClearTicket: account.clearTicket += count; break;
 			case ItemType.Decorate: Decorate(account, goods.itemId, times); break;
 			default: SetItemCount(account, goods.itemId, ItemCount(account, goods.itemId) + count); break;
 			}
 			return ItemResult(goods.type, goods.itemId, count);
+		}
+
+		/// <summary>The DB_item_info row of gold (PageInventory shows gold's explanation from it).</summary>
+		const int GoldItem = 1;
+
+		/// <summary>Gives count of the DB_item_info item: the money or energy its item_type names, or the item itself.</summary>
+		static ItemResultInfo GiveItemInfo(Account account, int itemId, int count)
+		{
+			ItemType type;
+			switch (Tables.Cell("DB_item_info", itemId, 4))
+			{
+			case "GOLD": type = ItemType.Gold; break;
+			case "GEM": type = ItemType.Jewel; break;
+			case "RUBY": type = ItemType.Ruby; break;
+			case "TOPAZ": type = ItemType.Topaz; break;
+			case "ARCANESTONE": type = ItemType.ArcaneStone; break;
+			case "FRIEND": type = ItemType.Friend; break;
+			case "STAMINA": type = ItemType.PlayPoint; break;
+			case "STAMINA_KEY": type = ItemType.Stamina_Key; break;
+			case "STAMINA_SWORD": type = ItemType.Stamina_Sword; break;
+			case "TICKET": type = ItemType.ClearTicket; break;
+			case "SOULPIECE": type = ItemType.SoulPiece; break;
+			case "DECORATE": type = ItemType.Decorate; break;
+			default: type = ItemType.Item; break;
+			}
+			return Give(account, new Account.Goods { type = type, itemId = itemId, count = count }, 1);
 		}
 
 		/// <summary>A decoration bought times: its DB_item_decorate period_day each, past what is left of one owned.</summary>
@@ -201,6 +228,10 @@ namespace GameServer
 			if (limited && bought + buyCount > limit) return false;
 			if (!Pay(account, goods.priceType, (long)goods.price * buyCount)) return false;
 			result = Give(account, goods, buyCount);
+			if (goods.type == ItemType.PlayPoint) account.contentsUse.staminaBuyCount += (short)buyCount;
+			else if (goods.type == ItemType.Stamina_Key) account.contentsUse.staminaKeyBuyCount += (short)buyCount;
+			else if (goods.type == ItemType.Stamina_Sword) account.contentsUse.staminaSwordBuyCount += (short)buyCount;
+			if (goods.type == ItemType.PlayPoint) Progress(account, MissionType.BuyStamina, buyCount);
 			return true;
 		}
 
@@ -636,6 +667,8 @@ namespace GameServer
 			if (amount <= 0) return m_proxy.CG_RequestGatherStartCancel(remote, m_reply, ShopRefused);
 			if (type == ItemType.Gold) account.gold += amount; else account.jewel += amount;
 			account.gatherSince[type] = DateTime.UtcNow;
+			if (type == ItemType.Gold) Progress(account, MissionType.GoldMine, 1, AchievementType.Gold, amount);
+			else Progress(account, MissionType.SoulSpring, 1);
 			return m_proxy.CG_RequestGatherStartOK(remote, m_reply, type, amount);
 		}
 

@@ -667,8 +667,7 @@ namespace GameServer
 				return m_proxy.CG_RequestMailConfirmCancel(remote, m_reply, account == null ? NotLoggedIn : NotOwned);
 			UserMailInfo mail = account.mails[index];
 			account.mails.RemoveAt(index);
-			SetItemCount(account, mail.attachedItemId, ItemCount(account, mail.attachedItemId) + mail.attachedItemCount);
-			return m_proxy.CG_RequestMailConfirmOK(remote, m_reply, mailUUID, ItemResult(ItemType.Item, mail.attachedItemId, mail.attachedItemCount));
+			return m_proxy.CG_RequestMailConfirmOK(remote, m_reply, mailUUID, GiveItemInfo(account, mail.attachedItemId, mail.attachedItemCount));
 		}
 
 		bool CG_RequestOwnHeroList(HostID remote, RmiContext rmiContext)

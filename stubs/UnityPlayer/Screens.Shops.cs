@@ -113,10 +113,59 @@ namespace UnityPlayer
 			Screen("InventorySellItem", Panel<PageInventorySellItem>("InventorySellItem"));
 			Screen("SellMoneyItem", Panel<PageSellMoneyItem>("SellMoneyItem", page => page.m_gridManager = Grid<ItemSellMoneyItem>(page.gameObject, "Grid")));
 
+			// J53 achievements and missions: the achievements' list view and the missions' grid
+			Screen("Achievement", Panel<PageAchievement>("Achievement", page =>
+			{
+				page.m_ListView = Add<CUIListView>(page.m_gridAchievementPanel, "List");
+				page.m_ListView.m_Item.AddComponent<ItemAchievement>();
+				Grid<ItemDailyMission>(page.m_gridMissionPanel, "Grid");
+			}));
+
+			// J54 attendance: the month's calendar; the newbie and comeback week's seven days
+			Screen("Calender", Panel<PageCalendar>("Calender", page =>
+			{
+				page.m_gridCalendarPanel = Child(page.gameObject, "CalendarPanel");
+				Grid<ItemCalender>(page.m_gridCalendarPanel, "Grid");
+			}));
+			Screen("Calender_Return", Panel<PageCalendarNewReturn>("Calender_Return", page =>
+			{
+				page.m_missionName = Days<UILabel>(page, "Mission");
+				page.m_rewardIconTex = Days<UITexture>(page, "RewardIcon");
+				page.m_rewardItemCount = Days<UILabel>(page, "RewardCount");
+				page.m_rewardIng = System.Array.ConvertAll(Days<UISprite>(page, "RewardIng"), day => day.gameObject);
+				page.m_rewardOK = System.Array.ConvertAll(Days<UILabel>(page, "RewardOK"), day => day.gameObject);
+				page.m_rewardOKLabel = System.Array.ConvertAll(page.m_rewardOK, day => day.GetComponent<UILabel>());
+			}));
+
+			// J58 the game guide: its menu and the four guides with a tab for each of their parts
+			Screen("GameGuideMain", Panel<PageGameGuideMain>("GameGuideMain"));
+			Screen("GameGuide01", Panel<PageGameGuide01>("GameGuide01", page => page.m_toggleButtons = Toggles(page, 5)));
+			Screen("GameGuide02", Panel<PageGameGuide02>("GameGuide02", page => page.m_toggleButtons = Toggles(page, 4)));
+			Screen("GameGuide03", Panel<PageGameGuide03>("GameGuide03", page => page.m_toggleButtons = Toggles(page, 3)));
+			Screen("GameGuide04", Panel<PageGameGuide04>("GameGuide04", page => page.m_toggleButtons = Toggles(page, 2)));
+
 			// J60 the cheat consoles (a development build's screens; nothing in the game opens them)
 			Screen("DebugCreateUnit", Panel<DebugCreateUnit>("DebugCreateUnit"));
 			Screen("DebugChangeQuest", Panel<DebugChangeQuest>("DebugChangeQuest"));
 			Screen("MissionComplete", Panel<PageMissionComplete>("MissionComplete", page => page.m_reward = Add<ItemRewardInfo>(page.gameObject, "Reward")));
+		}
+
+		/// <summary>A guide's tabs, one a part.</summary>
+		static UIToggle[] Toggles(Component page, int count)
+		{
+			UIToggle[] toggles = new UIToggle[count];
+			for (int i = 0; i < count; ++i)
+				toggles[i] = Add<UIToggle>(page.gameObject, "Tab" + (i + 1));
+			return toggles;
+		}
+
+		/// <summary>One T a day of the newbie or comeback week, named name1 to name7.</summary>
+		static T[] Days<T>(PageCalendarNewReturn page, string name) where T : Component
+		{
+			T[] days = new T[7];
+			for (int i = 0; i < days.Length; ++i)
+				days[i] = Add<T>(page.gameObject, name + (i + 1));
+			return days;
 		}
 	}
 

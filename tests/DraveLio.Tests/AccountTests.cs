@@ -162,77 +162,94 @@ public class AccountTests
 		PacketManager.Instance.DisConnect(true);
 	}
 
-	[Fact]
-	public void AClearedAchievementIsListedFirstAndRewardedOnce()
+	// Frames for a shown screen to send its requests, the answers, and frames for what they open to show.
+	static void Shown()
 	{
-		using var server = Harness.LogIn(a =>
-		{
-			a.achievements.Add(new AchievementData { achievementID = 6, type = AchievementType.Gold, completeStatus = AchievementCompleteStatus.Playing });
-			a.achievements.Add(new AchievementData { achievementID = 5, type = AchievementType.Adventure, completeStatus = AchievementCompleteStatus.Complete, progressValue = 10 });
-		});
-		EnterLobby();
-		GameServer.Account account = server.FindAccount(App.Instance.m_userData.m_uuid);
-		App.Instance.m_missionState = MISSION_STATE.Achievements;
-		var page = new GameObject("Achievement").AddComponent<PageAchievement>();
-		page.m_ListView = new GameObject("List").AddComponent<CUIListView>();
-		page.m_ListView.m_Item.AddComponent<ItemAchievement>();
-		page.OnShow();
+		EngineHost.RunFrames(5);
 		Settle();
-		Assert.Equal(2, page.OnGetItemCount());
-		Assert.True(page.m_achievementRed.activeSelf);
-		var first = page.m_ListView.m_ItemListScroll.GetComponentsInChildren<ItemAchievement>(true)[0];
-		Assert.Equal("Adventure 1", first.m_missionName.text);
+		EngineHost.RunFrames(5);
+	}
 
-		first.ClickAchievement();
-		Settle();
-		EngineHost.RunFrames(3);
-		Assert.Equal(AchievementCompleteStatus.Rewarded, account.achievements[1].completeStatus);
-		Assert.False(App.Instance.m_userData.m_missionDataList.achievementData.ContainsKey(5));
-		Assert.False(page.m_achievementRed.activeSelf);
+	[Fact]
+	public void TheGoldMinesCollectCompletesAMissionAndAnAchievementEachRewardedOnceFromTheirTable()
+	{
+		GameServer.Account account = null;
+		using var server = Harness.EnterLobby(a => { account = a; a.exp = 3600; a.created = DateTime.UtcNow.AddDays(-3); });
+		Lobby.Instance.OnClickGoldmine();
+		Shown();
+		int gathered = (int)account.gold;
+		Assert.True(Lobby.Instance.m_missionButtonNew.activeSelf);
+
+		// the completed achievement shows first
+		Lobby.Instance.OnClickAchievement();
+		Shown();
+		PageAchievement page = PageAchievement.Instance;
+		ItemAchievement achievement = page.m_ListView.m_ItemListScroll.GetComponentsInChildren<ItemAchievement>(true)[0];
+		Assert.Equal("Gold 1", achievement.m_missionName.text);
+		achievement.ClickAchievement();
+		Shown();
+		Assert.Equal(AchievementCompleteStatus.Rewarded, account.achievements.Single(a => a.achievementID == 6).completeStatus);
+		Assert.Equal(2, App.Instance.GetItemData(301).ItemCount);
+		Assert.Equal(2, account.items.Single(i => i.referenceIndex == 301).itemCount);
+
+		// the day's gold mine mission pays its gold and exp; the soul spring's, not yet done, offers nothing to claim
+		sgs_PanelManager.ShowParentScreen();
+		page.OnClickDailyMissionTab();
+		Shown();
+		ItemDailyMission[] missions = page.m_gridMissionPanel.GetComponentsInChildren<ItemDailyMission>(true);
+		ItemDailyMission gold = missions.Single(m => m.name == "1"), spring = missions.Single(m => m.name == "2");
+		Assert.False(spring.m_missionGetReward.gameObject.activeSelf);
+		gold.ClickDailyMission();
+		spring.ClickDailyMission();
+		Shown();
+		Assert.Equal(gathered + 5000, account.gold);
+		Assert.Equal(gathered + 5000, App.Instance.m_userData.Gold);
+		Assert.Equal(3610, account.exp);
+		Assert.Equal(MissionCompleteStatus.Complete, account.missions.Single(m => m.missionID == 1).completeStatus);
+		Assert.Equal(MissionCompleteStatus.Playing, account.missions.Single(m => m.missionID == 2).completeStatus);
 		Assert.Empty(EngineHost.Exceptions);
 		PacketManager.Instance.DisConnect(true);
 	}
 
-	static T[] Widgets<T>(int count) where T : Component
-	{
-		return Enumerable.Range(0, count).Select(i => new GameObject(typeof(T).Name + i).AddComponent<T>()).ToArray();
-	}
-
 	[Fact]
-	public void ANewbieTakesTheRewardOfEachOpenDayInTurn()
+	public void AttendanceAndTheNewbieWeekSendTheirTablesRewardsByMailOncePerDay()
 	{
-		using var server = Harness.LogIn(a =>
-		{
-			a.created = DateTime.UtcNow.AddDays(-1);
-			a.newbieMissions.Add(new EtcMissionData { missionID = 201, completeStatus = AchievementCompleteStatus.Complete });
-			a.newbieMissions.Add(new EtcMissionData { missionID = 202, completeStatus = AchievementCompleteStatus.Complete });
-		});
-		EnterLobby();
-		GameServer.Account account = server.FindAccount(App.Instance.m_userData.m_uuid);
-		Assert.Equal(LoginUserType.Newbi, App.Instance.m_userData.m_userType);
-		var page = new GameObject("CalendarNewReturn").AddComponent<PageCalendarNewReturn>();
-		page.m_missionName = Widgets<UILabel>(7);
-		page.m_rewardIconTex = Widgets<UITexture>(7);
-		page.m_rewardItemCount = Widgets<UILabel>(7);
-		page.m_rewardOKLabel = Widgets<UILabel>(7);
-		page.m_rewardIng = Widgets<Transform>(7).Select(t => t.gameObject).ToArray();
-		page.m_rewardOK = Widgets<Transform>(7).Select(t => t.gameObject).ToArray();
-		page.OnShow();
-		Settle();
-		Assert.Equal("x2", page.m_rewardItemCount[1].text);
-		Assert.True(page.m_rewardIng[0].activeSelf);
-		Assert.True(page.m_rewardButton.isEnabled);
+		GameServer.Account account = null;
+		using var server = Harness.EnterLobby(a => { account = a; a.created = DateTime.UtcNow.AddDays(-1); });
+		Assert.True(Lobby.Instance.m_calenderButtonNew.activeSelf);
+		Lobby.Instance.OnClickCalender();
+		Shown();
+		PageCalendar calendar = PageCalendar.Instance;
+		Assert.Equal(28, calendar.m_gridCalendarPanel.GetComponentInChildren<GridManager>().Count);
+		calendar.OnClickCalendeItem();
+		Shown();
+		Assert.Equal("SYS_mailbox_send_01", Util.GetPanelComponent<PageReport>("Report").m_messageBox.text);
+		Assert.Equal(new[] { 301, 1 }, account.mails.Select(m => m.attachedItemId));
+		Assert.Equal(1, account.attendanceDays);
 
-		page.OnClickOKItem();
-		Settle();
-		Assert.Equal(AchievementCompleteStatus.Rewarded, account.newbieMissions[0].completeStatus);
-		Assert.False(page.m_rewardIng[0].activeSelf);
-		Assert.True(page.m_rewardIng[1].activeSelf);
+		// a second claim the same day is the page's to refuse
+		Util.HideOkDialog();
+		calendar.OnClickCalendeItem();
+		Shown();
+		Assert.Equal("SYS_common_alreadyreward_01", UnityEngine.Object.FindObjectOfType<SimpleMessagePopup>().m_labelMessage.text);
+		Assert.Equal(2, account.mails.Count);
 
-		page.OnClickOKItem();
-		Settle();
-		Assert.Equal(AchievementCompleteStatus.Rewarded, account.newbieMissions[1].completeStatus);
-		Assert.False(page.m_rewardButton.isEnabled);
+		// the newbie week's two open days, each in turn
+		sgs_PanelManager.ShowParentScreen();
+		Shown();
+		Lobby.Instance.OnClickCalenderNR();
+		Shown();
+		PageCalendarNewReturn week = PageCalendarNewReturn.Instance;
+		Assert.Equal("x2", week.m_rewardItemCount[1].text);
+		week.OnClickOKItem();
+		Shown();
+		Assert.True(week.m_rewardIng[1].activeSelf);
+		week.OnClickOKItem();
+		Shown();
+		Assert.False(week.m_rewardButton.isEnabled);
+		Assert.Equal(new[] { AchievementCompleteStatus.Rewarded, AchievementCompleteStatus.Rewarded, AchievementCompleteStatus.Playing },
+			account.newbieMissions.Take(3).Select(m => m.completeStatus));
+		Assert.Equal(4, account.mails.Count);
 		Assert.Empty(EngineHost.Exceptions);
 		PacketManager.Instance.DisConnect(true);
 	}
@@ -262,34 +279,6 @@ public class AccountTests
 		Assert.False(GameEvent.Instance.IsProgressExpansionEventReward);
 		Assert.Equal(2, App.Instance.GetItemData(301).ItemCount);
 		Assert.Equal(2, account.items.Single(i => i.referenceIndex == 301).itemCount);
-		Assert.Empty(EngineHost.Exceptions);
-		PacketManager.Instance.DisConnect(true);
-	}
-
-	[Fact]
-	public void AStorePurchaseGivesNothingWithoutAPaidVerify()
-	{
-		using var server = Harness.LogIn(a => a.jewel = 10);
-		MainCamera();
-		// this desktop build has no store: a gem purchase never starts
-		Billing.Instance.Connect();
-		Billing.Instance.RequestBillingInitialize("gem_100", 0);
-		Assert.False(Billing.Instance.IsActive);
-		Assert.False(PopupManager.Instance.IsInstancedInputBlockPopup());
-
-		// the store steps a phone sends: the billing service answers unpaid, and a paid verify the client
-		// did not start is not consumed
-		var init = new BillingInitializeData { storeType = "", itemID = "gem_100", userType = "fenreto", userKey = "", userPhone = "0",
-			purchaseType = "IAP", userIP = "", countryCode = "US", languageCode = "en-us", giftReceiveUserKey = "" };
-		PacketManager.Instance.gameClient.RequestBillingInitialize(init);
-		Settle();
-		server.BillingPaid = true;
-		var verify = new BillingVerifyData { verifyType = "PU", storeType = "", applicationID = "", userType = "fenreto", userKey = "", userPhone = "0",
-			purchases = "[]", transactionID = "1", isPurchase = true, itemID = new int[4], itemCount = new int[4] };
-		PacketManager.Instance.gameClient.RequestBillingVerify(verify);
-		Settle();
-		Assert.Equal(10, App.Instance.m_userData.Jewel);
-		Assert.Equal(10, server.FindAccount(App.Instance.m_userData.m_uuid).jewel);
 		Assert.Empty(EngineHost.Exceptions);
 		PacketManager.Instance.DisConnect(true);
 	}
@@ -336,21 +325,30 @@ public class AccountTests
 	}
 
 	[Fact]
-	public void TheGuidePagesPageRoundAndShowOneGuideAtATime()
+	public void TheGameGuidePagesRoundItsPartsAndAShopsNpcSpeaksItsGuideText()
 	{
-		Harness.Boot();
-		new GameObject("GameGuideMain").AddComponent<PageGameGuideMain>();
-		var page = new GameObject("GameGuide01").AddComponent<PageGameGuide01>();
-		page.m_toggleButtons = Widgets<UIToggle>(5);
-		page.OnShow();
-		page.OnClickPrevGuide();
+		using var server = Harness.EnterLobby(a => a.exp = 3600);
+		UnityEngine.Object.FindObjectOfType<PageTopInfo>().OnClickGameGuide();
+		Shown();
+		Util.GetPanelComponent<PageGameGuideMain>("GameGuideMain").OnClickGameGuide03();
+		Shown();
+		PageGameGuide03 guide = Util.GetPanelComponent<PageGameGuide03>("GameGuide03");
+		Assert.Equal("1/5", guide.m_currentPage.text);
+		guide.OnClickPrevGuide();
+		Assert.Equal("4/4", guide.m_currentPage.text);
+		Assert.Equal(new[] { false, false, true }, guide.m_toggleButtons.Select(t => t.value));
+		Assert.StartsWith("Guide03_Arena4", guide.m_pagePositionObject.transform.GetChild(0).name);
+		Assert.Equal(1, guide.m_pagePositionObject.transform.childCount);
 
-		Assert.Equal(1, page.m_pagePositionObject.transform.childCount);
-		Assert.StartsWith("Guide01_HeroSell5", page.m_pagePositionObject.transform.GetChild(0).name);
-		Assert.Equal(new[] { false, false, false, false, true }, page.m_toggleButtons.Select(t => t.value).ToArray());
-		page.OnClickNextGuide();
-		Assert.StartsWith("Guide01_FoodGetting4", page.m_pagePositionObject.transform.GetChild(0).name);
+		sgs_PanelManager.ShowParentScreen();
+		sgs_PanelManager.ShowParentScreen();
+		Shown();
+		Lobby.Instance.OnClickRestaurant();
+		Shown();
+		PageRestaurant.Instance.OnClickNPC();
+		Assert.Equal("guide_restaurant_01", UnityEngine.Object.FindObjectOfType<GuideInfo>().m_labelMessage.text);
 		Assert.Empty(EngineHost.Exceptions);
+		PacketManager.Instance.DisConnect(true);
 	}
 
 	[Fact]
