@@ -104,23 +104,11 @@ namespace GameServer
 		/// <summary>Adds count of the goods to the account and describes it as the client's ItemResultInfo.</summary>
 		static ItemResultInfo Give(Account account, Account.Goods goods, int times)
 		{
-			int count = goods.count * times;
-			switch (goods.type)
-			{
-			case ItemType.Gold: account.gold += count; break;
-			case ItemType.Jewel: account.jewel += count; break;
-			case ItemType.Ruby: account.ruby += count; break;
-			case ItemType.Topaz: account.topaz += count; break;
-			case ItemType.ArcaneStone: account.multiPiece += count; break;
-			case ItemType.Friend: account.friendPoint += count; break;
-			case ItemType.PlayPoint: account.stamina += (short)count; break;
-			case ItemType.Stamina_Key: account.staminaKey += (short)count; break;
-			case ItemType.Stamina_Sword: account.staminaSword += (short)count; break;
-			case ItemType.ClearTicket: account.clearTicket += count; break;
-			case ItemType.Decorate: Decorate(account, goods.itemId, times); break;
-			default: SetItemCount(account, goods.itemId, ItemCount(account, goods.itemId) + count); break;
-			}
-			return ItemResult(goods.type, goods.itemId, count);
+			ItemResultInfo result = ItemResult(goods.type, goods.itemId, goods.count * times);
+			if (goods.type == ItemType.Decorate) Decorate(account, goods.itemId, times);
+			else if (goods.type == ItemType.Friend) account.friendPoint += result.itemCount;
+			else AddReward(account, result);
+			return result;
 		}
 
 		/// <summary>The DB_item_info row of gold (PageInventory shows gold's explanation from it).</summary>
@@ -129,24 +117,9 @@ namespace GameServer
 		/// <summary>Gives count of the DB_item_info item: the money or energy its item_type names, or the item itself.</summary>
 		static ItemResultInfo GiveItemInfo(Account account, int itemId, int count)
 		{
-			ItemType type;
-			switch (Tables.Cell("DB_item_info", itemId, 4))
-			{
-			case "GOLD": type = ItemType.Gold; break;
-			case "GEM": type = ItemType.Jewel; break;
-			case "RUBY": type = ItemType.Ruby; break;
-			case "TOPAZ": type = ItemType.Topaz; break;
-			case "ARCANESTONE": type = ItemType.ArcaneStone; break;
-			case "FRIEND": type = ItemType.Friend; break;
-			case "STAMINA": type = ItemType.PlayPoint; break;
-			case "STAMINA_KEY": type = ItemType.Stamina_Key; break;
-			case "STAMINA_SWORD": type = ItemType.Stamina_Sword; break;
-			case "TICKET": type = ItemType.ClearTicket; break;
-			case "SOULPIECE": type = ItemType.SoulPiece; break;
-			case "DECORATE": type = ItemType.Decorate; break;
-			default: type = ItemType.Item; break;
-			}
-			return Give(account, new Account.Goods { type = type, itemId = itemId, count = count }, 1);
+			ItemResultInfo reward = InfoReward(itemId, count);
+			AddReward(account, reward);
+			return reward;
 		}
 
 		/// <summary>A decoration bought times: its DB_item_decorate period_day each, past what is left of one owned.</summary>

@@ -153,7 +153,7 @@ public class AccountTests
 		DebugChangeQuest quest = Util.GetPanelComponent<DebugChangeQuest>("DebugChangeQuest");
 		quest.m_input.value = "1002";
 		EngineHost.RunFrames(2);
-		Assert.Equal("quest_title_2: quest_subtitle_2", quest.m_lbl_result.text);
+		Assert.Equal("quest_title_1002: quest_subtitle_1002", quest.m_lbl_result.text);
 		quest.OnSubmit();
 		Settle();
 		Assert.Equal(1002, account.mainQuest.questIndex);

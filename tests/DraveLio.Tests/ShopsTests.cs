@@ -243,6 +243,12 @@ public class ShopsTests
 		Assert.True(Row<ItemRestaurant>(page.m_gridPanel, 0).m_makeTime.activeSelf);
 		Assert.True(account.restaurantReady.ContainsKey(1));
 
+		// collecting it before it is done is refused
+		Row<ItemRestaurant>(page.m_gridPanel, 0).OnClickReward();
+		Settle();
+		Assert.False(page.GetPacketChack());
+		Assert.Null(App.Instance.GetItemData(Tables.Int("DB_restaurant", 1, 5)));
+
 		// VIP 5 serves it now, a jewel a minute left
 		Row<ItemRestaurant>(page.m_gridPanel, 0).OnClickImmediately();
 		Util.GetPanelComponent<PageRestaurantDialogue>("Restautrant_MakingItemList").OnClickOk();

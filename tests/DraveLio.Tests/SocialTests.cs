@@ -268,31 +268,6 @@ public class SocialTests
 	}
 
 	[Fact]
-	public void OrderingADishStartsItCooking()
-	{
-		GameServer.Account me = null;
-		using var server = Harness.LogIn(a => { me = a; a.nickname = "Me"; });
-		Camera();
-		var page = Add<PageRestaurant>();
-		GridManager grid = Grid<ItemRestaurant>(page.m_gridPanel);
-		// the row prefab's make button, found by name
-		new GameObject("Button_Make").AddComponent<UIButton>().transform.parent = grid.m_prefab.GetComponent<ItemRestaurant>().m_makeFood.transform;
-		page.OnShow();
-		Harness.Settle();
-		var dish = grid.ITEMS.Single().GetComponent<ItemRestaurant>();
-		Assert.Equal(1, dish.GetItemIndex());
-
-		dish.OnSetMake();
-		Harness.Settle();
-
-		Assert.True(me.restaurantReady[1] > DateTime.UtcNow.AddSeconds(590));
-		Assert.True(dish.m_makeTime.activeSelf);
-		Assert.False(dish.m_makeFood.activeSelf);
-		Assert.False(page.GetPacketChack());
-		Done();
-	}
-
-	[Fact]
 	public void RegisteringAMercenaryLendsThatUnitToFriends()
 	{
 		GameServer.Account me = null;
@@ -326,29 +301,6 @@ public class SocialTests
 
 		Assert.Empty(me.friends);
 		Assert.Equal(0, App.Instance.m_friendSystem.GameFriendCount);
-		Done();
-	}
-
-	[Fact]
-	public void CollectingADishBeforeItIsDoneIsRefusedAndFreesThePage()
-	{
-		GameServer.Account me = null;
-		using var server = Harness.LogIn(a => { me = a; a.nickname = "Me"; a.restaurantReady[1] = DateTime.UtcNow.AddMinutes(5); });
-		Camera();
-		var page = Add<PageRestaurant>();
-		GridManager grid = Grid<ItemRestaurant>(page.m_gridPanel);
-		page.OnShow();
-		Harness.Settle();
-		var dish = grid.ITEMS.Single().GetComponent<ItemRestaurant>();
-		Assert.True(dish.m_makeTime.activeSelf);
-
-		dish.OnClickReward();
-		Harness.Settle();
-
-		Assert.True(me.restaurantReady.ContainsKey(1));
-		Assert.Empty(me.items);
-		Assert.Null(App.Instance.GetItemData(401));
-		Assert.False(page.GetPacketChack());
 		Done();
 	}
 }

@@ -1,15 +1,14 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using Xunit;
 
-// Stages, battles' start and clear, arena, PvP league and towers (J14-J26) against the game-server stand-in.
+// Stages run from the lobby (J14-J23) against the game-server stand-in, and the arena, PvP league and towers (J24-J26).
 [Collection("Engine")]
 public class StagesTests
 {
-	static readonly ItemResultInfo Potion = new ItemResultInfo { type = ItemType.Item, itemId = 301, itemCount = 2 };
-
 	// logged in, in a lobby with its camera (the panel manager's screens hang under it)
 	static GameServer.Server LogIn(Action<GameServer.Account> setup = null)
 	{
@@ -18,30 +17,87 @@ public class StagesTests
 		return server;
 	}
 
-	static GameServer.Account Account(GameServer.Server server)
+	// a named user with one guardian, past the main quests, in the lobby the player loads after a log-in
+	internal static GameServer.Server EnterLobby(Action<GameServer.Account> setup = null)
+	{
+		return Harness.EnterLobby(a =>
+		{
+			a.nickname = "tester";
+			a.units.Add(Unit(4010));
+			a.lastMainQuest = 1002;
+			if (setup != null) setup(a);
+		});
+	}
+
+	internal static GameServer.Account Account(GameServer.Server server)
 	{
 		return server.FindAccount(App.Instance.m_userData.m_uuid);
 	}
 
-	static void SelectStory(int area, int stage)
+	// frames until the requests a click sent are answered and the screens they open have shown
+	internal static void Frames()
 	{
-		App.Instance.GameMode = GAME_MODE.STORY_EP1;
-		App.Instance.m_selected_area = area;
-		App.Instance.m_selected_stage = stage;
-		App.Instance.m_selectedStageLevel = BattleStageLevel.Easy;
+		EngineHost.RunFrames(3);
+		Harness.Settle();
+		EngineHost.RunFrames(3);
 	}
 
-	static StoryStageInfo Story(short area, short stage, int stars)
+	internal static T Shown<T>() where T : Component
 	{
-		return new StoryStageInfo { area_index = area, stage_index = stage, clearStarCount = stars };
+		return UnityEngine.Object.FindObjectsOfType<T>().Single(page => page.gameObject.activeInHierarchy);
+	}
+
+	internal static ItemStoryStage StageButton(int stage)
+	{
+		return UnityEngine.Object.FindObjectsOfType<ItemStoryStage>().Single(button => button.StageID == stage);
+	}
+
+	internal static StoryStageInfo Story(short area, short stage, int stars)
+	{
+		return new StoryStageInfo { area_index = area, stage_index = stage, stageLevel = (short)BattleStageLevel.Normal, clearStarCount = stars };
+	}
+
+	// the team setting page's first unit of the list joins the team, then its Start button
+	internal static void StartWithFirstUnit()
+	{
+		UnityEngine.Object.FindObjectsOfType<ItemUnitSetting>()[0].SelectItem();
+		PageTeamSetting.Instance.OnClickStart();
+		Frames();
+	}
+
+	// runs the battle by frames until it ends and its result shows its buttons
+	internal static IngameResult Fight(SCENE_STATE scene = SCENE_STATE.Game_Adventure)
+	{
+		Harness.Pump(() => EngineHost.LoadedScene == scene.ToString());
+		IngameBase battle = IngameBase.i;
+		for (int frames = 0; !battle.IsFinishedGame; ++frames)
+		{
+			Assert.True(frames < 30 * 300, "the battle did not end: " + string.Join("\n", EngineHost.Exceptions));
+			EngineHost.RunFrame();
+		}
+		Harness.Settle();
+		for (int frames = 0; !IngameResult.i.m_actions.m_isFinishedActions; ++frames)
+		{
+			Assert.True(frames < 30 * 60, "the result did not show: " + string.Join("\n", EngineHost.Exceptions));
+			EngineHost.RunFrame();
+		}
+		return IngameResult.i;
+	}
+
+	// a result button that goes back to the lobby, and the frames until the screen it reserves shows
+	internal static void BackToLobby(Action click)
+	{
+		click();
+		Harness.Pump(() => EngineHost.LoadedScene == SCENE_STATE.Lobby.ToString());
+		Frames();
 	}
 
 	// a unit as the game server sends it (fixed-size skill and equipment arrays)
-	static GameUnitInfo Unit()
+	internal static GameUnitInfo Unit(int soul = 10010)
 	{
 		var slots = new EquipmentInfo[6];
 		for (int i = 0; i < slots.Length; ++i) slots[i] = new EquipmentInfo { addPassiveID = new short[7], addOptionValue = new short[7] };
-		return new GameUnitInfo { uuid = Guid.NewGuid(), referenceIndex = 10010, unitExp = 650, unitRating = (RatingLevel)1, unitPromotion = (PromotionLevel)1, activeSkillLevel = new short[3], equipmentList = slots };
+		return new GameUnitInfo { uuid = Guid.NewGuid(), referenceIndex = soul, unitExp = 650, unitRating = (RatingLevel)1, unitPromotion = (PromotionLevel)1, activeSkillLevel = new short[3], equipmentList = slots };
 	}
 
 	// another player on the same server, to be met in the arena or the league
@@ -72,154 +128,334 @@ public class StagesTests
 		return result;
 	}
 
-	static void End()
+	internal static void End()
 	{
 		Assert.Empty(EngineHost.Exceptions);
 		PacketManager.Instance.DisConnect(true);
 	}
 
-	// J14: the map's stage records and perfect-clear marks come from the requests the lobby and the map send
+	// J14, J16: the map's first stage, its page (the stage rows' rewards and stamina), the team, a battle won by frames;
+	// the clear pays the stage rows and opens the next stage on the map the result goes back to
 	[Fact]
-	public void StoryMapShowsTheReachedStagesAndPerfectClears()
+	public void AStoryStageWonFromTheMapPaysItsRowsAndOpensTheNext()
 	{
-		using var server = LogIn(a =>
-		{
-			a.storyStages.Add(Story(1, 1, 3));
-			a.storyStages.Add(Story(1, 2, 0));
-			a.perfectClears.Add(new PerfectClearInfo { areaIndex = 1, stageLevel = BattleStageLevel.Easy, rewardLevel = 1 });
-		});
-		GameClient client = PacketManager.Instance.gameClient;
-		client.RequestOwnStoryStageList();
-		client.RequestPerfectClear();
-		Harness.Settle();
-		App app = App.Instance;
-		Assert.True(app.IsExistStoryStage(1, 2));
-		Assert.False(app.IsExistStoryStage(1, 3));
-		Assert.False(app.IsExistStoryStage(1, 1, BattleStageLevel.Normal));
-		Assert.Equal(3, app.GetStoryStageInfo(1, 1, BattleStageLevel.Easy).clearStarCount);
-		Assert.Equal(1, app.GetMaxAreaIndex(BattleStageLevel.Easy));
-		Assert.Equal(1, app.m_userData.GetPerfectClearInfo(1, BattleStageLevel.Easy).rewardLevel);
+		using var server = EnterLobby();
+		GameServer.Account account = Account(server);
+		Lobby.Instance.OnClickStory();
+		Frames();
+		Assert.True(StageButton(1).IsEnable);
+		Assert.False(StageButton(2).IsEnable);
+		StageButton(1).SelectStoryStage();
+		Frames();
+		PageStoryStage stage = Shown<PageStoryStage>();
+		Assert.Equal("6", stage.m_requireStamina.text);
+		Assert.Equal(301, stage.m_rewardList[0].ItemInfoID);
+
+		stage.StartClick();
+		Frames();
+		StartWithFirstUnit();
+		IngameResult result = Fight();
+
+		Assert.True(result.IsCleared);
+		// stage 1-1's row: 6 stamina and exp, 100 gold and up to 10 more, 30 exp to each unit, its result list's item 301
+		Assert.Equal(24, account.stamina);
+		Assert.InRange(account.gold, 100, 110);
+		Assert.Equal(account.gold, App.Instance.m_userData.Gold);
+		Assert.Equal(6, App.Instance.m_userData.Exp);
+		Assert.Equal(1, App.Instance.GetItemData(301).ItemCount);
+		Assert.Equal(680, account.units[0].unitExp);
+		Assert.Equal(3, result.m_clearInfoStory.currentClearStarCount);
+		BackToLobby(result.OnClickClearGameToStageSelect);
+		Assert.True(StageButton(2).IsEnable);
+		Assert.Equal(3, StageButton(1).StarCount);
 		End();
 	}
 
-	// J16: the start request answers TempWaitServerGameStart; the clear request's reply pays the rewards
+	// J14, J16: a locked stage opens no page, an empty team and too little stamina start nothing
 	[Fact]
-	public void StoryBattleStartsAndItsClearPaysTheRewards()
+	public void AStoryStageIsNotStartedLockedWithNoTeamOrWithoutStamina()
 	{
-		GameUnitInfo unit = Unit();
-		using var server = LogIn(a => { a.units.Add(unit); a.storyStaminaCost = 6; a.stageGold = 100; a.stageExp = 30; a.stageUnitExp = 50; a.stageRewards.Add(Potion); });
-		App app = App.Instance;
-		PacketManager.Instance.gameClient.RequestOwnGameUnitList();
-		Harness.Settle();
-		app.m_currentTeamType = GameTeamType.Story1;
-		app.m_gameTeamList[GameTeamType.Story1] = new GameTeamManager(GameTeamType.Story1, new List<KeyValuePair<Guid, bool>> { new KeyValuePair<Guid, bool>(unit.uuid, true) });
-		SelectStory(1, 1);
-		Assert.True(StartBattle());
-		Assert.Equal(24, app.m_userData.Stamina);
-		Assert.Equal(100, app.m_ingame_result_drop_money);
-
-		IngameResult result = FinishBattle(true);
-		Assert.Equal(100L, app.m_userData.Gold);
-		Assert.Equal(2, app.GetItemData(301).ItemCount);
-		Assert.Equal(30, result.m_clearInfoStory.getStageExp);
-		Assert.Equal(30, app.m_userData.Exp);
-		Assert.Equal(700, app.m_gameUnitList[unit.uuid.ToString()].Exp);
-		Assert.Equal(1, app.GetStoryStageInfo(1, 1, BattleStageLevel.Easy).clearStarCount);
-		Assert.True(app.IsExistStoryStage(1, 2));
-		var shown = (List<ItemResultInfo>)typeof(IngameResultActions).GetField("m_rewardInfoItems", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(result.m_actions);
-		Assert.Equal(301, Assert.Single(shown).itemId);
-		Assert.Equal(100L, Account(server).gold);
+		using var server = EnterLobby(a => a.stamina = 5);
+		Lobby.Instance.OnClickStory();
+		Frames();
+		StageButton(2).SelectStoryStage();
+		Frames();
+		Assert.False(sgs_PanelManager.IsShowedPanel("StoryStage", "StoryStage"));
+		StageButton(1).SelectStoryStage();
+		Frames();
+		Shown<PageStoryStage>().StartClick();
+		Frames();
+		PageTeamSetting.Instance.OnClickStart();
+		Frames();
+		StartWithFirstUnit();
+		Assert.True(Util.GetPanelComponent<PageReport>("Report2").gameObject.activeInHierarchy);
+		Assert.Equal(SCENE_STATE.Lobby.ToString(), EngineHost.LoadedScene);
+		Assert.Equal(5, Account(server).stamina);
 		Assert.Null(Account(server).battle);
 		End();
 	}
 
-	// a locked stage's start is refused: the page's cancel path runs and the account keeps its stamina
+	// J17: the stage page's clear ticket clears a cleared stage again from its rows and shows the results; ten at once needs VIP
 	[Fact]
-	public void RefusedStartRunsTheCancelPathAndCostsNothing()
+	public void AClearTicketSweepsAClearedStage()
 	{
-		using var server = LogIn(a => a.storyStaminaCost = 6);
-		SelectStory(1, 5);
-		Assert.False(StartBattle());
-		Assert.False(App.Instance.IsIngameMode());
-		Assert.Equal(30, Account(server).stamina);
-		Assert.Null(Account(server).battle);
+		using var server = EnterLobby(a => { a.storyStages[0] = Story(1, 1, 3); a.clearTicket = 2; });
+		GameServer.Account account = Account(server);
+		Lobby.Instance.OnClickStory();
+		Frames();
+		StageButton(1).SelectStoryStage();
+		Frames();
+		PageStoryStage stage = Shown<PageStoryStage>();
+		stage.OnClickUseClearTicket();
+		Frames();
+		Assert.True(sgs_PanelManager.IsShowedPanel("StoryStageClearTicket", "StoryStageClearTicket"));
+		Assert.Equal("1", stage.m_clearTicketCount.text);
+		Assert.Equal(1, account.clearTicket);
+		Assert.Equal(24, account.stamina);
+		Assert.InRange(account.gold, 100, 110);
+		Assert.Equal(account.gold, App.Instance.m_userData.Gold);
+		Assert.Equal(1, App.Instance.GetItemData(301).ItemCount);
+
+		stage.m_isAlreadyRequestClearTicket = false;
+		stage.OnClickUseClearTicketMax();
+		Frames();
+		Assert.Equal(1, account.clearTicket);
 		End();
 	}
 
-	// a clear with no battle started is refused, and the battle ends as lost
-	[Fact]
-	public void ClearWithoutStartEndsTheBattleLost()
+	// a user of the level DB_exp opens the special stages at (week 9, explorer 10, unity stone 11)
+	static void SpecialStagesOpen(GameServer.Account account)
 	{
-		using var server = LogIn(a => a.stageGold = 100);
-		SelectStory(1, 1);
-		IngameResult result = FinishBattle(true);
-		Assert.False(result.IsCleared);
-		Assert.Equal(LAST_BATTLE_RESULT_AT_LOBBY.LOSE, App.Instance.m_last_battle_result_at_lobby);
-		Assert.Equal(0L, Account(server).gold);
-		Assert.False(App.Instance.IsExistStoryStage(1, 2));
-		// the defeat actions then look for the battle scene's units, which this test has not made
-		Assert.All(EngineHost.Exceptions, e => Assert.Contains("IngameResultActions", e.StackTrace));
-		PacketManager.Instance.DisConnect(true);
+		account.exp = 50 * 11 * 12;
 	}
 
-	// J17: the stage page's clear ticket clears a cleared stage again and shows the tickets left
+	// J19: the week's first stage on the easy level, from its map, difficulty and stage pages, costs its keys and pays its
+	// row in gold; its clear opens the normal level
 	[Fact]
-	public void ClearTicketSweepsAClearedStage()
+	public void AWeekStageWonPaysItsRowAndTheKeysItTook()
 	{
-		using var server = LogIn(a => { a.storyStages.Add(Story(1, 1, 3)); a.clearTicket = 5; a.storyStaminaCost = 6; a.stageGold = 100; a.stageRewards.Add(Potion); });
-		App app = App.Instance;
-		// what the log-in and the lobby's lists give
-		app.m_userData.StaminaInfo = new StaminaInfo { stamina = 30, stamina_Limit = 30 };
-		app.m_userData.m_vipData.ClearTicket = 5;
-		app.m_userData.m_unitLimitCount = 50;
-		app.m_userData.m_equipmentLimitCount = 100;
-		SelectStory(1, 1);
-		PageStoryStage page = new GameObject("StoryStage").AddComponent<PageStoryStage>();
-		page.OnClickUseClearTicket();
-		Harness.Settle();
-		Assert.Equal("4", page.m_clearTicketCount.text);
-		Assert.Equal(24, app.m_userData.Stamina);
-		Assert.Equal(100L, app.m_userData.Gold);
-		Assert.Equal(2, app.GetItemData(301).ItemCount);
-		Assert.Equal(4, Account(server).clearTicket);
+		using var server = EnterLobby(a => { SpecialStagesOpen(a); a.staminaKey = 3; });
+		GameServer.Account account = Account(server);
+		Lobby.Instance.OnClickSpecialWeek();
+		Frames();
+		UnityEngine.Object.FindObjectsOfType<ItemWeekStage>()[0].OnClickStage();
+		Frames();
+		StartEasySpecialStage();
+		StartWithFirstUnit();
+		IngameResult result = Fight();
+		Assert.True(result.IsCleared);
+		Assert.Equal(120L, account.gold);
+		Assert.Equal(120L, App.Instance.m_userData.Gold);
+		Assert.Equal(0, account.staminaKey);
+		Assert.Equal(BattleStageLevel.Normal, account.weekLevel);
+		BackToLobby(result.OnClickClearGameToStageSelect);
+		Assert.True(sgs_PanelManager.IsShowedPanel("Special_Week", "Special_Week"));
 		End();
 	}
 
-	// J19: a unity stone battle takes three keys and its clear pays ruby
-	[Fact]
-	public void UnityStoneBattlePaysRuby()
+	// the easy level of the week or unity stone stage picked, and its stage page's start
+	static void StartEasySpecialStage()
 	{
-		using var server = LogIn(a => { a.staminaKey = 3; a.stageGold = 40; });
-		App app = App.Instance;
-		app.GameMode = GAME_MODE.UNITY_STONE;
-		app.m_selected_area = 1;
-		app.m_selected_stage = 2;
-		app.m_selectedStageLevel = BattleStageLevel.Easy;
-		Assert.True(StartBattle());
-		Assert.Equal(0, app.m_userData.StaminaKey);
-		FinishBattle(true);
-		Assert.Equal(40, app.m_userData.Ruby);
-		Assert.Equal(40, Account(server).ruby);
-		Assert.Equal(1, Account(server).unityStages[0].play_count);
+		UnityEngine.Object.FindObjectsOfType<ItemSpeicalDifficulty>()[0].OnClickStart();
+		Frames();
+		Shown<PageSpeicalStage>().OnClickStart();
+		Frames();
+	}
+
+	// the unity stone's first stage on the easy level, as its map, difficulty and stage pages start it
+	static void StartUnityStone()
+	{
+		// the doors open (an iTween of a second) before a stage can be picked
+		EngineHost.RunFrames(40);
+		UnityEngine.Object.FindObjectsOfType<ItemUnityStage>()[0].OnClickStage();
+		Frames();
+		StartEasySpecialStage();
+	}
+
+	// J19: a unity stone stage pays its row in ruby; with its keys spent the stage page then starts nothing
+	[Fact]
+	public void AUnityStoneStageWonPaysRubyAndTheNextWantsKeys()
+	{
+		using var server = EnterLobby(a => { SpecialStagesOpen(a); a.staminaKey = 3; });
+		Lobby.Instance.OnClickSpecialUnityStone();
+		Frames();
+		StartUnityStone();
+		StartWithFirstUnit();
+		IngameResult result = Fight();
+		Assert.True(result.IsCleared);
+		Assert.Equal(20, Account(server).ruby);
+		Assert.Equal(20, App.Instance.m_userData.Ruby);
+		BackToLobby(result.OnClickClearGameToStageSelect);
+		StartUnityStone();
+		Assert.False(sgs_PanelManager.IsShowedPanel("TeamSetting", "TeamSetting"));
+		Assert.True(Util.GetPanelComponent<PageReport>("Report2").gameObject.activeInHierarchy);
 		End();
 	}
 
-	// J20: an infinite tower floor opens above the highest cleared one
+	// J19: the explorer's first stage, from its map and the stage page, costs its keys, pays arcane stones and opens the
+	// second stage; the hard level stays locked
 	[Fact]
-	public void InfiniteTowerClearOpensTheNextFloor()
+	public void AnExplorerStageWonOpensTheNextAndPaysArcaneStones()
 	{
-		using var server = LogIn(a => a.staminaKey = 6);
-		App app = App.Instance;
-		app.GameMode = GAME_MODE.INFINITE_TOWER;
-		app.m_selected_area = (int)InfiniteTowerProperty.Dark;
-		app.m_selected_stage = 2;
-		Assert.False(StartBattle());
-		app.m_selected_stage = 1;
-		Assert.True(StartBattle());
-		IngameResult result = FinishBattle(true);
+		using var server = EnterLobby(a => { SpecialStagesOpen(a); a.staminaKey = 10; });
+		Lobby.Instance.OnClickSpecialExplorer();
+		Frames();
+		PageMapSpecialExplorer map = Shown<PageMapSpecialExplorer>();
+		Assert.False(map.m_explorerStageList[1].gameObject.activeSelf);
+		map.OnClickDifficultyLegend();
+		Assert.Equal(BattleStageLevel.Easy, App.Instance.m_selectedStageLevel);
+		map.m_explorerStageList[0].OnClickStage();
+		Frames();
+		Shown<PageStoryStage>().StartClick();
+		Frames();
+		StartWithFirstUnit();
+		IngameResult result = Fight();
+		Assert.True(result.IsCleared);
+		Assert.Equal(5, Account(server).staminaKey);
+		Assert.Equal(10, Account(server).multiPiece);
+		Assert.Equal(10, App.Instance.m_userData.ArcaneStone);
+		BackToLobby(result.OnClickClearGameToStageSelect);
+		Assert.True(Shown<PageMapSpecialExplorer>().m_explorerStageList[1].gameObject.activeSelf);
+		End();
+	}
+
+	static ItemInfiniteTowerFloor Floor(int floor)
+	{
+		return UnityEngine.Object.FindObjectsOfType<ItemInfiniteTowerFloor>().Single(item => item.Floor == floor);
+	}
+
+	// J20: the light tower's first floor, picked on the tower and started for its keys, pays its row once won; the next
+	// floor opens, and its entrance limit keeps the light unit out
+	[Fact]
+	public void AnInfiniteTowerFloorWonOpensTheNextWhoseLimitKeepsTheTeamOut()
+	{
+		using var server = EnterLobby(a => { a.exp = 50 * 15 * 14; a.staminaKey = 6; });
+		GameServer.Account account = Account(server);
+		Lobby.Instance.OnClickInfiniteTower();
+		Frames();
+		Floor(2).OnClickFloor();
+		Floor(1).OnClickFloor();
+		Shown<PageInfiniteTower>().OnClickStart();
+		Frames();
+		StartWithFirstUnit();
+		IngameResult result = Fight();
+		Assert.True(result.IsCleared);
 		Assert.Equal(1, result.m_clearInfoInfiniteTower.clearFloor);
-		Assert.Equal(1, Account(server).infiniteTowerFloors[(int)InfiniteTowerProperty.Dark]);
-		Assert.Equal(3, Account(server).staminaKey);
+		Assert.Equal(1, account.infiniteTowerFloors[(int)InfiniteTowerProperty.Light]);
+		Assert.Equal(3, account.staminaKey);
+		Assert.Equal(500L, App.Instance.m_userData.Gold);
+		BackToLobby(result.OnClickClearGameToStageSelect);
+
+		Floor(2).OnClickFloor();
+		Shown<PageInfiniteTower>().OnClickStart();
+		Frames();
+		StartWithFirstUnit();
+		Assert.Equal(SCENE_STATE.Lobby.ToString(), EngineHost.LoadedScene);
+		Assert.Null(account.battle);
+		Assert.Equal(3, account.staminaKey);
+		End();
+	}
+
+	// the shown talk's lines clicked through to its end
+	static void TalkThrough()
+	{
+		PageDialogue talk = Shown<PageDialogue>();
+		for (int line = 0; talk.gameObject.activeInHierarchy; ++line)
+		{
+			Assert.True(line < 10, "the talk did not end");
+			talk.OnClickNextDialogue();
+			Frames();
+		}
+	}
+
+	// J23: a new user's first main quest: its stage's start opens its accept talk, the talk accepts it and leads to the
+	// team; the won battle on the quest's stage row clears it, and the story map it goes back to pays its DB_quest reward
+	// on the clear page
+	[Fact]
+	public void TheFirstMainQuestIsAcceptedOnItsStageAndPaidOnceItsBattleIsWon()
+	{
+		using var server = EnterLobby(a => a.lastMainQuest = 0);
+		GameServer.Account account = Account(server);
+		Assert.Equal(1001, App.Instance.m_mainQuestData.QuestIndex);
+		Lobby.Instance.OnClickStory();
+		Frames();
+		StageButton(1).SelectStoryStage();
+		Frames();
+		Shown<PageStoryStage>().StartClick();
+		Frames();
+		TalkThrough();
+		Assert.True(account.mainQuest.isAccept);
+		StartWithFirstUnit();
+		IngameResult result = Fight();
+		Assert.True(result.IsCleared);
+		Assert.True(account.mainQuest.isCleared);
+		BackToLobby(result.OnClickClearGameToStageSelect);
+
+		Assert.True(sgs_PanelManager.IsShowedPanel("MainQuestClear", "MainQuestClear"));
+		Assert.Equal(1002, account.mainQuest.questIndex);
+		Assert.Equal(1002, App.Instance.m_mainQuestData.QuestIndex);
+		Assert.Equal(3, App.Instance.GetItemData(301).ItemCount);
+		End();
+	}
+
+	// J23: the last main quest's reward leads from its clear page to the ending, whose skip goes back to the lobby
+	[Fact]
+	public void TheLastMainQuestsRewardLeadsToTheEnding()
+	{
+		using var server = EnterLobby(a =>
+		{
+			a.lastMainQuest = 1001;
+			a.mainQuest = new MainQuestInfo { questIndex = 1002, isAccept = true, isCleared = true, conditionValue1 = 1 };
+			a.storyStages.Add(new StoryStageInfo { area_index = 1, stage_index = 2 });
+		});
+		Lobby.Instance.OnClickStory();
+		Frames();
+		// the map's auto screens ask for the cleared quest's reward a few frames on
+		Frames();
+		PageMainQuestClear clear = Shown<PageMainQuestClear>();
+		Assert.Equal(1, App.Instance.GetItemData(302).ItemCount);
+		Assert.Equal(0, Account(server).mainQuest.questIndex);
+		clear.OnClickConfirm();
+		Harness.Pump(() => EngineHost.LoadedScene == SCENE_STATE.CutScene_Ending.ToString());
+		UnityEngine.Object.FindObjectOfType<CutSceneEnding>().OnClickSkip();
+		Harness.Pump(() => EngineHost.LoadedScene == SCENE_STATE.Lobby.ToString());
+		End();
+	}
+
+	// J22: the equipped hero's quest from the lobby: its start talk and page accept it and lead to the team (the hero must
+	// lead it); the won hero story completes the quest, whose page then pays its reward
+	[Fact]
+	public void TheHeroQuestIsAcceptedFoughtAndPaid()
+	{
+		using var server = EnterLobby(a =>
+		{
+			a.heroes.Add(new HeroInfo { heroRepIndex = 4010, slotStatusList = new List<bool>() });
+			a.currentHero = 4010;
+		});
+		GameServer.Account account = Account(server);
+		Assert.Equal(2001, App.Instance.m_heroQuestData.QuestIndex);
+		Lobby.Instance.OnClickHeroQuest();
+		Frames();
+		TalkThrough();
+		Shown<PageSoulQuest>().OnClickAcceptQuest();
+		Frames();
+		Assert.True(account.heroQuest.isAccept);
+		PageTeamSetting.Instance.OnClickTeamUnit(App.Instance.GetMainUnit());
+		Assert.Equal(1, PageTeamSetting.Instance.TeamUnits.GetDeployedUnitCount());
+		PageTeamSetting.Instance.OnClickStart();
+		Frames();
+		IngameResult result = Fight();
+		Assert.True(result.IsCleared);
+		Assert.True(account.heroQuest.isCleared);
+		BackToLobby(result.OnClickClearGameToStageSelect);
+
+		Shown<PageSoulQuest>().OnClickReceiveReward();
+		Frames();
+		Util.GetPanelComponent<PageReport>("Report2").OnOK();
+		Frames();
+		Assert.Equal(1, App.Instance.GetItemData(301).ItemCount);
+		Assert.Equal(2001, account.lastHeroQuest[4010]);
+		Assert.True(sgs_PanelManager.Instance.IsActivedLobbyMainScreen());
 		End();
 	}
 
