@@ -108,7 +108,11 @@ public partial class GamePacketHandler
 	bool CG_RequestEventListOK(HostID remote, RmiContext rmiContext, List<EventData> eventDataList)
 	{
 		GameEvent.Instance.SetEvents(eventDataList);
-		if (Lobby.Instance != null) Lobby.Instance.CheckEventButtonState();
+		if (Lobby.Instance != null)
+		{
+			Lobby.Instance.CheckEventButtonState();
+			Lobby.Instance.CheckHotTimeEventButtonState();
+		}
 		return true;
 	}
 	bool CG_RequestEventListCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestEventListCancel", error); return true; }

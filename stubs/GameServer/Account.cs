@@ -135,6 +135,8 @@ namespace GameServer
 		public List<EtcMissionData> comebackMissions = new List<EtcMissionData>();
 		public List<CommonExpansionEventData> expansionEvents = new List<CommonExpansionEventData>();
 		public List<LevelArrivalEventData> levelArrivalEvents = new List<LevelArrivalEventData>();
+		/// <summary>The day the daily event rewards were last taken again.</summary>
+		public DateTime eventDay;
 		public LobbyRedDot_EquipmentMissionInfo equipmentMission;
 		public int heroQuestIndex;
 		// shops

@@ -45,6 +45,8 @@ namespace GameServer
 			};
 			// The account's events replace Server.Login's empty lists.
 			m_stub.CG_RequestExpansionEventList = AccountExpansionEventList;
+			m_stub.CG_RequestCouponVerify = CG_RequestCouponVerify;
+			LoadEvents(Environment.GetEnvironmentVariable("DRAVELIO_EVENTS"));
 			m_stub.CG_RequestExpansionEventReward = CG_RequestExpansionEventReward;
 			m_stub.CG_RequestTutorialSequence = CG_RequestTutorialSequence;
 			m_stub.CG_RequestBattleTutorialSkip = CG_RequestBattleTutorialSkip;
@@ -187,35 +189,148 @@ namespace GameServer
 			return level;
 		}
 
+		// ---- events (J55) ----
+
+		/// <summary>
+		/// The events this server runs (hot-time buffs, seasonal and package events), its update notices and its expansion events
+		/// (golden time, payback, with their items): a host setting (DRAVELIO_EVENTS, a JSON file with these three lists) or a
+		/// test fills them.
+		/// </summary>
+		public List<EventData> Events = new List<EventData>();
+		public List<NoticeInfo> Notices = new List<NoticeInfo>();
+		public List<CommonExpansionEventData> ExpansionEvents = new List<CommonExpansionEventData>();
+		/// <summary>The coupon rewards (item, count) the platform's coupon view has redeemed for a player id, given at the next verify.</summary>
+		public Dictionary<string, List<GameItemInfo>> Coupons = new Dictionary<string, List<GameItemInfo>>();
+
+		class EventSchedule
+		{
+			public List<EventData> Events = new List<EventData>();
+			public List<NoticeInfo> Notices = new List<NoticeInfo>();
+			public List<CommonExpansionEventData> ExpansionEvents = new List<CommonExpansionEventData>();
+		}
+
+		void LoadEvents(string file)
+		{
+			if (string.IsNullOrEmpty(file)) return;
+			JsonSerializerOptions options = new JsonSerializerOptions { IncludeFields = true };
+			options.Converters.Add(new System.Text.Json.Serialization.JsonStringEnumConverter());
+			EventSchedule schedule = JsonSerializer.Deserialize<EventSchedule>(System.IO.File.ReadAllText(file), options);
+			Events = schedule.Events;
+			Notices = schedule.Notices;
+			ExpansionEvents = schedule.ExpansionEvents;
+		}
+
+		/// <summary>The coupons redeemed for the player come by mail; resCode 0 with the count given.</summary>
+		bool CG_RequestCouponVerify(HostID remote, RmiContext rmiContext, CouponVerifyData couponData)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestCouponVerifyCancel(remote, m_reply, NotLoggedIn);
+			List<GameItemInfo> coupons;
+			lock (Coupons)
+				if (Coupons.TryGetValue(couponData.userKey ?? "", out coupons)) Coupons.Remove(couponData.userKey);
+			CouponVerifyResult result = new CouponVerifyResult { serverResponse = "" };
+			foreach (GameItemInfo coupon in coupons ?? new List<GameItemInfo>())
+			{
+				Mail(account, MailSenderLogIndex.Coupon, coupon.referenceIndex, coupon.itemCount);
+				result.result++;
+			}
+			return m_proxy.CG_RequestCouponVerifyOK(remote, m_reply, result);
+		}
+
+		/// <summary>The reward events the tables hold (their accept bits kept by the account), the daily ones taken again each day.</summary>
+		static readonly ExpansionEventType[] TableEvents = { ExpansionEventType.LevelArrival, ExpansionEventType.VIPArrival, ExpansionEventType.VIPDiscount,
+			ExpansionEventType.SteminaDaily, ExpansionEventType.ClearTicketDaily, ExpansionEventType.CheeseCountDaily, ExpansionEventType.KeyCountDaily, ExpansionEventType.SwordCountDaily };
+
+		/// <summary>The account's copy of each running expansion event (its items' accept flags its own) and of each table event.</summary>
+		void AccountEvents(Account account)
+		{
+			foreach (CommonExpansionEventData running in ExpansionEvents)
+				if (!account.expansionEvents.Exists(e => e.eventType == running.eventType && e.seq == running.seq))
+				{
+					CommonExpansionEventData copy = running;
+					copy.itemList = new List<EventItemInfo>(running.itemList ?? new List<EventItemInfo>());
+					account.expansionEvents.Add(copy);
+				}
+			if (account.eventDay != DateTime.Now.Date)
+			{
+				account.eventDay = DateTime.Now.Date;
+				account.levelArrivalEvents.RemoveAll(e => e.eventType >= ExpansionEventType.SteminaDaily);
+			}
+			foreach (ExpansionEventType type in TableEvents)
+				if (!account.levelArrivalEvents.Exists(e => e.eventType == type))
+					account.levelArrivalEvents.Add(new LevelArrivalEventData { eventType = type });
+		}
+
 		bool AccountExpansionEventList(HostID remote, RmiContext rmiContext, int country_code, int language_code)
 		{
 			Account account = Own(remote);
 			if (account == null)
-				return m_proxy.CG_RequestExpansionEventListOK(remote, m_reply, new List<CommonExpansionEventData>(), new List<LevelArrivalEventData>());
+				return m_proxy.CG_RequestExpansionEventListOK(remote, m_reply, new List<CommonExpansionEventData>(ExpansionEvents), new List<LevelArrivalEventData>());
+			AccountEvents(account);
 			return m_proxy.CG_RequestExpansionEventListOK(remote, m_reply, new List<CommonExpansionEventData>(account.expansionEvents), new List<LevelArrivalEventData>(account.levelArrivalEvents));
 		}
 
-		/// <summary>Gives the listed item of an event of the account once (events with an item list: golden time, payback).</summary>
+		/// <summary>
+		/// Gives an event's reward once: a listed item of an expansion event (golden time, payback); or the row rewardIndex of a
+		/// table event, for a user of its level (DB_level_event), VIP level (DB_level_vipevent) or at its daily hours
+		/// (DB_daily_Stamina), or bought at its VIP discount price in jewels (DB_VIP_discount); or the day's free clear
+		/// tickets, cheese, keys or swords of the VIP level (DB_VIP_Service).
+		/// </summary>
 		bool CG_RequestExpansionEventReward(HostID remote, RmiContext rmiContext, int country_code, int language_code, ExpansionEventType eventType, short rewardIndex)
 		{
 			Account account = Own(remote);
 			if (account == null)
 				return m_proxy.CG_RequestExpansionEventRewardCancel(remote, m_reply, NotLoggedIn);
+			AccountEvents(account);
+			List<ItemResultInfo> rewards = new List<ItemResultInfo>();
 			int index = account.expansionEvents.FindIndex(e => e.eventType == eventType);
-			if (index < 0 || account.expansionEvents[index].itemList == null || rewardIndex < 0 || rewardIndex >= account.expansionEvents[index].itemList.Count)
+			if (eventType == ExpansionEventType.GoldenTime || eventType == ExpansionEventType.PayBack)
+			{
+				if (index < 0 || rewardIndex < 0 || rewardIndex >= account.expansionEvents[index].itemList.Count)
+					return m_proxy.CG_RequestExpansionEventRewardCancel(remote, m_reply, NotFound);
+				List<EventItemInfo> items = account.expansionEvents[index].itemList;
+				EventItemInfo item = items[rewardIndex];
+				if (item.accept)
+					return m_proxy.CG_RequestExpansionEventRewardCancel(remote, m_reply, AlreadyRewarded);
+				item.accept = true;
+				items[rewardIndex] = item;
+				rewards.Add(GiveItemInfo(account, item.referenceIndex, item.itemCount));
+				return m_proxy.CG_RequestExpansionEventRewardOK(remote, m_reply, eventType, rewardIndex, rewards);
+			}
+			int arrival = account.levelArrivalEvents.FindIndex(e => e.eventType == eventType);
+			if (arrival < 0 || rewardIndex < 0 || rewardIndex >= 32)
 				return m_proxy.CG_RequestExpansionEventRewardCancel(remote, m_reply, NotFound);
-			List<EventItemInfo> items = account.expansionEvents[index].itemList;
-			EventItemInfo item = items[rewardIndex];
-			if (item.accept)
+			LevelArrivalEventData accepted = account.levelArrivalEvents[arrival];
+			if ((accepted.accept & (1 << rewardIndex)) != 0)
 				return m_proxy.CG_RequestExpansionEventRewardCancel(remote, m_reply, AlreadyRewarded);
-			item.accept = true;
-			items[rewardIndex] = item;
-			ItemResultInfo reward = ItemResult(ItemType.Item, item.referenceIndex, item.itemCount);
-			int owned = account.items.FindIndex(i => i.referenceIndex == item.referenceIndex);
-			GameItemInfo ownedItem = owned >= 0 ? account.items[owned] : new GameItemInfo { uuid = Guid.NewGuid(), referenceIndex = item.referenceIndex, itemType = ItemType.Item };
-			ownedItem.itemCount += item.itemCount;
-			if (owned >= 0) account.items[owned] = ownedItem; else account.items.Add(ownedItem);
-			return m_proxy.CG_RequestExpansionEventRewardOK(remote, m_reply, eventType, rewardIndex, new List<ItemResultInfo> { reward });
+			int vip = VipLevel(account.vipExp);
+			string table = eventType == ExpansionEventType.LevelArrival ? "DB_level_event" : eventType == ExpansionEventType.VIPArrival ? "DB_level_vipevent"
+				: eventType == ExpansionEventType.VIPDiscount ? "DB_VIP_discount" : eventType == ExpansionEventType.SteminaDaily ? "DB_daily_Stamina" : null;
+			string[] row = table != null ? Tables.Row(table, rewardIndex) : null;
+			if (table != null)
+			{
+				int condition = Tables.Int(row, 0);
+				bool met = row != null && (eventType == ExpansionEventType.LevelArrival ? UserLevel(account.exp) >= condition : vip >= condition);
+				if (!met || (eventType == ExpansionEventType.VIPDiscount && !Pay(account, PriceType.Jewel, Tables.Int(row, 9))))
+					return m_proxy.CG_RequestExpansionEventRewardCancel(remote, m_reply, NotFound);
+				for (int item = 1; item <= 7; item += 2)
+					if (Tables.Int(row, item) > 0) rewards.Add(GiveItemInfo(account, Tables.Int(row, item), Tables.Int(row, item + 1)));
+				// the reply carries no money: a bundle's price reaches the client as jewels taken away
+				if (eventType == ExpansionEventType.VIPDiscount) rewards.Add(ItemResult(ItemType.Jewel, 0, -Tables.Int(row, 9)));
+			}
+			else
+			{
+				// the VIP's daily free goods: the client's GameEvent.VipDailyEventRewardId items, DB_VIP_Service's counts
+				int kind = Array.IndexOf(new[] { ExpansionEventType.ClearTicketDaily, ExpansionEventType.CheeseCountDaily, ExpansionEventType.KeyCountDaily, ExpansionEventType.SwordCountDaily }, eventType);
+				int count = Tables.Int("DB_VIP_Service", vip, new[] { 1, 2, 3, 4 }[kind]);
+				if (count <= 0)
+					return m_proxy.CG_RequestExpansionEventRewardCancel(remote, m_reply, NotFound);
+				rewards.Add(GiveItemInfo(account, new[] { 40, 500, 21, 22 }[kind], count));
+			}
+			accepted.accept |= 1 << rewardIndex;
+			account.levelArrivalEvents[arrival] = accepted;
+			return m_proxy.CG_RequestExpansionEventRewardOK(remote, m_reply, eventType, rewardIndex, rewards);
 		}
 
 		bool CG_RequestTutorialSequence(HostID remote, RmiContext rmiContext)

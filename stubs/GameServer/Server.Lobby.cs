@@ -16,7 +16,6 @@ namespace GameServer
 			m_stub.CG_RequestGuildOwnUserInfo = CG_RequestGuildOwnUserInfo;
 			m_stub.CG_RequestAllGameTeamInfo = CG_RequestAllGameTeamInfo;
 			m_stub.CG_RequestAchievementInfo = CG_RequestAchievementInfo;
-			m_stub.CG_RequestCouponVerify = CG_RequestCouponVerify;
 			m_stub.CG_RequestFriendList = CG_RequestFriendList;
 		}
 
@@ -87,16 +86,6 @@ namespace GameServer
 			if (account == null)
 				return m_proxy.CG_RequestAchievementInfoCancel(remote, m_reply, NotLoggedIn);
 			return m_proxy.CG_RequestAchievementInfoOK(remote, m_reply, new List<AchievementData>(account.achievements));
-		}
-
-		/// <summary>This server holds no coupons, so every verify finds none to give (result 0).</summary>
-		bool CG_RequestCouponVerify(HostID remote, RmiContext rmiContext, CouponVerifyData couponData)
-		{
-			if (Own(remote) == null)
-				return m_proxy.CG_RequestCouponVerifyCancel(remote, m_reply, NotLoggedIn);
-			CouponVerifyResult result = new CouponVerifyResult();
-			result.serverResponse = "no coupon for " + couponData.verifyType;
-			return m_proxy.CG_RequestCouponVerifyOK(remote, m_reply, result);
 		}
 
 		bool CG_RequestFriendList(HostID remote, RmiContext rmiContext)

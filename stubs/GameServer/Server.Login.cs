@@ -136,20 +136,20 @@ namespace GameServer
 			return m_proxy.CG_RequestOwnMoneyInfoOK(remote, m_reply, account.gold, account.jewel, account.topaz, account.ruby);
 		}
 
-		// What LoginScene.GameServerLoginOK asks next. This server runs no notices or events, so the lists are empty.
+		// What LoginScene.GameServerLoginOK asks next: the notices and events this server runs (Server.Account.cs).
 		bool CG_RequestNoticeList(HostID remote, RmiContext rmiContext, int country_code, int language_code)
 		{
-			return m_proxy.CG_RequestNoticeListOK(remote, m_reply, new List<NoticeInfo>());
+			return m_proxy.CG_RequestNoticeListOK(remote, m_reply, new List<NoticeInfo>(Notices));
 		}
 
 		bool CG_RequestEventList(HostID remote, RmiContext rmiContext, int country_code, int language_code)
 		{
-			return m_proxy.CG_RequestEventListOK(remote, m_reply, new List<EventData>());
+			return m_proxy.CG_RequestEventListOK(remote, m_reply, new List<EventData>(Events));
 		}
 
 		bool CG_RequestExpansionEventList(HostID remote, RmiContext rmiContext, int country_code, int language_code)
 		{
-			return m_proxy.CG_RequestExpansionEventListOK(remote, m_reply, new List<CommonExpansionEventData>(), new List<LevelArrivalEventData>());
+			return m_proxy.CG_RequestExpansionEventListOK(remote, m_reply, new List<CommonExpansionEventData>(ExpansionEvents), new List<LevelArrivalEventData>());
 		}
 	}
 }

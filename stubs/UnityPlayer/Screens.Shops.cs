@@ -137,6 +137,27 @@ namespace UnityPlayer
 				page.m_rewardOKLabel = System.Array.ConvertAll(page.m_rewardOK, day => day.GetComponent<UILabel>());
 			}));
 
+			// J55 events: the reward events' menu and a grid of rows for each; hot time, seasonal and update notices
+			Screen("Event_Special2", Panel<PageEventRewardAll>("Event_Special2", page =>
+			{
+				page.m_gridMenu = Add<GridManager>(page.gameObject, "Menu");
+				page.m_gridDailyStamina = Grid<ItemEventRewardStamina>(page.m_objDailyStamina, "Grid");
+				page.m_gridVIPDaily = Grid<ItemEventRewardVIPDaily>(page.m_objVIPDaily, "Grid");
+				page.m_gridUserLevel = Grid<ItemEventRewardUserLevel>(page.m_objUserLevel, "Grid");
+				page.m_gridGoldenTime = Grid<ItemEventRewardGoldenTime>(page.m_objGoldenTime, "Grid");
+				page.m_gridNewbie = Grid<ItemEventRewardNewbie>(page.m_objNewbie, "Grid", null, row => MissionItems(row.gameObject, out row.m_texItemIcon, out row.m_sptRatingStar, out row.m_sptRatingFrame, out row.m_lblItemCount));
+				page.m_gridComeback = Grid<ItemEventRewardComeback>(page.m_objComeback, "Grid", null, row => MissionItems(row.gameObject, out row.m_texItemIcon, out row.m_sptRatingStar, out row.m_sptRatingFrame, out row.m_lblItemCount));
+				page.m_gridPayback = Grid<ItemEventRewardPayback>(page.m_objPayback, "Grid");
+				page.m_gridVIPLevel = Grid<ItemEventRewardVIPLevel>(page.m_objVIPLevel, "Grid");
+				page.m_gridVIPShop = Grid<ItemEventRewardVIPShop>(page.m_objVIPShop, "Grid");
+				page.m_rbGoldenTimeDays = new UIToggle[7];
+				for (int i = 0; i < page.m_rbGoldenTimeDays.Length; ++i)
+					page.m_rbGoldenTimeDays[i] = Add<UIToggle>(page.m_objGoldenTime, "Day" + (i + 1));
+			}));
+			Screen("HotTime", Panel<PageEventHotTime>("HotTime", page => Grid<ItemEventHotTime>(page.m_gridPanel, "Grid")));
+			Screen("Event_Seasonal", Panel<PageEventSeasonal>("Event_Seasonal", page => Grid<ItemEventSeasonal>(page.m_gridPanel, "Grid")));
+			Screen("Event_Update", Panel<PageEventUpdateNotice>("Event_Update"));
+
 			// J58 the game guide: its menu and the four guides with a tab for each of their parts
 			Screen("GameGuideMain", Panel<PageGameGuideMain>("GameGuideMain"));
 			Screen("GameGuide01", Panel<PageGameGuide01>("GameGuide01", page => page.m_toggleButtons = Toggles(page, 5)));
@@ -148,6 +169,22 @@ namespace UnityPlayer
 			Screen("DebugCreateUnit", Panel<DebugCreateUnit>("DebugCreateUnit"));
 			Screen("DebugChangeQuest", Panel<DebugChangeQuest>("DebugChangeQuest"));
 			Screen("MissionComplete", Panel<PageMissionComplete>("MissionComplete", page => page.m_reward = Add<ItemRewardInfo>(page.gameObject, "Reward")));
+		}
+
+		/// <summary>A newbie or comeback event row's four reward items.</summary>
+		static void MissionItems(GameObject row, out UITexture[] icons, out UISprite[] stars, out UISprite[] frames, out UILabel[] counts)
+		{
+			icons = new UITexture[4];
+			stars = new UISprite[4];
+			frames = new UISprite[4];
+			counts = new UILabel[4];
+			for (int i = 0; i < 4; ++i)
+			{
+				icons[i] = Add<UITexture>(row, "Icon" + i);
+				stars[i] = Add<UISprite>(row, "Star" + i);
+				frames[i] = Add<UISprite>(row, "Frame" + i);
+				counts[i] = Add<UILabel>(row, "Count" + i);
+			}
 		}
 
 		/// <summary>A guide's tabs, one a part.</summary>

@@ -255,30 +255,54 @@ public class AccountTests
 	}
 
 	[Fact]
-	public void AnEventRewardIsGivenOnceAndAddsTheItem()
+	public void TheEventsPagePaysItsTableRewardsOnceAndTheServersEventsAndNoticesShow()
 	{
-		var golden = new CommonExpansionEventData { eventType = ExpansionEventType.GoldenTime, beginTime = DateTime.Now.AddDays(-1),
-			itemList = new List<EventItemInfo> { new EventItemInfo { referenceIndex = 301, itemCount = 2 } } };
-		using var server = Harness.LogIn(a => a.expansionEvents.Add(golden));
-		MainCamera();
-		GameServer.Account account = server.FindAccount(App.Instance.m_userData.m_uuid);
-		PacketManager.Instance.gameClient.RequestExpansionEventList(1, (int)LocalizationManager.Instance.Language);
-		Settle();
+		GameServer.Account account = null;
+		using var server = Harness.EnterLobby(a => { account = a; a.exp = 6600; a.jewel = 500; a.vipExp = 1000; });
+		server.Events.Add(new EventData { type = GameEventType.HotTime, title = "Gold x2", event_attr = "gold", beginTime = DateTime.Now.AddHours(-1), endTime = DateTime.Now.AddDays(1),
+			desc = "", imgUrl = "", event_productID = "", itemList = new List<GameItemInfo>() });
+		server.Notices.Add(new NoticeInfo { seq = 1, title = "Update", desc = "", url = "", beginTime = DateTime.Now.AddHours(-1), endTime = DateTime.Now.AddDays(1) });
+		// the lists a log-in fetches
+		PacketManager.Instance.gameClient.RequestEventList(1, 0);
+		PacketManager.Instance.gameClient.RequestNoticeList(1, 0);
+		PacketManager.Instance.gameClient.RequestExpansionEventList(1, 0);
+		Shown();
+		Assert.True(Lobby.Instance.m_hotTimeEventButton.gameObject.activeSelf);
 
-		var item = new GameObject("GoldenTime").AddComponent<ItemEventRewardGoldenTime>();
-		item.Set(0, GameEvent.Instance.GetExpansionEvent(ExpansionEventType.GoldenTime).itemList[0], true);
-		item.OnClickReward();
-		Settle();
-		Assert.Equal(2, App.Instance.GetItemData(301).ItemCount);
-		Assert.True(GameEvent.Instance.GetExpansionEvent(ExpansionEventType.GoldenTime).itemList[0].accept);
-		Assert.Equal(2, account.items.Single(i => i.referenceIndex == 301).itemCount);
-
-		// a second claim is refused: the wait ends and nothing more is given
-		item.OnClickReward();
-		Settle();
+		Lobby.Instance.OnClickEvent();
+		Shown();
+		PageEventRewardAll page = PageEventRewardAll.Instance;
+		page.OnClickShowUserLevel();
+		ItemEventRewardUserLevel level10 = page.m_gridUserLevel.Get(0).GetComponent<ItemEventRewardUserLevel>();
+		Assert.False(page.m_gridUserLevel.Get(1).GetComponent<ItemEventRewardUserLevel>().m_btnReward.isEnabled);
+		level10.OnClickReward();
+		Shown();
+		Assert.Equal(1, account.items.Single(i => i.referenceIndex == 301).itemCount);
+		Assert.Equal(1, App.Instance.GetItemData(301).ItemCount);
+		Assert.Equal(1, GameEvent.Instance.GetLevelArrivalEvent(ExpansionEventType.LevelArrival).accept);
+		// a second claim is refused
+		level10.OnClickReward();
+		Shown();
+		Assert.Equal(1, account.items.Single(i => i.referenceIndex == 301).itemCount);
 		Assert.False(GameEvent.Instance.IsProgressExpansionEventReward);
-		Assert.Equal(2, App.Instance.GetItemData(301).ItemCount);
+
+		// VIP 5's free keys of the day, and its discount bundle for jewels
+		page.OnClickShowVIPDaily();
+		page.m_gridVIPDaily.Get(2).GetComponent<ItemEventRewardVIPDaily>().OnClickReward();
+		Shown();
+		Assert.Equal(3 + 2, account.staminaKey);
+		page.OnClickShowVIPShop();
+		page.m_gridVIPShop.Get(0).GetComponent<ItemEventRewardVIPShop>().OnClickBuy();
+		Shown();
+		Assert.Equal(400, account.jewel);
+		Assert.Equal(400, App.Instance.m_userData.Jewel);
 		Assert.Equal(2, account.items.Single(i => i.referenceIndex == 301).itemCount);
+
+		page.OnClickClose();
+		Shown();
+		Lobby.Instance.OnClickUpdateNotice();
+		Shown();
+		Assert.Equal("Update", Util.GetPanelComponent<PageEventUpdateNotice>("Event_Update").m_lblTitle.text);
 		Assert.Empty(EngineHost.Exceptions);
 		PacketManager.Instance.DisConnect(true);
 	}
