@@ -372,7 +372,7 @@ namespace GameServer
 			return m_proxy.CG_RequestBattleTutorialRewindOK(remote, m_reply, account.battleTutorialStatus);
 		}
 
-		/// <summary>Training grounds 1001-1003; a cleared one stays cleared.</summary>
+		/// <summary>Training grounds 1001-1003; the first clear of one pays its DB_result_list row (the stage's own number), and it stays cleared.</summary>
 		bool CG_RequestTutorialBattleStageComplete(HostID remote, RmiContext rmiContext, int stageIndex, PacketSpecialtyType specialtyType, int specialtyValue)
 		{
 			Account account = Own(remote);
@@ -381,8 +381,11 @@ namespace GameServer
 			int step = stageIndex - 1001;
 			if (step < 0 || step >= account.trainingCleared.Length)
 				return m_proxy.CG_RequestTutorialBattleStageCompleteCancel(remote, m_reply, NotFound);
+			List<ItemResultInfo> rewards = account.trainingCleared[step] ? new List<ItemResultInfo>() : Drops(stageIndex);
+			foreach (ItemResultInfo reward in rewards)
+				AddReward(account, reward);
 			account.trainingCleared[step] = true;
-			return m_proxy.CG_RequestTutorialBattleStageCompleteOK(remote, m_reply, new List<ItemResultInfo>());
+			return m_proxy.CG_RequestTutorialBattleStageCompleteOK(remote, m_reply, rewards);
 		}
 
 		bool CG_RequestTutorialBattleStageCompleteStatus(HostID remote, RmiContext rmiContext)

@@ -58,6 +58,9 @@ public class TrainingTests
 		PlayUntil(() => account.trainingCleared[(int)TRAINING_GROUND_STEP.FIRST]);
 		Harness.Settle();
 		Assert.True(GameTrainingGround.InstanceChild.m_completeScreen.activeSelf);
+		// the step's first clear pays its result list
+		Assert.True(GameTrainingGround.InstanceChild.m_rewardItems[1].gameObject.activeSelf);
+		Assert.Equal(GameServer.Tables.Int("DB_result_list", 1001, 4), account.gold);
 
 		GameTrainingGround.InstanceChild.OnFinishTraining();
 		Harness.Pump(() => EngineHost.LoadedScene == SCENE_STATE.Lobby.ToString());
