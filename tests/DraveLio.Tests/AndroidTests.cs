@@ -195,4 +195,50 @@ public class AndroidTests : IDisposable
 		Assert.Empty(EngineHost.Exceptions);
 		PacketManager.Instance.DisConnect(true);
 	}
+
+	// Picks the monthly gem (DB_shop_money 101) in the shown money shop and accepts the question a player with no linked
+	// channel gets first; the store's payment runs from there to its end.
+	static void BuyTheMonthlyGem()
+	{
+		UnityEngine.Object.FindObjectOfType<ItemShopMoney>().SelectItem();
+		PageReport question = Util.GetPanelComponent<PageReport>("Report2");
+		Assert.Equal(LocalizationManager.Instance.GetString("SYS_shop_02"), question.m_messageBox.text);
+		question.OnOK();
+		Harness.Pump(() => Billing.Instance.IsInProgress);
+		Harness.Pump(() => !Billing.Instance.IsInProgress);
+		Harness.Settle();
+		EngineHost.RunFrames(2);
+		Assert.False(PopupManager.Instance.IsInstancedInputBlockPopup());
+	}
+
+	[Fact]
+	public void AGemFromTheMoneyShopIsGivenOnlyOnceItsPaymentIsPaid()
+	{
+		using var game = new GameServer.Server();
+		game.Start(0);
+		using var patch = StartAPlayerToTheLobby(game);
+		GameServer.Account account = game.FindAccount(App.Instance.m_userData.m_uuid);
+		int jewels = account.jewel;
+
+		// the top bar's jewel button opens the money shop on its gems; the store refuses the payment: nothing is given
+		UnityEngine.Object.FindObjectOfType<PageTopInfo>().OpenGem();
+		EngineHost.RunFrames(3);
+		BuyTheMonthlyGem();
+		PageReport report = Util.GetPanelComponent<PageReport>("Report");
+		Assert.Equal(string.Format(LocalizationManager.Instance.GetString("SYS_adventureshop_fail_01"), 3, "0"), report.m_messageBox.text);
+		Assert.Equal(jewels, account.jewel);
+		report.OnOK();
+
+		// paid at the store and at the billing service: the row's jewels are given, the store's purchase consumed, the jewels shown
+		UnityPlayer.AndroidDevice.Store.Paid = true;
+		game.BillingPaid = true;
+		BuyTheMonthlyGem();
+		jewels += DB.GetInt(DF.TABLE.DB_shop_money, DF.DB_shop_money.value_org, 101);
+		Assert.Equal(LocalizationManager.Instance.GetString("SYS_adventureshop_purchase_01"), Util.GetPanelComponent<PageReport>("Report").m_messageBox.text);
+		Assert.Equal(jewels, account.jewel);
+		Assert.Equal(jewels, App.Instance.m_userData.Jewel);
+		Assert.Equal(Util.GetNumberCommaString(jewels), PageShopMoney.Instance.m_topInfo.m_jewel.text);
+		Assert.Empty(EngineHost.Exceptions);
+		PacketManager.Instance.DisConnect(true);
+	}
 }
