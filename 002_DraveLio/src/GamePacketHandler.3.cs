@@ -108,7 +108,11 @@ public partial class GamePacketHandler
 	bool CG_RequestEventListOK(HostID remote, RmiContext rmiContext, List<EventData> eventDataList)
 	{
 		GameEvent.Instance.SetEvents(eventDataList);
-		if (Lobby.Instance != null) Lobby.Instance.CheckEventButtonState();
+		if (Lobby.Instance != null)
+		{
+			Lobby.Instance.CheckEventButtonState();
+			Lobby.Instance.CheckHotTimeEventButtonState();
+		}
 		return true;
 	}
 	bool CG_RequestEventListCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestEventListCancel", error); return true; }
@@ -280,7 +284,8 @@ public partial class GamePacketHandler
 	}
 	bool CG_BuyShopItemOK(HostID remote, RmiContext rmiContext, int buyId, ItemResultInfo resultInfo, short bonusMultiplyValue, int ownJewel, int ownFriendPoint)
 	{
-		App.Instance.ProcessItemResultInfo(resultInfo);
+		// a decoration bought here is added (or lengthened) by PageShopMoney.SuccessBuyItem itself
+		if (resultInfo.type != ItemType.Decorate) App.Instance.ProcessItemResultInfo(resultInfo);
 		App.Instance.m_userData.UpdateJewel(ownJewel);
 		App.Instance.m_userData.FriendshipPoint = ownFriendPoint;
 		if (PageShopMoney.Instance != null) PageShopMoney.Instance.SuccessBuyItem(buyId, resultInfo, bonusMultiplyValue);
@@ -1451,6 +1456,8 @@ public partial class GamePacketHandler
 	bool CG_RequestOwnSoulPieceInfoCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestOwnSoulPieceInfoCancel", error); return true; }
 	bool CG_RequestBuildSoulWithPieceOK(HostID remote, RmiContext rmiContext, SoulPieceInfo currentPieceInfo)
 	{
+		// the pieces the stone took are gone from the inventory too
+		App.Instance.SetItemCount(currentPieceInfo.soulPieceIndex, currentPieceInfo.soulPieceCount);
 		if (PageSoulStone.Instance != null) PageSoulStone.Instance.SuccessBuildSoul(currentPieceInfo);
 		return true;
 	}
@@ -2246,15 +2253,23 @@ public partial class GamePacketHandler
 		UserData user = App.Instance.m_userData;
 		user.m_misstionCheck = lobbyRedDotData.leftTopMenu;
 		user.m_equipmentMissionAchievement = lobbyRedDotData.equipmentMissionInfo;
-		user.FreeCouponCount = lobbyRedDotData.freeCouponInfo.free;
-		user.FreePremiumCountCouponCount = lobbyRedDotData.freeCouponInfo.premiumFree;
-		user.m_freeCouponServerRemainTime = lobbyRedDotData.freeCouponInfo.remainSec;
-		user.m_freePremiunCouponServerRemainTime = lobbyRedDotData.freeCouponInfo.premiumRemainSec;
+		LobbyRedDot_SoulFreeCouponInfo coupons = lobbyRedDotData.freeCouponInfo;
+		SetFreeCoupon(coupons.free, coupons.remainSec, coupons.premiumFree, coupons.premiumRemainSec);
+		// the decorations owned, their time counted from now (Lobby.UpdateDecoration)
+		App.Instance.OwnDecorationInfoList = new List<DecorationInfo>(lobbyRedDotData.decoration);
+		App.Instance.m_decorationClientCurrentTime = Time.time;
+		App.Instance.m_decorationLevel = App.Instance.CalculateDecorationLevel(App.Instance.OwnDecorationInfoList);
 		if (Lobby.Instance != null)
 		{
 			Lobby.Instance.CheckAchieveButtonState();
 			Lobby.Instance.CheckCalenderButtonState(lobbyRedDotData.leftTopMenu.bAttendance);
 			Lobby.Instance.CheckSoulGambleButtonState();
+			Lobby.Instance.SetGatherInfoButton(lobbyRedDotData.userGatherDatas);
+			Lobby.Instance.CheckRestaurantButtonState(lobbyRedDotData.restaurantReward);
+			Lobby.Instance.CheckSoulStoneButtonState(lobbyRedDotData.soulBuildCompleteCount);
+			Lobby.Instance.CheckMessageButtonState(lobbyRedDotData.mailCount);
+			Lobby.Instance.UpdateDecorationInfo(App.Instance.OwnDecorationInfoList);
+			Lobby.Instance.CheckDecorationButtonState();
 		}
 		return true;
 	}

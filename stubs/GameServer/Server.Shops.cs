@@ -3,6 +3,7 @@
 // hold, charges and pays the account's balances and refuses what the account cannot afford.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Nettention.Proud;
 
 namespace GameServer
@@ -103,48 +104,30 @@ namespace GameServer
 		/// <summary>Adds count of the goods to the account and describes it as the client's ItemResultInfo.</summary>
 		static ItemResultInfo Give(Account account, Account.Goods goods, int times)
 		{
-			int count = goods.count * times;
-			switch (goods.type)
-			{
-			case ItemType.Gold: account.gold += count; break;
-			case ItemType.Jewel: account.jewel += count; break;
-			case ItemType.Ruby: account.ruby += count; break;
-			case ItemType.Topaz: account.topaz += count; break;
-			case ItemType.ArcaneStone: account.multiPiece += count; break;
-			case ItemType.Friend: account.friendPoint += count; break;
-			case ItemType.PlayPoint: account.stamina += (short)count; account.contentsUse.staminaBuyCount += (short)times; break;
-			case ItemType.Stamina_Key: account.staminaKey += (short)count; account.contentsUse.staminaKeyBuyCount += (short)times; break;
-			case ItemType.Stamina_Sword: account.staminaSword += (short)count; account.contentsUse.staminaSwordBuyCount += (short)times; break;
-			default: SetItemCount(account, goods.itemId, ItemCount(account, goods.itemId) + count); break;
-			}
-			return ResultInfo(goods.type, goods.itemId, count);
+			ItemResultInfo result = ItemResult(goods.type, goods.itemId, goods.count * times);
+			if (goods.type == ItemType.Decorate) Decorate(account, goods.itemId, times);
+			else if (goods.type == ItemType.Friend) account.friendPoint += result.itemCount;
+			else AddReward(account, result);
+			return result;
 		}
 
-		static ItemResultInfo ResultInfo(ItemType type, int itemId, int count)
+		/// <summary>The DB_item_info row of gold (PageInventory shows gold's explanation from it).</summary>
+		const int GoldItem = 1;
+
+		/// <summary>Gives count of the DB_item_info item: the money or energy its item_type names, or the item itself.</summary>
+		static ItemResultInfo GiveItemInfo(Account account, int itemId, int count)
 		{
-			ItemResultInfo info = new ItemResultInfo();
-			info.uuid = Guid.NewGuid();
-			info.type = type;
-			info.itemId = itemId;
-			info.content = itemId;
-			info.itemCount = count;
-			info.addEquipmentPassiveSKillID = new short[EvvaTec.Marshaler.MAX_EQUIPMENT_OPTION];
-			info.addEquipmentOption = new short[EvvaTec.Marshaler.MAX_EQUIPMENT_OPTION];
-			return info;
+			ItemResultInfo reward = InfoReward(itemId, count);
+			AddReward(account, reward);
+			return reward;
 		}
 
-		static GameUnitInfo NewUnit(int referenceIndex)
+		/// <summary>A decoration bought times: its DB_item_decorate period_day each, past what is left of one owned.</summary>
+		static void Decorate(Account account, int itemIndex, int times)
 		{
-			GameUnitInfo unit = new GameUnitInfo();
-			unit.uuid = Guid.NewGuid();
-			unit.referenceIndex = referenceIndex;
-			unit.unitRating = (RatingLevel)1;
-			unit.unitPromotion = (PromotionLevel)1;
-			unit.activeSkillLevel = new short[EvvaTec.Marshaler.Soul_ActiveSkill_Pos_TotalCount];
-			unit.equipmentList = new EquipmentInfo[EvvaTec.Marshaler.EquipmentSlot_TotalCount];
-			for (int i = 0; i < unit.equipmentList.Length; ++i)
-				unit.equipmentList[i] = new EquipmentInfo { addPassiveID = new short[EvvaTec.Marshaler.MAX_EQUIPMENT_OPTION], addOptionValue = new short[EvvaTec.Marshaler.MAX_EQUIPMENT_OPTION] };
-			return unit;
+			DateTime until;
+			if (!account.decorations.TryGetValue(itemIndex, out until) || until < DateTime.UtcNow) until = DateTime.UtcNow;
+			account.decorations[itemIndex] = until.AddDays(Tables.Int("DB_item_decorate", itemIndex, 3) * times);
 		}
 
 		// ---- money shop (J42) ----
@@ -157,7 +140,7 @@ namespace GameServer
 			return m_proxy.CG_BuyPremiumServiceCancel(remote, m_reply, account.premiumDays > 3 ? ShopRefused : ShopNotPaid);
 		}
 
-		/// <summary>The monthly service's jewels, once a day while it runs.</summary>
+		/// <summary>The monthly service's jewels (DB_shop_money 101's value_org), once a day while it runs.</summary>
 		bool CG_RequestPremiumServiceReward(HostID remote, RmiContext rmiContext)
 		{
 			Account account = Own(remote);
@@ -165,7 +148,7 @@ namespace GameServer
 			if (account.premiumDays <= 0 || account.contentsUse.premiumServiceDailyOffer > 0)
 				return m_proxy.CG_RequestPremiumServiceRewardCancel(remote, m_reply, ShopRefused);
 			account.contentsUse.premiumServiceDailyOffer = 1;
-			account.jewel += account.premiumDailyJewel;
+			account.jewel += Tables.Int("DB_shop_money", 101, 5);
 			return m_proxy.CG_RequestPremiumServiceRewardOK(remote, m_reply, account.jewel);
 		}
 
@@ -175,14 +158,53 @@ namespace GameServer
 			return m_proxy.CG_BuyJewelCancel(remote, m_reply, Own(remote) == null ? NotLoggedIn : ShopNotPaid);
 		}
 
-		/// <summary>Buys buyCount of the money-shop entry buyID (gold, stamina, keys, swords, decorations) at its price each.</summary>
+		/// <summary>
+		/// What the DB_shop_money row buyID sells for game money: value_org plus bonus (columns 5, 6) of its result type (3)
+		/// for its price (9) paid as its pay icon (8) names; null for a cash product (paid through the store) or no row.
+		/// </summary>
+		static Account.Goods MoneyShopGoods(int buyID)
+		{
+			string[] row = Tables.Row("DB_shop_money", buyID);
+			Account.Goods goods = new Account.Goods { itemId = buyID, count = Tables.Int(row, 5) + Tables.Int(row, 6), price = Tables.Int(row, 9) };
+			switch (Tables.Cell(row, 3))
+			{
+			case "GOLD": goods.type = ItemType.Gold; break;
+			case "STAMINA": goods.type = ItemType.PlayPoint; break;
+			case "KEY": goods.type = ItemType.Stamina_Key; break;
+			case "SWORD": goods.type = ItemType.Stamina_Sword; break;
+			case "DECORATE": goods.type = ItemType.Decorate; break;
+			default: return null;
+			}
+			switch (Tables.Cell(row, 8))
+			{
+			case "gemicon": goods.priceType = PriceType.Jewel; break;
+			case "goldIcon": goods.priceType = PriceType.Gold; break;
+			case "friendicon": goods.priceType = PriceType.Friendship; break;
+			default: return null;
+			}
+			return goods;
+		}
+
+		/// <summary>
+		/// Buys buyCount of the money-shop entry buyID (gold, stamina, keys, swords, decorations) at its price each; stamina,
+		/// keys and swords only up to the day's DB_VIP_Service buy limit of the account's VIP level.
+		/// </summary>
 		bool BuyFromMoneyShop(Account account, int buyID, int buyCount, out ItemResultInfo result)
 		{
 			result = new ItemResultInfo();
-			Account.Goods goods;
-			if (buyCount <= 0 || !account.moneyShop.TryGetValue(buyID, out goods)) return false;
+			Account.Goods goods = MoneyShopGoods(buyID);
+			if (buyCount <= 0 || goods == null) return false;
+			DailyContentsUseInfo use = account.contentsUse;
+			int bought = goods.type == ItemType.PlayPoint ? use.staminaBuyCount : goods.type == ItemType.Stamina_Key ? use.staminaKeyBuyCount : use.staminaSwordBuyCount;
+			int limit = Tables.Int("DB_VIP_Service", VipLevel(account.vipExp), goods.type == ItemType.PlayPoint ? 6 : goods.type == ItemType.Stamina_Key ? 7 : 8);
+			bool limited = goods.type == ItemType.PlayPoint || goods.type == ItemType.Stamina_Key || goods.type == ItemType.Stamina_Sword;
+			if (limited && bought + buyCount > limit) return false;
 			if (!Pay(account, goods.priceType, (long)goods.price * buyCount)) return false;
 			result = Give(account, goods, buyCount);
+			if (goods.type == ItemType.PlayPoint) account.contentsUse.staminaBuyCount += (short)buyCount;
+			else if (goods.type == ItemType.Stamina_Key) account.contentsUse.staminaKeyBuyCount += (short)buyCount;
+			else if (goods.type == ItemType.Stamina_Sword) account.contentsUse.staminaSwordBuyCount += (short)buyCount;
+			if (goods.type == ItemType.PlayPoint) Progress(account, MissionType.BuyStamina, buyCount);
 			return true;
 		}
 
@@ -239,47 +261,69 @@ namespace GameServer
 			return Math.Max(0, (int)(at - DateTime.UtcNow).TotalSeconds);
 		}
 
+		/// <summary>The free draws a day: the page counts up to 5 normal and 1 premium (SYS_tarven_free_01), plus DB_VIP_Service's free_random_soul.</summary>
+		const short FreeDraws = 5, FreePremiumDraws = 1;
+
+		/// <summary>A new day hands out the day's free draws.</summary>
+		static void FreeCouponsOfToday(Account account)
+		{
+			if (account.freeCouponDay == DateTime.Now.Date) return;
+			account.freeCouponDay = DateTime.Now.Date;
+			account.freeCoupons = FreeDraws;
+			account.freePremiumCoupons = (short)(FreePremiumDraws + Tables.Int("DB_VIP_Service", VipLevel(account.vipExp), 5));
+		}
+
 		bool CG_RequestRandomSoulFreeCouponInfo(HostID remote, RmiContext rmiContext)
 		{
 			Account account = Own(remote);
 			if (account == null) return m_proxy.CG_RequestRandomSoulFreeCouponInfoCancel(remote, m_reply, NotLoggedIn);
+			FreeCouponsOfToday(account);
 			return m_proxy.CG_RequestRandomSoulFreeCouponInfoOK(remote, m_reply, account.freeCoupons, CouponRemainSec(account.freeCouponAt),
 				account.freePremiumCoupons, CouponRemainSec(account.freePremiumCouponAt), false, false);
 		}
 
 		/// <summary>
-		/// gambleShop[buyID] names the price and how many units one draw makes; each unit is one of the
-		/// account's gamble pool (the entry's itemId when the pool is empty). A free draw uses a due coupon instead of the price.
+		/// A draw of DB_shop_gamble's row buyID: value_org (column 5) units, each one of the DB_gamble_soul_list pool its
+		/// gamble_id (4) names (1: the normal list, soul12_id; 2: the premium list, soul24_id; as the page lists them) at its
+		/// DB_soul_base start rating, for its price (9) in gold or jewels (8). A free draw uses a due coupon instead.
 		/// </summary>
 		bool CG_BuyRandomUnit(HostID remote, RmiContext rmiContext, int buyID, bool useFree, PacketSpecialtyType specialtyType, int specialtyValue)
 		{
 			Account account = Own(remote);
 			if (account == null) return m_proxy.CG_BuyRandomUnitCancel(remote, m_reply, NotLoggedIn);
-			Account.Goods goods;
-			if (!account.gambleShop.TryGetValue(buyID, out goods) || account.units.Count + goods.count > account.unitLimit)
+			string[] row = Tables.Row("DB_shop_gamble", buyID);
+			int count = Tables.Int(row, 5), column = Tables.Int(row, 4) == 2 ? 6 : 1;
+			List<int> pool = new List<int>();
+			foreach (string[] soul in Tables.Rows("DB_gamble_soul_list").Values)
+				if (Tables.Int(soul, column) > 0) pool.Add(Tables.Int(soul, column));
+			if (count <= 0 || pool.Count == 0 || account.units.Count + count > account.unitLimit)
 				return m_proxy.CG_BuyRandomUnitCancel(remote, m_reply, ShopRefused);
-			bool premium = goods.priceType == PriceType.Jewel;
+			bool premium = Tables.Cell(row, 8) == "gemicon";
+			FreeCouponsOfToday(account);
 			if (useFree)
 			{
 				short coupons = premium ? account.freePremiumCoupons : account.freeCoupons;
 				DateTime at = premium ? account.freePremiumCouponAt : account.freeCouponAt;
-				if (goods.count != 1 || coupons <= 0 || at > DateTime.UtcNow)
+				if (count != 1 || coupons <= 0 || at > DateTime.UtcNow)
 					return m_proxy.CG_BuyRandomUnitCancel(remote, m_reply, ShopRefused);
 				if (premium) { account.freePremiumCoupons--; account.freePremiumCouponAt = DateTime.UtcNow.AddDays(1); }
 				else { account.freeCoupons--; account.freeCouponAt = DateTime.UtcNow.AddMinutes(10); }
 			}
-			else if (!Pay(account, goods.priceType, goods.price))
+			else if (!Pay(account, premium ? PriceType.Jewel : PriceType.Gold, Tables.Int(row, 9)))
 				return m_proxy.CG_BuyRandomUnitCancel(remote, m_reply, ShopRefused);
 
 			List<GameUnitInfo> made = new List<GameUnitInfo>();
-			for (int i = 0; i < goods.count; ++i)
+			int rare = 0;
+			for (int i = 0; i < count; ++i)
 			{
-				GameUnitInfo unit = NewUnit(goods.itemId);
+				GameUnitInfo unit = NewUnit(pool[m_shopRandom.Next(pool.Count)]);
+				unit.unitRating = (RatingLevel)Math.Max(1, Tables.Int("DB_soul_base", unit.referenceIndex, 4));
+				if (unit.unitRating >= (RatingLevel)3) rare++;
 				account.units.Add(unit);
 				made.Add(unit);
 			}
 			return m_proxy.CG_BuyRandomUnitOK(remote, m_reply, made, account.gold, account.jewel, account.freeCoupons, CouponRemainSec(account.freeCouponAt),
-				account.freePremiumCoupons, CouponRemainSec(account.freePremiumCouponAt), 0);
+				account.freePremiumCoupons, CouponRemainSec(account.freePremiumCouponAt), rare);
 		}
 
 		// ---- goods shops (J41) ----
@@ -304,10 +348,10 @@ namespace GameServer
 			return products;
 		}
 
-		/// <summary>The secret shop sells only while the merchant stays (or the account's VIP privilege keeps it).</summary>
+		/// <summary>The secret shop sells only while the merchant stays (or DB_VIP_Service's show_secret_store keeps it at the account's VIP level).</summary>
 		static bool SecretShopOpen(Account account)
 		{
-			return account.secretShopKept || account.secretShopCloses > DateTime.UtcNow;
+			return Tables.Int("DB_VIP_Service", VipLevel(account.vipExp), 15) == 1 || account.secretShopCloses > DateTime.UtcNow;
 		}
 
 		bool ShopReply(HostID remote, string kind, Account account, Account.GoodsShop shop, bool refreshed)
@@ -390,14 +434,21 @@ namespace GameServer
 			return ShopReply(remote, kind, account, shop, true);
 		}
 
-		/// <summary>Opens the next locked slot for the client's price (ItemShopGoods.UNLOCK_ITEM_JEWEL, 100 jewels).</summary>
+		/// <summary>The price of a slot unlock: no table holds it, the client's ItemShopGoods.UNLOCK_ITEM_JEWEL does.</summary>
+		const int SlotUnlockJewel = 100;
+
+		/// <summary>
+		/// Opens the next locked slot for SlotUnlockJewel jewels, up to the unlocks DB_VIP_Service allows the shop at the
+		/// account's VIP level (store, secret, ruby and topaz store unlock limits).
+		/// </summary>
 		bool ShopUnlock(HostID remote, string kind)
 		{
 			string request = "CG_Request*ShopSlotUnlock";
 			Account account = Own(remote);
 			if (account == null) return ShopCancel(remote, kind, request, NotLoggedIn);
 			Account.GoodsShop shop = GoodsShopOf(account, kind);
-			if (shop.unlockCount >= shop.products.Count || !Pay(account, PriceType.Jewel, 100))
+			int limit = Tables.Int("DB_VIP_Service", VipLevel(account.vipExp), kind == "Secret" ? 11 : kind == "Ruby" ? 12 : kind == "Arena" ? 13 : 10);
+			if (shop.unlockCount >= shop.products.Count || shop.unlockCount >= limit || !Pay(account, PriceType.Jewel, SlotUnlockJewel))
 				return ShopCancel(remote, kind, request, ShopRefused);
 			shop.unlockCount++;
 			short unlockCount = (short)shop.unlockCount;
@@ -412,66 +463,58 @@ namespace GameServer
 
 		// ---- soul stones (J45) ----
 
-		int SoulPieceAt(Account account, int pieceIndex)
+		/// <summary>
+		/// A soul stone of DB_soul_piece's row pieceIndex (an item the account holds, by the same id): its pieces, and while it
+		/// builds the seconds left and the arcane stones that finish it now (one per sec_per_arcanestone seconds left, plus one).
+		/// </summary>
+		static SoulPieceInfo SoulPiece(Account account, int pieceIndex)
 		{
-			return account.soulPieces.FindIndex(p => p.soulPieceIndex == pieceIndex);
-		}
-
-		/// <summary>The pieces with the seconds left on each build.</summary>
-		List<SoulPieceInfo> SoulPieces(Account account)
-		{
-			for (int i = 0; i < account.soulPieces.Count; ++i)
+			SoulPieceInfo piece = new SoulPieceInfo { soulPieceIndex = pieceIndex, soulPieceCount = ItemCount(account, pieceIndex) };
+			DateTime ready;
+			if (account.soulBuildsReady.TryGetValue(pieceIndex, out ready))
 			{
-				SoulPieceInfo piece = account.soulPieces[i];
-				DateTime ready;
-				if (piece.isBuilding && account.soulBuildsReady.TryGetValue(piece.soulPieceIndex, out ready))
-				{
-					piece.remainTimeToComplete = Math.Max(0, (int)Math.Ceiling((ready - DateTime.UtcNow).TotalSeconds));
-					piece.requiredArcaneStoneToBuildComplete = piece.remainTimeToComplete / account.secPerArcaneStone + 1;
-				}
-				account.soulPieces[i] = piece;
+				piece.isBuilding = true;
+				piece.remainTimeToComplete = Math.Max(0, (int)Math.Ceiling((ready - DateTime.UtcNow).TotalSeconds));
+				piece.requiredArcaneStoneToBuildComplete = piece.remainTimeToComplete / Math.Max(1, Tables.Int("DB_soul_piece", pieceIndex, 3)) + 1;
 			}
-			return account.soulPieces;
+			return piece;
 		}
 
 		bool CG_RequestOwnSoulPieceInfo(HostID remote, RmiContext rmiContext)
 		{
 			Account account = Own(remote);
 			if (account == null) return m_proxy.CG_RequestOwnSoulPieceInfoCancel(remote, m_reply, NotLoggedIn);
-			return m_proxy.CG_RequestOwnSoulPieceInfoOK(remote, m_reply, new List<SoulPieceInfo>(SoulPieces(account)));
+			List<SoulPieceInfo> pieces = new List<SoulPieceInfo>();
+			foreach (int pieceIndex in Tables.Rows("DB_soul_piece").Keys)
+				if (ItemCount(account, pieceIndex) > 0 || account.soulBuildsReady.ContainsKey(pieceIndex))
+					pieces.Add(SoulPiece(account, pieceIndex));
+			return m_proxy.CG_RequestOwnSoulPieceInfoOK(remote, m_reply, pieces);
 		}
 
-		/// <summary>Starts building a soul stone from soulPieceNeed pieces; it is ready after soulBuildSeconds.</summary>
+		/// <summary>Starts building a soul stone from DB_soul_piece's soul_counter pieces; it is ready after its complete_time.</summary>
 		bool CG_RequestBuildSoulWithPiece(HostID remote, RmiContext rmiContext, int pieceIndex)
 		{
 			Account account = Own(remote);
 			if (account == null) return m_proxy.CG_RequestBuildSoulWithPieceCancel(remote, m_reply, NotLoggedIn);
-			int at = SoulPieceAt(account, pieceIndex);
-			if (at < 0 || account.soulPieces[at].isBuilding || account.soulPieces[at].soulPieceCount < account.soulPieceNeed)
+			string[] row = Tables.Row("DB_soul_piece", pieceIndex);
+			int need = Tables.Int(row, 4);
+			if (row == null || account.soulBuildsReady.ContainsKey(pieceIndex) || ItemCount(account, pieceIndex) < need)
 				return m_proxy.CG_RequestBuildSoulWithPieceCancel(remote, m_reply, ShopRefused);
-			SoulPieceInfo piece = account.soulPieces[at];
-			piece.soulPieceCount -= account.soulPieceNeed;
-			piece.isBuilding = true;
-			account.soulPieces[at] = piece;
-			account.soulBuildsReady[pieceIndex] = DateTime.UtcNow.AddSeconds(account.soulBuildSeconds);
-			return m_proxy.CG_RequestBuildSoulWithPieceOK(remote, m_reply, SoulPieces(account)[at]);
+			SetItemCount(account, pieceIndex, ItemCount(account, pieceIndex) - need);
+			account.soulBuildsReady[pieceIndex] = DateTime.UtcNow.AddSeconds(Tables.Int(row, 2));
+			return m_proxy.CG_RequestBuildSoulWithPieceOK(remote, m_reply, SoulPiece(account, pieceIndex));
 		}
 
-		/// <summary>Hands over the unit of a finished build (soulPieceUnits names the unit each piece makes).</summary>
-		bool FinishSoulBuild(Account account, int at, out GameUnitInfo unit)
+		/// <summary>Hands over the unit of a finished build: DB_soul_piece's soul_id at its DB_soul_base start rating.</summary>
+		bool FinishSoulBuild(Account account, int pieceIndex, out GameUnitInfo unit)
 		{
 			unit = new GameUnitInfo();
-			SoulPieceInfo piece = account.soulPieces[at];
-			int reference;
-			if (!piece.isBuilding || !account.soulPieceUnits.TryGetValue(piece.soulPieceIndex, out reference) || account.units.Count >= account.unitLimit)
+			int soul = Tables.Int("DB_soul_piece", pieceIndex, 5);
+			if (!account.soulBuildsReady.ContainsKey(pieceIndex) || soul <= 0 || account.units.Count >= account.unitLimit)
 				return false;
-			unit = NewUnit(reference);
+			unit = NewUnit(soul, Math.Max(1, Tables.Int("DB_soul_base", soul, 4)));
 			account.units.Add(unit);
-			piece.isBuilding = false;
-			piece.remainTimeToComplete = 0;
-			piece.requiredArcaneStoneToBuildComplete = 0;
-			account.soulPieces[at] = piece;
-			account.soulBuildsReady.Remove(piece.soulPieceIndex);
+			account.soulBuildsReady.Remove(pieceIndex);
 			return true;
 		}
 
@@ -479,27 +522,23 @@ namespace GameServer
 		{
 			Account account = Own(remote);
 			if (account == null) return m_proxy.CG_RequestBuildSoulConditionCancel(remote, m_reply, NotLoggedIn);
-			int at = SoulPieceAt(account, pieceIndex);
 			GameUnitInfo unit;
-			if (at < 0 || SoulPieces(account)[at].remainTimeToComplete > 0 || !FinishSoulBuild(account, at, out unit))
+			if (SoulPiece(account, pieceIndex).remainTimeToComplete > 0 || !FinishSoulBuild(account, pieceIndex, out unit))
 				return m_proxy.CG_RequestBuildSoulConditionCancel(remote, m_reply, ShopRefused);
-			return m_proxy.CG_RequestBuildSoulConditionOK(remote, m_reply, account.soulPieces[at], unit);
+			return m_proxy.CG_RequestBuildSoulConditionOK(remote, m_reply, SoulPiece(account, pieceIndex), unit);
 		}
 
-		/// <summary>Finishes a build at once for one arcane stone per secPerArcaneStone seconds left (plus one).</summary>
+		/// <summary>Finishes a build at once for its arcane stones, where DB_VIP_Service's soul_piece_immed_makable allows it.</summary>
 		bool CG_RequestBuildSoulCompleteWithArcaneStone(HostID remote, RmiContext rmiContext, int pieceIndex)
 		{
 			Account account = Own(remote);
 			if (account == null) return m_proxy.CG_RequestBuildSoulCompleteWithArcaneStoneCancel(remote, m_reply, NotLoggedIn);
-			int at = SoulPieceAt(account, pieceIndex);
-			if (at < 0 || !account.soulPieces[at].isBuilding)
-				return m_proxy.CG_RequestBuildSoulCompleteWithArcaneStoneCancel(remote, m_reply, ShopRefused);
-			int cost = SoulPieces(account)[at].requiredArcaneStoneToBuildComplete;
+			int cost = SoulPiece(account, pieceIndex).requiredArcaneStoneToBuildComplete;
 			GameUnitInfo unit;
-			if (account.multiPiece < cost || !FinishSoulBuild(account, at, out unit))
+			if (Tables.Int("DB_VIP_Service", VipLevel(account.vipExp), 14) != 1 || account.multiPiece < cost || !FinishSoulBuild(account, pieceIndex, out unit))
 				return m_proxy.CG_RequestBuildSoulCompleteWithArcaneStoneCancel(remote, m_reply, ShopRefused);
 			account.multiPiece -= cost;
-			return m_proxy.CG_RequestBuildSoulCompleteWithArcaneStoneOK(remote, m_reply, account.soulPieces[at], unit, account.multiPiece);
+			return m_proxy.CG_RequestBuildSoulCompleteWithArcaneStoneOK(remote, m_reply, SoulPiece(account, pieceIndex), unit, account.multiPiece);
 		}
 
 		bool CG_RequestSpecialSummonSoulInfo(HostID remote, RmiContext rmiContext)
@@ -546,25 +585,48 @@ namespace GameServer
 
 		// ---- gold mine and soul spring (J47) ----
 
-		/// <summary>What the gather of type has made since it was last emptied: gatherPerDayPerLevel a day per level.</summary>
+		/// <summary>The DB_gather row of the gold mine (100 + level) or the soul spring (200 + level).</summary>
+		static int GatherRow(ItemType type, int level)
+		{
+			return (type == ItemType.Gold ? 100 : 200) + level;
+		}
+
+		/// <summary>
+		/// What the gather of type has made since it was last emptied (or the account was made): its DB_gather recovery_speed a day, plus the speed over
+		/// the value of a decoration of its kind the account holds (goblins the gold mine, foxes the soul spring, as the lobby
+		/// counts it), up to its storage_volum. Status 2 is full, 1 something to collect.
+		/// </summary>
 		UserGatherData Gather(Account account, ItemType type, out int amount)
 		{
 			short level;
 			if (!account.gatherLevels.TryGetValue(type, out level)) account.gatherLevels[type] = level = 1;
 			DateTime since;
-			if (!account.gatherSince.TryGetValue(type, out since)) account.gatherSince[type] = since = DateTime.UtcNow;
-			int seconds = Math.Max(0, (int)(DateTime.UtcNow - since).TotalSeconds);
-			amount = (int)Math.Min(999999999L, (long)seconds * account.gatherPerDayPerLevel * level / 86400);
-			return new UserGatherData { type = type, level = level, gatherStatus = amount > 0 ? 1 : 0, nextGatherTime = seconds };
+			if (!account.gatherSince.TryGetValue(type, out since)) since = account.created;
+			string[] row = Tables.Row("DB_gather", GatherRow(type, level));
+			double perDay = Tables.Int(row, 0), storage = Tables.Int(row, 1);
+			string kind = type == ItemType.Gold ? "goblin" : "fox";
+			foreach (KeyValuePair<int, DateTime> decoration in account.decorations)
+			{
+				int value = Tables.Int("DB_item_decorate", decoration.Key, 2);
+				if (decoration.Value > DateTime.UtcNow && value > 0 && (Tables.Cell("DB_item_decorate", decoration.Key, 0) ?? "").Contains(kind))
+					perDay += perDay / value;
+			}
+			double seconds = Math.Min(Math.Max(0, (DateTime.UtcNow - since).TotalSeconds), perDay > 0 ? storage * 86400 / perDay : 0);
+			amount = (int)(seconds * perDay / 86400);
+			return new UserGatherData { type = type, level = level, gatherStatus = amount <= 0 ? 0 : amount >= storage ? 2 : 1, nextGatherTime = (int)seconds };
 		}
 
 		bool CG_RequestGatherInfo(HostID remote, RmiContext rmiContext)
 		{
 			Account account = Own(remote);
 			if (account == null) return m_proxy.CG_RequestGatherInfoCancel(remote, m_reply, NotLoggedIn);
+			return m_proxy.CG_RequestGatherInfoOK(remote, m_reply, Gathers(account));
+		}
+
+		List<UserGatherData> Gathers(Account account)
+		{
 			int amount;
-			List<UserGatherData> list = new List<UserGatherData> { Gather(account, ItemType.Gold, out amount), Gather(account, ItemType.Jewel, out amount) };
-			return m_proxy.CG_RequestGatherInfoOK(remote, m_reply, list);
+			return new List<UserGatherData> { Gather(account, ItemType.Gold, out amount), Gather(account, ItemType.Jewel, out amount) };
 		}
 
 		/// <summary>Empties the gold mine or soul spring into the account.</summary>
@@ -578,10 +640,12 @@ namespace GameServer
 			if (amount <= 0) return m_proxy.CG_RequestGatherStartCancel(remote, m_reply, ShopRefused);
 			if (type == ItemType.Gold) account.gold += amount; else account.jewel += amount;
 			account.gatherSince[type] = DateTime.UtcNow;
+			if (type == ItemType.Gold) Progress(account, MissionType.GoldMine, 1, AchievementType.Gold, amount);
+			else Progress(account, MissionType.SoulSpring, 1);
 			return m_proxy.CG_RequestGatherStartOK(remote, m_reply, type, amount);
 		}
 
-		/// <summary>A level costs gatherLevelUpGold times the current level.</summary>
+		/// <summary>A level costs the current level's DB_gather upgrade_price in the currency its pricetype names (1 gold, 2 jewels); the last row's level is the top.</summary>
 		bool CG_RequestGatherLevelUp(HostID remote, RmiContext rmiContext, ItemType type)
 		{
 			Account account = Own(remote);
@@ -589,7 +653,9 @@ namespace GameServer
 			int amount;
 			if (type != ItemType.Gold && type != ItemType.Jewel) return m_proxy.CG_RequestGatherLevelUpCancel(remote, m_reply, ShopRefused);
 			UserGatherData gather = Gather(account, type, out amount);
-			if (!Pay(account, PriceType.Gold, (long)account.gatherLevelUpGold * gather.level))
+			string[] row = Tables.Row("DB_gather", GatherRow(type, gather.level));
+			if (Tables.Row("DB_gather", GatherRow(type, gather.level + 1)) == null
+				|| !Pay(account, Tables.Int(row, 2) == 2 ? PriceType.Jewel : PriceType.Gold, Tables.Int(row, 3)))
 				return m_proxy.CG_RequestGatherLevelUpCancel(remote, m_reply, ShopRefused);
 			short level = (short)(gather.level + 1);
 			account.gatherLevels[type] = level;
@@ -611,8 +677,10 @@ namespace GameServer
 		}
 
 		/// <summary>
-		/// Stops the next board of the play on one of its 10 contents. A play is the boards in turn; every play after
+		/// Stops the next board of the play on one of its 10 contents, drawn by the per_k weights of the board's DB_roulette row
+		/// (board + 1); a content with no item is a skull, counted for the day. A play is the boards in turn; every play after
 		/// the day's first costs DB_contents_cost's roulette price of the plays made (in gold), paid when its first board stops.
+		/// All boards stopped on the same item win it (the last board's item_count of it), sent by mail.
 		/// </summary>
 		bool CG_RequestRoulettePlay(HostID remote, RmiContext rmiContext)
 		{
@@ -626,9 +694,28 @@ namespace GameServer
 			}
 			if (board == 0 && account.contentsUse.roulettePlayCount > 0 && !Pay(account, PriceType.Gold, ContentsCost(Cost.RoulettePlay, account.contentsUse.roulettePlayCount)))
 				return m_proxy.CG_RequestRoulettePlayCancel(remote, m_reply, ShopRefused);
-			account.roulette[board] = (short)m_shopRandom.Next(10);
-			if (board == account.roulette.Length - 1) account.contentsUse.roulettePlayCount++;
+			string[] row = Tables.Row("DB_roulette", board + 1);
+			int draw = m_shopRandom.Next(Math.Max(1, Enumerable.Range(0, 10).Sum(k => Tables.Int(row, 3 * k + 2)))), content = 0;
+			while (content < 9 && (draw -= Tables.Int(row, 3 * content + 2)) >= 0) content++;
+			account.roulette[board] = (short)content;
+			int item = Tables.Int(row, 3 * content);
+			if (item == 0) account.rouletteSkulls++;
+			if (board == account.roulette.Length - 1)
+			{
+				account.contentsUse.roulettePlayCount++;
+				bool jackpot = item != 0;
+				for (int i = 0; i < board; ++i)
+					jackpot &= Tables.Int("DB_roulette", i + 1, 3 * account.roulette[i]) == item;
+				if (jackpot) Mail(account, MailSenderLogIndex.Roulette, item, Tables.Int(row, 3 * content + 1));
+			}
 			return m_proxy.CG_RequestRoulettePlayOK(remote, m_reply, (short)board, Roulette(account), account.gold);
+		}
+
+		/// <summary>A system mail to the account carrying count of the DB_item_info item, kept a week.</summary>
+		static void Mail(Account account, MailSenderLogIndex reason, int itemId, int count)
+		{
+			account.mails.Add(new UserMailInfo { uuid = Guid.NewGuid(), senderType = MailSenderType.System, senderName = "",
+				remainSeconds = 7 * 86400, attachedItemId = itemId, attachedItemCount = count, senderLogIndex = reason });
 		}
 
 		// ---- selling (J49) and material combine ----

@@ -708,10 +708,7 @@ namespace GameServer
 			Account account = Own(remote);
 			if (account == null)
 				return m_proxy.CG_RequestLobbyRedDotCancel(remote, m_reply, NotLoggedIn);
-			LobbyRedDotData data = new LobbyRedDotData();
-			data.userGatherDatas = new List<UserGatherData>();
-			data.equipmentMissionInfo = EquipmentMission(account);
-			data.decoration = new List<DecorationInfo>();
+			LobbyRedDotData data = LobbyRedDot(account);
 			data.openContentValue = account.openContentValue;
 			data.restaurantReward = account.restaurantReady.Values.Any(t => t <= DateTime.UtcNow);
 			return m_proxy.CG_RequestLobbyRedDotOK(remote, m_reply, data);
@@ -1243,10 +1240,7 @@ namespace GameServer
 
 			account.jewel -= jewels;
 			account.restaurantReady.Remove(itemID);
-			ItemResultInfo result = new ItemResultInfo();
-			result.type = ItemType.Item;
-			result.itemId = Tables.Int(recipe, 5);
-			result.itemCount = Math.Max(1, Tables.Int(recipe, 6));
+			ItemResultInfo result = ItemResult(ItemType.Item, Tables.Int(recipe, 5), Math.Max(1, Tables.Int(recipe, 6)));
 			AddItem(account, result.itemId, result.itemCount);
 			return immediately ? m_proxy.CG_RequestRestaurantImmediatelyRewardOK(remote, m_reply, result, account.jewel) : m_proxy.CG_RequestRestaurantRewardOK(remote, m_reply, result);
 		}

@@ -197,7 +197,7 @@ namespace GameServer
 		{
 			{ "GOLD", ItemType.Gold }, { "GEM", ItemType.Jewel }, { "RUBY", ItemType.Ruby }, { "TOPAZ", ItemType.Topaz }, { "TICKET", ItemType.ClearTicket },
 			{ "STAMINA", ItemType.PlayPoint }, { "STAMINA_KEY", ItemType.Stamina_Key }, { "STAMINA_SWORD", ItemType.Stamina_Sword },
-			{ "SOULPIECE", ItemType.SoulPiece }, { "ITEM", ItemType.Item },
+			{ "SOULPIECE", ItemType.SoulPiece }, { "ITEM", ItemType.Item }, { "ARCANESTONE", ItemType.ArcaneStone },
 		};
 
 		/// <summary>count of an item of DB_item_info as a reward, of the kind its item_type names.</summary>

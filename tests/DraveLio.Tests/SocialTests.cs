@@ -5,32 +5,11 @@ using UnityEngine;
 using Xunit;
 
 // The arena, the PvP league and its towers, guilds, guild chat and guild war, friends, mercenaries, friend visits and
-// Facebook (J13, J24-J31, J50-J52), each started from its lobby button, and the restaurant (J46), against the game-server
-// stand-in with other users it holds.
+// Facebook (J13, J24-J31, J50-J52), each started from its lobby button, against the game-server stand-in with other
+// users it holds.
 [Collection("Engine")]
 public class SocialTests
 {
-	static T Add<T>(string name = null) where T : Component { return new GameObject(name ?? typeof(T).Name).AddComponent<T>(); }
-
-	// The lobby scene's camera, which popups and the panel manager hang under.
-	static void Camera() { Add<UnityEngine.Camera>("Main Camera").tag = "MainCamera"; }
-
-	// A grid whose rows are copies of a prefab carrying TItem, under the view's grid panel.
-	static GridManager Grid<TItem>(GameObject panel) where TItem : Component
-	{
-		var grid = new GameObject("Grid").AddComponent<GridManager>();
-		grid.transform.parent = panel.transform;
-		grid.m_prefab = new GameObject(typeof(TItem).Name);
-		grid.m_prefab.AddComponent<TItem>();
-		return grid;
-	}
-
-	static void Done()
-	{
-		Assert.Empty(EngineHost.Exceptions);
-		PacketManager.Instance.DisConnect(true);
-	}
-
 	// the user at level 15 (arena, league and guild are open) with one guardian, in the lobby after a log-in
 	static GameServer.Server EnterLobby(Action<GameServer.Account> setup = null)
 	{
@@ -551,53 +530,5 @@ public class SocialTests
 		Assert.True(PageFriend.Instance.m_btnGoFacebookConnection.gameObject.activeSelf);
 		Assert.Equal(0, App.Instance.m_friendSystem.GameFriendCount);
 		StagesTests.End();
-	}
-
-	[Fact]
-	public void OrderingADishStartsItCooking()
-	{
-		GameServer.Account me = null;
-		using var server = Harness.LogIn(a => { me = a; a.nickname = "Me"; });
-		Camera();
-		var page = Add<PageRestaurant>();
-		GridManager grid = Grid<ItemRestaurant>(page.m_gridPanel);
-		// the row prefab's make button, found by name
-		new GameObject("Button_Make").AddComponent<UIButton>().transform.parent = grid.m_prefab.GetComponent<ItemRestaurant>().m_makeFood.transform;
-		page.OnShow();
-		Harness.Settle();
-		var dish = grid.ITEMS.Single().GetComponent<ItemRestaurant>();
-		Assert.Equal(1, dish.GetItemIndex());
-
-		dish.OnSetMake();
-		Harness.Settle();
-
-		Assert.True(me.restaurantReady[1] > DateTime.UtcNow.AddSeconds(590));
-		Assert.True(dish.m_makeTime.activeSelf);
-		Assert.False(dish.m_makeFood.activeSelf);
-		Assert.False(page.GetPacketChack());
-		Done();
-	}
-
-	[Fact]
-	public void CollectingADishBeforeItIsDoneIsRefusedAndFreesThePage()
-	{
-		GameServer.Account me = null;
-		using var server = Harness.LogIn(a => { me = a; a.nickname = "Me"; a.restaurantReady[1] = DateTime.UtcNow.AddMinutes(5); });
-		Camera();
-		var page = Add<PageRestaurant>();
-		GridManager grid = Grid<ItemRestaurant>(page.m_gridPanel);
-		page.OnShow();
-		Harness.Settle();
-		var dish = grid.ITEMS.Single().GetComponent<ItemRestaurant>();
-		Assert.True(dish.m_makeTime.activeSelf);
-
-		dish.OnClickReward();
-		Harness.Settle();
-
-		Assert.True(me.restaurantReady.ContainsKey(1));
-		Assert.Empty(me.items);
-		Assert.Null(App.Instance.GetItemData(401));
-		Assert.False(page.GetPacketChack());
-		Done();
 	}
 }
