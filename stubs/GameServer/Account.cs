@@ -129,10 +129,14 @@ namespace GameServer
 		public DateTime lastAttendance;
 		public bool attendanceVipGiven;
 		public List<MissionData> missions = new List<MissionData>();
+		/// <summary>The day the daily missions were last started again.</summary>
+		public DateTime missionDay;
 		public List<EtcMissionData> newbieMissions = new List<EtcMissionData>();
 		public List<EtcMissionData> comebackMissions = new List<EtcMissionData>();
 		public List<CommonExpansionEventData> expansionEvents = new List<CommonExpansionEventData>();
 		public List<LevelArrivalEventData> levelArrivalEvents = new List<LevelArrivalEventData>();
+		/// <summary>The day the daily event rewards were last taken again.</summary>
+		public DateTime eventDay;
 		public LobbyRedDot_EquipmentMissionInfo equipmentMission;
 		public int heroQuestIndex;
 		// shops
@@ -160,47 +164,47 @@ namespace GameServer
 			public ItemType costType;
 			public int cost;
 		}
-		/// <summary>The catalogs start as the client's DB_shop_money, DB_shop_gamble and DB_material_combine rows list them.</summary>
-		public Dictionary<int, Goods> moneyShop = new Dictionary<int, Goods>
-		{
-			{ 201, new Goods { type = ItemType.Gold, count = 10000, priceType = PriceType.Jewel, price = 10 } },
-			{ 301, new Goods { type = ItemType.PlayPoint, count = 30, priceType = PriceType.Jewel, price = 50 } },
-		};
-		public Dictionary<int, Goods> gambleShop = new Dictionary<int, Goods>
-		{
-			{ 601, new Goods { itemId = 10010, count = 1, priceType = PriceType.Gold, price = 1000 } },
-			{ 602, new Goods { itemId = 10010, count = 10, priceType = PriceType.Gold, price = 9000 } },
-			{ 603, new Goods { itemId = 10010, count = 1, priceType = PriceType.Jewel, price = 300 } },
-			{ 604, new Goods { itemId = 10010, count = 10, priceType = PriceType.Jewel, price = 2700 } },
-		};
+		/// <summary>The goods shops' stock (this server's; the client's tables have none): slots past unlockCount are locked.</summary>
 		public Dictionary<string, GoodsShop> goodsShops = new Dictionary<string, GoodsShop>
 		{
 			{ "Normal", new GoodsShop { unlockCount = 2, products = new List<Goods>
 			{
 				new Goods { type = ItemType.Item, itemId = 301, count = 1, priceType = PriceType.Gold, price = 6000 },
-				new Goods { type = ItemType.Item, itemId = 301, count = 5, priceType = PriceType.Gold, price = 28000 },
+				new Goods { type = ItemType.Item, itemId = 502, count = 5, priceType = PriceType.Gold, price = 2000 },
 				new Goods { type = ItemType.Item, itemId = 301, count = 10, priceType = PriceType.Jewel, price = 50 },
+			} } },
+			{ "Secret", new GoodsShop { unlockCount = 2, products = new List<Goods>
+			{
+				new Goods { type = ItemType.Item, itemId = 302, count = 1, priceType = PriceType.Gold, price = 15000 },
+				new Goods { type = ItemType.Item, itemId = 503, count = 2, priceType = PriceType.Jewel, price = 30 },
+				new Goods { type = ItemType.Item, itemId = 504, count = 1, priceType = PriceType.Jewel, price = 60 },
+			} } },
+			{ "Arena", new GoodsShop { unlockCount = 2, products = new List<Goods>
+			{
+				new Goods { type = ItemType.Item, itemId = 102, count = 3, priceType = PriceType.Topaz, price = 100 },
+				new Goods { type = ItemType.Item, itemId = 103, count = 1, priceType = PriceType.Topaz, price = 200 },
+				new Goods { type = ItemType.Item, itemId = 505, count = 1, priceType = PriceType.Topaz, price = 500 },
+			} } },
+			{ "Ruby", new GoodsShop { unlockCount = 2, products = new List<Goods>
+			{
+				new Goods { type = ItemType.Item, itemId = 401, count = 5, priceType = PriceType.Ruby, price = 50 },
+				new Goods { type = ItemType.Item, itemId = 302, count = 1, priceType = PriceType.Ruby, price = 100 },
+				new Goods { type = ItemType.Item, itemId = 505, count = 2, priceType = PriceType.Ruby, price = 300 },
 			} } },
 		};
 		public DateTime secretShopCloses;
-		public bool secretShopKept;
 		public short premiumDays;
-		public int premiumDailyJewel = 100;
+		/// <summary>The decorations bought (DB_item_decorate keys) and when each runs out.</summary>
+		public Dictionary<int, DateTime> decorations = new Dictionary<int, DateTime>();
 		public short freeCoupons, freePremiumCoupons;
-		public DateTime freeCouponAt, freePremiumCouponAt;
-		public List<SoulPieceInfo> soulPieces = new List<SoulPieceInfo>();
-		public Dictionary<int, int> soulPieceUnits = new Dictionary<int, int>();
+		public DateTime freeCouponAt, freePremiumCouponAt, freeCouponDay;
+		/// <summary>The soul stones building (DB_soul_piece keys) and when each is ready.</summary>
 		public Dictionary<int, DateTime> soulBuildsReady = new Dictionary<int, DateTime>();
-		public int soulPieceNeed = 10;
-		public int soulBuildSeconds = 3600;
-		public int secPerArcaneStone = 600;
 		public SpecialSummonInfo specialSummon;
 		public List<Goods> specialSummonRewards = new List<Goods>();
 		public int specialSummonResetCost = 500;
 		public Dictionary<ItemType, short> gatherLevels = new Dictionary<ItemType, short>();
 		public Dictionary<ItemType, DateTime> gatherSince = new Dictionary<ItemType, DateTime>();
-		public int gatherPerDayPerLevel = 8640;
-		public int gatherLevelUpGold = 10000;
 		public short[] roulette = { -1, -1, -1 };
 		public short rouletteSkulls;
 		public Dictionary<int, CombineRecipe> combineRecipes = new Dictionary<int, CombineRecipe>
@@ -262,6 +266,14 @@ namespace GameServer
 		public int mercenaryEarnedGold;
 		public Dictionary<Guid, DateTime> mercenaryUsed = new Dictionary<Guid, DateTime>();
 		public Dictionary<int, DateTime> restaurantReady = new Dictionary<int, DateTime>();
+		// social (arena, league): the arena rank the last week ended on, shown once; paid to play in the week's closing minutes
+		public int arenaLastWeekRank;
+		public bool arenaPlaytimeReset;
+		// social (guild war): the attacks made and the castles taken in the running war
+		public short guildBattleAttacks;
+		public int guildBattleCastles;
+		/// <summary>A seeded other user (DRAVELIO_OTHER_USERS): the users it has asked to be friends.</summary>
+		public HashSet<Guid> befriendAsked;
 		public long openContentValue;
 		public sbyte soulListTutorialSeq;
 	}

@@ -2,6 +2,7 @@
 // and the test-only cheats (J3-J12, J18, J43, J53-J55, J60), answered from the account.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Text.Json;
 using System.Text.Json.Nodes;
 using System.Threading;
@@ -44,6 +45,8 @@ namespace GameServer
 			};
 			// The account's events replace Server.Login's empty lists.
 			m_stub.CG_RequestExpansionEventList = AccountExpansionEventList;
+			m_stub.CG_RequestCouponVerify = CG_RequestCouponVerify;
+			LoadEvents(Environment.GetEnvironmentVariable("DRAVELIO_EVENTS"));
 			m_stub.CG_RequestExpansionEventReward = CG_RequestExpansionEventReward;
 			m_stub.CG_RequestTutorialSequence = CG_RequestTutorialSequence;
 			m_stub.CG_RequestBattleTutorialSkip = CG_RequestBattleTutorialSkip;
@@ -66,6 +69,7 @@ namespace GameServer
 			m_stub.CG_RequestFacebookPostingReward = CG_RequestFacebookPostingReward;
 			m_stub.CG_RequestInsertTestGameUnit = CG_RequestInsertTestGameUnit;
 			m_stub.CG_RequestCurrentHeroQuestCheatClear = CG_RequestCurrentHeroQuestCheatClear;
+			m_stub.CG_ForceMainQuestResetForTestUse = CG_ForceMainQuestResetForTestUse;
 			m_stub.CG_RequestFenretoAuth = CG_RequestFenretoAuth;
 			m_stub.CG_RequestBillingInitialize = CG_RequestBillingInitialize;
 			m_stub.CG_RequestBillingVerify = CG_RequestBillingVerify;
@@ -88,6 +92,27 @@ namespace GameServer
 			{
 				Log("session " + other + " ended by a new log-in of " + loginID);
 				m_proxy.GC_ForceLogout(other, m_reply, DuplicateLogin);
+			}
+		}
+
+		/// <summary>
+		/// The host setting DRAVELIO_NEW_ACCOUNT gives every new account a starting state for trying jobs in the player: "1" a
+		/// name and the tutorial skipped (the client's TUTORIAL_SEQ_PLAY.DevelopmentFullSkip), and account fields by name, e.g.
+		/// "1 exp=6600 gold=100000 jewel=5000 vipExp=1000 created=2024-01-01".
+		/// </summary>
+		static void NewAccountSetting(Account account, string setting)
+		{
+			foreach (string pair in (setting ?? "").Split(new[] { ' ', ',', ';' }, StringSplitOptions.RemoveEmptyEntries))
+			{
+				string[] nameValue = pair.Split('=');
+				System.Reflection.FieldInfo field = typeof(Account).GetField(nameValue[0]);
+				if (pair == "1")
+				{
+					account.nickname = "player" + account.uuid.ToString("N").Substring(0, 6);
+					account.tutorialSeq = (short)1000;
+				}
+				else if (field != null && nameValue.Length == 2)
+					field.SetValue(account, Convert.ChangeType(nameValue[1], field.FieldType));
 			}
 		}
 
@@ -164,35 +189,148 @@ namespace GameServer
 			return level;
 		}
 
+		// ---- events (J55) ----
+
+		/// <summary>
+		/// The events this server runs (hot-time buffs, seasonal and package events), its update notices and its expansion events
+		/// (golden time, payback, with their items): a host setting (DRAVELIO_EVENTS, a JSON file with these three lists) or a
+		/// test fills them.
+		/// </summary>
+		public List<EventData> Events = new List<EventData>();
+		public List<NoticeInfo> Notices = new List<NoticeInfo>();
+		public List<CommonExpansionEventData> ExpansionEvents = new List<CommonExpansionEventData>();
+		/// <summary>The coupon rewards (item, count) the platform's coupon view has redeemed for a player id, given at the next verify.</summary>
+		public Dictionary<string, List<GameItemInfo>> Coupons = new Dictionary<string, List<GameItemInfo>>();
+
+		class EventSchedule
+		{
+			public List<EventData> Events = new List<EventData>();
+			public List<NoticeInfo> Notices = new List<NoticeInfo>();
+			public List<CommonExpansionEventData> ExpansionEvents = new List<CommonExpansionEventData>();
+		}
+
+		void LoadEvents(string file)
+		{
+			if (string.IsNullOrEmpty(file)) return;
+			JsonSerializerOptions options = new JsonSerializerOptions { IncludeFields = true };
+			options.Converters.Add(new System.Text.Json.Serialization.JsonStringEnumConverter());
+			EventSchedule schedule = JsonSerializer.Deserialize<EventSchedule>(System.IO.File.ReadAllText(file), options);
+			Events = schedule.Events;
+			Notices = schedule.Notices;
+			ExpansionEvents = schedule.ExpansionEvents;
+		}
+
+		/// <summary>The coupons redeemed for the player come by mail; resCode 0 with the count given.</summary>
+		bool CG_RequestCouponVerify(HostID remote, RmiContext rmiContext, CouponVerifyData couponData)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestCouponVerifyCancel(remote, m_reply, NotLoggedIn);
+			List<GameItemInfo> coupons;
+			lock (Coupons)
+				if (Coupons.TryGetValue(couponData.userKey ?? "", out coupons)) Coupons.Remove(couponData.userKey);
+			CouponVerifyResult result = new CouponVerifyResult { serverResponse = "" };
+			foreach (GameItemInfo coupon in coupons ?? new List<GameItemInfo>())
+			{
+				Mail(account, MailSenderLogIndex.Coupon, coupon.referenceIndex, coupon.itemCount);
+				result.result++;
+			}
+			return m_proxy.CG_RequestCouponVerifyOK(remote, m_reply, result);
+		}
+
+		/// <summary>The reward events the tables hold (their accept bits kept by the account), the daily ones taken again each day.</summary>
+		static readonly ExpansionEventType[] TableEvents = { ExpansionEventType.LevelArrival, ExpansionEventType.VIPArrival, ExpansionEventType.VIPDiscount,
+			ExpansionEventType.SteminaDaily, ExpansionEventType.ClearTicketDaily, ExpansionEventType.CheeseCountDaily, ExpansionEventType.KeyCountDaily, ExpansionEventType.SwordCountDaily };
+
+		/// <summary>The account's copy of each running expansion event (its items' accept flags its own) and of each table event.</summary>
+		void AccountEvents(Account account)
+		{
+			foreach (CommonExpansionEventData running in ExpansionEvents)
+				if (!account.expansionEvents.Exists(e => e.eventType == running.eventType && e.seq == running.seq))
+				{
+					CommonExpansionEventData copy = running;
+					copy.itemList = new List<EventItemInfo>(running.itemList ?? new List<EventItemInfo>());
+					account.expansionEvents.Add(copy);
+				}
+			if (account.eventDay != DateTime.Now.Date)
+			{
+				account.eventDay = DateTime.Now.Date;
+				account.levelArrivalEvents.RemoveAll(e => e.eventType >= ExpansionEventType.SteminaDaily);
+			}
+			foreach (ExpansionEventType type in TableEvents)
+				if (!account.levelArrivalEvents.Exists(e => e.eventType == type))
+					account.levelArrivalEvents.Add(new LevelArrivalEventData { eventType = type });
+		}
+
 		bool AccountExpansionEventList(HostID remote, RmiContext rmiContext, int country_code, int language_code)
 		{
 			Account account = Own(remote);
 			if (account == null)
-				return m_proxy.CG_RequestExpansionEventListOK(remote, m_reply, new List<CommonExpansionEventData>(), new List<LevelArrivalEventData>());
+				return m_proxy.CG_RequestExpansionEventListOK(remote, m_reply, new List<CommonExpansionEventData>(ExpansionEvents), new List<LevelArrivalEventData>());
+			AccountEvents(account);
 			return m_proxy.CG_RequestExpansionEventListOK(remote, m_reply, new List<CommonExpansionEventData>(account.expansionEvents), new List<LevelArrivalEventData>(account.levelArrivalEvents));
 		}
 
-		/// <summary>Gives the listed item of an event of the account once (events with an item list: golden time, payback).</summary>
+		/// <summary>
+		/// Gives an event's reward once: a listed item of an expansion event (golden time, payback); or the row rewardIndex of a
+		/// table event, for a user of its level (DB_level_event), VIP level (DB_level_vipevent) or at its daily hours
+		/// (DB_daily_Stamina), or bought at its VIP discount price in jewels (DB_VIP_discount); or the day's free clear
+		/// tickets, cheese, keys or swords of the VIP level (DB_VIP_Service).
+		/// </summary>
 		bool CG_RequestExpansionEventReward(HostID remote, RmiContext rmiContext, int country_code, int language_code, ExpansionEventType eventType, short rewardIndex)
 		{
 			Account account = Own(remote);
 			if (account == null)
 				return m_proxy.CG_RequestExpansionEventRewardCancel(remote, m_reply, NotLoggedIn);
+			AccountEvents(account);
+			List<ItemResultInfo> rewards = new List<ItemResultInfo>();
 			int index = account.expansionEvents.FindIndex(e => e.eventType == eventType);
-			if (index < 0 || account.expansionEvents[index].itemList == null || rewardIndex < 0 || rewardIndex >= account.expansionEvents[index].itemList.Count)
+			if (eventType == ExpansionEventType.GoldenTime || eventType == ExpansionEventType.PayBack)
+			{
+				if (index < 0 || rewardIndex < 0 || rewardIndex >= account.expansionEvents[index].itemList.Count)
+					return m_proxy.CG_RequestExpansionEventRewardCancel(remote, m_reply, NotFound);
+				List<EventItemInfo> items = account.expansionEvents[index].itemList;
+				EventItemInfo item = items[rewardIndex];
+				if (item.accept)
+					return m_proxy.CG_RequestExpansionEventRewardCancel(remote, m_reply, AlreadyRewarded);
+				item.accept = true;
+				items[rewardIndex] = item;
+				rewards.Add(GiveItemInfo(account, item.referenceIndex, item.itemCount));
+				return m_proxy.CG_RequestExpansionEventRewardOK(remote, m_reply, eventType, rewardIndex, rewards);
+			}
+			int arrival = account.levelArrivalEvents.FindIndex(e => e.eventType == eventType);
+			if (arrival < 0 || rewardIndex < 0 || rewardIndex >= 32)
 				return m_proxy.CG_RequestExpansionEventRewardCancel(remote, m_reply, NotFound);
-			List<EventItemInfo> items = account.expansionEvents[index].itemList;
-			EventItemInfo item = items[rewardIndex];
-			if (item.accept)
+			LevelArrivalEventData accepted = account.levelArrivalEvents[arrival];
+			if ((accepted.accept & (1 << rewardIndex)) != 0)
 				return m_proxy.CG_RequestExpansionEventRewardCancel(remote, m_reply, AlreadyRewarded);
-			item.accept = true;
-			items[rewardIndex] = item;
-			ItemResultInfo reward = ItemResult(ItemType.Item, item.referenceIndex, item.itemCount);
-			int owned = account.items.FindIndex(i => i.referenceIndex == item.referenceIndex);
-			GameItemInfo ownedItem = owned >= 0 ? account.items[owned] : new GameItemInfo { uuid = Guid.NewGuid(), referenceIndex = item.referenceIndex, itemType = ItemType.Item };
-			ownedItem.itemCount += item.itemCount;
-			if (owned >= 0) account.items[owned] = ownedItem; else account.items.Add(ownedItem);
-			return m_proxy.CG_RequestExpansionEventRewardOK(remote, m_reply, eventType, rewardIndex, new List<ItemResultInfo> { reward });
+			int vip = VipLevel(account.vipExp);
+			string table = eventType == ExpansionEventType.LevelArrival ? "DB_level_event" : eventType == ExpansionEventType.VIPArrival ? "DB_level_vipevent"
+				: eventType == ExpansionEventType.VIPDiscount ? "DB_VIP_discount" : eventType == ExpansionEventType.SteminaDaily ? "DB_daily_Stamina" : null;
+			string[] row = table != null ? Tables.Row(table, rewardIndex) : null;
+			if (table != null)
+			{
+				int condition = Tables.Int(row, 0);
+				bool met = row != null && (eventType == ExpansionEventType.LevelArrival ? UserLevel(account.exp) >= condition : vip >= condition);
+				if (!met || (eventType == ExpansionEventType.VIPDiscount && !Pay(account, PriceType.Jewel, Tables.Int(row, 9))))
+					return m_proxy.CG_RequestExpansionEventRewardCancel(remote, m_reply, NotFound);
+				for (int item = 1; item <= 7; item += 2)
+					if (Tables.Int(row, item) > 0) rewards.Add(GiveItemInfo(account, Tables.Int(row, item), Tables.Int(row, item + 1)));
+				// the reply carries no money: a bundle's price reaches the client as jewels taken away
+				if (eventType == ExpansionEventType.VIPDiscount) rewards.Add(ItemResult(ItemType.Jewel, 0, -Tables.Int(row, 9)));
+			}
+			else
+			{
+				// the VIP's daily free goods: the client's GameEvent.VipDailyEventRewardId items, DB_VIP_Service's counts
+				int kind = Array.IndexOf(new[] { ExpansionEventType.ClearTicketDaily, ExpansionEventType.CheeseCountDaily, ExpansionEventType.KeyCountDaily, ExpansionEventType.SwordCountDaily }, eventType);
+				int count = Tables.Int("DB_VIP_Service", vip, new[] { 1, 2, 3, 4 }[kind]);
+				if (count <= 0)
+					return m_proxy.CG_RequestExpansionEventRewardCancel(remote, m_reply, NotFound);
+				rewards.Add(GiveItemInfo(account, new[] { 40, 500, 21, 22 }[kind], count));
+			}
+			accepted.accept |= 1 << rewardIndex;
+			account.levelArrivalEvents[arrival] = accepted;
+			return m_proxy.CG_RequestExpansionEventRewardOK(remote, m_reply, eventType, rewardIndex, rewards);
 		}
 
 		bool CG_RequestTutorialSequence(HostID remote, RmiContext rmiContext)
@@ -234,7 +372,7 @@ namespace GameServer
 			return m_proxy.CG_RequestBattleTutorialRewindOK(remote, m_reply, account.battleTutorialStatus);
 		}
 
-		/// <summary>Training grounds 1001-1003; a cleared one stays cleared.</summary>
+		/// <summary>Training grounds 1001-1003; the first clear of one pays its DB_result_list row (the stage's own number), and it stays cleared.</summary>
 		bool CG_RequestTutorialBattleStageComplete(HostID remote, RmiContext rmiContext, int stageIndex, PacketSpecialtyType specialtyType, int specialtyValue)
 		{
 			Account account = Own(remote);
@@ -243,8 +381,11 @@ namespace GameServer
 			int step = stageIndex - 1001;
 			if (step < 0 || step >= account.trainingCleared.Length)
 				return m_proxy.CG_RequestTutorialBattleStageCompleteCancel(remote, m_reply, NotFound);
+			List<ItemResultInfo> rewards = account.trainingCleared[step] ? new List<ItemResultInfo>() : Drops(stageIndex);
+			foreach (ItemResultInfo reward in rewards)
+				AddReward(account, reward);
 			account.trainingCleared[step] = true;
-			return m_proxy.CG_RequestTutorialBattleStageCompleteOK(remote, m_reply, new List<ItemResultInfo>());
+			return m_proxy.CG_RequestTutorialBattleStageCompleteOK(remote, m_reply, rewards);
 		}
 
 		bool CG_RequestTutorialBattleStageCompleteStatus(HostID remote, RmiContext rmiContext)
@@ -271,17 +412,30 @@ namespace GameServer
 			return m_proxy.CG_RequestDailyAttendanceInfoOK(remote, m_reply, first, first ? false : account.attendanceVipGiven, (short)DateTime.Now.Month, day, account.attendanceContinueDays);
 		}
 
-		/// <summary>The first claim of the day attends; a second one is the day's VIP reward, given once.</summary>
+		/// <summary>The consecutive-days gold the calendar shows: PageCalendar's m_consecutivelyMoney a day, up to its MAXCONTINUEDAY days.</summary>
+		const int ContinueDayGold = 1000, MaxContinueDays = 10;
+
+		/// <summary>
+		/// The first claim of the day attends: the day's DB_daily_attendance item (item_id 0: the month's DB_daily_attendance_fix
+		/// hero) and the consecutive days' gold come by mail. A second one is the day's VIP reward, vip_bonus of the item, given
+		/// once to a VIP level of at least its vip_min_grade.
+		/// </summary>
 		bool CG_RequestDailyAttendanceReward(HostID remote, RmiContext rmiContext, short attendanceDay, PacketSpecialtyType specialtyType, int specialtyValue)
 		{
 			Account account = Own(remote);
 			if (account == null)
 				return m_proxy.CG_RequestDailyAttendanceRewardCancel(remote, m_reply, NotLoggedIn);
+			string[] row = Tables.Row("DB_daily_attendance", attendanceDay);
+			int item = Tables.Int(row, 0) > 0 ? Tables.Int(row, 0) : Tables.Int("DB_daily_attendance_fix", DateTime.Now.Month, 0);
 			if (AttendedToday(account))
 			{
+				int vipGrade = Tables.Int(row, 2);
 				if (attendanceDay != account.attendanceDays || account.attendanceVipGiven)
 					return m_proxy.CG_RequestDailyAttendanceRewardCancel(remote, m_reply, AlreadyRewarded);
+				if (vipGrade <= 0 || VipLevel(account.vipExp) < vipGrade)
+					return m_proxy.CG_RequestDailyAttendanceRewardCancel(remote, m_reply, NotFound);
 				account.attendanceVipGiven = true;
+				Mail(account, MailSenderLogIndex.DailyAttendance, item, Tables.Int(row, 3));
 				return m_proxy.CG_RequestDailyAttendanceRewardOK(remote, m_reply, attendanceDay, false, true);
 			}
 			if (attendanceDay != account.attendanceDays + 1)
@@ -290,6 +444,8 @@ namespace GameServer
 			account.attendanceDays = attendanceDay;
 			account.lastAttendance = DateTime.Now;
 			account.attendanceVipGiven = false;
+			if (row != null) Mail(account, MailSenderLogIndex.DailyAttendance, item, Tables.Int(row, 1));
+			Mail(account, MailSenderLogIndex.DailyAttendance, GoldItem, Math.Min((int)account.attendanceContinueDays, MaxContinueDays) * ContinueDayGold);
 			return m_proxy.CG_RequestDailyAttendanceRewardOK(remote, m_reply, attendanceDay, false, false);
 		}
 
@@ -310,15 +466,114 @@ namespace GameServer
 			return account.missions.Exists(m => IsMissionOf(m, status) && m.completeStatus == MissionCompleteStatus.Reward);
 		}
 
+		/// <summary>The DB_mission rows of a period, by their mission_cycle (daily, weekly, monthly).</summary>
+		static IEnumerable<KeyValuePair<int, string[]>> MissionRows(MissionStatus status)
+		{
+			return Tables.Rows("DB_mission").Where(r => string.Equals(Tables.Cell(r.Value, 1), status.ToString(), StringComparison.OrdinalIgnoreCase));
+		}
+
+		/// <summary>The account's record of the DB_mission row (a new one, not yet started, when it has none); a new day starts the daily ones again.</summary>
+		static MissionData Mission(Account account, int missionID)
+		{
+			if (account.missionDay != DateTime.Now.Date)
+			{
+				account.missionDay = DateTime.Now.Date;
+				account.missions.RemoveAll(m => IsMissionOf(m, MissionStatus.Daily));
+			}
+			int index = account.missions.FindIndex(m => m.missionID == missionID);
+			if (index >= 0) return account.missions[index];
+			MissionType type;
+			Enum.TryParse(Tables.Cell("DB_mission", missionID, 0), true, out type);
+			MissionData mission = new MissionData { missionID = missionID, type = type };
+			account.missions.Add(mission);
+			return mission;
+		}
+
+		static void SetMission(Account account, MissionData mission)
+		{
+			account.missions[account.missions.FindIndex(m => m.missionID == mission.missionID)] = mission;
+		}
+
 		bool CG_RequestDailyMissionInfo(HostID remote, RmiContext rmiContext, MissionStatus status)
 		{
 			Account account = Own(remote);
 			if (account == null)
 				return m_proxy.CG_RequestDailyMissionInfoCancel(remote, m_reply, NotLoggedIn);
-			return m_proxy.CG_RequestDailyMissionInfoOK(remote, m_reply, status, account.missions.FindAll(m => IsMissionOf(m, status)));
+			return m_proxy.CG_RequestDailyMissionInfoOK(remote, m_reply, status, MissionRows(status).Select(r => Mission(account, r.Key)).ToList());
 		}
 
-		/// <summary>Rewards the period's mission of that type that waits for its reward; it is then complete.</summary>
+		/// <summary>
+		/// Counts times towards the missions of type (DB_mission's mission_type) and amount towards the achievement; one that
+		/// reaches its condition waits for its reward, and the logged-in client hears of it.
+		/// </summary>
+		void Progress(Account account, MissionType type, int times, AchievementType achievement = AchievementType.None, int amount = 0)
+		{
+			List<MissionData> done = new List<MissionData>();
+			foreach (KeyValuePair<int, string[]> row in Tables.Rows("DB_mission"))
+			{
+				MissionStatus status;
+				if (!string.Equals(Tables.Cell(row.Value, 0), type.ToString(), StringComparison.OrdinalIgnoreCase) || !Enum.TryParse(Tables.Cell(row.Value, 1), true, out status))
+					continue;
+				MissionData mission = Mission(account, row.Key);
+				if (mission.completeStatus != MissionCompleteStatus.Playing) continue;
+				mission.progressValue += times;
+				if (mission.progressValue >= Tables.Int(row.Value, 6))
+				{
+					mission.completeStatus = MissionCompleteStatus.Reward;
+					done.Add(mission);
+				}
+				SetMission(account, mission);
+			}
+			List<AchievementData> achieved = new List<AchievementData>();
+			if (achievement != AchievementType.None && AchievementProgress(account, achievement, amount))
+				achieved.Add(account.achievements.Find(a => a.type == achievement && a.completeStatus == AchievementCompleteStatus.Complete));
+			if (done.Count > 0 || achieved.Count > 0)
+				foreach (HostID session in Sessions(account))
+					m_proxy.GC_NotifyAchievementComplete(session, m_reply, achieved, done, new List<EtcMissionData>());
+		}
+
+		/// <summary>
+		/// Counts amount towards the account's achievement of type: the lowest DB_achievement_mission row of the type not yet
+		/// rewarded; true when that reaches its condition.
+		/// </summary>
+		static bool AchievementProgress(Account account, AchievementType type, int amount)
+		{
+			int index = account.achievements.FindIndex(a => a.type == type && a.completeStatus == AchievementCompleteStatus.Playing);
+			if (index < 0)
+			{
+				if (account.achievements.Exists(a => a.type == type && a.completeStatus == AchievementCompleteStatus.Complete)) return false;
+				foreach (KeyValuePair<int, string[]> row in Tables.Rows("DB_achievement_mission"))
+				{
+					AchievementType rowType;
+					if (Enum.TryParse(Tables.Cell(row.Value, 1), out rowType) && rowType == type && !account.achievements.Exists(a => a.achievementID == row.Key))
+					{
+						account.achievements.Add(new AchievementData { achievementID = row.Key, type = type, achievementLevel = Tables.Int(row.Value, 2) });
+						index = account.achievements.Count - 1;
+						break;
+					}
+				}
+				if (index < 0) return false;
+			}
+			AchievementData data = account.achievements[index];
+			data.progressValue += amount;
+			if (data.progressValue >= Tables.Int("DB_achievement_mission", data.achievementID, 7))
+				data.completeStatus = AchievementCompleteStatus.Complete;
+			account.achievements[index] = data;
+			return data.completeStatus == AchievementCompleteStatus.Complete;
+		}
+
+		/// <summary>The sessions the account is logged in on.</summary>
+		List<HostID> Sessions(Account account)
+		{
+			lock (m_accounts)
+				return m_sessions.Where(s => s.Value == account).Select(s => s.Key).ToList();
+		}
+
+		/// <summary>
+		/// Rewards the period's mission of that type that waits for its reward, which is then complete: its DB_mission items
+		/// (item_id to item_id4 with their counts, the first one in the reply) and user exp. A daily one counts towards the
+		/// day's all-clear mission.
+		/// </summary>
 		bool CG_RequestDailyMissionReward(HostID remote, RmiContext rmiContext, MissionType type, MissionStatus status)
 		{
 			Account account = Own(remote);
@@ -330,15 +585,21 @@ namespace GameServer
 			MissionData mission = account.missions[index];
 			mission.completeStatus = MissionCompleteStatus.Complete;
 			account.missions[index] = mission;
+			string[] row = Tables.Row("DB_mission", mission.missionID);
 			MissionReward reward = new MissionReward();
 			reward.missionID = mission.missionID;
 			reward.type = type;
 			reward.status = status;
-			reward.itemResultInfo = ItemResult(ItemType.None, 0, 0);
+			reward.itemResultInfo = GiveItemInfo(account, Tables.Int(row, 7), Tables.Int(row, 8));
+			for (int item = 9; item <= 13; item += 2)
+				if (Tables.Int(row, item) > 0) GiveItemInfo(account, Tables.Int(row, item), Tables.Int(row, item + 1));
+			if (Tables.Int(row, 15) > 0) AddExp(account, Tables.Int(row, 15));
+			if (status == MissionStatus.Daily && type != MissionType.AllClear) Progress(account, MissionType.AllClear, 1);
 			return m_proxy.CG_RequestDailyMissionRewardOK(remote, m_reply, reward, HasMissionToReward(account, MissionStatus.Daily),
 				HasMissionToReward(account, MissionStatus.Weekly), HasMissionToReward(account, MissionStatus.Monthly), false);
 		}
 
+		/// <summary>Rewards a complete achievement of the type with its DB_achievement_mission row's item (item_id, item_count).</summary>
 		bool CG_RequestAchievementReward(HostID remote, RmiContext rmiContext, AchievementType type)
 		{
 			Account account = Own(remote);
@@ -353,8 +614,8 @@ namespace GameServer
 			data.completeStatus = AchievementCompleteStatus.Rewarded;
 			account.achievements[index] = data;
 			bool more = account.achievements.Exists(a => a.completeStatus == AchievementCompleteStatus.Complete);
-			ItemResultInfo reward = InfoReward(Tables.Int("DB_achievement_mission", data.achievementID, 8), Tables.Int("DB_achievement_mission", data.achievementID, 9));
-			AddReward(account, reward);
+			string[] row = Tables.Row("DB_achievement_mission", data.achievementID);
+			ItemResultInfo reward = GiveItemInfo(account, Tables.Int(row, 8), Tables.Int(row, 9));
 			return m_proxy.CG_RequestAchievementRewardOK(remote, m_reply, reward, data, more, 0);
 		}
 
@@ -403,7 +664,25 @@ namespace GameServer
 			return m_proxy.CG_RequestEquipmentMissionNotifiyOK(remote, m_reply, EquipmentMission(account));
 		}
 
-		// Newbie and comeback missions open one a day from the account's start; each complete one is rewarded once, in order.
+		// Newbie and comeback missions are DB_mission's rows of those cycles ("newbie", "oldbie"), in order: one opens a day from
+		// the account's start and is then complete; each complete one is rewarded once, in order, by mail.
+		List<EtcMissionData> EtcMissions(Account account, List<EtcMissionData> missions, string cycle)
+		{
+			List<int> rows = Tables.Rows("DB_mission").Where(r => Tables.Cell(r.Value, 1) == cycle).Select(r => r.Key).ToList();
+			if (missions.Count != rows.Count)
+			{
+				missions.Clear();
+				missions.AddRange(rows.Select(id => new EtcMissionData { missionID = id }));
+			}
+			for (int i = 0; i < OpenDays(account, missions); ++i)
+			{
+				EtcMissionData mission = missions[i];
+				if (mission.completeStatus == AchievementCompleteStatus.Playing) mission.completeStatus = AchievementCompleteStatus.Complete;
+				missions[i] = mission;
+			}
+			return missions;
+		}
+
 		short OpenDays(Account account, List<EtcMissionData> missions)
 		{
 			return (short)Math.Min(missions.Count, (DateTime.UtcNow - account.created).Days + 1);
@@ -414,7 +693,7 @@ namespace GameServer
 			return (short)missions.FindAll(m => m.completeStatus == AchievementCompleteStatus.Rewarded).Count;
 		}
 
-		PacketError RewardEtcMission(Account account, List<EtcMissionData> missions, int missionID)
+		PacketError RewardEtcMission(Account account, List<EtcMissionData> missions, int missionID, MailSenderLogIndex reason)
 		{
 			int index = missions.FindIndex(m => m.missionID == missionID);
 			if (index < 0 || index >= OpenDays(account, missions))
@@ -426,6 +705,7 @@ namespace GameServer
 			EtcMissionData mission = missions[index];
 			mission.completeStatus = AchievementCompleteStatus.Rewarded;
 			missions[index] = mission;
+			Mail(account, reason, Tables.Int("DB_mission", missionID, 7), Tables.Int("DB_mission", missionID, 8));
 			return PacketError.None;
 		}
 
@@ -434,8 +714,9 @@ namespace GameServer
 			Account account = Own(remote);
 			if (account == null)
 				return m_proxy.CG_RequestNewbieInfoCancel(remote, m_reply, NotLoggedIn);
-			short days = OpenDays(account, account.newbieMissions);
-			return m_proxy.CG_RequestNewbieInfoOK(remote, m_reply, days, Rewarded(account.newbieMissions), new List<EtcMissionData>(account.newbieMissions), days);
+			List<EtcMissionData> missions = EtcMissions(account, account.newbieMissions, "newbie");
+			short days = OpenDays(account, missions);
+			return m_proxy.CG_RequestNewbieInfoOK(remote, m_reply, days, Rewarded(missions), new List<EtcMissionData>(missions), days);
 		}
 
 		bool CG_RequestNewbieReward(HostID remote, RmiContext rmiContext, int missionID)
@@ -443,10 +724,11 @@ namespace GameServer
 			Account account = Own(remote);
 			if (account == null)
 				return m_proxy.CG_RequestNewbieRewardCancel(remote, m_reply, NotLoggedIn);
-			PacketError error = RewardEtcMission(account, account.newbieMissions, missionID);
+			List<EtcMissionData> missions = EtcMissions(account, account.newbieMissions, "newbie");
+			PacketError error = RewardEtcMission(account, missions, missionID, MailSenderLogIndex.Newbie);
 			if (error != PacketError.None)
 				return m_proxy.CG_RequestNewbieRewardCancel(remote, m_reply, error);
-			return m_proxy.CG_RequestNewbieRewardOK(remote, m_reply, missionID, OpenDays(account, account.newbieMissions), Rewarded(account.newbieMissions), new List<EtcMissionData>(account.newbieMissions));
+			return m_proxy.CG_RequestNewbieRewardOK(remote, m_reply, missionID, OpenDays(account, missions), Rewarded(missions), new List<EtcMissionData>(missions));
 		}
 
 		bool CG_RequestComebackInfo(HostID remote, RmiContext rmiContext)
@@ -454,8 +736,9 @@ namespace GameServer
 			Account account = Own(remote);
 			if (account == null)
 				return m_proxy.CG_RequestComebackInfoCancel(remote, m_reply, NotLoggedIn);
-			short days = OpenDays(account, account.comebackMissions);
-			return m_proxy.CG_RequestComebackInfoOK(remote, m_reply, days, Rewarded(account.comebackMissions), new List<EtcMissionData>(account.comebackMissions), days);
+			List<EtcMissionData> missions = EtcMissions(account, account.comebackMissions, "oldbie");
+			short days = OpenDays(account, missions);
+			return m_proxy.CG_RequestComebackInfoOK(remote, m_reply, days, Rewarded(missions), new List<EtcMissionData>(missions), days);
 		}
 
 		bool CG_RequestComebackReward(HostID remote, RmiContext rmiContext, int missionID)
@@ -463,10 +746,11 @@ namespace GameServer
 			Account account = Own(remote);
 			if (account == null)
 				return m_proxy.CG_RequestComebackRewardCancel(remote, m_reply, NotLoggedIn);
-			PacketError error = RewardEtcMission(account, account.comebackMissions, missionID);
+			List<EtcMissionData> missions = EtcMissions(account, account.comebackMissions, "oldbie");
+			PacketError error = RewardEtcMission(account, missions, missionID, MailSenderLogIndex.Comeback);
 			if (error != PacketError.None)
 				return m_proxy.CG_RequestComebackRewardCancel(remote, m_reply, error);
-			return m_proxy.CG_RequestComebackRewardOK(remote, m_reply, missionID, OpenDays(account, account.comebackMissions), Rewarded(account.comebackMissions), new List<EtcMissionData>(account.comebackMissions));
+			return m_proxy.CG_RequestComebackRewardOK(remote, m_reply, missionID, OpenDays(account, missions), Rewarded(missions), new List<EtcMissionData>(missions));
 		}
 
 		bool CG_RequestFacebookPostingReward(HostID remote, RmiContext rmiContext, int missionID)
@@ -486,7 +770,7 @@ namespace GameServer
 		/// <summary>
 		/// Test-only (development servers only): the cheat console's commands (DebugCreateUnit) by cheatType: 0 "level N"
 		/// raises the user to level N, 2 "uc" adds the unit asked for at its level, 4 "item ID COUNT" and 6 "money TYPE COUNT"
-		/// (an ItemType number) give them. The others are not served.
+		/// (an ItemType number) give them, 10 "tower ID RATING" a defence tower. The others are not served.
 		/// </summary>
 		bool CG_RequestInsertTestGameUnit(HostID remote, RmiContext rmiContext, int cheatType, int unitReferenceIndex, int rating, int promotion, int unitLevel)
 		{
@@ -519,6 +803,9 @@ namespace GameServer
 			case 6:
 				result = Give(account, new Account.Goods { type = (ItemType)unitReferenceIndex, count = rating }, 1);
 				break;
+			case 10:
+				result = GiveTower(account, unitReferenceIndex, rating);
+				break;
 			default:
 				return m_proxy.CG_RequestInsertTestGameUnitCancel(remote, m_reply, NotServed);
 			}
@@ -541,6 +828,20 @@ namespace GameServer
 				return m_proxy.CG_RequestCurrentHeroQuestCheatClearCancel(remote, m_reply, TestPacketRefused);
 			account.heroQuestIndex++;
 			return m_proxy.CG_RequestCurrentHeroQuestCheatClearOK(remote, m_reply, account.heroQuestIndex, false, new List<sbyte>());
+		}
+
+		/// <summary>Test-only: makes a DB_quest main quest the current one, not yet accepted (development servers only).</summary>
+		bool CG_ForceMainQuestResetForTestUse(HostID remote, RmiContext rmiContext, int questIndex)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_ForceMainQuestResetForTestUseCancel(remote, m_reply, NotLoggedIn);
+			if (!AcceptTestPackets)
+				return m_proxy.CG_ForceMainQuestResetForTestUseCancel(remote, m_reply, TestPacketRefused);
+			if (Tables.Cell("DB_quest", questIndex, 0) != "main")
+				return m_proxy.CG_ForceMainQuestResetForTestUseCancel(remote, m_reply, NotFound);
+			account.mainQuest = new MainQuestInfo { questIndex = questIndex };
+			return m_proxy.CG_ForceMainQuestResetForTestUseOK(remote, m_reply, account.mainQuest);
 		}
 
 		Account FindAccountByPlayerID(string playerID)
@@ -666,11 +967,46 @@ namespace GameServer
 			if (account == null)
 				return m_proxy.CG_RequestLeftTopMenuStatusCancel(remote, m_reply, NotLoggedIn);
 			bool eventReward = account.expansionEvents.Exists(e => e.itemList != null && e.itemList.Exists(i => !i.accept));
-			bool mission = account.missions.Exists(m => m.completeStatus == MissionCompleteStatus.Reward)
-				|| account.achievements.Exists(a => a.completeStatus == AchievementCompleteStatus.Complete);
-			bool newbieOrComeback = Rewarded(account.newbieMissions) < OpenDays(account, account.newbieMissions)
-				|| Rewarded(account.comebackMissions) < OpenDays(account, account.comebackMissions);
-			return m_proxy.CG_RequestLeftTopMenuStatusOK(remote, m_reply, eventReward, !AttendedToday(account), mission, newbieOrComeback, 0, 0);
+			LobbyRedDot_LeftTop menu = LeftTopMenu(account);
+			bool mission = menu.bDailyMission || menu.bWeeklyMission || menu.bMonthlyMission || menu.bAchievement;
+			return m_proxy.CG_RequestLeftTopMenuStatusOK(remote, m_reply, eventReward, menu.bAttendance, mission, menu.bNewbiOrComeback, 0, 0);
+		}
+
+		/// <summary>The lobby's left-top red dots: attendance not yet taken today, missions and achievements to claim, newbie or comeback days open.</summary>
+		LobbyRedDot_LeftTop LeftTopMenu(Account account)
+		{
+			LobbyRedDot_LeftTop menu = new LobbyRedDot_LeftTop();
+			menu.bAttendance = !AttendedToday(account);
+			menu.bDailyMission = HasMissionToReward(account, MissionStatus.Daily);
+			menu.bWeeklyMission = HasMissionToReward(account, MissionStatus.Weekly);
+			menu.bMonthlyMission = HasMissionToReward(account, MissionStatus.Monthly);
+			menu.bAchievement = account.achievements.Exists(a => a.completeStatus == AchievementCompleteStatus.Complete);
+			List<EtcMissionData> newbie = EtcMissions(account, account.newbieMissions, "newbie");
+			menu.bNewbiOrComeback = Rewarded(newbie) < OpenDays(account, newbie);
+			return menu;
+		}
+
+		/// <summary>
+		/// The lobby's red dots and states (CG_RequestLobbyRedDot): the left-top menu, the day's free draws, the gold mine and
+		/// soul spring, the equipment mission, the decorations owned with the seconds each has left, stones built and unread mail.
+		/// </summary>
+		LobbyRedDotData LobbyRedDot(Account account)
+		{
+			LobbyRedDotData data = new LobbyRedDotData();
+			data.leftTopMenu = LeftTopMenu(account);
+			FreeCouponsOfToday(account);
+			data.freeCouponInfo = new LobbyRedDot_SoulFreeCouponInfo { free = account.freeCoupons, remainSec = CouponRemainSec(account.freeCouponAt),
+				premiumFree = account.freePremiumCoupons, premiumRemainSec = CouponRemainSec(account.freePremiumCouponAt) };
+			data.userGatherDatas = Gathers(account);
+			data.equipmentMissionInfo = EquipmentMission(account);
+			data.decoration = new List<DecorationInfo>();
+			foreach (KeyValuePair<int, DateTime> decoration in account.decorations)
+				if (decoration.Value > DateTime.UtcNow)
+					data.decoration.Add(new DecorationInfo { ItemIndex = decoration.Key, remainTimeToComplete = (int)(decoration.Value - DateTime.UtcNow).TotalSeconds });
+			foreach (int pieceIndex in account.soulBuildsReady.Keys)
+				if (SoulPiece(account, pieceIndex).remainTimeToComplete <= 0) data.soulBuildCompleteCount++;
+			data.mailCount = account.mails.Count;
+			return data;
 		}
 	}
 }

@@ -1,5 +1,6 @@
 // Stand-in for the game server: the requests the lobby sends on entry (Lobby.PacketStart, J12).
 using System.Collections.Generic;
+using System.Linq;
 using Nettention.Proud;
 
 namespace GameServer
@@ -16,7 +17,6 @@ namespace GameServer
 			m_stub.CG_RequestGuildOwnUserInfo = CG_RequestGuildOwnUserInfo;
 			m_stub.CG_RequestAllGameTeamInfo = CG_RequestAllGameTeamInfo;
 			m_stub.CG_RequestAchievementInfo = CG_RequestAchievementInfo;
-			m_stub.CG_RequestCouponVerify = CG_RequestCouponVerify;
 			m_stub.CG_RequestFriendList = CG_RequestFriendList;
 		}
 
@@ -89,22 +89,12 @@ namespace GameServer
 			return m_proxy.CG_RequestAchievementInfoOK(remote, m_reply, new List<AchievementData>(account.achievements));
 		}
 
-		/// <summary>This server holds no coupons, so every verify finds none to give (result 0).</summary>
-		bool CG_RequestCouponVerify(HostID remote, RmiContext rmiContext, CouponVerifyData couponData)
-		{
-			if (Own(remote) == null)
-				return m_proxy.CG_RequestCouponVerifyCancel(remote, m_reply, NotLoggedIn);
-			CouponVerifyResult result = new CouponVerifyResult();
-			result.serverResponse = "no coupon for " + couponData.verifyType;
-			return m_proxy.CG_RequestCouponVerifyOK(remote, m_reply, result);
-		}
-
 		bool CG_RequestFriendList(HostID remote, RmiContext rmiContext)
 		{
 			Account account = Own(remote);
 			if (account == null)
 				return m_proxy.CG_RequestFriendListCancel(remote, m_reply, NotLoggedIn);
-			return m_proxy.CG_RequestFriendListOK(remote, m_reply, new List<FriendInfo>(account.friends));
+			return m_proxy.CG_RequestFriendListOK(remote, m_reply, account.friends.Select(f => CurrentFriend(account, f)).ToList());
 		}
 	}
 }

@@ -1,6 +1,7 @@
-// Stand-in for the game server: guilds, guild chat and guild war, the guide board, friends and friendship points,
-// mercenaries, lobby visits, the restaurant and food, and the lobby's red dot and special stage infos (jobs J13, J27-J31,
-// J46, J50-J52). Guilds, chat and the guide board are shared by every account of this server.
+// Stand-in for the game server: the arena week and the league period, guilds, guild chat and guild war, the guide
+// board, friends and friendship points, mercenaries, lobby visits, the restaurant and food, the lobby's red dot and
+// special stage infos, and the other users a host setting seeds (jobs J13, J24-J31, J46, J50-J52). Guilds, chat and
+// the guide board are shared by every account of this server.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -31,8 +32,12 @@ namespace GameServer
 		class Guild
 		{
 			public GuildInfo info;
+			public DateTime cheerUpEnds;
 			public readonly List<GuildChat> chat = new List<GuildChat>();
 			public GuildBattleMatchStatus battleStatus;
+			public GuildWar war;
+			public int battlePoint, wins, losses, draws;
+			public readonly List<GuildBattleHistoryInfo> history = new List<GuildBattleHistoryInfo>();
 			public readonly List<int> attackBuffs = new List<int>();
 			public readonly List<int> defenceBuffs = new List<int>();
 			public readonly List<short> openSlots = new List<short>();
@@ -44,6 +49,10 @@ namespace GameServer
 
 		partial void InitSocial()
 		{
+			InitSeason();
+			int others;
+			int.TryParse(Environment.GetEnvironmentVariable("DRAVELIO_OTHER_USERS"), out others);
+			SeedOtherUsers(others);
 			m_stub.CG_RequestGuildOwnUserInfo = CG_RequestGuildOwnUserInfo_Social;
 			m_stub.CG_RequestGuildInfo = (remote, ctx, uuid) => GuildInfoReply(remote, uuid, false);
 			m_stub.CG_RequestGuildPreview = (remote, ctx, uuid) => GuildInfoReply(remote, uuid, true);
@@ -77,6 +86,10 @@ namespace GameServer
 			m_stub.CG_RequestGuildBattleOpenSlot = CG_RequestGuildBattleOpenSlot;
 			m_stub.CG_RequestGuildBattleMemberUnitInfo = CG_RequestGuildBattleMemberUnitInfo;
 			m_stub.CG_RequestGuildBattleJoin = CG_RequestGuildBattleJoin;
+			m_stub.CG_RequestGuildBattleDefenseInfo = CG_RequestGuildBattleDefenseInfo;
+			m_stub.CG_RequestGuildBattleDefenseRoughInfo = CG_RequestGuildBattleDefenseRoughInfo;
+			m_stub.CG_RequestGuildBattleMatchStart = CG_RequestGuildBattleMatchStart;
+			m_stub.CG_RequestGuildBattleMatchClear = CG_RequestGuildBattleMatchClear;
 			m_stub.CG_RequestGuildBattleContribute = CG_RequestGuildBattleContribute;
 
 			m_stub.CG_RequestCrossPromotion = (remote, ctx, pid, code) => Own(remote) == null
@@ -106,6 +119,113 @@ namespace GameServer
 			m_stub.CG_RequestTutorialSoulListSequcenceUpdate = CG_RequestTutorialSoulListSequcenceUpdate;
 		}
 
+		#region Season: the arena week and the league period
+		/// <summary>When the running arena week and league period end: the next Monday 00:00 UTC, or every DRAVELIO_SEASON_SECONDS.</summary>
+		DateTime m_seasonEnds;
+		TimeSpan m_seasonLength;
+		System.Threading.Timer m_seasonTimer;
+
+		void InitSeason()
+		{
+			int seconds;
+			int.TryParse(Environment.GetEnvironmentVariable("DRAVELIO_SEASON_SECONDS"), out seconds);
+			m_seasonLength = TimeSpan.FromSeconds(seconds);
+			DateTime now = DateTime.UtcNow;
+			m_seasonEnds = seconds > 0 ? now + m_seasonLength : now.Date.AddDays(((int)DayOfWeek.Monday - (int)now.DayOfWeek + 7) % 7);
+			if (m_seasonEnds <= now) m_seasonEnds = m_seasonEnds.AddDays(7);
+			// a period ends on its own while users wait on their pages
+			m_seasonTimer = new System.Threading.Timer(_ => CheckSeason(), null, 1000, 1000);
+		}
+
+		int SeasonSecondsLeft()
+		{
+			return Math.Max(0, (int)Math.Ceiling((m_seasonEnds - DateTime.UtcNow).TotalSeconds));
+		}
+
+		void CheckSeason()
+		{
+			if (DateTime.UtcNow >= m_seasonEnds) EndSeason();
+		}
+
+		/// <summary>
+		/// Ends the arena week, the league period and the guild wars (tests end it early): every ranked arena account gets its rank's
+		/// DB_reward_arena row and sees that rank once; every league member gets its league's weekly_reward_gem
+		/// (DB_reward_pvp) and its place's gems in its league's DB_reward_rank column, moves to the league whose
+		/// score_min..score_max holds its ranking points, and is told (GC_NotifyLeagueReward) if logged in.
+		/// </summary>
+		public void EndSeason()
+		{
+			Log("the arena week, the league period and the guild wars end");
+			List<KeyValuePair<HostID, Account>> sessions;
+			lock (m_accounts)
+			{
+				m_seasonEnds = m_seasonLength > TimeSpan.Zero ? DateTime.UtcNow + m_seasonLength : m_seasonEnds.AddDays(7);
+				foreach (Account account in m_accounts.Values.Where(a => a.arenaRank > 0))
+				{
+					string[] row = ArenaReward(account.arenaRank);
+					account.arenaLastWeekRank = account.arenaRank;
+					account.arenaPlaytimeReset = false;
+					for (int i = 2; row != null && i <= 4; i += 2)
+						AddReward(account, new ItemResultInfo { type = Tables.Cell(row, i) == "topaz" ? ItemType.Topaz : ItemType.Jewel, itemCount = Tables.Int(row, i + 1) });
+				}
+				foreach (IGrouping<LeagueType, Account> league in m_accounts.Values.Where(a => a.league != LeagueType.InvalidType).GroupBy(a => a.league).ToList())
+				{
+					int place = 0;
+					foreach (Account account in league.OrderByDescending(a => a.rankingPoint))
+					{
+						++place;
+						string[] rank = Tables.Rows("DB_reward_rank").Values.FirstOrDefault(r => place >= Tables.Int(r, 0) && (Tables.Int(r, 1) == 0 || place <= Tables.Int(r, 1)));
+						account.jewel += Tables.Int("DB_reward_pvp", (int)account.league + 1, 9) + Tables.Int(rank, 2 + (int)account.league);
+						foreach (KeyValuePair<int, string[]> next in Tables.Rows("DB_reward_pvp"))
+							if (account.rankingPoint >= Tables.Int(next.Value, 10) && account.rankingPoint <= Tables.Int(next.Value, 11))
+								account.league = (LeagueType)(next.Key - 1);
+					}
+				}
+				sessions = m_sessions.Where(s => s.Value.league != LeagueType.InvalidType).ToList();
+			}
+			foreach (KeyValuePair<HostID, Account> session in sessions)
+				m_proxy.GC_NotifyLeagueReward(session.Key, m_reply);
+			EndWars();
+		}
+		#endregion
+
+		#region Other users for the player
+		/// <summary>
+		/// DRAVELIO_OTHER_USERS=n: n other users User1..Usern for the player to meet: each at level 15 with two units (the
+		/// stronger registered as its mercenary, the weaker defending its guild), in the Bronze league with ranking points and an arena rank,
+		/// asking every user who looks at friend requests to be friends; User1 masters the guild Guild1 (free to join) with
+		/// User2, and User3 masters Guild2 with User4, which waits for a guild war with them defending its first castles.
+		/// </summary>
+		void SeedOtherUsers(int count)
+		{
+			List<Account> users = new List<Account>();
+			for (int i = 1; i <= count; ++i)
+			{
+				Account user = CreateAccount(Guid.NewGuid());
+				user.nickname = "User" + i;
+				user.exp = Tables.Int("DB_exp", 14, 1);
+				user.units.Add(NewUnit(i % 2 == 0 ? 1130 : 2130, 1, 1, 650));
+				user.units.Add(NewUnit(5010));
+				user.mercenaryUUID = user.units[0].uuid;
+				user.teams.Add(new GameTeamInfoData { teamType = GameTeamDBType.Guild_Defensive, leaderUnit = user.units[1].uuid, teamUnitList = new List<Guid> { user.units[1].uuid } });
+				user.league = LeagueType.Bronze;
+				user.rankingPoint = 20 * i;
+				user.arenaRank = i;
+				user.befriendAsked = new HashSet<Guid>();
+				users.Add(user);
+			}
+			for (int g = 0; g + 1 < users.Count && g < 4; g += 2)
+			{
+				Guid guild = CreateGuild(users[g], new GuildSetupInfo { guildName = "Guild" + (g / 2 + 1), description = "", noticeMessage = "" });
+				users[g + 1].guildUUID = guild;
+				users[g + 1].guildGrade = GuildMemberGrade.NormalMember;
+				if (g == 2)
+					JoinWar(guild, new List<GuildBattleDefenseUserData> { new GuildBattleDefenseUserData { stageIndex = 0, userUUID = users[2].uuid },
+						new GuildBattleDefenseUserData { stageIndex = 1, userUUID = users[3].uuid } });
+			}
+		}
+		#endregion
+
 		#region Guild
 		Guild GuildOf(Account account)
 		{
@@ -125,6 +245,8 @@ namespace GameServer
 			member.userExp = account.exp;
 			member.contribPoint = account.guildContribPoint;
 			member.accumGuildMoney = account.guildAccumMoney;
+			member.battleAttackCount = account.guildBattleAttacks;
+			member.battleContriPoint = account.guildBattleCastles;
 			// Never attended reads as a day ago.
 			member.lastAttendanceMinAgo = account.guildAttendance == default(DateTime) ? 1440 : (int)(DateTime.UtcNow - account.guildAttendance).TotalMinutes;
 			return member;
@@ -146,6 +268,7 @@ namespace GameServer
 			info.guildMasterName = master != null ? master.nickname : "";
 			info.memberCount = (short)members.Count;
 			info.applicantCount = (short)Members(guild, true).Count;
+			info.cheerUpRemainSec = Math.Max(0, (int)Math.Ceiling((guild.cheerUpEnds - DateTime.UtcNow).TotalSeconds));
 			return info;
 		}
 
@@ -402,6 +525,7 @@ namespace GameServer
 			}
 		}
 
+		/// <summary>An attendance adds one to the guild's exp and gives the member the DB_guild_attendance_reward item of its contribution points' range.</summary>
 		bool CG_RequestGuildAttendance(HostID remote, RmiContext rmiContext)
 		{
 			Account account = Own(remote);
@@ -416,11 +540,27 @@ namespace GameServer
 					return m_proxy.CG_RequestGuildAttendanceCancel(remote, m_reply, AlreadyDone);
 				account.guildAttendance = DateTime.UtcNow;
 				guild.info.exp += 1;
+				string[] reward = Tables.Rows("DB_guild_attendance_reward").Values.FirstOrDefault(r => account.guildContribPoint >= Tables.Int(r, 0)
+					&& (Tables.Int(r, 1) < 0 || account.guildContribPoint <= Tables.Int(r, 1)));
+				if (reward != null)
+					AddItem(account, Tables.Int(reward, 2), Tables.Int(reward, 3));
 				return m_proxy.CG_RequestGuildAttendanceOK(remote, m_reply, 0, guild.info.exp);
 			}
 		}
 
-		/// <summary>A cheer-up lasts a day; only a manager starts or resets it, and the guild's money is not spent on a free one.</summary>
+		/// <summary>The guild's level: the first DB_exp level whose guild_exp is above its exp (Util.CalculateGuildLevel).</summary>
+		static int GuildLevel(int exp)
+		{
+			for (int level = 1; level <= 100; ++level)
+				if (exp < Tables.Int("DB_exp", level, 5)) return level;
+			return 100;
+		}
+
+		/// <summary>
+		/// A manager's cheer-up lasts a day and gives every member the stamina and keys of the guild level's
+		/// DB_guild_cheerup_reward row: the first of a day is free, another while one runs costs the guild 200 money per
+		/// five members (GuildInfoView's price).
+		/// </summary>
 		bool CG_RequestGuildCheerUp(HostID remote, RmiContext rmiContext, bool useFree)
 		{
 			Account account = Own(remote);
@@ -429,14 +569,23 @@ namespace GameServer
 			lock (m_guilds)
 			{
 				Guild guild = GuildOf(account);
-				if (guild == null || !IsManager(account) || guild.info.cheerUpRemainSec > 0)
+				bool running = guild != null && guild.cheerUpEnds > DateTime.UtcNow;
+				if (guild == null || !IsManager(account) || useFree == running)
 					return m_proxy.CG_RequestGuildCheerUpCancel(remote, m_reply, NotAllowed);
-				int cost = useFree ? 0 : Members(guild).Count;
+				List<Account> members = Members(guild);
+				int cost = useFree || members.Count > GuildMaxMembers ? 0 : 200 * ((members.Count + 4) / 5);
 				if (guild.info.guildMoney < cost)
 					return m_proxy.CG_RequestGuildCheerUpCancel(remote, m_reply, PacketError.DoNotEnoughtGuildAssets);
 				guild.info.guildMoney -= cost;
-				guild.info.cheerUpRemainSec = 86400;
-				return m_proxy.CG_RequestGuildCheerUpOK(remote, m_reply, guild.info.cheerUpRemainSec, guild.info.guildMoney);
+				guild.cheerUpEnds = DateTime.UtcNow.AddDays(1);
+				int level = GuildLevel(guild.info.exp);
+				string[] reward = Tables.Rows("DB_guild_cheerup_reward").Values.FirstOrDefault(r => level >= Tables.Int(r, 0) && level <= Tables.Int(r, 1));
+				foreach (Account member in members)
+				{
+					member.stamina += (short)Tables.Int(reward, 2);
+					member.staminaKey += (short)Tables.Int(reward, 3);
+				}
+				return m_proxy.CG_RequestGuildCheerUpOK(remote, m_reply, Info(guild).cheerUpRemainSec, guild.info.guildMoney);
 			}
 		}
 
@@ -450,7 +599,7 @@ namespace GameServer
 				Guild guild = GuildOf(account);
 				if (guild == null || !IsManager(account))
 					return m_proxy.CG_RequestGuildCheerUpResetCancel(remote, m_reply, NotAllowed);
-				guild.info.cheerUpRemainSec = 0;
+				guild.cheerUpEnds = DateTime.UtcNow;
 				return m_proxy.CG_RequestGuildCheerUpResetOK(remote, m_reply, guild.info.guildMoney, 0);
 			}
 		}
@@ -562,10 +711,7 @@ namespace GameServer
 			Account account = Own(remote);
 			if (account == null)
 				return m_proxy.CG_RequestLobbyRedDotCancel(remote, m_reply, NotLoggedIn);
-			LobbyRedDotData data = new LobbyRedDotData();
-			data.userGatherDatas = new List<UserGatherData>();
-			data.equipmentMissionInfo = EquipmentMission(account);
-			data.decoration = new List<DecorationInfo>();
+			LobbyRedDotData data = LobbyRedDot(account);
 			data.openContentValue = account.openContentValue;
 			data.restaurantReward = account.restaurantReady.Values.Any(t => t <= DateTime.UtcNow);
 			return m_proxy.CG_RequestLobbyRedDotOK(remote, m_reply, data);
@@ -609,7 +755,28 @@ namespace GameServer
 		#endregion
 
 		#region Guild war
-		/// <summary>This server matches no guilds, so a joined war waits for an opponent that never comes.</summary>
+		/// <summary>
+		/// The war map (the client's GuildWarSetting_Map1/GuildWar_Map1): territories of three castles each, the first
+		/// territory open, the others opened with guild money (DB_guild_battle_contents_cost's Extand_3 row). A castle is
+		/// worth its territory's number in points.
+		/// </summary>
+		const int WarTerritories = 2;
+		const int WarCastlesPerTerritory = 3;
+		const int WarContentsExtand3 = 11;
+		const int WarAttacks = 2;
+
+		/// <summary>A guild's war: its castles' defenders, the enemy guild, the castles taken from it and the points.</summary>
+		class GuildWar
+		{
+			public readonly Dictionary<short, Guid> defenders = new Dictionary<short, Guid>();
+			public Guid enemy;
+			public readonly HashSet<short> lost = new HashSet<short>();
+			public readonly HashSet<int> attacked = new HashSet<int>();
+			public int points;
+		}
+
+		static int Territory(int castle) { return castle / WarCastlesPerTerritory; }
+
 		GuildBattleBaseInfo BattleBase(Guild guild)
 		{
 			GuildBattleBaseInfo info = new GuildBattleBaseInfo();
@@ -619,6 +786,10 @@ namespace GameServer
 			info.guildUserCount = Members(guild).Count;
 			info.guildUserMaxCount = GuildMaxMembers;
 			info.emblem = guild.info.emblemIdx;
+			info.battlePoint = guild.battlePoint;
+			info.winCount = guild.wins;
+			info.loseCount = guild.losses;
+			info.drawCount = guild.draws;
 			info.buffInfo.attackBuffList = new List<int>(guild.attackBuffs);
 			info.buffInfo.defenceBuffList = new List<int>(guild.defenceBuffs);
 			return info;
@@ -628,10 +799,17 @@ namespace GameServer
 		{
 			GuildBattleLobbyInfo lobby = new GuildBattleLobbyInfo();
 			lobby.myGuildBaseInfo = BattleBase(guild);
-			lobby.targetGuildBaseinfo.guildName = "";
-			lobby.targetGuildBaseinfo.buffInfo.attackBuffList = new List<int>();
-			lobby.targetGuildBaseinfo.buffInfo.defenceBuffList = new List<int>();
+			Guild enemy;
+			if (guild.war != null && m_guilds.TryGetValue(guild.war.enemy, out enemy))
+				lobby.targetGuildBaseinfo = BattleBase(enemy);
+			else
+			{
+				lobby.targetGuildBaseinfo.guildName = "";
+				lobby.targetGuildBaseinfo.buffInfo.attackBuffList = new List<int>();
+				lobby.targetGuildBaseinfo.buffInfo.defenceBuffList = new List<int>();
+			}
 			lobby.battleStatus = guild.battleStatus;
+			lobby.battleRemainTime = guild.battleStatus == GuildBattleMatchStatus.Battle ? SeasonSecondsLeft() : 0;
 			return lobby;
 		}
 
@@ -642,8 +820,21 @@ namespace GameServer
 			return guild != null && guild.info.guildUUID == guildUUID && account.guildGrade >= GuildMemberGrade.NormalMember ? guild : null;
 		}
 
+		/// <summary>The caller's guild and, when the other guild asked about is its war's enemy (or itself), that one.</summary>
+		Guild WarGuild(Account account, Guid guildUUID, out Guild own)
+		{
+			own = account == null ? null : GuildOf(account);
+			if (own == null || account.guildGrade < GuildMemberGrade.NormalMember)
+				return null;
+			if (guildUUID == own.info.guildUUID)
+				return own;
+			Guild other;
+			return own.war != null && own.war.enemy == guildUUID && m_guilds.TryGetValue(guildUUID, out other) ? other : null;
+		}
+
 		bool CG_RequestGuildBattleLobbyInfo(HostID remote, RmiContext rmiContext, Guid guildUUID)
 		{
+			CheckSeason();
 			lock (m_guilds)
 			{
 				Guild guild = OwnGuild(Own(remote), guildUUID);
@@ -656,8 +847,9 @@ namespace GameServer
 		{
 			lock (m_guilds)
 			{
-				return OwnGuild(Own(remote), guildUUID) == null ? m_proxy.CG_RequestGuildBattleHistoryCancel(remote, m_reply, PacketError.NotExistGuildWarInfo)
-					: m_proxy.CG_RequestGuildBattleHistoryOK(remote, m_reply, new List<GuildBattleHistoryInfo>());
+				Guild guild = OwnGuild(Own(remote), guildUUID);
+				return guild == null ? m_proxy.CG_RequestGuildBattleHistoryCancel(remote, m_reply, PacketError.NotExistGuildWarInfo)
+					: m_proxy.CG_RequestGuildBattleHistoryOK(remote, m_reply, new List<GuildBattleHistoryInfo>(guild.history));
 			}
 		}
 
@@ -667,13 +859,18 @@ namespace GameServer
 				return m_proxy.CG_RequestGuildBattleTopRankerListCancel(remote, m_reply, NotLoggedIn);
 			lock (m_guilds)
 			{
-				List<GuildBattleRankInfo> ranks = m_guilds.Values.OrderByDescending(g => g.info.exp).Select((g, i) => new GuildBattleRankInfo
+				List<GuildBattleRankInfo> ranks = m_guilds.Values.OrderByDescending(g => g.battlePoint).ThenByDescending(g => g.info.exp).Select((g, i) => new GuildBattleRankInfo
 				{
-					guildEmblem = g.info.emblemIdx, guildName = g.info.guildName, guildMemberCount = Members(g).Count,
-					guildMaxMemberCount = GuildMaxMembers, guildExp = g.info.exp, ranking = i + 1
+					guildEmblem = g.info.emblemIdx, guildName = g.info.guildName, guildMemberCount = Members(g).Count, guildMaxMemberCount = GuildMaxMembers,
+					guildExp = g.info.exp, guildBattlePoint = g.battlePoint, guildBattleWinCount = g.wins, guildBattleLoseCount = g.losses, guildBattleDrawCount = g.draws, ranking = i + 1
 				}).ToList();
 				return m_proxy.CG_RequestGuildBattleTopRankerListOK(remote, m_reply, isTop, ranks);
 			}
+		}
+
+		bool CastleLocked(Guild guild, short castle)
+		{
+			return Territory(castle) > 0 && !guild.openSlots.Contains(castle);
 		}
 
 		bool CG_RequestGuildBattleReadyInfo(HostID remote, RmiContext rmiContext, Guid guildUUID)
@@ -685,7 +882,10 @@ namespace GameServer
 					return m_proxy.CG_RequestGuildBattleReadyInfoCancel(remote, m_reply, PacketError.NotExistGuildWarInfo);
 				GuildBattleReadyInfo ready = new GuildBattleReadyInfo();
 				ready.guildBuff = BattleBase(guild).buffInfo;
-				ready.defenseReadyInfos = guild.openSlots.Select(s => new GuildBattleDefenseReadyInfo { stageIndex = s }).ToList();
+				ready.defenseReadyInfos = Enumerable.Range(0, WarTerritories * WarCastlesPerTerritory).Select(c => new GuildBattleDefenseReadyInfo
+				{
+					stageIndex = (short)c, stageSlot = (short)Territory(c), isVision = true, isLock = CastleLocked(guild, (short)c)
+				}).ToList();
 				return m_proxy.CG_RequestGuildBattleReadyInfoOK(remote, m_reply, ready);
 			}
 		}
@@ -712,40 +912,60 @@ namespace GameServer
 			}
 		}
 
+		/// <summary>A locked castle opens for its territory size's DB_guild_battle_contents_cost price in guild money.</summary>
 		bool CG_RequestGuildBattleOpenSlot(HostID remote, RmiContext rmiContext, Guid guildUUID, short stageIndex)
 		{
 			Account account = Own(remote);
 			lock (m_guilds)
 			{
 				Guild guild = OwnGuild(account, guildUUID);
-				if (guild == null || !IsManager(account) || guild.openSlots.Contains(stageIndex))
+				if (guild == null || !IsManager(account) || stageIndex < 0 || stageIndex >= WarTerritories * WarCastlesPerTerritory || !CastleLocked(guild, stageIndex))
 					return m_proxy.CG_RequestGuildBattleOpenSlotCancel(remote, m_reply, NotAllowed);
+				int price = Tables.Int("DB_guild_battle_contents_cost", WarContentsExtand3 + WarCastlesPerTerritory - 3, 1);
+				if (guild.info.guildMoney < price)
+					return m_proxy.CG_RequestGuildBattleOpenSlotCancel(remote, m_reply, PacketError.DoNotEnoughtGuildAssets);
+				guild.info.guildMoney -= price;
 				guild.openSlots.Add(stageIndex);
-				return m_proxy.CG_RequestGuildBattleOpenSlotOK(remote, m_reply, stageIndex, 0, guild.info.guildMoney);
+				return m_proxy.CG_RequestGuildBattleOpenSlotOK(remote, m_reply, stageIndex, price, guild.info.guildMoney);
 			}
 		}
 
-		/// <summary>A member's defence team is its Guild_Defensive team.</summary>
+		/// <summary>A member's defence team: its Guild_Defensive team's units.</summary>
+		static List<GameUnitInfo> DefenceUnits(Account member, out Guid leader)
+		{
+			GameTeamInfoData team = member.teams.FirstOrDefault(t => t.teamType == GameTeamDBType.Guild_Defensive);
+			leader = team.leaderUnit;
+			List<Guid> uuids = team.teamUnitList ?? new List<Guid>();
+			return member.units.Where(u => uuids.Contains(u.uuid)).ToList();
+		}
+
+		static int TeamPower(List<GameUnitInfo> units)
+		{
+			return units.Sum(u => Tables.Int("DB_soul_evolution", u.referenceIndex + (int)u.unitRating, 2) + Tables.Int("DB_soul_evolution", u.referenceIndex + (int)u.unitRating, 5) / 10);
+		}
+
 		bool CG_RequestGuildBattleMemberUnitInfo(HostID remote, RmiContext rmiContext, Guid guildUUID, Guid memberUUID)
 		{
 			lock (m_guilds)
 			{
-				Guild guild = OwnGuild(Own(remote), guildUUID);
+				Guild own;
+				Guild guild = WarGuild(Own(remote), guildUUID, out own);
 				Account member = guild == null ? null : Members(guild).FirstOrDefault(m => m.uuid == memberUUID);
 				if (member == null)
 					return m_proxy.CG_RequestGuildBattleMemberUnitInfoCancel(remote, m_reply, NotFound);
 				GuildBattleMemberDefenceTeamInfo team = new GuildBattleMemberDefenceTeamInfo();
 				team.memberUUID = memberUUID;
-				team.unitTeamInfos = new List<GuildBattleMemberDefenceTeamData>();
-				foreach (GameTeamInfoData data in member.teams.Where(t => t.teamType == GameTeamDBType.Guild_Defensive))
-					foreach (Guid unitUUID in data.teamUnitList ?? new List<Guid>())
-						foreach (GameUnitInfo unit in member.units.Where(u => u.uuid == unitUUID))
-							team.unitTeamInfos.Add(new GuildBattleMemberDefenceTeamData { isLeader = unitUUID == data.leaderUnit, unitRefIndex = unit.referenceIndex,
-								unitExp = unit.unitExp, unitRating = unit.unitRating, unitPromotion = unit.unitPromotion, unitHealthPercent = 100 });
+				Guid leader;
+				team.unitTeamInfos = DefenceUnits(member, out leader).Select(unit => new GuildBattleMemberDefenceTeamData
+				{
+					isLeader = unit.uuid == leader, unitRefIndex = unit.referenceIndex, unitExp = unit.unitExp, unitRating = unit.unitRating,
+					unitPromotion = unit.unitPromotion, unitHealthPercent = 100
+				}).ToList();
 				return m_proxy.CG_RequestGuildBattleMemberUnitInfoOK(remote, m_reply, memberUUID, team);
 			}
 		}
 
+		/// <summary>The guild joins with its castles' defenders and is matched with another guild that waits.</summary>
 		bool CG_RequestGuildBattleJoin(HostID remote, RmiContext rmiContext, Guid guildUUID, List<GuildBattleDefenseUserData> defenseUsers)
 		{
 			Account account = Own(remote);
@@ -754,11 +974,210 @@ namespace GameServer
 				Guild guild = OwnGuild(account, guildUUID);
 				if (guild == null || !IsManager(account) || guild.battleStatus == GuildBattleMatchStatus.Join || guild.battleStatus == GuildBattleMatchStatus.Battle)
 					return m_proxy.CG_RequestGuildBattleJoinCancel(remote, m_reply, NotAllowed);
-				if (defenseUsers.Count == 0 || defenseUsers.Any(d => !Members(guild).Any(m => m.uuid == d.userUUID)))
+				if (defenseUsers.Count == 0 || defenseUsers.Any(d => !Members(guild).Any(m => m.uuid == d.userUUID) || CastleLocked(guild, d.stageIndex)))
 					return m_proxy.CG_RequestGuildBattleJoinCancel(remote, m_reply, PacketError.GuildNotEnough_GuildMember);
-				guild.battleStatus = GuildBattleMatchStatus.Join;
+				JoinWar(guild, defenseUsers);
 				return m_proxy.CG_RequestGuildBattleJoinOK(remote, m_reply, guild.battleStatus, BattleLobby(guild));
 			}
+		}
+
+		/// <summary>Puts the guild's defenders in their castles and matches it with the first other guild waiting; tests and seeded guilds join here.</summary>
+		public void JoinWar(Guid guildUUID, List<GuildBattleDefenseUserData> defenseUsers)
+		{
+			lock (m_guilds) JoinWar(m_guilds[guildUUID], defenseUsers);
+		}
+
+		void JoinWar(Guild guild, List<GuildBattleDefenseUserData> defenseUsers)
+		{
+			guild.war = new GuildWar();
+			foreach (GuildBattleDefenseUserData defender in defenseUsers)
+				guild.war.defenders[defender.stageIndex] = defender.userUUID;
+			foreach (Account member in Members(guild))
+				{ member.guildBattleAttacks = 0; member.guildBattleCastles = 0; }
+			guild.battleStatus = GuildBattleMatchStatus.Join;
+			Guild enemy = m_guilds.Values.FirstOrDefault(g => g != guild && g.battleStatus == GuildBattleMatchStatus.Join);
+			if (enemy == null)
+				return;
+			guild.war.enemy = enemy.info.guildUUID;
+			enemy.war.enemy = guild.info.guildUUID;
+			guild.battleStatus = enemy.battleStatus = GuildBattleMatchStatus.Battle;
+		}
+
+		/// <summary>The castles of view's map as a guild at war with it sees them.</summary>
+		List<GuildBattleDefenseStageInfo> Castles(Guild view)
+		{
+			List<GuildBattleDefenseStageInfo> castles = new List<GuildBattleDefenseStageInfo>();
+			for (short c = 0; c < WarTerritories * WarCastlesPerTerritory; ++c)
+			{
+				GuildBattleDefenseStageInfo castle = new GuildBattleDefenseStageInfo();
+				castle.guildStage_Index = c;
+				castle.guildStage_Slot = (short)Territory(c);
+				castle.isLock = CastleLocked(view, c);
+				castle.point = (short)(Territory(c) + 1);
+				castle.vision = true;
+				castle.defenceUserName = castle.attack_Nickname = "";
+				Guid uuid;
+				Account defender = view.war != null && view.war.defenders.TryGetValue(c, out uuid) ? Other(uuid) : null;
+				if (defender != null)
+				{
+					Guid leader;
+					castle.defenceUserUUID = defender.uuid;
+					castle.defenceUserName = defender.nickname;
+					castle.DefenceExp = defender.exp;
+					castle.DefenceTeamPower = TeamPower(DefenceUnits(defender, out leader));
+				}
+				castle.clear_status = view.war != null && view.war.lost.Contains(c);
+				castle.attack_Condition = (short)(view.war != null && view.war.attacked.Contains(Territory(c)) ? 1 : 0);
+				castles.Add(castle);
+			}
+			return castles;
+		}
+
+		bool CG_RequestGuildBattleDefenseInfo(HostID remote, RmiContext rmiContext, Guid myGuildUUID, Guid viewGuilddUUID)
+		{
+			lock (m_guilds)
+			{
+				Guild own;
+				Guild view = WarGuild(Own(remote), viewGuilddUUID, out own);
+				if (view == null || own.info.guildUUID != myGuildUUID || own.war == null)
+					return m_proxy.CG_RequestGuildBattleDefenseInfoCancel(remote, m_reply, PacketError.NotExistGuildWarInfo);
+				GuildBattleDefenseInfo info = new GuildBattleDefenseInfo();
+				info.guildUUID = view.info.guildUUID;
+				info.defenseInfos = Castles(view);
+				Guild enemy;
+				info.bulletinData.myGuildPoint = own.war.points;
+				info.bulletinData.targetGuildPoint = m_guilds.TryGetValue(own.war.enemy, out enemy) && enemy.war != null ? enemy.war.points : 0;
+				info.bulletinData.remainTime = SeasonSecondsLeft();
+				return m_proxy.CG_RequestGuildBattleDefenseInfoOK(remote, m_reply, info);
+			}
+		}
+
+		bool CG_RequestGuildBattleDefenseRoughInfo(HostID remote, RmiContext rmiContext, Guid viewGuilddUUID)
+		{
+			lock (m_guilds)
+			{
+				Guild own;
+				Guild view = WarGuild(Own(remote), viewGuilddUUID, out own);
+				if (view == null || view.war == null)
+					return m_proxy.CG_RequestGuildBattleDefenseRoughInfoCancel(remote, m_reply, PacketError.NotExistGuildWarInfo);
+				GuildBattleRoughStatusInfo rough = new GuildBattleRoughStatusInfo();
+				foreach (GuildBattleDefenseStageInfo castle in Castles(view))
+				{
+					if (castle.clear_status) rough.clear_status |= (short)(1 << castle.guildStage_Index);
+					if (castle.attack_Condition > 0) rough.attack_status |= (short)(1 << castle.guildStage_Index);
+				}
+				return m_proxy.CG_RequestGuildBattleDefenseRoughInfoOK(remote, m_reply, rough);
+			}
+		}
+
+		/// <summary>An attack on a territory of the enemy fights every defender of its castles not yet taken; a member attacks twice a war.</summary>
+		bool CG_RequestGuildBattleMatchStart(HostID remote, RmiContext rmiContext, Guid guildUUID, Guid oppGuildUUID, short oppStageSlot, int attackTeamPower)
+		{
+			Account account = Own(remote);
+			lock (m_guilds)
+			{
+				Guild own;
+				Guild enemy = WarGuild(account, oppGuildUUID, out own);
+				if (enemy == null || enemy == own || own.info.guildUUID != guildUUID || own.battleStatus != GuildBattleMatchStatus.Battle)
+					return m_proxy.CG_RequestGuildBattleMatchStartCancel(remote, m_reply, PacketError.NotExistGuildWarInfo);
+				List<short> castles = Enumerable.Range(oppStageSlot * WarCastlesPerTerritory, WarCastlesPerTerritory).Select(c => (short)c)
+					.Where(c => enemy.war.defenders.ContainsKey(c) && !enemy.war.lost.Contains(c)).ToList();
+				if (account.guildBattleAttacks >= WarAttacks || castles.Count == 0 || enemy.war.attacked.Contains(oppStageSlot))
+					return m_proxy.CG_RequestGuildBattleMatchStartCancel(remote, m_reply, NotAllowed);
+				account.guildBattleAttacks++;
+				enemy.war.attacked.Add(oppStageSlot);
+				BeginBattle(account, "guildwar", oppStageSlot, 0, BattleStageLevel.None, enemy.info.guildUUID);
+				List<GuildBattleOpponentInfo> teams = castles.Select(c =>
+				{
+					Guid leader;
+					List<GameUnitInfo> units = DefenceUnits(Other(enemy.war.defenders[c]), out leader);
+					return new GuildBattleOpponentInfo
+					{
+						index = c, slot = oppStageSlot, unit_1_HealthPercent = 100, unit_2_HealthPercent = 100, unit_3_HealthPercent = 100, unit_4_HealthPercent = 100,
+						LeaderUnitUUID = leader, gameUnitInfoList = units, currentHeroSlotStatus = new List<bool>()
+					};
+				}).ToList();
+				return m_proxy.CG_RequestGuildBattleMatchStartOK(remote, m_reply, teams);
+			}
+		}
+
+		/// <summary>A won attack takes the territory's castles: their points go to the guild and the castles to the attacker's contribution.</summary>
+		bool CG_RequestGuildBattleMatchClear(HostID remote, RmiContext rmiContext, bool youWin, Guid guildUUID, short stageIndex, short unit1_alive, short unit2_alive, short unit3_alive, short unit4_alive)
+		{
+			Account account = Own(remote);
+			lock (m_guilds)
+			{
+				Guild own = account == null ? null : GuildOf(account);
+				Guild enemy = null;
+				if (own == null || own.info.guildUUID != guildUUID || account.battle != "guildwar" || account.battleArea != stageIndex
+					|| !m_guilds.TryGetValue(account.battleOpponent, out enemy) || enemy.war == null)
+					return m_proxy.CG_RequestGuildBattleMatchClearCancel(remote, m_reply, PacketError.CannotBattleAlreadyEnd);
+				EndBattle(account, "guildwar");
+				enemy.war.attacked.Remove(stageIndex);
+				short point = 0;
+				if (youWin)
+				{
+					foreach (short castle in Enumerable.Range(stageIndex * WarCastlesPerTerritory, WarCastlesPerTerritory).Select(c => (short)c)
+						.Where(c => enemy.war.defenders.ContainsKey(c) && enemy.war.lost.Add(c)).ToList())
+					{
+						point += (short)(Territory(castle) + 1);
+						account.guildBattleCastles++;
+					}
+					own.war.points += point;
+				}
+				return m_proxy.CG_RequestGuildBattleMatchClearOK(remote, m_reply, point);
+			}
+		}
+
+		/// <summary>
+		/// The war ends with the season: the guild with more points wins; each guild gets its score's DB_reward_guild_battle_victory
+		/// guild money and battle points, each member the DB_reward_guild_battle_contribution gold of the castles it took.
+		/// </summary>
+		void EndWars()
+		{
+			lock (m_guilds)
+			{
+				foreach (Guild guild in m_guilds.Values.Where(g => g.battleStatus == GuildBattleMatchStatus.Battle).ToList())
+				{
+					Guild enemy = m_guilds[guild.war.enemy];
+					int mine = guild.war.points, theirs = enemy.war.points;
+					guild.battleStatus = mine > theirs ? GuildBattleMatchStatus.Win : mine < theirs ? GuildBattleMatchStatus.Lose : GuildBattleMatchStatus.Draw;
+					if (guild.battleStatus == GuildBattleMatchStatus.Win) guild.wins++; else if (guild.battleStatus == GuildBattleMatchStatus.Lose) guild.losses++; else guild.draws++;
+					string[] victory = Tables.Rows("DB_reward_guild_battle_victory").Values.FirstOrDefault(r => mine >= Tables.Int(r, 0) && mine <= Tables.Int(r, 1));
+					int money = Tables.Int(victory, 2);
+					guild.info.guildMoney += money;
+					guild.battlePoint += mine;
+					foreach (Account member in Members(guild))
+					{
+						member.gold += Tables.Int("DB_reward_guild_battle_contribution", member.guildBattleCastles, 0);
+						member.guildBattleAttacks = 0;
+					}
+					guild.history.Insert(0, new GuildBattleHistoryInfo
+					{
+						guildBattleHistorySeq = guild.history.Count + 1, rewardBattlePoint = mine, rewardGuildMoney = money,
+						myGuildData = History(guild, enemy), targetGuildData = History(enemy, guild)
+					});
+				}
+				foreach (Guild guild in m_guilds.Values.Where(g => g.battleStatus >= GuildBattleMatchStatus.Win))
+					guild.war = null;
+			}
+		}
+
+		GuildBattleHistoryData History(Guild guild, Guild enemy)
+		{
+			GuildBattleHistoryData data = new GuildBattleHistoryData();
+			data.guildUUID = guild.info.guildUUID;
+			data.guildName = guild.info.guildName;
+			data.guildExp = guild.info.exp;
+			data.guildMemberCount = Members(guild).Count;
+			data.guildMemberMaxCount = GuildMaxMembers;
+			data.guildEmblem = guild.info.emblemIdx;
+			data.guildBattleStatus = guild.battleStatus;
+			data.guildGetBattlePoint = guild.war.points;
+			data.guildGetStageCount = enemy.war.lost.Count;
+			data.guildMaxStageCount = enemy.war.defenders.Count;
+			data.guildAttackUserCount = Members(guild).Count(m => m.guildBattleCastles > 0);
+			return data;
 		}
 
 		bool CG_RequestGuildBattleContribute(HostID remote, RmiContext rmiContext, Guid guildUUID)
@@ -770,7 +1189,7 @@ namespace GameServer
 					return m_proxy.CG_RequestGuildBattleContributeCancel(remote, m_reply, PacketError.NotExistGuildWarInfo);
 				return m_proxy.CG_RequestGuildBattleContributeOK(remote, m_reply, guildUUID, Members(guild).Select(m => new GuildBattleMemberContributeData
 				{
-					userName = m.nickname, userGrade = m.guildGrade, userExp = m.exp
+					userName = m.nickname, userGrade = m.guildGrade, userExp = m.exp, battleContriPoint = m.guildBattleCastles, battleCurrentContirPoint = m.guildBattleCastles
 				}).ToList());
 			}
 		}
@@ -824,10 +1243,7 @@ namespace GameServer
 
 			account.jewel -= jewels;
 			account.restaurantReady.Remove(itemID);
-			ItemResultInfo result = new ItemResultInfo();
-			result.type = ItemType.Item;
-			result.itemId = Tables.Int(recipe, 5);
-			result.itemCount = Math.Max(1, Tables.Int(recipe, 6));
+			ItemResultInfo result = ItemResult(ItemType.Item, Tables.Int(recipe, 5), Math.Max(1, Tables.Int(recipe, 6)));
 			AddItem(account, result.itemId, result.itemCount);
 			return immediately ? m_proxy.CG_RequestRestaurantImmediatelyRewardOK(remote, m_reply, result, account.jewel) : m_proxy.CG_RequestRestaurantRewardOK(remote, m_reply, result);
 		}
@@ -897,6 +1313,16 @@ namespace GameServer
 			return info;
 		}
 
+		/// <summary>A stored friend as the friend's account stands now (level, last log-in, mercenary), keeping whether a point waits.</summary>
+		FriendInfo CurrentFriend(Account viewer, FriendInfo stored)
+		{
+			Account other = Other(stored.friendUUID);
+			if (other == null) return stored;
+			FriendInfo current = FriendOf(other, viewer);
+			current.friendReceived = stored.friendReceived;
+			return current;
+		}
+
 		static int FriendIndex(Account account, Guid uuid) { return account.friends.FindIndex(f => f.friendUUID == uuid); }
 
 		static void AddFriend(Account account, FriendInfo friend)
@@ -912,6 +1338,9 @@ namespace GameServer
 				return m_proxy.CG_RequestFriendRecommendListCancel(remote, m_reply, NotLoggedIn);
 			List<Account> others;
 			lock (m_accounts) others = m_accounts.Values.ToList();
+			// the seeded users ask once to be friends
+			foreach (Account asker in others.Where(o => o.befriendAsked != null && o.befriendAsked.Add(account.uuid) && FriendIndex(account, o.uuid) < 0 && !account.friendApplicants.Contains(o.uuid)))
+				account.friendApplicants.Add(asker.uuid);
 			List<FriendInfo> requested = requestFriend ? account.friendApplicants.Select(Other).Where(o => o != null).Select(o => FriendOf(o, account)).ToList() : new List<FriendInfo>();
 			List<FriendInfo> recommended = others.Where(o => o != account && o.nickname.Length > 0 && FriendIndex(account, o.uuid) < 0
 				&& !account.friendApplicants.Contains(o.uuid) && !o.friendApplicants.Contains(account.uuid)).Take(10).Select(o => FriendOf(o, account)).ToList();
@@ -1026,8 +1455,9 @@ namespace GameServer
 			info.Exp = target.exp;
 			info.VipExp = target.vipExp;
 			info.decoration = new List<DecorationInfo>();
-			info.gatherGoldLevel = 1;
-			info.gatherJewelLevel = 1;
+			short level;
+			info.gatherGoldLevel = target.gatherLevels.TryGetValue(ItemType.Gold, out level) ? level : 1;
+			info.gatherJewelLevel = target.gatherLevels.TryGetValue(ItemType.Jewel, out level) ? level : 1;
 			return m_proxy.CG_RequestVisitLobbyInfoOK(remote, m_reply, info);
 		}
 

@@ -1,7 +1,8 @@
 // Stand-in for the Unity player's input: a line `Type.Method [args]` calls that public method on the live
 // component of that type, adding the component to the scene first when the scene has none; `Type#N.Method` calls it on
 // the Nth live component of that type (a list's row), counted from 0, and `Type.m_field.Method` on one of its fields
-// (`PageX.m_input.set_value some text` types into a page's input).
+// (`PageX.m_input.set_value some text` types into a page's input). `?Type[#N].member.member...` prints the value of
+// that path of public fields and properties (what a page shows: `?PageShopGoods.m_rubyCount.text`).
 using System;
 using System.Linq;
 using System.Reflection;
@@ -15,6 +16,12 @@ namespace UnityPlayer
 		{
 			string[] words = line.Trim().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 			if (words.Length == 0) return;
+			if (words[0].StartsWith("?"))
+			{
+				try { Show(line.Trim().Substring(1)); }
+				catch (Exception e) { Console.WriteLine("[UnityPlayer] " + line + " failed: " + e.Message); }
+				return;
+			}
 			int dot = words[0].LastIndexOf('.');
 			if (dot <= 0)
 			{
@@ -38,28 +45,7 @@ namespace UnityPlayer
 			// Type.m_field...: a field of the component (an input on a page); Type#N: the Nth live component of that type
 			// (a row of a list), counted from 0
 			string[] path = typeName.Split('.');
-			int index = -1, hash = path[0].IndexOf('#');
-			if (hash > 0)
-			{
-				index = int.Parse(path[0].Substring(hash + 1));
-				path[0] = path[0].Substring(0, hash);
-			}
-			Type type = FindType(path[0]);
-			if (type == null) throw new ArgumentException("no component type " + path[0]);
-
-			Component component;
-			if (index >= 0)
-			{
-				UnityEngine.Object[] live = UnityEngine.Object.FindObjectsOfType(type);
-				if (index >= live.Length) throw new ArgumentException("only " + live.Length + " live " + path[0]);
-				component = (Component)live[index];
-			}
-			else
-			{
-				component = UnityEngine.Object.FindObjectOfType(type) as Component;
-				if (component == null)
-					component = new GameObject(type.Name).AddComponent(type);
-			}
+			Component component = Target(path[0], true);
 			object target = component;
 			foreach (string field in path.Skip(1))
 				target = target.GetType().GetField(field, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
@@ -79,6 +65,42 @@ namespace UnityPlayer
 				values[i] = Convert(args[i], parameters[i].ParameterType);
 			Console.WriteLine("[UnityPlayer] " + component.name + ": " + typeName + "." + methodName + "(" + string.Join(", ", args) + ")");
 			return method.Invoke(target, values);
+		}
+
+		/// <summary>The live component named Type or Type#N (added to the scene when add and the scene has none).</summary>
+		static Component Target(string name, bool add)
+		{
+			int index = -1, hash = name.IndexOf('#');
+			if (hash > 0)
+			{
+				index = int.Parse(name.Substring(hash + 1));
+				name = name.Substring(0, hash);
+			}
+			Type type = FindType(name);
+			if (type == null) throw new ArgumentException("no component type " + name);
+			if (index >= 0)
+			{
+				UnityEngine.Object[] live = UnityEngine.Object.FindObjectsOfType(type);
+				if (index >= live.Length) throw new ArgumentException("only " + live.Length + " live " + type.Name);
+				return (Component)live[index];
+			}
+			Component target = UnityEngine.Object.FindObjectOfType(type) as Component;
+			if (target == null && add)
+				target = new GameObject(type.Name).AddComponent(type);
+			return target;
+		}
+
+		/// <summary>`?Type[#N].member...`: prints that path of public fields and properties of the live component.</summary>
+		static void Show(string path)
+		{
+			string[] parts = path.Split('.');
+			object value = Target(parts[0], false);
+			for (int i = 1; i < parts.Length && value != null; i++)
+			{
+				MemberInfo member = value.GetType().GetMember(parts[i], BindingFlags.Public | BindingFlags.Instance).FirstOrDefault();
+				value = member is FieldInfo ? ((FieldInfo)member).GetValue(value) : member is PropertyInfo ? ((PropertyInfo)member).GetValue(value) : null;
+			}
+			Console.WriteLine("[UnityPlayer] " + path + " = " + (value ?? "null"));
 		}
 
 		static Type FindType(string name)

@@ -1,62 +1,19 @@
-using System.Collections.Generic;
-using System.Linq;
-using System.Reflection;
 using GameServer;
 using UnityEngine;
 using Xunit;
 
-// The shops and economy (J41, J42, J44, J45, J47, J48, J49, material combine) through their pages and the game-server stand-in.
+// The shops and economy (J12, J41, J42, J44-J49) from their lobby buttons, through the screens as the player loads them, and the game-server stand-in.
 [Collection("Engine")]
 public class ShopsTests
 {
-	static T Page<T>() where T : Component
+	// Runs the frames a shown screen takes to show (its OnShow sends its requests), waits for the answers and lets the
+	// screens they open show.
+	static void Settle()
 	{
-		return new GameObject(typeof(T).Name).AddComponent<T>();
+		EngineHost.RunFrames(5);
+		Harness.Settle();
+		EngineHost.RunFrames(5);
 	}
-
-	// A grid under parent whose slots carry the item component T, as the page's scene wiring gives it.
-	static GridManager Grid<T>(GameObject parent) where T : Component
-	{
-		var grid = new GameObject("Grid").AddComponent<GridManager>();
-		grid.transform.parent = parent.transform;
-		grid.m_prefab = new GameObject("Slot");
-		grid.m_prefab.AddComponent<T>();
-		return grid;
-	}
-
-	// The lobby's cameras the pages' popups hang under.
-	static void Cameras()
-	{
-		var camera = new GameObject("Main Camera").AddComponent<Camera>();
-		camera.gameObject.tag = "MainCamera";
-		new GameObject("Camera_EffectSpace").tag = "Camera_EffectSpace";
-		EngineHost.RegisterPrefab("ui/prefabs/Lobby/Common/InputBlockPopup", typeof(UIPanel));
-	}
-
-	// A lobby screen named name with one panel carrying the page T, shown as the lobby shows it (result screens hide it).
-	static T ShowOnScreen<T>(string name, bool show = true) where T : Component
-	{
-		var screen = new GameObject(name).AddComponent<sgs_Screen>();
-		screen.m_screenName = name;
-		screen.transform.parent = Camera.main.transform;
-		var panel = new GameObject(name);
-		panel.AddComponent<UIPanel>();
-		panel.AddComponent<sgs_Panel>();
-		panel.transform.parent = screen.transform;
-		T page = panel.AddComponent<T>();
-		Assert.NotNull(sgs_PanelManager.Instance);
-		EngineHost.RunFrame();
-		sgs_PanelManager.Instance.FindScreens();
-		Assert.True(!show || sgs_PanelManager.ShowScreen(name, name));
-		return page;
-	}
-
-	static readonly FieldInfo s_lastQueued = typeof(PacketManager).GetField("m_lastSendPacket", BindingFlags.NonPublic | BindingFlags.Instance);
-
-	// When the client last queued a request.
-	static System.DateTime LastQueued() { return (System.DateTime)s_lastQueued.GetValue(PacketManager.Instance); }
-
-	static void Settle() { Harness.Settle(); }
 
 	static void End()
 	{
@@ -64,362 +21,353 @@ public class ShopsTests
 		PacketManager.Instance.DisConnect(true);
 	}
 
-	[Fact]
-	public void NormalShopShowsItsSlotsAndSellsAnUnlockedOne()
+	// The index-th row of the grid under a page's grid panel.
+	static T Row<T>(GameObject gridPanel, int index) where T : Component
 	{
-		Account account = null;
-		using var server = Harness.LogIn(a =>
+		return gridPanel.GetComponentInChildren<GridManager>().Get(index).GetComponent<T>();
+	}
+
+	static bool Shown(string dialog)
+	{
+		return sgs_PanelManager.IsShowedPanel(dialog, dialog);
+	}
+
+	[Fact]
+	public void TheLobbyLightsItsRedDotsFromTheAccountAndShowsItsDecorations()
+	{
+		using var server = Harness.EnterLobby(a =>
 		{
-			account = a;
-			a.gold = 10000;
-			var shop = new Account.GoodsShop { unlockCount = 2 };
-			shop.products.Add(new Account.Goods { type = ItemType.Item, itemId = 301, count = 2, priceType = PriceType.Gold, price = 3000 });
-			shop.products.Add(new Account.Goods { type = ItemType.Item, itemId = 301, count = 5, priceType = PriceType.Gold, price = 7000 });
-			shop.products.Add(new Account.Goods { type = ItemType.Item, itemId = 301, count = 9, priceType = PriceType.Jewel, price = 50 });
-			a.goodsShops["Normal"] = shop;
+			a.exp = 3600;
+			a.decorations[5001] = System.DateTime.UtcNow.AddDays(2).AddMinutes(1);
+			a.restaurantReady[1] = System.DateTime.UtcNow.AddMinutes(-1);
+			a.soulBuildsReady[2001] = System.DateTime.UtcNow.AddMinutes(-1);
 		});
-		Cameras();
-		Page<PrivateDBManager>();
-		var page = Page<PageShopGoods>();
-		page.m_buyPanel = Page<PageShopBuyGoods>();
-		GridManager grid = Grid<ItemShopGoods>(page.m_gridShopPanel);
+		Lobby lobby = Lobby.Instance;
+		Assert.True(lobby.m_calenderButtonNew.activeSelf);
+		Assert.True(lobby.m_soulGambleButtonNew.activeSelf);
+		Assert.True(lobby.m_restaurantButtonNew.activeSelf);
+		Assert.True(lobby.m_soulStoneButtonNew.activeSelf);
+		Assert.True(lobby.m_decorationButton.activeSelf);
 
-		page.OnShow();
+		lobby.OnClickDecoration();
 		Settle();
-		Assert.Equal(3, grid.Count);
-		Assert.False(grid.Get(1).GetComponent<ItemShopGoods>().m_lockTex.gameObject.activeSelf);
-		Assert.True(grid.Get(2).GetComponent<ItemShopGoods>().m_lockTex.gameObject.activeSelf);
-		Assert.Equal("7,000", grid.Get(1).GetComponent<ItemShopGoods>().m_price.text);
-
-		grid.Get(0).GetComponent<ItemShopGoods>().BuyItem();
-		Settle();
-		Assert.Equal(7000, App.Instance.m_userData.Gold);
-		Assert.Equal(2, App.Instance.GetItemData(301).ItemCount);
-		Assert.True(grid.Get(0).GetComponent<ItemShopGoods>().m_sellTex.gameObject.activeSelf);
-		Assert.Equal(7000, account.gold);
-		Assert.True(account.goodsShops["Normal"].products[0].soldOut);
+		ItemDecoration decoration = PageDecoration.Instance.m_gridPanel.GetComponentInChildren<ItemDecoration>();
+		Assert.StartsWith("2SYS_game_time_day_01", decoration.m_decoTime.text);
 		End();
 	}
 
 	[Fact]
-	public void GoneSecretMerchantSellsNothingWithoutTheVipPrivilege()
+	public void GoodsShopSellsAnUnlockedSlotRefusesWhatTheUserCannotPayAndUnlocksTheNext()
 	{
 		Account account = null;
-		using var server = Harness.LogIn(a =>
-		{
-			account = a;
-			a.gold = 10000;
-			var shop = new Account.GoodsShop { unlockCount = 1 };
-			shop.products.Add(new Account.Goods { type = ItemType.Item, itemId = 301, priceType = PriceType.Gold, price = 3000 });
-			a.goodsShops["Secret"] = shop;
-		});
-		Cameras();
-		var page = Page<PageShopGoods>();
-		page.m_shopKind = PageShopGoods.ShopKind.Secret;
-		App.Instance.m_userData.m_secretStoreCloseTime = System.DateTime.Now.AddMinutes(-1);
-
-		System.DateTime queued = LastQueued();
-		page.BuyItem(0);
+		using var server = Harness.EnterLobby(a => { account = a; a.exp = 6600; a.gold = 7000; a.jewel = 150; a.vipExp = 100; });
+		Lobby.Instance.OnClickNormalShop();
 		Settle();
-		Assert.Equal(queued, LastQueued());
+		PageShopGoods page = PageShopGoods.Instance;
+		ItemShopGoods[] slots = { Row<ItemShopGoods>(page.m_gridShopPanel, 0), Row<ItemShopGoods>(page.m_gridShopPanel, 1), Row<ItemShopGoods>(page.m_gridShopPanel, 2) };
+		Assert.Equal(3, page.m_gridShopPanel.GetComponentInChildren<GridManager>().Count);
+		Assert.True(slots[2].m_lockTex.gameObject.activeSelf);
 
-		// the stand-in refuses a gone merchant too (its Cancel ends the wait), leaving the account as it was
-		PacketManager.Instance.gameClient.BuySecretShopProduct(0);
+		slots[0].SelectBuyItem();
+		page.m_buyPanel.OnClickBuy();
 		Settle();
+		Assert.True(slots[0].m_sellTex.gameObject.activeSelf);
+		Assert.Equal(1000, App.Instance.m_userData.Gold);
+		Assert.Equal(1, App.Instance.GetItemData(301).ItemCount);
+		Assert.Equal(1000, account.gold);
+
+		// the second slot costs more gold than is left: the page offers the gold shop instead
+		Util.HideOkDialog();
+		slots[1].SelectBuyItem();
+		page.m_buyPanel.OnClickBuy();
+		Settle();
+		Assert.True(Shown("Report2"));
+		Assert.False(slots[1].m_sellTex.gameObject.activeSelf);
+		Assert.Equal(1000, account.gold);
+
+		// VIP 2 allows a third slot, for jewels
+		Util.HideOkCancelDialog();
+		slots[2].SelectBuyItem();
+		Util.GetPanelComponent<PageReportUnlock>("ShopGoodsOpenConfirm").OnOK();
+		Settle();
+		Assert.False(slots[2].m_lockTex.gameObject.activeSelf);
+		Assert.Equal(3, page.m_storeUnlockCount);
+		Assert.Equal(50, account.jewel);
+		End();
+	}
+
+	[Fact]
+	public void MoneyShopSellsGoldAndStaminaUpToTheVipLimitAndAJewelPackEndsUnpaid()
+	{
+		Account account = null;
+		using var server = Harness.EnterLobby(a => { account = a; a.jewel = 200; });
+		Object.FindObjectOfType<PageTopInfo>().OpenGold();
+		Settle();
+		PageShopMoney page = PageShopMoney.Instance;
+
+		Row<ItemShopMoney>(page.m_gridPanel, 0).SelectItem();
+		Util.GetPanelComponent<PageShopBuy>("Buy").OnClickBuy();
+		Settle();
+		Assert.Equal(10000, App.Instance.m_userData.Gold);
+		Assert.True(Shown("BuyConfirmation"));
+		Assert.Equal(190, App.Instance.m_userData.Jewel);
 		Assert.Equal(10000, account.gold);
-		Assert.Null(App.Instance.GetItemData(301));
-		Assert.False(account.goodsShops["Secret"].products[0].soldOut);
-		End();
-	}
 
-	[Fact]
-	public void MoneyShopSellsGoldForJewels()
-	{
-		Account account = null;
-		using var server = Harness.LogIn(a =>
+		// VIP 0 sells stamina twice a day
+		page.OpenProduct();
+		for (int i = 0; i < 2; ++i)
 		{
-			account = a;
-			a.jewel = 100;
-			a.moneyShop[201] = new Account.Goods { type = ItemType.Gold, count = 10000, priceType = PriceType.Jewel, price = 10 };
-		});
-		Cameras();
-		var page = Page<PageShopMoney>();
+			Row<ItemShopMoney>(page.m_gridPanel, 0).SelectItem();
+			Util.GetPanelComponent<PageShopBuy>("Buy").OnClickBuy();
+			Settle();
+		}
+		Assert.Equal(90, account.jewel);
+		Assert.Equal(90, account.stamina);
+		Assert.Equal(2, App.Instance.m_userData.m_vipData.StaminaBuyCount);
+		Util.GetPanelComponent<PageShopBuyConfirmation>("BuyConfirmation").OnClickBuy();
+		Row<ItemShopMoney>(page.m_gridPanel, 0).SelectItem();
+		Assert.Equal("SYS_achievement_message_02", Object.FindObjectOfType<SimpleMessagePopup>().m_labelMessage.text);
 
-		page.OnSelectShopItem(201, "gemicon", "", "gold", "", "shop_gold_01", 10, "", SHOP_RESULT_TYPE.GOLD, 10000);
-		page.SetSelectedItemCount(2);
-		page.OnClickBuyItem();
+		// a jewel pack is paid through the store: on desktop the server answers it unpaid
+		page.OpenGem();
+		Row<ItemShopMoney>(page.m_gridPanel, 1).SelectItem();
 		Settle();
-		Assert.Equal(20000, App.Instance.m_userData.Gold);
-		Assert.Equal(80, App.Instance.m_userData.Jewel);
-		Assert.Equal(20000, account.gold);
-		Assert.Equal(80, account.jewel);
+		Assert.True(Shown("Report"));
+		Assert.Equal(90, account.jewel);
+		Assert.Equal(90, App.Instance.m_userData.Jewel);
 		End();
 	}
 
 	[Fact]
-	public void MonthlyServiceIsOfferedAgainOnlyInItsLastThreeDays()
+	public void SoulGambleDrawsOneUnitFreeAndTenForGoldButNotPastTheJewelsHeld()
 	{
 		Account account = null;
-		using var server = Harness.LogIn(a => { account = a; a.premiumDays = 5; a.jewel = 100; });
-		Cameras();
-		var page = Page<PageShopMoney>();
-		App.Instance.m_userData.m_vipData.MonthVipDay = 5;
-
-		System.DateTime queued = LastQueued();
-		page.OnSelectShopItem(101, "Won", "", "month", "", "shop_gem_month", 5500, "gem_month", SHOP_RESULT_TYPE.GEM, 0);
+		using var server = Harness.EnterLobby(a => { account = a; a.exp = 6600; a.gold = 10000; a.jewel = 100; });
+		// the lobby's requests after a log-in (the unit list gives the unit limit)
+		Lobby.Instance.PacketStart();
+		Lobby.Instance.OnClickSoulGamble();
 		Settle();
-		Assert.Equal(queued, LastQueued());
+		PageSoulGamble page = PageSoulGamble.Instance;
 
-		// with three days left the request goes out, and the stand-in, which never gets a store receipt, refuses it
-		App.Instance.m_userData.m_vipData.MonthVipDay = 3;
-		account.premiumDays = 3;
-		page.OnClickBuyItem();
-		Assert.NotEqual(queued, LastQueued());
+		page.OnClickNormalOne();
 		Settle();
-		Assert.Equal(3, App.Instance.m_userData.m_vipData.MonthVipDay);
-		Assert.Equal(3, account.premiumDays);
+		CardData unit = Assert.Single(App.Instance.m_gameUnitList.Values);
+		Assert.Equal(Util.GetPanelComponent<PageUnitCreatedConfirm>("UnitCreatedConfirm").m_name.text, DB.GetString(DF.TABLE.DB_soul_base, DF.DB_soul_base.npcname, unit.BaseID));
+		Assert.Equal(10000, account.gold);
+		Assert.Equal(4, account.freeCoupons);
+
+		sgs_PanelManager.ShowParentScreen();
+		Settle();
+		page.OnClickNormalTen();
+		Settle();
+		Assert.True(Shown("Gamble10"));
+		Assert.Equal(11, App.Instance.m_gameUnitList.Count);
+		Assert.Equal(11, account.units.Count);
+		Assert.Equal(1000, account.gold);
+
+		sgs_PanelManager.ShowParentScreen();
+		Settle();
+		page.OnClickPremiumTen();
+		Settle();
+		Assert.True(Shown("Report2"));
+		Assert.Equal(11, account.units.Count);
 		Assert.Equal(100, account.jewel);
 		End();
 	}
 
 	[Fact]
-	public void StaminaSellsOnlyUpToTheVipDailyLimit()
+	public void SoulStoneBuildsFromPiecesAndArcaneStonesFinishItNow()
 	{
 		Account account = null;
-		using var server = Harness.LogIn(a =>
+		using var server = Harness.EnterLobby(a =>
 		{
 			account = a;
-			a.jewel = 100;
-			a.moneyShop[301] = new Account.Goods { type = ItemType.PlayPoint, count = 30, priceType = PriceType.Jewel, price = 50 };
+			a.exp = 6600;
+			a.vipExp = 300;
+			a.multiPiece = 30;
+			a.items.Add(new GameItemInfo { uuid = System.Guid.NewGuid(), referenceIndex = 2001, itemType = ItemType.SoulPiece, itemCount = 12 });
 		});
-		Cameras();
-		var page = Page<PageShopMoney>();
-		int limit = DB.GetInt(DF.TABLE.DB_VIP_Service, DF.DB_VIP_Service.stamina_buy_limit, App.Instance.m_userData.m_vipData.VipLevel);
-
-		App.Instance.m_userData.m_vipData.StaminaBuyCount = limit - 1;
-		page.OnSelectShopItem(301, "gemicon", "", "stamina", "", "shop_stamina_01", 50, "", SHOP_RESULT_TYPE.STAMINA, 30);
-		page.SetSelectedItemCount(1);
-		page.OnClickBuyItem();
+		Lobby.Instance.PacketStart();
+		Lobby.Instance.OnClickSoulStone();
 		Settle();
-		Assert.Equal(limit, App.Instance.m_userData.m_vipData.StaminaBuyCount);
-		Assert.Equal(50, App.Instance.m_userData.Jewel);
-		Assert.Equal(50, account.jewel);
-
-		// at the limit the page offers no more
-		System.DateTime queued = LastQueued();
-		page.OnSelectShopItem(301, "gemicon", "", "stamina", "", "shop_stamina_01", 50, "", SHOP_RESULT_TYPE.STAMINA, 30);
-		page.OnClickBuyItem();
+		PageSoulStone.Instance.OnClickNormalSummon();
 		Settle();
-		Assert.Equal(queued, LastQueued());
-		Assert.Equal(50, account.jewel);
-		End();
-	}
+		PageSoulStoneNormal page = Util.GetPanelComponent<PageSoulStoneNormal>("SoulStone_NormalSummon");
+		Assert.Equal(Tables.Rows("DB_soul_piece").Count, page.m_gridPanel.GetComponentInChildren<GridManager>().Count);
+		Assert.Equal("12", Row<ItemSoulStoneNormal>(page.m_gridPanel, 0).m_currentSoulPieceCount.text);
 
-	[Fact]
-	public void SoulGambleDrawsAUnitForGold()
-	{
-		Account account = null;
-		using var server = Harness.LogIn(a =>
-		{
-			account = a;
-			a.gold = 5000;
-			a.gambleShop[601] = new Account.Goods { itemId = 10010, priceType = PriceType.Gold, price = 1000 };
-		});
-		Cameras();
-		Page<PrivateDBManager>();
-		var page = ShowOnScreen<PageSoulGamble>("SoulGamble");
-		// the unit list the lobby requests on entry gives the limit
-		App.Instance.m_userData.m_unitLimitCount = account.unitLimit;
-
-		page.OnShow();
+		Row<ItemSoulStoneNormal>(page.m_gridPanel, 0).OnClickCreateSoulStone();
+		Util.GetPanelComponent<PageReport>("Report2").OnOK();
 		Settle();
-		page.OnClickNormalOne();
+		Assert.Equal(2, App.Instance.GetItemData(2001).ItemCount);
+		Assert.True(account.soulBuildsReady.ContainsKey(2001));
+
+		// VIP 3 finishes it at once: one arcane stone a minute left (ten), plus one
+		Util.GetPanelComponent<PageReport>("Report").OnOK();
+		Settle();
+		Row<ItemSoulStoneNormal>(page.m_gridPanel, 0).OnClickMakeArcaneStone();
+		Util.GetPanelComponent<PageReport>("Report2").OnOK();
 		Settle();
 		CardData unit = Assert.Single(App.Instance.m_gameUnitList.Values);
-		Assert.Equal(10010, unit.BaseID);
-		Assert.Equal(4000, App.Instance.m_userData.Gold);
+		Assert.Equal(1130, unit.BaseID);
 		Assert.Equal(unit.UUID, Assert.Single(account.units).uuid.ToString());
+		Assert.Equal(19, account.multiPiece);
+		Assert.Equal(19, App.Instance.m_userData.ArcaneStone);
+
+		// a stone of pieces the user has none of is not built
+		sgs_PanelManager.ShowParentScreen();
+		Settle();
+		Row<ItemSoulStoneNormal>(page.m_gridPanel, 1).OnClickCreateSoulStone();
+		Assert.Equal("SYS_soulpiece_need_01", Object.FindObjectOfType<SimpleMessagePopup>().m_labelMessage.text);
 		End();
 	}
 
 	[Fact]
-	public void SoulStoneBuildsFromPiecesAndHandsOverItsUnit()
+	public void RestaurantCooksARecipeOfTheUsersLevelAndServesItAtOnceForJewels()
 	{
 		Account account = null;
-		using var server = Harness.LogIn(a =>
-		{
-			account = a;
-			a.soulPieces.Add(new SoulPieceInfo { soulPieceIndex = 501, soulPieceCount = 12 });
-			a.soulPieceUnits[501] = 10010;
-			a.soulBuildSeconds = 0;
-		});
-		Cameras();
-		Page<PrivateDBManager>();
-		Page<Lobby>();
-		Page<PageSoulStone>();
-		ShowOnScreen<PageUnitCreatedConfirm>("UnitCreatedConfirm", false);
-		var normal = ShowOnScreen<PageSoulStoneNormal>("SoulStone_NormalSummon");
-		normal.OnShow();
+		using var server = Harness.EnterLobby(a => { account = a; a.exp = 3600; a.jewel = 100; a.vipExp = 1000; });
+		Lobby.Instance.OnClickRestaurant();
 		Settle();
+		PageRestaurant page = PageRestaurant.Instance;
+		Assert.Equal(Tables.Rows("DB_restaurant").Count, page.m_gridPanel.GetComponentInChildren<GridManager>().Count);
 
-		// ItemSoulStoneNormal's create and receive buttons
-		PacketManager.Instance.gameClient.RequestBuildSoulWithPiece(501);
+		// the third recipe wants level 10
+		Row<ItemRestaurant>(page.m_gridPanel, 2).OnClickMake();
+		Assert.Equal("UI_restaurang_menu_13", Util.GetPanelComponent<PageReport>("Report").m_messageBox.text);
+		Util.HideOkDialog();
+
+		Row<ItemRestaurant>(page.m_gridPanel, 0).OnClickMake();
+		Util.GetPanelComponent<PageRestaurantDialogue>("Restautrant_MakingItemList").OnClickOk();
 		Settle();
-		Assert.Equal(2, account.soulPieces[0].soulPieceCount);
-		Assert.True(account.soulPieces[0].isBuilding);
-		PacketManager.Instance.gameClient.RequestBuildSoulCondition(501);
+		Assert.True(Row<ItemRestaurant>(page.m_gridPanel, 0).m_makeTime.activeSelf);
+		Assert.True(account.restaurantReady.ContainsKey(1));
+
+		// collecting it before it is done is refused
+		Row<ItemRestaurant>(page.m_gridPanel, 0).OnClickReward();
 		Settle();
-		CardData unit = Assert.Single(App.Instance.m_gameUnitList.Values);
-		Assert.Equal(10010, unit.BaseID);
-		Assert.Equal(unit.UUID, Assert.Single(account.units).uuid.ToString());
-		Assert.False(account.soulPieces[0].isBuilding);
+		Assert.False(page.GetPacketChack());
+		Assert.Null(App.Instance.GetItemData(Tables.Int("DB_restaurant", 1, 5)));
+
+		// VIP 5 serves it now, a jewel a minute left
+		Row<ItemRestaurant>(page.m_gridPanel, 0).OnClickImmediately();
+		Util.GetPanelComponent<PageRestaurantDialogue>("Restautrant_MakingItemList").OnClickOk();
+		Settle();
+		Assert.True(Shown("Restautrant_FoodConfirm"));
+		int food = Tables.Int("DB_restaurant", 1, 5);
+		Assert.Equal(1, App.Instance.GetItemData(food).ItemCount);
+		Assert.Equal(90, App.Instance.m_userData.Jewel);
+		Assert.Equal(90, account.jewel);
+		Assert.Empty(account.restaurantReady);
 		End();
 	}
 
 	[Fact]
-	public void GoldMineEmptiesIntoTheLobby()
+	public void GoldMineEmptiesIntoTheLobbyAndLevelsUpForItsPrice()
 	{
 		Account account = null;
-		using var server = Harness.LogIn(a => { account = a; a.gatherSince[ItemType.Gold] = System.DateTime.UtcNow.AddDays(-1); });
-		Cameras();
-		Page<PrivateDBManager>();
-		var lobby = Page<Lobby>();
+		using var server = Harness.EnterLobby(a => { account = a; a.exp = 3600; a.created = System.DateTime.UtcNow.AddDays(-3); });
+		Lobby lobby = Lobby.Instance;
+		Assert.True(lobby.m_getGoldMine.gameObject.activeSelf);
 
-		// what Lobby.OnClickGoldmine sends once the mine shows its collect button
-		PacketManager.Instance.gameClient.RequestGatherStart(ItemType.Gold);
+		// three days fill the first level's storage
+		int storage = Tables.Int("DB_gather", 101, 1);
+		lobby.OnClickGoldmine();
 		Settle();
-		Assert.Equal(8640, App.Instance.m_userData.Gold);
-		Assert.Equal("8,640", lobby.m_getGoldMineTex.text);
+		Assert.Equal(storage, App.Instance.m_userData.Gold);
+		Assert.Equal(Util.GetNumberCommaString(storage), lobby.m_getGoldMineTex.text);
 		Assert.False(lobby.m_getGoldMine.gameObject.activeSelf);
-		Assert.Equal(8640, account.gold);
+		Assert.Equal(storage, account.gold);
+
+		lobby.OnClickGoldmine();
+		Settle();
+		PageGather page = Util.GetPanelComponent<PageGather>("Gather");
+		page.OnClickLevelUp();
+		Util.GetPanelComponent<PageGatherConfirm>("GatherConfirm").OnClickUP();
+		Settle();
+		Assert.Equal("LV2", page.m_Level.text);
+		Assert.Equal(2, account.gatherLevels[ItemType.Gold]);
+		Assert.Equal(storage - Tables.Int("DB_gather", 101, 3), account.gold);
+
+		// the next level costs more gold than is left: the page offers the gold shop
+		page.OnClickLevelUp();
+		Util.GetPanelComponent<PageGatherConfirm>("GatherConfirm").OnClickUP();
+		Settle();
+		Assert.True(Shown("Report2"));
+		Assert.Equal(2, account.gatherLevels[ItemType.Gold]);
 		End();
 	}
 
 	[Fact]
-	public void RouletteShowsTodaysBlanksAndStopsABoard()
+	public void RouletteStopsItsBoardsOneByOneAndAPaidPlayWantsItsGold()
 	{
 		Account account = null;
-		using var server = Harness.LogIn(a => { account = a; a.rouletteSkulls = 2; });
-		Cameras();
-		var page = Page<PageRoulette>();
-		page.m_board = new List<SpinManager>();
-		for (int i = 0; i < 3; ++i) page.m_drawBlank.Add(new GameObject("blank").AddComponent<UIToggle>());
-
-		page.OnShow();
+		using var server = Harness.EnterLobby(a => { account = a; a.gold = 500; a.rouletteSkulls = 1; });
+		Lobby.Instance.OnClickRoulette();
 		Settle();
-		Assert.True(page.m_drawBlank[1].value);
-		Assert.False(page.m_drawBlank[2].value);
+		PageRoulette page = PageRoulette.Instance;
+		Assert.True(page.m_drawBlank[0].value);
+		Assert.False(page.m_drawBlank[1].value);
 
-		// what OnClickStop sends while the boards spin
-		PacketManager.Instance.gameClient.RequestRoulettePlay();
-		Settle();
-		Assert.InRange(account.roulette[0], 0, 9);
+		page.OnClickStart();
+		EngineHost.RunFrames(2);
+		Assert.True(page.m_board.TrueForAll(b => b.IsSpinning));
+		for (int board = 0; board < 3; ++board)
+		{
+			page.OnClickStop();
+			Settle();
+			Assert.False(page.m_board[board].IsSpinning);
+			Assert.InRange(account.roulette[board], 0, 9);
+		}
 		Assert.Equal(1, App.Instance.m_userData.m_vipData.RoulettePlayCount);
-		End();
-	}
-
-	[Fact]
-	public void MoneyItemsSellForTheirPrice()
-	{
-		Account account = null;
-		using var server = Harness.LogIn(a =>
-		{
-			account = a;
-			a.gold = 100;
-			a.items.Add(new GameItemInfo { uuid = System.Guid.NewGuid(), referenceIndex = 301, itemType = ItemType.Item, itemCount = 3 });
-		});
-		Cameras();
-		App.Instance.SetItemCount(301, 3);
-		var page = Page<PageSellMoneyItem>();
-		page.m_gridManager = Grid<ItemSellMoneyItem>(page.gameObject);
-
-		page.OnShow();
-		Assert.Equal("15,000", page.m_totalGetGold.text);
-		page.OnClickConfirm();
-		Settle();
-		Assert.Equal(15100, App.Instance.m_userData.Gold);
-		Assert.Null(App.Instance.GetItemData(301));
-		Assert.Equal(15100, account.gold);
-		Assert.Empty(account.items);
-		End();
-	}
-
-	[Fact]
-	public void InventorySellsTheChosenItem()
-	{
-		Account account = null;
-		using var server = Harness.LogIn(a =>
-		{
-			account = a;
-			a.items.Add(new GameItemInfo { uuid = System.Guid.NewGuid(), referenceIndex = 301, itemType = ItemType.Item, itemCount = 3 });
-		});
-		Cameras();
-		App.Instance.SetItemCount(301, 3);
-		var inventory = Page<PageInventory>();
-		inventory.SelectItem(301, 3);
-		var sell = Page<PageInventorySellItem>();
-
-		sell.SetItemData(301, 3);
-		sell.OnClickSetMaxCount();
-		sell.OnClickSell();
-		Settle();
-		Assert.Null(App.Instance.GetItemData(301));
-		Assert.Equal(15000, App.Instance.m_userData.Gold);
-		Assert.False(App.Instance.m_isBlockedEscapeKey);
-		Assert.Empty(account.items);
-		Assert.Equal(15000, account.gold);
-		End();
-	}
-
-	[Fact]
-	public void MaterialCombineTurnsMaterialsAndGoldIntoTheReward()
-	{
-		Account account = null;
-		using var server = Harness.LogIn(a =>
-		{
-			account = a;
-			a.gold = 1000;
-			a.items.Add(new GameItemInfo { uuid = System.Guid.NewGuid(), referenceIndex = 301, itemType = ItemType.Item, itemCount = 4 });
-			a.combineRecipes[301] = new Account.CombineRecipe { count = 3, rewardItem = 302, rewardCount = 1, costType = ItemType.Gold, cost = 500 };
-		});
-		Cameras();
-		App.Instance.SetItemCount(301, 4);
-		var page = Page<PageMaterialCombine>();
-		page.OnShow();
-
-		page.OnClickMaterial(301, 4, 3, 302, 1, 500, ITEM_INFO_TYPE.GOLD);
-		page.OnClickCombine();
-		Settle();
-		Assert.Equal(1, App.Instance.GetItemData(301).ItemCount);
-		Assert.Equal(1, App.Instance.GetItemData(302).ItemCount);
-		Assert.Equal(500, App.Instance.m_userData.Gold);
 		Assert.Equal(500, account.gold);
 
-		// a second combine lacks materials: the page stops it before any request
-		page.OnClickMaterial(301, 1, 3, 302, 1, 500, ITEM_INFO_TYPE.GOLD);
-		page.OnClickCombine();
+		// the day's second play costs DB_contents_cost's first roulette price, more than the user holds
+		page.OnClickStart();
 		Settle();
-		Assert.Equal(1, App.Instance.GetItemData(301).ItemCount);
+		Assert.True(Shown("Report2"));
+		Assert.False(page.m_board[0].IsSpinning);
 		End();
 	}
 
 	[Fact]
-	public void RefusedCombineClearsTheWaitAndLeavesTheAccount()
+	public void InventorySellsTheChosenItemsForTheirPriceButNotPastTheGoldCap()
 	{
 		Account account = null;
-		using var server = Harness.LogIn(a => { account = a; a.gold = 100; });
-		Cameras();
-		var page = Page<PageMaterialCombine>();
-		page.OnShow();
-
-		App.Instance.SetItemCount(301, 3);
-		page.OnClickMaterial(301, 3, 3, 302, 1, 50, ITEM_INFO_TYPE.GOLD);
-		page.OnClickCombine();
+		using var server = Harness.EnterLobby(a =>
+		{
+			account = a;
+			a.items.Add(new GameItemInfo { uuid = System.Guid.NewGuid(), referenceIndex = 301, itemType = ItemType.Item, itemCount = 3 });
+			a.items.Add(new GameItemInfo { uuid = System.Guid.NewGuid(), referenceIndex = 502, itemType = ItemType.Item, itemCount = 4 });
+		});
+		Lobby.Instance.PacketStart();
 		Settle();
-		Assert.False(PopupManager.Instance.IsInstancedInputBlockPopup());
-		Assert.Equal(3, App.Instance.GetItemData(301).ItemCount);
-		Assert.Equal(100, App.Instance.m_userData.Gold);
-		Assert.Equal(100, account.gold);
+		Lobby.Instance.OnClickInventory();
+		Settle();
+		PageInventory page = PageInventory.Instance;
+		Assert.Equal(2, page.m_gridPanel.GetComponentInChildren<GridManager>().Count);
+		Assert.Equal("item_name_301", page.m_itemName.text);
+
+		page.OnClickSellItem();
+		PageInventorySellItem sell = Util.GetPanelComponent<PageInventorySellItem>("InventorySellItem");
+		sell.OnClickIncreaseItemCount();
+		sell.OnClickSell();
+		Settle();
+		int price = Tables.Int("DB_item_info", 301, 7);
+		Assert.Equal(1, App.Instance.GetItemData(301).ItemCount);
+		Assert.Equal(2 * price, App.Instance.m_userData.Gold);
+		Assert.Equal(2 * price, account.gold);
+		Assert.Equal(1, account.items.Find(i => i.referenceIndex == 301).itemCount);
+		EngineHost.RunFrames(40);
+		Assert.Equal(Util.GetNumberCommaString(2 * price), page.m_gold.text);
+
+		// a sale that would pass 999,999,999 gold is stopped before any request
+		App.Instance.m_userData.Gold = 999999999L - price + 1;
+		page.OnClickSellItem();
+		sell.OnClickSell();
+		Settle();
+		Assert.True(Shown("Report"));
+		Assert.Equal(1, account.items.Find(i => i.referenceIndex == 301).itemCount);
 		End();
 	}
 }
