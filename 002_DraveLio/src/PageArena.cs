@@ -309,7 +309,7 @@ public class PageArena : UIBasePage
 	 */
 	public void OnClickDefensiveTeamSetting()
 	{		
-		App.Instance.m_currentTeamType	= GameTeamType.Arena_Defensive;
+		App.Instance.m_currentTeamType	= GameTeamType.Arena_Defensive_End;
 		sgs_PanelManager.ShowScreen("TeamSetting", "TeamSetting", true, false, false, false, false);
 		if (m_pageTeamSetting == null)
 		{

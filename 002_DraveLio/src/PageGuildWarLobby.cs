@@ -285,7 +285,7 @@ public class PageGuildWarLobby : UIBasePage
         }
         else
         {
-            App.Instance.m_currentTeamType = GameTeamType.Guild_Defensive;
+            App.Instance.m_currentTeamType = GameTeamType.Guild_War_Defensive_End;
             sgs_PanelManager.ShowScreen("TeamSetting", "TeamSetting", true, false, false, false, false);
         }        
 	}

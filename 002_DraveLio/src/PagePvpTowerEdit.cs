@@ -613,7 +613,7 @@ public class PagePvpTowerEdit : UIBasePage
 
     public void OnClickPvpDefensiveTeamSetting()
     {
-        App.Instance.m_currentTeamType = GameTeamType.PVP_Defensive;
+        App.Instance.m_currentTeamType = GameTeamType.PVP_Revenge_End;
         sgs_PanelManager.ShowScreen("TeamSetting", "TeamSetting");
     }
 

@@ -446,8 +446,8 @@ public class PageTeamSetting : UIBasePage
 				for (int slotIndex = 0; slotIndex < 5; slotIndex++)
 				{
 					string	value = Util.GetHeroBuffText(m_curLeaderHeroData.HeroBaseID,
-															 Util.GetEnumType<DF.DB_hero>("buff_id" + (slotIndex + 1)),
-															 Util.GetEnumType<DF.DB_hero>("buff_val_" + (slotIndex + 1)));
+															 Util.GetEnumType<DF.DB_hero>("buff_id" + (slotIndex + 1), false),
+															 Util.GetEnumType<DF.DB_hero>("buff_val_" + (slotIndex + 1), false));
 					if (value != null)
 					{
 						m_heroAwakenSlots[slotIndex].gameObject.SetActive(true);

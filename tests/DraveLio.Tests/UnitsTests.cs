@@ -30,19 +30,16 @@ public class UnitsTests
 	public void DefensiveTeamSavedWithOkReachesTheServerAndTheArena()
 	{
 		GameUnitInfo a = default(GameUnitInfo), b = default(GameUnitInfo);
-		using var server = EnterLobby(account => { a = AddUnit(account); b = AddUnit(account); });
-		// the arena's defence team page (J15, J24: the arena screen is the social jobs')
-		new GameObject("Arena").AddComponent<PageArena>().m_arenaTeamUnit = new ItemTeamUnit[0];
-		PageTeamSetting page = new GameObject("TeamSetting").AddComponent<PageTeamSetting>();
-
-		// the defence team the page edits, with a as leader
-		App.Instance.m_currentTeamType = GameTeamType.Arena_Defensive_End;
-		GameTeamManager team = App.Instance.GetCurrentTeam();
-		Assert.True(team.SetUnit(Card(a)));
-		Assert.True(team.SetUnit(Card(b)));
-		typeof(PageTeamSetting).GetField("m_teamManager", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(page, team);
-		page.OnClickOk();
-		Harness.Settle();
+		using var server = EnterLobby(account => { a = AddUnit(account); b = Server.NewUnit(4010); account.units.Add(b); });
+		// the arena's defence team button (J15, J24), a as leader
+		Lobby.Instance.OnClickArena();
+		Frames();
+		PageArena.Instance.OnClickDefensiveTeamSetting();
+		Frames();
+		foreach (ItemUnitSetting row in UnityEngine.Object.FindObjectsOfType<ItemUnitSetting>().Where(row => row.CardData.UUID == Card(a).UUID || row.CardData.UUID == Card(b).UUID).OrderBy(row => row.CardData.UUID != Card(a).UUID))
+			row.SelectItem();
+		PageTeamSetting.Instance.OnClickOk();
+		Frames();
 
 		GameTeamInfoData saved = server.FindAccount(App.Instance.m_userData.m_uuid).teams.Single(t => t.teamType == GameTeamDBType.Arena_Defensive);
 		Assert.Equal(a.uuid, saved.leaderUnit);
