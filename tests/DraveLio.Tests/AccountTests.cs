@@ -37,16 +37,6 @@ public class AccountTests
 		camera.AddComponent<Camera>();
 	}
 
-	// The lobby the content pages open over.
-	static Lobby EnterLobby()
-	{
-		MainCamera();
-		new GameObject("PrivateDBManager").AddComponent<PrivateDBManager>();
-		Lobby lobby = new GameObject("Lobby").AddComponent<Lobby>();
-		EngineHost.RunFrames(2);
-		return lobby;
-	}
-
 	[Fact]
 	public void LoggingInFromTheLoginSceneLoadsTheUserAndEntersTheLobby()
 	{

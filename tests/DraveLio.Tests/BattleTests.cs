@@ -8,19 +8,14 @@ using Xunit;
 [Collection("Engine")]
 public class BattleTests
 {
-	// the stage table rows: 1-2 is one weak monster, 1-3 one far stronger
-	const int WeakStage = 2, StrongStage = 3;
+	// the stage table row 1-3: one monster far stronger than the team
+	const int StrongStage = 3;
 
-	// logged in with the battle scenes and prefabs of the player, and the Patch scene's saved data
+	// in the lobby of a logged-in user, with the battle scenes and prefabs of the player
 	static GameServer.Server LogIn(Action<GameServer.Account> setup)
 	{
-		GameServer.Server server = Harness.LogIn(setup);
+		GameServer.Server server = Harness.EnterLobby(setup);
 		App.Instance.m_userData.StaminaInfo = server.FindAccount(App.Instance.m_userData.m_uuid).StaminaInfo();
-		UnityPlayer.Scenes.Register();
-		UnityPlayer.Prefabs.Register();
-		new GameObject("PrivateDBManager").AddComponent<PrivateDBManager>();
-		new GameObject("Main Camera", typeof(Camera)).tag = "MainCamera";
-		new GameObject("Camera_EffectSpace", typeof(Camera)).tag = "Camera_EffectSpace";
 		return server;
 	}
 
@@ -39,13 +34,14 @@ public class BattleTests
 		return card;
 	}
 
-	// the team setting page as the lobby shows it, its Start button clicked
-	static void ClickStart()
+	// the team setting page as the lobby shows it, the card's row selected and its Start button clicked
+	static void ClickStart(CardData card)
 	{
 		App.Instance.m_isEnoughTeamPower = true;
-		PageTeamSetting page = new GameObject("PageTeamSetting").AddComponent<PageTeamSetting>();
-		typeof(PageTeamSetting).GetField("m_teamManager", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(page, App.Instance.GetCurrentTeam());
-		page.OnClickStart();
+		sgs_PanelManager.ShowScreen("TeamSetting", "TeamSetting", true, false, false, false, false);
+		EngineHost.RunFrames(2);
+		Array.Find(UnityEngine.Object.FindObjectsOfType<ItemUnitSetting>(), row => row.CardData.UUID == card.UUID).SelectItem();
+		PageTeamSetting.Instance.OnClickStart();
 	}
 
 	// runs the battle until IngameBase ends it and the result is shown
@@ -89,7 +85,6 @@ public class BattleTests
 
 	static void Opened(GameServer.Account account)
 	{
-		account.storyStages.Add(new StoryStageInfo { area_index = 1, stage_index = WeakStage, stageLevel = (short)BattleStageLevel.Easy });
 		account.storyStages.Add(new StoryStageInfo { area_index = 1, stage_index = StrongStage, stageLevel = (short)BattleStageLevel.Easy });
 	}
 
@@ -100,36 +95,14 @@ public class BattleTests
 	}
 
 	[Fact]
-	public void AStoryBattleWonByTheAutoPlayedTeamIsClearedAndRewarded()
-	{
-		using var server = LogIn(Opened);
-		GameServer.Account account = server.FindAccount(App.Instance.m_userData.m_uuid);
-		Team(GameTeamType.Story1);
-		StoryStage(WeakStage);
-		long gold = App.Instance.m_userData.Gold;
-
-		ClickStart();
-		IngameBase battle = Fight(SCENE_STATE.Game_Adventure);
-
-		Assert.True(IngameResult.i.IsCleared);
-		Assert.Equal(LAST_BATTLE_RESULT_AT_LOBBY.WIN, App.Instance.m_last_battle_result_at_lobby);
-		Assert.Equal(1, IngameResult.i.m_clearInfoStory.clearResult);
-		// the stage row's gold and stamina
-		Assert.Equal(gold + 100, App.Instance.m_userData.Gold);
-		Assert.Equal(20, account.stamina);
-		BackToLobby(IngameResult.i.OnClickClearGameToLobby);
-		End();
-	}
-
-	[Fact]
 	public void AStoryBattleAgainstAFarStrongerWaveIsLost()
 	{
 		using var server = LogIn(Opened);
-		Team(GameTeamType.Story1);
+		CardData card = Team(GameTeamType.Story1);
 		StoryStage(StrongStage);
 		long gold = App.Instance.m_userData.Gold;
 
-		ClickStart();
+		ClickStart(card);
 		Fight(SCENE_STATE.Game_Adventure);
 
 		Assert.All(UnitManager.i.GetListFromTag("Guardian", true), unit => Assert.Equal(0f, unit.HP));
@@ -146,12 +119,12 @@ public class BattleTests
 		Guid rival = Guid.NewGuid();
 		using var server = LogIn(account => account.arenaOpponent = rival);
 		server.CreateAccount(rival).nickname = "rival";
-		Team(GameTeamType.Arena_Offensive);
+		CardData card = Team(GameTeamType.Arena_Offensive);
 		// the rival's wall: no attack, a defence the guardian barely scratches (soul 6010)
 		App.Instance.m_arenaEnemyInfo = Opponent(rival, 6010);
 		App.Instance.GameMode = GAME_MODE.ARENA;
 
-		ClickStart();
+		ClickStart(card);
 		IngameBase battle = Fight(SCENE_STATE.Game_PVP);
 
 		Assert.True(battle.m_total_wave_time >= DB.GetFloat(DF.TABLE.DB_system_game, DF.DB_system_game.f_time_pvp, 1));

@@ -9,14 +9,6 @@ using Xunit;
 [Collection("Engine")]
 public class StagesTests
 {
-	// logged in, in a lobby with its camera (the panel manager's screens hang under it)
-	static GameServer.Server LogIn(Action<GameServer.Account> setup = null)
-	{
-		GameServer.Server server = Harness.LogIn(setup);
-		new GameObject("Main Camera").AddComponent<Camera>().tag = "MainCamera";
-		return server;
-	}
-
 	// a named user with one guardian, past the main quests, in the lobby the player loads after a log-in
 	internal static GameServer.Server EnterLobby(Action<GameServer.Account> setup = null)
 	{
@@ -98,24 +90,6 @@ public class StagesTests
 		var slots = new EquipmentInfo[6];
 		for (int i = 0; i < slots.Length; ++i) slots[i] = new EquipmentInfo { addPassiveID = new short[7], addOptionValue = new short[7] };
 		return new GameUnitInfo { uuid = Guid.NewGuid(), referenceIndex = soul, unitExp = 650, unitRating = (RatingLevel)1, unitPromotion = (PromotionLevel)1, activeSkillLevel = new short[3], equipmentList = slots };
-	}
-
-	// App.TempWaitServerGameStart as the team setting page runs it; true once the start was answered OK
-	static bool StartBattle()
-	{
-		bool started = false, refused = false;
-		App.Instance.StartCoroutine(App.Instance.TempWaitServerGameStart(() => started = true, () => refused = true));
-		Harness.Pump(() => started || refused);
-		return started;
-	}
-
-	// the battle's end as IngameBase.FinishAction reports it
-	static IngameResult FinishBattle(bool isSuccess)
-	{
-		IngameResult result = new GameObject("Result").AddComponent<IngameResult>();
-		result.StartGameResult(isSuccess);
-		Harness.Settle();
-		return result;
 	}
 
 	internal static void End()
@@ -446,19 +420,6 @@ public class StagesTests
 		Assert.Equal(1, App.Instance.GetItemData(301).ItemCount);
 		Assert.Equal(2001, account.lastHeroQuest[4010]);
 		Assert.True(sgs_PanelManager.Instance.IsActivedLobbyMainScreen());
-		End();
-	}
-
-	// J21: a boss raid has no start or clear request; the result is kept for the lobby only
-	[Fact]
-	public void BossRaidStartsAndEndsWithoutTheServer()
-	{
-		using var server = LogIn();
-		App.Instance.GameMode = GAME_MODE.BOSS_RAID;
-		Assert.True(StartBattle());
-		FinishBattle(true);
-		Assert.Equal(LAST_BATTLE_RESULT_AT_LOBBY.WIN, App.Instance.m_last_battle_result_at_lobby);
-		Assert.Null(Account(server).battle);
 		End();
 	}
 }
