@@ -247,15 +247,23 @@ public class AccountTests
 	[Fact]
 	public void TheEventsPagePaysItsTableRewardsOnceAndTheServersEventsAndNoticesShow()
 	{
-		GameServer.Account account = null;
-		using var server = Harness.EnterLobby(a => { account = a; a.exp = 6600; a.jewel = 500; a.vipExp = 1000; });
+		using var server = new GameServer.Server();
+		server.Start(0);
+		GameServer.Account account = server.CreateAccount(Guid.NewGuid());
+		account.nickname = "Tester";
+		account.tutorialSeq = (short)TUTORIAL_SEQ_PLAY.DevelopmentFullSkip;
+		account.exp = 6600;
+		account.jewel = 500;
+		account.vipExp = 1000;
 		server.Events.Add(new EventData { type = GameEventType.HotTime, title = "Gold x2", event_attr = "gold", beginTime = DateTime.Now.AddHours(-1), endTime = DateTime.Now.AddDays(1),
 			desc = "", imgUrl = "", event_productID = "", itemList = new List<GameItemInfo>() });
 		server.Notices.Add(new NoticeInfo { seq = 1, title = "Update", desc = "", url = "", beginTime = DateTime.Now.AddHours(-1), endTime = DateTime.Now.AddDays(1) });
-		// the lists a log-in fetches
-		PacketManager.Instance.gameClient.RequestEventList(1, 0);
-		PacketManager.Instance.gameClient.RequestNoticeList(1, 0);
-		PacketManager.Instance.gameClient.RequestExpansionEventList(1, 0);
+		// the lists the log-in fetches
+		using var patch = StartTests.BootPlayer(server);
+		StartTests.SavedAccount(account.uuid);
+		StartTests.PatchToLogin();
+		LoginScene.Instance.OnClickStartOnline();
+		Harness.Pump(() => Application.loadedLevelName == SCENE_STATE.Lobby.ToString() && Lobby.Instance != null);
 		Shown();
 		Assert.True(Lobby.Instance.m_hotTimeEventButton.gameObject.activeSelf);
 

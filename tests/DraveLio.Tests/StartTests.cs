@@ -57,14 +57,14 @@ public class StartTests
 	}
 
 	// Accepts the access terms (and the world) and the download, then waits for the Login scene's "tap to start".
-	static void PatchToLogin(Action<SelectServerPopup> chooseWorld = null)
+	internal static void PatchToLogin(Action<SelectServerPopup> chooseWorld = null)
 	{
 		AcceptTermsAndDownload(chooseWorld);
 		Pump(() => LoginScene.Instance != null && LoginScene.Instance.m_lbl_notice.gameObject.activeSelf);
 	}
 
 	// This device played before as uuid on the world Config.txt names.
-	static void SavedAccount(Guid uuid)
+	internal static void SavedAccount(Guid uuid)
 	{
 		PrivateDBManager.Instance.m_gameSetting.m_selected_server = "Local";
 		PrivateDBManager.Instance.m_account.CreateUser("Local", uuid.ToString());
