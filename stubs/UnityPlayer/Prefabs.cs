@@ -29,6 +29,7 @@ namespace UnityPlayer
 			EngineHost.RegisterPrefab("ui/prefabs/Lobby/Common/Everyplay", typeof(EveryplayManager));
 			EngineHost.RegisterPrefab("ui/prefabs/Lobby/Common/ReconnectionBlockPopup", typeof(UIPanel), typeof(ReconnectionBlockPopup));
 			EngineHost.RegisterPrefab("ui/prefabs/Lobby/Common/ReconnectionBlockPopup2", typeof(UIPanel), typeof(ReconnectionBlockPopup));
+			EngineHost.RegisterPrefab("ui/prefabs/Lobby/Common/InputBlockPopup", typeof(UIPanel));
 			EngineHost.RegisterPrefab("ui/prefabs/Lobby/Common/SellBlockPopup", typeof(UIPanel));
 			EngineHost.RegisterPrefab("ui/prefabs/Lobby/Common/FriendshipPointInOutlBlockPopup", typeof(UIPanel));
 			EngineHost.RegisterPrefab("ui/prefabs/Lobby/Common/UnitCheckMark", typeof(UISprite));

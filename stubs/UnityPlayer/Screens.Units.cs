@@ -133,6 +133,9 @@ namespace UnityPlayer
 				Grid<ItemSoulBookNoticeBoard>(page.m_gridPanel, "Grid");
 			}));
 			Screen("UnitCreatedConfirm", Panel<PageUnitCreatedConfirm>("UnitCreatedConfirm", page => page.m_ratingTextAni = Many<Animation>(page.gameObject, "RatingText", 6)));
+			// what a received mail gave
+			Screen("MessageReceive", Panel<PageMessageReceive>("MessageReceive", page =>
+				Grid<ItemReceiveMessage>(page.m_gridPanel, "Grid", null, row => row.m_rewardInfo = Add<ItemRewardInfo>(row.gameObject, "Reward"))));
 		}
 
 		/// <summary>

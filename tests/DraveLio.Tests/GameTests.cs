@@ -39,7 +39,7 @@ public class GameTests
 		Boot();
 		// the lobby's effect camera that the input block popup hangs under
 		new GameObject("Camera_EffectSpace").tag = "Camera_EffectSpace";
-		EngineHost.RegisterPrefab("ui/prefabs/Lobby/Common/InputBlockPopup", typeof(UIPanel));
+		UnityPlayer.Prefabs.Register();
 		App.Instance.m_userData.m_uuid = Guid.NewGuid();
 
 		using var server = new NetServer();

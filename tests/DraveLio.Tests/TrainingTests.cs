@@ -23,15 +23,10 @@ public class TrainingTests
 		EngineHost.RunFrame();
 	}
 
-	// logs in and starts a training step of the tutorial
+	// in the lobby, starts a training step of the tutorial
 	static GameServer.Server Begin(TRAINING_GROUND_STEP step, TUTORIAL_SEQ_PLAY seq)
 	{
-		GameServer.Server server = Harness.LogIn(account => { });
-		UnityPlayer.Scenes.Register();
-		UnityPlayer.Prefabs.Register();
-		new GameObject("PrivateDBManager").AddComponent<PrivateDBManager>();
-		new GameObject("Main Camera", typeof(Camera)).tag = "MainCamera";
-		new GameObject("Camera_EffectSpace", typeof(Camera)).tag = "Camera_EffectSpace";
+		GameServer.Server server = Harness.EnterLobby();
 		App.Instance.m_userData.m_tutorialSeqPlay = seq;
 
 		App.Instance.StartTrainingGround(step);
@@ -101,12 +96,7 @@ public class TrainingTests
 	[Fact]
 	public void TheTutorialBattleIsTalkedThroughFoughtAndEndsInTheLobby()
 	{
-		using var server = Harness.LogIn(account => { });
-		UnityPlayer.Scenes.Register();
-		UnityPlayer.Prefabs.Register();
-		new GameObject("PrivateDBManager").AddComponent<PrivateDBManager>();
-		new GameObject("Main Camera", typeof(Camera)).tag = "MainCamera";
-		new GameObject("Camera_EffectSpace", typeof(Camera)).tag = "Camera_EffectSpace";
+		using var server = Harness.EnterLobby();
 
 		App.Instance.GameMode = GAME_MODE.TUTORIAL;
 		App.Instance.LoadLevel(SCENE_STATE.Game_Tutorial);

@@ -634,6 +634,7 @@ public class UnitsTests
 		rows[1].OnClickReceive();
 		Harness.Settle();
 		Harness.Pump(() => rows[1] == null);
+		Frames();
 		Assert.Equal(4, App.Instance.GetItemData(500).ItemCount);
 		Assert.False(PopupManager.Instance.IsInstancedInputBlockPopup());
 		Assert.Equal(new[] { hammers.uuid }, Own(server).mails.Select(m => m.uuid));
