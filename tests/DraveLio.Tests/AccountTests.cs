@@ -54,8 +54,7 @@ public class AccountTests
 		Assert.Equal(56, user.Jewel);
 		Assert.Equal(3, user.Level);
 		Assert.Equal(30, user.Stamina);
-		Assert.Empty(EngineHost.Exceptions);
-		PacketManager.Instance.DisConnect(true);
+		Harness.End();
 	}
 
 	// The lobby's option button opens the user info screen.
@@ -81,8 +80,7 @@ public class AccountTests
 		Assert.Equal(SystemLanguage.English, LocalizationManager.Instance.Language);
 		Assert.True(GameEvent.Instance.IsExpansionEventValid(ExpansionEventType.GoldenTime));
 		Assert.Equal(301, GameEvent.Instance.GetExpansionEvent(ExpansionEventType.GoldenTime).itemList[0].referenceIndex);
-		Assert.Empty(EngineHost.Exceptions);
-		PacketManager.Instance.DisConnect(true);
+		Harness.End();
 	}
 
 	[Fact]
@@ -110,8 +108,7 @@ public class AccountTests
 		PacketManager.Instance.gameClient.RequestHeartBeat();
 		EngineHost.RunFrames(10);
 		Assert.False(PacketManager.Instance.IsConnected);
-		Assert.Empty(EngineHost.Exceptions);
-		PacketManager.Instance.DisConnect(true);
+		Harness.End();
 	}
 
 	[Fact]
@@ -148,8 +145,7 @@ public class AccountTests
 		Settle();
 		Assert.Equal(1002, account.mainQuest.questIndex);
 		Assert.Equal(1002, App.Instance.m_mainQuestData.QuestIndex);
-		Assert.Empty(EngineHost.Exceptions);
-		PacketManager.Instance.DisConnect(true);
+		Harness.End();
 	}
 
 	// Frames for a shown screen to send its requests, the answers, and frames for what they open to show.
@@ -197,8 +193,7 @@ public class AccountTests
 		Assert.Equal(3610, account.exp);
 		Assert.Equal(MissionCompleteStatus.Complete, account.missions.Single(m => m.missionID == 1).completeStatus);
 		Assert.Equal(MissionCompleteStatus.Playing, account.missions.Single(m => m.missionID == 2).completeStatus);
-		Assert.Empty(EngineHost.Exceptions);
-		PacketManager.Instance.DisConnect(true);
+		Harness.End();
 	}
 
 	[Fact]
@@ -240,8 +235,7 @@ public class AccountTests
 		Assert.Equal(new[] { AchievementCompleteStatus.Rewarded, AchievementCompleteStatus.Rewarded, AchievementCompleteStatus.Playing },
 			account.newbieMissions.Take(3).Select(m => m.completeStatus));
 		Assert.Equal(4, account.mails.Count);
-		Assert.Empty(EngineHost.Exceptions);
-		PacketManager.Instance.DisConnect(true);
+		Harness.End();
 	}
 
 	[Fact]
@@ -301,8 +295,7 @@ public class AccountTests
 		Lobby.Instance.OnClickUpdateNotice();
 		Shown();
 		Assert.Equal("Update", Util.GetPanelComponent<PageEventUpdateNotice>("Event_Update").m_lblTitle.text);
-		Assert.Empty(EngineHost.Exceptions);
-		PacketManager.Instance.DisConnect(true);
+		Harness.End();
 	}
 
 	[Fact]
@@ -320,8 +313,7 @@ public class AccountTests
 		server.GiveExp(App.Instance.m_userData.m_uuid, 100);
 		Harness.Pump(() => App.Instance.m_userData.Exp == 250);
 		Assert.Equal("75.0%", top.m_userExpPer.text);
-		Assert.Empty(EngineHost.Exceptions);
-		PacketManager.Instance.DisConnect(true);
+		Harness.End();
 	}
 
 	[Fact]
@@ -342,8 +334,7 @@ public class AccountTests
 		Assert.False(PrivateDBManager.Instance.m_gameSetting.m_isOnBGM);
 		Assert.Equal((int)PrivateDBManager.PDBGameSetting.FrameRateLevel.High, PrivateDBManager.Instance.m_gameSetting.m_frameRateLevel);
 		Assert.Equal(60, Util.GetTargetFrameRate());
-		Assert.Empty(EngineHost.Exceptions);
-		PacketManager.Instance.DisConnect(true);
+		Harness.End();
 	}
 
 	[Fact]
@@ -369,8 +360,7 @@ public class AccountTests
 		Shown();
 		PageRestaurant.Instance.OnClickNPC();
 		Assert.Equal("guide_restaurant_01", UnityEngine.Object.FindObjectOfType<GuideInfo>().m_labelMessage.text);
-		Assert.Empty(EngineHost.Exceptions);
-		PacketManager.Instance.DisConnect(true);
+		Harness.End();
 	}
 
 	[Fact]
@@ -384,7 +374,6 @@ public class AccountTests
 		Harness.Pump(() => EngineHost.LoadedScene == SCENE_STATE.Lobby.ToString() && sgs_PanelManager.IsShowedPanel("Dialogue2", "Dialogue2"));
 		Settle();
 		Assert.Equal((short)TUTORIAL_SEQ_PLAY.StartTrainingGroundStep1, server.FindAccount(App.Instance.m_userData.m_uuid).tutorialSeq);
-		Assert.Empty(EngineHost.Exceptions);
-		PacketManager.Instance.DisConnect(true);
+		Harness.End();
 	}
 }

@@ -65,8 +65,7 @@ public class AndroidTests : IDisposable
 			Assert.Equal(NMSession.GetInstance().GetPlayerID(), account.fenretoPlayerID);
 			Assert.Equal(game.WorldNumber, App.Instance.m_userData.m_worldID);
 			Assert.True(Billing.Instance.IsActive);
-			Assert.Empty(EngineHost.Exceptions);
-			PacketManager.Instance.DisConnect(true);
+			Harness.End();
 		}
 
 		// the app starts again on the same phone: the player id logs in to its account, none is made
@@ -78,8 +77,7 @@ public class AndroidTests : IDisposable
 			Assert.Equal(first, App.Instance.m_userData.m_uuid);
 			Assert.True(game.FindAccount(first).lastLogin > firstLogin);
 			Assert.Equal(game.WorldNumber, App.Instance.m_userData.m_worldID);
-			Assert.Empty(EngineHost.Exceptions);
-			PacketManager.Instance.DisConnect(true);
+			Harness.End();
 		}
 	}
 
@@ -117,8 +115,7 @@ public class AndroidTests : IDisposable
 		EngineHost.SendApplicationPause(false);
 		Assert.Empty(scheduled);
 		Assert.Empty(PrivateDBManager.Instance.m_deviceLocalStatus.m_localPushIds);
-		Assert.Empty(EngineHost.Exceptions);
-		PacketManager.Instance.DisConnect(true);
+		Harness.End();
 	}
 
 	[Fact]
@@ -154,8 +151,7 @@ public class AndroidTests : IDisposable
 		EngineHost.RunFrames(2);
 		Assert.False(setting.m_isOnGamePushAlarm);
 		Assert.True(page.m_onAppPushAlarm.value && page.m_onNoticePushAlarm.value && page.m_offGamePushAlarm.value);
-		Assert.Empty(EngineHost.Exceptions);
-		PacketManager.Instance.DisConnect(true);
+		Harness.End();
 	}
 
 	[Fact]
@@ -192,8 +188,7 @@ public class AndroidTests : IDisposable
 		info.OnClickShowFacebookInviteFriends();
 		EngineHost.RunFrames(5);
 		Assert.False(sgs_PanelManager.IsShowedPanel("Report", "Report"));
-		Assert.Empty(EngineHost.Exceptions);
-		PacketManager.Instance.DisConnect(true);
+		Harness.End();
 	}
 
 	// Picks the monthly gem (DB_shop_money 101) in the shown money shop and accepts the question a player with no linked
@@ -238,7 +233,6 @@ public class AndroidTests : IDisposable
 		Assert.Equal(jewels, account.jewel);
 		Assert.Equal(jewels, App.Instance.m_userData.Jewel);
 		Assert.Equal(Util.GetNumberCommaString(jewels), PageShopMoney.Instance.m_topInfo.m_jewel.text);
-		Assert.Empty(EngineHost.Exceptions);
-		PacketManager.Instance.DisConnect(true);
+		Harness.End();
 	}
 }

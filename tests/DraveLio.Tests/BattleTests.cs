@@ -88,12 +88,6 @@ public class BattleTests
 		account.storyStages.Add(new StoryStageInfo { area_index = 1, stage_index = StrongStage, stageLevel = (short)BattleStageLevel.Easy });
 	}
 
-	static void End()
-	{
-		Assert.Empty(EngineHost.Exceptions);
-		PacketManager.Instance.DisConnect(true);
-	}
-
 	[Fact]
 	public void AStoryBattleAgainstAFarStrongerWaveIsLost()
 	{
@@ -110,7 +104,7 @@ public class BattleTests
 		Assert.Equal(LAST_BATTLE_RESULT_AT_LOBBY.LOSE, App.Instance.m_last_battle_result_at_lobby);
 		Assert.Equal(gold, App.Instance.m_userData.Gold);
 		BackToLobby(IngameResult.i.OnClickFailedToLobby);
-		End();
+		Harness.End();
 	}
 
 	[Fact]
@@ -132,7 +126,7 @@ public class BattleTests
 		Assert.False(IngameResult.i.IsCleared);
 		Assert.Equal(LAST_BATTLE_RESULT_AT_LOBBY.LOSE, App.Instance.m_last_battle_result_at_lobby);
 		Assert.Single(server.FindAccount(App.Instance.m_userData.m_uuid).arenaRecords);
-		End();
+		Harness.End();
 	}
 
 	// a guardian of the team and the opponent's unit facing it in a friendly battle's field, their AI stopped

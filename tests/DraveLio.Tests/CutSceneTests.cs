@@ -54,7 +54,6 @@ public class CutSceneTests
 		Assert.Equal(TRAINING_GROUND_STEP.FIRST, App.Instance.TrainingGroundStep);
 		Assert.Equal(TUTORIAL_SEQ_PLAY.StartTrainingGroundStep1, App.Instance.m_userData.m_tutorialSeqPlay);
 		Assert.Equal((short)TUTORIAL_SEQ_PLAY.StartTrainingGroundStep1, account.tutorialSeq);
-		Assert.Empty(EngineHost.Exceptions);
-		PacketManager.Instance.DisConnect(true);
+		Harness.End();
 	}
 }

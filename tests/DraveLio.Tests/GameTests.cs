@@ -84,7 +84,6 @@ public class GameTests
 		// the answered heartbeat leaves the queue empty, which lifts the input block
 		Pump(() => !PopupManager.Instance.IsInstancedInputBlockPopup());
 		Assert.False(App.Instance.m_isInputBlockPopupBlockedEscapeKey);
-		Assert.Empty(EngineHost.Exceptions);
-		PacketManager.Instance.DisConnect(true);
+		Harness.End();
 	}
 }

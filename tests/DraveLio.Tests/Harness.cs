@@ -55,6 +55,13 @@ static class Harness
 		Pump(() => ((LinkedList<PacketManager.SendMessage>)s_queue.GetValue(PacketManager.Instance)).Any(m => m.rmiName == rmiName));
 	}
 
+	// Ends a test: nothing the scripts ran threw, and the client is disconnected.
+	public static void End()
+	{
+		Assert.Empty(EngineHost.Exceptions);
+		PacketManager.Instance.DisConnect(true);
+	}
+
 	// Runs frames until every queued request has gone out and been answered.
 	public static void Settle()
 	{

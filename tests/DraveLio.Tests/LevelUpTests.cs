@@ -22,7 +22,6 @@ public class LevelUpTests
 		Assert.Equal(30 + 32, App.Instance.m_userData.StaminaInfo.stamina);
 		// the top bar counts from level 3's start: 50 of its 300
 		Assert.Equal("16.7%", top.m_userExpPer.text);
-		Assert.Empty(EngineHost.Exceptions);
-		PacketManager.Instance.DisConnect(true);
+		Harness.End();
 	}
 }

@@ -15,12 +15,6 @@ public class ShopsTests
 		EngineHost.RunFrames(5);
 	}
 
-	static void End()
-	{
-		Assert.Empty(EngineHost.Exceptions);
-		PacketManager.Instance.DisConnect(true);
-	}
-
 	// The index-th row of the grid under a page's grid panel.
 	static T Row<T>(GameObject gridPanel, int index) where T : Component
 	{
@@ -53,7 +47,7 @@ public class ShopsTests
 		Settle();
 		ItemDecoration decoration = PageDecoration.Instance.m_gridPanel.GetComponentInChildren<ItemDecoration>();
 		Assert.StartsWith("2SYS_game_time_day_01", decoration.m_decoTime.text);
-		End();
+		Harness.End();
 	}
 
 	[Fact]
@@ -93,7 +87,7 @@ public class ShopsTests
 		Assert.False(slots[2].m_lockTex.gameObject.activeSelf);
 		Assert.Equal(3, page.m_storeUnlockCount);
 		Assert.Equal(50, account.jewel);
-		End();
+		Harness.End();
 	}
 
 	[Fact]
@@ -135,7 +129,7 @@ public class ShopsTests
 		Assert.True(Shown("Report"));
 		Assert.Equal(90, account.jewel);
 		Assert.Equal(90, App.Instance.m_userData.Jewel);
-		End();
+		Harness.End();
 	}
 
 	[Fact]
@@ -172,7 +166,7 @@ public class ShopsTests
 		Assert.True(Shown("Report2"));
 		Assert.Equal(11, account.units.Count);
 		Assert.Equal(100, account.jewel);
-		End();
+		Harness.End();
 	}
 
 	[Fact]
@@ -219,7 +213,7 @@ public class ShopsTests
 		Settle();
 		Row<ItemSoulStoneNormal>(page.m_gridPanel, 1).OnClickCreateSoulStone();
 		Assert.Equal("SYS_soulpiece_need_01", Object.FindObjectOfType<SimpleMessagePopup>().m_labelMessage.text);
-		End();
+		Harness.End();
 	}
 
 	[Fact]
@@ -259,7 +253,7 @@ public class ShopsTests
 		Assert.Equal(90, App.Instance.m_userData.Jewel);
 		Assert.Equal(90, account.jewel);
 		Assert.Empty(account.restaurantReady);
-		End();
+		Harness.End();
 	}
 
 	[Fact]
@@ -295,7 +289,7 @@ public class ShopsTests
 		Settle();
 		Assert.True(Shown("Report2"));
 		Assert.Equal(2, account.gatherLevels[ItemType.Gold]);
-		End();
+		Harness.End();
 	}
 
 	[Fact]
@@ -327,7 +321,7 @@ public class ShopsTests
 		Settle();
 		Assert.True(Shown("Report2"));
 		Assert.False(page.m_board[0].IsSpinning);
-		End();
+		Harness.End();
 	}
 
 	[Fact]
@@ -368,6 +362,6 @@ public class ShopsTests
 		Settle();
 		Assert.True(Shown("Report"));
 		Assert.Equal(1, account.items.Find(i => i.referenceIndex == 301).itemCount);
-		End();
+		Harness.End();
 	}
 }

@@ -93,7 +93,7 @@ public class SocialTests
 		ItemArenaLog log = Row<ItemArenaLog>(Util.GetPanelComponent<PageArenaLog>("ArenaLog").m_gridPanel.GetComponentInChildren<GridManager>());
 		Assert.Equal("Ann", log.m_userName.text);
 		Assert.True(log.m_win.gameObject.activeSelf);
-		StagesTests.End();
+		Harness.End();
 	}
 
 	static int Tables(string table, int row, int column) { return GameServer.Tables.Int(table, row, column); }
@@ -117,7 +117,7 @@ public class SocialTests
 		PageArena.Instance.RequestWaitPlayTimeReset();
 		StagesTests.Frames();
 		Assert.Equal(100 + Tables("DB_reward_arena", 2, 5), Me(server).jewel);
-		StagesTests.End();
+		Harness.End();
 	}
 
 	// J25: the league finds the nearest opponent for gold, a won match by frames moves ranking points, pays the league's
@@ -144,7 +144,7 @@ public class SocialTests
 		Assert.Equal((40, 30), (Me(server).rankingPoint, ann.rankingPoint));
 		Assert.Equal(300 + Tables("DB_reward_pvp", 1, 5), Me(server).gold);
 		Assert.Equal(PvpResultType.Lose, Assert.Single(ann.pvpHistory).isWin);
-		StagesTests.End();
+		Harness.End();
 	}
 
 	// J25: a defence lost to another user is avenged from the battle log; the win pays the league's revenge gold
@@ -170,7 +170,7 @@ public class SocialTests
 		Assert.Equal(PvpResultType.RevengeWin, Me(server).pvpHistory[0].isWin);
 		Assert.Equal(Tables("DB_reward_pvp", 1, 7), Me(server).gold);
 		Assert.Equal(PvpResultType.Lose, Assert.Single(ann.pvpHistory).isWin);
-		StagesTests.End();
+		Harness.End();
 	}
 
 	// J25: the league period's end pays the league's weekly gems and the place's DB_reward_rank gems, moves each member to
@@ -186,7 +186,7 @@ public class SocialTests
 		Harness.Pump(() => PagePvp.Instance.m_pvpRatingName.text.StartsWith(Util.GetLeagueName(LeagueType.Silver)));
 		Assert.Equal(LeagueType.Silver, Me(server).league);
 		Assert.Equal(Tables("DB_reward_pvp", 1, 9) + Tables("DB_reward_rank", 1, 2), Me(server).jewel);
-		StagesTests.End();
+		Harness.End();
 	}
 
 	static GameTowerInfo Tower(int soul)
@@ -238,7 +238,7 @@ public class SocialTests
 		Assert.Single(me.towers);
 		Assert.Equal(Tables("DB_soul_rating_info", 1, 10), me.gold);
 		Assert.Equal(me.towers[0].uuid.ToString(), Row<ItemTower>(edit.m_gridPanel.GetComponentInChildren<GridManager>()).TowerData.Inst);
-		StagesTests.End();
+		Harness.End();
 	}
 
 	// J27, J28: the guild page recommends the guilds there are; a new guild costs its price and makes the user its master,
@@ -285,7 +285,7 @@ public class SocialTests
 		Ok();
 		Assert.Equal((90, 49000L), (me.jewel, me.gold));
 		Assert.Equal("6", page.m_guildInfo.m_guildMoney.text);
-		StagesTests.End();
+		Harness.End();
 	}
 
 	// J27, J29: a guild asking for approval takes the joiner as an applicant; its master approves the applicant from the
@@ -321,7 +321,7 @@ public class SocialTests
 		page.m_guildMemberList.OnClickKickOut();
 		StagesTests.Frames();
 		Assert.Equal(Guid.Empty, bob.guildUUID);
-		StagesTests.End();
+		Harness.End();
 	}
 
 	// J30: the guild page's chat box sends a line, and the chat list brings it back with the sender's level and name
@@ -339,7 +339,7 @@ public class SocialTests
 		StagesTests.Frames();
 		ItemChat line = Row<ItemChat>(chat.m_gridPanel.GetComponentInChildren<GridManager>());
 		Assert.Equal(("Me", "hello all", "Lv.15"), (line.m_name.text, line.m_message.text, line.m_level.text));
-		StagesTests.End();
+		Harness.End();
 	}
 
 	// J31: the master sets the defenders on the war map and joins; the guild waiting is matched, one of its territories
@@ -392,7 +392,7 @@ public class SocialTests
 		StagesTests.BackToLobby(result.OnClickClearGameToStageSelect);
 		Until(() => PageGuildWarLobby.Instance != null && PageGuildWarLobby.Instance.m_win.activeSelf);
 		Assert.Equal(Tables("DB_reward_guild_battle_victory", 2, 2), App.Instance.m_ownGuildInfo.guildMoney);
-		StagesTests.End();
+		Harness.End();
 	}
 
 	// J50: the friends page lists the friends as their accounts stand; a point sent earns one and lets the friend receive
@@ -429,7 +429,7 @@ public class SocialTests
 		Row<ItemFriend>(page.m_gridMgrRecommendFriends, f => f.NickName == "Cid").OnClickRequest();
 		StagesTests.Frames();
 		Assert.Contains(me.uuid, cid.friendApplicants);
-		StagesTests.End();
+		Harness.End();
 	}
 
 	// J51: a unit is chosen and registered as the user's mercenary; registering another settles the gold the first
@@ -457,7 +457,7 @@ public class SocialTests
 		StagesTests.Frames();
 		Assert.Equal(20, me.gold);
 		Assert.Equal(Guid.Empty, me.mercenaryUUID);
-		StagesTests.End();
+		Harness.End();
 	}
 
 	// J51: a story battle started with a friend's mercenary in the team pays for it in friendship points, and its owner
@@ -486,7 +486,7 @@ public class SocialTests
 		Harness.Pump(() => bob.mercenaryUseCount == 1);
 		Assert.Equal(20, Me(server).friendPoint);
 		StagesTests.Fight();
-		StagesTests.End();
+		Harness.End();
 	}
 
 	// J13: a friend's lobby is visited from the friends page; its units show, and its fight button leads to a friendly
@@ -514,7 +514,7 @@ public class SocialTests
 		StagesTests.Fight(SCENE_STATE.Game_PVP);
 		Assert.Equal(GAME_MODE.FRIEND_BATTLE, App.Instance.GameMode);
 		Assert.Equal("Bob", App.Instance.m_arenaEnemyInfo.m_rankerInfo.nickName);
-		StagesTests.End();
+		Harness.End();
 	}
 
 	// J52: on a desktop player no Facebook account is signed in: the friends page's Facebook tab offers the connection
@@ -529,6 +529,6 @@ public class SocialTests
 		StagesTests.Frames();
 		Assert.True(PageFriend.Instance.m_btnGoFacebookConnection.gameObject.activeSelf);
 		Assert.Equal(0, App.Instance.m_friendSystem.GameFriendCount);
-		StagesTests.End();
+		Harness.End();
 	}
 }

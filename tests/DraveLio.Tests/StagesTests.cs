@@ -92,12 +92,6 @@ public class StagesTests
 		return new GameUnitInfo { uuid = Guid.NewGuid(), referenceIndex = soul, unitExp = 650, unitRating = (RatingLevel)1, unitPromotion = (PromotionLevel)1, activeSkillLevel = new short[3], equipmentList = slots };
 	}
 
-	internal static void End()
-	{
-		Assert.Empty(EngineHost.Exceptions);
-		PacketManager.Instance.DisConnect(true);
-	}
-
 	// J14, J16: the map's first stage, its page (the stage rows' rewards and stamina), the team, a battle won by frames;
 	// the clear pays the stage rows and opens the next stage on the map the result goes back to
 	[Fact]
@@ -132,7 +126,7 @@ public class StagesTests
 		BackToLobby(result.OnClickClearGameToStageSelect);
 		Assert.True(StageButton(2).IsEnable);
 		Assert.Equal(3, StageButton(1).StarCount);
-		End();
+		Harness.End();
 	}
 
 	// J14, J16: a locked stage opens no page, an empty team and too little stamina start nothing
@@ -156,7 +150,7 @@ public class StagesTests
 		Assert.Equal(SCENE_STATE.Lobby.ToString(), EngineHost.LoadedScene);
 		Assert.Equal(5, Account(server).stamina);
 		Assert.Null(Account(server).battle);
-		End();
+		Harness.End();
 	}
 
 	// J17: the stage page's clear ticket clears a cleared stage again from its rows and shows the results; ten at once needs VIP
@@ -184,7 +178,7 @@ public class StagesTests
 		stage.OnClickUseClearTicketMax();
 		Frames();
 		Assert.Equal(1, account.clearTicket);
-		End();
+		Harness.End();
 	}
 
 	// a user of the level DB_exp opens the special stages at (week 9, explorer 10, unity stone 11)
@@ -214,7 +208,7 @@ public class StagesTests
 		Assert.Equal(BattleStageLevel.Normal, account.weekLevel);
 		BackToLobby(result.OnClickClearGameToStageSelect);
 		Assert.True(sgs_PanelManager.IsShowedPanel("Special_Week", "Special_Week"));
-		End();
+		Harness.End();
 	}
 
 	// the easy level of the week or unity stone stage picked, and its stage page's start
@@ -253,7 +247,7 @@ public class StagesTests
 		StartUnityStone();
 		Assert.False(sgs_PanelManager.IsShowedPanel("TeamSetting", "TeamSetting"));
 		Assert.True(Util.GetPanelComponent<PageReport>("Report2").gameObject.activeInHierarchy);
-		End();
+		Harness.End();
 	}
 
 	// J19: the explorer's first stage, from its map and the stage page, costs its keys, pays arcane stones and opens the
@@ -280,7 +274,7 @@ public class StagesTests
 		Assert.Equal(10, App.Instance.m_userData.ArcaneStone);
 		BackToLobby(result.OnClickClearGameToStageSelect);
 		Assert.True(Shown<PageMapSpecialExplorer>().m_explorerStageList[1].gameObject.activeSelf);
-		End();
+		Harness.End();
 	}
 
 	static ItemInfiniteTowerFloor Floor(int floor)
@@ -317,7 +311,7 @@ public class StagesTests
 		Assert.Equal(SCENE_STATE.Lobby.ToString(), EngineHost.LoadedScene);
 		Assert.Null(account.battle);
 		Assert.Equal(3, account.staminaKey);
-		End();
+		Harness.End();
 	}
 
 	// the shown talk's lines clicked through to its end
@@ -359,7 +353,7 @@ public class StagesTests
 		Assert.Equal(1002, account.mainQuest.questIndex);
 		Assert.Equal(1002, App.Instance.m_mainQuestData.QuestIndex);
 		Assert.Equal(3, App.Instance.GetItemData(301).ItemCount);
-		End();
+		Harness.End();
 	}
 
 	// J23: the last main quest's reward leads from its clear page to the ending, whose skip goes back to the lobby
@@ -383,7 +377,7 @@ public class StagesTests
 		Harness.Pump(() => EngineHost.LoadedScene == SCENE_STATE.CutScene_Ending.ToString());
 		UnityEngine.Object.FindObjectOfType<CutSceneEnding>().OnClickSkip();
 		Harness.Pump(() => EngineHost.LoadedScene == SCENE_STATE.Lobby.ToString());
-		End();
+		Harness.End();
 	}
 
 	// J22: the equipped hero's quest from the lobby: its start talk and page accept it and lead to the team (the hero must
@@ -420,6 +414,6 @@ public class StagesTests
 		Assert.Equal(1, App.Instance.GetItemData(301).ItemCount);
 		Assert.Equal(2001, account.lastHeroQuest[4010]);
 		Assert.True(sgs_PanelManager.Instance.IsActivedLobbyMainScreen());
-		End();
+		Harness.End();
 	}
 }

@@ -95,8 +95,7 @@ public class StartTests
 		Assert.Equal(SCENE_STATE.Login, App.Instance.SCENE_LAST);
 		// the panel manager showed the lobby's main screen: Lobby.OnShow, then AfterShow past the tutorial check
 		Assert.True(App.Instance.m_isContentsOpenPanel);
-		Assert.Empty(EngineHost.Exceptions);
-		PacketManager.Instance.DisConnect(true);
+		Harness.End();
 	}
 
 	[Fact]
@@ -132,8 +131,7 @@ public class StartTests
 		Assert.Equal("Newbie", account.nickname);
 		Assert.Equal("Newbie", user.m_nickName);
 		Assert.Equal((short)TUTORIAL_SEQ_PLAY.NickNameComplete, account.tutorialSeq);
-		Assert.Empty(EngineHost.Exceptions);
-		PacketManager.Instance.DisConnect(true);
+		Harness.End();
 	}
 
 	// A copy of the patch server's files whose Config.txt edit changes.

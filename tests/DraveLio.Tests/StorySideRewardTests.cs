@@ -33,7 +33,7 @@ public class StorySideRewardTests
 		Assert.Equal(3, App.Instance.GetItemData(301).ItemCount);
 		Assert.Equal(0, App.Instance.m_userData.GetPerfectClearInfo(1, BattleStageLevel.Easy).rewardLevel);
 		Assert.Equal(3, Assert.Single(StagesTests.Account(server).items).itemCount);
-		StagesTests.End();
+		Harness.End();
 	}
 
 	// J18: owning both pieces of the area's set completes its equipment mission, whose reward the drop info pays once
@@ -60,6 +60,6 @@ public class StorySideRewardTests
 		map.OnClickDropInfo();
 		Assert.False(map.m_dropInfoView.m_receiveRewardButton.activeInHierarchy);
 		Assert.True(map.m_dropInfoView.m_completeEquipmentMission.activeSelf);
-		StagesTests.End();
+		Harness.End();
 	}
 }

@@ -61,8 +61,7 @@ public class TrainingTests
 		Harness.Pump(() => EngineHost.LoadedScene == SCENE_STATE.Lobby.ToString());
 		Assert.Equal(TUTORIAL_SEQ_PLAY.EndTrainingGroundStep1, App.Instance.m_userData.m_tutorialSeqPlay);
 		Assert.Equal(TRAINING_GROUND_STEP.SECOND, App.Instance.TrainingGroundStep);
-		Assert.Empty(EngineHost.Exceptions);
-		PacketManager.Instance.DisConnect(true);
+		Harness.End();
 	}
 
 	// step 2 hands the player the second skill, which the step's one mana pays for
@@ -75,8 +74,7 @@ public class TrainingTests
 		Assert.Equal(1, SoulChangeButton.i.ManaSet);
 		PlayUntil(() => SoulChangeButton.i.ManaSet == 0);
 		Assert.Equal(power, SoulChangeButton.i.PowerSet);
-		Assert.Empty(EngineHost.Exceptions);
-		PacketManager.Instance.DisConnect(true);
+		Harness.End();
 	}
 
 	// step 3 waits for the property guide's press, shows its explanation and closes it at a click
@@ -89,8 +87,7 @@ public class TrainingTests
 		Assert.True(EngineHost.RunUntil(() => IngameUIMain.Instance.m_propertyGuideExplain.activeSelf, 30));
 		EngineHost.MouseButton(0, true);
 		Assert.True(EngineHost.RunUntil(() => !IngameUIMain.Instance.m_propertyGuideExplain.activeSelf, 30));
-		Assert.Empty(EngineHost.Exceptions);
-		PacketManager.Instance.DisConnect(true);
+		Harness.End();
 	}
 
 	[Fact]
@@ -112,7 +109,6 @@ public class TrainingTests
 			EngineHost.RunFrame();
 		}
 		Assert.Equal(0f, monster.HP);
-		Assert.Empty(EngineHost.Exceptions);
-		PacketManager.Instance.DisConnect(true);
+		Harness.End();
 	}
 }

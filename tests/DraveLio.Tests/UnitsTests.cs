@@ -20,12 +20,6 @@ public class UnitsTests
 
 	static CardData Card(GameUnitInfo unit) { return App.Instance.m_gameUnitList[unit.uuid.ToString()]; }
 
-	static void Done()
-	{
-		Assert.Empty(EngineHost.Exceptions);
-		PacketManager.Instance.DisConnect(true);
-	}
-
 	[Fact]
 	public void DefensiveTeamSavedWithOkReachesTheServerAndTheArena()
 	{
@@ -47,7 +41,7 @@ public class UnitsTests
 		GameTeamManager defence = App.Instance.GetTeam(GameTeamType.Arena_Defensive);
 		Assert.Equal(new Guid(Card(a).UUID), defence.GetLeaderUUID());
 		Assert.Equal(2, defence.GetDeployedUnitCount());
-		Done();
+		Harness.End();
 	}
 
 	[Fact]
@@ -62,7 +56,7 @@ public class UnitsTests
 		GameTeamManager team = App.Instance.GetTeam(GameTeamType.PVP_Defensive);
 		Assert.Equal(1, team.GetDeployedUnitCount());
 		Assert.Equal(a.uuid, team.GetLeaderUUID());
-		Done();
+		Harness.End();
 	}
 
 	// The named user's lobby (it asks for the own lists) with the account's units (setup fills it), past the content-open
@@ -136,7 +130,7 @@ public class UnitsTests
 		Assert.Equal(55, App.Instance.m_userData.m_unitLimitCount);
 		Assert.Equal(0, App.Instance.m_userData.Jewel);
 		Assert.Equal(55, Own(server).unitLimit);
-		Done();
+		Harness.End();
 	}
 
 	// The rows of the unit list in its current mode.
@@ -205,7 +199,7 @@ public class UnitsTests
 		GameUnitInfo evolved = Assert.Single(Own(server).units);
 		Assert.Equal((RatingLevel)2, evolved.unitRating);
 		Assert.Equal(0, Own(server).gold);
-		Done();
+		Harness.End();
 	}
 
 	static GameItemInfo Item(int id, int count) { return new GameItemInfo { uuid = Guid.NewGuid(), referenceIndex = id, itemType = ItemType.Item, itemCount = count }; }
@@ -254,7 +248,7 @@ public class UnitsTests
 		Account account = Own(server);
 		Assert.Equal((PromotionLevel)2, account.units.Single(u => u.uuid == target.uuid).unitPromotion);
 		Assert.Equal(new[] { 301 }, account.items.Select(i => i.referenceIndex));
-		Done();
+		Harness.End();
 	}
 
 	[Fact]
@@ -310,7 +304,7 @@ public class UnitsTests
 		Assert.False(sgs_PanelManager.IsShowedPanel("SkillReset", "SkillReset"));
 		Assert.Equal(0, App.Instance.m_userData.Jewel);
 		Assert.Equal(0, Own(server).units.Single().inheritedSoulEvoIutionID_1);
-		Done();
+		Harness.End();
 	}
 
 	[Fact]
@@ -350,7 +344,7 @@ public class UnitsTests
 		Assert.Null(App.Instance.GetItemData(500));
 		Assert.Equal(1, App.Instance.GetItemData(502).ItemCount);
 		Assert.Equal(2100, Own(server).units.Single().unitExp);
-		Done();
+		Harness.End();
 	}
 
 	[Fact]
@@ -406,7 +400,7 @@ public class UnitsTests
 		Assert.Equal(2, App.Instance.m_gameUnitList.Count);
 		Assert.Equal(0, App.Instance.m_userData.Gold);
 		Assert.All(Own(server).units, unit => Assert.Equal(6440, unit.referenceIndex));
-		Done();
+		Harness.End();
 	}
 
 	// The unit screen's equipment view of the account's one unit.
@@ -483,7 +477,7 @@ public class UnitsTests
 		Dialog("Report2").OnCancel();
 		Assert.False(sgs_PanelManager.IsShowedPanel("EquipmentSlotbuy", "EquipmentSlotbuy"));
 		Assert.Equal(100, Own(server).equipmentLimit);
-		Done();
+		Harness.End();
 	}
 
 	[Fact]
@@ -524,7 +518,7 @@ public class UnitsTests
 		Assert.Equal(4, piece.Enhance);
 		Assert.Equal(0, App.Instance.m_userData.Gold);
 		Assert.Equal(4, Own(server).equipment.Single().enhanceValue);
-		Done();
+		Harness.End();
 	}
 
 	[Fact]
@@ -572,7 +566,7 @@ public class UnitsTests
 		Assert.Equal(0, App.Instance.m_equipmentList[target.UUID].Exp);
 		Assert.Equal(0, App.Instance.m_userData.Gold);
 		Assert.Equal(new[] { 5002, 5011 }, Own(server).equipment.Select(e => e.referenceIndex).OrderBy(id => id));
-		Done();
+		Harness.End();
 	}
 
 	[Fact]
@@ -608,7 +602,7 @@ public class UnitsTests
 		board.RequestRecommendNotice(1);
 		Frames();
 		Assert.Equal("1", post.m_recommendCount.text);
-		Done();
+		Harness.End();
 	}
 
 	[Fact]
@@ -638,6 +632,6 @@ public class UnitsTests
 		Assert.Equal(4, App.Instance.GetItemData(500).ItemCount);
 		Assert.False(PopupManager.Instance.IsInstancedInputBlockPopup());
 		Assert.Equal(new[] { hammers.uuid }, Own(server).mails.Select(m => m.uuid));
-		Done();
+		Harness.End();
 	}
 }
