@@ -356,7 +356,7 @@ public class PacketManager : MonoBehaviour
         if (isDelayedPacket == false)
         {
             m_isAutoReconnectedCurrentPacket = false;
-            if (m_sendMessageQueue.Count > 0) m_sendMessageQueue.RemoveFirst();
+            m_sendMessageQueue.RemoveFirst();
             if (m_sendMessageQueue.Count == 0)
             {
                 PopupManager.Instance.DestroyInputBlockPopup();

@@ -211,9 +211,9 @@ public class PageMapSpecialUnityStone : UIBasePage
     void SetRewardList()
     {
         List<KeyValuePair<int, int>> rewardList = new List<KeyValuePair<int, int>>();
-        // Walks the first four unity result tables by casting the index to DF.TABLE. One
+        // Walks the four result tables 114 through 117 by casting the index to DF.TABLE. One
         // missing result ID stops the whole method, so the slots keep their old contents.
-        for (int i = (int)DF.TABLE.DB_stage_special_unity_1_result; i <= (int)DF.TABLE.DB_stage_special_unity_4_result; ++i)
+        for (int i = 114; i <= 117; ++i)
         {
             DF.TABLE stageTable = (DF.TABLE)i;
             int resultID = DB.GetInt(stageTable, DF.DB_stage_columns_result.result_list_id, m_selectedResultID);

@@ -184,9 +184,9 @@ public class PageMapSpecialWeek : UIBasePage {
     void SetRewardList()
     {
         List<KeyValuePair<int, int>> rewardList = new List<KeyValuePair<int, int>>();
-        // Reads the six week result tables. A result ID of zero or less in any of them stops
+        // Reads result tables 108 through 113. A result ID of zero or less in any of them stops
         // the method before the slots are filled or cleared.
-        for (int i = (int)DF.TABLE.DB_stage_special_week_1_result; i <= (int)DF.TABLE.DB_stage_special_week_6_result; ++i)
+        for (int i = 108; i <= 113; ++i)
         {
             DF.TABLE stageTable = (DF.TABLE)i;
             int resultID = DB.GetInt(stageTable, DF.DB_stage_columns_result.result_list_id, m_selectedResultID);

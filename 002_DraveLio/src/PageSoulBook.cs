@@ -68,8 +68,9 @@ public class PageSoulBook : UIBasePage
 
 		m_npcTalk.SetActive(false);
 
-		// The collection comes with the reply (SetSoulbookItemList), which lifts the input block and
-		// opens the Light tab.
+		// An empty list opens the Light tab straight away so the page has content before
+		// owned-hero data arrives.
+		SetSoulbookItemList(new List<UnitGuideItemInfo>(), 0);
 		PacketManager.Instance.gameClient.RequestUnitGuideBookInfo(SoulProperty.LIGHT);
 
 		m_topInfo.SetMenuName(LocalizationManager.Instance.GetString("UI_lobby_collection_01"));

@@ -52,8 +52,8 @@ public class PageTutorialNickname : UIBasePage
     private void Start()
     {
         // Korean accounts have the terms and privacy buttons hidden here, while every other
-        // country, and a desktop build without a platform session, has them shown.
-        if (Application.isMobilePlatform && NMSession.GetInstance().GetCountryCode().Equals("KR"))
+        // country has them shown.
+        if (NMSession.GetInstance().GetCountryCode().Equals("KR"))
         {
             if (m_btnAccessTerms != null)
             {

@@ -35,9 +35,10 @@
 //   Errors    Exceptions: what scripts threw inside engine calls (logged and swallowed, as Unity does).
 //   Platform  Platform: what Application.platform reports (default WindowsPlayer; Android or IPhonePlayer make isMobilePlatform
 //             true). The compile-time defines stay as they are. Reset() brings back the desktop.
-//   Java      RegisterJavaClass(className, standIn): on Android, AndroidJavaClass(className) calls reach standIn (an object, or a
+//   Java      RegisterJavaClass(className, standIn): AndroidJavaClass(className) calls reach standIn (an object, or a
 //             Type for static members): Call/CallStatic its public method of that name and argument count, GetStatic its field or
-//             property. Unity's own com.unity3d.player.UnityPlayer (currentActivity, runOnUiThread) is built in.
+//             property), on any platform. Unity's own com.unity3d.player.UnityPlayer (currentActivity, runOnUiThread) is built in
+//             and answers on Android only.
 //             UnitySendMessage(objectName, method, message): how a Java stand-in answers; the message reaches that object's method
 //             at the start of the next frame, as Unity delivers it.
 //   Hosts     MapHost(host, "127.0.0.1:port") adds to the DRAVELIO_HOSTS / DRAVELIO_HOSTS_FILE mapping that WWW uses.

@@ -155,20 +155,28 @@ namespace UnityEngine
         public void CallStatic(string methodName, params object[] args) { CallStatic<object>(methodName, args); }
         public ReturnType CallStatic<ReturnType>(string methodName, params object[] args)
         {
-            if (Application.platform != RuntimePlatform.Android) { EngineHost.Log("[Engine] AndroidJava " + m_className + "." + methodName); return default(ReturnType); }
+            if (!Reachable()) { EngineHost.Log("[Engine] AndroidJava " + m_className + "." + methodName); return default(ReturnType); }
             object result = Java(methodName, args ?? new object[0]);
             return result == null ? default(ReturnType) : (ReturnType)result;
         }
         public FieldType Get<FieldType>(string fieldName) { return default(FieldType); }
         public FieldType GetStatic<FieldType>(string fieldName)
         {
-            if (Application.platform == RuntimePlatform.Android) return (FieldType)Java(fieldName, null);
+            if (Reachable()) return (FieldType)Java(fieldName, null);
             if (typeof(FieldType) == typeof(AndroidJavaObject)) return (FieldType)(object)new AndroidJavaObject(m_className + "." + fieldName);
             return default(FieldType);
         }
         public void Set<FieldType>(string fieldName, FieldType val) { }
         public void SetStatic<FieldType>(string fieldName, FieldType val) { }
         public void Dispose() { }
+
+        // Unity's own Java side is there on Android only; a class the host registered answers on any platform (the desktop's NM SDK).
+        bool Reachable()
+        {
+            object target;
+            return Application.platform == RuntimePlatform.Android
+                || (Engine.S.javaClasses.TryGetValue(m_className, out target) && !typeof(UnityPlayerActivity).Equals(target));
+        }
 
         // A method call (args) or a field read (args null) on the registered stand-in of this class.
         object Java(string member, object[] args)

@@ -49,6 +49,7 @@ namespace UnityPlayer
 				pushServer = new PushServer();
 				pushServer.Start();
 			}
+			else DesktopDevice.Use();
 
 			ConcurrentQueue<string> input = new ConcurrentQueue<string>();
 			new Thread(() => { string line; while ((line = Console.In.ReadLine()) != null) input.Enqueue(line); }) { IsBackground = true, Name = "stdin" }.Start();

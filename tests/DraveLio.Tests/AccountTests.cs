@@ -7,26 +7,6 @@ using Xunit;
 [Collection("Engine")]
 public class AccountTests
 {
-	// The Login scene with the saved data object, the account saved on it, and one world: the game-server stand-in on loopback.
-	static GameServer.Server StartLoginScene(Action<GameServer.Account> setup, out GameServer.Account account)
-	{
-		Harness.Boot();
-		EngineHost.UseTemporaryFolders();
-		new GameObject("PrivateDBManager").AddComponent<PrivateDBManager>();
-		var server = new GameServer.Server();
-		server.Start(0);
-		account = server.CreateAccount(Guid.NewGuid());
-		if (setup != null) setup(account);
-		WorldInfoManager.Reset();
-		WorldInfoManager.Instance.AddWorldInfo(server.Port, 1, "Loopback", "127.0.0.1", "live");
-		PrivateDBManager.Instance.m_gameSetting.m_selected_server = "Loopback";
-		PrivateDBManager.Instance.m_account.AddNick("Loopback", account.uuid.ToString(), account.nickname);
-		EngineHost.RegisterScene("Login", typeof(LoginScene));
-		EngineHost.RegisterScene("Loading");
-		EngineHost.LoadScene("Login");
-		return server;
-	}
-
 	static void Settle() { Harness.Settle(); }
 
 	// The camera the lobby's screens and dialogs hang under.
@@ -35,26 +15,6 @@ public class AccountTests
 		var camera = new GameObject("Main Camera");
 		camera.tag = "MainCamera";
 		camera.AddComponent<Camera>();
-	}
-
-	[Fact]
-	public void LoggingInFromTheLoginSceneLoadsTheUserAndEntersTheLobby()
-	{
-		GameServer.Account account;
-		using var server = StartLoginScene(a => { a.nickname = "Tester"; a.gold = 1234; a.jewel = 56; a.exp = 350; a.tutorialSeq = (short)TUTORIAL_SEQ_PLAY.DevelopmentFullSkip; }, out account);
-		EngineHost.RunFrames(40);
-		LoginScene.Instance.OnClickStartOnline();
-		Harness.Pump(() => App.Instance.SCENE == SCENE_STATE.Lobby);
-		Settle();
-
-		UserData user = App.Instance.m_userData;
-		Assert.Equal(account.uuid, user.m_uuid);
-		Assert.Equal("Tester", user.m_nickName);
-		Assert.Equal(1234, user.Gold);
-		Assert.Equal(56, user.Jewel);
-		Assert.Equal(3, user.Level);
-		Assert.Equal(30, user.Stamina);
-		Harness.End();
 	}
 
 	// The lobby's option button opens the user info screen.

@@ -18,7 +18,7 @@ public class StartTests
 	{
 		if (newDevice) EngineHost.UseTemporaryFolders();
 		Harness.Boot();
-		if (device != null) device();
+		(device ?? UnityPlayer.DesktopDevice.Use)();
 		WorldInfoManager.Reset();
 		NMStatus.Instance.m_isSignIn = false;
 		UnityPlayer.Scenes.Register();
@@ -79,6 +79,8 @@ public class StartTests
 		GameServer.Account account = game.CreateAccount(uuid);
 		account.nickname = "Tester";
 		account.gold = 1234;
+		account.jewel = 56;
+		account.exp = 350;
 		account.tutorialSeq = (short)TUTORIAL_SEQ_PLAY.DevelopmentFullSkip;
 		using var patch = BootPlayer(game);
 		SavedAccount(uuid);
@@ -92,6 +94,9 @@ public class StartTests
 		Assert.Equal(uuid, App.Instance.m_userData.m_uuid);
 		Assert.Equal("Tester", App.Instance.m_userData.m_nickName);
 		Assert.Equal(1234, App.Instance.m_userData.Gold);
+		Assert.Equal(56, App.Instance.m_userData.Jewel);
+		Assert.Equal(3, App.Instance.m_userData.Level);
+		Assert.Equal(30, App.Instance.m_userData.Stamina);
 		Assert.Equal(SCENE_STATE.Login, App.Instance.SCENE_LAST);
 		// the panel manager showed the lobby's main screen: Lobby.OnShow, then AfterShow past the tutorial check
 		Assert.True(App.Instance.m_isContentsOpenPanel);
