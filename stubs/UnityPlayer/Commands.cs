@@ -2,7 +2,10 @@
 // component of that type, adding the component to the scene first when the scene has none; `Type#N.Method` calls it on
 // the Nth live component of that type (a list's row), counted from 0, and `Type.m_field.Method` on one of its fields
 // (`PageX.m_input.set_value some text` types into a page's input). `?Type[#N].member.member...` prints the value of
-// that path of public fields and properties (what a page shows: `?PageShopGoods.m_rubyCount.text`).
+// that path of public fields and properties (what a page shows: `?PageShopGoods.m_rubyCount.text`). `pause` and `resume`
+// leave the app and come back to it, as a phone's home button and its return do (OnApplicationPause). The Unity side of a
+// Java plug-in (a component holding a Java class: AndroidRaven, NMUnityController, NativeUtil) takes no line: its methods
+// call the phone, whose answers reach its callbacks by UnitySendMessage; none is a button.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -20,6 +23,12 @@ namespace UnityPlayer
 			{
 				try { Show(line.Trim().Substring(1)); }
 				catch (Exception e) { Console.WriteLine("[UnityPlayer] " + line + " failed: " + e.Message); }
+				return;
+			}
+			if (words[0] == "pause" || words[0] == "resume")
+			{
+				Console.WriteLine("[UnityPlayer] application " + words[0]);
+				EngineHost.SendApplicationPause(words[0] == "pause");
 				return;
 			}
 			int dot = words[0].LastIndexOf('.');
@@ -78,6 +87,7 @@ namespace UnityPlayer
 			}
 			Type type = FindType(name);
 			if (type == null) throw new ArgumentException("no component type " + name);
+			if (add && JavaPlugin(type)) throw new ArgumentException(type.Name + " is the Unity side of a Java plug-in: only the phone answers it");
 			if (index >= 0)
 			{
 				UnityEngine.Object[] live = UnityEngine.Object.FindObjectsOfType(type);
@@ -88,6 +98,16 @@ namespace UnityPlayer
 			if (target == null && add)
 				target = new GameObject(type.Name).AddComponent(type);
 			return target;
+		}
+
+		/// <summary>Whether the component type holds a Java class (the phone's plug-ins answer its object by UnitySendMessage).</summary>
+		static bool JavaPlugin(Type type)
+		{
+			const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static | BindingFlags.DeclaredOnly;
+			for (; type != null; type = type.BaseType)
+				if (type.GetFields(All).Any(f => typeof(AndroidJavaObject).IsAssignableFrom(f.FieldType)))
+					return true;
+			return false;
 		}
 
 		/// <summary>`?Type[#N].member...`: prints that path of public fields and properties of the live component.</summary>
