@@ -112,6 +112,7 @@ namespace GameServer
 			info.ownedRuby = ruby;
 			info.ownedMultiPiece = multiPiece;
 			info.clearTicket = clearTicket;
+			info.premiumServiceRemainDays = premiumDays;
 			info.staminaInfo = StaminaInfo();
 			info.contentsUseInfo = contentsUse;
 			info.battleTutorialStatus = battleTutorialStatus;

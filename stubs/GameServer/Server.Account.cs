@@ -98,7 +98,7 @@ namespace GameServer
 		/// <summary>
 		/// The host setting DRAVELIO_NEW_ACCOUNT gives every new account a starting state for trying jobs in the player: "1" a
 		/// name and the tutorial skipped (the client's TUTORIAL_SEQ_PLAY.DevelopmentFullSkip), and account fields by name, e.g.
-		/// "1 exp=6600 gold=100000 jewel=5000 vipExp=1000 created=2024-01-01".
+		/// "1 exp=6600 gold=100000 jewel=5000 created=2024-01-01", but none of the PurchaseRecords.
 		/// </summary>
 		static void NewAccountSetting(Account account, string setting)
 		{
@@ -111,10 +111,15 @@ namespace GameServer
 					account.nickname = "player" + account.uuid.ToString("N").Substring(0, 6);
 					account.tutorialSeq = (short)1000;
 				}
+				else if (field != null && Array.IndexOf(PurchaseRecords, field.Name) >= 0)
+					Log("DRAVELIO_NEW_ACCOUNT: " + field.Name + " comes only from a paid purchase");
 				else if (field != null && nameValue.Length == 2)
 					field.SetValue(account, Convert.ChangeType(nameValue[1], field.FieldType));
 			}
 		}
+
+		/// <summary>The account fields only a paid store purchase gives (GiveBillingProduct): the VIP exp and the monthly service's days.</summary>
+		static readonly string[] PurchaseRecords = { nameof(Account.vipExp), nameof(Account.premiumDays) };
 
 		/// <summary>Adds experience to an account, as a clear or a reward does, and tells its client if it is logged in.</summary>
 		public void GiveExp(Guid uuid, int exp)
@@ -147,10 +152,7 @@ namespace GameServer
 					account.staminaSword += (short)Tables.Int(row, 9);
 				}
 				account.stamina += (short)stamina;
-				string[] levelRow = Tables.Row("DB_exp", level), vip = Tables.Row("DB_VIP_Service", VipLevel(account.vipExp));
-				account.staminaLimit = (short)(Tables.Int(levelRow, 2) + Tables.Int(vip, 20));
-				account.staminaKeyLimit = (short)(Tables.Int(levelRow, 6) + Tables.Int(vip, 21));
-				account.staminaSwordLimit = (short)(Tables.Int(levelRow, 8) + Tables.Int(vip, 22));
+				SetStaminaLimits(account);
 				levelUp = new UserLevelUpInfo { userLevel = level, expIncrement = exp, resultExp = account.exp, rewardStamina = stamina,
 					staminaLimitIncrement = account.staminaLimit - limit, currentStaminaLimit = account.staminaLimit };
 			}
@@ -168,6 +170,15 @@ namespace GameServer
 				else
 					m_proxy.GC_NotifyUserExpUpdate(session, m_reply, account.exp);
 			}
+		}
+
+		/// <summary>Sets the stamina, key and sword limits to the user level's DB_exp row plus the VIP level's DB_VIP_Service bonus.</summary>
+		static void SetStaminaLimits(Account account)
+		{
+			string[] levelRow = Tables.Row("DB_exp", UserLevel(account.exp)), vip = Tables.Row("DB_VIP_Service", VipLevel(account.vipExp));
+			account.staminaLimit = (short)(Tables.Int(levelRow, 2) + Tables.Int(vip, 20));
+			account.staminaKeyLimit = (short)(Tables.Int(levelRow, 6) + Tables.Int(vip, 21));
+			account.staminaSwordLimit = (short)(Tables.Int(levelRow, 8) + Tables.Int(vip, 22));
 		}
 
 		/// <summary>The user level DB_exp gives this exp: the first level whose user_exp is above it (the last level past them all).</summary>
@@ -926,6 +937,7 @@ namespace GameServer
 			{
 				// each purchase of the receipt with the result the client consumes it by; one refused refuses the verify
 				JsonArray results = new JsonArray();
+				int vipExp = account.vipExp;
 				foreach (JsonNode purchase in JsonNode.Parse(verifyData.purchases).AsArray())
 				{
 					long transaction = long.Parse(purchase["transactionId"].ToString());
@@ -934,8 +946,13 @@ namespace GameServer
 					if (result.result == 0 || given == BillingRefused) result.result = given;
 				}
 				result.serverResponse = new JsonObject { ["resCode"] = 0, ["results"] = results }.ToJsonString();
-				// the client learns its jewels from its money info
+				// the client learns its jewels from its money info, its VIP exp (and a VIP level's new stamina limits) from the VIP notice
 				CG_RequestOwnMoneyInfo(remote, rmiContext);
+				bool vipLevelUp = VipLevel(account.vipExp) > VipLevel(vipExp);
+				if (vipLevelUp)
+					SetStaminaLimits(account);
+				if (account.vipExp != vipExp)
+					m_proxy.GC_NotifyUserVIPExpUpdate(remote, m_reply, account.vipExp, vipLevelUp, account.StaminaInfo());
 			}
 			return m_proxy.CG_RequestBillingVerifyOK(remote, m_reply, result);
 		}
@@ -943,7 +960,11 @@ namespace GameServer
 		// A purchase's result: 0 its goods given now, 2 given before, 1 no transaction of this account for this product.
 		const int BillingGiven = 0, BillingRefused = 1, BillingGivenBefore = 2;
 
-		/// <summary>Gives a paid transaction's product once: the jewels its DB_shop_money row (product_id, column 11) sells, value_org and bonus (columns 5, 6).</summary>
+		/// <summary>
+		/// Gives a paid transaction's product once: the jewels its DB_shop_money row (product_id, column 11) sells, value_org and
+		/// bonus (columns 5, 6), and its VIP exp (show_exp, 14); the monthly gem (the client's MONTHVIPDAY_ITEM_INDEX row) starts
+		/// the monthly service's days, or adds them to those left.
+		/// </summary>
 		int GiveBillingProduct(Account account, long transaction, string productId)
 		{
 			(Guid uuid, string productId, bool given) opened;
@@ -955,11 +976,20 @@ namespace GameServer
 					return BillingGivenBefore;
 				m_billingTransactions[transaction] = (opened.uuid, opened.productId, true);
 			}
-			foreach (string[] product in Tables.Rows("DB_shop_money").Values)
-				if (Tables.Cell(product, 11) == productId)
-					account.jewel += Tables.Int(product, 5) + Tables.Int(product, 6);
+			foreach (KeyValuePair<int, string[]> product in Tables.Rows("DB_shop_money"))
+				if (Tables.Cell(product.Value, 11) == productId)
+				{
+					account.jewel += Tables.Int(product.Value, 5) + Tables.Int(product.Value, 6);
+					account.vipExp += Tables.Int(product.Value, 14);
+					if (product.Key == MonthlyService)
+						account.premiumDays += PremiumServiceDays;
+				}
 			return BillingGiven;
 		}
+
+		/// <summary>The monthly service's DB_shop_money row and its days (a month: no table holds them).</summary>
+		const int MonthlyService = 101;
+		const short PremiumServiceDays = 30;
 
 		bool CG_RequestLeftTopMenuStatus(HostID remote, RmiContext rmiContext)
 		{

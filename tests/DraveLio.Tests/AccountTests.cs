@@ -243,21 +243,12 @@ public class AccountTests
 	{
 		using var server = new GameServer.Server();
 		server.Start(0);
-		GameServer.Account account = server.CreateAccount(Guid.NewGuid());
-		account.nickname = "Tester";
-		account.tutorialSeq = (short)TUTORIAL_SEQ_PLAY.DevelopmentFullSkip;
-		account.exp = 6600;
-		account.jewel = 500;
-		account.vipExp = 1000;
 		server.Events.Add(new EventData { type = GameEventType.HotTime, title = "Gold x2", event_attr = "gold", beginTime = DateTime.Now.AddHours(-1), endTime = DateTime.Now.AddDays(1),
 			desc = "", imgUrl = "", event_productID = "", itemList = new List<GameItemInfo>() });
 		server.Notices.Add(new NoticeInfo { seq = 1, title = "Update", desc = "", url = "", beginTime = DateTime.Now.AddHours(-1), endTime = DateTime.Now.AddDays(1) });
-		// the lists the log-in fetches
-		using var patch = StartTests.BootPlayer(server);
-		StartTests.SavedAccount(account.uuid);
-		StartTests.PatchToLogin();
-		LoginScene.Instance.OnClickStartOnline();
-		Harness.Pump(() => Application.loadedLevelName == SCENE_STATE.Lobby.ToString() && Lobby.Instance != null);
+		// the lists the log-in fetches; a gem pack of 1000 and 100, paid: VIP 5
+		GameServer.Account account = null;
+		using var patch = AndroidTests.StartAPaidPlayerToTheLobby(server, 103, a => { account = a; a.exp = 6600; });
 		Shown();
 		Assert.True(Lobby.Instance.m_hotTimeEventButton.gameObject.activeSelf);
 
@@ -286,8 +277,8 @@ public class AccountTests
 		page.OnClickShowVIPShop();
 		page.m_gridVIPShop.Get(0).GetComponent<ItemEventRewardVIPShop>().OnClickBuy();
 		Shown();
-		Assert.Equal(400, account.jewel);
-		Assert.Equal(400, App.Instance.m_userData.Jewel);
+		Assert.Equal(1000, account.jewel);
+		Assert.Equal(1000, App.Instance.m_userData.Jewel);
 		Assert.Equal(2, account.items.Single(i => i.referenceIndex == 301).itemCount);
 
 		page.OnClickClose();

@@ -1,30 +1,12 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
 // The player's Android mode: the start on a phone, where the game signs in on the NM SDK and logs in with its player id.
 [Collection("Engine")]
-public class AndroidTests : IDisposable
+public class AndroidTests
 {
-	// Each test is a new start of the app: no NM session and no store connection are left from an earlier one.
-	public AndroidTests() { NewProcess(); }
-
-	public void Dispose()
-	{
-		NewProcess();
-		EngineHost.Reset();
-	}
-
-	static void NewProcess()
-	{
-		const BindingFlags Static = BindingFlags.NonPublic | BindingFlags.Static;
-		typeof(NMSession).GetField("sInstance", Static).SetValue(null, null);
-		typeof(FPSingleton<Billing>).GetField("_instance", Static).SetValue(null, null);
-		typeof(DraveLio.IAP.IAP).GetField("_instance", Static).SetValue(null, null);
-	}
-
 	// The app started on an Android phone (newDevice: one with no saved data) up to the lobby.
 	static PatchServer.Server StartToTheLobby(GameServer.Server game, bool newDevice)
 	{
@@ -35,13 +17,30 @@ public class AndroidTests : IDisposable
 		return patch;
 	}
 
-	// The app started again on a phone whose player got past the tutorial, up to the lobby's main screen.
-	static PatchServer.Server StartAPlayerToTheLobby(GameServer.Server game)
+	// The app started again on a phone whose player got past the tutorial (and whose account setup filled), up to the lobby's main screen.
+	static PatchServer.Server StartAPlayerToTheLobby(GameServer.Server game, Action<GameServer.Account> setup = null)
 	{
 		using (StartToTheLobby(game, true)) PacketManager.Instance.DisConnect(true);
-		game.FindAccount(App.Instance.m_userData.m_uuid).tutorialSeq = (short)TUTORIAL_SEQ_PLAY.DevelopmentFullSkip;
-		NewProcess();
+		GameServer.Account account = game.FindAccount(App.Instance.m_userData.m_uuid);
+		account.tutorialSeq = (short)TUTORIAL_SEQ_PLAY.DevelopmentFullSkip;
+		if (setup != null) setup(account);
 		return StartToTheLobby(game, false);
+	}
+
+	// As StartAPlayerToTheLobby, then the top bar's jewel button and the money shop's gem pack of DB_shop_money row gem, paid:
+	// only a test pays the store and the billing service. Its VIP exp opens the VIP jobs; the lobby's main screen shows again.
+	internal static PatchServer.Server StartAPaidPlayerToTheLobby(GameServer.Server game, int gem, Action<GameServer.Account> setup = null)
+	{
+		PatchServer.Server patch = StartAPlayerToTheLobby(game, setup);
+		UnityPlayer.AndroidDevice.Store.Paid = true;
+		game.BillingPaid = true;
+		UnityEngine.Object.FindObjectOfType<PageTopInfo>().OpenGem();
+		EngineHost.RunFrames(3);
+		BuyGem(gem);
+		Util.GetPanelComponent<PageReport>("Report").OnOK();
+		sgs_PanelManager.ShowParentScreen();
+		Harness.Pump(() => !AutoShowScreen.Instance.IsAlreadyCheckAutoScreens);
+		return patch;
 	}
 
 	// The lobby's option button opens the user info screen on its account page.
@@ -71,7 +70,6 @@ public class AndroidTests : IDisposable
 		// the app starts again on the same phone: the player id logs in to its account, none is made
 		Guid first = App.Instance.m_userData.m_uuid;
 		DateTime firstLogin = game.FindAccount(first).lastLogin;
-		NewProcess();
 		using (StartToTheLobby(game, false))
 		{
 			Assert.Equal(first, App.Instance.m_userData.m_uuid);
@@ -191,14 +189,17 @@ public class AndroidTests : IDisposable
 		Harness.End();
 	}
 
-	// Picks the monthly gem (DB_shop_money 101) in the shown money shop and accepts the question a player with no linked
-	// channel gets first; the store's payment runs from there to its end.
-	static void BuyTheMonthlyGem()
+	// Picks the gem of DB_shop_money row gem in the shown money shop and accepts the question a player with no linked channel
+	// gets first for the monthly gem (101); the store's payment runs from there to its end.
+	static void BuyGem(int gem)
 	{
-		UnityEngine.Object.FindObjectOfType<ItemShopMoney>().SelectItem();
-		PageReport question = Util.GetPanelComponent<PageReport>("Report2");
-		Assert.Equal(LocalizationManager.Instance.GetString("SYS_shop_02"), question.m_messageBox.text);
-		question.OnOK();
+		UnityEngine.Object.FindObjectsOfType<ItemShopMoney>().First(item => item.GetID() == gem).SelectItem();
+		if (gem == 101)
+		{
+			PageReport question = Util.GetPanelComponent<PageReport>("Report2");
+			Assert.Equal(LocalizationManager.Instance.GetString("SYS_shop_02"), question.m_messageBox.text);
+			question.OnOK();
+		}
 		Harness.Pump(() => Billing.Instance.IsInProgress);
 		Harness.Pump(() => !Billing.Instance.IsInProgress);
 		Harness.Settle();
@@ -207,7 +208,7 @@ public class AndroidTests : IDisposable
 	}
 
 	[Fact]
-	public void AGemFromTheMoneyShopIsGivenOnlyOnceItsPaymentIsPaid()
+	public void AGemFromTheMoneyShopIsGivenOnlyOnceItsPaymentIsPaidWithItsVipExpAndTheMonthlyGemsService()
 	{
 		using var game = new GameServer.Server();
 		game.Start(0);
@@ -218,7 +219,7 @@ public class AndroidTests : IDisposable
 		// the top bar's jewel button opens the money shop on its gems; the store refuses the payment: nothing is given
 		UnityEngine.Object.FindObjectOfType<PageTopInfo>().OpenGem();
 		EngineHost.RunFrames(3);
-		BuyTheMonthlyGem();
+		BuyGem(101);
 		PageReport report = Util.GetPanelComponent<PageReport>("Report");
 		Assert.Equal(string.Format(LocalizationManager.Instance.GetString("SYS_adventureshop_fail_01"), 3, "0"), report.m_messageBox.text);
 		Assert.Equal(jewels, account.jewel);
@@ -227,12 +228,30 @@ public class AndroidTests : IDisposable
 		// paid at the store and at the billing service: the row's jewels are given, the store's purchase consumed, the jewels shown
 		UnityPlayer.AndroidDevice.Store.Paid = true;
 		game.BillingPaid = true;
-		BuyTheMonthlyGem();
+		BuyGem(101);
 		jewels += DB.GetInt(DF.TABLE.DB_shop_money, DF.DB_shop_money.value_org, 101);
 		Assert.Equal(LocalizationManager.Instance.GetString("SYS_adventureshop_purchase_01"), Util.GetPanelComponent<PageReport>("Report").m_messageBox.text);
 		Assert.Equal(jewels, account.jewel);
 		Assert.Equal(jewels, App.Instance.m_userData.Jewel);
 		Assert.Equal(Util.GetNumberCommaString(jewels), PageShopMoney.Instance.m_topInfo.m_jewel.text);
+		// and its VIP exp, which the client is told with the VIP level it reaches
+		Assert.Equal(DB.GetInt(DF.TABLE.DB_shop_money, DF.DB_shop_money.show_exp, 101), account.vipExp);
+		Assert.Equal(account.vipExp, App.Instance.m_userData.m_vipData.VipExp);
+		Assert.Equal("2", PageShopMoney.Instance.m_topInfo.m_userVIPLevel.text);
 		Harness.End();
+
+		// the monthly service started: the next start shows its days, and the monthly gem's tap takes the day's jewels
+		using (StartToTheLobby(game, false))
+		{
+			Assert.Equal(30, App.Instance.m_userData.m_vipData.MonthVipDay);
+			UnityEngine.Object.FindObjectOfType<PageTopInfo>().OpenGem();
+			EngineHost.RunFrames(3);
+			UnityEngine.Object.FindObjectsOfType<ItemShopMoney>().First(item => item.GetID() == 101).SelectItem();
+			Harness.Settle();
+			jewels += DB.GetInt(DF.TABLE.DB_shop_money, DF.DB_shop_money.value_org, 101);
+			Assert.Equal(jewels, account.jewel);
+			Assert.Equal(jewels, App.Instance.m_userData.Jewel);
+			Harness.End();
+		}
 	}
 }

@@ -13,13 +13,17 @@ public class EngineCollection { }
 // Boots the game as the player does and runs it against the game-server stand-in on a free loopback port.
 static class Harness
 {
-	// A fresh engine with the game's singletons dropped (and the newest world's index an earlier Config.txt set);
-	// App wakes as the program's first object does and loads the DB tables.
+	// A fresh engine with the game's singletons dropped (and the newest world's index an earlier Config.txt set, a phone's
+	// NM session and store connection); App wakes as the program's first object does and loads the DB tables.
 	public static void Boot()
 	{
 		EngineHost.Echo = false;
 		EngineHost.Reset();
 		Version.NewLiveServerIndex = 0;
+		const BindingFlags Static = BindingFlags.NonPublic | BindingFlags.Static;
+		typeof(NMSession).GetField("sInstance", Static).SetValue(null, null);
+		typeof(FPSingleton<Billing>).GetField("_instance", Static).SetValue(null, null);
+		typeof(DraveLio.IAP.IAP).GetField("_instance", Static).SetValue(null, null);
 		Assert.NotNull(App.Instance);
 	}
 

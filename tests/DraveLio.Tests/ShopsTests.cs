@@ -54,7 +54,10 @@ public class ShopsTests
 	public void GoodsShopSellsAnUnlockedSlotRefusesWhatTheUserCannotPayAndUnlocksTheNext()
 	{
 		Account account = null;
-		using var server = Harness.EnterLobby(a => { account = a; a.exp = 6600; a.gold = 7000; a.jewel = 150; a.vipExp = 100; });
+		using var server = new Server();
+		server.Start(0);
+		// the monthly gem, paid: its jewels and VIP 2
+		using var patch = AndroidTests.StartAPaidPlayerToTheLobby(server, 101, a => { account = a; a.exp = 6600; a.gold = 7000; a.jewel = 50; });
 		Lobby.Instance.OnClickNormalShop();
 		Settle();
 		PageShopGoods page = PageShopGoods.Instance;
@@ -173,11 +176,13 @@ public class ShopsTests
 	public void SoulStoneBuildsFromPiecesAndArcaneStonesFinishItNow()
 	{
 		Account account = null;
-		using var server = Harness.EnterLobby(a =>
+		using var server = new Server();
+		server.Start(0);
+		// a gem pack of 300, paid: VIP 3
+		using var patch = AndroidTests.StartAPaidPlayerToTheLobby(server, 102, a =>
 		{
 			account = a;
 			a.exp = 6600;
-			a.vipExp = 300;
 			a.multiPiece = 30;
 			a.items.Add(new GameItemInfo { uuid = System.Guid.NewGuid(), referenceIndex = 2001, itemType = ItemType.SoulPiece, itemCount = 12 });
 		});
@@ -220,7 +225,10 @@ public class ShopsTests
 	public void RestaurantCooksARecipeOfTheUsersLevelAndServesItAtOnceForJewels()
 	{
 		Account account = null;
-		using var server = Harness.EnterLobby(a => { account = a; a.exp = 3600; a.jewel = 100; a.vipExp = 1000; });
+		using var server = new Server();
+		server.Start(0);
+		// a gem pack of 1000 and 100, paid: VIP 5
+		using var patch = AndroidTests.StartAPaidPlayerToTheLobby(server, 103, a => { account = a; a.exp = 3600; });
 		Lobby.Instance.OnClickRestaurant();
 		Settle();
 		PageRestaurant page = PageRestaurant.Instance;
@@ -250,8 +258,8 @@ public class ShopsTests
 		Assert.True(Shown("Restautrant_FoodConfirm"));
 		int food = Tables.Int("DB_restaurant", 1, 5);
 		Assert.Equal(1, App.Instance.GetItemData(food).ItemCount);
-		Assert.Equal(90, App.Instance.m_userData.Jewel);
-		Assert.Equal(90, account.jewel);
+		Assert.Equal(1090, App.Instance.m_userData.Jewel);
+		Assert.Equal(1090, account.jewel);
 		Assert.Empty(account.restaurantReady);
 		Harness.End();
 	}
