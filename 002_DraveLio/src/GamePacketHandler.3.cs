@@ -1370,7 +1370,12 @@ public partial class GamePacketHandler
 		return true;
 	}
 	bool CG_RequestUnitGuideBookInfoCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestUnitGuideBookInfoCancel", error); return true; }
-	bool CG_RequestMailListOK(HostID remote, RmiContext rmiContext, List<UserMailInfo> mailList) { Debug.Log("CG_RequestMailListOK"); return true; }
+	bool CG_RequestMailListOK(HostID remote, RmiContext rmiContext, List<UserMailInfo> mailList)
+	{
+		PageMessage page = Object.FindObjectOfType<PageMessage>();
+		if (page != null) page.UpdateMailList(mailList);
+		return true;
+	}
 	bool CG_RequestMailListCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestMailListCancel", error); return true; }
 	bool CG_RequestMailCheckOK(HostID remote, RmiContext rmiContext, int totalMailCount) { Debug.Log("CG_RequestMailCheckOK"); return true; }
 	bool CG_RequestMailCheckCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestMailCheckCancel", error); return true; }

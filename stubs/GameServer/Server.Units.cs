@@ -60,6 +60,7 @@ namespace GameServer
 			m_stub.CG_RequestMailList = CG_RequestMailList;
 			m_stub.CG_RequestMailCheck = CG_RequestMailCheck;
 			m_stub.CG_RequestMailConfirm = CG_RequestMailConfirm;
+			m_stub.CG_RequestMailConfirmAll = CG_RequestMailConfirmAll;
 			m_stub.CG_RequestOwnHeroList = CG_RequestOwnHeroList;
 			m_stub.CG_RequestHeroEquip = CG_RequestHeroEquip;
 			m_stub.CG_RequestCurrentEquippedHero = CG_RequestCurrentEquippedHero;
@@ -920,6 +921,50 @@ namespace GameServer
 			UserMailInfo mail = account.mails[index];
 			account.mails.RemoveAt(index);
 			return m_proxy.CG_RequestMailConfirmOK(remote, m_reply, mailUUID, GiveItemInfo(account, mail.attachedItemId, mail.attachedItemCount));
+		}
+
+		/// <summary>
+		/// Receives the mail of the category (None: every category; Roulette: the roulette's, ticket: clear tickets, Money: the
+		/// other money) whose item is money or energy, which the reply's totals carry; mail of other items waits for its row.
+		/// </summary>
+		bool CG_RequestMailConfirmAll(HostID remote, RmiContext rmiContext, MailCategoryType type)
+		{
+			Account account = Own(remote);
+			if (account == null)
+				return m_proxy.CG_RequestMailConfirmAllCancel(remote, m_reply, NotLoggedIn);
+			List<Guid> received = new List<Guid>();
+			MailConfirmAllData all = new MailConfirmAllData();
+			foreach (UserMailInfo mail in account.mails)
+			{
+				ItemResultInfo reward = InfoReward(mail.attachedItemId, mail.attachedItemCount);
+				MailCategoryType category = mail.senderLogIndex == MailSenderLogIndex.Roulette ? MailCategoryType.Roulette
+					: reward.type == ItemType.ClearTicket ? MailCategoryType.ticket : MailCategoryType.Money;
+				if ((type == MailCategoryType.None || type == category) && AddTotal(ref all, reward))
+				{
+					AddReward(account, reward);
+					received.Add(mail.uuid);
+				}
+			}
+			account.mails.RemoveAll(m => received.Contains(m.uuid));
+			return m_proxy.CG_RequestMailConfirmAllOK(remote, m_reply, received, all);
+		}
+
+		/// <summary>Adds a money or energy reward to its total; false for any other item.</summary>
+		static bool AddTotal(ref MailConfirmAllData all, ItemResultInfo reward)
+		{
+			switch (reward.type)
+			{
+			case ItemType.Gold: all.addGold += reward.itemCount; return true;
+			case ItemType.Jewel: all.addJewel += reward.itemCount; return true;
+			case ItemType.PlayPoint: all.addStamina += reward.itemCount; return true;
+			case ItemType.Stamina_Key: all.addStaminaKey += reward.itemCount; return true;
+			case ItemType.Stamina_Sword: all.addStaminaSword += reward.itemCount; return true;
+			case ItemType.Ruby: all.addRuby += reward.itemCount; return true;
+			case ItemType.ClearTicket: all.addClearTicket += reward.itemCount; return true;
+			case ItemType.ArcaneStone: all.addArcaneStone += reward.itemCount; return true;
+			case ItemType.Topaz: all.addTopaz += reward.itemCount; return true;
+			}
+			return false;
 		}
 
 		bool CG_RequestOwnHeroList(HostID remote, RmiContext rmiContext)

@@ -1,6 +1,7 @@
 // Stand-in for the unit screens' prefabs: the unit list with its info, detail, promotion and equipment views, the
 // pages its buttons open (enhance, evolve, promote, skills, food, slot purchases, the equipment's enhance, smelting and
-// promotion), the hero screens, the soul book with the unit info and notice board it opens; and the lobby scene's hero.
+// promotion), the hero screens, the soul book with the unit info and notice board it opens, the mailbox and its
+// receipt; and the lobby scene's hero.
 using System;
 using UnityEngine;
 
@@ -133,6 +134,8 @@ namespace UnityPlayer
 				Grid<ItemSoulBookNoticeBoard>(page.m_gridPanel, "Grid");
 			}));
 			Screen("UnitCreatedConfirm", Panel<PageUnitCreatedConfirm>("UnitCreatedConfirm", page => page.m_ratingTextAni = Many<Animation>(page.gameObject, "RatingText", 6)));
+			// the mailbox (J56): a row for each mail
+			Screen("Message", Panel<PageMessage>("Message", page => Grid<ItemMessage>(page.m_gridPanel, "Grid")));
 			// what a received mail gave
 			Screen("MessageReceive", Panel<PageMessageReceive>("MessageReceive", page =>
 				Grid<ItemReceiveMessage>(page.m_gridPanel, "Grid", null, row => row.m_rewardInfo = Add<ItemRewardInfo>(row.gameObject, "Reward"))));
