@@ -606,31 +606,42 @@ public class UnitsTests
 	}
 
 	[Fact]
-	public void MailReceiveGivesItsItemUnlessTheHammersAreFull()
+	public void TheLobbysMailButtonListsTheAttendanceRewardForItsRowsAndTheReceiveAll()
 	{
 		UserMailInfo hammers = new UserMailInfo { uuid = Guid.NewGuid(), senderName = "GM", senderLogIndex = MailSenderLogIndex.Quest, remainSeconds = -1, attachedItemId = 101, attachedItemCount = 5 };
-		UserMailInfo food = new UserMailInfo { uuid = Guid.NewGuid(), senderName = "GM", senderLogIndex = MailSenderLogIndex.Quest, remainSeconds = -1, attachedItemId = 500, attachedItemCount = 4 };
 		using var server = EnterLobby(account =>
 		{
-			account.mails.AddRange(new[] { hammers, food });
+			account.mails.Add(hammers);
 			account.items.Add(Item(101, 99));
 		});
-		// the rows of a mail list (no screen of the first commit lists them)
-		ItemMessage[] rows = { new GameObject("Message1").AddComponent<ItemMessage>(), new GameObject("Message2").AddComponent<ItemMessage>() };
-		rows[0].Set(hammers);
-		rows[1].Set(food);
+		// the day's attendance mails its item 301 and its gold
+		Lobby.Instance.OnClickCalender();
+		Frames();
+		PageCalendar.Instance.OnClickCalendeItem();
+		Frames();
+		Util.HideOkDialog();
+		long gold = App.Instance.m_userData.Gold;
+		Lobby.Instance.OnClickMessage();
+		Frames();
+		ItemMessage[] rows = UnityEngine.Object.FindObjectsOfType<ItemMessage>();
+		Assert.Equal(Own(server).mails.Select(m => m.uuid), rows.Select(row => row.GetMailUUID()));
 
 		// 99 hammers: the row says so and asks nothing
 		rows[0].OnClickReceive();
 		Frames();
-		Assert.Equal(2, Own(server).mails.Count);
+		Assert.Equal(3, Own(server).mails.Count);
 
 		rows[1].OnClickReceive();
-		Harness.Settle();
-		Harness.Pump(() => rows[1] == null);
 		Frames();
-		Assert.Equal(4, App.Instance.GetItemData(500).ItemCount);
-		Assert.False(PopupManager.Instance.IsInstancedInputBlockPopup());
+		Assert.Equal(1, App.Instance.GetItemData(301).ItemCount);
+		Harness.Pump(() => !PopupManager.Instance.IsInstancedInputBlockPopup());
+		Util.HideRewardGoodsDialog();
+
+		// the gold by receive-all; the hammers wait for their row
+		Util.GetPanelComponent<PageMessage>("Message").OnClickReceiveAll();
+		Frames();
+		Assert.Equal(gold + 1000, App.Instance.m_userData.Gold);
+		Assert.Equal(new[] { rows[0] }, UnityEngine.Object.FindObjectsOfType<ItemMessage>());
 		Assert.Equal(new[] { hammers.uuid }, Own(server).mails.Select(m => m.uuid));
 		Harness.End();
 	}
