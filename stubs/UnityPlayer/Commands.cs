@@ -1,6 +1,7 @@
 // Stand-in for the Unity player's input: a line `Type.Method [args]` calls that public method on the live
-// component of that type, adding the component to the scene first when the scene has none; `Type#N.Method` calls it on
-// the Nth live component of that type (a list's row), counted from 0, and `Type.m_field.Method` on one of its fields
+// component of that type (a hidden one when none shows), adding the component to the scene first when the scene has
+// none; `Type#N.Method` calls it on the Nth live component of that type (a list's row), counted from 0, and
+// `Type.m_field.Method` on one of its fields
 // (`PageX.m_input.set_value some text` types into a page's input). `?Type[#N].member.member...` prints the value of
 // that path of public fields and properties (what a page shows: `?PageShopGoods.m_rubyCount.text`).
 using System;
@@ -84,7 +85,9 @@ namespace UnityPlayer
 				if (index >= live.Length) throw new ArgumentException("only " + live.Length + " live " + type.Name);
 				return (Component)live[index];
 			}
-			Component target = UnityEngine.Object.FindObjectOfType(type) as Component;
+			// a hidden one (the lobby under a screen) before a new one: a second Lobby's Start would enter the lobby again and
+			// reload every list the pages hold
+			Component target = (UnityEngine.Object.FindObjectOfType(type) ?? Resources.FindObjectsOfTypeAll(type).FirstOrDefault()) as Component;
 			if (target == null && add)
 				target = new GameObject(type.Name).AddComponent(type);
 			return target;
