@@ -725,6 +725,7 @@ public partial class GamePacketHandler
 	bool CG_RequestGameUnitEnhanceOK(HostID remote, RmiContext rmiContext, GameUnitLevelUpInfo unitLevelUpInfo, List<System.Guid> materialList, long ownGold, int currentFirstSkillLevel, int currentSecondSkillLevel, short bonusMultiplyValue)
 	{
 		App.Instance.m_userData.Gold = ownGold;
+		if (Lobby.Instance != null) Lobby.Instance.UpdateTopInfos();
 		RemoveUnits(materialList);
 		CardData cardData = OwnUnit(unitLevelUpInfo.unitUUID);
 		if (cardData == null)
@@ -740,6 +741,7 @@ public partial class GamePacketHandler
 	bool CG_RequestGameUnitEvolveOK(HostID remote, RmiContext rmiContext, GameUnitInfo evolvedUnit, List<System.Guid> materialList, long ownerGold)
 	{
 		App.Instance.m_userData.Gold = ownerGold;
+		if (Lobby.Instance != null) Lobby.Instance.UpdateTopInfos();
 		RemoveUnits(materialList);
 		CardData cardData = OwnUnit(evolvedUnit.uuid);
 		if (cardData == null)
@@ -755,6 +757,7 @@ public partial class GamePacketHandler
 	{
 		App.Instance.m_userData.Gold = ownGold;
 		App.Instance.m_userData.ArcaneStone = ownArcaneStone;
+		if (Lobby.Instance != null) Lobby.Instance.UpdateTopInfos();
 		for (int i = 0; resultData.materialItemID != null && i < resultData.materialItemID.Length; ++i)
 		{
 			if (resultData.materialItemID[i] > 0)
@@ -782,6 +785,7 @@ public partial class GamePacketHandler
 	bool CG_RequestGameUnitPassiveSkillMergeOK(HostID remote, RmiContext rmiContext, System.Guid baseUnitUUID, System.Guid materialUnitUUID, short passiveSkill2, short passiveSkill3, long ownGold)
 	{
 		App.Instance.m_userData.Gold = ownGold;
+		if (Lobby.Instance != null) Lobby.Instance.UpdateTopInfos();
 		CardData cardData = OwnUnit(baseUnitUUID);
 		if (cardData != null)
 		{
@@ -798,6 +802,7 @@ public partial class GamePacketHandler
 	bool CG_RequestGameUnitPassiveSkillResetOK(HostID remote, RmiContext rmiContext, System.Guid baseUnitUUID, int ownJewel, short passiveSkill2, short passiveSkill3)
 	{
 		App.Instance.m_userData.UpdateJewel(ownJewel);
+		if (Lobby.Instance != null) Lobby.Instance.UpdateTopInfos();
 		CardData cardData = OwnUnit(baseUnitUUID);
 		if (cardData == null)
 			return true;
@@ -831,6 +836,7 @@ public partial class GamePacketHandler
 		int soldArcaneStone = ownMultipiece - App.Instance.m_userData.ArcaneStone;
 		App.Instance.m_userData.Gold = ownGold;
 		App.Instance.m_userData.ArcaneStone = ownMultipiece;
+		if (Lobby.Instance != null) Lobby.Instance.UpdateTopInfos();
 		if (PageUnitScreen.Instance != null)
 			PageUnitScreen.Instance.SuccessSellUnit(soldGold, soldArcaneStone, unitUUID);
 		else
@@ -842,6 +848,7 @@ public partial class GamePacketHandler
 	{
 		App.Instance.m_userData.m_unitLimitCount = currentSlotCount;
 		App.Instance.m_userData.UpdateJewel(ownJewel);
+		if (Lobby.Instance != null) Lobby.Instance.UpdateTopInfos();
 		if (PageUnitScreen.Instance != null)
 			PageUnitScreen.Instance.SuccessBuyUnitSlot();
 		return true;
@@ -1063,6 +1070,7 @@ public partial class GamePacketHandler
 	bool CG_RequestUninstallEquipmentOK(HostID remote, RmiContext rmiContext, EquipmentInfo uninstalledEquipment, System.Guid uninstalledUnitUUID, short equipmentCount, long ownGold)
 	{
 		App.Instance.m_userData.Gold = ownGold;
+		if (Lobby.Instance != null) Lobby.Instance.UpdateTopInfos();
 		EquipmentData equipData = App.Instance.ConvertEquipDataFromEquipInfo(uninstalledEquipment, false);
 		EquipmentSlot slot = equipData.GetEquipSlot();
 		CardData cardData = OwnUnit(uninstalledUnitUUID);
@@ -1081,6 +1089,7 @@ public partial class GamePacketHandler
 	bool CG_RequestEnhanceEquipmentOK(HostID remote, RmiContext rmiContext, System.Guid enhancedEquipUUID, bool isSuccess, short enhanceValue, long ownGold, int itemID, int itemCount, short newPassiveID, short newOptionValue)
 	{
 		App.Instance.m_userData.Gold = ownGold;
+		if (Lobby.Instance != null) Lobby.Instance.UpdateTopInfos();
 		PageEquipmentEnhance page = EquipmentView != null ? Util.GetPanelComponent<PageEquipmentEnhance>("EquipmentEnhance") : null;
 		if (page != null)
 		{
@@ -1103,6 +1112,7 @@ public partial class GamePacketHandler
 	bool CG_RequestAutoEnhancEquipmentOK(HostID remote, RmiContext rmiContext, System.Guid enhancedEquipUUID, EquipmentInfo equipInfo, long ownGold, long useGold, int enchanceCount, int itemIdx, int itemCount)
 	{
 		App.Instance.m_userData.Gold = ownGold;
+		if (Lobby.Instance != null) Lobby.Instance.UpdateTopInfos();
 		PageEquipmentEnhance page = EquipmentView != null ? Util.GetPanelComponent<PageEquipmentEnhance>("EquipmentEnhance") : null;
 		if (page != null)
 			page.SuccessEquipmentAutoEnhance(equipInfo, useGold, itemIdx, itemCount);
@@ -1187,6 +1197,7 @@ public partial class GamePacketHandler
 	bool CG_SellEquipmentOK(HostID remote, RmiContext rmiContext, List<System.Guid> soldEquipmentList, long soldGold, long ownGold)
 	{
 		App.Instance.m_userData.Gold = ownGold;
+		if (Lobby.Instance != null) Lobby.Instance.UpdateTopInfos();
 		UnitEquipmentView view = EquipmentView;
 		foreach (System.Guid uuid in soldEquipmentList)
 		{
@@ -1203,6 +1214,7 @@ public partial class GamePacketHandler
 	bool CG_RequestSmeltingEquipmentOK(HostID remote, RmiContext rmiContext, System.Guid equipmentUUID, List<System.Guid> matrialUnitList, long ownerGold, int resultExp)
 	{
 		App.Instance.m_userData.Gold = ownerGold;
+		if (Lobby.Instance != null) Lobby.Instance.UpdateTopInfos();
 		foreach (System.Guid uuid in matrialUnitList)
 		{
 			App.Instance.m_equipmentList.Remove(uuid.ToString());
@@ -1219,6 +1231,7 @@ public partial class GamePacketHandler
 	{
 		App.Instance.m_userData.Gold = ownerGold;
 		App.Instance.m_userData.UpdateJewel(ownerJewel);
+		if (Lobby.Instance != null) Lobby.Instance.UpdateTopInfos();
 		if (EquipmentView != null)
 			EquipmentView.SuccessEquipmentPromotion(equipmentUUID.ToString(), equipInfo);
 		else
@@ -1256,6 +1269,7 @@ public partial class GamePacketHandler
 	{
 		App.Instance.m_userData.m_equipmentLimitCount = currentSlotCount;
 		App.Instance.m_userData.UpdateJewel(ownJewel);
+		if (Lobby.Instance != null) Lobby.Instance.UpdateTopInfos();
 		if (EquipmentView != null)
 			EquipmentView.SuccessBuyEquipSlot();
 		return true;

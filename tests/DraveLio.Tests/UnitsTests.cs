@@ -121,6 +121,9 @@ public class UnitsTests
 		Assert.Equal(price, App.Instance.m_userData.Gold);
 		Assert.Equal(1 + 2, App.Instance.m_userData.ArcaneStone);
 		Assert.Equal(price, Own(server).gold);
+		// the top bar redrawn with the reply's amounts
+		Assert.Equal(Util.GetNumberCommaString(price), page.m_topInfo.m_money.text);
+		Assert.Equal("3", page.m_topInfo.m_arcaneStone.text);
 
 		// the first slot purchase's DB_contents_cost price
 		page.OnClickBuySlot();
@@ -129,6 +132,7 @@ public class UnitsTests
 		Frames();
 		Assert.Equal(55, App.Instance.m_userData.m_unitLimitCount);
 		Assert.Equal(0, App.Instance.m_userData.Jewel);
+		Assert.Equal("0", page.m_topInfo.m_jewel.text);
 		Assert.Equal(55, Own(server).unitLimit);
 		Harness.End();
 	}
@@ -178,6 +182,7 @@ public class UnitsTests
 		Assert.Equal(3, card.GetActiveSkillLevel(0));
 		Assert.Equal("Lv.20", page.m_unitInfoView.m_level.text);
 		Assert.Equal(2000, App.Instance.m_userData.Gold);
+		Assert.Equal("2,000", page.m_topInfo.m_money.text);
 		Assert.Equal(4, App.Instance.m_gameUnitList.Count);
 
 		// three materials of its rating for rating 2's soul_evolution_gold
@@ -196,6 +201,7 @@ public class UnitsTests
 		Assert.Equal(2, card.EvolutionRating);
 		Assert.Equal("30", page.m_unitInfoView.m_maxLevel.text);
 		Assert.Equal(0, App.Instance.m_userData.Gold);
+		Assert.Equal("0", page.m_topInfo.m_money.text);
 		GameUnitInfo evolved = Assert.Single(Own(server).units);
 		Assert.Equal((RatingLevel)2, evolved.unitRating);
 		Assert.Equal(0, Own(server).gold);
@@ -243,6 +249,7 @@ public class UnitsTests
 		Assert.Equal(2, card.PromotionRating);
 		Assert.Equal(10012, card.PromotionID);
 		Assert.Equal(2, App.Instance.m_userData.ArcaneStone);
+		Assert.Equal("2", page.m_topInfo.m_arcaneStone.text);
 		Assert.Equal(1, App.Instance.GetItemData(301).ItemCount);
 		Assert.Null(App.Instance.GetItemData(302));
 		Account account = Own(server);
@@ -291,6 +298,7 @@ public class UnitsTests
 		Assert.Equal(102, card.PassiveSkillID2);
 		Assert.Equal("Lv.2", info.m_passiveSkillLevel2.text);
 		Assert.Equal(0, App.Instance.m_userData.Gold);
+		Assert.Equal("0", page.m_topInfo.m_money.text);
 		Assert.Equal(new[] { card.UUID }, App.Instance.m_gameUnitList.Keys);
 		Assert.Equal(6212, Own(server).units.Single().inheritedSoulEvoIutionID_1);
 
@@ -303,6 +311,7 @@ public class UnitsTests
 		Assert.Equal(0, card.PassiveSkillID2);
 		Assert.False(sgs_PanelManager.IsShowedPanel("SkillReset", "SkillReset"));
 		Assert.Equal(0, App.Instance.m_userData.Jewel);
+		Assert.Equal("0", page.m_topInfo.m_jewel.text);
 		Assert.Equal(0, Own(server).units.Single().inheritedSoulEvoIutionID_1);
 		Harness.End();
 	}
@@ -452,6 +461,8 @@ public class UnitsTests
 		Frames(60);
 		Assert.Null(unit.m_equipments[(int)EquipmentSlot.Weapon]);
 		Assert.Equal(0, App.Instance.m_userData.Gold);
+		PageTopInfo top = PageUnitScreen.Instance.m_topInfo;
+		Assert.Equal("0", top.m_money.text);
 
 		// one piece alone, then the rest in sell mode, at their ratings' sell_gold
 		view.OnClickAllList();
@@ -460,6 +471,7 @@ public class UnitsTests
 		Dialog("Report2").OnOK();
 		Frames();
 		Assert.Equal(100, App.Instance.m_userData.Gold);
+		Assert.Equal("100", top.m_money.text);
 		Assert.Equal(3, UnityEngine.Object.FindObjectsOfType<ItemUnitEquipment>().Length);
 		view.OnClickSellMode();
 		foreach (ItemUnitEquipment row in UnityEngine.Object.FindObjectsOfType<ItemUnitEquipment>())
@@ -470,6 +482,7 @@ public class UnitsTests
 		Dialog("Report").OnOK();
 		Assert.Empty(App.Instance.m_equipmentList);
 		Assert.Equal(500, App.Instance.m_userData.Gold);
+		Assert.Equal("500", top.m_money.text);
 		Assert.Equal(500, Own(server).gold);
 
 		// a jewel short of the slot price: the dialog offers the jewel shop and nothing is bought
@@ -517,6 +530,7 @@ public class UnitsTests
 		piece = App.Instance.m_equipmentList.Values.Single();
 		Assert.Equal(4, piece.Enhance);
 		Assert.Equal(0, App.Instance.m_userData.Gold);
+		Assert.Equal("0", PageUnitScreen.Instance.m_topInfo.m_money.text);
 		Assert.Equal(4, Own(server).equipment.Single().enhanceValue);
 		Harness.End();
 	}
@@ -551,6 +565,7 @@ public class UnitsTests
 		EquipmentData target = App.Instance.m_equipmentList.Values.Single(e => e.DefaultOptionValue == 15);
 		Assert.Equal(100, target.Exp);
 		Assert.Equal(2, App.Instance.m_equipmentList.Count);
+		Assert.Equal("1,000", PageUnitScreen.Instance.m_topInfo.m_money.text);
 
 		// full: promoted to the next piece of its line for rating 1's upgrade_gold
 		view.OnClickWeaponList();
@@ -565,6 +580,7 @@ public class UnitsTests
 		Assert.Equal(5002, App.Instance.m_equipmentList[target.UUID].ReferenceIndex);
 		Assert.Equal(0, App.Instance.m_equipmentList[target.UUID].Exp);
 		Assert.Equal(0, App.Instance.m_userData.Gold);
+		Assert.Equal("0", PageUnitScreen.Instance.m_topInfo.m_money.text);
 		Assert.Equal(new[] { 5002, 5011 }, Own(server).equipment.Select(e => e.referenceIndex).OrderBy(id => id));
 		Harness.End();
 	}
