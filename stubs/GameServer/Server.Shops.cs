@@ -160,7 +160,7 @@ namespace GameServer
 
 		/// <summary>
 		/// What the DB_shop_money row buyID sells for game money: value_org plus bonus (columns 5, 6) of its result type (3)
-		/// for its price (9) paid as its pay icon (8) names; null for a cash product (paid through the store) or no row.
+		/// for its price (9) paid as its price type (8, the client's SHOP_PRICE_TYPE) names; null for a cash product (paid through the store) or no row.
 		/// </summary>
 		static Account.Goods MoneyShopGoods(int buyID)
 		{
@@ -177,9 +177,9 @@ namespace GameServer
 			}
 			switch (Tables.Cell(row, 8))
 			{
-			case "gemicon": goods.priceType = PriceType.Jewel; break;
-			case "goldIcon": goods.priceType = PriceType.Gold; break;
-			case "friendicon": goods.priceType = PriceType.Friendship; break;
+			case "GEM": goods.priceType = PriceType.Jewel; break;
+			case "GOLD": goods.priceType = PriceType.Gold; break;
+			case "FRIEND": goods.priceType = PriceType.Friendship; break;
 			default: return null;
 			}
 			return goods;

@@ -94,7 +94,7 @@ public class ShopsTests
 	public void MoneyShopSellsGoldAndStaminaUpToTheVipLimitAndAJewelPackEndsUnpaid()
 	{
 		Account account = null;
-		using var server = Harness.EnterLobby(a => { account = a; a.jewel = 200; });
+		using var server = Harness.EnterLobby(a => { account = a; a.jewel = 200; a.friendPoint = 150; });
 		Object.FindObjectOfType<PageTopInfo>().OpenGold();
 		Settle();
 		PageShopMoney page = PageShopMoney.Instance;
@@ -129,6 +129,12 @@ public class ShopsTests
 		Assert.True(Shown("Report"));
 		Assert.Equal(90, account.jewel);
 		Assert.Equal(90, App.Instance.m_userData.Jewel);
+
+		// the second decoration costs 200 friendship points: the page stops it
+		page.OpenDecorate();
+		Row<ItemShopMoney>(page.m_gridPanel, 1).SelectItem();
+		Util.GetPanelComponent<PageShopBuy>("Buy").OnClickBuy();
+		Assert.Equal("SYS_friend_need_01", Object.FindObjectOfType<SimpleMessagePopup>().m_labelMessage.text);
 		Harness.End();
 	}
 
