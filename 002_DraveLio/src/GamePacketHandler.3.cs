@@ -1780,13 +1780,16 @@ public partial class GamePacketHandler
 	{
 		GameEvent.Instance.SetNewbieComebackMissionList(newbieDayCount, newbieClearCount, missionDatas, newbieProgressDay);
 		if (PageCalendarNewReturn.Instance != null) PageCalendarNewReturn.Instance.SetNRCalendar(newbieDayCount, newbieClearCount, missionDatas);
+		if (PageEventRewardAll.Instance != null) PageEventRewardAll.Instance.Refresh();
 		return true;
 	}
 	bool CG_RequestNewbieInfoCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestNewbieInfoCancel", error); return true; }
 	bool CG_RequestNewbieRewardOK(HostID remote, RmiContext rmiContext, int missionID, short newbieDayCount, short newbieClearCount, List<EtcMissionData> missionDatas)
 	{
 		GameEvent.Instance.SetNewbieComebackMissionList(newbieDayCount, newbieClearCount, missionDatas);
+		GameEvent.Instance.IsProgressNewbieComebackReward = false;
 		if (PageCalendarNewReturn.Instance != null) PageCalendarNewReturn.Instance.SetNRRewardCalendar(missionID, new ItemResultInfo());
+		if (PageEventRewardAll.Instance != null) PageEventRewardAll.Instance.Refresh();
 		return true;
 	}
 	bool CG_RequestNewbieRewardCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestNewbieRewardCancel", error); return true; }
@@ -1794,13 +1797,16 @@ public partial class GamePacketHandler
 	{
 		GameEvent.Instance.SetNewbieComebackMissionList(comebackDayCount, comebackClearCount, missionDatas, comebackProgressDay);
 		if (PageCalendarNewReturn.Instance != null) PageCalendarNewReturn.Instance.SetNRCalendar(comebackDayCount, comebackClearCount, missionDatas);
+		if (PageEventRewardAll.Instance != null) PageEventRewardAll.Instance.Refresh();
 		return true;
 	}
 	bool CG_RequestComebackInfoCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestComebackInfoCancel", error); return true; }
 	bool CG_RequestComebackRewardOK(HostID remote, RmiContext rmiContext, int missionID, short comebackDayCount, short comebackClearCount, List<EtcMissionData> missionDatas)
 	{
 		GameEvent.Instance.SetNewbieComebackMissionList(comebackDayCount, comebackClearCount, missionDatas);
+		GameEvent.Instance.IsProgressNewbieComebackReward = false;
 		if (PageCalendarNewReturn.Instance != null) PageCalendarNewReturn.Instance.SetNRRewardCalendar(missionID, new ItemResultInfo());
+		if (PageEventRewardAll.Instance != null) PageEventRewardAll.Instance.Refresh();
 		return true;
 	}
 	bool CG_RequestComebackRewardCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestComebackRewardCancel", error); return true; }

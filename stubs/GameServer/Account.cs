@@ -133,6 +133,8 @@ namespace GameServer
 		public DateTime missionDay;
 		public List<EtcMissionData> newbieMissions = new List<EtcMissionData>();
 		public List<EtcMissionData> comebackMissions = new List<EtcMissionData>();
+		/// <summary>When the account last came back from being away (the comeback missions open a day from it).</summary>
+		public DateTime returned;
 		public List<CommonExpansionEventData> expansionEvents = new List<CommonExpansionEventData>();
 		public List<LevelArrivalEventData> levelArrivalEvents = new List<LevelArrivalEventData>();
 		/// <summary>The day the daily event rewards were last taken again.</summary>

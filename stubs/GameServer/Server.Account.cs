@@ -665,7 +665,7 @@ namespace GameServer
 		}
 
 		// Newbie and comeback missions are DB_mission's rows of those cycles ("newbie", "oldbie"), in order: one opens a day from
-		// the account's start and is then complete; each complete one is rewarded once, in order, by mail.
+		// the account's start (the comeback ones: its return) and is then complete; each complete one is rewarded once, in order, by mail.
 		List<EtcMissionData> EtcMissions(Account account, List<EtcMissionData> missions, string cycle)
 		{
 			List<int> rows = Tables.Rows("DB_mission").Where(r => Tables.Cell(r.Value, 1) == cycle).Select(r => r.Key).ToList();
@@ -685,7 +685,7 @@ namespace GameServer
 
 		short OpenDays(Account account, List<EtcMissionData> missions)
 		{
-			return (short)Math.Min(missions.Count, (DateTime.UtcNow - account.created).Days + 1);
+			return (short)Math.Min(missions.Count, (DateTime.UtcNow - (missions == account.comebackMissions ? account.returned : account.created)).Days + 1);
 		}
 
 		static short Rewarded(List<EtcMissionData> missions)
@@ -981,8 +981,8 @@ namespace GameServer
 			menu.bWeeklyMission = HasMissionToReward(account, MissionStatus.Weekly);
 			menu.bMonthlyMission = HasMissionToReward(account, MissionStatus.Monthly);
 			menu.bAchievement = account.achievements.Exists(a => a.completeStatus == AchievementCompleteStatus.Complete);
-			List<EtcMissionData> newbie = EtcMissions(account, account.newbieMissions, "newbie");
-			menu.bNewbiOrComeback = Rewarded(newbie) < OpenDays(account, newbie);
+			List<EtcMissionData> days = Returning(account) ? EtcMissions(account, account.comebackMissions, "oldbie") : EtcMissions(account, account.newbieMissions, "newbie");
+			menu.bNewbiOrComeback = Rewarded(days) < OpenDays(account, days);
 			return menu;
 		}
 

@@ -23,8 +23,20 @@ namespace GameServer
 		}
 
 		/// <summary>
+		/// How long the client's newbie and comeback calendars run (PageEventRewardAll's end date, 14 days on): an account
+		/// away (since its last log-in) longer than that comes back as a comeback user for as long again.
+		/// </summary>
+		const int ComebackDays = 14;
+
+		static bool Returning(Account account)
+		{
+			return DateTime.UtcNow < account.returned.AddDays(ComebackDays);
+		}
+
+		/// <summary>
 		/// Checks the app version against the range this server lets in, then logs the connection in to
-		/// the account with that uuid; an unknown uuid gets a new account (userType Newbi).
+		/// the account with that uuid; an unknown uuid gets a new account (userType Newbi), one back from being away
+		/// starts its comeback days (userType Comeback while they run).
 		/// </summary>
 		Account LogIn(HostID remote, Guid loginID, int versionNumber, out LoginUserType userType, out PacketError error)
 		{
@@ -40,13 +52,14 @@ namespace GameServer
 				error = PacketError.NotMatchPassword;
 				return null;
 			}
-			Account account = FindAccount(loginID);
-			if (account == null)
+			Account account = FindAccount(loginID) ?? CreateAccount(loginID);
+			if (account.lastLogin == default(DateTime)) userType = LoginUserType.Newbi;
+			else if (account.lastLogin.AddDays(ComebackDays) < DateTime.UtcNow)
 			{
-				account = CreateAccount(loginID);
-				userType = LoginUserType.Newbi;
+				account.returned = DateTime.UtcNow;
+				account.comebackMissions.Clear();
 			}
-			else if (account.lastLogin == default(DateTime)) userType = LoginUserType.Newbi;
+			if (userType == LoginUserType.Normal && Returning(account)) userType = LoginUserType.Comeback;
 			account.lastLogin = DateTime.UtcNow;
 			BindSession(remote, account);
 			Log("login " + loginID + " from " + remote);

@@ -239,6 +239,33 @@ public class AccountTests
 	}
 
 	[Fact]
+	public void AUserBackFromAwayGetsTheComebackWeekOnTheEventsPageAndTheCalendar()
+	{
+		GameServer.Account account = null;
+		using var server = Harness.EnterLobby(a => { account = a; a.lastLogin = DateTime.UtcNow.AddDays(-15); });
+		Assert.Equal(LoginUserType.Comeback, App.Instance.m_userData.m_userType);
+		Lobby.Instance.OnClickEvent();
+		Shown();
+		PageEventRewardAll page = PageEventRewardAll.Instance;
+		page.OnClickShowComeback();
+		Shown();
+		ItemEventRewardComeback first = page.m_gridComeback.Get(0).GetComponent<ItemEventRewardComeback>();
+		Assert.False(page.m_gridComeback.Get(1).GetComponent<ItemEventRewardComeback>().m_btnReward.isEnabled);
+		first.OnClickReward();
+		Shown();
+		Assert.True(first.m_objComplete.activeSelf);
+		Assert.Equal(GameServer.Tables.Int("DB_mission", 301, 7), account.mails.Single().attachedItemId);
+
+		page.OnClickClose();
+		Shown();
+		Lobby.Instance.OnClickCalenderNR();
+		Shown();
+		Assert.Equal("SYS_calendarndar_return_01", PageCalendarNewReturn.Instance.m_title.text);
+		Assert.False(PageCalendarNewReturn.Instance.m_rewardButton.isEnabled);
+		Harness.End();
+	}
+
+	[Fact]
 	public void TheEventsPagePaysItsTableRewardsOnceAndTheServersEventsAndNoticesShow()
 	{
 		using var server = new GameServer.Server();

@@ -80,10 +80,11 @@ static class Harness
 		Guid uuid = Guid.NewGuid();
 		GameServer.Account account = server.CreateAccount(uuid);
 		if (setup != null) setup(account);
+		DateTime lastLogin = account.lastLogin;
 		App.Instance.m_userData.m_uuid = uuid;
 		Assert.True(PacketManager.Instance.ConnectToGameServer("127.0.0.1", (ushort)server.Port));
 		HookHandlerErrors();
-		Pump(() => account.lastLogin != default(DateTime));
+		Pump(() => account.lastLogin != lastLogin);
 		Settle();
 		return server;
 	}
