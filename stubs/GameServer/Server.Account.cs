@@ -571,8 +571,8 @@ namespace GameServer
 
 		/// <summary>
 		/// Rewards the period's mission of that type that waits for its reward, which is then complete: its DB_mission items
-		/// (item_id to item_id4 with their counts, the first one in the reply) and user exp. A daily one counts towards the
-		/// day's all-clear mission.
+		/// (item_id to item_id4 with their counts; the reply carries one, so each goes in a reply of its own) and user exp. A
+		/// daily one counts towards the day's all-clear mission.
 		/// </summary>
 		bool CG_RequestDailyMissionReward(HostID remote, RmiContext rmiContext, MissionType type, MissionStatus status)
 		{
@@ -590,13 +590,19 @@ namespace GameServer
 			reward.missionID = mission.missionID;
 			reward.type = type;
 			reward.status = status;
-			reward.itemResultInfo = GiveItemInfo(account, Tables.Int(row, 7), Tables.Int(row, 8));
+			List<ItemResultInfo> items = new List<ItemResultInfo> { GiveItemInfo(account, Tables.Int(row, 7), Tables.Int(row, 8)) };
 			for (int item = 9; item <= 13; item += 2)
-				if (Tables.Int(row, item) > 0) GiveItemInfo(account, Tables.Int(row, item), Tables.Int(row, item + 1));
+				if (Tables.Int(row, item) > 0) items.Add(GiveItemInfo(account, Tables.Int(row, item), Tables.Int(row, item + 1)));
 			if (Tables.Int(row, 15) > 0) AddExp(account, Tables.Int(row, 15));
 			if (status == MissionStatus.Daily && type != MissionType.AllClear) Progress(account, MissionType.AllClear, 1);
-			return m_proxy.CG_RequestDailyMissionRewardOK(remote, m_reply, reward, HasMissionToReward(account, MissionStatus.Daily),
-				HasMissionToReward(account, MissionStatus.Weekly), HasMissionToReward(account, MissionStatus.Monthly), false);
+			bool sent = true;
+			foreach (ItemResultInfo item in items)
+			{
+				reward.itemResultInfo = item;
+				sent &= m_proxy.CG_RequestDailyMissionRewardOK(remote, m_reply, reward, HasMissionToReward(account, MissionStatus.Daily),
+					HasMissionToReward(account, MissionStatus.Weekly), HasMissionToReward(account, MissionStatus.Monthly), false);
+			}
+			return sent;
 		}
 
 		/// <summary>Rewards a complete achievement of the type with its DB_achievement_mission row's item (item_id, item_count).</summary>

@@ -160,7 +160,15 @@ public class AccountTests
 	public void TheGoldMinesCollectCompletesAMissionAndAnAchievementEachRewardedOnceFromTheirTable()
 	{
 		GameServer.Account account = null;
-		using var server = Harness.EnterLobby(a => { account = a; a.exp = 3600; a.created = DateTime.UtcNow.AddDays(-3); });
+		using var server = Harness.EnterLobby(a =>
+		{
+			account = a;
+			a.exp = 3600;
+			a.created = DateTime.UtcNow.AddDays(-3);
+			// the day's all-clear mission, two of its three missions rewarded
+			a.missionDay = DateTime.Now.Date;
+			a.missions.Add(new MissionData { missionID = 4, type = MissionType.AllClear, progressValue = 2 });
+		});
 		Lobby.Instance.OnClickGoldmine();
 		Shown();
 		int gathered = (int)account.gold;
@@ -193,6 +201,14 @@ public class AccountTests
 		Assert.Equal(3610, account.exp);
 		Assert.Equal(MissionCompleteStatus.Complete, account.missions.Single(m => m.missionID == 1).completeStatus);
 		Assert.Equal(MissionCompleteStatus.Playing, account.missions.Single(m => m.missionID == 2).completeStatus);
+
+		// the all-clear mission it completed pays each of its row's items
+		page.OnClickDailyMissionTab();
+		Shown();
+		page.m_gridMissionPanel.GetComponentsInChildren<ItemDailyMission>(true).Single(m => m.name == "4").ClickDailyMission();
+		Shown();
+		Assert.Equal(3, App.Instance.GetItemData(502).ItemCount);
+		Assert.Equal(20, App.Instance.m_userData.Jewel);
 		Harness.End();
 	}
 
