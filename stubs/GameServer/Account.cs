@@ -214,6 +214,8 @@ namespace GameServer
 			{ 301, new CombineRecipe { count = 3, rewardItem = 302, rewardCount = 1, costType = ItemType.Gold, cost = 500 } },
 		};
 		public short skillPoints;
+		/// <summary>The refills and resets bought that DailyContentsUseInfo has no count of, by DB_contents_cost column.</summary>
+		public Dictionary<int, int> refills = new Dictionary<int, int>();
 		// units
 		public List<HeroInfo> heroes = new List<HeroInfo>();
 		public int currentHero;

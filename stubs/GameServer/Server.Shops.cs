@@ -86,6 +86,19 @@ namespace GameServer
 			return Tables.Int("DB_contents_cost", Math.Min(nth, Tables.Rows("DB_contents_cost").Count), (int)column);
 		}
 
+		/// <summary>
+		/// Takes in jewels the DB_contents_cost price in column of the account's next purchase of it (counted in its refills,
+		/// as DailyContentsUseInfo counts the others); false (nothing taken or counted) when it holds less.
+		/// </summary>
+		static bool PayNext(Account account, Cost column)
+		{
+			int bought;
+			account.refills.TryGetValue((int)column, out bought);
+			if (!Pay(account, PriceType.Jewel, ContentsCost(column, bought + 1))) return false;
+			account.refills[(int)column] = bought + 1;
+			return true;
+		}
+
 		/// <summary>Takes price of type from the account; false (and nothing taken) when it holds less.</summary>
 		static bool Pay(Account account, PriceType type, long price)
 		{
@@ -244,12 +257,12 @@ namespace GameServer
 			return m_proxy.CG_BuyNormalProductOK(remote, m_reply, buyID);
 		}
 
-		/// <summary>One skill point for DB_contents_cost's skill point refill price in jewels (PageUnitSkillPointBuy).</summary>
+		/// <summary>One skill point for DB_contents_cost's skill point refill price (of the account's next one) in jewels (PageUnitSkillPointBuy).</summary>
 		bool CG_BuyUnitSkillPoint(HostID remote, RmiContext rmiContext)
 		{
 			Account account = Own(remote);
 			if (account == null) return m_proxy.CG_BuyUnitSkillPointCancel(remote, m_reply, NotLoggedIn);
-			if (!Pay(account, PriceType.Jewel, ContentsCost(Cost.SkillPointRefill, 1))) return m_proxy.CG_BuyUnitSkillPointCancel(remote, m_reply, ShopRefused);
+			if (!PayNext(account, Cost.SkillPointRefill)) return m_proxy.CG_BuyUnitSkillPointCancel(remote, m_reply, ShopRefused);
 			account.skillPoints++;
 			return m_proxy.CG_BuyUnitSkillPointOK(remote, m_reply, account.skillPoints, account.jewel);
 		}

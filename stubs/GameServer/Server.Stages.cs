@@ -754,7 +754,7 @@ namespace GameServer
 			Account account = Own(remote);
 			if (account == null)
 				return m_proxy.CG_RequestWeekStagePlayCountRefillByJewelCancel(remote, m_reply, NotLoggedIn);
-			if (!Pay(account, PriceType.Jewel, ContentsCost(Cost.WeekPlayRefill, 1)))
+			if (!PayNext(account, Cost.WeekPlayRefill))
 				return m_proxy.CG_RequestWeekStagePlayCountRefillByJewelCancel(remote, m_reply, NotEnoughJewel);
 			ResetPlays(account.weekStages);
 			return m_proxy.CG_RequestWeekStagePlayCountRefillByJewelOK(remote, m_reply, account.jewel);
@@ -803,7 +803,7 @@ namespace GameServer
 			Account account = Own(remote);
 			if (account == null)
 				return m_proxy.CG_RequestUnityStagePlayCountRefillByJewelCancel(remote, m_reply, NotLoggedIn);
-			if (!Pay(account, PriceType.Jewel, ContentsCost(Cost.UnityPlayRefill, 1)))
+			if (!PayNext(account, Cost.UnityPlayRefill))
 				return m_proxy.CG_RequestUnityStagePlayCountRefillByJewelCancel(remote, m_reply, NotEnoughJewel);
 			ResetPlays(account.unityStages);
 			return m_proxy.CG_RequestUnityStagePlayCountRefillByJewelOK(remote, m_reply, account.jewel);
@@ -1394,7 +1394,7 @@ namespace GameServer
 				return m_proxy.CG_RequestArenaResetPlayableTimeCancel(remote, m_reply, NotLoggedIn);
 			if (!ArenaBlocked(account))
 				return m_proxy.CG_RequestArenaResetPlayableTimeCancel(remote, m_reply, AlreadyDone);
-			if (!Pay(account, PriceType.Jewel, ContentsCost(Cost.ArenaPlaytimeReset, 1)))
+			if (!PayNext(account, Cost.ArenaPlaytimeReset))
 				return m_proxy.CG_RequestArenaResetPlayableTimeCancel(remote, m_reply, NotEnoughJewel);
 			account.arenaPlaytimeReset = true;
 			return m_proxy.CG_RequestArenaResetPlayableTimeOK(remote, m_reply, SeasonSecondsLeft(), account.jewel);
@@ -1406,7 +1406,7 @@ namespace GameServer
 			Account account = Own(remote);
 			if (account == null)
 				return m_proxy.CG_RequestArenaPlayCountRefillCancel(remote, m_reply, NotLoggedIn);
-			if (!Pay(account, PriceType.Jewel, ContentsCost(Cost.ArenaPlayRefill, 1)))
+			if (!PayNext(account, Cost.ArenaPlayRefill))
 				return m_proxy.CG_RequestArenaPlayCountRefillCancel(remote, m_reply, NotEnoughJewel);
 			account.staminaSword = Math.Max(account.staminaSword, account.staminaSwordLimit);
 			return m_proxy.CG_RequestArenaPlayCountRefillOK(remote, m_reply, account.staminaSword, account.jewel);
