@@ -19,7 +19,7 @@ namespace GameServer
 		/// <summary>App versions let in (major*10000 + minor*100 + build), the range Config.txt serves.</summary>
 		public int LowerAppVersion = 10000;
 		public int UpperAppVersion = 10003;
-		/// <summary>The world this server is, as Config.txt lists it.</summary>
+		/// <summary>The world this server is, as Config.txt lists it first (its second world is this server too).</summary>
 		public short WorldNumber = 1;
 
 		/// <summary>Refusals PacketError has no name for; the client shows them as an unknown error with the code.</summary>

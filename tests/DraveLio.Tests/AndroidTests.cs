@@ -94,6 +94,27 @@ public class AndroidTests : IDisposable
 	}
 
 	[Fact]
+	public void TheAccountPagesServerChangeStartsAgainOnTheOtherWorld()
+	{
+		using var game = new GameServer.Server();
+		game.Start(0);
+		using var patch = StartAPlayerToTheLobby(game);
+		Guid uuid = App.Instance.m_userData.m_uuid;
+		OpenUserInfo().OnClickServerChange();
+		SelectServerPopup worlds = UnityEngine.Object.FindObjectOfType<SelectServerPopup>();
+		worlds.m_tglSevers[1].OnClick();
+		worlds.OnClickConfirm();
+		EngineHost.RunFrames(30);
+		Util.GetPanelComponent<PageReport>("Report2").OnOK();
+		Harness.Pump(() => Application.loadedLevelName == SCENE_STATE.Patch.ToString());
+		Harness.Pump(() => Application.loadedLevelName == SCENE_STATE.Lobby.ToString() && Lobby.Instance != null);
+		Harness.Settle();
+		Assert.Equal("Second", App.Instance.m_worldInfo.name);
+		Assert.Equal(uuid, App.Instance.m_userData.m_uuid);
+		Harness.End();
+	}
+
+	[Fact]
 	public void LeavingTheGameSchedulesTheRefreshNoticesAndComingBackCancelsThem()
 	{
 		using var game = new GameServer.Server();

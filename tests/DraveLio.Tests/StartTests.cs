@@ -39,18 +39,15 @@ public class StartTests
 		return scene;
 	}
 
-	// Accepts the access terms (then chooses the world if asked) and the download.
+	// Accepts the access terms, then the world (the default one unless chooseWorld chooses), and the download.
 	internal static void AcceptTermsAndDownload(Action<SelectServerPopup> chooseWorld = null)
 	{
 		Pump(() => UnityEngine.Object.FindObjectOfType<AccessTermsPopup>() != null);
 		var terms = UnityEngine.Object.FindObjectOfType<AccessTermsPopup>();
 		terms.OnClickCheckAccessTerms();
 		terms.OnClickCheckPrivacyPolicy();
-		if (chooseWorld != null)
-		{
-			Pump(() => UnityEngine.Object.FindObjectOfType<SelectServerPopup>() != null);
-			chooseWorld(UnityEngine.Object.FindObjectOfType<SelectServerPopup>());
-		}
+		Pump(() => UnityEngine.Object.FindObjectOfType<SelectServerPopup>() != null);
+		(chooseWorld ?? (worlds => worlds.OnClickConfirm()))(UnityEngine.Object.FindObjectOfType<SelectServerPopup>());
 		PatchScene patch = WaitForPatchPopup();
 		Assert.Equal(patch.m_patchLocalization.GetString("patch_need_download"), patch.m_lblPopupMessage.text);
 		patch.OnClickCenterBtn();
@@ -172,11 +169,9 @@ public class StartTests
 	[Fact]
 	public void WithTwoWorldsTheNewDeviceChoosesOneBeforeThePatch()
 	{
-		string root = ServedConfig(config => Regex.Replace(config, "\\{ \"world_number\": 1, (.*) \"world_name\": \"Local\", (.*) \\}",
-			m => m.Value + ",\n{ \"world_number\": 2, " + m.Groups[1].Value + " \"world_name\": \"Second\", " + m.Groups[2].Value + " }"));
 		using var game = new GameServer.Server();
 		game.Start(0);
-		using var patch = BootPlayer(game, root);
+		using var patch = BootPlayer(game);
 		PatchToLogin(worlds =>
 		{
 			Assert.Equal("Second", worlds.m_tglSevers[1].GetComponentInChildren<UILabel>().text);
