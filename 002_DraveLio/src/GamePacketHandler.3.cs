@@ -2279,6 +2279,8 @@ public partial class GamePacketHandler
 			Lobby.Instance.CheckMessageButtonState(lobbyRedDotData.mailCount);
 			Lobby.Instance.UpdateDecorationInfo(App.Instance.OwnDecorationInfoList);
 			Lobby.Instance.CheckDecorationButtonState();
+			// the lobby's check done, its second pass of screens to show (the lobby events: notices, offers, a post)
+			AutoShowScreen.Instance.CheckAutoOpenScreensSecond();
 		}
 		return true;
 	}

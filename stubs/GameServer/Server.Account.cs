@@ -525,11 +525,43 @@ namespace GameServer
 				SetMission(account, mission);
 			}
 			List<AchievementData> achieved = new List<AchievementData>();
+			List<EtcMissionData> postings = new List<EtcMissionData>();
 			if (achievement != AchievementType.None && AchievementProgress(account, achievement, amount))
+			{
 				achieved.Add(account.achievements.Find(a => a.type == achievement && a.completeStatus == AchievementCompleteStatus.Complete));
+				postings = CompletePostings(account, achievement);
+			}
 			if (done.Count > 0 || achieved.Count > 0)
 				foreach (HostID session in Sessions(account))
-					m_proxy.GC_NotifyAchievementComplete(session, m_reply, achieved, done, new List<EtcMissionData>());
+					m_proxy.GC_NotifyAchievementComplete(session, m_reply, achieved, done, postings);
+		}
+
+		/// <summary>
+		/// The account's Facebook posting missions (J52), one a DB_facebook_event row: its key the mission id, its type the
+		/// row's facebook_N (SocialPost reads row N of type facebook_N).
+		/// </summary>
+		static List<EtcMissionData> PostingMissions(Account account)
+		{
+			if (account.postingMissions.Count != Tables.Rows("DB_facebook_event").Count)
+				account.postingMissions = Tables.Rows("DB_facebook_event").Keys
+					.Select(id => new EtcMissionData { missionID = id, type = EtcMissionType.facebook_1 + id - 1 }).ToList();
+			return account.postingMissions;
+		}
+
+		/// <summary>Completes the posting missions whose DB_facebook_event condition (column 0, an AchievementType) the achievement met.</summary>
+		static List<EtcMissionData> CompletePostings(Account account, AchievementType achievement)
+		{
+			List<EtcMissionData> missions = PostingMissions(account), completed = new List<EtcMissionData>();
+			for (int i = 0; i < missions.Count; ++i)
+			{
+				EtcMissionData mission = missions[i];
+				if (mission.completeStatus != AchievementCompleteStatus.Playing || Tables.Int("DB_facebook_event", mission.missionID, 0) != (int)achievement)
+					continue;
+				mission.completeStatus = AchievementCompleteStatus.Complete;
+				missions[i] = mission;
+				completed.Add(mission);
+			}
+			return completed;
 		}
 
 		/// <summary>
@@ -764,13 +796,15 @@ namespace GameServer
 			Account account = Own(remote);
 			if (account == null)
 				return m_proxy.CG_RequestFacebookPostingRewardCancel(remote, m_reply, NotLoggedIn);
-			int index = account.postingMissions.FindIndex(m => m.missionID == missionID && m.completeStatus == AchievementCompleteStatus.Complete);
+			int index = PostingMissions(account).FindIndex(m => m.missionID == missionID && m.completeStatus == AchievementCompleteStatus.Complete);
 			if (index < 0)
 				return m_proxy.CG_RequestFacebookPostingRewardCancel(remote, m_reply, NotFound);
 			EtcMissionData mission = account.postingMissions[index];
 			mission.completeStatus = AchievementCompleteStatus.Rewarded;
 			account.postingMissions[index] = mission;
-			return m_proxy.CG_RequestFacebookPostingRewardOK(remote, m_reply, missionID, ItemResult(ItemType.None, 0, 0));
+			// the row's reward: item_id and item_count past the client's columns (7, 8)
+			return m_proxy.CG_RequestFacebookPostingRewardOK(remote, m_reply, missionID,
+				GiveItemInfo(account, Tables.Int("DB_facebook_event", missionID, 7), Tables.Int("DB_facebook_event", missionID, 8)));
 		}
 
 		/// <summary>

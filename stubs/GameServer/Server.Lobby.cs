@@ -57,7 +57,7 @@ namespace GameServer
 			Account account = Own(remote);
 			if (account == null)
 				return m_proxy.CG_RequestFacebookPostingInfoCancel(remote, m_reply, NotLoggedIn);
-			return m_proxy.CG_RequestFacebookPostingInfoOK(remote, m_reply, new List<EtcMissionData>(account.postingMissions));
+			return m_proxy.CG_RequestFacebookPostingInfoOK(remote, m_reply, new List<EtcMissionData>(PostingMissions(account)));
 		}
 
 		/// <summary>The account's own member record; guildUUID is empty while it belongs to no guild.</summary>

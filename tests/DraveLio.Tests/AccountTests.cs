@@ -209,6 +209,13 @@ public class AccountTests
 		Shown();
 		Assert.Equal(3, App.Instance.GetItemData(502).ItemCount);
 		Assert.Equal(20, App.Instance.m_userData.Jewel);
+
+		// the Gold achievement completed its DB_facebook_event posting: back on the lobby the game offers the post
+		sgs_PanelManager.ShowParentScreen();
+		page.OnClickAchievementBack();
+		Harness.Pump(() => sgs_PanelManager.IsShowedPanel("Report2", "Report2"));
+		Assert.Equal("SYS_facebook_notice_01", Util.GetPanelComponent<PageReport>("Report2").m_messageBox.text);
+		Assert.Equal(AchievementCompleteStatus.Complete, account.postingMissions.Single(m => m.type == EtcMissionType.facebook_2).completeStatus);
 		Harness.End();
 	}
 

@@ -13,13 +13,15 @@ public class EngineCollection { }
 // Boots the game as the player does and runs it against the game-server stand-in on a free loopback port.
 static class Harness
 {
-	// A fresh engine with the game's singletons dropped (and the newest world's index an earlier Config.txt set);
+	// A fresh engine with the game's singletons dropped (and the newest world's index an earlier Config.txt set, and the
+	// posting prompts an earlier log-in queued);
 	// App wakes as the program's first object does and loads the DB tables.
 	public static void Boot()
 	{
 		EngineHost.Echo = false;
 		EngineHost.Reset();
 		Version.NewLiveServerIndex = 0;
+		SocialPost.Instance.ClearCompletedPostCondition();
 		Assert.NotNull(App.Instance);
 	}
 
