@@ -134,6 +134,8 @@ namespace GameServer
 		public DateTime missionDay;
 		public List<EtcMissionData> newbieMissions = new List<EtcMissionData>();
 		public List<EtcMissionData> comebackMissions = new List<EtcMissionData>();
+		/// <summary>When the account last came back from being away (the comeback missions open a day from it).</summary>
+		public DateTime returned;
 		public List<CommonExpansionEventData> expansionEvents = new List<CommonExpansionEventData>();
 		public List<LevelArrivalEventData> levelArrivalEvents = new List<LevelArrivalEventData>();
 		/// <summary>The day the daily event rewards were last taken again.</summary>
@@ -213,6 +215,8 @@ namespace GameServer
 			{ 301, new CombineRecipe { count = 3, rewardItem = 302, rewardCount = 1, costType = ItemType.Gold, cost = 500 } },
 		};
 		public short skillPoints;
+		/// <summary>The refills and resets bought that DailyContentsUseInfo has no count of, by DB_contents_cost column.</summary>
+		public Dictionary<int, int> refills = new Dictionary<int, int>();
 		// units
 		public List<HeroInfo> heroes = new List<HeroInfo>();
 		public int currentHero;

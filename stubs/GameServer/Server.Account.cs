@@ -536,11 +536,43 @@ namespace GameServer
 				SetMission(account, mission);
 			}
 			List<AchievementData> achieved = new List<AchievementData>();
+			List<EtcMissionData> postings = new List<EtcMissionData>();
 			if (achievement != AchievementType.None && AchievementProgress(account, achievement, amount))
+			{
 				achieved.Add(account.achievements.Find(a => a.type == achievement && a.completeStatus == AchievementCompleteStatus.Complete));
+				postings = CompletePostings(account, achievement);
+			}
 			if (done.Count > 0 || achieved.Count > 0)
 				foreach (HostID session in Sessions(account))
-					m_proxy.GC_NotifyAchievementComplete(session, m_reply, achieved, done, new List<EtcMissionData>());
+					m_proxy.GC_NotifyAchievementComplete(session, m_reply, achieved, done, postings);
+		}
+
+		/// <summary>
+		/// The account's Facebook posting missions (J52), one a DB_facebook_event row: its key the mission id, its type the
+		/// row's facebook_N (SocialPost reads row N of type facebook_N).
+		/// </summary>
+		static List<EtcMissionData> PostingMissions(Account account)
+		{
+			if (account.postingMissions.Count != Tables.Rows("DB_facebook_event").Count)
+				account.postingMissions = Tables.Rows("DB_facebook_event").Keys
+					.Select(id => new EtcMissionData { missionID = id, type = EtcMissionType.facebook_1 + id - 1 }).ToList();
+			return account.postingMissions;
+		}
+
+		/// <summary>Completes the posting missions whose DB_facebook_event condition (column 0, an AchievementType) the achievement met.</summary>
+		static List<EtcMissionData> CompletePostings(Account account, AchievementType achievement)
+		{
+			List<EtcMissionData> missions = PostingMissions(account), completed = new List<EtcMissionData>();
+			for (int i = 0; i < missions.Count; ++i)
+			{
+				EtcMissionData mission = missions[i];
+				if (mission.completeStatus != AchievementCompleteStatus.Playing || Tables.Int("DB_facebook_event", mission.missionID, 0) != (int)achievement)
+					continue;
+				mission.completeStatus = AchievementCompleteStatus.Complete;
+				missions[i] = mission;
+				completed.Add(mission);
+			}
+			return completed;
 		}
 
 		/// <summary>
@@ -582,8 +614,8 @@ namespace GameServer
 
 		/// <summary>
 		/// Rewards the period's mission of that type that waits for its reward, which is then complete: its DB_mission items
-		/// (item_id to item_id4 with their counts, the first one in the reply) and user exp. A daily one counts towards the
-		/// day's all-clear mission.
+		/// (item_id to item_id4 with their counts; the reply carries one, so each goes in a reply of its own) and user exp. A
+		/// daily one counts towards the day's all-clear mission.
 		/// </summary>
 		bool CG_RequestDailyMissionReward(HostID remote, RmiContext rmiContext, MissionType type, MissionStatus status)
 		{
@@ -601,13 +633,19 @@ namespace GameServer
 			reward.missionID = mission.missionID;
 			reward.type = type;
 			reward.status = status;
-			reward.itemResultInfo = GiveItemInfo(account, Tables.Int(row, 7), Tables.Int(row, 8));
+			List<ItemResultInfo> items = new List<ItemResultInfo> { GiveItemInfo(account, Tables.Int(row, 7), Tables.Int(row, 8)) };
 			for (int item = 9; item <= 13; item += 2)
-				if (Tables.Int(row, item) > 0) GiveItemInfo(account, Tables.Int(row, item), Tables.Int(row, item + 1));
+				if (Tables.Int(row, item) > 0) items.Add(GiveItemInfo(account, Tables.Int(row, item), Tables.Int(row, item + 1)));
 			if (Tables.Int(row, 15) > 0) AddExp(account, Tables.Int(row, 15));
 			if (status == MissionStatus.Daily && type != MissionType.AllClear) Progress(account, MissionType.AllClear, 1);
-			return m_proxy.CG_RequestDailyMissionRewardOK(remote, m_reply, reward, HasMissionToReward(account, MissionStatus.Daily),
-				HasMissionToReward(account, MissionStatus.Weekly), HasMissionToReward(account, MissionStatus.Monthly), false);
+			bool sent = true;
+			foreach (ItemResultInfo item in items)
+			{
+				reward.itemResultInfo = item;
+				sent &= m_proxy.CG_RequestDailyMissionRewardOK(remote, m_reply, reward, HasMissionToReward(account, MissionStatus.Daily),
+					HasMissionToReward(account, MissionStatus.Weekly), HasMissionToReward(account, MissionStatus.Monthly), false);
+			}
+			return sent;
 		}
 
 		/// <summary>Rewards a complete achievement of the type with its DB_achievement_mission row's item (item_id, item_count).</summary>
@@ -676,7 +714,7 @@ namespace GameServer
 		}
 
 		// Newbie and comeback missions are DB_mission's rows of those cycles ("newbie", "oldbie"), in order: one opens a day from
-		// the account's start and is then complete; each complete one is rewarded once, in order, by mail.
+		// the account's start (the comeback ones: its return) and is then complete; each complete one is rewarded once, in order, by mail.
 		List<EtcMissionData> EtcMissions(Account account, List<EtcMissionData> missions, string cycle)
 		{
 			List<int> rows = Tables.Rows("DB_mission").Where(r => Tables.Cell(r.Value, 1) == cycle).Select(r => r.Key).ToList();
@@ -696,7 +734,7 @@ namespace GameServer
 
 		short OpenDays(Account account, List<EtcMissionData> missions)
 		{
-			return (short)Math.Min(missions.Count, (DateTime.UtcNow - account.created).Days + 1);
+			return (short)Math.Min(missions.Count, (DateTime.UtcNow - (missions == account.comebackMissions ? account.returned : account.created)).Days + 1);
 		}
 
 		static short Rewarded(List<EtcMissionData> missions)
@@ -769,13 +807,15 @@ namespace GameServer
 			Account account = Own(remote);
 			if (account == null)
 				return m_proxy.CG_RequestFacebookPostingRewardCancel(remote, m_reply, NotLoggedIn);
-			int index = account.postingMissions.FindIndex(m => m.missionID == missionID && m.completeStatus == AchievementCompleteStatus.Complete);
+			int index = PostingMissions(account).FindIndex(m => m.missionID == missionID && m.completeStatus == AchievementCompleteStatus.Complete);
 			if (index < 0)
 				return m_proxy.CG_RequestFacebookPostingRewardCancel(remote, m_reply, NotFound);
 			EtcMissionData mission = account.postingMissions[index];
 			mission.completeStatus = AchievementCompleteStatus.Rewarded;
 			account.postingMissions[index] = mission;
-			return m_proxy.CG_RequestFacebookPostingRewardOK(remote, m_reply, missionID, ItemResult(ItemType.None, 0, 0));
+			// the row's reward: item_id and item_count past the client's columns (7, 8)
+			return m_proxy.CG_RequestFacebookPostingRewardOK(remote, m_reply, missionID,
+				GiveItemInfo(account, Tables.Int("DB_facebook_event", missionID, 7), Tables.Int("DB_facebook_event", missionID, 8)));
 		}
 
 		/// <summary>
@@ -1011,8 +1051,8 @@ namespace GameServer
 			menu.bWeeklyMission = HasMissionToReward(account, MissionStatus.Weekly);
 			menu.bMonthlyMission = HasMissionToReward(account, MissionStatus.Monthly);
 			menu.bAchievement = account.achievements.Exists(a => a.completeStatus == AchievementCompleteStatus.Complete);
-			List<EtcMissionData> newbie = EtcMissions(account, account.newbieMissions, "newbie");
-			menu.bNewbiOrComeback = Rewarded(newbie) < OpenDays(account, newbie);
+			List<EtcMissionData> days = Returning(account) ? EtcMissions(account, account.comebackMissions, "oldbie") : EtcMissions(account, account.newbieMissions, "newbie");
+			menu.bNewbiOrComeback = Rewarded(days) < OpenDays(account, days);
 			return menu;
 		}
 

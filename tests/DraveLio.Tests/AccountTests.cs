@@ -120,7 +120,15 @@ public class AccountTests
 	public void TheGoldMinesCollectCompletesAMissionAndAnAchievementEachRewardedOnceFromTheirTable()
 	{
 		GameServer.Account account = null;
-		using var server = Harness.EnterLobby(a => { account = a; a.exp = 3600; a.created = DateTime.UtcNow.AddDays(-3); });
+		using var server = Harness.EnterLobby(a =>
+		{
+			account = a;
+			a.exp = 3600;
+			a.created = DateTime.UtcNow.AddDays(-3);
+			// the day's all-clear mission, two of its three missions rewarded
+			a.missionDay = DateTime.Now.Date;
+			a.missions.Add(new MissionData { missionID = 4, type = MissionType.AllClear, progressValue = 2 });
+		});
 		Lobby.Instance.OnClickGoldmine();
 		Shown();
 		int gathered = (int)account.gold;
@@ -153,6 +161,21 @@ public class AccountTests
 		Assert.Equal(3610, account.exp);
 		Assert.Equal(MissionCompleteStatus.Complete, account.missions.Single(m => m.missionID == 1).completeStatus);
 		Assert.Equal(MissionCompleteStatus.Playing, account.missions.Single(m => m.missionID == 2).completeStatus);
+
+		// the all-clear mission it completed pays each of its row's items
+		page.OnClickDailyMissionTab();
+		Shown();
+		page.m_gridMissionPanel.GetComponentsInChildren<ItemDailyMission>(true).Single(m => m.name == "4").ClickDailyMission();
+		Shown();
+		Assert.Equal(3, App.Instance.GetItemData(502).ItemCount);
+		Assert.Equal(20, App.Instance.m_userData.Jewel);
+
+		// the Gold achievement completed its DB_facebook_event posting: back on the lobby the game offers the post
+		sgs_PanelManager.ShowParentScreen();
+		page.OnClickAchievementBack();
+		Harness.Pump(() => sgs_PanelManager.IsShowedPanel("Report2", "Report2"));
+		Assert.Equal("SYS_facebook_notice_01", Util.GetPanelComponent<PageReport>("Report2").m_messageBox.text);
+		Assert.Equal(AchievementCompleteStatus.Complete, account.postingMissions.Single(m => m.type == EtcMissionType.facebook_2).completeStatus);
 		Harness.End();
 	}
 
@@ -195,6 +218,33 @@ public class AccountTests
 		Assert.Equal(new[] { AchievementCompleteStatus.Rewarded, AchievementCompleteStatus.Rewarded, AchievementCompleteStatus.Playing },
 			account.newbieMissions.Take(3).Select(m => m.completeStatus));
 		Assert.Equal(4, account.mails.Count);
+		Harness.End();
+	}
+
+	[Fact]
+	public void AUserBackFromAwayGetsTheComebackWeekOnTheEventsPageAndTheCalendar()
+	{
+		GameServer.Account account = null;
+		using var server = Harness.EnterLobby(a => { account = a; a.lastLogin = DateTime.UtcNow.AddDays(-15); });
+		Assert.Equal(LoginUserType.Comeback, App.Instance.m_userData.m_userType);
+		Lobby.Instance.OnClickEvent();
+		Shown();
+		PageEventRewardAll page = PageEventRewardAll.Instance;
+		page.OnClickShowComeback();
+		Shown();
+		ItemEventRewardComeback first = page.m_gridComeback.Get(0).GetComponent<ItemEventRewardComeback>();
+		Assert.False(page.m_gridComeback.Get(1).GetComponent<ItemEventRewardComeback>().m_btnReward.isEnabled);
+		first.OnClickReward();
+		Shown();
+		Assert.True(first.m_objComplete.activeSelf);
+		Assert.Equal(GameServer.Tables.Int("DB_mission", 301, 7), account.mails.Single().attachedItemId);
+
+		page.OnClickClose();
+		Shown();
+		Lobby.Instance.OnClickCalenderNR();
+		Shown();
+		Assert.Equal("SYS_calendarndar_return_01", PageCalendarNewReturn.Instance.m_title.text);
+		Assert.False(PageCalendarNewReturn.Instance.m_rewardButton.isEnabled);
 		Harness.End();
 	}
 

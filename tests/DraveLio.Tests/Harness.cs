@@ -14,7 +14,8 @@ public class EngineCollection { }
 static class Harness
 {
 	// A fresh engine with the game's singletons dropped (and the newest world's index an earlier Config.txt set, a phone's
-	// NM session and store connection); App wakes as the program's first object does and loads the DB tables.
+	// NM session and store connection, the posting prompts an earlier log-in queued); App wakes as the program's first
+	// object does and loads the DB tables.
 	public static void Boot()
 	{
 		EngineHost.Echo = false;
@@ -24,6 +25,7 @@ static class Harness
 		typeof(NMSession).GetField("sInstance", Static).SetValue(null, null);
 		typeof(FPSingleton<Billing>).GetField("_instance", Static).SetValue(null, null);
 		typeof(DraveLio.IAP.IAP).GetField("_instance", Static).SetValue(null, null);
+		SocialPost.Instance.ClearCompletedPostCondition();
 		Assert.NotNull(App.Instance);
 	}
 
@@ -84,10 +86,11 @@ static class Harness
 		Guid uuid = Guid.NewGuid();
 		GameServer.Account account = server.CreateAccount(uuid);
 		if (setup != null) setup(account);
+		DateTime lastLogin = account.lastLogin;
 		App.Instance.m_userData.m_uuid = uuid;
 		Assert.True(PacketManager.Instance.ConnectToGameServer("127.0.0.1", (ushort)server.Port));
 		HookHandlerErrors();
-		Pump(() => account.lastLogin != default(DateTime));
+		Pump(() => account.lastLogin != lastLogin);
 		Settle();
 		return server;
 	}
