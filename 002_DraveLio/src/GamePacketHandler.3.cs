@@ -2650,6 +2650,7 @@ public partial class GamePacketHandler
 		if (PageMaterialCombine.Instance != null)
 		{
 			PageMaterialCombine.Instance.SuccessMaterialCombine(combineItem, combineItem_Count, rewardItem, rewardItem_Count, type, ownMoney);
+			if (Lobby.Instance != null) Lobby.Instance.UpdateTopInfos();
 			return true;
 		}
 		App.Instance.SetItemCount(combineItem, combineItem_Count);

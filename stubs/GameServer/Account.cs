@@ -156,14 +156,6 @@ namespace GameServer
 			public List<Goods> products = new List<Goods>();
 			public int unlockCount;
 		}
-		public class CombineRecipe
-		{
-			public int count;
-			public int rewardItem;
-			public int rewardCount;
-			public ItemType costType;
-			public int cost;
-		}
 		/// <summary>The goods shops' stock (this server's; the client's tables have none): slots past unlockCount are locked.</summary>
 		public Dictionary<string, GoodsShop> goodsShops = new Dictionary<string, GoodsShop>
 		{
@@ -207,10 +199,6 @@ namespace GameServer
 		public Dictionary<ItemType, DateTime> gatherSince = new Dictionary<ItemType, DateTime>();
 		public short[] roulette = { -1, -1, -1 };
 		public short rouletteSkulls;
-		public Dictionary<int, CombineRecipe> combineRecipes = new Dictionary<int, CombineRecipe>
-		{
-			{ 301, new CombineRecipe { count = 3, rewardItem = 302, rewardCount = 1, costType = ItemType.Gold, cost = 500 } },
-		};
 		public short skillPoints;
 		// units
 		public List<HeroInfo> heroes = new List<HeroInfo>();

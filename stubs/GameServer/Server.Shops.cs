@@ -757,25 +757,30 @@ namespace GameServer
 			return m_proxy.CG_SellGameItemOK(remote, m_reply, account.gold, referenceIndex, owned - count);
 		}
 
-		/// <summary>Turns a recipe's count of the material and its cost into its reward.</summary>
+		/// <summary>DB_material_combine's item_type (the client's ITEM_INFO_TYPE from GOLD to FRIEND) as the reply's money type.</summary>
+		static readonly ItemType[] s_combineMoney = { ItemType.Gold, ItemType.Jewel, ItemType.ArcaneStone, ItemType.Ruby, ItemType.Topaz, ItemType.Friend };
+
+		/// <summary>Turns combine_count of the material and combine_cost of its DB_material_combine row's money into reward_count of combine_reward.</summary>
 		bool CG_RequestMaterialCombine(HostID remote, RmiContext rmiContext, int itemID)
 		{
 			Account account = Own(remote);
 			if (account == null) return m_proxy.CG_RequestMaterialCombineCancel(remote, m_reply, NotLoggedIn);
-			Account.CombineRecipe recipe;
-			PriceType currency = RecipeCurrency(account, itemID, out recipe);
-			if (recipe == null || ItemCount(account, itemID) < recipe.count || !Pay(account, currency, recipe.cost))
+			string[] row = Tables.Row("DB_material_combine", itemID);
+			int count = Tables.Int(row, 0), kind = Tables.Int(row, 1), cost = Tables.Int(row, 2), rewardItem = Tables.Int(row, 3);
+			ItemType money = kind < s_combineMoney.Length ? s_combineMoney[kind] : ItemType.None;
+			PriceType currency = CombineCurrency(money);
+			bool stones = money == ItemType.ArcaneStone;
+			if (row == null || money == ItemType.None || count <= 0 || ItemCount(account, itemID) < count || !(stones ? PayStones(account, cost) : Pay(account, currency, cost)))
 				return m_proxy.CG_RequestMaterialCombineCancel(remote, m_reply, ShopRefused);
-			SetItemCount(account, itemID, ItemCount(account, itemID) - recipe.count);
-			SetItemCount(account, recipe.rewardItem, ItemCount(account, recipe.rewardItem) + recipe.rewardCount);
-			return m_proxy.CG_RequestMaterialCombineOK(remote, m_reply, itemID, ItemCount(account, itemID), recipe.rewardItem,
-				ItemCount(account, recipe.rewardItem), recipe.costType, (int)Balance(account, currency));
+			SetItemCount(account, itemID, ItemCount(account, itemID) - count);
+			SetItemCount(account, rewardItem, ItemCount(account, rewardItem) + Tables.Int(row, 4));
+			return m_proxy.CG_RequestMaterialCombineOK(remote, m_reply, itemID, ItemCount(account, itemID), rewardItem,
+				ItemCount(account, rewardItem), money, (int)(stones ? account.multiPiece : Balance(account, currency)));
 		}
 
-		static PriceType RecipeCurrency(Account account, int itemID, out Account.CombineRecipe recipe)
+		static PriceType CombineCurrency(ItemType money)
 		{
-			if (!account.combineRecipes.TryGetValue(itemID, out recipe)) return PriceType.Gold;
-			switch (recipe.costType)
+			switch (money)
 			{
 			case ItemType.Jewel: return PriceType.Jewel;
 			case ItemType.Ruby: return PriceType.Ruby;

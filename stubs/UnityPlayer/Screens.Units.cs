@@ -82,6 +82,14 @@ namespace UnityPlayer
 				page.m_screenSwitcher = Add<sgs_ScreenSwitcher>(page.gameObject, "ScreenSwitcher");
 			}));
 			Screen("UnitPromotionConfirm", Panel<PageUnitPromotionConfirm>("UnitPromotionConfirm"));
+			// the promotion's material combine: a row for each DB_material_combine recipe, the chosen material and what it makes
+			Screen("MaterialCombine", Panel<PageMaterialCombine>("MaterialCombine", page =>
+			{
+				page.m_gridPanel = Child(page.gameObject, "GridPanel");
+				Grid<ItemMaterial>(page.m_gridPanel, "Grid");
+				page.m_materialPreview = Add<ItemMaterialCombinePreview>(page.gameObject, "Material");
+				page.m_resultPreview = Add<ItemMaterialCombinePreview>(page.gameObject, "Result");
+			}));
 			// passive skills: the merge with its check, the merge's clip and its result; the reset
 			Screen("SkillCombine", Panel<PageUnitSkillCombine>("SkillCombine", page => Portraits(page.gameObject, out page.m_target, out page.m_material)));
 			Screen("SkillCombineCheck", Panel<PageUnitFuntionCheck>("SkillCombineCheck", page => Portraits(page.gameObject, out page.m_target, out page.m_material)));

@@ -214,8 +214,8 @@ public class UnitsTests
 			account.multiPiece = 7;
 			account.units.Add(short1);
 			account.units.Add(target);
-			account.items.Add(Item(301, 4));
-			account.items.Add(Item(302, 1));
+			account.items.Add(Item(301, 7));
+			account.gold = 500;
 		});
 		Lobby.Instance.OnClickUnitScreen();
 		Frames();
@@ -227,7 +227,17 @@ public class UnitsTests
 		Frames();
 		Assert.False(sgs_PanelManager.IsShowedPanel("UnitPromotionCheck", "UnitPromotionCheck"));
 
-		// 10011's DB_soul_promotion_material (302 once, 301 three times) and start rating 1's five stones
+		// 10011's DB_soul_promotion_material (302 once, 301 three times) and start rating 1's five stones; the material
+		// combine makes the 302 of DB_material_combine's row 301 (three 301 and 500 gold)
+		Select(target);
+		Assert.Equal("0/1", view.m_materials[0].m_count.text);
+		view.OnClickMaterialCombine();
+		Frames();
+		PageMaterialCombine combine = PageMaterialCombine.Instance;
+		combine.OnClickCombine();
+		Frames();
+		Assert.Equal(("4/3", "1/1", "0"), (combine.m_materialPreview.m_count.text, combine.m_resultPreview.m_count.text, page.m_topInfo.m_money.text));
+		combine.OnClickClose();
 		Select(target);
 		Assert.Equal("1/1", view.m_materials[0].m_count.text);
 		Assert.Equal("4/3", view.m_materials[1].m_count.text);
