@@ -1601,6 +1601,9 @@ public partial class GamePacketHandler
 	bool CG_RequestTowerEvolveOK(HostID remote, RmiContext rmiContext, GameUnitInfo evolutionTowerInfo, System.Guid prevTowerUUID)
 	{
 		TowerData prev = FindTower(prevTowerUUID);
+		// the reply has no count: the evolution took the arcane stones its page showed (the next rating's tower_evolution_stone)
+		if (prev != null)
+			App.Instance.m_userData.ArcaneStone -= DB.GetInt(DF.TABLE.DB_soul_rating_info, DF.DB_soul_rating_info.tower_evolution_stone, DB.GetTowerEvolution<int>(DF.DB_tower_evolution.rating, (int)prev.EvolutionID) + 1);
 		TowerData tower = new TowerData(new CardData(CardData.PLAYER_TYPE.CURRENT_PLAYER, evolutionTowerInfo), prev != null ? prev.m_enhance : 0);
 		App.Instance.m_towerList.Remove(prevTowerUUID.ToString());
 		App.Instance.m_towerList[tower.Inst] = tower;
@@ -1609,6 +1612,7 @@ public partial class GamePacketHandler
 			if (slots[i] != null && slots[i] == prev) slots[i] = tower;
 		PagePvpTowerEdit page = Object.FindObjectOfType<PagePvpTowerEdit>();
 		if (page != null) page.SuccessEvolutionTower(tower);
+		if (Lobby.Instance != null) Lobby.Instance.UpdateTopInfos();
 		return true;
 	}
 	bool CG_RequestTowerEvolveCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestTowerEvolveCancel", error); return true; }

@@ -224,7 +224,9 @@ public class SocialTests
 		Util.GetPanelComponent<PagePvpTowerEvolution>("TowerEvolution").RequestEvolutionTower();
 		StagesTests.Frames();
 		Assert.Equal((RatingLevel)2, me.towers[0].unitRating);
-		Assert.Equal(30 - Tables("DB_soul_rating_info", 2, 9), me.multiPiece);
+		// the stones its page shows, on the server and the client
+		int stones = 30 - Tables("DB_soul_rating_info", 2, 9);
+		Assert.Equal((stones, stones), (me.multiPiece, App.Instance.m_userData.ArcaneStone));
 		Row<ItemTower>(edit.m_gridPanel.GetComponentInChildren<GridManager>(), t => t.TowerData.BaseID == 2130).SelectItem();
 		edit.OnClickEvolution();
 		StagesTests.Frames();
