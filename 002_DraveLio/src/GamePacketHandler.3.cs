@@ -231,7 +231,7 @@ public partial class GamePacketHandler
 	{
 		App.Instance.m_userData.m_vipData.VipExp = vipExp;
 		if (staminaInfo != null) App.Instance.m_userData.StaminaInfo = staminaInfo;
-		if (Lobby.Instance != null) Lobby.Instance.UpdateTopInfoUserVIPExp();
+		if (Lobby.Instance != null) Lobby.Instance.UpdateTopInfos();
 		return true;
 	}
 	bool GC_NotifyUserLevelUp(HostID remote, RmiContext rmiContext, UserLevelUpInfo levelUpInfo, StaminaInfo staminaInfo)
@@ -2139,6 +2139,9 @@ public partial class GamePacketHandler
 			PageGuild.Instance.SuccessGuildJoinRequest(memberInfo);
 		else
 			App.Instance.m_ownGuildMemberInfo = memberInfo;
+		// a free join makes a member at once: its guild is loaded as an applicant's is
+		if (memberInfo.userGrade == GuildMemberGrade.NormalMember)
+			PacketManager.Instance.gameClient.RequestGuildInfo(memberInfo.guildUUID);
 		return true;
 	}
 	bool CG_RequestGuildJoinCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGuildJoinCancel", error); return true; }
@@ -2154,6 +2157,12 @@ public partial class GamePacketHandler
 			PageGuild.Instance.SuccessGuildManagerAction(action, action == GuildMemberManageAction.GuildMasterAppoint || action == GuildMemberManageAction.JoinRequestCancel ? ownMemberInfo : destMemberInfo);
 		if (action == GuildMemberManageAction.JoinRequestCancel)
 			PageGuild.Instance.SuccessGuildJoinRequest(ownMemberInfo);
+		// a member who left has no guild: the page goes back to the guild list, as after a disband
+		if (action == GuildMemberManageAction.Leave)
+		{
+			App.Instance.m_ownGuildInfo = new GuildInfo();
+			PacketManager.Instance.gameClient.RequestGuildRecommendedList();
+		}
 		return true;
 	}
 	bool CG_RequestGuildMemberManageCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGuildMemberManageCancel", error); return true; }

@@ -544,6 +544,8 @@ namespace GameServer
 					&& (Tables.Int(r, 1) < 0 || account.guildContribPoint <= Tables.Int(r, 1)));
 				if (reward != null)
 					AddItem(account, Tables.Int(reward, 2), Tables.Int(reward, 3));
+				// the reply has no item: the client learns it from its item list
+				CG_RequestOwnGameItemList(remote, rmiContext);
 				return m_proxy.CG_RequestGuildAttendanceOK(remote, m_reply, 0, guild.info.exp);
 			}
 		}
@@ -584,6 +586,9 @@ namespace GameServer
 				{
 					member.stamina += (short)Tables.Int(reward, 2);
 					member.staminaKey += (short)Tables.Int(reward, 3);
+					// the reply has no stamina: each member logged in learns it from the VIP exp notice's stamina info
+					foreach (HostID session in Sessions(member))
+						m_proxy.GC_NotifyUserVIPExpUpdate(session, m_reply, member.vipExp, false, member.StaminaInfo());
 				}
 				return m_proxy.CG_RequestGuildCheerUpOK(remote, m_reply, Info(guild).cheerUpRemainSec, guild.info.guildMoney);
 			}
@@ -1151,6 +1156,12 @@ namespace GameServer
 					{
 						member.gold += Tables.Int("DB_reward_guild_battle_contribution", member.guildBattleCastles, 0);
 						member.guildBattleAttacks = 0;
+						// no war reply carries them: a member logged in learns the gold from its money info, the guild money from its guild's info
+						foreach (HostID session in Sessions(member))
+						{
+							CG_RequestOwnMoneyInfo(session, m_reply);
+							m_proxy.CG_RequestGuildInfoOK(session, m_reply, Info(guild));
+						}
 					}
 					guild.history.Insert(0, new GuildBattleHistoryInfo
 					{

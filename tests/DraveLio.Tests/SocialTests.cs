@@ -243,9 +243,10 @@ public class SocialTests
 		Harness.End();
 	}
 
-	// J27, J28: the guild page recommends the guilds there are; a new guild costs its price and makes the user its master,
-	// whose attendance pays DB_guild_attendance_reward, free cheer-up gives the members DB_guild_cheerup_reward's stamina,
-	// and donation turns gold and jewels into guild money
+	// J27, J28: the guild page recommends the guilds there are; a free join makes the user a member of the guild it shows,
+	// whose attendance pays DB_guild_attendance_reward, and a leave goes back to the list; a new guild costs its price and
+	// makes the user its master, whose free cheer-up gives the members DB_guild_cheerup_reward's stamina, and donation
+	// turns gold and jewels into guild money
 	[Fact]
 	public void AGuildCreatedFromTheGuildPageIsRunByItsMaster()
 	{
@@ -255,26 +256,39 @@ public class SocialTests
 		Lobby.Instance.OnClickGuild();
 		StagesTests.Frames();
 		PageGuild page = PageGuild.Instance;
-		Assert.Equal("Knights", Row<ItemGuildInfoRecommend>(page.m_searchGuild.m_gridPanel.GetComponentInChildren<GridManager>()).m_guildName.text);
+		ItemGuildInfoRecommend knights = Row<ItemGuildInfoRecommend>(page.m_searchGuild.m_gridPanel.GetComponentInChildren<GridManager>());
+		Assert.Equal("Knights", knights.m_guildName.text);
+
+		GameServer.Account me = Me(server);
+		knights.OnClickPreviewGuild();
+		StagesTests.Frames();
+		page.m_guildInfo.OnClickGuildJoin();
+		StagesTests.Frames();
+		Ok();
+		Assert.Equal(("2", 2), (page.m_guildInfo.m_curMemberCount.text, (int)App.Instance.m_ownGuildInfo.memberCount));
+		page.m_guildInfo.OnClickAttendance();
+		StagesTests.Frames();
+		Assert.Equal("1 EXP", page.m_guildInfo.m_guildExp.text);
+		int item = Tables("DB_guild_attendance_reward", 1, 2), count = Tables("DB_guild_attendance_reward", 1, 3);
+		Assert.Equal((count, count), (me.items.Single(i => i.referenceIndex == item).itemCount, App.Instance.GetItemData(item).ItemCount));
+		page.m_guildInfo.OnClickGuildOut();
+		StagesTests.Frames();
+		Ok();
+		Assert.True(page.m_searchGuild.gameObject.activeInHierarchy);
 
 		page.OnClickCreateGuild();
 		page.m_createAndChangeGuild.m_guildName.value = "Rangers";
 		page.m_createAndChangeGuild.OnClickCreateGuild();
 		StagesTests.Frames();
-		GameServer.Account me = Me(server);
 		Assert.Equal(50000, me.gold);
 		Assert.Equal(GuildMemberGrade.Master, me.guildGrade);
 		Assert.Equal("Rangers", page.m_guildInfo.m_guildName.text);
 
-		page.m_guildInfo.OnClickAttendance();
-		StagesTests.Frames();
-		Assert.Equal("1 EXP", page.m_guildInfo.m_guildExp.text);
-		Assert.Equal(Tables("DB_guild_attendance_reward", 1, 3), me.items.Single(i => i.referenceIndex == Tables("DB_guild_attendance_reward", 1, 2)).itemCount);
-		short stamina = me.stamina;
+		int stamina = me.stamina + Tables("DB_guild_cheerup_reward", 1, 2);
 		page.m_guildInfo.OnClickCheerUp();
 		StagesTests.Frames();
 		Ok();
-		Assert.Equal(stamina + Tables("DB_guild_cheerup_reward", 1, 2), me.stamina);
+		Assert.Equal((stamina, stamina), (me.stamina, App.Instance.m_userData.Stamina));
 		Assert.True(App.Instance.m_ownGuildInfo.cheerUpRemainSec > 0);
 
 		page.m_guildInfo.OnClickDonation();
@@ -389,8 +403,11 @@ public class SocialTests
 		Assert.Equal(2, result.m_clearInfoGuildWarWinPoint);
 		Assert.Equal(1, me.guildBattleAttacks);
 
+		// the members logged in learn the contribution gold and the victory guild money at once
 		server.EndSeason();
-		Assert.Equal(Tables("DB_reward_guild_battle_contribution", 2, 0), me.gold);
+		int gold = Tables("DB_reward_guild_battle_contribution", 2, 0);
+		Until(() => App.Instance.m_userData.Gold == gold);
+		Assert.Equal((gold, Tables("DB_reward_guild_battle_victory", 2, 2)), ((int)me.gold, App.Instance.m_ownGuildInfo.guildMoney));
 		StagesTests.BackToLobby(result.OnClickClearGameToStageSelect);
 		Until(() => PageGuildWarLobby.Instance != null && PageGuildWarLobby.Instance.m_win.activeSelf);
 		Assert.Equal(Tables("DB_reward_guild_battle_victory", 2, 2), App.Instance.m_ownGuildInfo.guildMoney);
