@@ -354,7 +354,7 @@ namespace GameServer
 			lock (m_guilds)
 			{
 				if (account.guildGrade >= GuildMemberGrade.NormalMember)
-					return m_proxy.CG_RequestGuildCreateCancel(remote, m_reply, NotAllowed);
+					return m_proxy.CG_RequestGuildCreateCancel(remote, m_reply, PacketError.GuildNotEnough_GuildCreate);
 				if (account.gold < GuildCreateGold)
 					return m_proxy.CG_RequestGuildCreateCancel(remote, m_reply, PacketError.GuildNotEnough_GuildCreate);
 				if (string.IsNullOrEmpty(setupInfo.guildName) || m_guilds.Values.Any(g => string.Equals(g.info.guildName, setupInfo.guildName, StringComparison.OrdinalIgnoreCase)))
@@ -420,7 +420,7 @@ namespace GameServer
 				if (account == null || !m_guilds.TryGetValue(guildUUID, out guild))
 					return m_proxy.CG_RequestGuildJoinCancel(remote, m_reply, account == null ? NotLoggedIn : NotFound);
 				if (account.guildUUID != Guid.Empty)
-					return m_proxy.CG_RequestGuildJoinCancel(remote, m_reply, NotAllowed);
+					return m_proxy.CG_RequestGuildJoinCancel(remote, m_reply, PacketError.GuildNotEnough_GuildJoin);
 				if (Members(guild).Count >= GuildMaxMembers)
 					return m_proxy.CG_RequestGuildJoinCancel(remote, m_reply, PacketError.GuildNotEnough_GuildJoin);
 				account.guildUUID = guildUUID;
@@ -535,7 +535,7 @@ namespace GameServer
 			{
 				Guild guild = GuildOf(account);
 				if (guild == null || account.guildGrade < GuildMemberGrade.NormalMember)
-					return m_proxy.CG_RequestGuildAttendanceCancel(remote, m_reply, NotAllowed);
+					return m_proxy.CG_RequestGuildAttendanceCancel(remote, m_reply, PacketError.GuildNotEnough_GuildMember);
 				if (account.guildAttendance.Date == DateTime.UtcNow.Date)
 					return m_proxy.CG_RequestGuildAttendanceCancel(remote, m_reply, AlreadyDone);
 				account.guildAttendance = DateTime.UtcNow;
@@ -641,7 +641,7 @@ namespace GameServer
 			{
 				Guild guild = GuildOf(account);
 				if (guild == null || account.guildGrade < GuildMemberGrade.NormalMember)
-					return m_proxy.CG_RequestGuildChatListCancel(remote, m_reply, NotAllowed);
+					return m_proxy.CG_RequestGuildChatListCancel(remote, m_reply, PacketError.GuildNotEnough_GuildMember);
 				return m_proxy.CG_RequestGuildChatListOK(remote, m_reply, guild.chat.Where(c => c.seq > lastSeq).TakeLast(100).ToList());
 			}
 		}

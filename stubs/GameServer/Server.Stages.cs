@@ -20,8 +20,6 @@ namespace GameServer
 
 		/// <summary>Keys a special stage or the infinite tower takes (PageStoryStage/Util.GetRequireStamina ask for 3).</summary>
 		const short SpecialKeyCost = 3;
-		/// <summary>Gold a random opponent search takes (PagePvp.FindRandomUser asks for 200).</summary>
-		const long OpponentSearchGold = 200;
 		const int TicketJewel = 10;
 		const int PvpPoint = 10;
 		const int ArenaHonor = 10;
@@ -952,9 +950,11 @@ namespace GameServer
 				.OrderBy(a => Math.Abs(a.rankingPoint - account.rankingPoint)).FirstOrDefault();
 			if (opponent == null)
 				return m_proxy.CG_RequestRandomOpponentCancel(remote, m_reply, NoOpponent);
-			if (account.gold < OpponentSearchGold)
+			// the league's DB_reward_pvp cost (the lowest league's before a user's first match)
+			int price = Tables.Int("DB_reward_pvp", account.league == LeagueType.InvalidType ? 1 : (int)account.league + 1, 3);
+			if (account.gold < price)
 				return m_proxy.CG_RequestRandomOpponentCancel(remote, m_reply, NotEnoughGold);
-			account.gold -= OpponentSearchGold;
+			account.gold -= price;
 			account.pvpOpponent = opponent.uuid;
 			return m_proxy.CG_RequestRandomOpponentOK(remote, m_reply, Opponent(opponent), account.gold);
 		}

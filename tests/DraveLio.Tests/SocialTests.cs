@@ -135,14 +135,16 @@ public class SocialTests
 		StagesTests.Frames();
 		PagePvpPlayerInfo opponent = Util.GetPanelComponent<PagePvpPlayerInfo>("PVPPlayerInfo");
 		Assert.Equal("Ann", opponent.m_userName.text);
-		Assert.Equal(300L, App.Instance.m_userData.Gold);
+		// the search costs the Bronze league's DB_reward_pvp cost
+		int gold = 500 - Tables("DB_reward_pvp", 1, 3);
+		Assert.Equal(gold, App.Instance.m_userData.Gold);
 
 		opponent.StartPvp();
 		StagesTests.Frames();
 		StagesTests.StartWithFirstUnit();
 		Assert.True(StagesTests.Fight(SCENE_STATE.Game_PVP).IsCleared);
 		Assert.Equal((40, 30), (Me(server).rankingPoint, ann.rankingPoint));
-		Assert.Equal(300 + Tables("DB_reward_pvp", 1, 5), Me(server).gold);
+		Assert.Equal(gold + Tables("DB_reward_pvp", 1, 5), Me(server).gold);
 		Assert.Equal(PvpResultType.Lose, Assert.Single(ann.pvpHistory).isWin);
 		Harness.End();
 	}
