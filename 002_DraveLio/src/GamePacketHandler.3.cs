@@ -231,7 +231,7 @@ public partial class GamePacketHandler
 	{
 		App.Instance.m_userData.m_vipData.VipExp = vipExp;
 		if (staminaInfo != null) App.Instance.m_userData.StaminaInfo = staminaInfo;
-		if (Lobby.Instance != null) Lobby.Instance.UpdateTopInfoUserVIPExp();
+		if (Lobby.Instance != null) Lobby.Instance.UpdateTopInfos();
 		return true;
 	}
 	bool GC_NotifyUserLevelUp(HostID remote, RmiContext rmiContext, UserLevelUpInfo levelUpInfo, StaminaInfo staminaInfo)
@@ -1620,6 +1620,9 @@ public partial class GamePacketHandler
 	bool CG_RequestTowerEvolveOK(HostID remote, RmiContext rmiContext, GameUnitInfo evolutionTowerInfo, System.Guid prevTowerUUID)
 	{
 		TowerData prev = FindTower(prevTowerUUID);
+		// the reply has no count: the evolution took the arcane stones its page showed (the next rating's tower_evolution_stone)
+		if (prev != null)
+			App.Instance.m_userData.ArcaneStone -= DB.GetInt(DF.TABLE.DB_soul_rating_info, DF.DB_soul_rating_info.tower_evolution_stone, DB.GetTowerEvolution<int>(DF.DB_tower_evolution.rating, (int)prev.EvolutionID) + 1);
 		TowerData tower = new TowerData(new CardData(CardData.PLAYER_TYPE.CURRENT_PLAYER, evolutionTowerInfo), prev != null ? prev.m_enhance : 0);
 		App.Instance.m_towerList.Remove(prevTowerUUID.ToString());
 		App.Instance.m_towerList[tower.Inst] = tower;
@@ -1628,6 +1631,7 @@ public partial class GamePacketHandler
 			if (slots[i] != null && slots[i] == prev) slots[i] = tower;
 		PagePvpTowerEdit page = Object.FindObjectOfType<PagePvpTowerEdit>();
 		if (page != null) page.SuccessEvolutionTower(tower);
+		if (Lobby.Instance != null) Lobby.Instance.UpdateTopInfos();
 		return true;
 	}
 	bool CG_RequestTowerEvolveCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestTowerEvolveCancel", error); return true; }
@@ -2160,6 +2164,9 @@ public partial class GamePacketHandler
 			PageGuild.Instance.SuccessGuildJoinRequest(memberInfo);
 		else
 			App.Instance.m_ownGuildMemberInfo = memberInfo;
+		// a free join makes a member at once: its guild is loaded as an applicant's is
+		if (memberInfo.userGrade == GuildMemberGrade.NormalMember)
+			PacketManager.Instance.gameClient.RequestGuildInfo(memberInfo.guildUUID);
 		return true;
 	}
 	bool CG_RequestGuildJoinCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGuildJoinCancel", error); return true; }
@@ -2175,6 +2182,12 @@ public partial class GamePacketHandler
 			PageGuild.Instance.SuccessGuildManagerAction(action, action == GuildMemberManageAction.GuildMasterAppoint || action == GuildMemberManageAction.JoinRequestCancel ? ownMemberInfo : destMemberInfo);
 		if (action == GuildMemberManageAction.JoinRequestCancel)
 			PageGuild.Instance.SuccessGuildJoinRequest(ownMemberInfo);
+		// a member who left has no guild: the page goes back to the guild list, as after a disband
+		if (action == GuildMemberManageAction.Leave)
+		{
+			App.Instance.m_ownGuildInfo = new GuildInfo();
+			PacketManager.Instance.gameClient.RequestGuildRecommendedList();
+		}
 		return true;
 	}
 	bool CG_RequestGuildMemberManageCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestGuildMemberManageCancel", error); return true; }
@@ -2677,6 +2690,7 @@ public partial class GamePacketHandler
 		if (PageMaterialCombine.Instance != null)
 		{
 			PageMaterialCombine.Instance.SuccessMaterialCombine(combineItem, combineItem_Count, rewardItem, rewardItem_Count, type, ownMoney);
+			if (Lobby.Instance != null) Lobby.Instance.UpdateTopInfos();
 			return true;
 		}
 		App.Instance.SetItemCount(combineItem, combineItem_Count);

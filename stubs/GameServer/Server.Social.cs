@@ -354,7 +354,7 @@ namespace GameServer
 			lock (m_guilds)
 			{
 				if (account.guildGrade >= GuildMemberGrade.NormalMember)
-					return m_proxy.CG_RequestGuildCreateCancel(remote, m_reply, NotAllowed);
+					return m_proxy.CG_RequestGuildCreateCancel(remote, m_reply, PacketError.GuildNotEnough_GuildCreate);
 				if (account.gold < GuildCreateGold)
 					return m_proxy.CG_RequestGuildCreateCancel(remote, m_reply, PacketError.GuildNotEnough_GuildCreate);
 				if (string.IsNullOrEmpty(setupInfo.guildName) || m_guilds.Values.Any(g => string.Equals(g.info.guildName, setupInfo.guildName, StringComparison.OrdinalIgnoreCase)))
@@ -420,7 +420,7 @@ namespace GameServer
 				if (account == null || !m_guilds.TryGetValue(guildUUID, out guild))
 					return m_proxy.CG_RequestGuildJoinCancel(remote, m_reply, account == null ? NotLoggedIn : NotFound);
 				if (account.guildUUID != Guid.Empty)
-					return m_proxy.CG_RequestGuildJoinCancel(remote, m_reply, NotAllowed);
+					return m_proxy.CG_RequestGuildJoinCancel(remote, m_reply, PacketError.GuildNotEnough_GuildJoin);
 				if (Members(guild).Count >= GuildMaxMembers)
 					return m_proxy.CG_RequestGuildJoinCancel(remote, m_reply, PacketError.GuildNotEnough_GuildJoin);
 				account.guildUUID = guildUUID;
@@ -535,7 +535,7 @@ namespace GameServer
 			{
 				Guild guild = GuildOf(account);
 				if (guild == null || account.guildGrade < GuildMemberGrade.NormalMember)
-					return m_proxy.CG_RequestGuildAttendanceCancel(remote, m_reply, NotAllowed);
+					return m_proxy.CG_RequestGuildAttendanceCancel(remote, m_reply, PacketError.GuildNotEnough_GuildMember);
 				if (account.guildAttendance.Date == DateTime.UtcNow.Date)
 					return m_proxy.CG_RequestGuildAttendanceCancel(remote, m_reply, AlreadyDone);
 				account.guildAttendance = DateTime.UtcNow;
@@ -544,6 +544,8 @@ namespace GameServer
 					&& (Tables.Int(r, 1) < 0 || account.guildContribPoint <= Tables.Int(r, 1)));
 				if (reward != null)
 					AddItem(account, Tables.Int(reward, 2), Tables.Int(reward, 3));
+				// the reply has no item: the client learns it from its item list
+				CG_RequestOwnGameItemList(remote, rmiContext);
 				return m_proxy.CG_RequestGuildAttendanceOK(remote, m_reply, 0, guild.info.exp);
 			}
 		}
@@ -584,6 +586,9 @@ namespace GameServer
 				{
 					member.stamina += (short)Tables.Int(reward, 2);
 					member.staminaKey += (short)Tables.Int(reward, 3);
+					// the reply has no stamina: each member logged in learns it from the VIP exp notice's stamina info
+					foreach (HostID session in Sessions(member))
+						m_proxy.GC_NotifyUserVIPExpUpdate(session, m_reply, member.vipExp, false, member.StaminaInfo());
 				}
 				return m_proxy.CG_RequestGuildCheerUpOK(remote, m_reply, Info(guild).cheerUpRemainSec, guild.info.guildMoney);
 			}
@@ -636,7 +641,7 @@ namespace GameServer
 			{
 				Guild guild = GuildOf(account);
 				if (guild == null || account.guildGrade < GuildMemberGrade.NormalMember)
-					return m_proxy.CG_RequestGuildChatListCancel(remote, m_reply, NotAllowed);
+					return m_proxy.CG_RequestGuildChatListCancel(remote, m_reply, PacketError.GuildNotEnough_GuildMember);
 				return m_proxy.CG_RequestGuildChatListOK(remote, m_reply, guild.chat.Where(c => c.seq > lastSeq).TakeLast(100).ToList());
 			}
 		}
@@ -1151,6 +1156,12 @@ namespace GameServer
 					{
 						member.gold += Tables.Int("DB_reward_guild_battle_contribution", member.guildBattleCastles, 0);
 						member.guildBattleAttacks = 0;
+						// no war reply carries them: a member logged in learns the gold from its money info, the guild money from its guild's info
+						foreach (HostID session in Sessions(member))
+						{
+							CG_RequestOwnMoneyInfo(session, m_reply);
+							m_proxy.CG_RequestGuildInfoOK(session, m_reply, Info(guild));
+						}
 					}
 					guild.history.Insert(0, new GuildBattleHistoryInfo
 					{
