@@ -25,6 +25,7 @@ namespace UnityPlayer
 			RegisterStages();
 			RegisterSocial();
 			RegisterShops();
+			RegisterTutorial();
 		}
 
 		static partial void RegisterAccount();
@@ -32,6 +33,7 @@ namespace UnityPlayer
 		static partial void RegisterStages();
 		static partial void RegisterSocial();
 		static partial void RegisterShops();
+		static partial void RegisterTutorial();
 
 		/// <summary>A screen prefab: its root with the sgs_Screen named name and the panels laid out under it.</summary>
 		static void Screen(string name, params Action<GameObject>[] panels)
