@@ -7,6 +7,9 @@ namespace GameServer
 {
 	public partial class Server
 	{
+		/// <summary>The DB_result_list row of the souls a new user starts with (before the training grounds' 1001-1003).</summary>
+		const int StartingTeam = 1000;
+
 		void InitLogin()
 		{
 			m_stub.CG_Login = CG_Login;
@@ -99,8 +102,23 @@ namespace GameServer
 			Account holder = FindAccountByNickname(nickname);
 			if (nickname.Length < 2 || (holder != null && holder != account))
 				return m_proxy.CG_RegisterNicknameCancel(remote, m_reply, NicknameTaken);
+			if (account.nickname.Length == 0)
+				GiveStartingTeam(account);
 			account.nickname = nickname;
 			return m_proxy.CG_RegisterNicknameOK(remote, m_reply);
+		}
+
+		/// <summary>
+		/// A new user's first name pays its starting team, which the guided tutorial's first stage places: the souls of DB_result_list's
+		/// row StartingTeam. Its hero (a DB_hero soul) is the user's main unit (lock flag 4), which the tutorial's unit lists show first.
+		/// </summary>
+		public static void GiveStartingTeam(Account account)
+		{
+			foreach (ItemResultInfo reward in Drops(StartingTeam))
+				AddReward(account, reward);
+			int main = account.units.FindIndex(u => Tables.Row("DB_hero", u.referenceIndex) != null);
+			if (main >= 0)
+				UpdateUnit(account, main, u => { u.lockFlag |= 4; return u; });
 		}
 
 		bool CG_RequestUserUUIDByNickname(HostID remote, RmiContext rmiContext, string Nickname)

@@ -197,7 +197,7 @@ namespace GameServer
 		{
 			{ "GOLD", ItemType.Gold }, { "GEM", ItemType.Jewel }, { "RUBY", ItemType.Ruby }, { "TOPAZ", ItemType.Topaz }, { "TICKET", ItemType.ClearTicket },
 			{ "STAMINA", ItemType.PlayPoint }, { "STAMINA_KEY", ItemType.Stamina_Key }, { "STAMINA_SWORD", ItemType.Stamina_Sword },
-			{ "SOULPIECE", ItemType.SoulPiece }, { "ITEM", ItemType.Item }, { "ARCANESTONE", ItemType.ArcaneStone },
+			{ "SOULPIECE", ItemType.SoulPiece }, { "ITEM", ItemType.Item }, { "ARCANESTONE", ItemType.ArcaneStone }, { "SOUL", ItemType.Soul },
 		};
 
 		/// <summary>count of an item of DB_item_info as a reward, of the kind its item_type names.</summary>
@@ -205,7 +205,14 @@ namespace GameServer
 		{
 			ItemType type;
 			s_infoTypes.TryGetValue(Tables.Cell("DB_item_info", itemInfo, 4) ?? "", out type);
-			return Card(new ItemResultInfo { type = type, itemId = itemInfo, content = Tables.Int("DB_item_info", itemInfo, 5), itemCount = count });
+			ItemResultInfo card = Card(new ItemResultInfo { type = type, itemId = itemInfo, content = Tables.Int("DB_item_info", itemInfo, 5), itemCount = count });
+			// a soul's content is its soul and rating (6211: soul 6210, rating 1); the unit it becomes takes the card's uuid
+			if (type == ItemType.Soul)
+			{
+				card.uuid = Guid.NewGuid();
+				card.ratingLevel = (RatingLevel)(card.content % 10);
+			}
+			return card;
 		}
 
 		/// <summary>
@@ -243,6 +250,13 @@ namespace GameServer
 			case ItemType.PlayPoint: account.stamina += (short)reward.itemCount; break;
 			case ItemType.Stamina_Key: account.staminaKey += (short)reward.itemCount; break;
 			case ItemType.Stamina_Sword: account.staminaSword += (short)reward.itemCount; break;
+			case ItemType.Soul:
+				{
+					GameUnitInfo unit = NewUnit(reward.content / 10 * 10, (int)reward.ratingLevel);
+					unit.uuid = reward.uuid;
+					account.units.Add(unit);
+					break;
+				}
 			case ItemType.Item:
 			case ItemType.SoulPiece:
 				{
