@@ -2,7 +2,8 @@
 // component of that type, adding the component to the scene first when the scene has none; `Type#N.Method` calls it on
 // the Nth live component of that type (a list's row), counted from 0, and `Type.m_field.Method` on one of its fields
 // (`PageX.m_input.set_value some text` types into a page's input). `?Type[#N].member.member...` prints the value of
-// that path of public fields and properties (what a page shows: `?PageShopGoods.m_rubyCount.text`).
+// that path of public fields and properties (what a page shows: `?PageShopGoods.m_rubyCount.text`). `tap` is a tap on
+// the screen: a press and release of the left mouse button, which the next frame reads.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -20,6 +21,12 @@ namespace UnityPlayer
 			{
 				try { Show(line.Trim().Substring(1)); }
 				catch (Exception e) { Console.WriteLine("[UnityPlayer] " + line + " failed: " + e.Message); }
+				return;
+			}
+			if (words[0] == "tap")
+			{
+				EngineHost.MouseButton(0, true);
+				EngineHost.MouseButton(0, false);
 				return;
 			}
 			int dot = words[0].LastIndexOf('.');
