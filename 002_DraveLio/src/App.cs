@@ -415,6 +415,9 @@ public class App : MonoBehaviour
 	{
 		GameMode = GAME_MODE.TRAINING_GROUND;
 		TrainingGroundStep = step;
+		// the panel manager outlives the lobby, whose screens go with its scene: the way back through them is dropped, as the
+		// training's talks end with ShowParentScreen (a step the quest clear page starts leaves the story map on it)
+		sgs_PanelManager.Instance.m_stackScreenList.Clear();
 		LoadLevel(SCENE_STATE.Game_TrainingGround);
 	}
 

@@ -372,7 +372,7 @@ namespace GameServer
 			return m_proxy.CG_RequestBattleTutorialRewindOK(remote, m_reply, account.battleTutorialStatus);
 		}
 
-		/// <summary>Training grounds 1001-1003; the first clear of one pays its DB_result_list row (the stage's own number), and it stays cleared.</summary>
+		/// <summary>Training grounds 1001-1003; the first clear of one pays its DB_result_list row (the stage's own number), and it stays cleared; the tutorial step it ends is saved.</summary>
 		bool CG_RequestTutorialBattleStageComplete(HostID remote, RmiContext rmiContext, int stageIndex, PacketSpecialtyType specialtyType, int specialtyValue)
 		{
 			Account account = Own(remote);
@@ -385,6 +385,7 @@ namespace GameServer
 			foreach (ItemResultInfo reward in rewards)
 				AddReward(account, reward);
 			account.trainingCleared[step] = true;
+			SaveTutorialStep(account, specialtyType, specialtyValue);
 			return m_proxy.CG_RequestTutorialBattleStageCompleteOK(remote, m_reply, rewards);
 		}
 

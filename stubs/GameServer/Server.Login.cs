@@ -138,6 +138,19 @@ namespace GameServer
 			return m_proxy.CG_RequestTutorialSequenceUpdateOK(remote, m_reply, sequenceIndex);
 		}
 
+		/// <summary>
+		/// A request that carries the tutorial's step (PacketSpecialtyType.Tutorial) saves it as the account's; the first stage's
+		/// result (the client's InStage_Success, 411, and InStage_Fail, 412) saves the step after it won (GameEnd1_1, 6) or the
+		/// stage again (InStage, 5). A training ground step reports the step it ends (TrainingSucceeded), saved when further on.
+		/// </summary>
+		static void SaveTutorialStep(Account account, PacketSpecialtyType specialtyType, int specialtyValue)
+		{
+			if (specialtyType == PacketSpecialtyType.Tutorial)
+				account.tutorialSeq = (short)(specialtyValue == 411 ? 6 : specialtyValue == 412 ? 5 : specialtyValue);
+			else if (specialtyType == PacketSpecialtyType.TrainingSucceeded && specialtyValue > account.tutorialSeq)
+				account.tutorialSeq = (short)specialtyValue;
+		}
+
 		bool CG_Heartbeat(HostID remote, RmiContext rmiContext)
 		{
 			Account account = Own(remote);

@@ -407,8 +407,7 @@ namespace GameServer
 				info.getStageExp = Tables.Int(row, UserExpColumn);
 				info.resultCard = PayClear(remote, account, row, first, Tables.Int(row, ResultListColumn));
 			}
-			if (specialtyType == PacketSpecialtyType.Tutorial)
-				account.tutorialSeq = (short)specialtyValue;
+			SaveTutorialStep(account, specialtyType, specialtyValue);
 			return m_proxy.CG_RequestStoryStageClearOK(remote, m_reply, info, account.StaminaInfo());
 		}
 

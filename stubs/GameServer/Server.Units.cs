@@ -605,6 +605,7 @@ namespace GameServer
 				left.Add(new GameItemInfo { referenceIndex = food.foodItemID, itemType = ItemType.Item, itemCount = count });
 			}
 			GameUnitInfo unit = UpdateUnit(account, index, u => { u.unitExp = Math.Min(u.unitExp + addExp, ExpLimit(u)); return u; });
+			SaveTutorialStep(account, specialtyType, specialtyValue);
 			return m_proxy.CG_RequestFoodEatingOK(remote, m_reply, new GameUnitLevelUpInfo { unitUUID = targetUnitUUID, resultUnitExp = unit.unitExp }, left);
 		}
 		#endregion
@@ -624,6 +625,7 @@ namespace GameServer
 			if (slots[slot].referenceIndex > 0)
 				account.equipment.Add(slots[slot]);
 			slots[slot] = equipment;
+			SaveTutorialStep(account, specialtyType, specialtyValue);
 			return m_proxy.CG_RequestInstallEquipmentOK(remote, m_reply, equipmentUUID, targetUnitUUID, (short)account.equipment.Count);
 		}
 
@@ -755,13 +757,15 @@ namespace GameServer
 		#endregion
 
 		#region quests (J22, J23)
-		/// <summary>A quest's reward: its DB_quest item columns (17-20) as items.</summary>
+		/// <summary>A quest's reward: its DB_quest item columns (17-20) as items (a DB_item_info EQUIPMENT item: a piece of it).</summary>
 		ItemResultInfo QuestReward(Account account, int questIndex, int column)
 		{
 			int itemId = Tables.Int("DB_quest", questIndex, column);
 			int count = Tables.Int("DB_quest", questIndex, column + 1);
 			if (itemId <= 0 || count <= 0)
 				return ItemResult(ItemType.Item, 0, 0);
+			if (Tables.Cell("DB_item_info", itemId, 4) == "EQUIPMENT")
+				return GiveEquipment(account, itemId);
 			SetItemCount(account, itemId, ItemCount(account, itemId) + count);
 			return ItemResult(ItemType.Item, itemId, count);
 		}
@@ -807,6 +811,7 @@ namespace GameServer
 			ItemResultInfo reward1 = QuestReward(account, questIndex, 17);
 			ItemResultInfo reward2 = QuestReward(account, questIndex, 19);
 			account.lastMainQuest = questIndex;
+			SaveTutorialStep(account, specialtyType, specialtyValue);
 			account.mainQuest = new MainQuestInfo { questIndex = Tables.Int("DB_quest", questIndex, 24) };
 			return m_proxy.CG_RequestMainQuestRewardOK(remote, m_reply, account.mainQuest.questIndex, reward1, reward2);
 		}

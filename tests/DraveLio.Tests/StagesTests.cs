@@ -315,7 +315,7 @@ public class StagesTests
 	}
 
 	// the shown talk's lines clicked through to its end
-	static void TalkThrough()
+	internal static void TalkThrough()
 	{
 		PageDialogue talk = Shown<PageDialogue>();
 		for (int line = 0; talk.gameObject.activeInHierarchy; ++line)
@@ -352,7 +352,7 @@ public class StagesTests
 		Assert.True(sgs_PanelManager.IsShowedPanel("MainQuestClear", "MainQuestClear"));
 		Assert.Equal(1002, account.mainQuest.questIndex);
 		Assert.Equal(1002, App.Instance.m_mainQuestData.QuestIndex);
-		Assert.Equal(3, App.Instance.GetItemData(301).ItemCount);
+		Assert.Equal(2, App.Instance.m_equipmentList.Count);
 		Harness.End();
 	}
 
@@ -362,16 +362,15 @@ public class StagesTests
 	{
 		using var server = EnterLobby(a =>
 		{
-			a.lastMainQuest = 1001;
-			a.mainQuest = new MainQuestInfo { questIndex = 1002, isAccept = true, isCleared = true, conditionValue1 = 1 };
-			a.storyStages.Add(new StoryStageInfo { area_index = 1, stage_index = 2 });
+			a.lastMainQuest = 1003;
+			a.mainQuest = new MainQuestInfo { questIndex = 1004, isAccept = true, isCleared = true, conditionValue1 = 1 };
 		});
 		Lobby.Instance.OnClickStory();
 		Frames();
 		// the map's auto screens ask for the cleared quest's reward a few frames on
 		Frames();
 		PageMainQuestClear clear = Shown<PageMainQuestClear>();
-		Assert.Equal(1, App.Instance.GetItemData(302).ItemCount);
+		Assert.Equal(1, App.Instance.GetItemData(503).ItemCount);
 		Assert.Equal(0, Account(server).mainQuest.questIndex);
 		clear.OnClickConfirm();
 		Harness.Pump(() => EngineHost.LoadedScene == SCENE_STATE.CutScene_Ending.ToString());

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -7,11 +8,18 @@ using Xunit;
 [Collection("Engine")]
 public class TrainingTests
 {
-	// one frame of the player: reads each line of a battle talk, presses the lit skill button the script points at
+	// one frame of the player: reads each line of a battle talk, presses the lit skill button the script points at (and
+	// step 3's property guide, whose explanation a tap closes)
 	static void Play(TrainingGroundUserScript script)
 	{
 		PageDialogue talk = UnityEngine.Object.FindObjectOfType<PageDialogue>();
 		if (talk != null && Time.frameCount % 10 == 0) talk.OnClickNextDialogue();
+		if (GameTrainingGround.InstanceChild.m_isWaitPropertyButtonClick) IngameUIMain.Instance.m_propertyGuide.SendMessage("OnPress", true);
+		if (IngameUIMain.Instance.m_propertyGuideExplain.activeSelf && Time.frameCount % 10 == 0)
+		{
+			EngineHost.MouseButton(0, true);
+			EngineHost.MouseButton(0, false);
+		}
 		if (GameTrainingGround.InstanceChild.m_isEnabledSkillButton && GameTrainingGround.InstanceChild.m_isStealSkillButtonClick)
 		{
 			foreach (IngameSkillBtns face in IngameUIMain.Instance.SkillButtons)
@@ -109,6 +117,148 @@ public class TrainingTests
 			EngineHost.RunFrame();
 		}
 		Assert.Equal(0f, monster.HP);
+		Harness.End();
+	}
+
+	// the tutorial's overlay screen shows, with its page
+	static T Overlay<T>(string screen) where T : Component
+	{
+		StagesTests.Frames();
+		Assert.True(sgs_PanelManager.IsShowedPanel(screen, "all"), screen);
+		return Util.GetPanelComponent<T>(screen);
+	}
+
+	// the talk shown read to its end
+	static void Talk()
+	{
+		StagesTests.Frames();
+		StagesTests.TalkThrough();
+	}
+
+	// the won battle's result goes back to the story map, whose quest clear page's OK leads to the reward's step
+	static void WinAndConfirm()
+	{
+		IngameResult result = StagesTests.Fight();
+		Assert.True(result.IsCleared);
+		StagesTests.BackToLobby(result.OnClickClearGameToStageSelect);
+		StagesTests.Shown<PageMainQuestClear>().OnClickConfirm();
+		StagesTests.Frames();
+	}
+
+	// a story stage of the map with its main quest's talk, started with the team the tutorial placed
+	static void Story(int stage)
+	{
+		Lobby.Instance.OnClickStory();
+		StagesTests.Frames();
+		StagesTests.StageButton(stage).SelectStoryStage();
+		StagesTests.Frames();
+		StagesTests.Shown<PageStoryStage>().StartClick();
+		Talk();
+		PageTeamSetting.Instance.OnClickStart();
+		WinAndConfirm();
+	}
+
+	// a training step the quest reward's talk enters, played to its end and back to the lobby
+	static void Train(GameServer.Account account, TRAINING_GROUND_STEP step)
+	{
+		StagesTests.Shown<PageDialogue>().OnClickNextDialogue();
+		Harness.Pump(() => GameTrainingGround.InstanceChild != null);
+		PlayUntil(() => account.trainingCleared[(int)step]);
+		Harness.Settle();
+		// its first clear pays its result list
+		Assert.True(GameTrainingGround.InstanceChild.m_rewardItems[0].gameObject.activeSelf);
+		GameTrainingGround.InstanceChild.OnFinishTraining();
+		Harness.Pump(() => EngineHost.LoadedScene == SCENE_STATE.Lobby.ToString());
+		StagesTests.Frames();
+	}
+
+	// J10: the guided tutorial from the lobby after the training ground's first step, with the new user's starting team: each
+	// step's overlay screen leads to the next (story 1-1, equipment, story 1-2, enhance, training grounds 2 and 3), the main
+	// quests' rewards starting them, to the plain lobby
+	[Fact]
+	public void TheGuidedTutorialLeadsFromTheFirstStageToThePlainLobby()
+	{
+		using var server = Harness.EnterLobby(a =>
+		{
+			a.nickname = "tester";
+			a.tutorialSeq = (short)TUTORIAL_SEQ_PLAY.EndTrainingGroundStep1;
+			GameServer.Server.GiveStartingTeam(a);
+		});
+		GameServer.Account account = StagesTests.Account(server);
+		// story 1-1: the stage, its quest talk, the team's two units and leader, the start
+		Overlay<PageTutorialInStage>("UX04_SelectStory").OnClickInStage();
+		Overlay<PageTutorialInStage>("UX05_SelectStage").OnClickInStageSelect();
+		Overlay<PageTutorialInStage>("UX06_StoryStage").OnClickInSelectStageReady();
+		Talk();
+		PageTutorialStageTeamSetting team = Overlay<PageTutorialStageTeamSetting>("UX07_Start(TeamSetting)");
+		foreach (ItemUnitSetting unit in UnityEngine.Object.FindObjectsOfType<ItemUnitSetting>())
+			unit.SelectItem();
+		team.OnClickSetTeamSeqTwo();
+		UnityEngine.Object.FindObjectsOfType<ItemTeamUnit>()[0].OnClickSetLeader();
+		team.OnClickSetTeamSeqFour();
+		team.OnClickSetTeamSeqFive();
+		Assert.True(team.m_tutorialTeamSetting_6.activeSelf);
+		team.OnClickTutorialStartGame();
+		WinAndConfirm();
+
+		// the quest's weapon and shield on the hero, which the unit screen selects
+		Talk();
+		Overlay<PageTutorialInStage>("UX09_Back(Lobby)").OnClickInStoryStageBack();
+		Overlay<PageTutorialInStage>("UX01_SelectUnitEquipment").OnclickUnitScreen();
+		Talk();
+		PageTutorialUnitEquipment select = Overlay<PageTutorialUnitEquipment>("UX10_SelectEquipment");
+		PageUnitScreen units = PageUnitScreen.Instance;
+		units.OnClickEquipmentView();
+		select.OnClickUnitEquipment();
+		PageTutorialUnitEquipment equipment = Overlay<PageTutorialUnitEquipment>("UX11_Equipment");
+		foreach (Action list in new Action[] { units.m_unitEquipmentView.OnClickWeaponList, units.m_unitEquipmentView.OnClickSecondaryList })
+		{
+			list();
+			StagesTests.Frames();
+			StagesTests.Shown<ItemUnitEquipment>().SelectItem();
+			units.m_unitEquipmentView.OnClickInstallItem();
+			// the piece's install clip
+			StagesTests.Frames();
+			EngineHost.RunFrames(60);
+		}
+		Assert.Equal(TUTORIAL_SEQ_PLAY.EndUnitEquipmentSecond, App.Instance.m_userData.m_tutorialSeqPlay);
+		equipment.OnSetEquipment7();
+		Talk();
+		equipment.OnClickTutorialEquipmentBack();
+		StagesTests.Frames();
+
+		// story 1-2, whose reward starts the enhance: the quest's food for the hero
+		Story(2);
+		Talk();
+		Overlay<PageTutorialInStage>("UX09_Back(Lobby)").OnClickInStoryStageBack();
+		Overlay<PageTutorialInStage>("UX01_SelectUnitEnhance").OnclickUnitScreen();
+		Talk();
+		Overlay<PageTutorialInStage>("UX02_SelectUnitEnhance").OnClickUnitEnhance();
+		PageTutorialUnitEnhance enhance = Overlay<PageTutorialUnitEnhance>("UX03_UnitEnhance");
+		UnityEngine.Object.FindObjectsOfType<ItemUnitEnhanceFood>().Single(food => food.ItemInfoID == 502).OnClickIncreaseItemCount();
+		enhance.OnSetEnhanceSeqTwo();
+		StagesTests.Shown<PageUnitEnhanceFood>().OnClickEnhanceFood();
+		StagesTests.Frames();
+		StagesTests.Shown<PageUnitEnhanceConfirm>().OnConfirm();
+		Assert.Equal(TUTORIAL_SEQ_PLAY.EndUnitEnhance, App.Instance.m_userData.m_tutorialSeqPlay);
+		enhance.OnClickTutorialEnhanceBack();
+		Talk();
+
+		// two more main quests on story 1-1 start the training grounds 2 and 3
+		Story(1);
+		Train(account, TRAINING_GROUND_STEP.SECOND);
+		Story(1);
+		Train(account, TRAINING_GROUND_STEP.THIRD);
+		Assert.False(App.Instance.m_userData.IsPlayingTutorial());
+		Assert.Equal((short)TUTORIAL_SEQ_PLAY.EndTrainingGroundStep3, account.tutorialSeq);
+
+		// the plain lobby's hero quest (new when the log-in's lobby showed it): its talk leads to its page, whose soul quest
+		// overlay accepts it
+		Lobby.Instance.OnClickHeroQuest();
+		Talk();
+		Overlay<PageTutorialInStage>("UX13_StartSoulQuest").OnClickAcceptQuest();
+		StagesTests.Frames();
+		Assert.True(account.heroQuest.isAccept);
 		Harness.End();
 	}
 }
