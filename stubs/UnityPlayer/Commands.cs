@@ -4,7 +4,8 @@
 // `Type.m_field.Method` on one of its fields
 // (`PageX.m_input.set_value some text` types into a page's input). `?Type[#N].member.member...` prints the value of
 // that path of public fields and properties (what a page shows: `?PageShopGoods.m_rubyCount.text`). `pause` and `resume`
-// leave the app and come back to it, as a phone's home button and its return do (OnApplicationPause). The Unity side of a
+// leave the app and come back to it, as a phone's home button and its return do (OnApplicationPause). `tap` is a tap on
+// the screen: a press and release of the left mouse button, which the next frame reads. The Unity side of a
 // Java plug-in (a component holding a Java class: AndroidRaven, NMUnityController, NativeUtil) takes no line: its methods
 // call the phone, whose answers reach its callbacks by UnitySendMessage; none is a button.
 using System;
@@ -30,6 +31,12 @@ namespace UnityPlayer
 			{
 				Console.WriteLine("[UnityPlayer] application " + words[0]);
 				EngineHost.SendApplicationPause(words[0] == "pause");
+				return;
+			}
+			if (words[0] == "tap")
+			{
+				EngineHost.MouseButton(0, true);
+				EngineHost.MouseButton(0, false);
 				return;
 			}
 			int dot = words[0].LastIndexOf('.');
