@@ -852,8 +852,11 @@ public partial class GamePacketHandler
 		foreach (GameUnitLevelUpInfo levelUpInfo in levelUpUnitList)
 		{
 			CardData cardData = OwnUnit(levelUpInfo.unitUUID);
-			if (cardData != null)
-				ApplyUnitExp(cardData, levelUpInfo.resultUnitExp);
+			if (cardData == null)
+				continue;
+			ApplyUnitExp(cardData, levelUpInfo.resultUnitExp);
+			// the battle's result shows this exp as it stands (IngameResultActions adds it only to a unit not told)
+			cardData.m_reserveLevelUpAtGame = true;
 		}
 		return true;
 	}

@@ -229,6 +229,8 @@ namespace GameServer
 		public BattleStageLevel explorerLevel = BattleStageLevel.Easy;
 		public BattleStageLevel weekLevel = BattleStageLevel.Easy;
 		public BattleStageLevel unityLevel = BattleStageLevel.Easy;
+		/// <summary>The week and unity stone stages won, each once a level ("week 1-1 Easy"): the clear that first-clears pays its row's first-clear item.</summary>
+		public HashSet<string> specialClears = new HashSet<string>();
 		/// <summary>The perfect-clear boxes claimed, per area and level (its AchievementType).</summary>
 		public Dictionary<AchievementType, int> perfectClearBoxes = new Dictionary<AchievementType, int>();
 		public short[] infiniteTowerFloors = new short[(int)InfiniteTowerProperty.Max];

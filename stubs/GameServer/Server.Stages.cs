@@ -390,7 +390,7 @@ namespace GameServer
 				info.stageInfoList = ClearStory(account, area, stage, stageLevel, info.currentClearStarCount);
 				info.clearResult = 1;
 				info.getStageGold = account.battleGold;
-				info.getStageExp = Tables.Int(row, UserExpColumn);
+				info.getStageExp = Tables.Int(row, UnitExpColumn);
 				info.resultCard = PayClear(remote, account, row, first, Tables.Int(row, ResultListColumn));
 			}
 			if (specialtyType == PacketSpecialtyType.Tutorial)
@@ -591,7 +591,7 @@ namespace GameServer
 				info.clearStarCount = Stars(dieUnitCnt);
 				ClearExplorer(account, ref info, area, stage, stageLevel);
 				info.getStageMultiPiece = account.battleGold;
-				info.getStageExp = Tables.Int(row, UserExpColumn);
+				info.getStageExp = Tables.Int(row, UnitExpColumn);
 				info.resultCard = PayClear(remote, account, row, first, Tables.Int(row, ResultListColumn), ItemType.ArcaneStone);
 			}
 			return m_proxy.CG_RequestExplorerStageClearOK(remote, m_reply, info, account.StaminaInfo());
@@ -702,14 +702,15 @@ namespace GameServer
 			return true;
 		}
 
-		/// <summary>A won week or unity stage counts its play, opens the level above (up to top) and pays its row.</summary>
+		/// <summary>A won week or unity stage counts its play, opens the level above (up to top) and pays its row, its first win on the level its first-clear item.</summary>
 		ItemResultInfo[] ClearSpecial(HostID remote, Account account, string family, List<StageInfo> played, ref BattleStageLevel open, BattleStageLevel top, int area, int stage, BattleStageLevel level, ItemType money)
 		{
 			string[] row = StageRow(account, ResultTable(family, level), area, stage);
 			CountPlay(played, area, stage);
 			if (level == open && open < top)
 				open = level + 1;
-			return PayClear(remote, account, row, false, Tables.Int(row, ResultListColumn), money);
+			bool first = account.specialClears.Add(family + " " + area + "-" + stage + " " + level);
+			return PayClear(remote, account, row, first, Tables.Int(row, ResultListColumn), money);
 		}
 
 		bool CG_RequestOwnWeekStageList(HostID remote, RmiContext rmiContext)
@@ -743,7 +744,7 @@ namespace GameServer
 			{
 				info.clearStarCount = Stars(dieUnitCnt);
 				info.getStageGold = account.battleGold;
-				info.getStageExp = Tables.Int(StageRow(account, ResultTable("week", stageLevel), area, stage), UserExpColumn);
+				info.getStageExp = Tables.Int(StageRow(account, ResultTable("week", stageLevel), area, stage), UnitExpColumn);
 				info.resultCard = ClearSpecial(remote, account, "week", account.weekStages, ref account.weekLevel, BattleStageLevel.Inferno, area, stage, stageLevel, ItemType.Gold);
 			}
 			return m_proxy.CG_RequestWeekStageClearOK(remote, m_reply, info, account.StaminaInfo());
@@ -792,7 +793,7 @@ namespace GameServer
 			{
 				info.clearStarCount = Stars(dieUnitCnt);
 				info.getStageRuby = account.battleGold;
-				info.getStageExp = Tables.Int(StageRow(account, ResultTable("unity", stageLevel), area, stage), UserExpColumn);
+				info.getStageExp = Tables.Int(StageRow(account, ResultTable("unity", stageLevel), area, stage), UnitExpColumn);
 				info.resultCard = ClearSpecial(remote, account, "unity", account.unityStages, ref account.unityLevel, BattleStageLevel.Hard, area, stage, stageLevel, ItemType.Ruby);
 			}
 			return m_proxy.CG_RequestUnityStageClearOK(remote, m_reply, info, account.StaminaInfo());
@@ -824,9 +825,11 @@ namespace GameServer
 				return m_proxy.CG_RequestHeroStageStartCancel(remote, m_reply, StaminaLow);
 			account.stamina -= (short)Tables.Int(row, UserExpColumn);
 			BeginBattle(account, "hero", area, stage, BattleStageLevel.None, default(Guid), teamUnitList);
+			account.battleGold = RollGold(row);
 			return m_proxy.CG_RequestHeroStageStartOK(remote, m_reply, area, stage, account.StaminaInfo());
 		}
 
+		/// <summary>A won hero stage pays its row as the other stages do; the reply carries only the win, so the client learns the unit and user exp from their notices and the drops at its next log-in.</summary>
 		bool CG_RequestHeroStageClear(HostID remote, RmiContext rmiContext, short area, short stage, bool isClear, int killMonsterCount)
 		{
 			Account account = Own(remote);
@@ -834,6 +837,11 @@ namespace GameServer
 				return m_proxy.CG_RequestHeroStageClearCancel(remote, m_reply, NotLoggedIn);
 			if (!EndBattle(account, "hero", area, stage))
 				return m_proxy.CG_RequestHeroStageClearCancel(remote, m_reply, PacketError.CannotBattleAlreadyEnd);
+			if (isClear)
+			{
+				string[] row = StageRow(account, "DB_stage_hero_result", area, stage);
+				PayClear(remote, account, row, false, Tables.Int(row, ResultListColumn));
+			}
 			return m_proxy.CG_RequestHeroStageClearOK(remote, m_reply, isClear);
 		}
 
@@ -881,7 +889,7 @@ namespace GameServer
 				info.clearFloor = stage;
 				// the client sends its surviving units in this field
 				info.clearStarCount = Stars(account.battleTeam.Count - dieUnitCnt);
-				info.getStageExp = Tables.Int(row, UserExpColumn);
+				info.getStageExp = Tables.Int(row, UnitExpColumn);
 				info.resultCard = PayClear(remote, account, row, first, Tables.Int(first ? row : Tables.Row(table, 1), ResultListColumn));
 			}
 			return m_proxy.CG_RequestInfiniteTowerClearOK(remote, m_reply, info);

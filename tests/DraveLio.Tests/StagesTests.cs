@@ -57,6 +57,14 @@ public class StagesTests
 		Frames();
 	}
 
+	// the won battle's result shows the team's unit (the first) at the exp the game server keeps, up by the row's unit exp
+	internal static void ShowsUnitExp(GameServer.Server server, int unitExp)
+	{
+		IngameUILevelUpObject shown = UnityEngine.Object.FindObjectsOfType<IngameUILevelUpObject>().Single();
+		Assert.Equal(Account(server).units[0].unitExp, shown.m_unit.m_cd.Exp);
+		Assert.Equal("(EXP +" + unitExp + ")", shown.m_lbl_exp_now.text);
+	}
+
 	// runs the battle by frames until it ends and its result shows its buttons
 	internal static IngameResult Fight(SCENE_STATE scene = SCENE_STATE.Game_Adventure)
 	{
@@ -115,13 +123,16 @@ public class StagesTests
 		IngameResult result = Fight();
 
 		Assert.True(result.IsCleared);
-		// stage 1-1's row: 6 stamina and exp, 100 gold and up to 10 more, 30 exp to each unit, its result list's item 301
+		// stage 1-1's row: 6 stamina and exp, 100 gold and up to 10 more, 30 exp to each unit, its first-clear item 101 and
+		// its result list's item 301
 		Assert.Equal(24, account.stamina);
 		Assert.InRange(account.gold, 100, 110);
 		Assert.Equal(account.gold, App.Instance.m_userData.Gold);
 		Assert.Equal(6, App.Instance.m_userData.Exp);
+		Assert.Equal(1, App.Instance.GetItemData(101).ItemCount);
 		Assert.Equal(1, App.Instance.GetItemData(301).ItemCount);
 		Assert.Equal(680, account.units[0].unitExp);
+		ShowsUnitExp(server, 30);
 		Assert.Equal(3, result.m_clearInfoStory.currentClearStarCount);
 		BackToLobby(result.OnClickClearGameToStageSelect);
 		Assert.True(StageButton(2).IsEnable);
@@ -202,6 +213,8 @@ public class StagesTests
 		StartWithFirstUnit();
 		IngameResult result = Fight();
 		Assert.True(result.IsCleared);
+		ShowsUnitExp(server, 20);
+		Assert.Equal(1, App.Instance.GetItemData(102).ItemCount);
 		Assert.Equal(120L, account.gold);
 		Assert.Equal(120L, App.Instance.m_userData.Gold);
 		Assert.Equal(0, account.staminaKey);
@@ -241,6 +254,8 @@ public class StagesTests
 		StartWithFirstUnit();
 		IngameResult result = Fight();
 		Assert.True(result.IsCleared);
+		ShowsUnitExp(server, 20);
+		Assert.Equal(1, App.Instance.GetItemData(102).ItemCount);
 		Assert.Equal(20, Account(server).ruby);
 		Assert.Equal(20, App.Instance.m_userData.Ruby);
 		BackToLobby(result.OnClickClearGameToStageSelect);
@@ -269,6 +284,8 @@ public class StagesTests
 		StartWithFirstUnit();
 		IngameResult result = Fight();
 		Assert.True(result.IsCleared);
+		ShowsUnitExp(server, 20);
+		Assert.Equal(1, App.Instance.GetItemData(103).ItemCount);
 		Assert.Equal(5, Account(server).staminaKey);
 		Assert.Equal(10, Account(server).multiPiece);
 		Assert.Equal(10, App.Instance.m_userData.ArcaneStone);
@@ -298,6 +315,8 @@ public class StagesTests
 		StartWithFirstUnit();
 		IngameResult result = Fight();
 		Assert.True(result.IsCleared);
+		ShowsUnitExp(server, 20);
+		Assert.Equal(1, App.Instance.GetItemData(103).ItemCount);
 		Assert.Equal(1, result.m_clearInfoInfiniteTower.clearFloor);
 		Assert.Equal(1, account.infiniteTowerFloors[(int)InfiniteTowerProperty.Light]);
 		Assert.Equal(3, account.staminaKey);
@@ -405,6 +424,11 @@ public class StagesTests
 		IngameResult result = Fight();
 		Assert.True(result.IsCleared);
 		Assert.True(account.heroQuest.isCleared);
+		// its DB_stage_hero_result row: 5 stamina and exp, 20 exp to the hero, its result list's item 301 (which the client
+		// learns at its next log-in)
+		Assert.Equal(670, account.units[0].unitExp);
+		Assert.Equal(670, App.Instance.GetMainUnit().Exp);
+		Assert.Equal(5, App.Instance.m_userData.Exp);
 		BackToLobby(result.OnClickClearGameToStageSelect);
 
 		Shown<PageSoulQuest>().OnClickReceiveReward();
@@ -412,6 +436,7 @@ public class StagesTests
 		Util.GetPanelComponent<PageReport>("Report2").OnOK();
 		Frames();
 		Assert.Equal(1, App.Instance.GetItemData(301).ItemCount);
+		Assert.Equal(2, account.items.Single(item => item.referenceIndex == 301).itemCount);
 		Assert.Equal(2001, account.lastHeroQuest[4010]);
 		Assert.True(sgs_PanelManager.Instance.IsActivedLobbyMainScreen());
 		Harness.End();
