@@ -732,10 +732,10 @@ public class App : MonoBehaviour
 	{
 		for (int i = 0; i < m_storyStageInfoList.Count; ++i)
 		{
-			if (m_storyStageInfoList[i].area_index == area && m_storyStageInfoList[i].stage_index == stage)
+			if (m_storyStageInfoList[i].area_index == area && m_storyStageInfoList[i].stage_index == stage && (int)m_storyStageInfoList[i].stageLevel >= (int)stageLevel)
 				return m_storyStageInfoList[i];
 		}
-		// an unreached stage reads as area 0 with no stars
+		// a stage not reached on the level reads as area 0 with no stars
 		return new StoryStageInfo();
 	}
 

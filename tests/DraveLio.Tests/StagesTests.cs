@@ -137,6 +137,10 @@ public class StagesTests
 		BackToLobby(result.OnClickClearGameToStageSelect);
 		Assert.True(StageButton(2).IsEnable);
 		Assert.Equal(3, StageButton(1).StarCount);
+		// on the Normal map the stage cleared on Easy is open, the next one (open on Easy) is not
+		Shown<PageMapStory>().OnClickDifficultyChallenge();
+		Assert.True(StageButton(1).IsEnable);
+		Assert.False(StageButton(2).IsEnable);
 		Harness.End();
 	}
 
