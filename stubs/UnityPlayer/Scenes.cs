@@ -13,6 +13,8 @@ namespace UnityPlayer
 			typeof(UICameras), typeof(BattleCameras), typeof(BattleUIObjects), typeof(BattleTalkManager), typeof(UnitManager), typeof(WaveSystemManager), typeof(ZoneManager), typeof(BattleCamera), typeof(IngameUIMain),
 			typeof(SkillTimeScaler), typeof(ParticlePlayer), typeof(AutoPlaySkillSystem), typeof(MonsterCostManager), typeof(SoulChangeButton),
 			typeof(IngameUISub), typeof(IngameStatistics), typeof(ItemDropEffecter), typeof(IngameLooting),
+			// what the stop panel's setting page asks about recording
+			typeof(EveryplayController),
 		};
 
 		public static void Register()
@@ -296,6 +298,21 @@ namespace UnityPlayer
 				Add<TweenScale>(time.gameObject);
 			}
 			Add<TweenColor>(ui.m_textSystemMsg.gameObject);
+			// the boss bar the stop panel's refresh reads (shown by a big boss); the stop panel IngameUISub pushes, closed, with
+			// its hero awaken page (the five awakening slots) and its setting page
+			if (ui.m_boss_life_bar == null)
+				ui.m_boss_life_bar = Closed<BossLifeBar>(ui.gameObject, "BossLifeBar");
+			IngameUISub sub = FindObjectOfType<IngameUISub>();
+			if (sub != null && sub.m_panelStop_obj.GetComponent<IngameUIStop>() == null)
+			{
+				sub.m_panelStop_obj.SetActive(false);
+				IngameUIStop stop = sub.m_panelStop_obj.AddComponent<IngameUIStop>();
+				stop.m_heroAwaken_page = Closed<IngameUIHeroAwaken>(stop.gameObject, "HeroAwaken");
+				stop.m_heroAwaken_page.m_heroAwakenIcon = Screens.Many<UISprite>(stop.m_heroAwaken_page.gameObject, "Icon", 5);
+				stop.m_heroAwaken_page.m_heroAwakenLabel = Screens.Many<UILabel>(stop.m_heroAwaken_page.gameObject, "Label", 5);
+				stop.m_setting_page = Closed<IngameUISetting>(stop.gameObject, "Setting");
+				stop.m_setting_page.m_stop_panel = stop;
+			}
 			if (ui.m_grid_unit_skills == null)
 			{
 				GameObject grid = new GameObject("grid_unit_skills");
@@ -308,6 +325,15 @@ namespace UnityPlayer
 		static void Add<T>(GameObject go) where T : Component
 		{
 			if (go != null && go.GetComponent<T>() == null) go.AddComponent<T>();
+		}
+
+		/// <summary>A closed child object named name under parent carrying T.</summary>
+		static T Closed<T>(GameObject parent, string name) where T : Component
+		{
+			GameObject child = new GameObject(name);
+			child.SetActive(false);
+			child.transform.parent = parent.transform;
+			return child.AddComponent<T>();
 		}
 	}
 }

@@ -194,7 +194,7 @@ namespace UnityPlayer
 		}
 
 		/// <summary>n children of parent named name1..n, each carrying T.</summary>
-		static T[] Many<T>(GameObject parent, string name, int n) where T : Component
+		internal static T[] Many<T>(GameObject parent, string name, int n) where T : Component
 		{
 			return Array.ConvertAll(Objects(parent, name, n), item => item.AddComponent<T>());
 		}

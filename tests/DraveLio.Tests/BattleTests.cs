@@ -107,6 +107,32 @@ public class BattleTests
 		Harness.End();
 	}
 
+	// the battle's stop panel pauses it and continues; its give-up ends the battle lost
+	[Fact]
+	public void AStoryBattleGivenUpOnItsStopPanelIsLost()
+	{
+		using var server = LogIn(Opened);
+		CardData card = Team(GameTeamType.Story1);
+		StoryStage(StrongStage);
+		ClickStart(card);
+		Harness.Pump(() => EngineHost.LoadedScene == SCENE_STATE.Game_Adventure.ToString() && IngameUIMain.Instance != null);
+		IngameUIStop stop = IngameUISub.Instance.m_panelStop_obj.GetComponent<IngameUIStop>();
+		IngameUIMain.Instance.ToggleStopPanel();
+		Assert.True(stop.gameObject.activeInHierarchy);
+		Assert.Equal(0f, Time.timeScale);
+		stop.OnContinueBtnClick();
+		Assert.False(stop.gameObject.activeInHierarchy);
+		IngameUIMain.Instance.ToggleStopPanel();
+		stop.OnGiveUpBtnClick();
+
+		Fight(SCENE_STATE.Game_Adventure);
+		Assert.False(IngameResult.i.IsCleared);
+		Assert.False(IngameUISub.Instance.IsShowing);
+		Assert.Null(server.FindAccount(App.Instance.m_userData.m_uuid).battle);
+		BackToLobby(IngameResult.i.OnClickFailedToLobby);
+		Harness.End();
+	}
+
 	[Fact]
 	public void AnArenaBattleNeitherSideCanWinIsLostWhenThePvpTimerRunsOut()
 	{
