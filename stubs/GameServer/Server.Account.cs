@@ -925,6 +925,7 @@ namespace GameServer
 			if (BillingPaid)
 			{
 				// each purchase of the receipt with the result the client consumes it by; one refused refuses the verify
+				int vipLevel = VipLevel(account.vipExp);
 				JsonArray results = new JsonArray();
 				foreach (JsonNode purchase in JsonNode.Parse(verifyData.purchases).AsArray())
 				{
@@ -934,8 +935,9 @@ namespace GameServer
 					if (result.result == 0 || given == BillingRefused) result.result = given;
 				}
 				result.serverResponse = new JsonObject { ["resCode"] = 0, ["results"] = results }.ToJsonString();
-				// the client learns its jewels from its money info
+				// the client learns its jewels from its money info, its VIP exp from the notice
 				CG_RequestOwnMoneyInfo(remote, rmiContext);
+				m_proxy.GC_NotifyUserVIPExpUpdate(remote, m_reply, account.vipExp, VipLevel(account.vipExp) > vipLevel, account.StaminaInfo());
 			}
 			return m_proxy.CG_RequestBillingVerifyOK(remote, m_reply, result);
 		}
@@ -943,7 +945,10 @@ namespace GameServer
 		// A purchase's result: 0 its goods given now, 2 given before, 1 no transaction of this account for this product.
 		const int BillingGiven = 0, BillingRefused = 1, BillingGivenBefore = 2;
 
-		/// <summary>Gives a paid transaction's product once: the jewels its DB_shop_money row (product_id, column 11) sells, value_org and bonus (columns 5, 6).</summary>
+		/// <summary>
+		/// Gives a paid transaction's product once: the jewels its DB_shop_money row (product_id, column 11) sells, value_org and
+		/// bonus (columns 5, 6), and value_org as VIP exp (as Util.GetVipExp reads it).
+		/// </summary>
 		int GiveBillingProduct(Account account, long transaction, string productId)
 		{
 			(Guid uuid, string productId, bool given) opened;
@@ -957,7 +962,10 @@ namespace GameServer
 			}
 			foreach (string[] product in Tables.Rows("DB_shop_money").Values)
 				if (Tables.Cell(product, 11) == productId)
+				{
 					account.jewel += Tables.Int(product, 5) + Tables.Int(product, 6);
+					account.vipExp += Tables.Int(product, 5);
+				}
 			return BillingGiven;
 		}
 

@@ -310,6 +310,15 @@ namespace GameServer
 			return true;
 		}
 
+		/// <summary>The DB_VIP_Service columns that open the sweeps: explorer_clear_ticket_1_usable, clear_ticket_10_usable, clear_ticket_1_usable.</summary>
+		const int ExplorerTicketColumn = 17, TenTicketsColumn = 18, OneTicketColumn = 19;
+
+		/// <summary>The account's VIP level opens the sweep of the column.</summary>
+		static bool VipOpens(Account account, int column)
+		{
+			return Tables.Int("DB_VIP_Service", VipLevel(account.vipExp), column) >= 1;
+		}
+
 		static int StoryIndex(Account account, int area, int stage)
 		{
 			return account.storyStages.FindIndex(s => s.area_index == area && s.stage_index == stage);
@@ -408,6 +417,8 @@ namespace GameServer
 			string[] row = StageRow(account, ResultTable("story", stageLevel), area, stage);
 			if (n < 0 || row == null || StoryStars(account.storyStages[n], stageLevel) == 0 || ticketCount < 1)
 				return m_proxy.CG_RequestStoryStageClearByClearTicketCancel(remote, m_reply, StageLocked);
+			if (!VipOpens(account, ticketCount > 1 ? TenTicketsColumn : OneTicketColumn))
+				return m_proxy.CG_RequestStoryStageClearByClearTicketCancel(remote, m_reply, NotAllowed);
 			int stamina = Tables.Int(row, UserExpColumn);
 			if (account.stamina < stamina * ticketCount)
 				return m_proxy.CG_RequestStoryStageClearByClearTicketCancel(remote, m_reply, StaminaLow);
@@ -606,6 +617,8 @@ namespace GameServer
 			string[] row = StageRow(account, ResultTable("explorer", stageLevel), area, stage);
 			if (n < 0 || row == null || account.explorerStages[n].clearStarCount[(int)stageLevel] == 0 || ticketCount < 1)
 				return m_proxy.CG_RequestExplorerStageClearByClearTicketCancel(remote, m_reply, StageLocked);
+			if (!VipOpens(account, ExplorerTicketColumn))
+				return m_proxy.CG_RequestExplorerStageClearByClearTicketCancel(remote, m_reply, NotAllowed);
 			if (account.staminaKey < ExplorerKeys(stageLevel) * ticketCount)
 				return m_proxy.CG_RequestExplorerStageClearByClearTicketCancel(remote, m_reply, PacketError.StaminaKeyLow);
 			if (!TakeTickets(account, ticketCount, stageLevel))

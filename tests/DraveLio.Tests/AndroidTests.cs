@@ -35,11 +35,13 @@ public class AndroidTests : IDisposable
 		return patch;
 	}
 
-	// The app started again on a phone whose player got past the tutorial, up to the lobby's main screen.
-	static PatchServer.Server StartAPlayerToTheLobby(GameServer.Server game)
+	// The app started again on a phone whose player got past the tutorial (and played as setup says), up to the lobby's main screen.
+	static PatchServer.Server StartAPlayerToTheLobby(GameServer.Server game, Action<GameServer.Account> setup = null)
 	{
 		using (StartToTheLobby(game, true)) PacketManager.Instance.DisConnect(true);
-		game.FindAccount(App.Instance.m_userData.m_uuid).tutorialSeq = (short)TUTORIAL_SEQ_PLAY.DevelopmentFullSkip;
+		GameServer.Account account = game.FindAccount(App.Instance.m_userData.m_uuid);
+		account.tutorialSeq = (short)TUTORIAL_SEQ_PLAY.DevelopmentFullSkip;
+		if (setup != null) setup(account);
 		NewProcess();
 		return StartToTheLobby(game, false);
 	}
@@ -196,6 +198,7 @@ public class AndroidTests : IDisposable
 	static void BuyTheMonthlyGem()
 	{
 		UnityEngine.Object.FindObjectOfType<ItemShopMoney>().SelectItem();
+		EngineHost.RunFrames(3);
 		PageReport question = Util.GetPanelComponent<PageReport>("Report2");
 		Assert.Equal(LocalizationManager.Instance.GetString("SYS_shop_02"), question.m_messageBox.text);
 		question.OnOK();
@@ -233,6 +236,61 @@ public class AndroidTests : IDisposable
 		Assert.Equal(jewels, account.jewel);
 		Assert.Equal(jewels, App.Instance.m_userData.Jewel);
 		Assert.Equal(Util.GetNumberCommaString(jewels), PageShopMoney.Instance.m_topInfo.m_jewel.text);
+		Harness.End();
+	}
+
+	// J17: the VIP level a paid gem earns (its jewels as VIP exp: VIP 2) opens the story stage's 10-use clear ticket and the
+	// explorer stage's clear ticket, each clearing a cleared stage from its row
+	[Fact]
+	public void APaidGemsVipLevelOpensTheTenUseAndTheExplorersClearTickets()
+	{
+		using var game = new GameServer.Server();
+		game.Start(0);
+		using var patch = StartAPlayerToTheLobby(game, a =>
+		{
+			a.exp = 50 * 11 * 12;
+			a.stamina = 60;
+			a.staminaKey = 5;
+			a.clearTicket = 11;
+			a.nickname = "tester";
+			a.lastMainQuest = 1002;
+			a.storyStages[0] = StagesTests.Story(1, 1, 3);
+			a.explorerStages[0].clearStarCount[0] = 3;
+		});
+		GameServer.Account account = game.FindAccount(App.Instance.m_userData.m_uuid);
+		UnityPlayer.AndroidDevice.Store.Paid = true;
+		game.BillingPaid = true;
+		UnityEngine.Object.FindObjectOfType<PageTopInfo>().OpenGem();
+		EngineHost.RunFrames(3);
+		BuyTheMonthlyGem();
+		Assert.Equal(2, App.Instance.m_userData.m_vipData.VipLevel);
+		Util.GetPanelComponent<PageReport>("Report").OnOK();
+		PageShopMoney.Instance.OnEscape();
+		Harness.Pump(() => sgs_PanelManager.Instance.IsActivedLobbyMainScreen());
+
+		Lobby.Instance.OnClickStory();
+		StagesTests.Frames();
+		StagesTests.StageButton(1).SelectStoryStage();
+		StagesTests.Frames();
+		PageStoryStage stage = StagesTests.Shown<PageStoryStage>();
+		stage.OnClickUseClearTicketMax();
+		StagesTests.Frames();
+		Assert.Equal(1, account.clearTicket);
+		Assert.Equal("1", stage.m_clearTicketCount.text);
+		Assert.Equal(0, account.stamina);
+		Assert.Equal(10, account.items.Single(item => item.referenceIndex == 301).itemCount);
+		stage.OnEscape();
+		StagesTests.Frames();
+
+		Lobby.Instance.OnClickSpecialExplorer();
+		StagesTests.Frames();
+		StagesTests.Shown<PageMapSpecialExplorer>().m_explorerStageList[0].OnClickStage();
+		StagesTests.Frames();
+		StagesTests.Shown<PageStoryStage>().OnClickUseClearTicket();
+		StagesTests.Frames();
+		Assert.Equal(0, account.clearTicket);
+		Assert.Equal(0, account.staminaKey);
+		Assert.Equal(10, App.Instance.m_userData.ArcaneStone);
 		Harness.End();
 	}
 }
