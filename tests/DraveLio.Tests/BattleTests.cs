@@ -8,7 +8,7 @@ using Xunit;
 [Collection("Engine")]
 public class BattleTests
 {
-	// the stage table row 1-3: one monster far stronger than the team
+	// the stage table row 1-3: one monster far stronger than a unit of the first rating (one of the fifth beats it)
 	const int StrongStage = 3;
 
 	// in the lobby of a logged-in user, with the battle scenes and prefabs of the player
