@@ -1003,8 +1003,8 @@ namespace GameServer
 
 		/// <summary>
 		/// Gives a paid transaction's product once: the jewels its DB_shop_money row (product_id, column 11) sells, value_org and
-		/// bonus (columns 5, 6), and its VIP exp (show_exp, 14); the monthly gem (the client's MONTHVIPDAY_ITEM_INDEX row) starts
-		/// the monthly service's days, or adds them to those left.
+		/// bonus (columns 5, 6), and value_org as VIP exp (as Util.GetVipExp reads it); the monthly gem (the client's
+		/// MONTHVIPDAY_ITEM_INDEX row) starts the monthly service's days, or adds them to those left.
 		/// </summary>
 		int GiveBillingProduct(Account account, long transaction, string productId)
 		{
@@ -1021,7 +1021,7 @@ namespace GameServer
 				if (Tables.Cell(product.Value, 11) == productId)
 				{
 					account.jewel += Tables.Int(product.Value, 5) + Tables.Int(product.Value, 6);
-					account.vipExp += Tables.Int(product.Value, 14);
+					account.vipExp += Tables.Int(product.Value, 5);
 					if (product.Key == MonthlyService)
 						account.premiumDays += PremiumServiceDays;
 				}

@@ -322,6 +322,15 @@ namespace GameServer
 			return true;
 		}
 
+		/// <summary>The DB_VIP_Service columns that open the sweeps: explorer_clear_ticket_1_usable, clear_ticket_10_usable, clear_ticket_1_usable.</summary>
+		const int ExplorerTicketColumn = 17, TenTicketsColumn = 18, OneTicketColumn = 19;
+
+		/// <summary>The account's VIP level opens the sweep of the column.</summary>
+		static bool VipOpens(Account account, int column)
+		{
+			return Tables.Int("DB_VIP_Service", VipLevel(account.vipExp), column) >= 1;
+		}
+
 		static int StoryIndex(Account account, int area, int stage)
 		{
 			return account.storyStages.FindIndex(s => s.area_index == area && s.stage_index == stage);
@@ -402,7 +411,7 @@ namespace GameServer
 				info.stageInfoList = ClearStory(account, area, stage, stageLevel, info.currentClearStarCount);
 				info.clearResult = 1;
 				info.getStageGold = account.battleGold;
-				info.getStageExp = Tables.Int(row, UserExpColumn);
+				info.getStageExp = Tables.Int(row, UnitExpColumn);
 				info.resultCard = PayClear(remote, account, row, first, Tables.Int(row, ResultListColumn));
 			}
 			SaveTutorialStep(account, specialtyType, specialtyValue);
@@ -419,6 +428,8 @@ namespace GameServer
 			string[] row = StageRow(account, ResultTable("story", stageLevel), area, stage);
 			if (n < 0 || row == null || StoryStars(account.storyStages[n], stageLevel) == 0 || ticketCount < 1)
 				return m_proxy.CG_RequestStoryStageClearByClearTicketCancel(remote, m_reply, StageLocked);
+			if (!VipOpens(account, ticketCount > 1 ? TenTicketsColumn : OneTicketColumn))
+				return m_proxy.CG_RequestStoryStageClearByClearTicketCancel(remote, m_reply, NotAllowed);
 			int stamina = Tables.Int(row, UserExpColumn);
 			if (account.stamina < stamina * ticketCount)
 				return m_proxy.CG_RequestStoryStageClearByClearTicketCancel(remote, m_reply, StaminaLow);
@@ -602,7 +613,7 @@ namespace GameServer
 				info.clearStarCount = Stars(dieUnitCnt);
 				ClearExplorer(account, ref info, area, stage, stageLevel);
 				info.getStageMultiPiece = account.battleGold;
-				info.getStageExp = Tables.Int(row, UserExpColumn);
+				info.getStageExp = Tables.Int(row, UnitExpColumn);
 				info.resultCard = PayClear(remote, account, row, first, Tables.Int(row, ResultListColumn), ItemType.ArcaneStone);
 			}
 			return m_proxy.CG_RequestExplorerStageClearOK(remote, m_reply, info, account.StaminaInfo());
@@ -617,6 +628,8 @@ namespace GameServer
 			string[] row = StageRow(account, ResultTable("explorer", stageLevel), area, stage);
 			if (n < 0 || row == null || account.explorerStages[n].clearStarCount[(int)stageLevel] == 0 || ticketCount < 1)
 				return m_proxy.CG_RequestExplorerStageClearByClearTicketCancel(remote, m_reply, StageLocked);
+			if (!VipOpens(account, ExplorerTicketColumn))
+				return m_proxy.CG_RequestExplorerStageClearByClearTicketCancel(remote, m_reply, NotAllowed);
 			if (account.staminaKey < ExplorerKeys(stageLevel) * ticketCount)
 				return m_proxy.CG_RequestExplorerStageClearByClearTicketCancel(remote, m_reply, PacketError.StaminaKeyLow);
 			if (!TakeTickets(account, ticketCount, stageLevel))
@@ -713,14 +726,15 @@ namespace GameServer
 			return true;
 		}
 
-		/// <summary>A won week or unity stage counts its play, opens the level above (up to top) and pays its row.</summary>
+		/// <summary>A won week or unity stage counts its play, opens the level above (up to top) and pays its row, its first win on the level its first-clear item.</summary>
 		ItemResultInfo[] ClearSpecial(HostID remote, Account account, string family, List<StageInfo> played, ref BattleStageLevel open, BattleStageLevel top, int area, int stage, BattleStageLevel level, ItemType money)
 		{
 			string[] row = StageRow(account, ResultTable(family, level), area, stage);
 			CountPlay(played, area, stage);
 			if (level == open && open < top)
 				open = level + 1;
-			return PayClear(remote, account, row, false, Tables.Int(row, ResultListColumn), money);
+			bool first = account.specialClears.Add(family + " " + area + "-" + stage + " " + level);
+			return PayClear(remote, account, row, first, Tables.Int(row, ResultListColumn), money);
 		}
 
 		bool CG_RequestOwnWeekStageList(HostID remote, RmiContext rmiContext)
@@ -754,7 +768,7 @@ namespace GameServer
 			{
 				info.clearStarCount = Stars(dieUnitCnt);
 				info.getStageGold = account.battleGold;
-				info.getStageExp = Tables.Int(StageRow(account, ResultTable("week", stageLevel), area, stage), UserExpColumn);
+				info.getStageExp = Tables.Int(StageRow(account, ResultTable("week", stageLevel), area, stage), UnitExpColumn);
 				info.resultCard = ClearSpecial(remote, account, "week", account.weekStages, ref account.weekLevel, BattleStageLevel.Inferno, area, stage, stageLevel, ItemType.Gold);
 			}
 			return m_proxy.CG_RequestWeekStageClearOK(remote, m_reply, info, account.StaminaInfo());
@@ -803,7 +817,7 @@ namespace GameServer
 			{
 				info.clearStarCount = Stars(dieUnitCnt);
 				info.getStageRuby = account.battleGold;
-				info.getStageExp = Tables.Int(StageRow(account, ResultTable("unity", stageLevel), area, stage), UserExpColumn);
+				info.getStageExp = Tables.Int(StageRow(account, ResultTable("unity", stageLevel), area, stage), UnitExpColumn);
 				info.resultCard = ClearSpecial(remote, account, "unity", account.unityStages, ref account.unityLevel, BattleStageLevel.Hard, area, stage, stageLevel, ItemType.Ruby);
 			}
 			return m_proxy.CG_RequestUnityStageClearOK(remote, m_reply, info, account.StaminaInfo());
@@ -835,9 +849,11 @@ namespace GameServer
 				return m_proxy.CG_RequestHeroStageStartCancel(remote, m_reply, StaminaLow);
 			account.stamina -= (short)Tables.Int(row, UserExpColumn);
 			BeginBattle(account, "hero", area, stage, BattleStageLevel.None, default(Guid), teamUnitList);
+			account.battleGold = RollGold(row);
 			return m_proxy.CG_RequestHeroStageStartOK(remote, m_reply, area, stage, account.StaminaInfo());
 		}
 
+		/// <summary>A won hero stage pays its row as the other stages do; the reply carries only the win, so the client learns the unit and user exp from their notices and the drops at its next log-in.</summary>
 		bool CG_RequestHeroStageClear(HostID remote, RmiContext rmiContext, short area, short stage, bool isClear, int killMonsterCount)
 		{
 			Account account = Own(remote);
@@ -845,6 +861,11 @@ namespace GameServer
 				return m_proxy.CG_RequestHeroStageClearCancel(remote, m_reply, NotLoggedIn);
 			if (!EndBattle(account, "hero", area, stage))
 				return m_proxy.CG_RequestHeroStageClearCancel(remote, m_reply, PacketError.CannotBattleAlreadyEnd);
+			if (isClear)
+			{
+				string[] row = StageRow(account, "DB_stage_hero_result", area, stage);
+				PayClear(remote, account, row, false, Tables.Int(row, ResultListColumn));
+			}
 			return m_proxy.CG_RequestHeroStageClearOK(remote, m_reply, isClear);
 		}
 
@@ -892,7 +913,7 @@ namespace GameServer
 				info.clearFloor = stage;
 				// the client sends its surviving units in this field
 				info.clearStarCount = Stars(account.battleTeam.Count - dieUnitCnt);
-				info.getStageExp = Tables.Int(row, UserExpColumn);
+				info.getStageExp = Tables.Int(row, UnitExpColumn);
 				info.resultCard = PayClear(remote, account, row, first, Tables.Int(first ? row : Tables.Row(table, 1), ResultListColumn));
 			}
 			return m_proxy.CG_RequestInfiniteTowerClearOK(remote, m_reply, info);

@@ -38,8 +38,8 @@ public class AndroidTests
 		EngineHost.RunFrames(3);
 		BuyGem(gem);
 		Util.GetPanelComponent<PageReport>("Report").OnOK();
-		sgs_PanelManager.ShowParentScreen();
-		Harness.Pump(() => !AutoShowScreen.Instance.IsAlreadyCheckAutoScreens);
+		PageShopMoney.Instance.OnEscape();
+		Harness.Pump(() => sgs_PanelManager.Instance.IsActivedLobbyMainScreen() && !AutoShowScreen.Instance.IsAlreadyCheckAutoScreens);
 		return patch;
 	}
 
@@ -215,6 +215,7 @@ public class AndroidTests
 	static void BuyGem(int gem)
 	{
 		UnityEngine.Object.FindObjectsOfType<ItemShopMoney>().First(item => item.GetID() == gem).SelectItem();
+		EngineHost.RunFrames(3);
 		if (gem == 101)
 		{
 			PageReport question = Util.GetPanelComponent<PageReport>("Report2");
@@ -256,7 +257,7 @@ public class AndroidTests
 		Assert.Equal(jewels, App.Instance.m_userData.Jewel);
 		Assert.Equal(Util.GetNumberCommaString(jewels), PageShopMoney.Instance.m_topInfo.m_jewel.text);
 		// and its VIP exp, which the client is told with the VIP level it reaches
-		Assert.Equal(DB.GetInt(DF.TABLE.DB_shop_money, DF.DB_shop_money.show_exp, 101), account.vipExp);
+		Assert.Equal(DB.GetInt(DF.TABLE.DB_shop_money, DF.DB_shop_money.value_org, 101), account.vipExp);
 		Assert.Equal(account.vipExp, App.Instance.m_userData.m_vipData.VipExp);
 		Assert.Equal("2", PageShopMoney.Instance.m_topInfo.m_userVIPLevel.text);
 		Harness.End();
@@ -274,5 +275,52 @@ public class AndroidTests
 			Assert.Equal(jewels, App.Instance.m_userData.Jewel);
 			Harness.End();
 		}
+	}
+
+	// J17: the VIP level a paid gem earns (its jewels as VIP exp: VIP 2) opens the story stage's 10-use clear ticket and the
+	// explorer stage's clear ticket, each clearing a cleared stage from its row
+	[Fact]
+	public void APaidGemsVipLevelOpensTheTenUseAndTheExplorersClearTickets()
+	{
+		using var game = new GameServer.Server();
+		game.Start(0);
+		using var patch = StartAPaidPlayerToTheLobby(game, 101, a =>
+		{
+			a.exp = 50 * 11 * 12;
+			a.stamina = 60;
+			a.staminaKey = 5;
+			a.clearTicket = 11;
+			a.nickname = "tester";
+			a.lastMainQuest = 1002;
+			a.storyStages[0] = StagesTests.Story(1, 1, 3);
+			a.explorerStages[0].clearStarCount[0] = 3;
+		});
+		GameServer.Account account = game.FindAccount(App.Instance.m_userData.m_uuid);
+		Assert.Equal(2, App.Instance.m_userData.m_vipData.VipLevel);
+
+		Lobby.Instance.OnClickStory();
+		StagesTests.Frames();
+		StagesTests.StageButton(1).SelectStoryStage();
+		StagesTests.Frames();
+		PageStoryStage stage = StagesTests.Shown<PageStoryStage>();
+		stage.OnClickUseClearTicketMax();
+		StagesTests.Frames();
+		Assert.Equal(1, account.clearTicket);
+		Assert.Equal("1", stage.m_clearTicketCount.text);
+		Assert.Equal(0, account.stamina);
+		Assert.Equal(10, account.items.Single(item => item.referenceIndex == 301).itemCount);
+		stage.OnEscape();
+		StagesTests.Frames();
+
+		Lobby.Instance.OnClickSpecialExplorer();
+		StagesTests.Frames();
+		StagesTests.Shown<PageMapSpecialExplorer>().m_explorerStageList[0].OnClickStage();
+		StagesTests.Frames();
+		StagesTests.Shown<PageStoryStage>().OnClickUseClearTicket();
+		StagesTests.Frames();
+		Assert.Equal(0, account.clearTicket);
+		Assert.Equal(0, account.staminaKey);
+		Assert.Equal(10, App.Instance.m_userData.ArcaneStone);
+		Harness.End();
 	}
 }

@@ -8,7 +8,7 @@ using Xunit;
 [Collection("Engine")]
 public class BattleTests
 {
-	// the stage table row 1-3: one monster far stronger than the team
+	// the stage table row 1-3: one monster far stronger than a unit of the first rating (one of the fifth beats it)
 	const int StrongStage = 3;
 
 	// in the lobby of a logged-in user, with the battle scenes and prefabs of the player
@@ -103,6 +103,32 @@ public class BattleTests
 		Assert.False(IngameResult.i.IsCleared);
 		Assert.Equal(LAST_BATTLE_RESULT_AT_LOBBY.LOSE, App.Instance.m_last_battle_result_at_lobby);
 		Assert.Equal(gold, App.Instance.m_userData.Gold);
+		BackToLobby(IngameResult.i.OnClickFailedToLobby);
+		Harness.End();
+	}
+
+	// the battle's stop panel pauses it and continues; its give-up ends the battle lost
+	[Fact]
+	public void AStoryBattleGivenUpOnItsStopPanelIsLost()
+	{
+		using var server = LogIn(Opened);
+		CardData card = Team(GameTeamType.Story1);
+		StoryStage(StrongStage);
+		ClickStart(card);
+		Harness.Pump(() => EngineHost.LoadedScene == SCENE_STATE.Game_Adventure.ToString() && IngameUIMain.Instance != null);
+		IngameUIStop stop = IngameUISub.Instance.m_panelStop_obj.GetComponent<IngameUIStop>();
+		IngameUIMain.Instance.ToggleStopPanel();
+		Assert.True(stop.gameObject.activeInHierarchy);
+		Assert.Equal(0f, Time.timeScale);
+		stop.OnContinueBtnClick();
+		Assert.False(stop.gameObject.activeInHierarchy);
+		IngameUIMain.Instance.ToggleStopPanel();
+		stop.OnGiveUpBtnClick();
+
+		Fight(SCENE_STATE.Game_Adventure);
+		Assert.False(IngameResult.i.IsCleared);
+		Assert.False(IngameUISub.Instance.IsShowing);
+		Assert.Null(server.FindAccount(App.Instance.m_userData.m_uuid).battle);
 		BackToLobby(IngameResult.i.OnClickFailedToLobby);
 		Harness.End();
 	}
