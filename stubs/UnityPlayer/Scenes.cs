@@ -146,6 +146,12 @@ namespace UnityPlayer
 				panel.transform.parent = screen.transform;
 				panel.GetComponent<sgs_Panel>().m_callTarget = panel;
 			}
+			// the lobby's scroll over its layers (child "0" the front one), which a content-open guide moves
+			Lobby lobby = screen.GetComponentInChildren<Lobby>();
+			MultiLayerItem front = new GameObject("0").AddComponent<MultiLayerItem>();
+			front.m_isFrontLayer = true;
+			front.transform.parent = lobby.transform;
+			lobby.gameObject.AddComponent<MultiLayerScrollView>().multiLayerList = new[] { front };
 			// the equipped hero standing in the lobby plays its stand clip
 			FindObjectOfType<LobbyUnitConteManager>().m_playedAniList = new[] { TYPE_ANI_ACTION.stand };
 		}

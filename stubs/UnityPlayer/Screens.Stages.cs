@@ -120,7 +120,7 @@ namespace UnityPlayer
 				});
 		}
 
-		/// <summary>The special stages' maps (week, unity stone, explorer), the week and unity stone difficulty page and their stage page.</summary>
+		/// <summary>The special stages' maps (week, unity stone, explorer), the guides a level-up opens over two of them, the week and unity stone difficulty page and their stage page.</summary>
 		static void RegisterSpecialStages()
 		{
 			Screen("Special_Week", Panel<PageMapSpecialWeek>("Special_Week", page =>
@@ -151,8 +151,12 @@ namespace UnityPlayer
 					stage.gameObject.AddComponent<UIButton>();
 					stage.m_star = Objects(stage.gameObject, "Star", 3);
 				}
+				page.m_mainReward = Add<ItemRewardInfo>(page.m_dropInfoView, "MainReward");
 				page.m_rewardItems = Many<ItemRewardInfo>(page.m_dropInfoView, "Item", 2);
 			}));
+			// the guides over the unity stone's and explorer's maps that the lobby's content-open button shows
+			Screen("ContentsOpen_Special_UnityStone", Panel<PageContentsOpen_Unity>("ContentsOpen_Special_UnityStone"));
+			Screen("ContentsOpen_Special_explore", Panel<PageContentsOpen_Explorer>("ContentsOpen_Special_explore"));
 			Screen("Difficulty", Panel<PageSpecialDifficulty>("Difficulty", page =>
 			{
 				page.m_difficultyButtons = Many<ItemSpeicalDifficulty>(page.gameObject, "Difficulty", 6);

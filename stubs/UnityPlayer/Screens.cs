@@ -18,7 +18,15 @@ namespace UnityPlayer
 			Screen("Report2", Panel<PageReport>("Report2"));
 			// what the lobby shows by itself after a level-up or a find
 			Screen("UserLevelUP", Panel<PageUserLevelUp>("UserLevelUP"));
-			Screen("ContentsOpenLobby", Panel<PageContentsOpenLobby>("ContentsOpenLobby"));
+			// the content a level-up opens: the lobby scrolls by the content's distance to its button, whose click opens the
+			// content with the content's guide over it (the button's screen switcher)
+			Screen("ContentsOpenLobby", Panel<PageContentsOpenLobby>("ContentsOpenLobby", page =>
+			{
+				page.m_specialUnityStonePosX = page.m_specialExplorerPosX = -300f;
+				page.m_specialUnityStoneBtn = GuideButton(page.gameObject, "ContentsOpen_Special_UnityStone");
+				page.m_specialExplorerBtn = GuideButton(page.gameObject, "ContentsOpen_Special_explore");
+				page.gameObject.AddComponent<ContentsOpenButtons>();
+			}));
 			Screen("ContentsOpenAlarm", Panel<PageContentsOpen>("ContentsOpenAlarm"));
 			RegisterAccount();
 			RegisterUnits();
@@ -60,6 +68,17 @@ namespace UnityPlayer
 			};
 		}
 
+		/// <summary>A content-open button of the lobby's guide under parent, whose screen switcher shows guide over the content.</summary>
+		static UIButton GuideButton(GameObject parent, string guide)
+		{
+			UIButton button = Add<UIButton>(parent, guide);
+			sgs_ScreenSwitcher switcher = button.gameObject.AddComponent<sgs_ScreenSwitcher>();
+			switcher.m_screenName = guide;
+			switcher.m_panelName = "all";
+			switcher.m_isAdditionally = true;
+			return button;
+		}
+
 		/// <summary>A child object named name under parent.</summary>
 		static GameObject Child(GameObject parent, string name)
 		{
@@ -83,6 +102,23 @@ namespace UnityPlayer
 			TRow item = grid.m_prefab.AddComponent<TRow>();
 			if (row != null) row(item);
 			return grid;
+		}
+	}
+
+	/// <summary>The content-open guide's buttons call the page's click, then their screen switcher (the prefab's click wiring).</summary>
+	public class ContentsOpenButtons : MonoBehaviour
+	{
+		void Awake()
+		{
+			PageContentsOpenLobby page = GetComponent<PageContentsOpenLobby>();
+			Wire(page.m_specialUnityStoneBtn, page.OnClickSpecialUnityStone);
+			Wire(page.m_specialExplorerBtn, page.OnClickSpecialExplorer);
+		}
+
+		static void Wire(UIButton button, EventDelegate.Callback click)
+		{
+			button.onClick.Add(new EventDelegate(click));
+			button.onClick.Add(new EventDelegate(button.GetComponent<sgs_ScreenSwitcher>(), "OnClick"));
 		}
 	}
 
