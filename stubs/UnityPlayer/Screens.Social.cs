@@ -15,6 +15,8 @@ namespace UnityPlayer
 			{
 				page.m_arenaEnemy = Slots<ItemArenaEnemy>(page.gameObject, "Enemy", 3);
 				page.m_arenaTeamUnit = Slots<ItemTeamUnit>(page.gameObject, "Defender", 5);
+				// the rules, shown by their button only (the page's back closes them first)
+				page.m_ruleView.SetActive(false);
 			}));
 			Screen("ArenaLog", Panel<PageArenaLog>("ArenaLog", page => Grid<ItemArenaLog>(page.m_gridPanel, "Grid")));
 			Screen("ArenaRanking", Panel<PageArenaRanking>("ArenaRanking", page => Grid<ItemArenaRanking>(page.m_gridPanel, "Grid")));

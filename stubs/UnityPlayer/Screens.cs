@@ -22,11 +22,36 @@ namespace UnityPlayer
 			// content with the content's guide over it (the button's screen switcher)
 			Screen("ContentsOpenLobby", Panel<PageContentsOpenLobby>("ContentsOpenLobby", page =>
 			{
-				page.m_specialUnityStonePosX = page.m_specialExplorerPosX = -300f;
+				page.m_shopPosX = page.m_soulSpringPosX = page.m_specialWeekPosX = page.m_specialUnityStonePosX = page.m_goldMinePosX
+					= page.m_arenaPosX = page.m_guildPosX = page.m_soulPiecePosX = page.m_specialExplorerPosX
+					= page.m_specialInfinitePosX = page.m_soulGamblePosX = page.m_restaurantPosX = -300f;
+				page.m_shopBtn = GuideButton(page.gameObject, "ContentsOpen_Shop_Normal");
+				page.m_specialWeekBtn = GuideButton(page.gameObject, "ContentsOpen_Special_Week");
 				page.m_specialUnityStoneBtn = GuideButton(page.gameObject, "ContentsOpen_Special_UnityStone");
+				page.m_arenaBtn = GuideButton(page.gameObject, "ContentsOpen_Arena");
+				page.m_guildBtn = GuideButton(page.gameObject, "ContentsOpen_Guild");
+				page.m_soulPieceBtn = GuideButton(page.gameObject, "ContentsOpen_SoulStone");
 				page.m_specialExplorerBtn = GuideButton(page.gameObject, "ContentsOpen_Special_explore");
+				page.m_specialInfiniteBtn = GuideButton(page.gameObject, "ContentsOpen_InfinityTower");
+				page.m_soulGambleBtn = GuideButton(page.gameObject, "ContentsOpen_SoulGamble");
+				page.m_restaurantBtn = GuideButton(page.gameObject, "ContentsOpen_Restaurang");
+				// the soul spring's and gold mine's clicks show their guides by name; their reveal's end shows the lobby's
+				// building again, which the guide hid
+				page.m_soulSpringBtn = Add<Animation>(page.gameObject, "SoulSpring").gameObject.AddComponent<UIButton>();
+				page.m_goldMineBtn = Add<Animation>(page.gameObject, "GoldMine").gameObject.AddComponent<UIButton>();
 				page.gameObject.AddComponent<ContentsOpenButtons>();
 			}));
+			// the guides those buttons show (the unity stone's and explorer's with the special stages)
+			Screen("ContentsOpen_Shop_Normal", Panel<PageContentsOpen_Shop>("ContentsOpen_Shop_Normal"));
+			Screen("ContentsOpen_Soulspring", Panel<PageContentsOpen_SoulSpring>("ContentsOpen_Soulspring"));
+			Screen("ContentsOpen_Goldmine", Panel<PageContentsOpen_GoldMine>("ContentsOpen_Goldmine"));
+			Screen("ContentsOpen_Special_Week", Panel<PageContentsOpen_Week>("ContentsOpen_Special_Week"));
+			Screen("ContentsOpen_Arena", Panel<PageContentsOpen_Arena>("ContentsOpen_Arena"));
+			Screen("ContentsOpen_Guild", Panel<PageContentsOpen_Guild>("ContentsOpen_Guild"));
+			Screen("ContentsOpen_SoulStone", Panel<PageContentsOpen_SoulPiece>("ContentsOpen_SoulStone"));
+			Screen("ContentsOpen_InfinityTower", Panel<PageContentsOpen_InfinityTower>("ContentsOpen_InfinityTower"));
+			Screen("ContentsOpen_SoulGamble", Panel<PageContentsOpen_SoulGamble>("ContentsOpen_SoulGamble"));
+			Screen("ContentsOpen_Restaurang", Panel<PageContentsOpen_Restaurant>("ContentsOpen_Restaurang"));
 			Screen("ContentsOpenAlarm", Panel<PageContentsOpen>("ContentsOpenAlarm"));
 			RegisterAccount();
 			RegisterUnits();
@@ -105,20 +130,32 @@ namespace UnityPlayer
 		}
 	}
 
-	/// <summary>The content-open guide's buttons call the page's click, then their screen switcher (the prefab's click wiring).</summary>
+	/// <summary>The content-open guide's buttons call the page's click, then their screen switcher if any (the prefab's click wiring).</summary>
 	public class ContentsOpenButtons : MonoBehaviour
 	{
 		void Awake()
 		{
 			PageContentsOpenLobby page = GetComponent<PageContentsOpenLobby>();
+			Wire(page.m_shopBtn, page.OnClickNormalShop);
+			Wire(page.m_soulSpringBtn, page.OnClickSoulSpring);
+			Wire(page.m_specialWeekBtn, page.OnClickSpecialWeek);
 			Wire(page.m_specialUnityStoneBtn, page.OnClickSpecialUnityStone);
+			Wire(page.m_goldMineBtn, page.OnClickGoldmine);
+			Wire(page.m_arenaBtn, page.OnClickArena);
+			Wire(page.m_guildBtn, page.OnClickGuild);
+			Wire(page.m_soulPieceBtn, page.OnClickSoulStone);
 			Wire(page.m_specialExplorerBtn, page.OnClickSpecialExplorer);
+			Wire(page.m_specialInfiniteBtn, page.OnClickSpecialInfinite);
+			Wire(page.m_soulGambleBtn, page.OnClickSoulGamble);
+			Wire(page.m_restaurantBtn, page.OnClickRestaurant);
 		}
 
 		static void Wire(UIButton button, EventDelegate.Callback click)
 		{
 			button.onClick.Add(new EventDelegate(click));
-			button.onClick.Add(new EventDelegate(button.GetComponent<sgs_ScreenSwitcher>(), "OnClick"));
+			sgs_ScreenSwitcher switcher = button.GetComponent<sgs_ScreenSwitcher>();
+			if (switcher != null)
+				button.onClick.Add(new EventDelegate(switcher, "OnClick"));
 		}
 	}
 
