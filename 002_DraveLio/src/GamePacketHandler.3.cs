@@ -733,6 +733,8 @@ public partial class GamePacketHandler
 		cardData.SetActiveSkillLevel(0, (short)currentFirstSkillLevel);
 		cardData.SetActiveSkillLevel(1, (short)currentSecondSkillLevel);
 		CardData prevCardData = ApplyUnitExp(cardData, unitLevelUpInfo.resultUnitExp);
+		if (PageUnitScreen.Instance != null)
+			PageUnitScreen.Instance.UpdateScreenModeUnitList(UNIT_LIST_MODE.ENHANCE_MODE, SoulJob.TOTAL_COUNT, UNIT_ALIGNMENT_OPTION.TotalCount);
 		if (UnitInfoView != null && UnitInfoView.m_pageUnitEnhance != null)
 			UnitInfoView.m_pageUnitEnhance.EndUnitEnhance(prevCardData, cardData, bonusMultiplyValue);
 		return true;

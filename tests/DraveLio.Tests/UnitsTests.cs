@@ -165,17 +165,22 @@ public class UnitsTests
 		Frames();
 		Assert.False(sgs_PanelManager.IsShowedPanel("UnitEnhanceCheck", "UnitEnhanceCheck"));
 
-		// two copies at their level's end: rating 1's soul_enhance_gold_exp each, half their exp, half again for the
-		// element; the exp stops at level 20's and each copy raises the first skill
-		Select(copy1);
-		Select(copy2);
-		Assert.Equal("200", enhance.m_price.text);
-		enhance.ReadyUnitEnhance();
-		Frames();
-		Util.GetPanelComponent<PageUnitEnhanceCheck>("UnitEnhanceCheck").m_startButton.OnClick();
-		Frames();
-		Util.GetPanelComponent<PageUnitEnhanceConfirm>("UnitEnhanceConfirm").OnConfirm();
-		Frames();
+		// two copies at their level's end, one at a time: rating 1's soul_enhance_gold_exp each, half their exp, half
+		// again for the element; the exp stops at level 20's and each copy raises the first skill; the list and its
+		// count drop the copy used
+		foreach (GameUnitInfo copy in new[] { copy1, copy2 })
+		{
+			Select(copy);
+			Assert.Equal("100", enhance.m_price.text);
+			enhance.ReadyUnitEnhance();
+			Frames();
+			Util.GetPanelComponent<PageUnitEnhanceCheck>("UnitEnhanceCheck").m_startButton.OnClick();
+			Frames();
+			Util.GetPanelComponent<PageUnitEnhanceConfirm>("UnitEnhanceConfirm").OnConfirm();
+			Frames();
+			Assert.DoesNotContain(Rows(), row => row.CardData.UUID == copy.uuid.ToString());
+			Assert.Equal(App.Instance.m_gameUnitList.Count.ToString(), page.m_curUnitCount.text);
+		}
 		CardData card = page.SelectedUnit;
 		Assert.Equal(20, card.Level);
 		Assert.Equal(19000, card.Exp);
