@@ -1529,6 +1529,7 @@ public partial class GamePacketHandler
 	bool CG_RequestRandomOpponentOK(HostID remote, RmiContext rmiContext, OpponentInfo oppInfo, long gold)
 	{
 		App.Instance.m_userData.Gold = gold;
+		if (Lobby.Instance != null) Lobby.Instance.UpdateTopInfos();
 		App.Instance.m_pvpEnemyInfo = new OpponentData(oppInfo);
 		if (PagePvp.Instance != null) PagePvp.Instance.SetPvpOpponentInfo(oppInfo, true);
 		return true;

@@ -40,7 +40,7 @@ namespace UnityPlayer
 
 			// the PvP league: its camp with the top bar, the league's ranking and battle log (rows are the renderers), an
 			// opponent's camp, the defence towers with their nine slots, and another user's units
-			Screen("PVP", Panel<PagePvp>("PVP", page => page.m_topInfo = Add<PagePvpTopInfo>(page.gameObject, "PvpTopInfo")));
+			Screen("PVP", Panel<PagePvpTopInfo>("PvpTopInfo"), Panel<PagePvp>("PVP", page => page.m_topInfo = page.transform.parent.GetComponentInChildren<PagePvpTopInfo>(true)));
 			Screen("PVPLeagueInfo", Panel<PagePvpLeagueInfo>("PVPLeagueInfo", page =>
 			{
 				page.m_toggles = Slots<UIToggle>(page.gameObject, "Tab", 2);
@@ -48,7 +48,7 @@ namespace UnityPlayer
 			}));
 			EngineHost.RegisterPrefab("ui/prefabs/Lobby/Renderer/PVPRankRenderer", typeof(ItemPvpRank));
 			EngineHost.RegisterPrefab("ui/prefabs/Lobby/Renderer/PVPLogRenderer", typeof(ItemPvpLog));
-			Screen("PVPPlayerInfo", Panel<PagePvpPlayerInfo>("PVPPlayerInfo", page => page.m_topInfo = Add<PagePvpTopInfo>(page.gameObject, "PvpTopInfo")));
+			Screen("PVPPlayerInfo", Panel<PagePvpTopInfo>("PvpTopInfo"), Panel<PagePvpPlayerInfo>("PVPPlayerInfo", page => page.m_topInfo = page.transform.parent.GetComponentInChildren<PagePvpTopInfo>(true)));
 			Screen("RewardRecieve", Panel<PagePvpReceiveReward>("RewardRecieve"));
 			Screen("PVPTowerEdit", Panel<PagePvpTowerEdit>("PVPTowerEdit", page =>
 			{

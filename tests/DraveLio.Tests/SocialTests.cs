@@ -141,9 +141,9 @@ public class SocialTests
 		StagesTests.Frames();
 		PagePvpPlayerInfo opponent = Util.GetPanelComponent<PagePvpPlayerInfo>("PVPPlayerInfo");
 		Assert.Equal("Ann", opponent.m_userName.text);
-		// the search costs the Bronze league's DB_reward_pvp cost
+		// the search costs the Bronze league's DB_reward_pvp cost, which the top bar shows
 		int gold = 500 - Tables("DB_reward_pvp", 1, 3);
-		Assert.Equal(gold, App.Instance.m_userData.Gold);
+		Assert.Equal(gold.ToString(), opponent.m_topInfo.m_money.text);
 
 		opponent.StartPvp();
 		StagesTests.Frames();
