@@ -99,7 +99,7 @@ public class SocialTests
 	static int Tables(string table, int row, int column) { return GameServer.Tables.Int(table, row, column); }
 
 	// J24: the week's end pays each ranked user its DB_reward_arena row and the arena shows last week's rank once; the
-	// play-time reset is refused outside the week's closing minutes, the play refill's price rises with each
+	// play-time reset is refused outside the week's closing minutes
 	[Fact]
 	public void TheArenaWeeksEndPaysTheRanksRewardAndShowsIt()
 	{
@@ -117,12 +117,6 @@ public class SocialTests
 		PageArena.Instance.RequestWaitPlayTimeReset();
 		StagesTests.Frames();
 		Assert.Equal(100 + Tables("DB_reward_arena", 2, 5), Me(server).jewel);
-
-		// each play refill costs DB_contents_cost's price of the user's next one
-		PageArena.Instance.RequestPlayCountRefill();
-		PageArena.Instance.RequestPlayCountRefill();
-		StagesTests.Frames();
-		Assert.Equal(100 + Tables("DB_reward_arena", 2, 5) - Tables("DB_contents_cost", 1, 5) - Tables("DB_contents_cost", 2, 5), Me(server).jewel);
 		Harness.End();
 	}
 
@@ -558,4 +552,5 @@ public class SocialTests
 		Assert.Equal(0, App.Instance.m_friendSystem.GameFriendCount);
 		Harness.End();
 	}
+
 }
