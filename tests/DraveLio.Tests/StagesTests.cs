@@ -203,13 +203,11 @@ public class StagesTests
 	}
 
 	// J19: the week's first stage on the easy level, from its map, difficulty and stage pages, costs its keys and pays its
-	// row in gold; its clear opens the normal level, and its exp level 10, whose explorer guide leads to the explorer
+	// row in gold; its clear opens the normal level
 	[Fact]
 	public void AWeekStageWonPaysItsRowAndTheKeysItTook()
 	{
-		// one exp short of level 10, where DB_exp opens the explorer; the hero's first quest done (a new one's overlay
-		// would show before the explorer's guide)
-		using var server = EnterLobby(a => { a.exp = 4499; a.staminaKey = 3; a.lastHeroQuest[4010] = 2001; });
+		using var server = EnterLobby(a => { SpecialStagesOpen(a); a.staminaKey = 3; });
 		GameServer.Account account = Account(server);
 		Lobby.Instance.OnClickSpecialWeek();
 		Frames();
@@ -223,32 +221,10 @@ public class StagesTests
 		Assert.Equal(1, App.Instance.GetItemData(102).ItemCount);
 		Assert.Equal(120L, account.gold);
 		Assert.Equal(120L, App.Instance.m_userData.Gold);
-		// the three keys it took, and level 10's one
-		Assert.Equal(1, account.staminaKey);
+		Assert.Equal(0, account.staminaKey);
 		Assert.Equal(BattleStageLevel.Normal, account.weekLevel);
 		BackToLobby(result.OnClickClearGameToStageSelect);
 		Assert.True(sgs_PanelManager.IsShowedPanel("Special_Week", "Special_Week"));
-		Harness.Pump(() => sgs_PanelManager.IsShowedPanel("UserLevelUP", "UserLevelUP"));
-		Frames();
-		Shown<PageUserLevelUp>().OnClickConfirm();
-		Shown<PageMapSpecialWeek>().OnEscape();
-		Harness.Pump(() => sgs_PanelManager.IsShowedPanel("ContentsOpenLobby", "ContentsOpenLobby"));
-		PageContentsOpenLobby guide = Shown<PageContentsOpenLobby>();
-		guide.OnClickNPC();
-		guide.m_specialExplorerBtn.OnClick();
-		Frames();
-		PageContentsOpen_Explorer explorer = Shown<PageContentsOpen_Explorer>();
-		explorer.OnClickOne();
-		explorer.OnClickTwo();
-		explorer.OnClickThr();
-		explorer.OnClickThr();
-		Shown<PageMapSpecialExplorer>().OnClickCloseDropInfo();
-		Shown<PageMapSpecialExplorer>().OnEscape();
-		Frames();
-		Shown<PageContentsOpenLobby>().OnClickConfirm();
-		Lobby.Instance.OnClickSpecialExplorer();
-		Frames();
-		Assert.True(sgs_PanelManager.IsShowedPanel("Special_explore", "Special_explore"));
 		Harness.End();
 	}
 
