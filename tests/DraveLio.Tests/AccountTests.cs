@@ -125,9 +125,6 @@ public class AccountTests
 			account = a;
 			a.exp = 3600;
 			a.created = DateTime.UtcNow.AddDays(-3);
-			// the day's all-clear mission, two of its three missions rewarded
-			a.missionDay = DateTime.Now.Date;
-			a.missions.Add(new MissionData { missionID = 4, type = MissionType.AllClear, progressValue = 2 });
 		});
 		Lobby.Instance.OnClickGoldmine();
 		Shown();
@@ -161,21 +158,26 @@ public class AccountTests
 		Assert.Equal(3610, account.exp);
 		Assert.Equal(MissionCompleteStatus.Complete, account.missions.Single(m => m.missionID == 1).completeStatus);
 		Assert.Equal(MissionCompleteStatus.Playing, account.missions.Single(m => m.missionID == 2).completeStatus);
+		Harness.End();
+	}
 
-		// the all-clear mission it completed pays each of its row's items
-		page.OnClickDailyMissionTab();
+	[Fact]
+	public void TheDaysAllClearMissionPaysEachItemOfItsRow()
+	{
+		// the day's three other missions rewarded
+		using var server = Harness.EnterLobby(a =>
+		{
+			a.missionDay = DateTime.Now.Date;
+			a.missions.Add(new MissionData { missionID = 4, type = MissionType.AllClear, progressValue = 3, completeStatus = MissionCompleteStatus.Reward });
+		});
+		Lobby.Instance.OnClickAchievement();
 		Shown();
-		page.m_gridMissionPanel.GetComponentsInChildren<ItemDailyMission>(true).Single(m => m.name == "4").ClickDailyMission();
+		PageAchievement.Instance.OnClickDailyMissionTab();
 		Shown();
-		Assert.Equal(3, App.Instance.GetItemData(502).ItemCount);
-		Assert.Equal(20, App.Instance.m_userData.Jewel);
-
-		// the Gold achievement completed its DB_facebook_event posting: back on the lobby the game offers the post
-		sgs_PanelManager.ShowParentScreen();
-		page.OnClickAchievementBack();
-		Harness.Pump(() => sgs_PanelManager.IsShowedPanel("Report2", "Report2"));
-		Assert.Equal("SYS_facebook_notice_01", Util.GetPanelComponent<PageReport>("Report2").m_messageBox.text);
-		Assert.Equal(AchievementCompleteStatus.Complete, account.postingMissions.Single(m => m.type == EtcMissionType.facebook_2).completeStatus);
+		PageAchievement.Instance.m_gridMissionPanel.GetComponentsInChildren<ItemDailyMission>(true).Single(m => m.name == "4").ClickDailyMission();
+		Shown();
+		Assert.Equal(GameServer.Tables.Int("DB_mission", 4, 8), App.Instance.GetItemData(GameServer.Tables.Int("DB_mission", 4, 7)).ItemCount);
+		Assert.Equal(GameServer.Tables.Int("DB_mission", 4, 10), App.Instance.m_userData.Jewel);
 		Harness.End();
 	}
 

@@ -553,4 +553,18 @@ public class SocialTests
 		Harness.End();
 	}
 
+	// J52: a posting mission its DB_facebook_event condition completed (row 2) is offered for a post on the lobby a log-in
+	// enters; the desktop cannot post and takes the OK as declined, kept on the device, so no post pays the row
+	[Fact]
+	public void ACompletedPostingMissionIsOfferedOnTheLobbyAndDeclinedOnADesktop()
+	{
+		using var server = Harness.EnterLobby(a => { a.nickname = "tester"; a.postingMissions = GameServer.Tables.Rows("DB_facebook_event").Keys.Select(id => new EtcMissionData
+			{ missionID = id, type = EtcMissionType.facebook_1 + id - 1, completeStatus = id == 2 ? AchievementCompleteStatus.Complete : AchievementCompleteStatus.Playing }).ToList(); });
+		Harness.Pump(() => sgs_PanelManager.IsShowedPanel("Report2", "Report2"));
+		Assert.Equal("SYS_facebook_notice_01", Util.GetPanelComponent<PageReport>("Report2").m_messageBox.text);
+		Ok();
+		Assert.Contains((int)EtcMissionType.facebook_2, PrivateDBManager.Instance.m_accountLocalStatus.m_facebookPosts);
+		Assert.Equal(AchievementCompleteStatus.Complete, Me(server).postingMissions[1].completeStatus);
+		Harness.End();
+	}
 }
