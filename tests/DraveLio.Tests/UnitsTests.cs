@@ -664,14 +664,15 @@ public class UnitsTests
 
 		rows[1].OnClickReceive();
 		Frames();
-		Assert.Equal(1, App.Instance.GetItemData(301).ItemCount);
+		Assert.Equal(Tables.Int("DB_daily_attendance", 1, 1), App.Instance.GetItemData(Tables.Int("DB_daily_attendance", 1, 0)).ItemCount);
 		Harness.Pump(() => !PopupManager.Instance.IsInstancedInputBlockPopup());
 		Util.HideRewardGoodsDialog();
 
-		// the gold by receive-all; the hammers wait for their row
+		// the gold by receive-all, as its row lists it (the days in a row's gold, the calendar's own, not a table's); the
+		// hammers wait for their row
 		Util.GetPanelComponent<PageMessage>("Message").OnClickReceiveAll();
 		Frames();
-		Assert.Equal(gold + 1000, App.Instance.m_userData.Gold);
+		Assert.Equal(gold + rows[2].GetItemCount(), App.Instance.m_userData.Gold);
 		Assert.Equal(new[] { rows[0] }, UnityEngine.Object.FindObjectsOfType<ItemMessage>());
 		Assert.Equal(new[] { hammers.uuid }, Own(server).mails.Select(m => m.uuid));
 		Harness.End();
