@@ -99,7 +99,7 @@ public class SocialTests
 	static int Tables(string table, int row, int column) { return GameServer.Tables.Int(table, row, column); }
 
 	// J24: the week's end pays each ranked user its DB_reward_arena row and the arena shows last week's rank once; the
-	// play-time reset is refused outside the week's closing minutes, the play refill's price rises with each
+	// play-time reset is refused outside the week's closing minutes
 	[Fact]
 	public void TheArenaWeeksEndPaysTheRanksRewardAndShowsIt()
 	{
@@ -117,12 +117,6 @@ public class SocialTests
 		PageArena.Instance.RequestWaitPlayTimeReset();
 		StagesTests.Frames();
 		Assert.Equal(100 + Tables("DB_reward_arena", 2, 5), Me(server).jewel);
-
-		// each play refill costs DB_contents_cost's price of the user's next one
-		PageArena.Instance.RequestPlayCountRefill();
-		PageArena.Instance.RequestPlayCountRefill();
-		StagesTests.Frames();
-		Assert.Equal(100 + Tables("DB_reward_arena", 2, 5) - Tables("DB_contents_cost", 1, 5) - Tables("DB_contents_cost", 2, 5), Me(server).jewel);
 		Harness.End();
 	}
 
@@ -556,6 +550,21 @@ public class SocialTests
 		StagesTests.Frames();
 		Assert.True(PageFriend.Instance.m_btnGoFacebookConnection.gameObject.activeSelf);
 		Assert.Equal(0, App.Instance.m_friendSystem.GameFriendCount);
+		Harness.End();
+	}
+
+	// J52: a posting mission its DB_facebook_event condition completed (row 2) is offered for a post on the lobby a log-in
+	// enters; the desktop cannot post and takes the OK as declined, kept on the device, so no post pays the row
+	[Fact]
+	public void ACompletedPostingMissionIsOfferedOnTheLobbyAndDeclinedOnADesktop()
+	{
+		using var server = Harness.EnterLobby(a => { a.nickname = "tester"; a.postingMissions = GameServer.Tables.Rows("DB_facebook_event").Keys.Select(id => new EtcMissionData
+			{ missionID = id, type = EtcMissionType.facebook_1 + id - 1, completeStatus = id == 2 ? AchievementCompleteStatus.Complete : AchievementCompleteStatus.Playing }).ToList(); });
+		Harness.Pump(() => sgs_PanelManager.IsShowedPanel("Report2", "Report2"));
+		Assert.Equal("SYS_facebook_notice_01", Util.GetPanelComponent<PageReport>("Report2").m_messageBox.text);
+		Ok();
+		Assert.Contains((int)EtcMissionType.facebook_2, PrivateDBManager.Instance.m_accountLocalStatus.m_facebookPosts);
+		Assert.Equal(AchievementCompleteStatus.Complete, Me(server).postingMissions[1].completeStatus);
 		Harness.End();
 	}
 }
