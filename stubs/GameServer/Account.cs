@@ -205,6 +205,18 @@ namespace GameServer
 		public short skillPoints;
 		/// <summary>The refills and resets bought that DailyContentsUseInfo has no count of, by DB_contents_cost column.</summary>
 		public Dictionary<int, int> refills = new Dictionary<int, int>();
+		/// <summary>The day the day's counts (contentsUse, refills) were last cleared and premiumDays last counted down.</summary>
+		public DateTime contentsDay = DateTime.Now.Date;
+
+		/// <summary>A new day clears the day's counts and counts the monthly service's days down by the days passed.</summary>
+		public void NewDay()
+		{
+			if (contentsDay == DateTime.Now.Date) return;
+			premiumDays = (short)Math.Max(0, premiumDays - (DateTime.Now.Date - contentsDay).Days);
+			contentsDay = DateTime.Now.Date;
+			contentsUse = new DailyContentsUseInfo();
+			refills.Clear();
+		}
 		// units
 		public List<HeroInfo> heroes = new List<HeroInfo>();
 		public int currentHero;

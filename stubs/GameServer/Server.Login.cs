@@ -64,6 +64,7 @@ namespace GameServer
 			}
 			if (userType == LoginUserType.Normal && Returning(account)) userType = LoginUserType.Comeback;
 			account.lastLogin = DateTime.UtcNow;
+			account.NewDay();
 			BindSession(remote, account);
 			Log("login " + loginID + " from " + remote);
 			return account;

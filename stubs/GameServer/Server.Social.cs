@@ -536,7 +536,8 @@ namespace GameServer
 				Guild guild = GuildOf(account);
 				if (guild == null || account.guildGrade < GuildMemberGrade.NormalMember)
 					return m_proxy.CG_RequestGuildAttendanceCancel(remote, m_reply, PacketError.GuildNotEnough_GuildMember);
-				if (account.guildAttendance.Date == DateTime.UtcNow.Date)
+				// once a day, counted from 05:00 as GuildInfoView counts it
+				if (account.guildAttendance > DateTime.Today.AddHours(5).ToUniversalTime())
 					return m_proxy.CG_RequestGuildAttendanceCancel(remote, m_reply, AlreadyDone);
 				account.guildAttendance = DateTime.UtcNow;
 				guild.info.exp += 1;

@@ -113,6 +113,7 @@ namespace GameServer
 				if (!m_sessions.TryGetValue(remote, out account))
 					return null;
 				account.Grow();
+				account.NewDay();
 				return account;
 			}
 		}

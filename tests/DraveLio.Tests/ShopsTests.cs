@@ -141,6 +141,44 @@ public class ShopsTests
 		Harness.End();
 	}
 
+	// a new day clears the day's counts and counts the monthly service's days down: with the account's day moved back, the
+	// goods shop's refresh costs DB_contents_cost's first price again, and the monthly gem, at 3 days left, shows its price
+	// again and pays the day's jewels again
+	[Fact]
+	public void ANewDayClearsTheDaysCountsAndCountsTheMonthlyServiceDown()
+	{
+		Account account = null;
+		using var server = Harness.EnterLobby(a =>
+		{
+			account = a;
+			a.exp = 6600;
+			a.jewel = 100;
+			a.premiumDays = 4;
+			a.contentsUse = new DailyContentsUseInfo { shopNormalResetCount = 2, premiumServiceDailyOffer = 1 };
+			a.contentsDay = System.DateTime.Now.Date.AddDays(-1);
+		});
+		Object.FindObjectOfType<PageTopInfo>().OpenGem();
+		Settle();
+		ItemShopMoney monthly = Row<ItemShopMoney>(PageShopMoney.Instance.m_gridPanel, 0);
+		Assert.Equal(3, App.Instance.m_userData.m_vipData.MonthVipDay);
+		Assert.True(monthly.m_price.gameObject.activeSelf);
+		monthly.SelectItem();
+		Settle();
+		int jewels = 100 + Tables.Int("DB_shop_money", 101, 5);
+		Assert.Equal(Util.GetNumberCommaString(jewels), PageShopMoney.Instance.m_topInfo.m_jewel.text);
+		Assert.Equal(jewels, account.jewel);
+
+		PageShopMoney.Instance.OnEscape();
+		Lobby.Instance.OnClickNormalShop();
+		Settle();
+		PageShopGoods.Instance.ClickShopRefreshByJewel();
+		Util.GetPanelComponent<PageReport>("Report2").OnOK();
+		Settle();
+		jewels -= Tables.Int("DB_contents_cost", 1, 0);
+		Assert.Equal((jewels, jewels), (account.jewel, App.Instance.m_userData.Jewel));
+		Harness.End();
+	}
+
 	[Fact]
 	public void SoulGambleDrawsOneUnitFreeAndTenForGoldButNotPastTheJewelsHeld()
 	{
