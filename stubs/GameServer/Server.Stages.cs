@@ -413,6 +413,8 @@ namespace GameServer
 				info.getStageGold = account.battleGold;
 				info.getStageExp = Tables.Int(row, UnitExpColumn);
 				info.resultCard = PayClear(remote, account, row, first, Tables.Int(row, ResultListColumn));
+				// a story clear counts toward its level's missions (Normal, Challenge, Legend) and the Adventure achievement
+				Progress(account, MissionType.Normal + (int)stageLevel, 1, AchievementType.Adventure, 1);
 			}
 			SaveTutorialStep(account, specialtyType, specialtyValue);
 			return m_proxy.CG_RequestStoryStageClearOK(remote, m_reply, info, account.StaminaInfo());
@@ -489,7 +491,7 @@ namespace GameServer
 			return m_proxy.CG_RequestPerfectClearInfoOK(remote, m_reply, list);
 		}
 
-		/// <summary>The achievement reward of a perfect-clear box (CG_RequestAchievementReward of a PerfectClear type): the waiting box pays its row.</summary>
+		/// <summary>The achievement reward of a perfect-clear box (CG_RequestAchievementReward of a PerfectClear type): the waiting box pays its row, and its achievement completes the posting missions it is the condition of.</summary>
 		bool PerfectClearReward(HostID remote, Account account, AchievementType type)
 		{
 			int offset = type - AchievementType.PerfectClear_1;
@@ -501,6 +503,10 @@ namespace GameServer
 			ItemResultInfo reward = InfoReward(Tables.Int("DB_achievement_mission", row, 8), Tables.Int("DB_achievement_mission", row, 9));
 			AddReward(account, reward);
 			AchievementData data = new AchievementData { achievementID = row, type = type, completeStatus = AchievementCompleteStatus.Rewarded, achievementLevel = box };
+			List<EtcMissionData> postings = CompletePostings(account, type);
+			if (postings.Count > 0)
+				foreach (HostID session in Sessions(account))
+					m_proxy.GC_NotifyAchievementComplete(session, m_reply, new List<AchievementData>(), new List<MissionData>(), postings);
 			return m_proxy.CG_RequestAchievementRewardOK(remote, m_reply, reward, data, account.achievements.Exists(a => a.completeStatus == AchievementCompleteStatus.Complete), (int)type);
 		}
 

@@ -101,7 +101,8 @@ public class StagesTests
 	}
 
 	// J14, J16: the map's first stage, its page (the stage rows' rewards and stamina), the team, a battle won by frames;
-	// the clear pays the stage rows and opens the next stage on the map the result goes back to
+	// the clear pays the stage rows, opens the next stage on the map the result goes back to and counts toward the Adventure
+	// achievement (J53)
 	[Fact]
 	public void AStoryStageWonFromTheMapPaysItsRowsAndOpensTheNext()
 	{
@@ -141,6 +142,13 @@ public class StagesTests
 		Shown<PageMapStory>().OnClickDifficultyChallenge();
 		Assert.True(StageButton(1).IsEnable);
 		Assert.False(StageButton(2).IsEnable);
+		// the clear counts toward the Adventure achievement (DB_achievement_mission row 5), as its page shows
+		Lobby.Instance.OnClickAchievement();
+		Frames();
+		PageAchievement.Instance.OnClickAchievementTab();
+		Frames();
+		ItemAchievement adventure = Shown<PageAchievement>().m_ListView.m_ItemListScroll.GetComponentsInChildren<ItemAchievement>(true)[0];
+		Assert.Equal(("Adventure 1", "1", "10"), (adventure.m_missionName.text, adventure.m_missionAccumlateValue.text, adventure.m_missionMaxValue.text));
 		Harness.End();
 	}
 

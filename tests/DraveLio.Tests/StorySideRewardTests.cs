@@ -6,20 +6,24 @@ using Xunit;
 [Collection("Engine")]
 public class StorySideRewardTests
 {
-	// J18: five stages at three stars open an area's first box, which pays its DB_achievement_mission row; the second box
-	// only shows what it holds
+	// J18, J52: five stages at three stars on hard open the area's first box, which pays its DB_achievement_mission row and
+	// completes the posting mission its achievement is the condition of (DB_facebook_event row 8), which the lobby then
+	// offers; the second box only shows what it holds
 	[Fact]
 	public void ThePerfectClearBoxOfFifteenStarsPaysItsRow()
 	{
-		using var server = StagesTests.EnterLobby(a =>
+		using var server = Harness.EnterLobby(a =>
 		{
+			a.nickname = "tester";
+			a.lastMainQuest = 1002;
 			for (short stage = 1; stage <= 5; ++stage)
-				a.storyStages.Add(StagesTests.Story(1, stage, 3));
+				a.storyStages.Add(new StoryStageInfo { area_index = 1, stage_index = stage, stageLevel = (short)BattleStageLevel.Hard, clearStarCount_hard = 3 });
 			a.storyStages.RemoveAt(0);
 		});
 		Lobby.Instance.OnClickStory();
 		StagesTests.Frames();
 		PageMapStory map = StagesTests.Shown<PageMapStory>();
+		map.OnClickDifficultyLegend();
 		Assert.Equal("15", map.m_currentStarCount.text);
 		map.OnClickPerfectClearInfo();
 		StoryPerfectClearInfo boxes = map.m_perfectClearInfoView;
@@ -31,8 +35,13 @@ public class StorySideRewardTests
 
 		Assert.False(boxes.gameObject.activeSelf);
 		Assert.Equal(3, App.Instance.GetItemData(301).ItemCount);
-		Assert.Equal(0, App.Instance.m_userData.GetPerfectClearInfo(1, BattleStageLevel.Easy).rewardLevel);
+		Assert.Equal(0, App.Instance.m_userData.GetPerfectClearInfo(1, BattleStageLevel.Hard).rewardLevel);
 		Assert.Equal(3, Assert.Single(StagesTests.Account(server).items).itemCount);
+		StagesTests.Shown<PageMissionComplete>().OnClickOk();
+		map.OnEscape();
+		Harness.Pump(() => sgs_PanelManager.IsShowedPanel("Report2", "Report2"));
+		Assert.Equal("SYS_facebook_notice_01", Util.GetPanelComponent<PageReport>("Report2").m_messageBox.text);
+		Assert.Equal(AchievementCompleteStatus.Complete, StagesTests.Account(server).postingMissions.Single(m => m.type == EtcMissionType.facebook_8).completeStatus);
 		Harness.End();
 	}
 
