@@ -835,7 +835,7 @@ public class GameClient : ClientBase
                 {
                     // The table string is turned into the enum and stored locally before sending.
                     // The same value is then sent as specialtyValue.
-                    App.Instance.m_userData.m_tutorialSeqPlay = Util.GetEnumType<TUTORIAL_SEQ_PLAY>(tutorial_seq);
+                    App.Instance.m_userData.m_tutorialSeqPlay = Util.GetEnumType<TUTORIAL_SEQ_PLAY>(tutorial_seq, false);
                     specialtyType = PacketSpecialtyType.Tutorial;
 					specialtyValue = (int)App.Instance.m_userData.m_tutorialSeqPlay;
                 }

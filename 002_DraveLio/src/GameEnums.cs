@@ -33,11 +33,6 @@ public enum TUTORIAL_SEQ_PLAY
 	EndUnitPromotion = 410,
 	InStage_Success,
 	InStage_Fail,
-	// the names DB_quest's tutorial_type reads as (Util.GetEnumType upper-cases it)
-	STARTUNITEQUIPMENT = StartUnitEquipment,
-	STARTUNITENHANCE = StartUnitEnhance,
-	STARTTRAININGGROUNDSTEP2 = StartTrainingGroundStep2,
-	STARTTRAININGGROUNDSTEP3 = StartTrainingGroundStep3,
 }
 
 /// <summary>
