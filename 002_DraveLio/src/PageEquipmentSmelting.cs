@@ -54,8 +54,6 @@ public class PageEquipmentSmelting : UIBasePage
 		if (PageUnitScreen.Instance != null && PageUnitScreen.Instance.m_unitEquipmentView != null)
 		{
 			PageUnitScreen.Instance.m_unitEquipmentView.IsSmeltingMode = false;
-			// the list drawn while smelting left out the target and the pieces above its rating
-			PageUnitScreen.Instance.m_unitEquipmentView.UpdateSmeltingEquipment(m_target, 0, m_isEquiped);
 			PageUnitScreen.Instance.m_unitEquipmentView.m_pageEquipmentSmelting = null;
 			PageUnitScreen.Instance.m_unitEquipmentView.AllDeactiveSelectSprite();
 

@@ -555,7 +555,6 @@ public class UnitsTests
 			account.equipment.AddRange(new[] { Equipment(5001, 15), Equipment(5001), Equipment(5001), Equipment(5011) });
 		});
 		UnitEquipmentView view = EquipmentView();
-		view.OnClickWeaponList();
 		Piece(e => e.DefaultOptionValue == 15).SelectItem();
 		view.OnClickSelectedItemSmelting();
 		Frames();
@@ -578,7 +577,7 @@ public class UnitsTests
 		Assert.Equal(2, App.Instance.m_equipmentList.Count);
 		Assert.Equal("1,000", PageUnitScreen.Instance.m_topInfo.m_money.text);
 
-		// full: the weapon tab lists it again, promoted to the next piece of its line for rating 1's upgrade_gold
+		// full: another tab (weapons) lists it again, promoted to the next piece of its line for rating 1's upgrade_gold
 		view.OnClickWeaponList();
 		Piece(e => e.UUID == target.UUID).SelectItem();
 		Assert.True(view.m_selectedPromotionButton.gameObject.activeSelf);
