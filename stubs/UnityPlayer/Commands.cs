@@ -6,7 +6,8 @@
 // that path of public fields and properties (what a page shows: `?PageShopGoods.m_rubyCount.text`). `pause` and `resume`
 // leave the app and come back to it, as a phone's home button and its return do (OnApplicationPause). `tap` is a tap on
 // the screen: a press and release of the left mouse button, which the next frame reads. The Unity side of a
-// Java plug-in (a component holding a Java class: AndroidRaven, NMUnityController, NativeUtil) takes no line: its methods
+// Java plug-in (a component holding a Java class: AndroidRaven, NMUnityController, NativeUtil) takes no line, nor does
+// another component of its GameObject, nor SendMessage, SendMessageUpwards or BroadcastMessage on any target: its methods
 // call the phone, whose answers reach its callbacks by UnitySendMessage; none is a button.
 using System;
 using System.Linq;
@@ -66,6 +67,10 @@ namespace UnityPlayer
 			object target = component;
 			foreach (string field in path.Skip(1))
 				target = target.GetType().GetField(field, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
+			// the engine's messages, and any method on a Java plug-in's GameObject, deliver the phone's answers: none is a button
+			GameObject owner = target is Component ? ((Component)target).gameObject : target as GameObject;
+			if (new[] { "SendMessage", "SendMessageUpwards", "BroadcastMessage" }.Contains(methodName) || owner != null && owner.GetComponents<Component>().Any(c => JavaPlugin(c.GetType())))
+				throw new ArgumentException(typeName + "." + methodName + " would answer for the phone: only the phone answers a Java plug-in");
 
 			// the words past the method's other parameters make its last string parameter (a typed text)
 			MethodInfo method = target.GetType().GetMethods(BindingFlags.Public | BindingFlags.Instance)
