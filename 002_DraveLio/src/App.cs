@@ -673,7 +673,6 @@ public class App : MonoBehaviour
 		case ItemType.ClearTicket:	m_userData.m_vipData.ClearTicket += info.itemCount; break;
 		case ItemType.Item:
 		case ItemType.SoulPiece:
-		case ItemType.Gamble_Soul:
 		case ItemType.Gamble_Equipment:
 			{
 				ItemData itemData = GetItemData(info.itemId);
@@ -691,6 +690,13 @@ public class App : MonoBehaviour
 				m_equipmentList[equipData.UUID] = equipData;
 				break;
 			}
+		case ItemType.Gamble_Soul:
+			{
+				// a gambled soul (a hero quest's soul-list hero) is its unit, of the base in gambleResContent
+				CardData unit = new CardData(CardData.PLAYER_TYPE.CURRENT_PLAYER, info.uuid.ToString(), info.gambleResContent, info.unitExp, (int)info.ratingLevel, 1, true);
+				m_gameUnitList[unit.UUID] = unit;
+				break;
+			}
 		case ItemType.Decorate:
 			{
 				DecorationInfo decoration = new DecorationInfo();
@@ -701,7 +707,7 @@ public class App : MonoBehaviour
 				break;
 			}
 		}
-		// Souls and towers arrive as whole units in the server's unit lists.
+		// Other souls and towers arrive as whole units in the server's unit lists.
 	}
 
 	/// <summary>

@@ -1364,12 +1364,8 @@ public partial class GamePacketHandler
 		App.Instance.ProcessItemResultInfo(iteminfo2);
 		if (App.Instance.m_heroQuestData != null)
 			App.Instance.m_heroQuestData.m_isReceiveReward = isRewarded;
-		if (PageSoulQuest.Instance == null)
-			return true;
-		if (isAwaken)
-			PageSoulQuest.Instance.SuccessReceiveHeroAwakening(awakenSlotList);
-		else
-			PageSoulQuest.Instance.SuccessReceiveReward();
+		if (PageSoulQuest.Instance != null)
+			PageSoulQuest.Instance.ProcessingQuestReward(isAwaken, awakenSlotList, iteminfo1, iteminfo2);
 		return true;
 	}
 	bool CG_RequestCurrentHeroQuestRewardCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestCurrentHeroQuestRewardCancel", error); return true; }

@@ -758,7 +758,7 @@ namespace GameServer
 		#endregion
 
 		#region quests (J22, J23)
-		/// <summary>A quest's reward: its DB_quest item columns (17-20) as items (a DB_item_info EQUIPMENT item: a piece of it).</summary>
+		/// <summary>A quest's reward: its DB_quest item columns (17-20) as items (a DB_item_info EQUIPMENT item: a piece of it; a SOUL item: its unit).</summary>
 		ItemResultInfo QuestReward(Account account, int questIndex, int column)
 		{
 			int itemId = Tables.Int("DB_quest", questIndex, column);
@@ -767,6 +767,18 @@ namespace GameServer
 				return ItemResult(ItemType.Item, 0, 0);
 			if (Tables.Cell("DB_item_info", itemId, 4) == "EQUIPMENT")
 				return GiveEquipment(account, itemId);
+			if (Tables.Cell("DB_item_info", itemId, 4) == "SOUL")
+			{
+				// the soul's unit; a hero quest's is a soul-list hero, which PageSoulQuest reads as Gamble_Soul (its base in gambleResContent)
+				ItemResultInfo soul = InfoReward(itemId, count);
+				AddReward(account, soul);
+				if (Tables.Cell("DB_quest", questIndex, 0) == "hero")
+				{
+					soul.type = ItemType.Gamble_Soul;
+					soul.gambleResContent = soul.content / 10 * 10;
+				}
+				return soul;
+			}
 			SetItemCount(account, itemId, ItemCount(account, itemId) + count);
 			return ItemResult(ItemType.Item, itemId, count);
 		}

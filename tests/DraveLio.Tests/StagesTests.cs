@@ -465,6 +465,9 @@ public class StagesTests
 		Assert.Equal(1, App.Instance.GetItemData(301).ItemCount);
 		Assert.Equal(2, account.items.Single(item => item.referenceIndex == 301).itemCount);
 		Assert.Equal(2001, account.lastHeroQuest[4010]);
+		// and its soul-list hero, whose first talk shows
+		TalkThrough();
+		Assert.NotNull(App.Instance.GetHeroInfo(6440));
 		Assert.True(sgs_PanelManager.Instance.IsActivedLobbyMainScreen());
 		Harness.End();
 	}
