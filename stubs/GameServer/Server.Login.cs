@@ -125,7 +125,7 @@ namespace GameServer
 		/// A new user's first name pays its starting team, which the guided tutorial's first stage places: the souls of DB_result_list's
 		/// row StartingTeam. Its hero (a DB_hero soul) is the user's main unit (lock flag 4), which the tutorial's unit lists show first.
 		/// </summary>
-		public static void GiveStartingTeam(Account account)
+		static void GiveStartingTeam(Account account)
 		{
 			foreach (ItemResultInfo reward in Drops(StartingTeam))
 				AddReward(account, reward);

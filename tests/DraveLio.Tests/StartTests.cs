@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using UnityEngine;
@@ -67,6 +68,24 @@ public class StartTests
 		PrivateDBManager.Instance.m_account.CreateUser("Local", uuid.ToString());
 	}
 
+	// A new device's first log-in: its lobby plays the opening cut-scene, which gives way to the nickname screen.
+	internal static PageTutorialNickname FirstLogIn()
+	{
+		PatchToLogin();
+		LoginScene.Instance.OnClickStartOnline();
+		Pump(() => sgs_PanelManager.IsShowedPanel("Opening04_NickName", "Opening04_NickName"));
+		return Util.GetPanelComponent<PageTutorialNickname>("Opening04_NickName");
+	}
+
+	// The nickname typed and made: the tutorial's cut-scene loads.
+	internal static void Name(PageTutorialNickname page, string nickname)
+	{
+		page.m_input_nickname.value = nickname;
+		page.OnClickCreateNickname();
+		Pump(() => EngineHost.LoadedScene == SCENE_STATE.CutScene_Tutorial1.ToString());
+		Harness.Settle();
+	}
+
 	[Fact]
 	public void TheStartReachesTheLobbyWithTheLoginData()
 	{
@@ -106,17 +125,13 @@ public class StartTests
 		using var game = new GameServer.Server();
 		game.Start(0);
 		using var patch = BootPlayer(game);
-		PatchToLogin();
-		LoginScene.Instance.OnClickStartOnline();
-		// the lobby plays the opening cut-scene, which gives way to the nickname screen
-		Pump(() => sgs_PanelManager.IsShowedPanel("Opening04_NickName", "Opening04_NickName"));
+		PageTutorialNickname page = FirstLogIn();
 		UserData user = App.Instance.m_userData;
 		GameServer.Account account = game.FindAccount(user.m_uuid);
 		Assert.Equal(LoginUserType.Newbi, user.m_userType);
 		Assert.Equal(account.uuid.ToString(), PrivateDBManager.Instance.m_gameSetting.m_selected_uuid);
 
 		// one letter is too short: the OK dialog says so and nothing is registered
-		PageTutorialNickname page = Util.GetPanelComponent<PageTutorialNickname>("Opening04_NickName");
 		page.m_input_nickname.value = "N";
 		page.OnClickCreateNickname();
 		EngineHost.RunFrames(30);
@@ -126,13 +141,13 @@ public class StartTests
 		report.OnOK();
 		Assert.Equal("", account.nickname);
 
-		page.m_input_nickname.value = "Newbie";
-		page.OnClickCreateNickname();
-		Pump(() => EngineHost.LoadedScene == SCENE_STATE.CutScene_Tutorial1.ToString());
-		Harness.Settle();
+		Name(page, "Newbie");
 		Assert.Equal("Newbie", account.nickname);
 		Assert.Equal("Newbie", user.m_nickName);
 		Assert.Equal((short)TUTORIAL_SEQ_PLAY.NickNameComplete, account.tutorialSeq);
+		// the name paid the starting team, DB_result_list row 1000: the hero 6210, the main unit (lock flag 4), and 1130
+		Assert.Equal(new[] { 6210, 1130 }, account.units.Select(unit => unit.referenceIndex));
+		Assert.Equal(new[] { 4, 0 }, account.units.Select(unit => unit.lockFlag & 4));
 		Harness.End();
 	}
 

@@ -172,19 +172,22 @@ public class TrainingTests
 		StagesTests.Frames();
 	}
 
-	// J10: the guided tutorial from the lobby after the training ground's first step, with the new user's starting team: each
-	// step's overlay screen leads to the next (story 1-1, equipment, story 1-2, enhance, training grounds 2 and 3), the main
-	// quests' rewards starting them, to the plain lobby
+	// J10: the guided tutorial from a new device's nickname, which pays the starting team, and the training ground's first
+	// step: each step's overlay screen leads to the next (story 1-1, equipment, story 1-2, enhance, training grounds 2 and 3),
+	// the main quests' rewards starting them, to the plain lobby
 	[Fact]
 	public void TheGuidedTutorialLeadsFromTheFirstStageToThePlainLobby()
 	{
-		using var server = Harness.EnterLobby(a =>
-		{
-			a.nickname = "tester";
-			a.tutorialSeq = (short)TUTORIAL_SEQ_PLAY.EndTrainingGroundStep1;
-			GameServer.Server.GiveStartingTeam(a);
-		});
+		using var server = new GameServer.Server();
+		server.Start(0);
+		using var patch = StartTests.BootPlayer(server);
+		StartTests.Name(StartTests.FirstLogIn(), "tester");
 		GameServer.Account account = StagesTests.Account(server);
+		// the cut-scene skipped, the lobby's talk enters the training ground's first step
+		UnityEngine.Object.FindObjectOfType<CutSceneTutorial1>().OnClickSkip();
+		Harness.Pump(() => sgs_PanelManager.Instance != null && sgs_PanelManager.IsShowedPanel("Dialogue2", "Dialogue2"));
+		StagesTests.Frames();
+		Train(account, TRAINING_GROUND_STEP.FIRST);
 		// story 1-1: the stage, its quest talk, the team's two units and leader, the start
 		Overlay<PageTutorialInStage>("UX04_SelectStory").OnClickInStage();
 		Overlay<PageTutorialInStage>("UX05_SelectStage").OnClickInStageSelect();
@@ -252,9 +255,16 @@ public class TrainingTests
 		Assert.False(App.Instance.m_userData.IsPlayingTutorial());
 		Assert.Equal((short)TUTORIAL_SEQ_PLAY.EndTrainingGroundStep3, account.tutorialSeq);
 
-		// the plain lobby's hero quest (new when the log-in's lobby showed it): its talk leads to its page, whose soul quest
-		// overlay accepts it
-		Lobby.Instance.OnClickHeroQuest();
+		// the next start: the log-in's lobby finds the hero quest new, its soul quest overlay leads to the quest's talk and
+		// page, whose overlay accepts it
+		Harness.End();
+		using var again = StartTests.BootPlayer(server, newDevice: false);
+		Harness.Pump(() => LoginScene.Instance != null && LoginScene.Instance.m_lbl_notice.gameObject.activeSelf);
+		LoginScene.Instance.OnClickStartOnline();
+		Harness.Pump(() => sgs_PanelManager.Instance != null && sgs_PanelManager.IsShowedPanel("UX12_SelectSoulQuest", "all"));
+		PageTutorialSoulListQuest quest = Overlay<PageTutorialSoulListQuest>("UX12_SelectSoulQuest");
+		quest.OnClickSoulListQuestToolTip();
+		quest.OnClickSoulListQuest();
 		Talk();
 		Overlay<PageTutorialInStage>("UX13_StartSoulQuest").OnClickAcceptQuest();
 		StagesTests.Frames();
