@@ -164,20 +164,26 @@ public class AccountTests
 	[Fact]
 	public void TheDaysAllClearMissionPaysEachItemOfItsRow()
 	{
-		// the day's three other missions rewarded
+		// two of the day's three other missions rewarded, the third done: its reward completes the all-clear
 		using var server = Harness.EnterLobby(a =>
 		{
 			a.missionDay = DateTime.Now.Date;
-			a.missions.Add(new MissionData { missionID = 4, type = MissionType.AllClear, progressValue = 3, completeStatus = MissionCompleteStatus.Reward });
+			a.missions.Add(new MissionData { missionID = 3, type = MissionType.BuyStamina, progressValue = 1, completeStatus = MissionCompleteStatus.Reward });
+			a.missions.Add(new MissionData { missionID = 4, type = MissionType.AllClear, progressValue = 2 });
 		});
 		Lobby.Instance.OnClickAchievement();
 		Shown();
 		PageAchievement.Instance.OnClickDailyMissionTab();
 		Shown();
+		PageAchievement.Instance.m_gridMissionPanel.GetComponentsInChildren<ItemDailyMission>(true).Single(m => m.name == "3").ClickDailyMission();
+		Shown();
+		// the tab lists the day's missions again, the all-clear to reward
+		PageAchievement.Instance.OnClickDailyMissionTab();
+		Shown();
 		PageAchievement.Instance.m_gridMissionPanel.GetComponentsInChildren<ItemDailyMission>(true).Single(m => m.name == "4").ClickDailyMission();
 		Shown();
-		Assert.Equal(GameServer.Tables.Int("DB_mission", 4, 8), App.Instance.GetItemData(GameServer.Tables.Int("DB_mission", 4, 7)).ItemCount);
-		Assert.Equal(GameServer.Tables.Int("DB_mission", 4, 10), App.Instance.m_userData.Jewel);
+		Assert.Equal(GameServer.Tables.Int("DB_mission", 4, 8), App.Instance.GetItemData(GameServer.Tables.Int("DB_mission", 4, 7))?.ItemCount);
+		Assert.Equal(GameServer.Tables.Int("DB_mission", 3, 8) + GameServer.Tables.Int("DB_mission", 4, 10), App.Instance.m_userData.Jewel);
 		Harness.End();
 	}
 

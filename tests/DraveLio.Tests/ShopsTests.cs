@@ -142,8 +142,8 @@ public class ShopsTests
 	}
 
 	// a new day clears the day's counts and counts the monthly service's days down: with the account's day moved back, the
-	// goods shop's refresh costs DB_contents_cost's first price again, and the monthly gem, at 3 days left, shows its price
-	// again and pays the day's jewels again
+	// goods shop's refresh and the arena's play refill cost DB_contents_cost's first price again, and the monthly gem, at
+	// 3 days left, shows its price again and pays the day's jewels again
 	[Fact]
 	public void ANewDayClearsTheDaysCountsAndCountsTheMonthlyServiceDown()
 	{
@@ -151,10 +151,11 @@ public class ShopsTests
 		using var server = Harness.EnterLobby(a =>
 		{
 			account = a;
-			a.exp = 6600;
+			a.exp = 10500;
 			a.jewel = 100;
 			a.premiumDays = 4;
 			a.contentsUse = new DailyContentsUseInfo { shopNormalResetCount = 2, premiumServiceDailyOffer = 1 };
+			a.refills[(int)DF.DB_contents_cost.arena_play_refill_cost] = 1;
 			a.contentsDay = System.DateTime.Now.Date.AddDays(-1);
 		});
 		Object.FindObjectOfType<PageTopInfo>().OpenGem();
@@ -175,6 +176,15 @@ public class ShopsTests
 		Util.GetPanelComponent<PageReport>("Report2").OnOK();
 		Settle();
 		jewels -= Tables.Int("DB_contents_cost", 1, 0);
+		Assert.Equal((jewels, jewels), (account.jewel, App.Instance.m_userData.Jewel));
+
+		// the arena page's play refill (PageArena.RequestPlayCountRefill, no button calls it), bought once the day before
+		PageShopGoods.Instance.OnEscape();
+		Lobby.Instance.OnClickArena();
+		Settle();
+		PageArena.Instance.RequestPlayCountRefill();
+		Settle();
+		jewels -= Tables.Int("DB_contents_cost", 1, (int)DF.DB_contents_cost.arena_play_refill_cost);
 		Assert.Equal((jewels, jewels), (account.jewel, App.Instance.m_userData.Jewel));
 		Harness.End();
 	}
