@@ -536,8 +536,8 @@ namespace GameServer
 				Guild guild = GuildOf(account);
 				if (guild == null || account.guildGrade < GuildMemberGrade.NormalMember)
 					return m_proxy.CG_RequestGuildAttendanceCancel(remote, m_reply, PacketError.GuildNotEnough_GuildMember);
-				// once a day, counted from 05:00 as GuildInfoView counts it
-				if (account.guildAttendance > DateTime.Today.AddHours(5).ToUniversalTime())
+				// once a day, counted from the last 05:00 (before 05:00 yesterday's: GuildInfoView leaves that refusal to the server)
+				if (account.guildAttendance > DateTime.Now.AddHours(-5).Date.AddHours(5).ToUniversalTime())
 					return m_proxy.CG_RequestGuildAttendanceCancel(remote, m_reply, AlreadyDone);
 				account.guildAttendance = DateTime.UtcNow;
 				guild.info.exp += 1;

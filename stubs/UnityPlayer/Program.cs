@@ -1,7 +1,7 @@
 // Stand-in for the Unity player: starts the patch and game server stand-ins on 127.0.0.1, maps the code's host
 // names to them, registers the scenes, boots scene Patch and runs frames until Application.Quit or --frames N.
 // Each stdin line `Type.Method [args]` calls that public method on the live component of that type (a button's click).
-//   dotnet run --project stubs/UnityPlayer -- [--frames N] [--fast] [--no-servers]
+//   dotnet run --project stubs/UnityPlayer -- [--frames N] [--no-servers]
 //   DRAVELIO_PATCH_PORT, DRAVELIO_GAME_PORT: the servers' ports (unset: free ports; with --no-servers: 18080, 19000).
 //   DRAVELIO_PLATFORM=Android: the player runs as an Android phone (AndroidDevice) with the push web service stand-in on a
 //   free port for the push hosts.
@@ -20,11 +20,10 @@ namespace UnityPlayer
 		public static int Main(string[] args)
 		{
 			int frames = int.MaxValue;
-			bool fast = false, servers = true;
+			bool servers = true;
 			for (int i = 0; i < args.Length; i++)
 			{
 				if (args[i] == "--frames" && i + 1 < args.Length) frames = int.Parse(args[++i]);
-				else if (args[i] == "--fast") fast = true;
 				else if (args[i] == "--no-servers") servers = false;
 			}
 
@@ -68,11 +67,8 @@ namespace UnityPlayer
 					Commands.Run(line);
 				EngineHost.RunFrame();
 				frame++;
-				if (!fast)
-				{
-					int wait = (int)(frame * EngineHost.TimeStep * 1000 - clock.ElapsedMilliseconds);
-					if (wait > 0) Thread.Sleep(wait);
-				}
+				int wait = (int)(frame * EngineHost.TimeStep * 1000 - clock.ElapsedMilliseconds);
+				if (wait > 0) Thread.Sleep(wait);
 			}
 			Console.WriteLine("[UnityPlayer] stopped after " + frame + " frames" + (EngineHost.QuitRequested ? " (Application.Quit)" : ""));
 

@@ -246,14 +246,14 @@ public class SocialTests
 	}
 
 	// J27, J28: the guild page recommends the guilds there are; a free join makes the user a member of the guild it shows,
-	// whose attendance pays DB_guild_attendance_reward (one made before 05:00, where the client's day starts, leaves the
+	// whose attendance pays DB_guild_attendance_reward (one made before the last 05:00, where the day starts, leaves the
 	// day's to take), and a leave goes back to the list; a new guild costs its price and
 	// makes the user its master, whose free cheer-up gives the members DB_guild_cheerup_reward's stamina, and donation
 	// turns gold and jewels into guild money
 	[Fact]
 	public void AGuildCreatedFromTheGuildPageIsRunByItsMaster()
 	{
-		using var server = EnterLobby(a => { a.gold = 350000; a.jewel = 100; a.guildAttendance = DateTime.Today.AddHours(5).AddMinutes(-1).ToUniversalTime(); });
+		using var server = EnterLobby(a => { a.gold = 350000; a.jewel = 100; a.guildAttendance = DateTime.Now.AddHours(-5).Date.AddHours(5).AddMinutes(-1).ToUniversalTime(); });
 		GameServer.Account ann = Other(server, "Ann");
 		server.CreateGuild(ann, new GuildSetupInfo { guildName = "Knights", description = "", noticeMessage = "" });
 		Lobby.Instance.OnClickGuild();
