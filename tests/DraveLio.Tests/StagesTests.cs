@@ -412,16 +412,17 @@ public class StagesTests
 
 	// J22: the equipped hero's quest from the lobby: its start talk and page accept it and lead to the team (the hero must
 	// lead it); the won hero story completes the quest, whose page then pays its reward
-	[Fact]
-	public void TheHeroQuestIsAcceptedFoughtAndPaid()
+	[Theory, InlineData(4010, 2001), InlineData(6210, 2001), InlineData(6440, 2002)]
+	public void TheHeroQuestIsAcceptedFoughtAndPaid(int hero, int quest)
 	{
 		using var server = EnterLobby(a =>
 		{
-			a.heroes.Add(new HeroInfo { heroRepIndex = 4010, slotStatusList = new List<bool>() });
-			a.currentHero = 4010;
+			a.units[0] = Unit(hero);
+			a.heroes.Add(new HeroInfo { heroRepIndex = hero, slotStatusList = new List<bool>() });
+			a.currentHero = hero;
 		});
 		GameServer.Account account = Account(server);
-		Assert.Equal(2001, App.Instance.m_heroQuestData.QuestIndex);
+		Assert.Equal(quest, App.Instance.m_heroQuestData.QuestIndex);
 		Lobby.Instance.OnClickHeroQuest();
 		Frames();
 		TalkThrough();
@@ -448,10 +449,11 @@ public class StagesTests
 		Frames();
 		Assert.Equal(1, App.Instance.GetItemData(301).ItemCount);
 		Assert.Equal(2, account.items.Single(item => item.referenceIndex == 301).itemCount);
-		Assert.Equal(2001, account.lastHeroQuest[4010]);
-		// and its soul-list hero, whose first talk shows
-		TalkThrough();
+		Assert.Equal(quest, account.lastHeroQuest[hero]);
+		// and its soul-list hero, whose first talk shows (6440's own quest pays no second 6440, and its page finishes)
+		if (hero != 6440) TalkThrough();
 		Assert.NotNull(App.Instance.GetHeroInfo(6440));
+		Assert.Single(account.units, u => u.referenceIndex == 6440);
 		Assert.True(sgs_PanelManager.Instance.IsActivedLobbyMainScreen());
 		Harness.End();
 	}
