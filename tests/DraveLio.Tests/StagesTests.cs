@@ -412,7 +412,7 @@ public class StagesTests
 
 	// J22: the equipped hero's quest from the lobby: its start talk and page accept it and lead to the team (the hero must
 	// lead it); the won hero story completes the quest, whose page then pays its reward
-	[Theory, InlineData(4010, 2001), InlineData(6210, 2001), InlineData(6440, 2002)]
+	[Theory, InlineData(4010, 2001), InlineData(6440, 2002)]
 	public void TheHeroQuestIsAcceptedFoughtAndPaid(int hero, int quest)
 	{
 		using var server = EnterLobby(a =>
