@@ -56,6 +56,7 @@ public partial class GamePacketHandler
 		user.StaminaInfo = info.staminaInfo;
 		user.m_tutorialState = info.battleTutorialStatus;
 		user.m_tutorialSeqPlay = (TUTORIAL_SEQ_PLAY)info.tutorialSeq;
+		user.m_tutorialConditionPlay = info.soulListTutorialSeq;
 		user.FriendshipPoint = info.ownFriendPoint;
 	}
 	bool CG_LoginCancel(HostID remote, RmiContext rmiContext, PacketError error)

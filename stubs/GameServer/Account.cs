@@ -117,6 +117,7 @@ namespace GameServer
 			info.contentsUseInfo = contentsUse;
 			info.battleTutorialStatus = battleTutorialStatus;
 			info.tutorialSeq = tutorialSeq;
+			info.soulListTutorialSeq = (byte)soulListTutorialSeq;
 			info.ownFriendPoint = friendPoint;
 			return info;
 		}

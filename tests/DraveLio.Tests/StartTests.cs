@@ -98,6 +98,7 @@ public class StartTests
 		account.jewel = 56;
 		account.exp = 350;
 		account.tutorialSeq = (short)TUTORIAL_SEQ_PLAY.DevelopmentFullSkip;
+		account.soulListTutorialSeq = 0b11110; // the soul list tutorial past its hero change (TUTORIAL_CONDITION_PLAY 1-4)
 		using var patch = BootPlayer(game);
 		SavedAccount(uuid);
 
@@ -113,6 +114,7 @@ public class StartTests
 		Assert.Equal(56, App.Instance.m_userData.Jewel);
 		Assert.Equal(3, App.Instance.m_userData.Level);
 		Assert.Equal(30, App.Instance.m_userData.Stamina);
+		Assert.Equal(0b11110L, App.Instance.m_userData.m_tutorialConditionPlay);
 		Assert.Equal(SCENE_STATE.Login, App.Instance.SCENE_LAST);
 		// the panel manager showed the lobby's main screen: Lobby.OnShow, then AfterShow past the tutorial check
 		Assert.True(App.Instance.m_isContentsOpenPanel);
