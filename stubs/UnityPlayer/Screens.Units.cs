@@ -150,7 +150,7 @@ namespace UnityPlayer
 		}
 
 		/// <summary>
-		/// The hero screen: the hero's awakening slots and its ability, quest, main quest and training views, and the hero combine
+		/// The hero screen: the hero's awakening slots and its ability, quest, main quest (quest board rows with their two rewards) and training views, and the hero combine
 		/// view (HeroMixView, whose tab button calls its Initialize) with its hero, material and recipe grids.
 		/// </summary>
 		static void Hero(PageHero page)
@@ -166,10 +166,15 @@ namespace UnityPlayer
 			page.m_cleardAwakeningSlots = Many<UISprite>(go, "AwakeningSlot", 5);
 			page.m_heroQuestView = Add<HeroQuestView>(go, "HeroQuest");
 			page.m_heroQuestView.m_gridPanel = Child(page.m_heroQuestView.gameObject, "GridPanel");
-			Grid<ItemQuestBoard>(page.m_heroQuestView.m_gridPanel, "Grid");
+			Action<ItemQuestBoard> rewards = row =>
+			{
+				row.m_reward1 = Add<ItemRewardInfo>(row.gameObject, "Reward1");
+				row.m_reward2 = Add<ItemRewardInfo>(row.gameObject, "Reward2");
+			};
+			Grid(page.m_heroQuestView.m_gridPanel, "Grid", null, rewards);
 			page.m_mainQuestView = Add<MainQuestView>(go, "MainQuest");
 			page.m_mainQuestView.m_gridPanel = Child(page.m_mainQuestView.gameObject, "GridPanel");
-			Grid<ItemQuestBoard>(page.m_mainQuestView.m_gridPanel, "Grid");
+			Grid(page.m_mainQuestView.m_gridPanel, "Grid", null, rewards);
 
 			HeroMixView mix = Add<HeroMixView>(go, "HeroMix");
 			mix.m_heroSelectPanel = Child(mix.gameObject, "HeroSelectPanel");
