@@ -516,9 +516,9 @@ namespace GameServer
 
 		/// <summary>
 		/// Counts times towards the missions of type (DB_mission's mission_type) and amount towards the achievement; one that
-		/// reaches its condition waits for its reward, and the logged-in client hears of it.
+		/// reaches its condition waits for its reward, and the logged-in client hears of it; says whether a mission did.
 		/// </summary>
-		void Progress(Account account, MissionType type, int times, AchievementType achievement = AchievementType.None, int amount = 0)
+		bool Progress(Account account, MissionType type, int times, AchievementType achievement = AchievementType.None, int amount = 0)
 		{
 			List<MissionData> done = new List<MissionData>();
 			foreach (KeyValuePair<int, string[]> row in Tables.Rows("DB_mission"))
@@ -546,6 +546,7 @@ namespace GameServer
 			if (done.Count > 0 || achieved.Count > 0)
 				foreach (HostID session in Sessions(account))
 					m_proxy.GC_NotifyAchievementComplete(session, m_reply, achieved, done, postings);
+			return done.Count > 0;
 		}
 
 		/// <summary>
@@ -616,7 +617,7 @@ namespace GameServer
 		/// <summary>
 		/// Rewards the period's mission of that type that waits for its reward, which is then complete: its DB_mission items
 		/// (item_id to item_id4 with their counts; the reply carries one, so each goes in a reply of its own) and user exp. A
-		/// daily one counts towards the day's all-clear mission.
+		/// daily one counts towards the day's all-clear mission; the replies say whether the all-clear's status changed.
 		/// </summary>
 		bool CG_RequestDailyMissionReward(HostID remote, RmiContext rmiContext, MissionType type, MissionStatus status)
 		{
@@ -638,13 +639,13 @@ namespace GameServer
 			for (int item = 9; item <= 13; item += 2)
 				if (Tables.Int(row, item) > 0) items.Add(GiveItemInfo(account, Tables.Int(row, item), Tables.Int(row, item + 1)));
 			if (Tables.Int(row, 15) > 0) AddExp(account, Tables.Int(row, 15));
-			if (status == MissionStatus.Daily && type != MissionType.AllClear) Progress(account, MissionType.AllClear, 1);
+			bool allClear = type == MissionType.AllClear || status == MissionStatus.Daily && Progress(account, MissionType.AllClear, 1);
 			bool sent = true;
 			foreach (ItemResultInfo item in items)
 			{
 				reward.itemResultInfo = item;
 				sent &= m_proxy.CG_RequestDailyMissionRewardOK(remote, m_reply, reward, HasMissionToReward(account, MissionStatus.Daily),
-					HasMissionToReward(account, MissionStatus.Weekly), HasMissionToReward(account, MissionStatus.Monthly), false);
+					HasMissionToReward(account, MissionStatus.Weekly), HasMissionToReward(account, MissionStatus.Monthly), allClear);
 			}
 			return sent;
 		}

@@ -177,9 +177,6 @@ public class AccountTests
 		Shown();
 		PageAchievement.Instance.m_gridMissionPanel.GetComponentsInChildren<ItemDailyMission>(true).Single(m => m.name == "3").ClickDailyMission();
 		Shown();
-		// the tab lists the day's missions again, the all-clear to reward
-		PageAchievement.Instance.OnClickDailyMissionTab();
-		Shown();
 		PageAchievement.Instance.m_gridMissionPanel.GetComponentsInChildren<ItemDailyMission>(true).Single(m => m.name == "4").ClickDailyMission();
 		Shown();
 		Assert.Equal(GameServer.Tables.Int("DB_mission", 4, 8), App.Instance.GetItemData(GameServer.Tables.Int("DB_mission", 4, 7))?.ItemCount);

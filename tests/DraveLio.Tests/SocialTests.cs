@@ -247,7 +247,7 @@ public class SocialTests
 
 	// J27, J28: the guild page recommends the guilds there are; a free join makes the user a member of the guild it shows,
 	// whose attendance pays DB_guild_attendance_reward (one made before the last 05:00, where the day starts, leaves the
-	// day's to take), and a leave goes back to the list; a new guild costs its price and
+	// day's to take, a second that day nothing), and a leave goes back to the list; a new guild costs its price and
 	// makes the user its master, whose free cheer-up gives the members DB_guild_cheerup_reward's stamina, and donation
 	// turns gold and jewels into guild money
 	[Fact]
@@ -273,6 +273,12 @@ public class SocialTests
 		StagesTests.Frames();
 		Assert.Equal("1 EXP", page.m_guildInfo.m_guildExp.text);
 		int item = Tables("DB_guild_attendance_reward", 1, 2), count = Tables("DB_guild_attendance_reward", 1, 3);
+		Assert.Equal((count, count), (me.items.Single(i => i.referenceIndex == item).itemCount, App.Instance.GetItemData(item).ItemCount));
+		// before 05:00 the page sends again (the last attendance then lies before the day's 05:00): the stand-in refuses it
+		App.Instance.m_ownGuildMemberInfo.lastAttendanceMinAgo = 1440;
+		page.m_guildInfo.OnClickAttendance();
+		StagesTests.Frames();
+		Assert.Equal("1 EXP", page.m_guildInfo.m_guildExp.text);
 		Assert.Equal((count, count), (me.items.Single(i => i.referenceIndex == item).itemCount, App.Instance.GetItemData(item).ItemCount));
 		page.m_guildInfo.OnClickGuildOut();
 		StagesTests.Frames();
