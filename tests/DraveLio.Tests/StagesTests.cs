@@ -387,6 +387,49 @@ public class StagesTests
 		Harness.End();
 	}
 
+	// J23: the hero page's main quest board after 1001 is cleared lists area 1's rows in quest order: 1001 with its replay,
+	// 1002 (the current) with its start, 1003 locked with its condition; the board's start goes through the quest's stage
+	// page, its talk and the team to its battle
+	[Fact]
+	public void TheMainQuestBoardListsTheAreasQuestsAndStartsTheCurrentOne()
+	{
+		using var server = EnterLobby(a =>
+		{
+			a.lastMainQuest = 1001;
+			a.mainQuest = new MainQuestInfo { questIndex = 1002 };
+			a.storyStages[0] = Story(1, 1, 3);
+			a.storyStages.Add(new StoryStageInfo { area_index = 1, stage_index = 2 });
+		});
+		Lobby.Instance.OnClickHero();
+		Frames();
+		PageHero.Instance.OnClickMainQuestView();
+		Frames();
+		ItemQuestBoard[] rows = UnityEngine.Object.FindObjectsOfType<ItemQuestBoard>().Where(row => row.gameObject.activeInHierarchy).OrderBy(row => row.name).ToArray();
+		// 1001-1004, then the hero quests 2001 and 2002 (DB_quest limit_area 1)
+		Assert.Equal(6, rows.Length);
+		Assert.Equal("quest_title_1001", rows[0].m_clearedTitle.text);
+		Assert.True(rows[0].m_replayButton.gameObject.activeSelf);
+		Assert.False(rows[0].m_startButton.gameObject.activeSelf);
+		Assert.Equal("quest_title_1002", rows[1].m_title.text);
+		Assert.True(rows[1].m_startButton.gameObject.activeSelf);
+		Assert.False(rows[1].m_replayButton.gameObject.activeSelf);
+		Assert.Equal("quest_title_1003", rows[2].m_title.text);
+		Assert.False(rows[2].m_startButton.gameObject.activeSelf);
+		Assert.Equal(string.Format(LocalizationManager.Instance.GetString("UI_adventure_mainquest_notice_01"), "1-2"), rows[2].m_startConditionInfo.text);
+
+		rows[1].OnClickStartQuest();
+		Frames();
+		Assert.Equal((1, 2, BattleStageLevel.Easy), (App.Instance.m_selected_area, App.Instance.m_selected_stage, App.Instance.m_selectedStageLevel));
+		Shown<PageStoryStage>().StartClick();
+		Frames();
+		TalkThrough();
+		Assert.True(Account(server).mainQuest.isAccept);
+		StartWithFirstUnit();
+		Assert.NotNull(Account(server).battle);
+		Harness.Pump(() => EngineHost.LoadedScene == SCENE_STATE.Game_Adventure.ToString());
+		Harness.End();
+	}
+
 	// J23: the last main quest's reward leads from its clear page to the ending, whose skip goes back to the lobby
 	[Fact]
 	public void TheLastMainQuestsRewardLeadsToTheEnding()
