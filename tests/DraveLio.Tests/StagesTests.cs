@@ -387,9 +387,9 @@ public class StagesTests
 		Harness.End();
 	}
 
-	// J23: the hero page's main quest board after 1001 is cleared lists area 1's rows in quest order: 1001 with its replay,
-	// 1002 (the current) with its start, 1003 locked with its condition; the board's start goes through the quest's stage
-	// page, its talk and the team to its battle
+	// J23: the hero page's main quest board after 1001 is cleared lists area 1's main quests in quest order: 1001 with its
+	// replay, 1002 (the current) with its start, 1003 locked with its condition, no hero quest; its area buttons browse
+	// areas 1-10; the board's start goes through the quest's stage page, its talk and the team to its battle
 	[Fact]
 	public void TheMainQuestBoardListsTheAreasQuestsAndStartsTheCurrentOne()
 	{
@@ -404,9 +404,15 @@ public class StagesTests
 		Frames();
 		PageHero.Instance.OnClickMainQuestView();
 		Frames();
+		// next and prev browse areas 1-10, each with its name, and area 1 lists its quests again
+		MainQuestView board = PageHero.Instance.m_mainQuestView;
+		for (int area = 2; area <= 10; area++) board.OnClickNextArea();
+		Assert.Equal((10, "area_name_10"), (board.CurrentAreaID, board.m_areaName.text));
+		for (int area = 9; area >= 1; area--) board.OnClickPrevArea();
 		ItemQuestBoard[] rows = UnityEngine.Object.FindObjectsOfType<ItemQuestBoard>().Where(row => row.gameObject.activeInHierarchy).OrderBy(row => row.name).ToArray();
-		// 1001-1004, then the hero quests 2001 and 2002 (DB_quest limit_area 1)
-		Assert.Equal(6, rows.Length);
+		// 1001-1004 only: area 1's list ends before the hero quests 2001 and 2002
+		Assert.Equal(4, rows.Length);
+		Assert.Equal("quest_title_1004", rows[3].m_title.text);
 		Assert.Equal("quest_title_1001", rows[0].m_clearedTitle.text);
 		Assert.True(rows[0].m_replayButton.gameObject.activeSelf);
 		Assert.False(rows[0].m_startButton.gameObject.activeSelf);
