@@ -410,10 +410,10 @@ public class StagesTests
 		Harness.End();
 	}
 
-	// J22: the equipped hero's quest from the lobby: its start talk and page accept it and lead to the team (the hero must
-	// lead it); the won hero story completes the quest, whose page then pays its reward
-	[Theory, InlineData(4010, 2001), InlineData(6440, 2002)]
-	public void TheHeroQuestIsAcceptedFoughtAndPaid(int hero, int quest)
+	// J22: the equipped hero's quest from the lobby (6440's from the hero page's board): its start talk and page accept it and
+	// lead to the team (the hero must lead it); the won hero story completes the quest, whose page then pays its reward
+	[Theory, InlineData(4010, 2001, false), InlineData(6440, 2002, true)]
+	public void TheHeroQuestIsAcceptedFoughtAndPaid(int hero, int quest, bool fromBoard)
 	{
 		using var server = EnterLobby(a =>
 		{
@@ -423,7 +423,19 @@ public class StagesTests
 		});
 		GameServer.Account account = Account(server);
 		Assert.Equal(quest, App.Instance.m_heroQuestData.QuestIndex);
-		Lobby.Instance.OnClickHeroQuest();
+		if (fromBoard)
+		{
+			// the hero page's board: the equipped hero's chain, its one row the current quest with its start button
+			Lobby.Instance.OnClickHero();
+			Frames();
+			PageHero.Instance.OnClickHeroQuestView();
+			Frames();
+			ItemQuestBoard row = UnityEngine.Object.FindObjectsOfType<ItemQuestBoard>().Single();
+			Assert.True(row.m_startButton.gameObject.activeSelf);
+			row.OnClickStartQuest();
+		}
+		else
+			Lobby.Instance.OnClickHeroQuest();
 		Frames();
 		TalkThrough();
 		Shown<PageSoulQuest>().OnClickAcceptQuest();
