@@ -150,8 +150,9 @@ namespace UnityPlayer
 		}
 
 		/// <summary>
-		/// The hero screen: the hero's awakening slots and its ability, quest, main quest (quest board rows with their two rewards) and training views, and the hero combine
-		/// view (HeroMixView, whose tab button calls its Initialize) with its hero, material and recipe grids.
+		/// The hero screen: the hero's awakening slots and its ability, quest, main quest (quest board rows with their two
+		/// rewards) and training views, and the hero combine view (HeroMixView, whose tab button calls its Initialize) with its
+		/// hero, material and recipe grids.
 		/// </summary>
 		static void Hero(PageHero page)
 		{
