@@ -20,7 +20,7 @@ public class ActiveSkillManager : MonoBehaviour
 
 	/// <summary>
 	/// Destroys any existing skill children and rebuilds the list. m_skills[0] is used as the
-	/// default, so a unit whose table has no skill rows makes the last line throw.
+	/// default, or null when the unit's table has no skill rows.
 	/// </summary>
 	public void Init()
 	{
@@ -65,7 +65,7 @@ public class ActiveSkillManager : MonoBehaviour
 			}
 		}
 
-		m_activated_skill = m_skills[0];
+		m_activated_skill = m_skills.Count > 0 ? m_skills[0] : null;
 	}
 
 	public int GetActiveSkillKey(int skill_number)
