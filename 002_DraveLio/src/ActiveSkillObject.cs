@@ -366,8 +366,7 @@ public class ActiveSkillObject : UnitAction
 			{
 				List<Unit> m_list = null;
 
-				// ALLY_IGNORE_SELF and ALL_IGNORE_MY_KIND have no case here, so m_list stays null
-				// and the loop below throws for them.
+				// A target team with no case here leaves m_list null and the loop below throws.
 				switch (m_fight.m_target_team)
 				{
 					case UNIT_TARGET_TEAM.ALLY:
@@ -383,18 +382,39 @@ public class ActiveSkillObject : UnitAction
 						m_list = UnitManager.i.GetListAllInOne();
 						m_list.Remove(m_unit);
 						break;
+					case UNIT_TARGET_TEAM.ALLY_IGNORE_SELF:
+						m_list = UnitManager.i.GetListFromTag(m_unit.tag);
+						m_list.Remove(m_unit);
+						break;
+					case UNIT_TARGET_TEAM.ALL_IGNORE_MY_KIND:
+						m_list = UnitManager.i.GetListAllInOne();
+						for (int i = m_list.Count - 1; i >= 0; i--)
+						{
+							Unit unit = m_list[i];
+							if (Util.IsAlive(unit))
+							{
+								int unitKind1 = DB.GetInt(DF.TABLE.DB_soul_base, DB_soul_base.kind, unit.BASE_ID);
+								int unitKind2 = DB.GetInt(DF.TABLE.DB_soul_base, DB_soul_base.kind, m_unit.BASE_ID);
+								if (unitKind1 == unitKind2)
+								{
+									m_list.RemoveAt(i);
+								}
+							}
+						}
+						break;
 				}
 				// case 2: 멀티타검 필요한 경우...
+				int hitCount = 0;
 				for (int i = 0; i < m_list.Count; i++)
 				{
 					if (Util.IsAlive(m_list[i]))
 					{
-						// The cap counts list positions, not hits, so dead units in the first
-						// MULTI_TYPE_COUNT slots reduce how many targets are hit. For example, a
-						// cap of 3 with slot 1 dead hits only slots 0 and 2.
-						if (i < MULTI_TYPE_COUNT)
+						// The cap counts hits on live units, so dead units do not take up
+						// any of the MULTI_TYPE_COUNT slots.
+						if (hitCount < MULTI_TYPE_COUNT)
 						{
 							StartBulletFire(m_list[i]);
+							hitCount++;
 						}
 					}
 				}
