@@ -583,7 +583,7 @@ public class AppControlFileParser
 
             if (string.Compare(BuildType.Submit.ToString(), worldInfo.serverType, StringComparison.OrdinalIgnoreCase) == 0)
             {
-                Version.QAServerIndex = WorldInfoManager.Instance.GetWorldInfoCount();
+                Version.SubmitServerIndex = WorldInfoManager.Instance.GetWorldInfoCount();
                 WorldInfoManager.Instance.AddWorldInfo(worldInfo);
             }
             else
