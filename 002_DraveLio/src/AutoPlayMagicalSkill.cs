@@ -416,8 +416,11 @@ public class AutoPlayMagicalSkill : IAutoPlaySkillObject
                             // calls return WAIT until the hold time elapses.
                             if (mToggleHolding == false)
                                 playSkill = true;
+                            break;
                         }
                     }
+                    // The skill did not start, so no hold is in progress.
+                    mToggleHolding = false;
                     break;
                 }
             case TOGGLE_SKILL_END_HOLDING:
