@@ -260,8 +260,8 @@ public class AutoPlayPhysicalSkill : IAutoPlaySkillObject
 
 	void	PlaySkillOfGuardian()
 	{
-		// The button is looked up once per reservation. It is cleared to null only in the reset
-		// block below.
+		// The button is looked up once per reservation. It is cleared to null in the reset
+		// block below and on a forced cancel.
 		if(null == mWaitSkillButton)
 			mWaitSkillButton = AutoPlaySkillCommon.Instance.GetSkillButton(mWaitSkill);
 
@@ -512,7 +512,8 @@ public class AutoPlayPhysicalSkill : IAutoPlaySkillObject
 
 		mWaitSkill = new SkillWeakRef(activeSkillObject);
 		mWaitSkillButton = activeSkillObject.m_skill_btn_link;
-		mWaitSkillButton.SetActiveReservation(true);
+		if(null != mWaitSkillButton)
+			mWaitSkillButton.SetActiveReservation(true);
 	}
 
 	public virtual bool	IsExistReserved()
@@ -525,7 +526,7 @@ public class AutoPlayPhysicalSkill : IAutoPlaySkillObject
 	}
 
 	/// <summary>
-	/// This does not clear mWaitSkillButton or the shared physical unit published through
+	/// This clears mWaitSkillButton but not the shared physical unit published through
 	/// SetPhysicalSkillUnit.
 	/// </summary>
 	public virtual void	SetForeceCancelWaitSkillsNow()
@@ -533,6 +534,7 @@ public class AutoPlayPhysicalSkill : IAutoPlaySkillObject
 		mWaitSkill = null;
 		if(null != mWaitSkillButton)
 			mWaitSkillButton.SetActiveReservation(false);
+		mWaitSkillButton = null;
 	}
 	
 	/// <summary>
