@@ -412,9 +412,9 @@ public class AutoPlaySkillCommon
     {
         if (unit.UnitRef) {
             List<ActiveSkillObject> skillObjs = unit.UnitRef.m_skill_mgr.GetList();
-            // Guards slot 1 on a unit with a single skill. The skill list must still hold at least
-            // one entry, or the index below is out of range.
-            if (idx > 0 && skillObjs.Count == 1)
+            // Guards any slot the unit does not have, including every slot of a unit with no
+            // skills.
+            if (idx >= skillObjs.Count)
                 return null;
             ActiveSkillObject skillObj = skillObjs[idx];
             if (skillObj.m_is_heal_type) {
@@ -428,7 +428,7 @@ public class AutoPlaySkillCommon
     {
         if (unit.UnitRef) {
             List<ActiveSkillObject> skillObjs = unit.UnitRef.m_skill_mgr.GetList();
-            if (idx > 0 && skillObjs.Count == 1)
+            if (idx >= skillObjs.Count)
                 return null;
             ActiveSkillObject skillObj = skillObjs[idx];
             int skillKEY = skillObj.ACTIVE_SKILL_KEY;
@@ -453,7 +453,7 @@ public class AutoPlaySkillCommon
     {
         if (unit.UnitRef) {
             List<ActiveSkillObject> skillObjs = unit.UnitRef.m_skill_mgr.GetList();
-            if (idx > 0 && skillObjs.Count == 1)
+            if (idx >= skillObjs.Count)
                 return null;
             ActiveSkillObject skillObj = skillObjs[idx];
             int skillKEY = skillObj.ACTIVE_SKILL_KEY;
@@ -470,7 +470,7 @@ public class AutoPlaySkillCommon
     {
         if (unit.UnitRef) {
             List<ActiveSkillObject> skillObjs = unit.UnitRef.m_skill_mgr.GetList();
-            if (idx > 0 && skillObjs.Count == 1)
+            if (idx >= skillObjs.Count)
                 return null;
             ActiveSkillObject skillObj = skillObjs[idx];
             int skillKEY = skillObj.ACTIVE_SKILL_KEY;
@@ -489,7 +489,7 @@ public class AutoPlaySkillCommon
     {
         if (unit.UnitRef) {
             List<ActiveSkillObject> skillObjs = unit.UnitRef.m_skill_mgr.GetList();
-            if (idx > 0 && skillObjs.Count == 1)
+            if (idx >= skillObjs.Count)
                 return null;
             ActiveSkillObject skillObj = skillObjs[idx];
             int skillKEY = skillObj.ACTIVE_SKILL_KEY;
