@@ -24,6 +24,9 @@ public class AutoPlaySkillSystem : MonoBehaviour
 	private bool mStopAutoPlayGuardian = true;
 	private bool mStopAutoPlayMonster = true;
 
+	private Coroutine mGuardianRoutine = null;
+	private Coroutine mMonsterRoutine = null;
+
 	private readonly string mGuardianTag = "Guardian";
 	private readonly string mMonsterTag = "Monster";
 
@@ -53,14 +56,18 @@ public class AutoPlaySkillSystem : MonoBehaviour
 		if (mStopAutoPlayGuardian && mGuardianTag.Equals(tagName))
 		{
 			mStopAutoPlayGuardian = false;
-			StartCoroutine(AutoPlaySkillGuardian());
+			if (mGuardianRoutine != null)
+				StopCoroutine(mGuardianRoutine);
+			mGuardianRoutine = StartCoroutine(AutoPlaySkillGuardian());
 		}
 
 		// The tag is compared exactly, so a tag matching neither constant does nothing.
 		if (mStopAutoPlayMonster && mMonsterTag.Equals(tagName))
 		{
 			mStopAutoPlayMonster = false;
-			StartCoroutine(AutoPlaySkillMonster());
+			if (mMonsterRoutine != null)
+				StopCoroutine(mMonsterRoutine);
+			mMonsterRoutine = StartCoroutine(AutoPlaySkillMonster());
 		}
 	}
 
@@ -108,10 +115,10 @@ public class AutoPlaySkillSystem : MonoBehaviour
 		// Starts both sides directly instead of going through StartAutoSkill, so the stop flags
 		// must be set false here by hand.
 		mStopAutoPlayGuardian = false;
-		StartCoroutine(AutoPlaySkillGuardian());
+		mGuardianRoutine = StartCoroutine(AutoPlaySkillGuardian());
 
 		mStopAutoPlayMonster = false;
-		StartCoroutine(AutoPlaySkillMonster());
+		mMonsterRoutine = StartCoroutine(AutoPlaySkillMonster());
 	}
 
 	void OnDestroy()
