@@ -219,7 +219,7 @@ public class BattleTalk : MonoBehaviour
 		bubble_text = IngameBase.i.ShowBubbleText(speech_unit, talk.m_speechText, talk.m_bublleTextFORF);
 
 		// 유닛 애니메이션 실행
-		if (talk.m_unitAnimationName != string.Empty)
+		if (!string.IsNullOrEmpty(talk.m_unitAnimationName))
 		{
 			switch (talk.m_unitAnimationName)
 			{
