@@ -37,7 +37,7 @@ public class BossLifeBar : MonoBehaviour
 		// HPバー、HPダメージバー、シールド、ゲージをリセット
 		float hp_rate = unit.HP/unit.HP_MAX;
 		UpdateHPBar(hp_rate);
-		UpdateHPDamageBar(hp_rate);
+		UpdateHPDamageBar(unit.HP);
 		UpdateShieldBar(0);
 
 		// Elementスプライトを変更
