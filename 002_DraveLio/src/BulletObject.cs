@@ -260,8 +260,8 @@ public class BulletObject : MonoBehaviour
 			{
 				// 다중 타겟 일시
 				int i = 0;
-				// Entries for dead or missing targets stay as Vector3.zero at the end of the path,
-				// so the flight can head to the origin last.
+				// Entries for dead or missing targets are skipped, and the path is trimmed to the
+				// points that were filled.
 				Vector3 [] path_m = new Vector3[m_listTargets.Count + 1];
 				path_m[i] = target_pos;
 				i++;
@@ -278,6 +278,7 @@ public class BulletObject : MonoBehaviour
 						i++;
 					}
 				}
+				System.Array.Resize(ref path_m, i);
 				args.Add("path", path_m);
 			}
 			else
@@ -447,7 +448,7 @@ public class BulletObject : MonoBehaviour
 
 	private bool IsNearTarget(Unit target)
 	{
-		return Vector3.Distance(this.transform.position, target.transform.position) < m_minHitRange;
+		return Vector3.Distance(this.transform.position, target.transform.position) <= m_minHitRange;
 	}
 	
 	/// <summary>
