@@ -78,13 +78,13 @@ public class CUIListActiveView:MonoBehaviour
     }
     public void SetActive()
     {
-        // The window end is capped at the last index. Rows from m_firstIndex up to, but not
-        // including, m_finalIndex are shown.
+        // The window end is capped at the last index. Rows from m_firstIndex up to and
+        // including m_finalIndex are shown.
         m_finalIndex = m_firstIndex + m_activeCount < m_items.Count - 1 ? m_firstIndex + m_activeCount : m_items.Count - 1;
 
         for (int i = 0; i < m_items.Count; i++)
         {
-            if (i >= m_firstIndex && i < m_finalIndex)
+            if (i >= m_firstIndex && i <= m_finalIndex)
             {
                 m_items[i].SetActive(true);
             }
@@ -109,12 +109,12 @@ public class CUIListActiveView:MonoBehaviour
        
         if (m_firstIndex > index)
         {
-            for (int i = index; i < finalIndex; i++)
+            for (int i = index; i <= finalIndex; i++)
             {
                 item = m_items[i];
                 item.SetActive(true);
             }
-            for (int i = finalIndex; i <= m_finalIndex; i++)
+            for (int i = finalIndex + 1; i <= m_finalIndex; i++)
             {
                 item = m_items[i];
                 item.SetActive(false);
