@@ -192,8 +192,7 @@ public class ChatView : MonoBehaviour
   }
 
   /// <summary>
-  /// Keeps the newest 100 messages by dropping from the front. This assumes appended chats are
-  /// newer.
+  /// Keeps the newest 100 messages by sorting oldest first and dropping from the front.
   /// </summary>
   private void DeleteLimitOverChat()
   {
@@ -203,6 +202,7 @@ public class ChatView : MonoBehaviour
     if (listCount > 100)
     {
       startIndex = listCount - 100;
+      m_chatList.Sort((GuildChat cmp1, GuildChat cmp2) => cmp1.seq.CompareTo(cmp2.seq));
     }
 
     for (int i = 0; i < startIndex; i++)
