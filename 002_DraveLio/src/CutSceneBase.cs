@@ -197,8 +197,8 @@ public abstract class CutSceneBase : MonoBehaviour
                 {
                     string allyPromotionAin = node["allyPromotionAin"].InnerText;
                     //캐릭터 애니메이션 재생
-                    m_allyCharacters[i].SetSpeed(allyPromotionAin, 1.0f);
-                    m_allyCharacters[i].Play(allyPromotionAin, true);
+                    m_allyCharacters[m_allyCharacters.Count - 1].SetSpeed(allyPromotionAin, 1.0f);
+                    m_allyCharacters[m_allyCharacters.Count - 1].Play(allyPromotionAin, true);
                 }
 
                 if (node["enemyPromotions"] != null)
