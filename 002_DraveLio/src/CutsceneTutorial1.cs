@@ -349,8 +349,9 @@ public class CutSceneTutorial1 : CutSceneBase
         if (m_seq <= 6)
         {
             m_illustTalkObject.SetActive(false);
-            StartCoroutine("CutScene04");
             m_seq = 6;
+            m_isSkip = false;
+            StartCoroutine("CutScene04");
         }
         else if (m_seq <= 16)
         {
@@ -1470,8 +1471,8 @@ public class CutSceneTutorial1 : CutSceneBase
 
         yield return  StartCoroutine("SetFadeIn");
 
-        // SCENE is not set to Lobby here, unlike OnClickSkip. The escape block also stays in
-        // place.
+        // SCENE is left to LoadLevel, unlike OnClickSkip, so the lobby sees this scene as the
+        // last one; the Loading scene releases the escape block.
         App.Instance.LoadLevel(SCENE_STATE.Lobby);
         yield break;
     }
