@@ -136,7 +136,7 @@ public class DialogueNpcObject : MonoBehaviour
 	/// </summary>
 	public void SetFacial(int facialType)
 	{
-		this.m_facialIndex = facialType;
+		this.m_facialIndex = facialType - 1;
 		int num = this.m_facialObjects.Length;
 		for (int i = 0; i < num; i++)
 		{
