@@ -1000,7 +1000,8 @@ public class DownloadManager
                 Debug.LogError("[DownloadManager-DownloadPatchFiles] Request Time out. ( " + processingRequest.URL + " ) ");
                 
                 patchErrors.Add("408 Request Timeout");
-                m_needRetryURLs.Add(processingRequest.URL);                
+                m_needRetryURLs.Add(processingRequest.URL);
+                processingRequest.FinishWWW();
             }
         }
         #endregion
@@ -1052,6 +1053,7 @@ public class DownloadManager
             if (canDownloadNow)
             {
                 m_waitingRequests.Remove(waitingRequest);
+                tempWaitingPointer--;
                 
                 waitingRequest.CreatWWW(UseCache, UseCRC);
                 m_processingRequest.Add(waitingRequest.URL, waitingRequest);
