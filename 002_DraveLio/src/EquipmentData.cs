@@ -58,9 +58,8 @@ public class EquipmentData : ICloneable
 		{
 			cloneOptions[i] = new RandomOptionInfo(m_randomOptions[i].PassiveID, m_randomOptions[i].OptionValue);
 		}
-		// Option values are copied first and then re-run through the enhancement step, so the
-		// clone gains the current Enhance minus m_prevEnhance on top of the copied values.
-		clone.CalculateEnhancedOptionValue(cloneOptions);
+		// Option values are copied as they are; they already include every enhancement step.
+		clone.m_randomOptions = cloneOptions;
 		return clone;
 	}
 
@@ -183,7 +182,7 @@ public class EquipmentData : ICloneable
 					// shared step below adds the latest gain, so it matches options that existed
 					// from the start.
 					m_randomOptions[i].CalculateOptionValue(DB.GetInt(DF.TABLE.DB_equipment, DF.DB_equipment.r_option_id, ReferenceIndex),
-						(Enhance > 1 ? Enhance - 1 : 0));
+						m_prevEnhance);
 					break;
 				}
 			}
