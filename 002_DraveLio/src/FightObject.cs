@@ -228,7 +228,7 @@ public class FightObject
             case ATTACK_OR_HEAL.ATTACK:
                 fighted_damage = target.Fight(
                     final_damage,
-                    m_unit.SoulDamageType,
+                    (m_hit_type == HIT_TYPE.BUFF && m_attack_data != null) ? m_attack_data.m_damage_type : m_unit.SoulDamageType,
                     target_mp_type,
                     m_unit,
                     m_hit_type,
