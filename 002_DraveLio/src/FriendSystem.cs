@@ -314,7 +314,8 @@ public class FriendSystem
     /// </summary>
     public void OnResSucceedGameFriendList(List<FriendInfo> gameFriendList)
     {
-        // Friends are merged, not replaced: entries missing from this list stay in the dictionary.
+        // Friends are replaced, not merged: entries missing from this list are dropped.
+        m_gameFriends.Clear();
         for(int i = 0; i < gameFriendList.Count; ++i)
         {
             AddGameFriendList(gameFriendList[i]);
