@@ -135,12 +135,16 @@ public class GameBattleTest : IngameBase
 		// Ally Create
 		for (int i = 0; i < (nMaxCnt * 2) ; ++i)
 		{		
+			if (string.IsNullOrEmpty(m_lbl_unit_id[i].text) || string.IsNullOrEmpty(m_lbl_unit_level[i].text) || string.IsNullOrEmpty(m_lbl_unit_promotion[i].text))
+			{
+				continue;
+			}
+
 			int unit = Convert.ToInt32( m_lbl_unit_id[i].text );
 			int level = Convert.ToInt32( m_lbl_unit_level[i].text );
 			int promotion = Convert.ToInt32( m_lbl_unit_promotion[i].text );
 
-			// Empty or zero slots are skipped; an empty id label still throws in Convert.ToInt32
-			// before this check.
+			// Empty or zero slots are skipped; empty labels are skipped before Convert.ToInt32.
 			if (unit <= 0 || level < 1)
 			{
 				continue;
