@@ -167,7 +167,7 @@ public class GameCenter
 		
 		// Levels above 3 have no entry; with level 0 the offset would be -1 and land on the
 		// previous group.
-		if(achievementData.achievementLevel > 3)
+		if(achievementData.achievementLevel < 1 || achievementData.achievementLevel > 3)
 		{
 			return;
 		}
