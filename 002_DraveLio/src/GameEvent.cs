@@ -839,9 +839,9 @@ public class GameEvent
 
   public void CheckEventDataVailation()
   {
-    // Data received before today's 05:00 reset is treated as stale. Before 05:00, that cutoff is
-    // still today's, so yesterday's data is kept until then.
-    DateTime resetTime = DateTime.Today.AddHours(5.0);
+    // Data received before the most recent 05:00 reset is treated as stale. Before 05:00, that
+    // cutoff is yesterday's 05:00.
+    DateTime resetTime = DateTime.Now.AddHours(-5.0).Date.AddHours(5.0);
     if (m_eventDataReceiveTime != DateTime.MinValue && m_eventDataReceiveTime < resetTime)
     {
       // The time is cleared before requesting so that later calls do not request again. The Set
