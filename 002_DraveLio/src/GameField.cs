@@ -29,7 +29,11 @@ public class GameField : IngameBase{
 		
 		AutoPlaySkillCommon.Instance.ResetGuardiansSkillCheckList();
 		// Awaken setup needs the guardians created above, hence the fixed-update wait before it.
-		IngameBase.i.GetAwaken("Guardian").RunSetStartGame();
+		HeroAwakenSkillManager startAwaken = IngameBase.i.GetAwaken("Guardian");
+		if(startAwaken != null)
+		{
+			startAwaken.RunSetStartGame();
+		}
 		
 		// 웨이브 초기화
 		WaveSystemManager.i.m_wave_count = 1;
