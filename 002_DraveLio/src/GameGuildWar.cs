@@ -16,6 +16,7 @@ public class GameGuildWar : IngameBase
     public UISlider m_sld_flag = null;
   
     private float m_star_timer = 0f;
+    private Coroutine m_waveTimerRoutine = null;
 
 	// Use this for initialization
 	IEnumerator Start()
@@ -164,9 +165,13 @@ public class GameGuildWar : IngameBase
                     BattleCamera.Instance.StartFollow(true);
                 }
                 
-                // The timer coroutine is started but never stopped here. It ends only when time
-                // runs out. Each wave starts a new one.
-                StartCoroutine( UpdateWaveTimer());
+                // Each wave starts a new timer coroutine. The previous wave's timer is stopped
+                // first so only one timer runs at a time.
+                if (m_waveTimerRoutine != null)
+                {
+                    StopCoroutine(m_waveTimerRoutine);
+                }
+                m_waveTimerRoutine = StartCoroutine( UpdateWaveTimer());
 
                 IngameUIMain.Instance.CheckAvailAllSkillBtns();
 
