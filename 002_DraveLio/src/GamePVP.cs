@@ -62,9 +62,10 @@ public class GamePVP : IngameBase {
             return;
         }
 
-        // The leader index is the team slot. After the sort below, the leader flag goes to
-        // whichever card lands at that position.
+        // The leader's card is looked up again after the sort below, so the leader flag follows
+        // that card to its new position.
         int leaderIndex = 0;
+        CardData leaderCard = null;
         List<CardData> teamData = new List<CardData>();
         int teamCount = myTeam.Length;
         for (int i = 0; i < teamCount; i++)
@@ -73,7 +74,7 @@ public class GamePVP : IngameBase {
             {
                 teamData.Add(myTeam.GetUnit(i).CardData);
                 if (myTeam.GetUnit(i).IsLeader)
-                    leaderIndex = i;
+                    leaderCard = myTeam.GetUnit(i).CardData;
             }
         }
 
@@ -95,6 +96,9 @@ public class GamePVP : IngameBase {
 
             return v1.CompareTo(v2);
         });
+
+        if (leaderCard != null)
+            leaderIndex = teamData.IndexOf(leaderCard);
 
         for (int i = 0; i < teamData.Count; i++)
         {
