@@ -89,8 +89,9 @@ public class GameTeamManager
 				}
 				else
 				{
-					// A unit the user no longer owns leaves its slot untouched, and the trimmed
+					// A unit the user no longer owns leaves its slot empty, and the trimmed
 					// team is saved back.
+					m_teamUnits[i] = null;
 					isDBSaveRequired = true;
 				}
 			}
