@@ -16,6 +16,7 @@ public class GridManager : MonoBehaviour
 	public GameObject m_callback_object;
 
 	Vector3 m_cached_grid_pos = new Vector3();
+	bool m_grid_pos_cached = false;
 
     Dictionary<int, GridItem> m_items = new Dictionary<int, GridItem>();
 
@@ -57,10 +58,13 @@ public class GridManager : MonoBehaviour
     }
     public GameObject Add(int key = -1)
     {
-        // -1 means next key = current count; after a removal this can collide with an existing key
-        // and Add then throws on the duplicate.
+        // -1 means next key = current count, advanced past any key already in use.
         if(key == -1)
+        {
             key = m_items.Count;
+            while (m_items.ContainsKey(key))
+                key++;
+        }
 
         Transform trans = null;
         if (m_pool_name.Length > 0)
@@ -111,11 +115,11 @@ public class GridManager : MonoBehaviour
 
 	public void Center()
 	{
-		// Caches the first non-zero position as the anchor; a grid placed at the origin re-caches
-		// on every call.
-		if (m_cached_grid_pos == Vector3.zero)
+		// Caches the position on the first call as the anchor.
+		if (!m_grid_pos_cached)
 		{
 			m_cached_grid_pos = transform.localPosition;
+			m_grid_pos_cached = true;
 		}
 
 		UIGrid grid = GetComponent<UIGrid>();
@@ -145,10 +149,11 @@ public class GridManager : MonoBehaviour
 			var _item = m_items[key];
 			if (_item != null)
 			{
-				// Pooled items are despawned but their keys stay in m_items.
+				// Pooled items are despawned and their keys removed from m_items.
 				if (m_pool_name.Length > 0)
 				{
 					PoolManager.Pools[m_pool_name].Despawn(_item.transform);
+					m_items.Remove(key);
 				}
 				else
 				{
