@@ -106,12 +106,12 @@ public class HeroAwakenSkillManager
 					bool isActivate = App.Instance.m_pvpEnemyInfo.GetCurrentHeroSlotStatus(i);
 					if (isActivate)
 					{
-						// Every active slot reads column 0 of the enemy hero's row, so several
-						// active slots all map to one keyword and only one entry is added.
-						int activeId = DB.GetInt(DF.TABLE.DB_hero, buffId[0], CardData.GetBaseIndex(App.Instance.m_pvpEnemyInfo.m_rankerInfo.currentHeroIndexIncPromotion));
+						// Slot i's passive id and value both come from column i of the enemy
+						// hero's row.
+						int activeId = DB.GetInt(DF.TABLE.DB_hero, buffId[i], CardData.GetBaseIndex(App.Instance.m_pvpEnemyInfo.m_rankerInfo.currentHeroIndexIncPromotion));
 						string passiveType = DF.TABLE.DB_skill_passive.GetString(DF.DB_skill_passive.keyword, activeId, true);
 						
-						float value = DB.GetFloat(DF.TABLE.DB_hero, buffValue[0], CardData.GetBaseIndex(App.Instance.m_pvpEnemyInfo.m_rankerInfo.currentHeroIndexIncPromotion));
+						float value = DB.GetFloat(DF.TABLE.DB_hero, buffValue[i], CardData.GetBaseIndex(App.Instance.m_pvpEnemyInfo.m_rankerInfo.currentHeroIndexIncPromotion));
 						if (!m_passiveSkills.ContainsKey(passiveType))
 						{
 							m_passiveSkills.Add(passiveType, value);
@@ -170,8 +170,9 @@ public class HeroAwakenSkillManager
 					break;
 				case PASSIVE_EFFECT_TYPE.TRANS_HP_ADD_RATE_WAVE_MINHP:
 					List<Unit> list = UnitManager.i.GetListFromTag(m_playerTag);
-					// Starts from the first unit only if it is damaged; a list with no units would
-					// throw here. HP 0 counts as "no pick yet", so a unit at exactly 0 HP is
+					if (list.Count == 0) { break; }
+					// Starts from the first unit only if it is damaged; a list with no units heals
+					// nobody. HP 0 counts as "no pick yet", so a unit at exactly 0 HP is
 					// passed over when a later damaged unit is found.
 					float minValue = list[0].HP_MAX > list[0].HP ? list[0].HP : 0;
 					Unit minUnit = minValue > 0 ? list[0] : null;
