@@ -278,6 +278,18 @@ public class HeroMixView : MonoBehaviour
 
     public void SetClickMixUnitMaterial(int id)
     {
+        // A unit that is already chosen for another slot cannot be chosen again.
+        foreach (KeyValuePair<int, int> kv in m_UnitMaterialSelectList)
+        {
+            if (kv.Key != id / 1000 && this.m_gameUnitMaterialList[kv.Value].UUID == this.m_gameUnitMaterialList[id].UUID)
+            {
+                GridManager materialGrid = m_materialSelectPanel.GetComponentInChildren<GridManager>();
+                if (materialGrid != null)
+                    materialGrid.Get(id).GetComponent<ItemMixUnitRenderer>().UnClickMixMater();
+                return;
+            }
+        }
+
         // id / 1000 gives the recipe slot, e.g. material key 2003 belongs to slot 2.
         if (m_UnitMaterialSelectList.ContainsKey(id / 1000) == true)
         {
