@@ -823,7 +823,7 @@ public class IngameResultActions : MonoBehaviour
 			IngameUILevelUpObject obj = null;
 
 			// obj stays null if this member got no exp object in StepExpUp, for example a dead
-			// unit. The lines below dereference it.
+			// unit. Its display setup is then skipped below.
 			foreach (IngameUILevelUpObject expObject in m_unitsExpLevelUpObject)
 			{
 				if (cd.UUID.Equals(expObject.m_unit.m_cd.UUID))
@@ -842,6 +842,8 @@ public class IngameResultActions : MonoBehaviour
 			}
 
 			cd.m_reserveLevelUpAtGame = false;
+
+			if (obj == null) continue;
 
 			// Shows the pre-battle level and exp first. The bar then animates from the old state
 			// to the new one. The bar starts at the old exp's share of its level span.
