@@ -242,9 +242,8 @@ public class IngameUIMain : MonoBehaviour
 		// 경과 시간대의 웨이브 구분자 표시.
 		if(WaveSystemManager.i != null)
 		{
-			// Wave markers need m_field_top_info to exist; this reads activeSelf without the null
-			// check used above.
-			if(m_field_top_info.activeSelf)
+			// Wave markers need m_field_top_info to exist and be active.
+			if(m_field_top_info != null && m_field_top_info.activeSelf)
 			{
 				if(m_wave_slider != null)
 				{
