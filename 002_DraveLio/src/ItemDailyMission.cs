@@ -84,9 +84,9 @@ public class ItemDailyMission : MonoBehaviour
 		m_missionProgress.gameObject.SetActive(true);
 		m_missionAccumlateValue.text = accumulateValue.progressValue.ToString();
 		m_missionMaxValue.text = condition.ToString();
-		// When condition is 0 this division throws a DivideByZeroException, because it runs after
-		// the branch above without the same guard.
-		m_missionProgress.value = (accumulateValue.progressValue / condition) >= 1 ? 1f : (float)accumulateValue.progressValue / (float)condition;
+		// When condition is 0 the bar shows full, with the same guard as
+		// the branch above.
+		m_missionProgress.value = (condition == 0 || (accumulateValue.progressValue / condition) >= 1) ? 1f : (float)accumulateValue.progressValue / (float)condition;
 	}
 
 	public void SetClearTicket(int id, MissionData accumulateValue)
