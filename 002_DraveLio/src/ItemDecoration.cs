@@ -20,6 +20,7 @@ public class ItemDecoration : MonoBehaviour
 
 	public void Set(int decorationIndex)
 	{
+		StopCoroutine("UpdateDeco");
 		m_decorationInfoListIndex = 0;
 		m_decoIcon.mainTexture = Util.LoadItemInfoIcon(decorationIndex);
 		m_decoDesc.text = DB.GetString(DF.TABLE.DB_item_info, DF.DB_item_info.item_description, decorationIndex, true);
@@ -30,9 +31,9 @@ public class ItemDecoration : MonoBehaviour
 			{
 				if (App.Instance.OwnDecorationInfoList[i].remainTimeToComplete - App.Instance.m_decorationTime > 0f)
 				{
-					// Every matching entry with time left starts another named coroutine without
-					// stopping the earlier one, so repeated Set calls can leave several loops
-					// running.
+					// Every matching entry with time left stops the earlier named coroutine before
+					// starting it again, so only one loop runs at a time.
+					StopCoroutine("UpdateDeco");
 					StartCoroutine("UpdateDeco");
 					m_decorationInfoListIndex = i;
 
