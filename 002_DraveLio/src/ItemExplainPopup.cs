@@ -141,6 +141,10 @@ public class ItemExplainPopup : MonoBehaviour
 		{
 			m_equipRandomOptionDesc.text = string.Format( LocalizationManager.Instance.GetString( "SYS_equipment_randomoption_01" ), equipMaxVal );
 		}
+		else
+		{
+			m_equipRandomOptionDesc.text = null;
+		}
 		
 		int equipSetID = DB.GetInt( DF.TABLE.DB_equipment, DF.DB_equipment.set_id, equipID );
 		Util.SetEquipSetExplain( m_equipSetOptionDesc, equipSetID );
