@@ -492,9 +492,9 @@ public class ItemFriend : MonoBehaviour
             this.isReceivedFriendshipPoint,
             resendTime);
 
-        // The ticker stops once sending is allowed or a point is waiting to be collected;
+        // The ticker stops once sending is allowed;
         // otherwise it keeps ticking.
-        if (this.isSendFriendshipPoint || this.isReceivableFriendshipPoint)
+        if (this.isSendFriendshipPoint)
         {
             if (this.IsInvoking("UpdateFriendshipPointSendReceiveState"))
             {
