@@ -110,9 +110,9 @@ public class ItemGuildWarSettingCastle : MonoBehaviour
             }
             else
             {
-                // Only the slot contents are refreshed here; the deployed slot object is not
-                // switched on, so whichever slot was active stays active.
+                // The slot contents are refreshed and the deployed slot object is switched on.
                 DeployedMemberSlot.Set(m_castleData);
+                SetDeployedMode();
             }
         }
     }
