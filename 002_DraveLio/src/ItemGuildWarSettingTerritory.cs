@@ -217,8 +217,8 @@ public class ItemGuildWarSettingTerritory : MonoBehaviour
         {
             if ( m_castleList[i].CastleIndex == castleIndex )
             {
-                // A locked castle also reports Guid.Empty here, so it counts as empty as well.
-                return ( m_castleList[i].DeployedMemberUUID == Guid.Empty );
+                // A locked castle also reports Guid.Empty here, so it is ruled out first.
+                return ( m_castleList[i].IsLock == false ) && ( m_castleList[i].DeployedMemberUUID == Guid.Empty );
             }
         }
 
@@ -315,9 +315,9 @@ public class ItemGuildWarSettingTerritory : MonoBehaviour
     /// <returns> 해당하는 아이템일경우 true, 해당하지않는 성일 경우 false 리턴 </returns>
     public bool IsIncludedCastle( int castleIndex )
     {
-        // Only the upper bound is tested. For example, with start 7 and count 6, index 12 is
-        // included and 13 is not, while 3 also returns true.
-        return castleIndex < ( m_startIndex + m_castleCount );
+        // Both bounds are tested. For example, with start 7 and count 6, index 12 is
+        // included and 13 is not, nor is 3.
+        return castleIndex >= m_startIndex && castleIndex < ( m_startIndex + m_castleCount );
     }
 
     /// <summary>
