@@ -117,7 +117,7 @@ public class ItemRewardInfo : MonoBehaviour
 
         UIButton button = GetComponent<UIButton>();
         if (button != null)
-            button.onClick.Add(new EventDelegate(OnClickReward));
+            EventDelegate.Add(button.onClick, OnClickReward);
     }
 
     /// <summary>
@@ -164,7 +164,7 @@ public class ItemRewardInfo : MonoBehaviour
 
         UIButton button = GetComponent<UIButton>();
         if (button != null)
-            button.onClick.Add(new EventDelegate(OnClickReward));
+            EventDelegate.Add(button.onClick, OnClickReward);
     }
 
     /// <summary>
@@ -187,7 +187,7 @@ public class ItemRewardInfo : MonoBehaviour
 
         UIButton button = GetComponent<UIButton>();
         if (button != null)
-            button.onClick.Add(new EventDelegate(OnClickReward));
+            EventDelegate.Add(button.onClick, OnClickReward);
     }
 
     public void SetItemCount(int itemCount)
