@@ -26,8 +26,8 @@ public class ItemSoulBook : MonoBehaviour {
 			// 타이틀, 랭크
 			m_unitPortraits[i].Set(m_baseID, 0, promotionVal, m_evolutionRating, false);
 
-			// This starts true and is never set false, so every portrait gets the white colours.
-			bool containedCheck = true;
+			// This starts false and is set true only for promotions the soul has reached, which get the white colours.
+			bool containedCheck = false;
 
             if (isContained)
             {
