@@ -98,6 +98,7 @@ public class ItemSpeicalDifficulty : MonoBehaviour
         m_difficultyExplain.text = DB.GetString(resultTable, DF.DB_stage_columns_result.difficult_explain, selectedResultID, true);
 
         // 결과 리스트에서 아이템 ID 3개 가져오기.
+        System.Array.Clear(m_rewardItemIdList, 0, m_rewardItemIdList.Length);
         int currentItemCount = 0;
         int maxItemCount = m_rewardItemIdList.Length;
         // The result list holds nine reward groups three columns apart; item ids sit at columns 0,
@@ -121,8 +122,7 @@ public class ItemSpeicalDifficulty : MonoBehaviour
         // 아이템을 세팅해준다.
         for (int i = 0; i < m_rewardItemIdList.Length; ++i)
         {
-            // Ids left from an earlier Set are not zeroed before refilling, so a shorter list can
-            // keep an old id in a slot still showing its reward.
+            // Ids are zeroed before refilling, so a slot with no id from this list is cleared.
             if (m_rewardItemIdList[i] > 0)
             {
                 // 아이템 셋팅.
