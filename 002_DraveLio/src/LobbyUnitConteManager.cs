@@ -67,6 +67,7 @@ public class LobbyUnitConteManager : MonoBehaviour
             // Restarts the lobby watcher for the new hero and drops any action loop that was
             // driving the old one.
             StopAllCoroutines();
+            m_isPlayedProgressAI = false;
             StartCoroutine("CheckLobbyShowed");
         }
     }
@@ -115,6 +116,15 @@ public class LobbyUnitConteManager : MonoBehaviour
                 continue;
 
             // 애니 정하기
+            bool hasCandidate = false;
+            foreach (TYPE_ANI_ACTION aniType in m_playedAniList)
+            {
+                if ((m_playedAniList.Length == 1 || m_prevAniType != aniType) && m_soullistCharacterAnimation.IsExistClip(aniType.ToString()))
+                    hasCandidate = true;
+            }
+            if (false == hasCandidate)
+                continue;
+
             TYPE_ANI_ACTION nextAniType = TYPE_ANI_ACTION.attack;
             while (true)
             {
