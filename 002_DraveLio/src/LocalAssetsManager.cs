@@ -165,7 +165,7 @@ public class LocalAssetsManager
 		
 		obj = null;
 		
-		if (false == LoadBinaryData(filePath, out datas))
+		if ((false == LoadBinaryData(filePath, out datas)) || (null == datas))
 		{
 			return false;
 		}
@@ -293,8 +293,6 @@ public class LocalAssetsManager
 			if (true == assetBundleCreateRequest.isDone)
 			{
 				assetBundles.Add(assetBundleCreateRequest.assetBundle);
-
-				assetBundleCreateRequest.assetBundle.Unload(false);
 			}
 			
 			assetBundleCreateRequest = null;
@@ -335,8 +333,6 @@ public class LocalAssetsManager
 			if (null != assetBundle)
 			{
 				resultAssetBundles.Add(assetBundle);
-
-				assetBundle.Unload(false);
 			}
 		}
 		
