@@ -60,7 +60,7 @@ public class MonsterCostManager : MonoBehaviour
             {
                 // m_gameTutorial is set in Start only in tutorial mode, so this multiplier needs
                 // Start to have run first.
-                powerPoint *= m_gameTutorial.m_soul_charge_multiple;
+                powerPoint = m_powerPoint + (value - m_powerPoint) * m_gameTutorial.m_soul_charge_multiple;
             }
             
 			// A set takes 100 minus the drop amount. Example: with a drop of 12.5, the threshold
@@ -106,7 +106,7 @@ public class MonsterCostManager : MonoBehaviour
 			float manaPoint = value;
             if (App.Instance.GameMode == GAME_MODE.TUTORIAL)
             {
-                manaPoint *= m_gameTutorial.m_soul_charge_multiple;
+                manaPoint = m_manaPoint + (value - m_manaPoint) * m_gameTutorial.m_soul_charge_multiple;
             }
 
 			float mp_compare = 100 - m_manaPointDrop;
