@@ -42,9 +42,10 @@ public class MonsterSkillOverload : MonoBehaviour {
 	public void ClearOverload()
 	{
 		OVERLOAD_COST = 0;
-		// Stops only the outer coroutine by name; m_isOverloading stays true, so a later
-		// StartOverload does not restart the countdown.
-		StopCoroutine("WhileOverload");
+		// Stops the outer and inner countdown coroutines and clears the running flag, so a later
+		// StartOverload restarts the countdown.
+		StopAllCoroutines();
+		m_isOverloading = false;
 	}
 
 	#endregion
