@@ -102,10 +102,13 @@ public class MultiLayerScrollView : UIScrollView
         else
             tempPos = Mathf.Ceil(resultPos.y);
 
-        // Snaps once within 10 units of an edge; clamping always writes x, even in vertical mode.
+        // Snaps once within 10 units of an edge; clamping writes the axis of the current movement.
         if (tempPos <= -limitPos + 10)
         {
-            resultPos.x = -limitPos;
+            if (movement == Movement.Horizontal)
+                resultPos.x = -limitPos;
+            else
+                resultPos.y = -limitPos;
 
             if (item.m_isFrontLayer)
             {
@@ -115,7 +118,10 @@ public class MultiLayerScrollView : UIScrollView
         }
         else if (tempPos >= (limitPos - 10))
         {
-            resultPos.x = limitPos;
+            if (movement == Movement.Horizontal)
+                resultPos.x = limitPos;
+            else
+                resultPos.y = limitPos;
 
             if (item.m_isFrontLayer)
             {
