@@ -297,7 +297,7 @@ public class NMAuthManager
 			}
 		}
 		
-		wwwForm.AddField(NMConstant.Key.Request.CHANNEL_KEYS, channelIDs);
+		wwwForm.AddField(NMConstant.Key.Request.CHANNEL_KEYS, channelIDs ?? string.Empty);
 		
 		Dictionary<string,string> headerDic = new Dictionary<string, string>();
 		headerDic[NMConstant.Key.Http.CONTENT_TYPE] = NMConstant.ContentType.APPLICATION_FORMURLENCODED;
