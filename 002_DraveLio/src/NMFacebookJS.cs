@@ -57,10 +57,9 @@ public class NMFacebookJS : NMFacebookManager
         
         string status = (string)jsonDataResponse["status"];
 
-        // Any status other than "connected" leaves isSigned as it was, so once a sign-in has
-        // succeeded, a later failed reply still takes the success path.
-        if (status == "connected")
-            isSigned = true;
+        // isSigned follows the status of the latest reply, so only a "connected" reply takes the
+        // success path.
+        isSigned = (status == "connected");
 
         if (isSigned)
         {
