@@ -1,6 +1,7 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 
 public class NMUnity
 {
@@ -102,9 +103,8 @@ public class NMUnity
             return false;
         }
 
-        // Uses the current culture, so a decimal comma locale would read "1.5" differently or
-        // fail.
-        resFloat = float.Parse(source.Substring(0, index));
+        // Uses the invariant culture, so "1.5" is read the same whatever the device locale.
+        resFloat = float.Parse(source.Substring(0, index), CultureInfo.InvariantCulture);
         source = source.Remove(0, index + 1);
 
         return true;
@@ -118,7 +118,7 @@ public class NMUnity
             return false;
         }
 
-        resDouble = double.Parse(source.Substring(0, index));
+        resDouble = double.Parse(source.Substring(0, index), CultureInfo.InvariantCulture);
         source = source.Remove(0, index + 1);
 
         return true;
