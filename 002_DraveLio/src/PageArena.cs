@@ -31,8 +31,8 @@ public class PageArena : UIBasePage
 	private bool				m_isBlockedPlayArena;
 
 	/// <summary>
-	/// Both flags change only from false to true during this page's lifetime. Only Awake sets them
-	/// back to false.
+	/// Both flags are set back to false in Awake and whenever new arena info arrives in
+	/// SetOwnInfo.
 	/// </summary>
 	private bool				m_isAlreadyResetArena;
 	/// <summary>
@@ -208,6 +208,8 @@ public class PageArena : UIBasePage
 		
 		// 콜로세움 리셋 시간 타이머 시작
 		m_arenaResetServerRemainTime		= remainSecToLeagueReset;
+		m_isBlockedPlayArena				= false;
+		m_isAlreadyResetArena				= false;
 		// The countdown is measured from this Time.time, not from when the request was sent.
 		m_arenaResetClientCurrentTime		= Time.time;
 		
