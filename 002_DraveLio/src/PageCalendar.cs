@@ -74,7 +74,7 @@ public class PageCalendar : UIBasePage
 		// SetCalendar.
 		PacketManager.Instance.gameClient.RequestDailyAttendanceInfo();
     }
-    private void OnHide()
+    public override void OnHide()
     {
         base.OnHide();
         PacketManager.Instance.gameClient.RequestLobbyRedDot();
@@ -155,6 +155,7 @@ public class PageCalendar : UIBasePage
 		//전 현재 출석월과 일
 		m_attendanceMonth = month;
 		m_attendanceDays = attendanceDays;
+		m_rewardCheck = false;
 		//일반 보상을 받았다
 		m_rewardNomalCheck = !firstAttendToday;
 		// 연속 출석 보상
