@@ -43,7 +43,7 @@ public class PageCalendarNewReturn : UIBasePage
 		m_this = null;
 	}
 
-    private void OnHide()
+    public override void OnHide()
     {
         base.OnHide();
         PacketManager.Instance.gameClient.RequestLobbyRedDot();
@@ -225,10 +225,11 @@ public class PageCalendarNewReturn : UIBasePage
 		{
 			//전에 보상 받은 인덱스 +1이 다음 받을 수 있는 보상의 위치이다.
 			m_rewardIng[index + 1].SetActive(true);
-			m_missID = m_missionList[index + 1].missionID;
+			bool nextComplete = m_missionList[index + 1].completeStatus == AchievementCompleteStatus.COMPLETE;
+			m_missID = nextComplete ? m_missionList[index + 1].missionID : 0;
 			if (m_rewardButton != null)
 			{
-				m_rewardButton.isEnabled = true;
+				m_rewardButton.isEnabled = nextComplete;
 			}
 		}
 		else
