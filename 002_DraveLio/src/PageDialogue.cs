@@ -306,6 +306,7 @@ public class PageDialogue : UIBasePage
 	/// </summary>
 	public void StartQuestMode(System.Action dialogEndCallbackBefore = null, System.Action dialogEndCallbackAfter = null, bool isActiveAllScreen = true)
 	{
+		m_isActiveAllScreen = isActiveAllScreen;
 		m_dialogEndCallbackBefore = dialogEndCallbackBefore;
 		m_dialogEndCallbackAfter = dialogEndCallbackAfter;
 
@@ -1286,8 +1287,8 @@ public class PageDialogue : UIBasePage
 
 	/// <summary>
 	/// Reloads only when the name changes. The name "black" switches the shader only and keeps the
-	/// current texture. An empty name hides the background but keeps m_prevBackGroundFileName, so
-	/// the same file later is not reactivated.
+	/// current texture. An empty name hides the background and clears m_prevBackGroundFileName, so
+	/// the same file later is loaded and shown again.
 	/// </summary>
 	private void SetBackground(string backgroundFileName)
 	{
@@ -1315,6 +1316,7 @@ public class PageDialogue : UIBasePage
 			m_background.gameObject.SetActive(false);
 
 			m_background.mainTexture = null;
+			m_prevBackGroundFileName = null;
 		}
 	}
 
@@ -1439,6 +1441,10 @@ public class PageDialogue : UIBasePage
 		// parsed first.
 		if (m_curDialogIndex >= m_questDialogueList.Length)
 		{
+			if (m_replayQuestID > 0 && m_nextTalkButton.isEnabled == false)
+			{
+				return;
+			}
 			OnClickNextDialogue();
 		}
 		else
@@ -1486,7 +1492,7 @@ public class PageDialogue : UIBasePage
 			// indented.
 			for (int i = 0; i < m_curDialogIndex; i++)
 			{
-				var tempText = m_questDialogueList[i].m_dialogueText.Replace("\\n", "\\n     ");
+				var tempText = (m_questDialogueList[i].m_dialogueText ?? string.Empty).Replace("\\n", "\\n     ");
 				m_replayTalkLogLabel.text += string.Format("{0}\n   [{1}]\n\n", m_questDialogueList[i].m_npcName, tempText);
 			}
 		}
