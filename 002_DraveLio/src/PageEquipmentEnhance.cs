@@ -282,6 +282,10 @@ public class PageEquipmentEnhance : UIBasePage
 	/// </summary>
 	public void CancelEquipmentEnhance()
 	{
+		App.Instance.m_isBlockedEscapeKey = false;
+		PopupManager.Instance.DestroyInputBlockPopup();
+		PageUnitScreen.Instance.m_topInfo.SetActiveButtons(true);
+
 		//버튼 활성화
 		m_enhanceButton.gameObject.SetActive(true);
 		m_exitButton.gameObject.SetActive(true);
