@@ -65,6 +65,7 @@ public class PageEquipmentSmeltingConfirm : UIBasePage
     public void Set(int refIndex, int prevExp, int curExp, System.Action endCallBack)
     {
 		m_endCallBack = endCallBack;
+		Start();
 
 		//강화 이전 시점의 경험치바 숨겨진 진행도 수치 설정.
 		m_smiltingExp = curExp;
