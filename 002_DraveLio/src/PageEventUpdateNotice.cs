@@ -29,12 +29,15 @@ public class PageEventUpdateNotice : UIBasePage
 	public override void OnShow()
 	{
 		base.OnShow();
+		UIEventListener.Get(m_objEventListener).onDrag -= new UIEventListener.VectorDelegate(OnDrag);
+		UIEventListener.Get(m_objEventListener).onPress -= new UIEventListener.BoolDelegate(OnPress);
 		UIEventListener.Get(m_objEventListener).onDrag += new UIEventListener.VectorDelegate(OnDrag);
 		UIEventListener.Get(m_objEventListener).onPress += new UIEventListener.BoolDelegate(OnPress);
 
 		m_index = 0;
 
 		DateTime now = DateTime.Now;
+		m_validNotices.Clear();
 		int totalNoticeCnt = GameEvent.Instance.UpdateNotices.Count;
 		for (int i = 0; i < totalNoticeCnt; ++i)
 		{
@@ -130,6 +133,7 @@ public class PageEventUpdateNotice : UIBasePage
 			{
 				OnClickNextNotice();
 			}
+			m_moveType = MoveType.None;
 		}
 	}
 
