@@ -1180,10 +1180,9 @@ public class PageFriend : UIBasePage
         GameObject itemObj = null;
         ItemFriend item = null;
 
-        // The bound is the friend count from the friend system, while the inner scan is bounded by
-        // the grid count. Once the inner scan runs past the grid, the index stays there and later
-        // passes send nothing more.
-        while (0 <= targetSendIndex && targetSendIndex < App.Instance.m_friendSystem.GameFriendCount)
+        // The bound is the friend count from the friend system and the grid count, which also
+        // bounds the inner scan. Once the inner scan runs past the grid, the loop ends.
+        while (0 <= targetSendIndex && targetSendIndex < App.Instance.m_friendSystem.GameFriendCount && targetSendIndex < m_gridMgrGameFriends.Count)
         {
             // While a previous request is still waiting for its response, this pass yields and
             // re-checks without moving the index.
@@ -1250,7 +1249,7 @@ public class PageFriend : UIBasePage
         GameObject itemObj = null;
         ItemFriend item = null;
 
-        while (0 <= targetRewardIndex && targetRewardIndex < App.Instance.m_friendSystem.GameFriendCount)
+        while (0 <= targetRewardIndex && targetRewardIndex < App.Instance.m_friendSystem.GameFriendCount && targetRewardIndex < m_gridMgrGameFriends.Count)
         {
             if (App.Instance.m_friendSystem.RequestStatusWait == true)
             {
