@@ -170,6 +170,7 @@ public class PageGather : UIBasePage
         }
         else
         {   
+            m_nextObject.SetActive(true);
             recoverySpeed = DB.GetFloat(DF.TABLE.DB_gather, DF.DB_gather.recovery_speed, m_levelID + 1);
             storageVolum = DB.GetFloat(DF.TABLE.DB_gather, DF.DB_gather.storage_volum, m_levelID + 1);
             m_nextRecoverySpeed.text = Util.GetNumberCommaString((int)recoverySpeed) + " / " + LocalizationManager.Instance.GetString("UI_gather_producttime_01");
