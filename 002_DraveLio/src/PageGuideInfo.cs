@@ -43,6 +43,7 @@ public class PageGuideInfo : UIBasePage
 
     public void ShowSpeechBubble(string strLabel)
     {
+        m_guideSpeechBubble.SetActive(true);
         UILabel label = m_guideSpeechBubble.GetComponentInChildren<UILabel>();
         if (label == null)
         {
