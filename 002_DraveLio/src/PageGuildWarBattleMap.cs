@@ -44,9 +44,8 @@ public class PageGuildWarBattleMap : UIBasePage
 
 	private float m_remainSecValue = 0f;
 	/// <summary>
-	/// Set by UpdateRemainTime and never cleared, so the countdown and the one-minute polling start
-	/// only once per page instance. A restart after OnHide stops all coroutines does not begin them
-	/// again.
+	/// Set by UpdateRemainTime and cleared by OnHide, so the countdown and the one-minute polling
+	/// start only once per showing of the page.
 	/// </summary>
 	private bool m_isAlreadyLoopTime = false;
 
@@ -125,6 +124,13 @@ public class PageGuildWarBattleMap : UIBasePage
 
 		//!< 배틀맵 세팅 시작
 		OnClickChangeEnemyMap();
+
+		if (m_currentBattleMap != null && m_isAlreadyLoopTime == false)
+		{
+			StartCoroutine("UpdateRemainTime");
+
+			StartCoroutine("UpdateGuildWarMapState");
+		}
 	}
 
 	public override void OnHide()
@@ -132,6 +138,7 @@ public class PageGuildWarBattleMap : UIBasePage
 		base.OnHide();
 
 		StopAllCoroutines();
+		m_isAlreadyLoopTime = false;
 	}
 
 	/// <summary>
