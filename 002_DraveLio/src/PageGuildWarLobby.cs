@@ -114,9 +114,10 @@ public class PageGuildWarLobby : UIBasePage
     public override void OnHide()
     {
         base.OnHide();
-        // Stops the countdown loop while hidden. m_isAlreadyLoopTime stays true afterwards, so a
-        // later SetLobbyData will not restart the loop.
+        // Stops the countdown loop while hidden. m_isAlreadyLoopTime is cleared, so a later
+        // SetLobbyData restarts the loop.
         StopAllCoroutines();
+        m_isAlreadyLoopTime = false;
     }
 	#endregion
 
@@ -382,6 +383,7 @@ public class PageGuildWarLobby : UIBasePage
 
         //0이 되면 서버로부터 로비 정보를 다시 요청한다.
         m_battleRemainTime.text = "00:00:00";
+        m_isAlreadyLoopTime = false;
         PacketManager.Instance.gameClient.RequestGuildBattleLobbyInfo(App.Instance.m_ownGuildInfo.guildUUID);
     }
 	#endregion
