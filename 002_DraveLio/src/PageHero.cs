@@ -142,7 +142,7 @@ public class PageHero : UIBasePage
         if (baseID > 0)
         {
             // new.
-            LoadIllustAnimation(baseID + 1, illustForceLoad);
+            LoadIllustAnimation(baseID + promotionRating, illustForceLoad);
             
             // text.
             m_name.text = DB.GetString(DF.TABLE.DB_soul_base, DF.DB_soul_base.npcname, baseID);
