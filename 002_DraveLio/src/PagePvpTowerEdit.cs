@@ -372,8 +372,8 @@ public class PagePvpTowerEdit : UIBasePage
     }
 
     /// <summary>
-    /// Full UpdateList reselects the first tower, so the buttons are then forced back to the
-    /// unequipped set.
+    /// Full UpdateList reselects the first tower, so the buttons are then set to match whether
+    /// that tower is equipped.
     /// </summary>
     public void OnRetireTower(int slotIndex)
     {
@@ -382,10 +382,11 @@ public class PagePvpTowerEdit : UIBasePage
         UpdateList();
         m_remainCost.text = GetTotalEquipedTowerCost().ToString();
 
-        m_join.gameObject.SetActive(true);
-        m_sell.gameObject.SetActive(true);
-        m_move.gameObject.SetActive(false);
-        m_exit.gameObject.SetActive(false);
+        bool isRegistered = m_selectedTower != null && GetEquipedTowerIndex(m_selectedTower) >= 0;
+        m_join.gameObject.SetActive(!isRegistered);
+        m_sell.gameObject.SetActive(!isRegistered);
+        m_move.gameObject.SetActive(isRegistered);
+        m_exit.gameObject.SetActive(isRegistered);
     }
 
     public void RequestSellTower()
