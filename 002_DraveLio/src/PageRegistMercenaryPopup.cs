@@ -148,6 +148,10 @@ public class PageRegistMercenaryPopup : UIBasePage
 			}
 		}
 		
+		// 이전 목록에서 남은 항목 비활성화
+		for (int ix = gridIndex; (itemGrid = m_gridMgrUnit.Get(ix)) != null; ++ix)
+			itemGrid.SetActive(false);
+
 		m_gridMgrUnit.Reposition();		
 		// Shows the empty notice when every unit was skipped or there were no units.
 		m_emptyUnitList.gameObject.SetActive(gridIndex <= 0);
