@@ -98,6 +98,7 @@ public class PageReport : UIBasePage
 		}
 
 		m_isAutoClose = isAutoClose;
+		m_isClickedOK = false;
 	}
 	
 	public void OnOK()
