@@ -83,12 +83,13 @@ public class PageReportUnlock : UIBasePage
 		}
 
 		m_isAutoClose = isAutoClose;
-		// Set true here, so OnHide never runs the close callback once SetData has been called.
-		m_isClickedOK = true;
+		// Reset here, so OnHide runs the close callback unless OK has been clicked.
+		m_isClickedOK = false;
 	}
 	
 	public void OnOK()
 	{
+		m_isClickedOK = true;
 		if (m_isAutoClose)
 		{
 			Util.HideUnlockDialog();
