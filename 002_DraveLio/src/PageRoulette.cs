@@ -133,7 +133,7 @@ public class PageRoulette : UIBasePage
 	{
 		// The cost row is looked up by the current play count, so each play can cost more.
 		if (IsNeedPay() == true
-			&& App.Instance.m_userData.Gold < DF.TABLE.DB_contents_cost.GetInt(DF.DB_contents_cost.roulette_play_cost, App.Instance.m_userData.m_vipData.RoulettePlayCount) )
+			&& App.Instance.m_userData.Gold < DF.TABLE.DB_contents_cost.GetInt(DF.DB_contents_cost.roulette_play_cost, GetRoulettePlayCostRow()) )
 		{
 			Util.ShowOkCancelDialog("SYS_gold_need_01", BuyGold);
 			return;
@@ -350,7 +350,7 @@ public class PageRoulette : UIBasePage
 			m_payStartContent.SetActive( needPay );
 			if ( needPay == true )
 			{
-				m_startPayCost.text = DF.TABLE.DB_contents_cost.GetInt(DF.DB_contents_cost.roulette_play_cost, App.Instance.m_userData.m_vipData.RoulettePlayCount).ToString();
+				m_startPayCost.text = DF.TABLE.DB_contents_cost.GetInt(DF.DB_contents_cost.roulette_play_cost, GetRoulettePlayCostRow()).ToString();
 			}
 		}
 	}
@@ -374,6 +374,13 @@ public class PageRoulette : UIBasePage
 		}
 
 		return isSpin;
+	}
+
+	private int GetRoulettePlayCostRow()
+	{
+		int dataMaxCount = DB.GetTable( DF.TABLE.DB_contents_cost ).Count;
+		int dataCount = App.Instance.m_userData.m_vipData.RoulettePlayCount;
+		return ( dataMaxCount < dataCount ) ? dataMaxCount : dataCount;
 	}
 
 	/// <summary>
