@@ -169,9 +169,10 @@ public class PageShopBuyGoods : UIBasePage
         if (itemType == ITEM_INFO_TYPE.EQUIPMENT)
         {
             m_buyWindowDesc.gameObject.SetActive(true);
-            // When option1 is zero or less the description text keeps whatever it held before, and
-            // the max-value line below is appended to it.
+            // When option1 is zero or less the description text starts empty, and the max-value
+            // line below is appended to it.
             string unitPassiveExplainFormat = string.Empty;
+            m_buyWindowDesc.text = string.Empty;
 
             int option1 = DB.GetInt(DF.TABLE.DB_equipment, DF.DB_equipment.option1, content);
             if (option1 > 0)
