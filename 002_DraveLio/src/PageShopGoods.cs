@@ -184,6 +184,9 @@ public class PageShopGoods : UIBasePage
 		// their own counter again.
 		m_topazObject.SetActive(false);
 		m_rubyObject.SetActive(false);
+		m_tapNormalButton.gameObject.SetActive(true);
+		m_tapRubyButton.gameObject.SetActive(true);
+		m_tapTopazButton.gameObject.SetActive(true);
 		
 		switch (m_shopKind)
 		{
@@ -203,7 +206,7 @@ public class PageShopGoods : UIBasePage
 				m_topinfoGold.SetActive(true);
 				m_topInfoStamina.SetActive(true);
 				// The travelling merchant hides all three tabs, so this shop is not switched from
-				// inside the page. These tabs are not turned back on anywhere in this class.
+				// inside the page. These tabs are turned back on before the switch for other shops.
 				m_tapNormalButton.gameObject.SetActive(false);
 				m_tapRubyButton.gameObject.SetActive(false);
 				m_tapTopazButton.gameObject.SetActive(false);
