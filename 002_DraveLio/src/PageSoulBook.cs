@@ -111,6 +111,7 @@ public class PageSoulBook : UIBasePage
 		// OpenLight needs this list set first, since UpdatePropertyList returns early while it is
 		// null.
 		m_guideItemList = guideItemList;
+		m_curMenuProperty = SoulProperty.MAX;
 
 		OpenLight();
 
@@ -163,8 +164,8 @@ public class PageSoulBook : UIBasePage
 			return;
 		}
 
-		// Choosing the tab already shown does nothing, so re-sending the same list with Light
-		// still selected will not rebuild the grids.
+		// Choosing the tab already shown does nothing; SetSoulbookItemList clears the current tab
+		// first so a newly set list always rebuilds the grids.
 		if (m_curMenuProperty == property)
 		{
 			return;

@@ -610,10 +610,10 @@ public class UnitsTests
 		});
 		Lobby.Instance.OnClickSoulBook();
 		Frames();
-		// the page opens on an empty list; the collection's reply shows once a tab is chosen again:
+		// the page opens on an empty list; the collection's reply shows on its Light tab and again once a tab is chosen:
 		// the guide book units of the light property (10010, 6210, 6440), two of them owned
 		PageSoulBook book = PageSoulBook.Instance;
-		Assert.Equal("0", book.m_curSoulCount.text);
+		Assert.Equal("2", book.m_curSoulCount.text);
 		book.OpenDark();
 		book.OpenLight();
 		Assert.Equal("2", book.m_curSoulCount.text);
