@@ -184,29 +184,27 @@ public class PageSoulBookNoticeBoard : UIBasePage
 			return;
 		}
 
-		// A post can be in either list, so both are searched; only the first match in each is
+		// A post can be in either list, so both are searched; every match in each is
 		// removed.
 		gridManager.Remove(noticeIndex);
 
 		// 베스트 메시지에서 삭제.
 		int count = m_bestNoticeList.Count;
-		for ( int i = 0; i < count; i++)
+		for ( int i = count - 1; i >= 0; i--)
 		{
 			if(m_bestNoticeList[i].boardIndex == noticeIndex)
 			{
 				m_bestNoticeList.RemoveAt(i);
-				break;
 			}
 		}
 
 		// 일반 메시지에서 삭제.
 		count = m_normalNoticeList.Count;
-		for (int i = 0; i < count; i++)
+		for (int i = count - 1; i >= 0; i--)
 		{
 			if (m_normalNoticeList[i].boardIndex == noticeIndex)
 			{
 				m_normalNoticeList.RemoveAt(i);
-				break;
 			}
 		}
 
