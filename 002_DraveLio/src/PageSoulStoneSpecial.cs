@@ -53,7 +53,7 @@ public class PageSoulStoneSpecial : UIBasePage
 	{
 		if (PageSoulStone.Instance != null)
 		{
-			PageSoulStone.Instance.PageNormalSummon = null;
+			PageSoulStone.Instance.PageSpecialSummon = null;
 		}
 	}
 	
