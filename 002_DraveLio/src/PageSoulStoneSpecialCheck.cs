@@ -88,6 +88,7 @@ public class PageSoulStoneSpecialCheck : UIBasePage
 		}
 		
 		// Summon clicks are ignored until the price above has been set.
+		m_isClickedSummon = false;
 		m_isCompleteSetData = true;
 	}
 	
