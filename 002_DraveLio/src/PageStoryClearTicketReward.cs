@@ -36,6 +36,7 @@ public class PageStoryClearTicketReward : UIBasePage
 	public override void OnShow()
 	{
 		base.OnShow();
+		App.Instance.m_isBlockedEscapeKey = true;
 		
 		m_gridManager = m_gridPanel.GetComponentInChildren<GridManager>();
 		if (m_gridManager == null)
