@@ -274,14 +274,14 @@ public class PageTopInfo : UIBasePage
             m_currentStamina.text = Util.GetNumberCommaString(stamina);
 
             // The timer is shown only while below the limit. At or above it, the label is hidden.
-            if (stamina < App.Instance.m_userData.StaminaInfo.stamina_Limit)
+            if (m_remainTimeStamina != null && stamina < App.Instance.m_userData.StaminaInfo.stamina_Limit)
             {
                 m_remainTimeStamina.gameObject.SetActive(true);
                 // Shown as minutes and seconds, each floored and padded to two digits. 125.7
                 // seconds gives "02:05".
                 m_remainTimeStamina.text = (Math.Floor(remainTime / 60)).ToString("00") + ":" + (Math.Floor(remainTime % 60)).ToString("00");
             }
-            else
+            else if (m_remainTimeStamina != null)
             {
                 m_remainTimeStamina.gameObject.SetActive(false);
             }
@@ -327,12 +327,12 @@ public class PageTopInfo : UIBasePage
             int staminaKey = App.Instance.m_userData.StaminaKey;
             m_currentStaminaKey.text = Util.GetNumberCommaString(staminaKey);
 			
-            if (staminaKey < App.Instance.m_userData.StaminaInfo.stamina_key_Limit)
+            if (m_remainTimeStaminaKey != null && staminaKey < App.Instance.m_userData.StaminaInfo.stamina_key_Limit)
             {
                 m_remainTimeStaminaKey.gameObject.SetActive(true);
                 m_remainTimeStaminaKey.text = (Math.Floor(remainTimeKey / 60)).ToString("00") + ":" + (Math.Floor(remainTimeKey % 60)).ToString("00");
             }
-            else
+            else if (m_remainTimeStaminaKey != null)
             {
                 m_remainTimeStaminaKey.gameObject.SetActive(false);
             }
@@ -366,12 +366,12 @@ public class PageTopInfo : UIBasePage
             int staminaSword = App.Instance.m_userData.StaminaSword;
             m_currentStaminaSword.text = Util.GetNumberCommaString(staminaSword);
 
-            if (staminaSword < App.Instance.m_userData.StaminaInfo.stamina_sword_Limit)
+            if (m_remainTimeStaminaSword != null && staminaSword < App.Instance.m_userData.StaminaInfo.stamina_sword_Limit)
             {
                 m_remainTimeStaminaSword.gameObject.SetActive(true);
                 m_remainTimeStaminaSword.text = (Math.Floor(remainTimeSword / 60)).ToString("00") + ":" + (Math.Floor(remainTimeSword % 60)).ToString("00");
             }
-            else
+            else if (m_remainTimeStaminaSword != null)
             {
                 m_remainTimeStaminaSword.gameObject.SetActive(false);
             }
