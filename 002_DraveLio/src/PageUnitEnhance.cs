@@ -217,9 +217,13 @@ public class PageUnitEnhance : UIBasePage
         else
         {
             // 재료를 올리고 난 이후에는 스킬 레벨이 올라갈 경우가 생길 수 있다.
+            m_skillUpCountValue = 0;
+            m_totalAddExp = 0;
+            m_totalNeedGold = 0;
+            m_skillUpObject.SetActive(false);
             for (int i = 0; i < materialCount; ++i)
             {
-                if(App.Instance.m_gameUnitList.ContainsKey(m_materials[i].CardData.UUID))
+                if(m_materials[i].CardData != null && App.Instance.m_gameUnitList.ContainsKey(m_materials[i].CardData.UUID))
                 {
                     UpdateUI(App.Instance.m_gameUnitList[m_materials[i].CardData.UUID], true);
                 }
