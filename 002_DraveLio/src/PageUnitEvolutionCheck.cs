@@ -33,6 +33,8 @@ public class PageUnitEvolutionCheck : UIBasePage
 	public UIButton m_closeButton;
 	public sgs_ScreenSwitcher m_screenSwitcher;
 
+	private EventDelegate m_startDelegate;
+
 	/// <summary>
 	/// Shows stats for the current rank and the next rank side by side with their differences.
 	/// </summary>
@@ -93,8 +95,13 @@ public class PageUnitEvolutionCheck : UIBasePage
 
 		m_price.text = price;
 
-		// Each call adds another listener, so calling SetData repeatedly stacks start callbacks.
-		m_startButton.onClick.Add(new EventDelegate(onStart));
+		// Replaces the start handler added by the previous SetData call, keeping any other listeners.
+		if(m_startDelegate != null)
+		{
+			m_startButton.onClick.Remove(m_startDelegate);
+		}
+		m_startDelegate = new EventDelegate(onStart);
+		m_startButton.onClick.Add(m_startDelegate);
 	}
 
 	public void SetCloseButtonEnable(bool isEnable)
