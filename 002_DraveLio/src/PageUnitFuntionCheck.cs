@@ -12,6 +12,8 @@ public class PageUnitFuntionCheck : UIBasePage
 	public UILabel m_explain;
 	public UILabel m_price;
 
+	private EventDelegate m_startDelegate;
+
 	/// <summary>
 	/// Null portraits and optional labels or buttons are skipped; a null title or explain ID falls
 	/// back to the level-up strings.
@@ -55,8 +57,13 @@ public class PageUnitFuntionCheck : UIBasePage
 
 		if(m_startButton != null)
 		{
-			// Listeners accumulate across calls, so each SetData adds another start handler.
-			m_startButton.onClick.Add(new EventDelegate(onStart));
+			// Replaces the start handler added by the previous SetData call, keeping any other listeners.
+			if(m_startDelegate != null)
+			{
+				m_startButton.onClick.Remove(m_startDelegate);
+			}
+			m_startDelegate = new EventDelegate(onStart);
+			m_startButton.onClick.Add(m_startDelegate);
 		}
 	}
 
