@@ -99,6 +99,11 @@ public class PageUnitInfoPopup : UIBasePage
 		m_isSoulBookOpen = isSoulbook;
 		m_closeCallBack = closeCallBack;
 
+		foreach(Transform child in m_illustHolder.transform)
+		{
+			Destroy(child.gameObject);
+		}
+
 		// Artwork is keyed by BaseID + 1; a null result leaves the holder empty without error.
 		GameObject obj = Util.LoadHeroIllust(cardData.BaseID + 1);
 		if(obj != null)
