@@ -44,6 +44,8 @@ public class PageUnitPromotionCheck : UIBasePage
 
 	public sgs_ScreenSwitcher m_screenSwitcher;
 
+	private EventDelegate m_startDelegate = null;
+
 	public void SetPromotionData(CardData target, CardData promotion, EventDelegate.Callback onStart, string price)
 	{
 		m_target.Set(target, false);
@@ -128,7 +130,10 @@ public class PageUnitPromotionCheck : UIBasePage
 
 		m_price.text = price;
 
-		// Adds without clearing, so each call on a reused page stacks another onStart handler.
-		m_startButton.onClick.Add(new EventDelegate(onStart));
+		// Replaces the onStart handler added by a previous call, keeping any other handlers.
+		if(m_startDelegate != null)
+			m_startButton.onClick.Remove(m_startDelegate);
+		m_startDelegate = new EventDelegate(onStart);
+		m_startButton.onClick.Add(m_startDelegate);
 	}
 }
