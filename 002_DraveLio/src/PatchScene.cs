@@ -874,6 +874,7 @@ public class PatchScene : MonoBehaviour
 
         m_onClickLeftBtnEvent = new EventDelegate(onLeftBtnClick);
         m_onClickRightBtnEvent = new EventDelegate(onRightBtnClick);
+        m_onClickCenterBtnEvent = null;
 
         m_goPopup.SetActive(true);
 
