@@ -201,6 +201,10 @@ public class PatchSubScreen : MonoBehaviour
 		if( IsShowsTheBrandIdentity ){ return; }
 
 		m_isShowsTheScreen = false;
+		m_isPause = false;
+		m_isFadeIn = false;
+		m_isFadeOut = false;
+		m_fadeBlack.gameObject.SetActive( false );
 		m_elapseTicks = 0;
 		m_currentTicks = 0;
 		m_lastTicks = 0;
