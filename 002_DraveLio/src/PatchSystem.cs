@@ -815,7 +815,18 @@ public class PatchSystem : MonoBehaviour
 					entryPath = Path.Combine(m_downloadMgr.LoadedPath, zipEntryName);
 				}
 
-				m_fileWriterStream = File.Create(entryPath);
+				try
+				{
+					m_fileWriterStream = File.Create(entryPath);
+				}
+				catch(Exception exception)
+				{
+					AddPatchError(ERROR_CODE.IO_INVALID, exception.Message);
+
+					m_zipInStream.Close();
+					m_bundleFileStream.Close();
+					yield break;
+				}
 
 				if(m_fileWriterStream == null)
 				{
@@ -826,10 +837,13 @@ public class PatchSystem : MonoBehaviour
 					yield break;
 				}
 
-				while((dataSize = m_zipInStream.Read(datas, 0, datas.Length)) > 0)
+				while(true)
 				{
 					try
 					{
+						if((dataSize = m_zipInStream.Read(datas, 0, datas.Length)) <= 0)
+							break;
+
 						m_fileWriterStream.Write(datas, 0, dataSize);
 
 						// Progress is counted in compressed bytes: each chunk adds its share of
