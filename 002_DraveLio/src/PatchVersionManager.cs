@@ -234,9 +234,8 @@ public class PatchVersionManager
 			return false;
 		}
 
-		// If the bundle is in the local map but not the server map, the indexer below throws
-		// KeyNotFoundException.
-		if(null != m_localPatchChecksum && m_localPatchChecksum.ContainsKey(bundleName))
+		// A bundle missing from either the local map or the server map counts as a mismatch.
+		if(null != m_localPatchChecksum && m_localPatchChecksum.ContainsKey(bundleName) && HasChecksum(bundleName))
 		{
 			return string.Equals(m_bmVersion.checksumDict[bundleName], m_localPatchChecksum[bundleName]);
 		}
