@@ -187,6 +187,12 @@ public class HeroQuestData
 			// Talk state is kept per equipped hero, so App.Instance.m_equippedHero must be set
 			// before any constructor or SetData runs.
 			PrivateDBManager.Instance.m_heroQuestTalk.Load(App.Instance.m_equippedHero.HeroBaseID);
+			if (PrivateDBManager.Instance.m_heroQuestTalk.m_seq != m_index)
+			{
+				PrivateDBManager.Instance.m_heroQuestTalk.m_seq = m_index;
+				PrivateDBManager.Instance.m_heroQuestTalk.m_isTalkEnd = false;
+				PrivateDBManager.Instance.m_heroQuestTalk.Save(App.Instance.m_equippedHero.HeroBaseID);
+			}
 			m_isTalkEnd = PrivateDBManager.Instance.m_heroQuestTalk.m_isTalkEnd;
 		}
 	}
