@@ -45,6 +45,8 @@ public class RaidIntro : MonoBehaviour {
 		foreach (CharacterAnimation mob in m_list_mobs) {
 			Destroy(mob.gameObject);
 		}
+		m_list_mobs.Clear ();
+		Time.timeScale = 1f;
 		
 		if (m_boss) {
 			Destroy(m_boss.gameObject);
@@ -54,8 +56,8 @@ public class RaidIntro : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Stops the running scene by name and destroys what it spawned; timeScale is left as the scene
-	/// set it.
+	/// Stops the running scene by name and destroys what it spawned; timeScale returns to normal
+	/// speed.
 	/// </summary>
 	public void Skip() {
 		string boss_name = DB.GetString (DF.TABLE.DB_soul_base, DF.DB_soul_base.npcname, m_boss_seq);
@@ -69,6 +71,8 @@ public class RaidIntro : MonoBehaviour {
 		foreach (CharacterAnimation mob in m_list_mobs) {
 			Destroy(mob.gameObject);
 		}
+		m_list_mobs.Clear ();
+		Time.timeScale = 1f;
 		
 		if (m_boss) {
 			Destroy(m_boss.gameObject);
@@ -285,8 +289,8 @@ public class RaidIntro : MonoBehaviour {
 	}
 
 	void Update () {
-		// Any left click or tap skips, even when no intro is playing.
-		if (Input.GetMouseButtonDown(0)) {
+		// Any left click or tap skips while an intro is playing.
+		if (m_is_playing && Input.GetMouseButtonDown(0)) {
 			Skip();
 		}
 	}
