@@ -35,8 +35,8 @@ public class RandomPlayAnimation : MonoBehaviour
         int clipIndex = 0;
         foreach( AnimationState animationState in m_animation )
         {
-            // 반복 재생되도록 설정
-            animationState.wrapMode = WrapMode.Loop;
+            // 한 번만 재생되도록 설정
+            animationState.wrapMode = WrapMode.Once;
             m_animationClipNames[clipIndex] = animationState.clip.name;
             ++clipIndex;
         }
