@@ -86,6 +86,8 @@ public class ReconnectionBlockPopup : MonoBehaviour
 						}
 					}else{
 						Debug.LogWarning("[ReconnectionBlockPopup-OnClickReconnection] Notice parsing failed.");
+						if(null != m_reconnectingObject) m_reconnectingObject.SetActive(true);
+						PacketManager.Instance.ReConnectToGameServer();
 					}
 					
 					SetActiveReconnectionObject(false);
