@@ -113,6 +113,10 @@ public class SpinManager : MonoBehaviour
 		if (key < 0)
 		{
 			key = m_contents.Count;
+			while (m_contents.ContainsKey(key))
+			{
+				++key;
+			}
 		}
 
         Transform content = NGUITools.AddChild(gameObject, m_content).transform;
@@ -170,6 +174,11 @@ public class SpinManager : MonoBehaviour
     public void AddContentFromChild()
     {
         SpinContent sc = null;
+
+        if (m_contents == null)
+        {
+            m_contents = new Dictionary<int, SpinContent>();
+        }
 
         for (int i = 0; i < transform.childCount; ++i)
         {
