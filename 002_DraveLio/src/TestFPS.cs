@@ -10,15 +10,15 @@ public class TestFPS : MonoBehaviour
 	void Start()
 	{
 		timeA = Time.timeSinceLevelLoad;
-		// Persists across scene loads; timeSinceLevelLoad resets on load, so one window can span
-		// the change.
+		// Persists across scene loads; timeSinceLevelLoad resets on load, so the window open at
+		// the change is closed there.
 		DontDestroyOnLoad(this);
 	}
 
 	void Update()
 	{
 		// Counts frames within a window of about one second.
-		if (Time.timeSinceLevelLoad - timeA <= 1)
+		if (Time.timeSinceLevelLoad >= timeA && Time.timeSinceLevelLoad - timeA <= 1)
 		{
 			fps++;
 		}
