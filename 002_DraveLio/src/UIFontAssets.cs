@@ -18,10 +18,10 @@ public static class UIFontAssets
     {
         // Replacement Font Reference      , Font MultiLayer
         {"SoulKingDynamicFont(ref)_30"     , "NotoSans_dynamic_30"},
+        {"Gotham(ref)"                     , "Gotham"},
         {"Gothem_Red(ref)"                 , "Gothem_Red"},
         {"Gothem_green(ref)"               , "Gothem_green"},
         {"Gothem_Blue(ref)"                , "Gothem_Blue"},
-        {"Gotham(ref)"                     , "Gotham"},
         {"Gothem_N_W(ref)"                 , "Gothem_N_W"},
         {      string.Empty                , "FontAtlas1"}
     };
@@ -81,9 +81,9 @@ public static class UIFontAssets
             return;
         }
 
-        // The row index from m_fontInfos is used to index m_fontReferences, which assumes LoadAll
-        // returned fonts in the same order as the table.
-        int index = GetFontID(referenceName);
+        // The loaded reference font is found by name, since LoadAll need not return fonts in the
+        // same order as the table.
+        int index = GetFontID(referenceName) < 0 ? -1 : Array.FindIndex(m_fontReferences, f => null != f && f.name == referenceName);
         if (index < 0 || index >= m_fontReferences.Length || null == m_fontReferences[index])
         {
             return;
