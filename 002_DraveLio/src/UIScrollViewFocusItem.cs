@@ -74,15 +74,15 @@ public class UIScrollViewFocusItem : MonoBehaviour
 
     private void SendFocusEvent()
     {
-        // Needs m_scrollView and its centerOnChild set; when no child is centred, the Equals call
-        // below throws on null.
+        // Needs m_scrollView and its centerOnChild set; the comparison below also handles the case
+        // where no child is centred.
         CurrentFocusItem = m_scrollView.centerOnChild.centeredObject;
 
         EventDelegate.Parameter param = new EventDelegate.Parameter();
         param.obj = CurrentFocusItem;
         param.expectedType = typeof(GameObject);
 
-        if (m_curFocusObject.Equals(m_prevFocusObject))
+        if (m_curFocusObject == m_prevFocusObject)
         {
             SendReturnFocusEvent(param);
         }
