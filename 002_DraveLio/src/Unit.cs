@@ -931,6 +931,8 @@ public class Unit : MonoBehaviour
                 break;
             case HIT_TYPE.SKILL:
                 {
+                    if (fight == null)
+                        break;
                     string sfx_str = DB.GetString(TABLE.DB_skill_active, DB_skill_active.sfx_skill_hit, fight.ACTIVE_SKILL_KEY);
                     if (!string.IsNullOrEmpty(sfx_str))
                     {
@@ -2277,7 +2279,7 @@ public class Unit : MonoBehaviour
             return;
         }
 
-        if (m_target_unit == go)
+        if (m_target_unit != null && m_target_unit.gameObject == go)
         {
             m_target_unit = null;
             m_state_manager.TryStateSearch();
