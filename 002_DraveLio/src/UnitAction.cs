@@ -364,24 +364,35 @@ public class UnitAction : MonoBehaviour
         CheckEndProcess();
 
         // For revive target modes, a card that was picked but never revived is put back on the
-        // death list once, with no duplicate, so a later skill can pick it again.
+        // death list once, with no duplicate, along with its death position and starting zone,
+        // so a later skill can pick it again.
         if (m_fight.m_userscript_target_condition == UNIT_TARGET_CONDITION.LAST_DEAD_CARDDATA || m_fight.m_userscript_target_condition == UNIT_TARGET_CONDITION.LAST_DEAD_BODY)
         {
             // add list if no
             if (m_target_cd != null)
             {
                 List<CardData> death_cards = null;
+                List<Vector3> death_positions = null;
+                List<Transform> death_zones = null;
                 if (m_unit.CompareTag("Guardian"))
                 {
                     death_cards = UnitManager.i.m_cards_myteam_death;
+                    death_positions = UnitManager.i.m_myTeamDeathPositions;
+                    death_zones = UnitManager.i.m_myTeamDeathStartingZones;
                 }
                 else
                 {
                     death_cards = UnitManager.i.m_cards_monster_wave_death;
+                    death_positions = UnitManager.i.m_monsterWaveDeathPositions;
                 }
 
                 if (false == death_cards.Contains(m_target_cd))
+                {
                     death_cards.Add(m_target_cd);
+                    death_positions.Add(m_deathPosition);
+                    if (death_zones != null && m_startingZone != null)
+                        death_zones.Add(m_startingZone);
+                }
             }
 
             // 아직 예약상태라면 다시 취소시켜준다.
