@@ -349,15 +349,17 @@ public class UnitBasicAttack : MonoBehaviour
 						}
 						break;
 				}
-				// Indices are counted over the whole list, so dead units still use up slots among
-				// the first `number`.
+				// Only living units are counted, so dead units do not use up any of the `number`
+				// slots.
+				int shotCount = 0;
 				for (int i=0; i<target.Count; i++)
 				{
 					if (Util.IsAlive(target[i]))
 					{
-						if (i < number)
+						if (shotCount < number)
 						{
 							Shot(target[i]);
+							shotCount++;
 						}
 					}
 				}
