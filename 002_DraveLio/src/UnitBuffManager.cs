@@ -530,9 +530,9 @@ public class UnitBuffManager : MonoBehaviour
                 break;
         }
 
-        // Cleared whatever kind was removed, so IsDisSkill can read false while a skill-disabling
-        // buff of the other kind is still active.
-        IsDisSkill = false;
+        // Rebuilt from the buffs still in the list, so a skill-disabling buff of the other kind
+        // keeps IsDisSkill true.
+        CheckDisSkill();
     }
 
     public void ResetGridControl(UIGrid grid)
