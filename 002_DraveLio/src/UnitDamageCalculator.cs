@@ -21,8 +21,8 @@ public class UnitDamageCalculator : MonoBehaviour
 
     /// <summary>
     /// Set by each attack entry before CalcBaseAP and CalcBaseDP, because both read it to pick the
-    /// physical or magical buff branch. CalcExtraDamage does not set it, so its CalcBaseDP uses
-    /// whatever type the last direct attack left here.
+    /// physical or magical buff branch. CalcExtraDamage sets it from the attack data before its
+    /// CalcBaseDP.
     /// </summary>
     SOUL_DAMAGE_TYPE m_damageType = SOUL_DAMAGE_TYPE.PHYSICAL;
 
@@ -91,9 +91,8 @@ public class UnitDamageCalculator : MonoBehaviour
         #region 크리티컬
 
         float critical_rate = CalcCriticalRate(from_unit, HIT_TYPE.BASIC_ATTACK);
-        // The roll is at least 0.1, so a critical rate of 0.1 or less only hits when the roll is
-        // exactly 0.1.
-        rnd = UnityEngine.Random.Range(0.1f, 1.0f);
+        // The roll covers 0 to 1, so the critical rate is the chance of a critical hit.
+        rnd = UnityEngine.Random.Range(0.0f, 1.0f);
         if (rnd <= critical_rate)
         {
             // 연습장 하드코딩!
@@ -182,7 +181,7 @@ public class UnitDamageCalculator : MonoBehaviour
         #region 크리티컬
 
         float critical_rate = CalcCriticalRate(from_unit, HIT_TYPE.SKILL);
-        rnd = UnityEngine.Random.Range(0.1f, 1.0f);
+        rnd = UnityEngine.Random.Range(0.0f, 1.0f);
         if (rnd <= critical_rate)
         {
             // 연습장 하드코딩!
@@ -361,7 +360,8 @@ public class UnitDamageCalculator : MonoBehaviour
                     dp = unit.MagicalDP;
                     break;
             }
-            // Uses m_damageType from the last direct attack, not attack_data.m_damage_type.
+            // CalcBaseDP branches on the stored type.
+            m_damageType = attack_data.m_damage_type;
             CalcBaseDP(ref dp);
 
             // 방어력 무시 적용
@@ -379,7 +379,7 @@ public class UnitDamageCalculator : MonoBehaviour
             #region 크리티컬
 
             float critical_rate = attack_data.CriticalRate;
-            rnd = UnityEngine.Random.Range(0.1f, 1.0f);
+            rnd = UnityEngine.Random.Range(0.0f, 1.0f);
             if (rnd <= critical_rate)
             {
                 // 연습장 하드코딩!
@@ -951,17 +951,6 @@ public class UnitDamageCalculator : MonoBehaviour
             }
         }
 
-        // 아군공격 디버프 상태 적 큐버스터 효과
-        unit_buff_manager = unit.UnitBuffManagerComp;
-        if ((unit_buff_manager != null) && (unit_buff_manager.HasDebuff()))
-        {
-            awaken_extra_damage = IngameBase.i.GetAwaken(from_unit.tag).INCREASE_DAMAGE_TO_TROUBLE_ENEMY;
-            if (awaken_extra_damage > 0.0f)
-            {
-                extra_damage += awaken_extra_damage;
-            }
-        }
-
         // 아군 : 데미지 하락.
         awaken_extra_damage = IngameBase.i.GetAwaken(unit.tag).ALLY_DECREASE_DAMAGE_PERCENT;
         if (awaken_extra_damage > 0.0f)
@@ -1033,8 +1022,7 @@ public class UnitDamageCalculator : MonoBehaviour
 
         // 아군공격 디버프 상태 적 큐버스터 효과
         unit_buff_manager = unit.UnitBuffManagerComp;
-        // For a direct attack this bonus is also added in CalcDamageRate_OnCast, so it counts
-        // twice in the total.
+        // This bonus is added here only, for both direct attacks and extra damage.
         if ((unit_buff_manager != null) && (unit_buff_manager.HasDebuff()))
         {
             awaken_extra_damage = IngameBase.i.GetAwaken(from_unit_tag).INCREASE_DAMAGE_TO_TROUBLE_ENEMY;
