@@ -142,6 +142,9 @@ public class UnitEquipmentView : MonoBehaviour
 			m_buyEquipSlot.isEnabled = false;
 
 		// 유닛 장비 업데이트
+		// The job column is stored one above the SoulJob enum value, so 1 maps to the first enum
+		// entry.
+		m_soulJob = (SoulJob)(DF.TABLE.DB_soul_base.GetInt( DF.DB_soul_base.job, cardData.BaseID ) - 1);
 		UpdateEquipInfo (false, 0);			//isSuccessInstallUpdate, installEquipSetID
 
 		// 셋트별 장비 갯수
@@ -177,10 +180,6 @@ public class UnitEquipmentView : MonoBehaviour
 		}
 
 		m_sellModeLabel.text = LocalizationManager.Instance.GetString( "UI_common_sell_01" );
-
-		// The job column is stored one above the SoulJob enum value, so 1 maps to the first enum
-		// entry.
-		m_soulJob = (SoulJob)(DF.TABLE.DB_soul_base.GetInt( DF.DB_soul_base.job, cardData.BaseID ) - 1);
 
 		// 튜토리얼
 		if(App.Instance.m_userData.IsPlayingTutorial() == true)
@@ -1247,10 +1246,11 @@ public class UnitEquipmentView : MonoBehaviour
 		PopupManager.Instance.InstInputBlockPopup ( false, true );
 
 		// A reply for a hero other than the one on screen is dropped. The input block popup is
-		// left in place because this exits before it is destroyed.
+		// destroyed before this exits.
 		if ( m_cardData.UUID != targetUUID )
 		{
 			Debug.LogError ( string.Format ( "현재 선택된 영웅과 장착요청한 영웅의 UUID가 다릅니다 : m_cardData.UUID : {0}, targetUUID : {1}", m_cardData.UUID, targetUUID ) );
+			PopupManager.Instance.DestroyInputBlockPopup ( true );
 			yield break;
 		}
 
