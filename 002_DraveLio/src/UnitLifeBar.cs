@@ -39,6 +39,8 @@ public class UnitLifeBar : MonoBehaviour
     public void Reset(Unit unit)
     {
         m_unit = unit;
+        m_btnLifeBar = null;
+        m_btnLifeBarDamage = null;
         m_lifeBar.Value = 1f;
         m_damageBar.Value = 1f;
         if (unit.CompareTag("Guardian"))
