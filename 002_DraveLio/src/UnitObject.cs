@@ -314,7 +314,7 @@ public class UnitObject : Unit
 			return false;
 		}
 
-		// When there was no previous bone, the newly spawned bone is not assigned here.
+		// When there was no previous bone, the newly spawned bone is assigned directly.
 		if( null != m_characterBone )
 		{
 			// Equipment attached under same-named children of the old bone is moved onto the new
@@ -323,7 +323,12 @@ public class UnitObject : Unit
 			foreach( Transform bone_Attach_Point in m_characterBone )
 			{
 				//
-				foreach(Transform eq_item in bone_Attach_Point)
+				List<Transform> eq_items = new List<Transform>();
+				foreach(Transform child in bone_Attach_Point)
+				{
+					eq_items.Add(child);
+				}
+				foreach(Transform eq_item in eq_items)
 				{
 					Transform t = newBone.Find(bone_Attach_Point.name);
 					if(t != null)
@@ -337,9 +342,8 @@ public class UnitObject : Unit
 			m_characterBone.gameObject.SetActive(false);
 
 			Destroy( m_characterBone.gameObject );
-
-			m_characterBone = newBone;
 		}
+		m_characterBone = newBone;
 	
 	//
 
