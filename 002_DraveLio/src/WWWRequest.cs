@@ -240,7 +240,7 @@ internal class WWWRequest
             m_bundleData = null;
         if(null != m_bundleState)
             m_bundleState = null;
-        FinishWWW();
+        m_www = null;
     }
 
     public void CreatWWW(bool useCache, bool useCRC)
