@@ -295,6 +295,8 @@ public class WaveSystemManager : MonoBehaviour
         else
           m_monster_gold_list.Add(field_type_boss_monster_uuid, (App.Instance.m_ingame_result_drop_money - total));
       }
+      else if (m_monster_gold_list.ContainsKey("iambigboss"))
+        m_monster_gold_list["iambigboss"] += (App.Instance.m_ingame_result_drop_money - total);
       else
         Debug.Log("잔돈처리 실패");
     }
