@@ -137,7 +137,7 @@ public class WorldInfoManager
         // Returns the first match in insertion order, or null when no world has this number.
         for (int i = 0; i < count; ++i)
         {
-            WorldInfoManager.WorldInfo worldInfo = Instance[i];
+            WorldInfoManager.WorldInfo worldInfo = this[i];
             if (worldInfo.worldNumber == worldNumber)
             {
                 return worldInfo;
