@@ -40,8 +40,8 @@ public class fx_laserbeam : MonoBehaviour {
 		m_EndOffset.x = 1f - (m_fTilingX - (int)m_fTilingX - (m_fTilingX - (int)m_fTilingX < 0 ? - 1:0));
 		if(m_startPointPrefab != null)
 		{			
-			// Endpoint objects are not parented, so Update moves them each frame and OnDisable and
-			// OnDestroy remove them.
+			// Endpoint objects are not parented, so Update moves them each frame, OnDisable hides
+			// them, OnEnable shows them again and OnDestroy removes them.
 			m_startPrefab = (GameObject) Instantiate(m_startPointPrefab,transform.position,transform.rotation) as GameObject;
 		}
 		if(m_targetPointPrefab != null)
@@ -114,10 +114,15 @@ public class fx_laserbeam : MonoBehaviour {
         m_fOffsetX += Time.deltaTime * m_ScrollSpeedX;
         m_Renderer.material.mainTextureOffset = new Vector2(m_fOffsetX, 0);
     }
+    void OnEnable()
+    {
+        if (m_startPrefab != null) m_startPrefab.SetActive(true);
+        if (m_targetPrefab != null) m_targetPrefab.SetActive(true);
+    }
     void OnDisable()
     {
-        Destroy(m_startPrefab);
-        Destroy(m_targetPrefab);
+        if (m_startPrefab != null) m_startPrefab.SetActive(false);
+        if (m_targetPrefab != null) m_targetPrefab.SetActive(false);
     }
     void OnDestroy()
     {
