@@ -9,6 +9,10 @@ public class fx_movement_target : MonoBehaviour {
 	public float m_speedVariation;
 	public Vector3 m_rotationVariation;
 	
+	private void Awake () {
+		m_oldRot = this.transform.localRotation;
+	}
+	
 	private void Start () {
 		m_oldRot = this.transform.localRotation;
 		Vector3 m_rotVar;
