@@ -16,6 +16,8 @@ class fx_rotate : MonoBehaviour {
 	private void OnEnable ()
 	{
 		// Resets accumulated spin when re-enabled, so each play starts from the same pose.
+		if (m_OldRot.Equals (default (Quaternion)))
+			m_OldRot = this.transform.localRotation;
 		this.transform.localRotation = m_OldRot;
 	}
 	
