@@ -387,6 +387,7 @@ public class sgs_PanelManager : MonoBehaviour
 
         bool isValidScreen = false;
         bool isMainScreen = false;
+        bool isPanelQueued = false;
         if (m_screenList.ContainsKey(screenName))
         {
             isValidScreen = true;
@@ -420,9 +421,16 @@ public class sgs_PanelManager : MonoBehaviour
                         {
                             AddToMovePanels(new sgs_MovingScreens(screenName, i, true, currentPanel.m_duration, false, isToggle));
                         }
+                        isPanelQueued = true;
                     }
                 }
             }
+        }
+        if (!isPanelQueued)
+        {
+            // Nothing was queued for this show, so MovePanels will not lift the input block here.
+            PopupManager.Instance.DestroyInputBlockPopup(true);
+            m_lastScreenName = string.Empty;
         }
         if (isValidScreen)
         {
@@ -567,7 +575,10 @@ public class sgs_PanelManager : MonoBehaviour
     public void HideScreenInst(string screenName, string panelName,
                                bool isQueued, bool isAllQueued, bool isToggle, bool isStackRemove = true)
     {
-        if (!IsShowedPanelInst(screenName, panelName))
+        bool isShowed = panelName == string.Empty
+            ? (GetScreenInst(screenName) != null && GetScreenInst(screenName).m_panelList.Any(p => p.m_isShown))
+            : IsShowedPanelInst(screenName, panelName);
+        if (!isShowed)
         {
             return;
         }
@@ -958,6 +969,7 @@ public class sgs_PanelManager : MonoBehaviour
                     {
                         movingScreen.m_currentDuration = 1.0f - movingScreen.m_currentDuration;
                     }
+                    movingScreen.m_currentDuration *= movingScreen.m_duration;
                 }
                 else
                 {
