@@ -586,7 +586,8 @@ public class AutoPlayMagicalSkill : IAutoPlaySkillObject
         mWaitSkill = new SkillWeakRef(activeSkillObject);
         mWaitSkillButton = activeSkillObject.m_skill_btn_link;
 
-        mWaitSkillButton.SetActiveReservation(true);
+        if (null != mWaitSkillButton)
+            mWaitSkillButton.SetActiveReservation(true);
     }
 
     public virtual bool IsExistReserved()
