@@ -85,10 +85,10 @@ public class GameBattleTest : IngameBase
 
 		for (int i = 0; i < m_lbl_unit_id.Length; ++i)
 		{
-			if (m_lbl_unit_id[i].text != string.Empty)
+			if (m_lbl_unit_id[i].text != string.Empty && m_lbl_unit_promotion[i].text != string.Empty && m_lbl_unit_level[i].text != string.Empty)
 			{
-				// Convert.ToInt32 throws on non-numeric text, so a slot with an id also needs
-				// numeric promotion and level labels.
+				// Convert.ToInt32 throws on non-numeric text, so slots with an empty label are
+				// not saved.
 				int unit = Convert.ToInt32(m_lbl_unit_id[i].text);
 				int promo = Convert.ToInt32(m_lbl_unit_promotion[i].text);
 				int level = Convert.ToInt32(m_lbl_unit_level[i].text);
