@@ -173,6 +173,7 @@ public class GridManager : MonoBehaviour
 				if (m_pool_name.Length > 0)
 				{
 					PoolManager.Pools[m_pool_name].Despawn(item.transform);
+					m_items.Remove(pair.Key);
 				}
 				else
 				{
