@@ -183,6 +183,6 @@ public class ItemGuildWarBattleTerritory : MonoBehaviour
 
 	public bool IsIncludedCastle(int castleIndex)
 	{
-		return castleIndex < m_startIndex + m_castleCount;
+		return castleIndex >= m_startIndex && castleIndex < m_startIndex + m_castleCount;
 	}
 }
