@@ -73,8 +73,11 @@ public class EventDelegate
 			if (del != null) del.Execute();
 	}
 
+	// As NGUI's: a callback the list already holds is not added again.
 	public static EventDelegate Add(List<EventDelegate> list, Callback callback)
 	{
+		foreach (EventDelegate held in list)
+			if (held != null && held.mCallback != null && held.mCallback.Equals(callback)) return held;
 		EventDelegate del = new EventDelegate(callback);
 		list.Add(del);
 		return del;
