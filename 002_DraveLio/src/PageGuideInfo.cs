@@ -68,6 +68,7 @@ public class PageGuideInfo : UIBasePage
 
     public void ShowSpeechBubble()
     {
+        m_guideSpeechBubble.SetActive(true);
         UILabel label = m_guideSpeechBubble.GetComponentInChildren<UILabel>();
         if (label == null)
         {
