@@ -32,6 +32,8 @@ public class PageUnitEnhanceCheck : UIBasePage
     public UILabel m_price;
     public UIButton m_startButton;
 
+    private EventDelegate m_startDelegate;
+
     /*
      * totalAddExp에서 계산을 하면 중복계산이 되 버릴 수 있음
      * 미리 계산해서 주지 않으면 이 문제가 생길 수 있으니 주의 해서 개발하자 
@@ -122,9 +124,13 @@ public class PageUnitEnhanceCheck : UIBasePage
         m_skillUpCount.text = "+" + skillUpCountValue.ToString();
         m_price.text = price;
 
-        // Each call adds another handler to the button, so calling SetData twice runs onStart
-        // twice per click.
-        m_startButton.onClick.Add(new EventDelegate(onStart));
+        // Replaces the start handler added by the previous SetData call, keeping any other listeners.
+        if (m_startDelegate != null)
+        {
+            m_startButton.onClick.Remove(m_startDelegate);
+        }
+        m_startDelegate = new EventDelegate(onStart);
+        m_startButton.onClick.Add(m_startDelegate);
     }
 
 }
