@@ -1,5 +1,5 @@
 // Stand-in for the game server: session upkeep, tutorial, attendance, missions, events, platform sign-in and billing,
-// and the test-only cheats (J3-J12, J18, J43, J53-J55, J60), answered from the account.
+// and the test-only cheats, answered from the account.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -200,7 +200,7 @@ namespace GameServer
 			return level;
 		}
 
-		// ---- events (J55) ----
+		// ---- events ----
 
 		/// <summary>
 		/// The events this server runs (hot-time buffs, seasonal and package events), its update notices and its expansion events
@@ -550,7 +550,7 @@ namespace GameServer
 		}
 
 		/// <summary>
-		/// The account's Facebook posting missions (J52), one a DB_facebook_event row: its key the mission id, its type the
+		/// The account's Facebook posting missions, one a DB_facebook_event row: its key the mission id, its type the
 		/// row's facebook_N (SocialPost reads row N of type facebook_N).
 		/// </summary>
 		static List<EtcMissionData> PostingMissions(Account account)

@@ -1,4 +1,4 @@
-// Stand-in for the game server: the requests the lobby sends on entry (Lobby.PacketStart, J12).
+// Stand-in for the game server: the requests the lobby sends on entry (Lobby.PacketStart).
 using System.Collections.Generic;
 using System.Linq;
 using Nettention.Proud;

@@ -1,4 +1,4 @@
-// Stand-in for the game server: log-in and account requests (J3, J4, J8).
+// Stand-in for the game server: log-in and account requests.
 using System;
 using System.Collections.Generic;
 using Nettention.Proud;

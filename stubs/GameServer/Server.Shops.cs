@@ -1,5 +1,5 @@
-// Stand-in for the game server: shops and economy (J41 goods shops, J42 money shop, J44 soul gamble, J45 soul stones,
-// J47 gold mine and soul spring, J48 roulette, J49 selling, material combine). It sells what the account's catalogs
+// Stand-in for the game server: shops and economy (goods shops, money shop, soul gamble, soul stones,
+// gold mine and soul spring, roulette, selling, material combine). It sells what the account's catalogs
 // hold, charges and pays the account's balances and refuses what the account cannot afford.
 using System;
 using System.Collections.Generic;
@@ -143,7 +143,7 @@ namespace GameServer
 			account.decorations[itemIndex] = until.AddDays(Tables.Int("DB_item_decorate", itemIndex, 3) * times);
 		}
 
-		// ---- money shop (J42) ----
+		// ---- money shop ----
 
 		/// <summary>The monthly service is a cash product: without a store receipt it is never sold here (billing answers unpaid).</summary>
 		bool CG_BuyPremiumService(HostID remote, RmiContext rmiContext, int buyID)
@@ -267,7 +267,7 @@ namespace GameServer
 			return m_proxy.CG_BuyUnitSkillPointOK(remote, m_reply, account.skillPoints, account.jewel);
 		}
 
-		// ---- soul gamble (J44) ----
+		// ---- soul gamble ----
 
 		int CouponRemainSec(DateTime at)
 		{
@@ -339,7 +339,7 @@ namespace GameServer
 				account.freePremiumCoupons, CouponRemainSec(account.freePremiumCouponAt), rare);
 		}
 
-		// ---- goods shops (J41) ----
+		// ---- goods shops ----
 
 		Account.GoodsShop GoodsShopOf(Account account, string kind)
 		{
@@ -474,7 +474,7 @@ namespace GameServer
 			}
 		}
 
-		// ---- soul stones (J45) ----
+		// ---- soul stones ----
 
 		/// <summary>
 		/// A soul stone of DB_soul_piece's row pieceIndex (an item the account holds, by the same id): its pieces, and while it
@@ -596,7 +596,7 @@ namespace GameServer
 			return m_proxy.CG_RequestSpecialSummonSoulResetOK(remote, m_reply, account.specialSummon, account.multiPiece);
 		}
 
-		// ---- gold mine and soul spring (J47) ----
+		// ---- gold mine and soul spring ----
 
 		/// <summary>The DB_gather row of the gold mine (100 + level) or the soul spring (200 + level).</summary>
 		static int GatherRow(ItemType type, int level)
@@ -675,7 +675,7 @@ namespace GameServer
 			return m_proxy.CG_RequestGatherLevelUpOK(remote, m_reply, type, false, level, account.gold, account.jewel);
 		}
 
-		// ---- roulette (J48) ----
+		// ---- roulette ----
 
 		RouletteInfo Roulette(Account account)
 		{
@@ -731,7 +731,7 @@ namespace GameServer
 				remainSeconds = 7 * 86400, attachedItemId = itemId, attachedItemCount = count, senderLogIndex = reason });
 		}
 
-		// ---- selling (J49) and material combine ----
+		// ---- selling and material combine ----
 
 		/// <summary>Sells the listed items for their DB_item_info sell price each (gold); a listed count above the owned count refuses all.</summary>
 		bool CG_SellItem(HostID remote, RmiContext rmiContext, List<SellItemInfo> itemList)

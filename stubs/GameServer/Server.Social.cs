@@ -1,6 +1,6 @@
 // Stand-in for the game server: the arena week and the league period, guilds, guild chat and guild war, the guide
 // board, friends and friendship points, mercenaries, lobby visits, the restaurant and food, the lobby's red dot and
-// special stage infos, and the other users a host setting seeds (jobs J13, J24-J31, J46, J50-J52). Guilds, chat and
+// special stage infos, and the other users a host setting seeds. Guilds, chat and
 // the guide board are shared by every account of this server.
 using System;
 using System.Collections.Generic;

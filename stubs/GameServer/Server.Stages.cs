@@ -1,5 +1,5 @@
 // Stand-in for the game server: stages and battles (story, explorer, week, unity stone, hero, infinite tower), the
-// arena, the PvP league with its defence towers, and the perfect-clear info (J14-J26). A battle's clear is taken only
+// arena, the PvP league with its defence towers, and the perfect-clear info. A battle's clear is taken only
 // after its start; what a start costs and a clear pays comes from the stage's rows of the game's tables.
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,5 @@
 // Stand-in for the game server: teams, units, equipment, quests, mail and heroes (groups 7, 8, 14-19 of
-// GamePacketHandler; jobs J15, J22, J23, J32-J40, J56, J57). It answers from the request, the account and the game's
+// GamePacketHandler). It answers from the request, the account and the game's
 // own tables (Resources/DB): unit growth, sale prices and costs from DB_soul_rating_info, DB_exp and the unit tables,
 // heroes from DB_hero and DB_material, equipment from DB_equipment and its rating, upgrade and option tables, slot
 // purchases from DB_contents_cost and DB_VIP_Service, the quest chain and rewards from DB_quest.
@@ -327,7 +327,7 @@ namespace GameServer
 		}
 		#endregion
 
-		#region teams (J15)
+		#region teams
 		static GameTeamInfoData FindTeam(Account account, GameTeamDBType teamType)
 		{
 			GameTeamInfoData team = account.teams.Find(t => t.teamType == teamType);
@@ -361,7 +361,7 @@ namespace GameServer
 		}
 		#endregion
 
-		#region units (J32-J37)
+		#region units
 		bool CG_RequestGameUnitSafeLockToggle(HostID remote, RmiContext rmiContext, Guid unitUUID)
 		{
 			Account account = Own(remote);
@@ -611,7 +611,7 @@ namespace GameServer
 		}
 		#endregion
 
-		#region equipment (J38-J40)
+		#region equipment
 		bool CG_RequestInstallEquipment(HostID remote, RmiContext rmiContext, Guid equipmentUUID, Guid targetUnitUUID, PacketSpecialtyType specialtyType, int specialtyValue)
 		{
 			Account account = Own(remote);
@@ -757,7 +757,7 @@ namespace GameServer
 		}
 		#endregion
 
-		#region quests (J22, J23)
+		#region quests
 		/// <summary>A quest's reward: its DB_quest item columns (17-20) as items (a DB_item_info EQUIPMENT item: a piece of it; a SOUL item: its unit).</summary>
 		ItemResultInfo QuestReward(Account account, int questIndex, int column)
 		{
@@ -892,7 +892,7 @@ namespace GameServer
 		}
 		#endregion
 
-		#region guide book, mail, heroes (J56, J57, J37)
+		#region guide book, mail, heroes
 		/// <summary>The kinds of unit the account owns, each with its highest promotion.</summary>
 		bool CG_RequestUnitGuideBookInfo(HostID remote, RmiContext rmiContext, SoulProperty unitProperty)
 		{
