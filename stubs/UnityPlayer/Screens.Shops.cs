@@ -1,5 +1,5 @@
 // Stand-in for the Unity project's prefabs of the shops and economy, missions, attendance, events, the game guide and the
-// cheat console (J12, J41-J49, J53-J55, J58, J60): each screen with the sub-views its page's code reaches on these jobs.
+// cheat console: each screen with the sub-views its page's code reaches.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -9,14 +9,14 @@ namespace UnityPlayer
 	{
 		static partial void RegisterShops()
 		{
-			// J12 the lobby's decorations
+			// the lobby's decorations
 			Screen("Decoration", Panel<PageDecoration>("Decoration", page =>
 			{
 				page.m_gridPanel = Child(page.gameObject, "DecorationPanel");
 				Grid<ItemDecoration>(page.m_gridPanel, "Grid");
 			}));
 
-			// J41 goods shops: the slot grid and the buy panel inside the page
+			// goods shops: the slot grid and the buy panel inside the page
 			Screen("Shop_goods", Panel<PageShopGoods>("Shop_goods", page =>
 			{
 				page.m_gridShopPanel = Child(page.gameObject, "ShopPanel");
@@ -25,7 +25,7 @@ namespace UnityPlayer
 			}));
 			Screen("ShopGoodsOpenConfirm", Panel<PageReportUnlock>("ShopGoodsOpenConfirm"));
 
-			// J42 money shop: a tab for each SHOP_MENU list, its own top bar, the VIP benefit view; the buy dialogs
+			// money shop: a tab for each SHOP_MENU list, its own top bar, the VIP benefit view; the buy dialogs
 			Screen("Shop", Panel<PageShopMoney>("Shop", page =>
 			{
 				page.m_gridPanel = Child(page.gameObject, "ShopPanel");
@@ -42,7 +42,7 @@ namespace UnityPlayer
 			Screen("Buy", Panel<PageShopBuy>("Buy"));
 			Screen("BuyConfirmation", Panel<PageShopBuyConfirmation>("BuyConfirmation"));
 
-			// J44 soul gamble: the unit list view; the result of one draw and of ten
+			// soul gamble: the unit list view; the result of one draw and of ten
 			Screen("SoulGamble", Panel<PageSoulGamble>("SoulGamble", page =>
 			{
 				page.m_gridPanel = Child(page.m_gambleUnitListView, "UnitListPanel");
@@ -61,7 +61,7 @@ namespace UnityPlayer
 					page.m_gambleCardList[i] = Add<ItemSoulGambleCard>(page.gameObject, "Card" + i);
 			}));
 
-			// J45 soul stones: the normal summon's list of stones
+			// soul stones: the normal summon's list of stones
 			Screen("SoulStone", Panel<PageSoulStone>("SoulStone"));
 			Screen("SoulStone_NormalSummon", Panel<PageSoulStoneNormal>("SoulStone_NormalSummon", page =>
 			{
@@ -69,7 +69,7 @@ namespace UnityPlayer
 				Grid<ItemSoulStoneNormal>(page.m_gridPanel, "Grid");
 			}));
 
-			// J46 restaurant: a row for each recipe (its make button under m_makeFood), the order and the food dialogs
+			// restaurant: a row for each recipe (its make button under m_makeFood), the order and the food dialogs
 			Screen("Restautrant", Panel<PageRestaurant>("Restautrant", page =>
 			{
 				page.m_gridPanel = Child(page.gameObject, "RecipePanel");
@@ -78,11 +78,11 @@ namespace UnityPlayer
 			Screen("Restautrant_MakingItemList", Panel<PageRestaurantDialogue>("Restautrant_MakingItemList"));
 			Screen("Restautrant_FoodConfirm", Panel<PageRestaurantConfirmDialogue>("Restautrant_FoodConfirm"));
 
-			// J47 gold mine and soul spring: the page of either and its level-up confirm
+			// gold mine and soul spring: the page of either and its level-up confirm
 			Screen("Gather", Panel<PageGather>("Gather"));
 			Screen("GatherConfirm", Panel<PageGatherConfirm>("GatherConfirm"));
 
-			// J48 roulette: three boards (their contents copies of one content), the day's three skull marks, the results
+			// roulette: three boards (their contents copies of one content), the day's three skull marks, the results
 			Screen("Roulette", Panel<PageRoulette>("Roulette", page =>
 			{
 				GameObject content = Child(page.gameObject, "RouletteContent");
@@ -103,7 +103,7 @@ namespace UnityPlayer
 			}));
 			Screen("RouletteConfirm", Panel<PageRouletteConfirm>("RouletteJackpot"), Panel<PageRouletteConfirm>("RouletteBlankJackpot"));
 
-			// J49 inventory and selling: the item grid, the sell dialog, and the money items' sale the normal shop offers
+			// inventory and selling: the item grid, the sell dialog, and the money items' sale the normal shop offers
 			Screen("Inventory", Panel<PageInventory>("Inventory", page =>
 			{
 				page.m_addMoneySpeed = 2f;
@@ -113,7 +113,7 @@ namespace UnityPlayer
 			Screen("InventorySellItem", Panel<PageInventorySellItem>("InventorySellItem"));
 			Screen("SellMoneyItem", Panel<PageSellMoneyItem>("SellMoneyItem", page => page.m_gridManager = Grid<ItemSellMoneyItem>(page.gameObject, "Grid")));
 
-			// J53 achievements and missions: the achievements' list view and the missions' grid
+			// achievements and missions: the achievements' list view and the missions' grid
 			Screen("Achievement", Panel<PageAchievement>("Achievement", page =>
 			{
 				page.m_ListView = Add<CUIListView>(page.m_gridAchievementPanel, "List");
@@ -121,7 +121,7 @@ namespace UnityPlayer
 				Grid<ItemDailyMission>(page.m_gridMissionPanel, "Grid");
 			}));
 
-			// J54 attendance: the month's calendar; the newbie and comeback week's seven days
+			// attendance: the month's calendar; the newbie and comeback week's seven days
 			Screen("Calender", Panel<PageCalendar>("Calender", page =>
 			{
 				page.m_gridCalendarPanel = Child(page.gameObject, "CalendarPanel");
@@ -137,7 +137,7 @@ namespace UnityPlayer
 				page.m_rewardOKLabel = System.Array.ConvertAll(page.m_rewardOK, day => day.GetComponent<UILabel>());
 			}));
 
-			// J55 events: the reward events' menu and a grid of rows for each; hot time, seasonal and update notices
+			// events: the reward events' menu and a grid of rows for each; hot time, seasonal and update notices
 			Screen("Event_Special2", Panel<PageEventRewardAll>("Event_Special2", page =>
 			{
 				page.m_gridMenu = Add<GridManager>(page.gameObject, "Menu");
@@ -158,14 +158,14 @@ namespace UnityPlayer
 			Screen("Event_Seasonal", Panel<PageEventSeasonal>("Event_Seasonal", page => Grid<ItemEventSeasonal>(page.m_gridPanel, "Grid")));
 			Screen("Event_Update", Panel<PageEventUpdateNotice>("Event_Update"));
 
-			// J58 the game guide: its menu and the four guides with a tab for each of their parts
+			// the game guide: its menu and the four guides with a tab for each of their parts
 			Screen("GameGuideMain", Panel<PageGameGuideMain>("GameGuideMain"));
 			Screen("GameGuide01", Panel<PageGameGuide01>("GameGuide01", page => page.m_toggleButtons = Toggles(page, 5)));
 			Screen("GameGuide02", Panel<PageGameGuide02>("GameGuide02", page => page.m_toggleButtons = Toggles(page, 4)));
 			Screen("GameGuide03", Panel<PageGameGuide03>("GameGuide03", page => page.m_toggleButtons = Toggles(page, 3)));
 			Screen("GameGuide04", Panel<PageGameGuide04>("GameGuide04", page => page.m_toggleButtons = Toggles(page, 2)));
 
-			// J60 the cheat consoles (a development build's screens; nothing in the game opens them)
+			// the cheat consoles (a development build's screens; nothing in the game opens them)
 			Screen("DebugCreateUnit", Panel<DebugCreateUnit>("DebugCreateUnit"));
 			Screen("DebugChangeQuest", Panel<DebugChangeQuest>("DebugChangeQuest"));
 			Screen("MissionComplete", Panel<PageMissionComplete>("MissionComplete", page => page.m_reward = Add<ItemRewardInfo>(page.gameObject, "Reward")));

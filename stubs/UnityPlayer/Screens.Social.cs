@@ -1,5 +1,5 @@
 // Stand-in for the Unity project's screen prefabs of the arena, the PvP league and its defence towers, the guild and
-// guild war, friends, mercenaries and friend visits (jobs J13, J24-J31, J50-J52), and the popups and rows they load.
+// guild war, friends, mercenaries and friend visits, and the popups and rows they load.
 using System;
 using System.Linq;
 using UnityEngine;

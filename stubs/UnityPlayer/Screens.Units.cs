@@ -142,7 +142,7 @@ namespace UnityPlayer
 				Grid<ItemSoulBookNoticeBoard>(page.m_gridPanel, "Grid");
 			}));
 			Screen("UnitCreatedConfirm", Panel<PageUnitCreatedConfirm>("UnitCreatedConfirm", page => page.m_ratingTextAni = Many<Animation>(page.gameObject, "RatingText", 6)));
-			// the mailbox (J56): a row for each mail
+			// the mailbox: a row for each mail
 			Screen("Message", Panel<PageMessage>("Message", page => Grid<ItemMessage>(page.m_gridPanel, "Grid")));
 			// what a received mail gave
 			Screen("MessageReceive", Panel<PageMessageReceive>("MessageReceive", page =>
