@@ -277,7 +277,7 @@ public class AndroidTests
 		}
 	}
 
-	// J17: the VIP level a paid gem earns (its jewels as VIP exp: VIP 2) opens the story stage's 10-use clear ticket and the
+	// the VIP level a paid gem earns (its jewels as VIP exp: VIP 2) opens the story stage's 10-use clear ticket and the
 	// explorer stage's clear ticket, each clearing a cleared stage from its row
 	[Fact]
 	public void APaidGemsVipLevelOpensTheTenUseAndTheExplorersClearTickets()

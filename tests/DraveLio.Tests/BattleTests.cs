@@ -3,7 +3,7 @@ using System.Reflection;
 using UnityEngine;
 using Xunit;
 
-// Battles (section 3 of the jobs inventory): started from the team setting page, run by the battle scene under the frame
+// Battles: started from the team setting page, run by the battle scene under the frame
 // loop, ended by IngameBase's rules and reported to the game-server stand-in.
 [Collection("Engine")]
 public class BattleTests

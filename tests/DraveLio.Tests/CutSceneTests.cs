@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using Xunit;
 
-// The first-play cut-scene (J9): a player whose nickname is made is sent from log-in into CutScene_Tutorial1, which
+// The first-play cut-scene: a player whose nickname is made is sent from log-in into CutScene_Tutorial1, which
 // plays its scripted scenes under the frame loop and reports the tutorial step before the lobby, whose first training
 // dialog leads into the training ground.
 [Collection("Engine")]

@@ -2,7 +2,7 @@ using GameServer;
 using UnityEngine;
 using Xunit;
 
-// The shops and economy (J12, J41, J42, J44-J49) from their lobby buttons, through the screens as the player loads them, and the game-server stand-in.
+// The shops and economy from their lobby buttons, through the screens as the player loads them, and the game-server stand-in.
 [Collection("Engine")]
 public class ShopsTests
 {

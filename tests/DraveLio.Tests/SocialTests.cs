@@ -5,7 +5,7 @@ using UnityEngine;
 using Xunit;
 
 // The arena, the PvP league and its towers, guilds, guild chat and guild war, friends, mercenaries, friend visits and
-// Facebook (J13, J24-J31, J50-J52), each started from its lobby button, against the game-server stand-in with other
+// Facebook, each started from its lobby button, against the game-server stand-in with other
 // users it holds.
 [Collection("Engine")]
 public class SocialTests
@@ -63,7 +63,7 @@ public class SocialTests
 		return grid.ITEMS.Select(item => item.GetComponent<T>()).First(row => which == null || which(row));
 	}
 
-	// J24: the arena lists the nearest-ranked users; beating a better-ranked one by frames takes its rank and pays its
+	// the arena lists the nearest-ranked users; beating a better-ranked one by frames takes its rank and pays its
 	// rank's topaz, and the arena log shows the match
 	[Fact]
 	public void AnArenaWinOverABetterRankedUserTakesItsRank()
@@ -98,7 +98,7 @@ public class SocialTests
 
 	static int Tables(string table, int row, int column) { return GameServer.Tables.Int(table, row, column); }
 
-	// J24: the week's end pays each ranked user its DB_reward_arena row and the arena shows last week's rank once; the
+	// the week's end pays each ranked user its DB_reward_arena row and the arena shows last week's rank once; the
 	// play-time reset is refused outside the week's closing minutes
 	[Fact]
 	public void TheArenaWeeksEndPaysTheRanksRewardAndShowsIt()
@@ -120,7 +120,7 @@ public class SocialTests
 		Harness.End();
 	}
 
-	// J25: the league finds the nearest opponent for gold, a won match by frames moves ranking points, pays the league's
+	// the league finds the nearest opponent for gold, a won match by frames moves ranking points, pays the league's
 	// game gold and logs the loss in the defender's history
 	[Fact]
 	public void ALeagueMatchAgainstTheNearestOpponentIsWon()
@@ -149,7 +149,7 @@ public class SocialTests
 		Harness.End();
 	}
 
-	// J25: a defence lost to another user is avenged from the battle log; the win pays the league's revenge gold
+	// a defence lost to another user is avenged from the battle log; the win pays the league's revenge gold
 	[Fact]
 	public void ALostDefenceIsAvengedFromTheLog()
 	{
@@ -175,7 +175,7 @@ public class SocialTests
 		Harness.End();
 	}
 
-	// J25: the league period's end pays the league's weekly gems and the place's DB_reward_rank gems, moves each member to
+	// the league period's end pays the league's weekly gems and the place's DB_reward_rank gems, moves each member to
 	// the league its points reach and tells the user, whose PvP page shows it
 	[Fact]
 	public void TheLeaguePeriodsEndPaysAndMovesTheLeague()
@@ -196,7 +196,7 @@ public class SocialTests
 		return new GameTowerInfo { uuid = Guid.NewGuid(), referenceIndex = soul, unitRating = (RatingLevel)1, unitPromotion = (PromotionLevel)1, activeSkillLevel = new short[3] };
 	}
 
-	// J26: the PvP page knows the user's towers; they deploy into a slot and move, evolve for DB_soul_rating_info's stones
+	// the PvP page knows the user's towers; they deploy into a slot and move, evolve for DB_soul_rating_info's stones
 	// (refused where DB_tower_evolution has no next rating) and sell for its gold
 	[Fact]
 	public void DefenceTowersDeployMoveEvolveAndSell()
@@ -245,7 +245,7 @@ public class SocialTests
 		Harness.End();
 	}
 
-	// J27, J28: the guild page recommends the guilds there are; a free join makes the user a member of the guild it shows,
+	// the guild page recommends the guilds there are; a free join makes the user a member of the guild it shows,
 	// whose attendance pays DB_guild_attendance_reward (one made before the last 05:00, where the day starts, leaves the
 	// day's to take, a second that day nothing), and a leave goes back to the list; a new guild costs its price and
 	// makes the user its master, whose free cheer-up gives the members DB_guild_cheerup_reward's stamina, and donation
@@ -313,7 +313,7 @@ public class SocialTests
 		Harness.End();
 	}
 
-	// J27, J29: a guild asking for approval takes the joiner as an applicant; its master approves the applicant from the
+	// a guild asking for approval takes the joiner as an applicant; its master approves the applicant from the
 	// request list, raises a member's grade and kicks another out
 	[Fact]
 	public void AMasterApprovesAnApplicantAndManagesMembers()
@@ -349,7 +349,7 @@ public class SocialTests
 		Harness.End();
 	}
 
-	// J30: the guild page's chat box sends a line, and the chat list brings it back with the sender's level and name
+	// the guild page's chat box sends a line, and the chat list brings it back with the sender's level and name
 	[Fact]
 	public void AGuildChatLineComesBackIntoTheChat()
 	{
@@ -367,7 +367,7 @@ public class SocialTests
 		Harness.End();
 	}
 
-	// J31: the master sets the defenders on the war map and joins; the guild waiting is matched, one of its territories
+	// the master sets the defenders on the war map and joins; the guild waiting is matched, one of its territories
 	// is attacked and won by frames for its castles' points, and the war's end pays the victory and contribution rewards
 	[Fact]
 	public void AGuildWarIsJoinedFoughtAndWon()
@@ -423,7 +423,7 @@ public class SocialTests
 		Harness.End();
 	}
 
-	// J50: the friends page lists the friends as their accounts stand; a point sent earns one and lets the friend receive
+	// the friends page lists the friends as their accounts stand; a point sent earns one and lets the friend receive
 	// two, a second the same day is refused; a request from the recommend tab is accepted and another user is asked
 	[Fact]
 	public void FriendsArePointedAcceptedAndAsked()
@@ -460,7 +460,7 @@ public class SocialTests
 		Harness.End();
 	}
 
-	// J51: a unit is chosen and registered as the user's mercenary; registering another settles the gold the first
+	// a unit is chosen and registered as the user's mercenary; registering another settles the gold the first
 	// earned and shows it
 	[Fact]
 	public void AMercenaryIsRegisteredAndItsEarningsSettled()
@@ -488,7 +488,7 @@ public class SocialTests
 		Harness.End();
 	}
 
-	// J51: a story battle started with a friend's mercenary in the team pays for it in friendship points, and its owner
+	// a story battle started with a friend's mercenary in the team pays for it in friendship points, and its owner
 	// earns as much in gold
 	[Fact]
 	public void AFriendsMercenaryInAStartedBattleIsPaidFor()
@@ -517,7 +517,7 @@ public class SocialTests
 		Harness.End();
 	}
 
-	// J13: a friend's lobby is visited from the friends page; its units show, and its fight button leads to a friendly
+	// a friend's lobby is visited from the friends page; its units show, and its fight button leads to a friendly
 	// battle against the friend's team, fought by frames
 	[Fact]
 	public void AFriendsLobbyIsVisitedAndFoughtInAFriendlyBattle()
@@ -545,7 +545,7 @@ public class SocialTests
 		Harness.End();
 	}
 
-	// J52: on a desktop player no Facebook account is signed in: the friends page's Facebook tab offers the connection
+	// on a desktop player no Facebook account is signed in: the friends page's Facebook tab offers the connection
 	[Fact]
 	public void TheFacebookTabOffersTheConnectionWithoutASignIn()
 	{
@@ -560,7 +560,7 @@ public class SocialTests
 		Harness.End();
 	}
 
-	// J52: a posting mission its DB_facebook_event condition completed (row 2) is offered for a post on the lobby a log-in
+	// a posting mission its DB_facebook_event condition completed (row 2) is offered for a post on the lobby a log-in
 	// enters; the desktop cannot post and takes the OK as declined, kept on the device, so no post pays the row
 	[Fact]
 	public void ACompletedPostingMissionIsOfferedOnTheLobbyAndDeclinedOnADesktop()

@@ -5,7 +5,7 @@ using System.Reflection;
 using UnityEngine;
 using Xunit;
 
-// Stages run from the lobby (J14-J23) against the game-server stand-in.
+// Stages run from the lobby against the game-server stand-in.
 [Collection("Engine")]
 public class StagesTests
 {
@@ -100,9 +100,9 @@ public class StagesTests
 		return new GameUnitInfo { uuid = Guid.NewGuid(), referenceIndex = soul, unitExp = 650, unitRating = (RatingLevel)1, unitPromotion = (PromotionLevel)1, activeSkillLevel = new short[3], equipmentList = slots };
 	}
 
-	// J14, J16: the map's first stage, its page (the stage rows' rewards and stamina), the team, a battle won by frames;
+	// the map's first stage, its page (the stage rows' rewards and stamina), the team, a battle won by frames;
 	// the clear pays the stage rows, opens the next stage on the map the result goes back to and counts toward the Adventure
-	// achievement (J53)
+	// achievement
 	[Fact]
 	public void AStoryStageWonFromTheMapPaysItsRowsAndOpensTheNext()
 	{
@@ -152,7 +152,7 @@ public class StagesTests
 		Harness.End();
 	}
 
-	// J14, J16: a locked stage opens no page, an empty team and too little stamina start nothing
+	// a locked stage opens no page, an empty team and too little stamina start nothing
 	[Fact]
 	public void AStoryStageIsNotStartedLockedWithNoTeamOrWithoutStamina()
 	{
@@ -176,7 +176,7 @@ public class StagesTests
 		Harness.End();
 	}
 
-	// J17: the stage page's clear ticket clears a cleared stage again from its rows and shows the results; ten at once needs VIP
+	// the stage page's clear ticket clears a cleared stage again from its rows and shows the results; ten at once needs VIP
 	[Fact]
 	public void AClearTicketSweepsAClearedStage()
 	{
@@ -210,7 +210,7 @@ public class StagesTests
 		account.exp = 50 * 11 * 12;
 	}
 
-	// J19: the week's first stage on the easy level, from its map, difficulty and stage pages, costs its keys and pays its
+	// the week's first stage on the easy level, from its map, difficulty and stage pages, costs its keys and pays its
 	// row in gold; its clear opens the normal level
 	[Fact]
 	public void AWeekStageWonPaysItsRowAndTheKeysItTook()
@@ -255,7 +255,7 @@ public class StagesTests
 		StartEasySpecialStage();
 	}
 
-	// J19: a unity stone stage pays its row in ruby; with its keys spent the stage page then starts nothing
+	// a unity stone stage pays its row in ruby; with its keys spent the stage page then starts nothing
 	[Fact]
 	public void AUnityStoneStageWonPaysRubyAndTheNextWantsKeys()
 	{
@@ -277,7 +277,7 @@ public class StagesTests
 		Harness.End();
 	}
 
-	// J19: the explorer's first stage, from its map and the stage page, costs its keys, pays arcane stones and opens the
+	// the explorer's first stage, from its map and the stage page, costs its keys, pays arcane stones and opens the
 	// second stage; the hard level stays locked
 	[Fact]
 	public void AnExplorerStageWonOpensTheNextAndPaysArcaneStones()
@@ -311,7 +311,7 @@ public class StagesTests
 		return UnityEngine.Object.FindObjectsOfType<ItemInfiniteTowerFloor>().Single(item => item.Floor == floor);
 	}
 
-	// J20: the light tower's first floor, picked on the tower and started for its keys, pays its row once won; the next
+	// the light tower's first floor, picked on the tower and started for its keys, pays its row once won; the next
 	// floor opens, and its entrance limit keeps the light unit out
 	[Fact]
 	public void AnInfiniteTowerFloorWonOpensTheNextWhoseLimitKeepsTheTeamOut()
@@ -357,7 +357,7 @@ public class StagesTests
 		}
 	}
 
-	// J23: a new user's first main quest: its stage's start opens its accept talk, the talk accepts it and leads to the
+	// a new user's first main quest: its stage's start opens its accept talk, the talk accepts it and leads to the
 	// team; the won battle on the quest's stage row clears it, and the story map it goes back to pays its DB_quest reward
 	// on the clear page
 	[Fact]
@@ -387,7 +387,7 @@ public class StagesTests
 		Harness.End();
 	}
 
-	// J23: the hero page's main quest board after 1001 is cleared lists area 1's main quests in quest order: 1001 with its
+	// the hero page's main quest board after 1001 is cleared lists area 1's main quests in quest order: 1001 with its
 	// replay, 1002 (the current) with its start, 1003 locked with its condition, no hero quest; its area buttons browse
 	// areas 1-10; the board's start goes through the quest's stage page, its talk and the team to its battle
 	[Fact]
@@ -436,7 +436,7 @@ public class StagesTests
 		Harness.End();
 	}
 
-	// J23: the last main quest's reward leads from its clear page to the ending, whose skip goes back to the lobby
+	// the last main quest's reward leads from its clear page to the ending, whose skip goes back to the lobby
 	[Fact]
 	public void TheLastMainQuestsRewardLeadsToTheEnding()
 	{
@@ -459,7 +459,7 @@ public class StagesTests
 		Harness.End();
 	}
 
-	// J22: the equipped hero's quest from the lobby (6440's from the hero page's board): its start talk and page accept it and
+	// the equipped hero's quest from the lobby (6440's from the hero page's board): its start talk and page accept it and
 	// lead to the team (the hero must lead it); the won hero story completes the quest, whose page then pays its reward
 	[Theory, InlineData(4010, 2001, false), InlineData(6440, 2002, true)]
 	public void TheHeroQuestIsAcceptedFoughtAndPaid(int hero, int quest, bool fromBoard)

@@ -2,11 +2,11 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// The story map's side rewards (J18): the perfect-clear boxes and the equipment missions, from the map's buttons.
+// The story map's side rewards: the perfect-clear boxes and the equipment missions, from the map's buttons.
 [Collection("Engine")]
 public class StorySideRewardTests
 {
-	// J18, J52: five stages at three stars on hard open the area's first box, which pays its DB_achievement_mission row and
+	// five stages at three stars on hard open the area's first box, which pays its DB_achievement_mission row and
 	// completes the posting mission its achievement is the condition of (DB_facebook_event row 8), which the lobby then
 	// offers; the second box only shows what it holds
 	[Fact]
@@ -45,7 +45,7 @@ public class StorySideRewardTests
 		Harness.End();
 	}
 
-	// J18: owning both pieces of the area's set completes its equipment mission, whose reward the drop info pays once
+	// owning both pieces of the area's set completes its equipment mission, whose reward the drop info pays once
 	[Fact]
 	public void TheEquipmentMissionOfACollectedSetPaysOnce()
 	{

@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// The training ground (jobs J11): the hall of heroes starts a step, the scene plays its scripted fight with the player's
+// The training ground: the hall of heroes starts a step, the scene plays its scripted fight with the player's
 // clicks, reports the step to the game-server stand-in and goes back to the lobby.
 [Collection("Engine")]
 public class TrainingTests
@@ -172,7 +172,7 @@ public class TrainingTests
 		StagesTests.Frames();
 	}
 
-	// J10: the guided tutorial from a new device's nickname, which pays the starting team, and the training ground's first
+	// the guided tutorial from a new device's nickname, which pays the starting team, and the training ground's first
 	// step: each step's overlay screen leads to the next (story 1-1, equipment, story 1-2, enhance, training grounds 2 and 3),
 	// the main quests' rewards starting them, to the plain lobby
 	[Fact]

@@ -6,7 +6,7 @@ using GameServer;
 using UnityEngine;
 using Xunit;
 
-// Units, heroes, equipment, soul book and mail (J32-J40, J56, J57), and the teams they stand in (J15), from the lobby
+// Units, heroes, equipment, soul book and mail, and the teams they stand in, from the lobby
 // against the game-server stand-in.
 [Collection("Engine")]
 public class UnitsTests
@@ -25,7 +25,7 @@ public class UnitsTests
 	{
 		GameUnitInfo a = default(GameUnitInfo), b = default(GameUnitInfo);
 		using var server = EnterLobby(account => { a = AddUnit(account); b = Server.NewUnit(4010); account.units.Add(b); });
-		// the arena's defence team button (J15, J24), a as leader
+		// the arena's defence team button, a as leader
 		Lobby.Instance.OnClickArena();
 		Frames();
 		PageArena.Instance.OnClickDefensiveTeamSetting();
