@@ -2322,7 +2322,7 @@ public partial class GamePacketHandler
 	bool CG_RequestLobbyRedDotCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_RequestLobbyRedDotCancel", error); return true; }
 	bool CG_RequestOwnSpecialStageInfosOK(HostID remote, RmiContext rmiContext, List<StageInfo> weekStageList, BattleStageLevel weekStageLevel, short weektotalPlayCount, List<StageInfo> unityStageList, BattleStageLevel unityStageLevel, short unitytotalPlayCount, List<ExplorerStageInfo> explorerStageList, BattleStageLevel explorerStageLevel, short explorertotalPlayCount)
 	{
-		// the three special stage lists at once (J19); each map page that shows redraws
+		// the three special stage lists at once; each map page that shows redraws
 		CG_RequestOwnWeekStageListOK(remote, rmiContext, weekStageList, weekStageLevel, weektotalPlayCount);
 		CG_RequestOwnUnityStageListOK(remote, rmiContext, unityStageList, unityStageLevel, unitytotalPlayCount);
 		CG_RequestOwnExplorerStageListOK(remote, rmiContext, explorerStageList, explorerStageLevel);
