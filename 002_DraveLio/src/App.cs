@@ -853,7 +853,7 @@ public class App : MonoBehaviour
 	/// </summary>
 	public bool IsEnablePropertySystem()
 	{
-		return (int)m_userData.m_tutorialSeqPlay >= (int)TUTORIAL_SEQ_PLAY.EndTrainingGroundStep3;
+		return m_userData.m_tutorialSeqPlay >= TUTORIAL_SEQ_PLAY.EndTrainingGroundStep3;
 	}
 
 	public bool IsEnablePropertySetting()
