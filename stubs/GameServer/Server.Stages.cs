@@ -275,8 +275,7 @@ namespace GameServer
 
 		Account FindOther(Account account, Guid uuid)
 		{
-			Account other = uuid == account.uuid ? null : FindAccount(uuid);
-			return other;
+			return uuid == account.uuid ? null : FindAccount(uuid);
 		}
 
 		List<Account> Others(Account account)
