@@ -72,17 +72,17 @@ public class PageContentsDailyMission : UIBasePage
 			{
 				// Mission keys 1-18 count as daily, 19-30 as weekly and 31-42 as monthly. A key
 				// above 42 keeps the previous state but still becomes the current id.
-				if(mission.Key <= 18)
+				if(mission.Key <= LobbyValues.DailyMAXID)
 				{//일일
 
 					App.Instance.m_missionState = MISSION_STATE.Daily;
 				}
-				else if( mission.Key <= 30)
+				else if( mission.Key <= LobbyValues.WeeklyMAXID)
 				{//주간
 
 					App.Instance.m_missionState = MISSION_STATE.Weekly;
 				}
-				else if( mission.Key <= 42)
+				else if( mission.Key <= LobbyValues.MonthlyMAXID)
 				{//월간
 
 					App.Instance.m_missionState = MISSION_STATE.Monthly;
