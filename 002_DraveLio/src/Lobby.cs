@@ -1421,15 +1421,15 @@ public class Lobby : UIBasePage
                     // Weekmissionid 12
                     // Monthmissionid 12
 
-                    if (data.Key <= 18)
+                    if (data.Key <= LobbyValues.DailyMAXID)
                     {
                         App.Instance.m_missionState = MISSION_STATE.Daily;
                     }
-                    else if (data.Key <= 30)
+                    else if (data.Key <= LobbyValues.WeeklyMAXID)
                     {
                         App.Instance.m_missionState = MISSION_STATE.Weekly;
                     }
-                    else if (data.Key <= 42)
+                    else if (data.Key <= LobbyValues.MonthlyMAXID)
                     {
                         App.Instance.m_missionState = MISSION_STATE.Monthly;
                     }
