@@ -249,10 +249,10 @@ public class PageTopInfo : UIBasePage
             // only one grant.
             if (remainTime <= 0)
             {
-                remainTime = 300; // 5분에 1개
+                remainTime = LobbyValues.STAMINA_REGEN_SEC; // 5분에 1개
                 // The restarted countdown and its base time are written back so the next call
                 // measures from this moment.
-                App.Instance.m_userData.StaminaleftTimeToNextStamina = 300;
+                App.Instance.m_userData.StaminaleftTimeToNextStamina = LobbyValues.STAMINA_REGEN_SEC;
                 App.Instance.m_userData.m_staminaClientCurrentTime = Time.time;
                 // A grant is made only below the limit. The bonus can still carry the count past
                 // the limit, because the total is not clamped.
@@ -308,8 +308,8 @@ public class PageTopInfo : UIBasePage
             float remainTimeKey = App.Instance.m_userData.StaminaKeyleftTimeToNextStamina-(Time.time - App.Instance.m_userData.m_staminaKeyClientCurrentTime);
             if (remainTimeKey <= 0)
             {
-                remainTimeKey = 1800; // 30분
-                App.Instance.m_userData.StaminaKeyleftTimeToNextStamina = 1800;
+                remainTimeKey = LobbyValues.STAMINA_KEY_REGEN_SEC; // 30분
+                App.Instance.m_userData.StaminaKeyleftTimeToNextStamina = LobbyValues.STAMINA_KEY_REGEN_SEC;
                 App.Instance.m_userData.m_staminaKeyClientCurrentTime = Time.time;
                 if (App.Instance.m_userData.StaminaKey< App.Instance.m_userData.StaminaInfo.stamina_key_Limit)
                 {
@@ -354,8 +354,8 @@ public class PageTopInfo : UIBasePage
             float remainTimeSword = App.Instance.m_userData.StaminaSwordleftTimeToNextStamina-(Time.time - App.Instance.m_userData.m_staminaSwordClientCurrentTime);
             if (remainTimeSword <= 0)
             {
-                remainTimeSword = 3600; // 60분
-                App.Instance.m_userData.StaminaSwordleftTimeToNextStamina = 3600;
+                remainTimeSword = LobbyValues.STAMINA_SWORD_REGEN_SEC; // 60분
+                App.Instance.m_userData.StaminaSwordleftTimeToNextStamina = LobbyValues.STAMINA_SWORD_REGEN_SEC;
                 App.Instance.m_userData.m_staminaSwordClientCurrentTime = Time.time;
                 if (App.Instance.m_userData.StaminaSword < App.Instance.m_userData.StaminaInfo.stamina_sword_Limit)
                 {
