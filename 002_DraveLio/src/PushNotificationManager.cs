@@ -213,7 +213,7 @@ public class PushNotificationManager : MonoBehaviour
                 // Each further point takes 300 seconds. For example, with a limit of 100, stamina
                 // of 90 and 120 seconds to the next point, the delay is 120 + (100 - 91) * 300 =
                 // 2820 seconds.
-                int remainSeconds = (int)westTime + (App.Instance.m_userData.StaminaInfo.stamina_Limit - (App.Instance.m_userData.Stamina + 1)) * 300;
+                int remainSeconds = (int)westTime + (App.Instance.m_userData.StaminaInfo.stamina_Limit - (App.Instance.m_userData.Stamina + 1)) * LobbyValues.STAMINA_REGEN_SEC;
                 if (remainSeconds > 0)
                 {
                     int localPushId = NMPush.SetLocalNotification(remainSeconds, LocalizationManager.Instance.GetString("SYS_push_stamina_01"), 1,
