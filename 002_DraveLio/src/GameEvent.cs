@@ -634,7 +634,7 @@ public class GameEvent
 
   public bool CheckRewardDailyStaminaEvent()
   {
-    List<KeyValuePair<int, object>> rows = LinqTools.Enumerable.ToList<KeyValuePair<int, object>>(DB.GetTable(DF.TABLE.DB_daily_Stamina));
+    List<KeyValuePair<int, object>> rows = System.Linq.Enumerable.ToList<KeyValuePair<int, object>>(DB.GetTable(DF.TABLE.DB_daily_Stamina));
     rows.Sort((KeyValuePair<int, object> cmp1, KeyValuePair<int, object> cmp2) => cmp1.Key.CompareTo(cmp2.Key));
     DateTime now = DateTime.Now;
     DateTime today = DateTime.Today;
@@ -658,7 +658,7 @@ public class GameEvent
 
   public bool CheckRewardUserLevelEvent()
   {
-    List<KeyValuePair<int, object>> rows = LinqTools.Enumerable.ToList<KeyValuePair<int, object>>(DB.GetTable(DF.TABLE.DB_level_event));
+    List<KeyValuePair<int, object>> rows = System.Linq.Enumerable.ToList<KeyValuePair<int, object>>(DB.GetTable(DF.TABLE.DB_level_event));
     rows.Sort((KeyValuePair<int, object> cmp1, KeyValuePair<int, object> cmp2) => cmp1.Key.CompareTo(cmp2.Key));
     int accepted = Instance.GetLevelArrivalEvent(ExpansionEventType.LevelArrival).accept;
     int count = rows.Count;
@@ -678,7 +678,7 @@ public class GameEvent
 
   public bool CheckRewardVIPLevelEvent()
   {
-    List<KeyValuePair<int, object>> rows = LinqTools.Enumerable.ToList<KeyValuePair<int, object>>(DB.GetTable(DF.TABLE.DB_level_vipevent));
+    List<KeyValuePair<int, object>> rows = System.Linq.Enumerable.ToList<KeyValuePair<int, object>>(DB.GetTable(DF.TABLE.DB_level_vipevent));
     rows.Sort((KeyValuePair<int, object> cmp1, KeyValuePair<int, object> cmp2) => cmp1.Key.CompareTo(cmp2.Key));
     int accepted = Instance.GetLevelArrivalEvent(ExpansionEventType.VIPArrival).accept;
     int count = rows.Count;
@@ -791,7 +791,7 @@ public class GameEvent
 
   public bool CheckVipShopEvent()
   {
-    List<KeyValuePair<int, object>> rows = LinqTools.Enumerable.ToList<KeyValuePair<int, object>>(DB.GetTable(DF.TABLE.DB_VIP_discount));
+    List<KeyValuePair<int, object>> rows = System.Linq.Enumerable.ToList<KeyValuePair<int, object>>(DB.GetTable(DF.TABLE.DB_VIP_discount));
     rows.Sort((KeyValuePair<int, object> cmp1, KeyValuePair<int, object> cmp2) => cmp1.Key.CompareTo(cmp2.Key));
     int accepted = Instance.GetLevelArrivalEvent(ExpansionEventType.VIPDiscount).accept;
     int count = rows.Count;

@@ -1,6 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
-using LinqTools;
+using System.Linq;
 
 /// <summary>
 /// Hero combine screen: pick a target hero from the material table, then pick one owned unit per

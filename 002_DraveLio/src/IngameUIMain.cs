@@ -3,7 +3,7 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using DF;
-using LinqTools;
+using System.Linq;
 using System.Diagnostics;
 using System;
 

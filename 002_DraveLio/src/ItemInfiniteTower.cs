@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using LinqTools;
+using System.Linq;
 
 public class ItemInfiniteTower : MonoBehaviour
 {

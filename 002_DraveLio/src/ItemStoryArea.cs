@@ -1,7 +1,7 @@
 #define ENABLE_DEBUG_LOG
 using System.Collections.Generic;
 using UnityEngine;
-using LinqTools;
+using System.Linq;
 
 /// <summary>
 /// 스토리 모드 지역 아이템 클래스.

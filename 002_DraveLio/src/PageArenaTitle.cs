@@ -1,6 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
-using LinqTools;
+using System.Linq;
 
 /// <summary>
 /// Lists every honour title from the honour table in ascending key order.

@@ -1,6 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
-using LinqTools;
+using System.Linq;
 
 /// <summary>
 /// Seven-step mission calendar for new or returning players; only one step can be claimed at a

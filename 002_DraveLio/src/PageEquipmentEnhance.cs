@@ -3,7 +3,7 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using LinqTools;
+using System.Linq;
 
 /// <summary>
 /// Upgrade screen for one piece of gear: a single upgrade at a count of 1, or a chained auto

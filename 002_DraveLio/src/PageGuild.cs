@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using System;
-using LinqTools;
+using System.Linq;
 
 /// <summary>
 /// Guild screen. It switches between the not-joined tabs (search, create) and the joined tabs

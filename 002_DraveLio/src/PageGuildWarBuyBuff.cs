@@ -2,7 +2,7 @@
 
 using System;
 
-using LinqTools;
+using System.Linq;
 
 #endregion
 

@@ -1,7 +1,7 @@
 using UnityEngine;
 using System;
 using System.Collections;
-using LinqTools;
+using System.Linq;
 using System.Collections.Generic;
 
 /// <summary>

@@ -5,7 +5,7 @@ using UnityEngine;
 using LitJson;
 using DF;
 
-using LinqTools;
+using System.Linq;
 
 /// <summary>
 /// Collection book of heroes, filtered by element, with one grid per start rating and a count of

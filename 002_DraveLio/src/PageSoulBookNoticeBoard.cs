@@ -1,7 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using DF;
-using LinqTools;
+using System.Linq;
 using UnityEngine;
 
 /// <summary>

@@ -321,7 +321,7 @@ public class PageSoulGamble : UIBasePage
 
 		int index = 0;
 
-		List<object> soulList = LinqTools.Enumerable.ToList<object>(DB.GetTable(DF.TABLE.DB_gamble_soul_list).Values);
+		List<object> soulList = System.Linq.Enumerable.ToList<object>(DB.GetTable(DF.TABLE.DB_gamble_soul_list).Values);
 		soulList.Sort(delegate (object cmp1, object cmp2) {
 			List<object> info1 = cmp1 as List<object>;
 			List<object> info2 = cmp2 as List<object>;

@@ -45,7 +45,7 @@ public class PageSoulStoneNormal : UIBasePage
         soulPieceInfoList.Sort(delegate(SoulPieceInfo cmp1, SoulPieceInfo cmp2) { return -1 * cmp1.isBuilding.CompareTo(cmp2.isBuilding); });
 
         int currentItemPos = 0;
-        var table = LinqTools.Enumerable.ToList<KeyValuePair<int, object>>(DB.GetTable(DF.TABLE.DB_soul_piece));
+        var table = System.Linq.Enumerable.ToList<KeyValuePair<int, object>>(DB.GetTable(DF.TABLE.DB_soul_piece));
         // Every soul piece row in the table gets one grid slot, in ascending key order. Owned
         // pieces are filled in and the rest are shown empty.
         table.Sort(delegate(KeyValuePair<int, object> cmp1, KeyValuePair<int, object> cmp2) { return cmp1.Key.CompareTo(cmp2.Key); });

@@ -3,7 +3,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using LinqTools;
+using System.Linq;
 using UnityEngine;
 
 /// <summary>

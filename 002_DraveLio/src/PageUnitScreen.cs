@@ -3,7 +3,7 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using LinqTools;
+using System.Linq;
 using HelperExtensions;
 
 

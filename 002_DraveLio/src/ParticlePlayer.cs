@@ -3,7 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 
 using System.Text;
-using LinqTools;
+using System.Linq;
 
 using PathologicalGames;
 using HelperExtensions;

@@ -1,5 +1,5 @@
 using HelperExtensions;
-using LinqTools;
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

@@ -6,7 +6,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Xml;
 using UnityEngine;
-using LinqTools;
+using System.Linq;
 using HelperExtensions;
 
 using DF;
@@ -1338,7 +1338,7 @@ public static class Util
         int itemInfoID = 0;
         int startRating = TABLE.DB_soul_base.GetInt(DB_soul_base.start_rating, baseID);
         // Every item-info row is scanned, in the table's order.
-        List<KeyValuePair<Int32, object>> itemInfoTable = LinqTools.Enumerable.ToList(DB.GetTable(DF.TABLE.DB_item_info));
+        List<KeyValuePair<Int32, object>> itemInfoTable = Enumerable.ToList(DB.GetTable(DF.TABLE.DB_item_info));
         for (int count = itemInfoTable.Count, index = 0; index < count; ++index)
         {
             List<object> row = itemInfoTable[index].Value as List<object>;
@@ -1473,7 +1473,7 @@ public static class Util
     #region GetContentsShow / GetNeedUserLevel
     public static bool GetContentsShow(CONTENTS_OPEN contentsType)
     {
-        List<KeyValuePair<Int32, object>> open_table = LinqTools.Enumerable.ToList(DB.GetTable(DF.TABLE.DB_exp));
+        List<KeyValuePair<Int32, object>> open_table = Enumerable.ToList(DB.GetTable(DF.TABLE.DB_exp));
         Int32 tableCount = open_table.Count;
 
         for (int index = 0; index < tableCount; index++)
@@ -1497,7 +1497,7 @@ public static class Util
     {
         Int32 level = 0;
 
-        List<KeyValuePair<Int32, object>> open_table = LinqTools.Enumerable.ToList(DB.GetTable(DF.TABLE.DB_exp));
+        List<KeyValuePair<Int32, object>> open_table = Enumerable.ToList(DB.GetTable(DF.TABLE.DB_exp));
         Int32 tableCount = open_table.Count;
 
         for (int index = 0; index < tableCount; index++)
@@ -3380,7 +3380,7 @@ public static class Util
     #region GetArenaHonorLevel
     public static int GetArenaHonorLevel(int honorExp)
     {
-        List<KeyValuePair<Int32, object>> honorExpTable = LinqTools.Enumerable.ToList(DB.GetTable(DF.TABLE.DB_honor));
+        List<KeyValuePair<Int32, object>> honorExpTable = Enumerable.ToList(DB.GetTable(DF.TABLE.DB_honor));
         honorExpTable.Sort(
             (cmp1, cmp2) => cmp1.Key.CompareTo(cmp2.Key)
             );
