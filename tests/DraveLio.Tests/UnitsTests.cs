@@ -174,8 +174,12 @@ public class UnitsTests
 			Assert.Equal("100", enhance.m_price.text);
 			enhance.ReadyUnitEnhance();
 			Frames();
+			// asked again while its check shows: the start still sends the enhance once, so no refusal shows
+			enhance.ReadyUnitEnhance();
+			Frames();
 			Util.GetPanelComponent<PageUnitEnhanceCheck>("UnitEnhanceCheck").m_startButton.OnClick();
 			Frames();
+			Assert.False(sgs_PanelManager.IsShowedPanel("Report", "Report"));
 			Util.GetPanelComponent<PageUnitEnhanceConfirm>("UnitEnhanceConfirm").OnConfirm();
 			Frames();
 			Assert.DoesNotContain(Rows(), row => row.CardData.UUID == copy.uuid.ToString());
