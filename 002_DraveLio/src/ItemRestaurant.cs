@@ -46,8 +46,8 @@ public class ItemRestaurant : UnityEngine.MonoBehaviour
 	public void Set(int index, RestaurantInfo info, bool isOtherMaking = false)
 	{
 		this.m_foodInfo = info;
-		// This writes the table index into the shared info object, so the check below always sees
-		// the passed index, not the value the caller supplied.
+		// RestaurantInfo is a struct, so this writes the table index into this row's copy only; the
+		// check below still sees the value the caller supplied in info.
 		this.m_foodInfo.ItemIndex = index;
 		this.m_remainTimeToComplete = info.remainTimeToComplete;
 		this.m_itemID = DB.GetInt(DF.TABLE.DB_restaurant, DF.DB_restaurant.item_id, index);
