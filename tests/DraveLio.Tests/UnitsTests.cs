@@ -517,7 +517,7 @@ public class UnitsTests
 	{
 		using var server = EnterLobby(account =>
 		{
-			account.gold = 100 + 200 + 300 + 400;
+			account.gold = 100 + 200 + 300 + 400 + 500 + 600 + 700;
 			account.units.Add(Server.NewUnit(10010));
 			account.equipment.Add(Equipment(5001, 15));
 			account.items.Add(Item(101, 1));
@@ -548,9 +548,27 @@ public class UnitsTests
 		Frames();
 		piece = App.Instance.m_equipmentList.Values.Single();
 		Assert.Equal(4, piece.Enhance);
-		Assert.Equal(0, App.Instance.m_userData.Gold);
-		Assert.Equal("0", PageUnitScreen.Instance.m_topInfo.m_money.text);
+		Assert.Equal(500 + 600 + 700, App.Instance.m_userData.Gold);
+		Assert.Equal("1,800", PageUnitScreen.Instance.m_topInfo.m_money.text);
 		Assert.Equal(4, Own(server).equipment.Single().enhanceValue);
+
+		// at level 5, two in a row with the one hammer: the server refuses, and the page takes input again
+		enhance.OnClickDecreaseAutoEnhanceCount();
+		enhance.OnClickDecreaseAutoEnhanceCount();
+		enhance.OnClickEnhance();
+		Frames(60);
+		enhance.OnClickHammer();
+		enhance.OnClickIncreaseAutoEnhanceCount();
+		Assert.Equal("1,300", enhance.m_price.text);
+		enhance.OnClickEnhance();
+		Frames();
+		Dialog("Report").OnOK();
+		Frames();
+		Assert.False(PopupManager.Instance.IsInstancedInputBlockPopup());
+		Assert.False(App.Instance.m_isBlockedEscapeKey);
+		Assert.True(PageUnitScreen.Instance.m_topInfo.m_buyGoldButton.isEnabled);
+		Assert.True(enhance.m_enhanceButton.gameObject.activeSelf);
+		Assert.Equal(5, Own(server).equipment.Single().enhanceValue);
 		Harness.End();
 	}
 
