@@ -424,7 +424,8 @@ public class SocialTests
 	}
 
 	// the friends page lists the friends as their accounts stand; a point sent earns one and lets the friend receive
-	// two, a second the same day is refused; a request from the recommend tab is accepted and another user is asked
+	// two, a second the same day is refused; a request from the recommend tab is accepted and another user is asked;
+	// a friend who removes the user is gone from the list the friends tab asks for again
 	[Fact]
 	public void FriendsArePointedAcceptedAndAsked()
 	{
@@ -457,6 +458,14 @@ public class SocialTests
 		Row<ItemFriend>(page.m_gridMgrRecommendFriends, f => f.NickName == "Cid").OnClickRequest();
 		StagesTests.Frames();
 		Assert.Contains(me.uuid, cid.friendApplicants);
+
+		// Bob removes the user on his side: the friends tab asks for the list again and shows Ann alone
+		bob.friends.Clear();
+		me.friends.RemoveAll(f => f.friendUUID == bob.uuid);
+		page.OpenGameFriend();
+		StagesTests.Frames();
+		Assert.Equal(new[] { "Ann" }, page.m_gridMgrGameFriends.ITEMS.Where(i => i.gameObject.activeSelf).Select(i => i.GetComponent<ItemFriend>().NickName));
+		Assert.Equal(1, App.Instance.m_friendSystem.GameFriendCount);
 		Harness.End();
 	}
 
