@@ -632,7 +632,7 @@ public class UnitsTests
 		});
 		Lobby.Instance.OnClickSoulBook();
 		Frames();
-		// the page opens on an empty list; the collection's reply shows on its Light tab and again once a tab is chosen:
+		// the collection's reply shows on the Light tab, and again once a tab is chosen:
 		// the guide book units of the light property (10010, 6210, 6440), two of them owned
 		PageSoulBook book = PageSoulBook.Instance;
 		Assert.Equal("2", book.m_curSoulCount.text);
