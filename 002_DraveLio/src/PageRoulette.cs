@@ -376,6 +376,8 @@ public class PageRoulette : UIBasePage
 		return isSpin;
 	}
 
+	// Clamps the play count to the table row count, so plays beyond the table reuse the last
+	// row's cost.
 	private int GetRoulettePlayCostRow()
 	{
 		int dataMaxCount = DB.GetTable( DF.TABLE.DB_contents_cost ).Count;
@@ -392,12 +394,7 @@ public class PageRoulette : UIBasePage
 		if ( App.Instance.m_userData.m_vipData.RoulettePlayCount < 1 )
 			return false;
 
-        int dataMaxCount = DB.GetTable( DF.TABLE.DB_contents_cost ).Count;
-        int dataCount = App.Instance.m_userData.m_vipData.RoulettePlayCount;
-
-        // Clamps the play count to the table row count, so plays beyond the table reuse the last
-        // row's cost.
-        dataCount = ( dataMaxCount < dataCount ) ? dataMaxCount : dataCount;
+        int dataCount = GetRoulettePlayCostRow();
 
         return ( DF.TABLE.DB_contents_cost.GetInt( DF.DB_contents_cost.roulette_play_cost, dataCount ) > 0 );
     }
