@@ -316,21 +316,7 @@ public class ActiveSkillObject : UnitAction
 					break;
 				case UNIT_TARGET_TEAM.ALL_IGNORE_MY_KIND:
 					m_list = UnitManager.i.GetListAllInOne();
-					// The loop runs backwards so RemoveAt does not skip the next element. Dead
-					// units are kept and are filtered out by the fire loop below.
-					for (int i = m_list.Count - 1; i >= 0; i--)
-					{
-						Unit unit = m_list[i];
-						if (Util.IsAlive(unit))
-						{
-							int unitKind1 = DB.GetInt(DF.TABLE.DB_soul_base, DB_soul_base.kind, unit.BASE_ID);
-							int unitKind2 = DB.GetInt(DF.TABLE.DB_soul_base, DB_soul_base.kind, m_unit.BASE_ID);
-							if (unitKind1 == unitKind2)
-							{
-								m_list.RemoveAt(i);
-							}
-						}
-					}
+					RemoveMyKind(m_list);
 					break;
 			}
 
@@ -388,19 +374,7 @@ public class ActiveSkillObject : UnitAction
 						break;
 					case UNIT_TARGET_TEAM.ALL_IGNORE_MY_KIND:
 						m_list = UnitManager.i.GetListAllInOne();
-						for (int i = m_list.Count - 1; i >= 0; i--)
-						{
-							Unit unit = m_list[i];
-							if (Util.IsAlive(unit))
-							{
-								int unitKind1 = DB.GetInt(DF.TABLE.DB_soul_base, DB_soul_base.kind, unit.BASE_ID);
-								int unitKind2 = DB.GetInt(DF.TABLE.DB_soul_base, DB_soul_base.kind, m_unit.BASE_ID);
-								if (unitKind1 == unitKind2)
-								{
-									m_list.RemoveAt(i);
-								}
-							}
-						}
+						RemoveMyKind(m_list);
 						break;
 				}
 				// case 2: 멀티타검 필요한 경우...
@@ -439,6 +413,26 @@ public class ActiveSkillObject : UnitAction
 		{
 			// 가까운 또는 먼 타겟
 			StartBulletFire(m_target);
+		}
+	}
+
+	// Takes the living units of the caster's kind out of the list. The loop runs backwards so
+	// RemoveAt does not skip the next element. Dead units are kept and are filtered out by the
+	// fire loops.
+	private void RemoveMyKind(List<Unit> list)
+	{
+		for (int i = list.Count - 1; i >= 0; i--)
+		{
+			Unit unit = list[i];
+			if (Util.IsAlive(unit))
+			{
+				int unitKind1 = DB.GetInt(DF.TABLE.DB_soul_base, DB_soul_base.kind, unit.BASE_ID);
+				int unitKind2 = DB.GetInt(DF.TABLE.DB_soul_base, DB_soul_base.kind, m_unit.BASE_ID);
+				if (unitKind1 == unitKind2)
+				{
+					list.RemoveAt(i);
+				}
+			}
 		}
 	}
 
