@@ -1197,11 +1197,11 @@ private bool m_isChangeOldVersionFile;
 
 		{
 			var fileName = Instance.SaveFilePath + "?tag=";
-			// The key list is written only when there are entries. Once the dictionary is empty,
-			// the stored list still names the old keys, and those keys are loaded again later.
+			// The key list is written even when empty, so keys dropped from the dictionary are not
+			// loaded again later.
+			ES2.Save(new List<int>(m_heroAwakenings.Keys), fileName + "heroAwakeningInsts");
 			if (m_heroAwakenings.Count > 0)
 			{
-				ES2.Save(new List<int>(m_heroAwakenings.Keys), fileName + "heroAwakeningInsts");
 				foreach (var row in m_heroAwakenings)
 				{
 					row.Value.Save(row.Key);
