@@ -1210,9 +1210,9 @@ private bool m_isChangeOldVersionFile;
 		}
 		{
 			var fileName = Instance.SaveFilePath + "?tag=";
+			ES2.Save(new List<int>(m_gameTeamDatas.Keys), fileName + "gameTeamDataInsts");
 			if (m_gameTeamDatas.Count > 0)
 			{
-				ES2.Save(new List<int>(m_gameTeamDatas.Keys), fileName + "gameTeamDataInsts");
 				foreach (var row in m_gameTeamDatas)
 				{
 					row.Value.Save(row.Key);
