@@ -96,9 +96,8 @@ public class SoulkingLogAPI : MonoBehaviour
 					case ItemType.ClearTicket: result.clearTicket += item.itemCount; break;
 					case ItemType.Topaz: result.topaz += item.itemCount; break;
 					case ItemType.ArcaneStone: result.arcaneStone += item.itemCount; break;
-					// RUBY and GUILD_POINT are matched but not counted. The ruby field is never
-					// filled by this method and stays 0.
-					case ItemType.Ruby: break;
+					case ItemType.Ruby: result.ruby += item.itemCount; break;
+					// GUILD_POINT is matched but not counted.
 					case ItemType.guildmoney: break;
 					// For CHAR, EQUIP and CHAR_SOULSTONE the id comes from item.content. GOODSBOX
 					// and GOODS_FURNITURE use item.itemId.
