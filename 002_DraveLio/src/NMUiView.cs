@@ -189,10 +189,7 @@ public class NMUiView
             NMUnityController.sHandlerMap.Add(handlerNum, handler);
         }
 
-        // This uses the same native request as ReqeustRewardViewData but registers a
-        // ShowViewDelegate, so the reply for this handler number must fit whichever delegate type
-        // was stored for it.
-        NMUnityController.nm_uiview_requestRewardViewData(JsonMapper.ToJson(rewardCodeList), handlerNum);
+        NMUnityController.nm_uiview_showRewardView(JsonMapper.ToJson(rewardCodeList), handlerNum);
     }
 
     /// <summary>
