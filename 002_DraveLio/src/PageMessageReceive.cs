@@ -58,6 +58,8 @@ public class PageMessageReceive : UIBasePage
 		}
 		else
 		{
+			// No soullist item is listed here, so OnHide must not see an earlier Set's item.
+			m_itemInfo = new ItemResultInfo();
 			gridManager.Clear(false);
 			// Slots are filled in a fixed order and only for amounts above zero, so indices stay
 			// contiguous; with all amounts zero the grid stays empty.
