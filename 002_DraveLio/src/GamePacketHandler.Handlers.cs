@@ -846,7 +846,13 @@ public partial class GamePacketHandler
 			App.Instance.m_gameUnitList.Remove(unitUUID.ToString());
 		return true;
 	}
-	bool CG_SellUnitCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_SellUnitCancel", error); return true; }
+	bool CG_SellUnitCancel(HostID remote, RmiContext rmiContext, PacketError error)
+	{
+		ClientErrorMessage.ServerErrorMessage("CG_SellUnitCancel", error);
+		if (PageUnitScreen.Instance != null)
+			PageUnitScreen.Instance.FailSellUnit();
+		return true;
+	}
 	bool CG_BuyGameUnitSlotOK(HostID remote, RmiContext rmiContext, short prevSlotCount, short currentSlotCount, int ownJewel)
 	{
 		App.Instance.m_userData.m_unitLimitCount = currentSlotCount;

@@ -54,6 +54,7 @@ public class PageUnitScreen : UIBasePage
     private long m_soldGold = 0;
     private int m_soldArcaneStone = 0;
     private int m_totalSellCount = 0;
+    private int m_failSellCount = 0;
     private int m_totalSellGold = 0;
     private int m_totalSellArcaneStone = 0;
     public UILabel m_sellModeLabel;
@@ -1344,8 +1345,18 @@ public class PageUnitScreen : UIBasePage
         SetCurrentUnitCount(App.Instance.m_gameUnitList.Count - m_totalSellCount);
         m_successSellUnitUUIDList.Add(unitUUID.ToString());
 
-        // The last confirmation ends the wait in WaitSequentialSellUnits.
-        if (m_sellUnitUUIDList.Count == m_totalSellCount)
+        // The last reply ends the wait in WaitSequentialSellUnits.
+        if (m_sellUnitUUIDList.Count == m_totalSellCount + m_failSellCount)
+        {
+            m_isSellingUnits = false;
+        }
+    }
+
+    // A refused sale is a reply too: it counts toward the end of the wait, and its unit stays.
+    public void FailSellUnit()
+    {
+        ++m_failSellCount;
+        if (m_sellUnitUUIDList.Count == m_totalSellCount + m_failSellCount)
         {
             m_isSellingUnits = false;
         }
@@ -1390,7 +1401,7 @@ public class PageUnitScreen : UIBasePage
 
     private IEnumerator WaitSequentialSellUnits()
     {
-        // Waits until every requested sale is confirmed; if one never is, this loop does not end.
+        // Waits until every requested sale is answered; if one never is, this loop does not end.
         while (m_isSellingUnits == true)
         {
             yield return new WaitForFixedUpdate();
@@ -1407,6 +1418,7 @@ public class PageUnitScreen : UIBasePage
         SetCurrentUnitCount(App.Instance.m_gameUnitList.Count);
 
         m_totalSellCount = 0;
+        m_failSellCount = 0;
 
         string message = Util.GetNumberCommaString(m_soldGold) + LocalizationManager.Instance.GetString("SYS_campground_money_01") + "\n";
         message += Util.GetNumberCommaString(m_soldArcaneStone) + LocalizationManager.Instance.GetString("SYS_campground_money_02");

@@ -134,6 +134,20 @@ public class UnitsTests
 		Assert.Equal(0, App.Instance.m_userData.Jewel);
 		Assert.Equal("0", page.m_topInfo.m_jewel.text);
 		Assert.Equal(55, Own(server).unitLimit);
+
+		// a sale the server refuses (the unit gone there) still ends its batch: the selection clears, the unit stays
+		page.OnClickSellMode();
+		page.OnClickUnitSafeLock();
+		Frames();
+		Own(server).units.Clear();
+		page.OnClickSellMode();
+		Frames();
+		Rows().Single().SelectItem();
+		page.OnClickSellUnits();
+		Dialog("Report2").OnOK();
+		Frames();
+		Assert.Equal("0", page.m_sellUnitCount.text);
+		Assert.Equal(new[] { kept.UUID }, App.Instance.m_gameUnitList.Keys);
 		Harness.End();
 	}
 
