@@ -187,12 +187,13 @@ public class AutoShowScreen : MonoBehaviour
 
     private IEnumerator CheckAutoOpenScreensCoroutineSecond()
     {
+        // Set before the wait, so a second call while this pass waits starts no other pass.
+        m_isAlreadyCheckAutoScreensSecond = true;
+
         // Wait here while the first pass is still running so the two sequences never show screens
         // at the same time. The first pass clears its flag at FUNC_END.
         while(m_isAlreadyCheckAutoScreens == true)
             yield return new WaitForEndOfFrame();
-	    	
-        m_isAlreadyCheckAutoScreensSecond = true;
 
         sgs_Screen currentScreen = sgs_PanelManager.GetCurrentScreen();
         // Only run over the lobby itself. A submenu or other screen on top cancels this pass.
