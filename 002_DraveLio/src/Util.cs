@@ -1454,7 +1454,7 @@ public static class Util
     #endregion
 
     #region RepositionObjectInCamera
-    public static void RepositionObjectInCamera(Camera cameraObject, Vector3 localPos)
+    public static void RepositionObjectInCamera(Camera cameraObject, ref Vector3 localPos)
     {
         if (cameraObject == null)
             return;
