@@ -1222,7 +1222,13 @@ public partial class GamePacketHandler
 			view.Set(PageUnitScreen.Instance.SelectedUnit);
 		return true;
 	}
-	bool CG_SellEquipmentCancel(HostID remote, RmiContext rmiContext, PacketError error) { ClientErrorMessage.ServerErrorMessage("CG_SellEquipmentCancel", error); return true; }
+	bool CG_SellEquipmentCancel(HostID remote, RmiContext rmiContext, PacketError error)
+	{
+		ClientErrorMessage.ServerErrorMessage("CG_SellEquipmentCancel", error);
+		if (EquipmentView != null && EquipmentView.IsSellMode)
+			EquipmentView.FailEquipmentSell();
+		return true;
+	}
 	bool CG_RequestSmeltingEquipmentOK(HostID remote, RmiContext rmiContext, System.Guid equipmentUUID, List<System.Guid> matrialUnitList, long ownerGold, int resultExp)
 	{
 		App.Instance.m_userData.Gold = ownerGold;

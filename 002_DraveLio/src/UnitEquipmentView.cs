@@ -97,6 +97,7 @@ public class UnitEquipmentView : MonoBehaviour
 	private long m_soldGold = 0;
 	private int m_totalSellPrice = 0;
 	private int m_totalSellCount = 0;
+	private int m_failSellCount = 0;
 	public UILabel			m_sellModeLabel;
 	public GameObject		m_sellObject;
 	public UILabel			m_sellItemCount;
@@ -1743,9 +1744,9 @@ public class UnitEquipmentView : MonoBehaviour
 		
 		m_successSellEquipmentUUIDList.Add(equipmentUUID.ToString());
 		
-		// Completion means one success reply for each queued UUID. If any sale gets no reply, the
-		// flag stays set and the watcher keeps waiting.
-		if(m_sellEquipmentUUIDList.Count == m_totalSellCount)
+		// Completion means one reply, sold or refused, for each queued UUID. If any sale gets no
+		// reply, the flag stays set and the watcher keeps waiting.
+		if(m_sellEquipmentUUIDList.Count == m_totalSellCount + m_failSellCount)
 		{
 			int count = m_successSellEquipmentUUIDList.Count;
 			
@@ -1754,6 +1755,18 @@ public class UnitEquipmentView : MonoBehaviour
 				App.Instance.m_equipmentList.Remove(m_successSellEquipmentUUIDList[i].ToString());
 			}
 			
+			UpdateSetItemCount ();
+
+			m_isSellingEquipments = false;
+		}
+	}
+
+	// A refused sale is a reply too: it counts toward the end of the wait, and its equipment stays.
+	public void FailEquipmentSell()
+	{
+		++m_failSellCount;
+		if(m_sellEquipmentUUIDList.Count == m_totalSellCount + m_failSellCount)
+		{
 			UpdateSetItemCount ();
 
 			m_isSellingEquipments = false;
@@ -1773,6 +1786,7 @@ public class UnitEquipmentView : MonoBehaviour
 		SetCurrentEquipmentCount ( App.Instance.m_equipmentList.Count );
 
 		m_totalSellCount = 0;
+		m_failSellCount = 0;
 
 		GridManager gridManager = m_equipmentGridPanel.GetComponentInChildren<GridManager> ();
 		

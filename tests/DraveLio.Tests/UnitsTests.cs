@@ -507,6 +507,16 @@ public class UnitsTests
 		Assert.Equal("100", top.m_money.text);
 		Assert.Equal(3, UnityEngine.Object.FindObjectsOfType<ItemUnitEquipment>().Length);
 		view.OnClickSellMode();
+		// a sale the server refuses (the piece gone there) still ends its batch: the selection clears, the piece stays
+		EquipmentInfo gone = Own(server).equipment.Single(e => e.referenceIndex == 5002);
+		Own(server).equipment.Remove(gone);
+		Piece(e => e.ReferenceIndex == 5002).SelectItem();
+		view.OnClickSellEquipment();
+		Dialog("Report2").OnOK();
+		Dialog("Report").OnOK();
+		Assert.Equal("0", view.m_sellItemCount.text);
+		Assert.Equal(3, App.Instance.m_equipmentList.Count);
+		Own(server).equipment.Add(gone);
 		foreach (ItemUnitEquipment row in UnityEngine.Object.FindObjectsOfType<ItemUnitEquipment>())
 			row.SelectItem();
 		Assert.Equal("400", view.m_sellItemPrice.text);
