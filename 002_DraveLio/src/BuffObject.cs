@@ -162,15 +162,14 @@ public class BuffObject : MonoBehaviour
             m_from_unit_uuid = m_from_unit.UUID;
 		}
 
-		// Here CALC_VALUE is computed before m_buff_type and BUFF_RATE are assigned below. The
-		// result depends on whatever those fields already held on this object.
-		CALC_VALUE = CalcBuffValue();
-
 		m_buff_gob_type = buff_gob_type;
 		m_status_name = status_name == null ? string.Empty : status_name;
 		m_buff_type = buff_type;
 		BUFF_ID = buff_id;
 		BUFF_RATE = buff_rate;
+
+		// CalcBuffValue reads m_buff_type and BUFF_RATE, so they must be assigned before this line.
+		CALC_VALUE = CalcBuffValue();
 
 		Init(buff_runtime);
 	}
