@@ -499,31 +499,6 @@ public class CutScene : CutSceneBase
 		m_allyCharacters [3].LookTargetLeft ();
 		m_allyCharacters [3].Play ("pain_move3", true);
 
-		if (m_isTeamSet == true) {
-			GameTeamManager gtm = App.Instance.GetTeam (GameTeamType.Story1);
-
-			if (gtm != null) {
-				// Extra units continue after the existing allies on the m_zone_ally points. With 6
-				// allies loaded, expansion is 4, so unit i uses zone 4+i.
-				int expansion = m_allyCharacters.Count - 2;
-				for (int i = 0; i < 4; ++i) {
-					GameTeamManager.TeamUnit unit = gtm.GetUnit (i);
-					//MO
-					if (unit != null) {
-						if (unit.CardData.PromotionID >= 1000) {
-							m_allyCharacters.Add (LoadCharacter (unit.CardData.PromotionID));
-							Vector3 tempPosition = ZoneManager.Instance.m_zone_ally [expansion+i].transform.position;
-							m_allyCharacters [m_allyCharacters.Count-1].transform.position = tempPosition;
-
-							m_allyCharacters [m_allyCharacters.Count - 1].SetSpeed ("stand", 1.0f);
-							m_allyCharacters [m_allyCharacters.Count - 1].Play ("stand", true);
-							m_allyCharacters [m_allyCharacters.Count - 1].LookTargetRight ();
-						}
-					}
-				}
-			}
-		}
-
 		GameObject cut2Foundation = Util.InstPrefab ("Cut2Foundation", "BackGrounds/Prefabs/");
 		cut2Foundation.transform.position = new Vector3 (5.033405f, -0.3002138f, 1.5f);
 
