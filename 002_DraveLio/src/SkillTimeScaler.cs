@@ -133,16 +133,16 @@ public class SkillTimeScaler : MonoBehaviour {
 	// 켜둘 것 : 유닛, 유닛 스킬 오브젝트, 스킬 오브젝트
 	public void Resume(Unit unit_ignore = null, bool is_new_action=true) 
 	{
+		if(unit_ignore != null)
+		{
+			m_ignore_units.Remove(unit_ignore);
+		}
+
 		// 배틀이 강제로 정지되어있으면 리턴
 		if(m_isForcePause)
 			return;
 		
 		iTween.Resume (Camera.main.gameObject, "shake");
-
-		if(unit_ignore != null)
-		{
-			m_ignore_units.Remove(unit_ignore);
-		}
 
 		// Only the last skill owner to resume restores colours and unpauses everyone.
 		if (m_ignore_units.Count <= 0)
