@@ -216,7 +216,7 @@ public class TeamSettingUnitExplainPopup : MonoBehaviour
         int skillId = DB.GetSoulEvolution<int>(DF.DB_soul_evolution.passive_skill_id, m_cardData.EvolutionID);
         string skillName = DB.GetString(DF.TABLE.DB_skill_passive, DF.DB_skill_passive.skill_name, skillId);
         float val1 = DB.GetSoulEvolution<float>(DF.DB_soul_evolution.passive_val, m_cardData.EvolutionID);
-        float val2 = DB.GetSoulEvolution<float>(DF.DB_soul_evolution.passive_val, m_cardData.EvolutionID);
+        float val2 = DB.GetSoulEvolution<float>(DF.DB_soul_evolution.passive_time, m_cardData.EvolutionID);
         string explain = string.Format(Util.GetPassiveSkillExplainFormat(skillId), Util.GetFloatString(val1), Util.GetFloatString(val2));
 
         m_level.text = "Lv." + m_cardData.EvolutionRating;
