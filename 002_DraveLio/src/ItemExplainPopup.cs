@@ -290,7 +290,7 @@ public class ItemExplainPopup : MonoBehaviour
 		string name = DB.GetString( DF.TABLE.DB_skill_passive, DF.DB_skill_passive.skill_name, skillID, true );
 
 		float skillValue0 = DB.GetSoulEvolution<float>( DF.DB_soul_evolution.passive_val, m_unitEvolutionID );
-		float skillValue1 = DB.GetSoulEvolution<float>( DF.DB_soul_evolution.passive_val, m_unitEvolutionID );
+		float skillValue1 = DB.GetSoulEvolution<float>( DF.DB_soul_evolution.passive_time, m_unitEvolutionID );
 		string explain = string.Format( Util.GetPassiveSkillExplainFormat( skillID, true ), Util.GetFloatString( skillValue0 ), skillValue1 );
 
 		// The shown level is the evolution ID's last digit, the same as the star count.
