@@ -529,10 +529,12 @@ public class PageMapStory : UIBasePage
             targetArea = 1;
         }
 
-        // Nothing is rebuilt when the same area and difficulty are asked for again. Only the hero,
-        // which OnHide deletes, is recreated, so the saved indices must stay intact across hide
-        // and show for this path to be reached.
-        if (m_prevAreaIndex == targetArea && m_prevDifficulty == App.Instance.m_selectedStageLevel)
+        // Nothing is rebuilt when the same area, difficulty and boss are asked for again. Only the
+        // hero, which OnHide deletes, is recreated, so the saved indices must stay intact across
+        // hide and show for this path to be reached; an active boss, whose ID OnHide resets, is
+        // rebuilt below.
+        if (m_prevAreaIndex == targetArea && m_prevDifficulty == App.Instance.m_selectedStageLevel &&
+            m_prevBossPromotionID == App.Instance.m_activatedBossPromotionID)
         {
             if (m_unitAniObject == null)
             {
