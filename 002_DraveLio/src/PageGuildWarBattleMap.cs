@@ -252,13 +252,11 @@ public class PageGuildWarBattleMap : UIBasePage
 
 		//!< 내 길드 방어 버프 세팅
 		m_myGuildDefenceBuffGrid.Clear();
-		// Counts and fills from attackBuffList, the same list as the attack grid above, so both
-		// grids show the same entries.
-		int defenceGridIndex = 0, count2 = m_myGuildBaseInfo.buffInfo.attackBuffList.Count;
+		int defenceGridIndex = 0, count2 = m_myGuildBaseInfo.buffInfo.defenceBuffList.Count;
 		for (int i = 0; i < count2; i++)
 		{
 			var defenceBuffItem = m_myGuildDefenceBuffGrid.Add(defenceGridIndex++).GetComponent<ItemGuildWarBuff>();
-			defenceBuffItem.Set(m_myGuildBaseInfo.buffInfo.attackBuffList[i]);
+			defenceBuffItem.Set(m_myGuildBaseInfo.buffInfo.defenceBuffList[i]);
 			defenceBuffItem.name = Util.GetGridItemName("buff_item", defenceGridIndex);
 		}
 		m_myGuildDefenceBuffGrid.Reposition();

@@ -367,12 +367,13 @@ public class SocialTests
 		Harness.End();
 	}
 
-	// the master sets the defenders on the war map and joins; the guild waiting is matched, one of its territories
-	// is attacked and won by frames for its castles' points, and the war's end pays the victory and contribution rewards
+	// the master buys a defence buff with donated guild money, sets the defenders on the war map and joins; the guild
+	// waiting is matched, the battle map's top bar shows the buff in the defence grid, one of its territories is
+	// attacked and won by frames for its castles' points, and the war's end pays the victory and contribution rewards
 	[Fact]
 	public void AGuildWarIsJoinedFoughtAndWon()
 	{
-		using var server = EnterLobby(Defends);
+		using var server = EnterLobby(a => { Defends(a); a.jewel = 200; });
 		GameServer.Account me = Me(server);
 		Guid mine = server.CreateGuild(me, new GuildSetupInfo { guildName = "Knights", description = "", noticeMessage = "" });
 		Other(server, "Ann", a => { a.guildUUID = mine; a.guildGrade = GuildMemberGrade.NormalMember; Defends(a); });
@@ -383,6 +384,13 @@ public class SocialTests
 		server.JoinWar(rangers, new List<GuildBattleDefenseUserData> { new GuildBattleDefenseUserData { stageIndex = 0, userUUID = bob.uuid }, new GuildBattleDefenseUserData { stageIndex = 1, userUUID = cid.uuid } });
 		Lobby.Instance.OnClickGuild();
 		StagesTests.Frames();
+		PageGuild.Instance.m_guildInfo.OnClickDonation();
+		StagesTests.Frames();
+		PageGuildDonation donation = Util.GetPanelComponent<PageGuildDonation>("GuildDonation");
+		for (int i = 0; i < 20; i++) donation.OnClickIncreaseJewel();
+		donation.OnClickDonation();
+		StagesTests.Frames();
+		Ok();
 		PageGuild.Instance.ShowGuildWarLobby();
 		StagesTests.Frames();
 		PageGuildWarLobby lobby = PageGuildWarLobby.Instance;
@@ -392,6 +400,15 @@ public class SocialTests
 		StagesTests.Frames();
 		PageGuildWarMemberSetting setting = PageGuildWarMemberSetting.Instance;
 		Until(() => setting.m_maxEquipedMemberCount.text == "3");
+		setting.OnClickBuyBuff();
+		StagesTests.Frames();
+		PageGuildWarBuyBuff buffs = Util.GetPanelComponent<PageGuildWarBuyBuff>("Guildwars_BuffBuy");
+		buffs.OnClickDefenceBuff();
+		Row<ItemGuildWarBuyBuff>(buffs.m_buffGridPanel.GetComponentInChildren<GridManager>()).OnClickBuy();
+		StagesTests.Frames();
+		Ok();
+		buffs.OnEscape();
+		StagesTests.Frames();
 		setting.OnClickAutoDeploy();
 		Assert.Equal("2", setting.m_curEquipedMemberCount.text);
 		setting.OnClickStartBattle();
@@ -404,6 +421,7 @@ public class SocialTests
 		Until(() => UnityEngine.Object.FindObjectsOfType<ItemGuildWarBattleCastle>().Any(c => c.CastleIndex == 0));
 		UnityEngine.Object.FindObjectsOfType<ItemGuildWarBattleCastle>().Single(c => c.CastleIndex == 0).OnClickCastle();
 		Until(() => PageGuildWarBattleMap.Instance.m_castleDetailInfoView.activeSelf);
+		Assert.Equal((0, 1), (PageGuildWarBattleMap.Instance.m_myGuildAttackBuffGrid.Count, PageGuildWarBattleMap.Instance.m_myGuildDefenceBuffGrid.Count));
 		PageGuildWarBattleMap.Instance.OnClickAttack();
 		StagesTests.Frames();
 		StagesTests.StartWithFirstUnit();
