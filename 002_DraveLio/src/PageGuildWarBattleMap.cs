@@ -287,12 +287,11 @@ public class PageGuildWarBattleMap : UIBasePage
 
 		//!< 상대 길드 방어 버프 세팅
 		m_enemyGuildDefenceBuffGrid.Clear();
-		// Like the home defence grid, this is filled from the enemy's attackBuffList.
-		int defenceGridIndex2 = 0, count4 = m_enemyGuildBaseInfo.buffInfo.attackBuffList.Count;
+		int defenceGridIndex2 = 0, count4 = m_enemyGuildBaseInfo.buffInfo.defenceBuffList.Count;
 		for (int i = 0; i < count4; i++)
 		{
 			var defenceBuffItem = m_enemyGuildDefenceBuffGrid.Add(defenceGridIndex2++).GetComponent<ItemGuildWarBuff>();
-			defenceBuffItem.Set(m_enemyGuildBaseInfo.buffInfo.attackBuffList[i]);
+			defenceBuffItem.Set(m_enemyGuildBaseInfo.buffInfo.defenceBuffList[i]);
 			defenceBuffItem.name = Util.GetGridItemName("buff_item", defenceGridIndex2);
 		}
 		m_enemyGuildDefenceBuffGrid.Reposition();
