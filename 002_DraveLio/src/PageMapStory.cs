@@ -486,8 +486,7 @@ public class PageMapStory : UIBasePage
         {
             if (App.Instance.m_selectedStageLevel != difficulty && m_currentArea != null)
             {
-                // UpdateStoryMap reads App.Instance.m_selectedStageLevel, but this line changes
-                // only the saved difficulty, which OnShow copies into m_selectedStageLevel.
+                // SetDifficulty also sets App.Instance.m_selectedStageLevel, which UpdateStoryMap reads.
                 PrivateDBManager.Instance.m_playedStoryDifficulty.SetDifficulty(difficulty);
                 UpdateStoryMap();
                 m_difficultyText.text = difficultyName;
