@@ -145,7 +145,7 @@ public class UnitsTests
 		Rows().Single().SelectItem();
 		page.OnClickSellUnits();
 		Dialog("Report2").OnOK();
-		Frames();
+		Dialog("Report").OnOK();
 		Assert.Equal("0", page.m_sellUnitCount.text);
 		Assert.Equal(new[] { kept.UUID }, App.Instance.m_gameUnitList.Keys);
 		Harness.End();
